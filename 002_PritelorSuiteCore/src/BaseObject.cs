@@ -1,0 +1,95 @@
+using System;
+using System.Reflection;
+using System.Collections;
+using Pritelor.Suite.Core.Configuration;
+
+namespace Pritelor.Suite.Core
+{
+    /// <summary>
+    /// Descripción breve de BaseObject.
+    /// </summary>
+	public abstract class BaseObject : ICloneable
+	{
+		
+        #region ICloneable Members
+		/// <summary>
+		/// Clona este objeto.
+		/// </summary>
+		/// <returns>Copia profunda del objeto.</returns>
+		public object Clone()
+		{
+			// The clone type needs a public parameterless constructor, since it is built with
+			// Activator.CreateInstance before any field is copied.
+			object clon = Activator.CreateInstance(this.GetType());
+			FieldInfo[] miembrosVentas = clon.GetType().GetFields();
+			int n = 0;
+			
+			// Fields are matched by index, so this relies on both GetFields calls returning the
+			// same order for the same runtime type; only public instance fields are copied.
+			foreach (FieldInfo objetosInfo in this.GetType().GetFields())
+			{
+				Type type1 = objetosInfo.FieldType.GetInterface("ICloneable", true);
+				if (type1 != null)
+				{
+					// A null field of a cloneable type reaches Clone here and throws
+					// NullReferenceException.
+					ICloneable cloneable1 = (ICloneable) objetosInfo.GetValue(this);
+					miembrosVentas[n].SetValue(clon, cloneable1.Clone());
+				}
+				else
+				{
+					miembrosVentas[n].SetValue(clon, objetosInfo.GetValue(this));
+				}
+				
+				// Strings implement IEnumerable as well as ICloneable, so every collection-typed
+				// field passes through both the clone step above and this element pass.
+				Type type2 = objetosInfo.FieldType.GetInterface("IEnumerable", true);
+				if (type2 != null)
+				{
+					IEnumerable enumProp = (IEnumerable) objetosInfo.GetValue(this);
+					Type type3 = miembrosVentas[n].FieldType.GetInterface("IList", true);
+					Type type4 = miembrosVentas[n].FieldType.GetInterface("IDictionary", true);
+					int j = 0;
+					if (type3 != null)
+					{
+						// The clone's list already holds the copied collection, so elements are
+						// replaced in place at the same position j; elements that are not
+						// cloneable keep the shared reference.
+						IList lista = (IList) miembrosVentas[n].GetValue(clon);
+                        foreach (object obj in enumProp)
+						{
+							type1 = obj.GetType().GetInterface("ICloneable", true);
+							if (type1 != null)
+							{
+								ICloneable prop = (ICloneable) obj;
+								lista[j] = prop.Clone();
+							}
+							j++;
+						}
+					}
+					else if (type4 != null)
+					{
+						IDictionary diccionario = (IDictionary) miembrosVentas[n].GetValue(clon);
+						j = 0;
+
+						foreach (DictionaryEntry miDE in enumProp)
+						{
+							type1 = miDE.Value.GetType().GetInterface("ICloneable", true);
+							if (type1 != null)
+							{
+								ICloneable ICloneableObject = (ICloneable) miDE.Value;
+								// Only values are cloned; keys stay shared with the source
+								// dictionary.
+								diccionario[miDE.Key] = ICloneableObject.Clone();
+							}
+							j++;
+						}
+					}
+				}
+				n++;
+			}
+			return clon;
+		}
+		#endregion
+	}
+}

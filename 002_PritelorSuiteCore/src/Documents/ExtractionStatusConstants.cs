@@ -1,0 +1,16 @@
+using Pritelor.Next.Collections;
+using Pritelor.Suite.Core.Helpers;
+
+namespace Pritelor.Suite.Core.Documents
+{
+    /// <summary>
+    /// There are no explicit values: Created is 0, Requested 1 and Attended 2. Inserting or
+    /// reordering members shifts them.
+    /// </summary>
+    public enum ExtractionStatusConstants
+    {
+        Created,
+        Requested,
+        Attended
+    }
+}

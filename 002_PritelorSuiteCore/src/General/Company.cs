@@ -1,0 +1,14 @@
+namespace Pritelor.Suite.Core.General
+{
+	/// <summary>
+	/// Summary description for Compañia.
+	/// </summary>
+	public class Company : BaseEntity
+	{
+
+		public Company()
+		{
+
+		}
+	}
+}

@@ -1,0 +1,14 @@
+using Pritelor.Suite.Core.Mapper;
+
+namespace Pritelor.Suite.Core.Operations
+{
+    /// <summary>
+    /// Base type for plain operation classes that do not go through the query-template mapper.
+    /// </summary>
+    public class BaseOperation
+    {
+        public BaseOperation()
+        {
+        }
+    }
+}

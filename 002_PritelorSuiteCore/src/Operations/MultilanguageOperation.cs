@@ -1,0 +1,14 @@
+namespace Pritelor.Suite.Core.Operations
+{
+	public class MultilanguageOperation: BaseEntity
+	{
+
+		public MultilanguageOperation()
+		{
+
+		}
+		 public static void SetLanguage()
+		{
+		}
+	}
+}

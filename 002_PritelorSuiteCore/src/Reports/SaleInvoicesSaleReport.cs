@@ -1,0 +1,112 @@
+using System;
+using Pritelor.Next.Collections;
+using System.Data;
+
+namespace Pritelor.Suite.Core.Reports
+{
+    /// <summary>
+    /// Prints the credit invoice report: a header, one body row per invoice, and the totals in the
+    /// footer.
+    /// </summary>
+    public class SaleInvoicesSaleReport : Report
+    {
+        public SaleInvoicesSaleReport() { }
+
+        public void PrintInvoice(Hashtable prms, string userPrinting)
+        {
+            // The SQL commands come from the sale invoice operation's template, not one named
+            // after this report.
+            SqlTemplateFilename = "Pritelor.Suite.Core.Operations.SaleInvoiceOperation";
+
+            // Clearing the output first keeps a report printed earlier on this object out of the
+            // new file.
+            strOutput = "";
+
+            Hashtable prmtDefaultValue = new Hashtable();
+
+            //Add the date of the report
+            string strPrintingDate = DataHelper.QueryScalar("SELECT TO_CHAR(CURRENT_TIMESTAMP,'yyyy/MM/dd')").ToString();
+            // Only the date is printed here, with no time, unlike the picking sheet.
+            prmtDefaultValue.Add("@printing_date@", strPrintingDate);
+            prmtDefaultValue.Add("@user_printing@", userPrinting);
+
+            LoadTemplate("CreditRepHeader.html", prmtDefaultValue);
+
+           
+            // The result is not checked; on failure the body is built from whatever table
+            // DataHelper still holds.
+            SearchInvoicesReport(prms);
+            DataSet dataSet = new DataSet();
+            // This table is taken before the totals query runs, which replaces DataHelper's
+            // current table.
+            DataTable DataTable = DataHelper.DataTable;
+
+            // The table name must match the name the body template refers to.
+            DataTable.TableName = "invoiceReport";
+            dataSet.Tables.Add(DataTable);
+
+            LoadTemplate("CreditRepBody.html", dataSet);
+
+            //Load Totals and close report
+            SearchInvoicesTotalsReport(prms);
+            DataSet dataSet2 = new DataSet();
+            DataTable DataTable2 = DataHelper.DataTable;
+
+            // The totals table must be named invoiceTotalReport to match the footer template.
+            DataTable2.TableName = "invoiceTotalReport";
+            dataSet2.Tables.Add(DataTable2);
+
+            LoadTemplate("CreditRepFooter.html", dataSet2);            
+            
+            
+            SaveToFile("CreditInvoiceReport.html");
+            
+        }
+
+        public bool SearchInvoicesReport(Hashtable prms)
+        {
+            LoadSqlTemplate();
+            try
+            {
+                return DataHelper.ExecuteCommand("searchInvoicesReport", prms);
+            }
+            catch (Exception exc)
+            {
+                exc.ToString();
+                return false;
+            }
+        }
+
+        public bool SearchInvoicesTotalsReport(Hashtable prms)
+        {
+            LoadSqlTemplate();
+            try
+            {
+                return DataHelper.ExecuteCommand("searchInvoicesTotalsReport", prms);
+            }
+            catch (Exception exc)
+            {
+                exc.ToString();
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// PrintInvoice does not call this; it runs the credit invoice totals-by-type command for
+        /// other callers.
+        /// </summary>
+        public bool SearchCreditInvoicesTotByType(Hashtable prms)
+        {
+            LoadSqlTemplate();
+            try
+            {
+                return DataHelper.ExecuteCommand("searchCreditInvoicesTotByType", prms);
+            }
+            catch (Exception exc)
+            {
+                exc.ToString();
+                return false;
+            }
+        }
+    }
+}

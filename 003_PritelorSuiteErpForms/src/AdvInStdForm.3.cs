@@ -1,0 +1,684 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Pritelor.Suite.Forms;
+
+namespace Pritelor.Suite.Erp.Forms
+{
+    /// <summary>
+    /// Formulario para la captura y modificación de entradas de almacén.
+    /// </summary>
+    public partial class AdvInStdForm : TemplateForm
+    {
+        #region "Listado de métodos"
+        /// <summary>
+        /// Metodo en donde se preparan los controles para editar lineAdd
+        /// </summary>
+        private void PrepareToEditLines()
+        {
+            //Si no se ha seleccionado el concepto de la entrada avisa y ya no continua con el proceso
+            if (cmbAdmnType.SelectedValue.ToString() == "-1")
+            {
+                // Without a concept the edit fields stay hidden, and the user is sent back to the
+                // header tab.
+                MessageBox.Show("Seleccione el Concepto de la Entrada.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                tabControlAdmnIn.SelectedTab = tabPageAdmnHeader;
+                cmbAdmnType.Focus();
+            }
+            else
+            {
+                // Clearing addingLine marks that the shared line fields now hold an existing line,
+                // not a new one.
+                addingLine = false;
+
+                //Si es que se selecciono alguna fila entra a buscar los datos
+                if (dgdAdmnProductDetail.CurrentRowIndex != -1)
+                {
+                    //Obtiene el id de la linea que seleccionó
+                    inLineId = dgdAdmnProductDetail.GetCurrentRowId("inoutln_id").ToString();
+
+                    int idx = 0;
+                    for (int i = 0; i < DataTableLines.Rows.Count; i++)
+                    {
+                        //Cambie esta condicion porque checa la fila que sea igual al id, pero tambien toma en cuenta las filas eliminadas
+                        if (DataTableLines.Rows[i].RowState != DataRowState.Deleted && DataTableLines.Rows[i]["inoutln_id"].ToString() == inLineId)
+                        {
+                            idx = i;
+                            // Setting i to Rows.Count ends the loop at the first live row with
+                            // this id, so the earliest match wins. If no live row matches, idx
+                            // stays 0 and the first row of the table is used, whatever its id.
+                            i = DataTableLines.Rows.Count;
+                        }
+                    }
+
+                    //Se guarda el id de la linea de serie del producto para comparar con otras lineas
+                    //y checar que realmente no exista
+                    if (DataTableLines.Rows[idx]["activated"].ToString() == "0")
+                    {
+                        inOutLine.DataHelper = DataHelper;
+                        ShowAdmnLineFields(true);
+                        EnableLineFields(false);
+                        // The serial id is kept here because the duplicate check in EditLines
+                        // compares against this saved value.
+                        lineSerialId = DataTableLines.Rows[idx]["serial_id"].ToString();
+                        mskTxtAdmnProductID.Text = DataTableLines.Rows[idx]["product_id"].ToString();
+                        mskTxtAdmnQtyOrdered.Text = DataTableLines.Rows[idx]["qty_ordered"].ToString();
+                        mskTxtAdmnQtyDelivered.Text = DataTableLines.Rows[idx]["qty_delivered"].ToString();
+                        mskTxtAdmnUnitaryCost.Text = DataTableLines.Rows[idx]["unitary_cost"].ToString();
+                        cmbAdmnCurrencyID.SelectedValue = DataTableLines.Rows[idx]["currency_id"].ToString();
+
+                        //Despliega el codigo del producto asignado
+                        if (mskTxtAdmnProductID.Text != "")
+                        {
+                            invOp.DataHelper = DataHelper;
+                            object newObj = invOp.GetProductCode(Convert.ToInt32(mskTxtAdmnProductID.Text));
+                            if (newObj != null)
+                            {
+                                mskTxtAdmnProductCode.Text = newObj.ToString();
+                            }
+                        }
+
+                        cmbAdmnProductStatusID.SelectedValue = DataTableLines.Rows[idx]["prod_status_id"].ToString();
+
+                        cmbAdmnProductConditionStatus.SelectedValue = DataTableLines.Rows[idx]["condition_id"].ToString();
+
+                        if (DataTableLines.Rows[idx]["status"].ToString() == "0")
+                        {
+                            rdbAdmnLineAttended2.Checked = true;
+                        }
+                        else
+                        {
+                            rdbAdmnLineAttended1.Checked = true;
+                        }
+
+                        // The expiry date comes from inOutLine, not from the selected row. If
+                        // reading or assigning it throws, the picker is left unchecked, which
+                        // later means no expiry date.
+                        try
+                        {
+                            dtpAdmnExpirationDate.Checked = true;
+                            dtpAdmnExpirationDate.Value = inOutLine.ExpirationDate;
+                        }
+                        catch (Exception ex1)
+                        {
+                            ex1.ToString();
+                            if (dtpAdmnExpirationDate.Checked)
+                                dtpAdmnExpirationDate.Checked = false;
+                        }
+
+                        // A null box code leaves the text box as it was, so ResetAdmnLineFields
+                        // has to clear it first.
+                        if (!(DataTableLines.Rows[idx]["box_code"] is DBNull))
+                            mskTxtAdmnBoxCode.Text = DataTableLines.Rows[idx]["box_code"].ToString();
+                    }
+                    else
+                    {
+                        MessageBox.Show("La linea no puede ser editada puesto que ya ha sido reflejada en inventario.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// This runs only when AddSupplierProduct succeeds. It then either merges the line into an
+        /// identical existing line or writes the screen values back into the line's row.
+        /// </summary>
+        private void EditLines()
+        {
+            if (AddSupplierProduct())
+            {
+                string status = "";
+                //Obtiene el estatus segun este checada la opción de Aceptado o No
+                if (rdbAdmnLineAttended1.Checked == true && rdbAdmnLineAttended2.Checked == false)
+                    status = "1";
+                if (rdbAdmnLineAttended2.Checked == true && rdbAdmnLineAttended1.Checked == false)
+                    status = "0";
+
+                // allow is never set to false, so the save block below always runs when no merge
+                // has happened.
+                bool allow = true;
+
+                ////Comparar la linea que se esta por guardar con todas las lineas en memoria, 
+                //////si todos los datos de la linea nueva son iguales a 
+                ////cualquier linea actual, por mucho que cambie el id, avisara que esa linea ya existe y preguntara si se desea actualizar solo la cantidad
+                for (int l = 0; l < DataTableLines.Rows.Count; l++)
+                {
+                    if (DataTableLines.Rows[l].RowState != DataRowState.Deleted)
+                    {
+                        // A row counts as a duplicate only when every field matches the line being
+                        // edited, apart from its own id and qty. Empty box and unchecked expiry
+                        // count as equal only to DBNull, and posted rows (activated not 0) are
+                        // never merge targets.
+                        if (DataTableLines.Rows[l]["inoutln_id"].ToString() != inLineId &&
+                            DataTableLines.Rows[l]["product_id"].ToString() == mskTxtAdmnProductID.Text &&
+                           (DataTableLines.Rows[l]["serial_id"].ToString() == lineSerialId && Convert.ToSingle(DataTableLines.Rows[l]["unitary_cost"]) == Convert.ToSingle(mskTxtAdmnUnitaryCost.Text)) &&
+                            DataTableLines.Rows[l]["currency_id"].ToString() == cmbAdmnCurrencyID.SelectedValue.ToString() &&
+                            DataTableLines.Rows[l]["prod_status_id"].ToString() == cmbAdmnProductStatusID.SelectedValue.ToString() &&
+                            DataTableLines.Rows[l]["condition_id"].ToString() == cmbAdmnProductConditionStatus.SelectedValue.ToString() &&
+                            DataTableLines.Rows[l]["status"].ToString() == status &&
+                            ((DataTableLines.Rows[l]["box_code"] is DBNull && mskTxtAdmnBoxCode.Text.Trim() == "") ||
+                            (!(DataTableLines.Rows[l]["box_code"] is DBNull) && mskTxtAdmnBoxCode.Text.Trim() != "" && DataTableLines.Rows[l]["box_code"].ToString() == mskTxtAdmnBoxCode.Text.Trim())) &&
+                            ((DataTableLines.Rows[l]["expiration_date"] is DBNull && dtpAdmnExpirationDate.Checked == false) ||
+                            (!(DataTableLines.Rows[l]["expiration_date"] is DBNull) && dtpAdmnExpirationDate.Checked == true && dtpAdmnExpirationDate.Value.ToString("yyyy/MM/dd") == Convert.ToDateTime(DataTableLines.Rows[l]["expiration_date"].ToString()).ToString("yyyy/MM/dd"))) &&
+                            Convert.ToInt32(DataTableLines.Rows[l]["activated"]) == 0
+                            )
+                        {
+                            // If the user answers No, the loop goes on, so a later matching row
+                            // can ask the same question again. Once every prompt is declined, the
+                            // edit is saved as a separate line.
+                            if (MessageBox.Show("Ya hay otra linea con los mismos datos que la que desea agregar. ¿Desea sumar los productos a la linea ya existente?", "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                            {
+                                //Le suma la cantidad que le asigno a la linea original dejandola como unica
+                                DataTableLines.Rows[l]["qty_delivered"] = (double)((double)Convert.ToDouble(DataTableLines.Rows[l]["qty_delivered"].ToString()) + Convert.ToDouble(mskTxtAdmnQtyDelivered.Text));
+                                
+                                //se elimina de la Pantalla la linea que se realizo o el intento de duplicar
+                                for (int line = 0; line < DataTableLines.Rows.Count; line++)
+                                {
+                                    if (DataTableLines.Rows[line].RowState != DataRowState.Deleted && DataTableLines.Rows[line]["inoutln_id"].ToString() == inLineId)
+                                    {
+                                        ResetAdmnLineFields();
+                                        ShowAdmnLineFields(false);
+                                        // The row being edited is deleted once its qty has been
+                                        // merged. The return skips the totals recalculation and
+                                        // the success message further down.
+                                        DataTableLines.Rows[line].Delete();
+                                        linesChange = true;
+                                        return;
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+
+                //Si no se encontro la linea repetida y todos los otros datos estan bien, entonces la modifica
+                if (allow)
+                {
+                    //Obtiene el indice de la linea que se quiere editar
+                    int idx = -1;
+                    for (int i = 0; i < DataTableLines.Rows.Count; i++)
+                    {
+                        //Cambie esta condicion porque checa la fila que sea igual al id, pero tambien toma en cuenta las filas eliminadas
+                        if (DataTableLines.Rows[i].RowState != DataRowState.Deleted && DataTableLines.Rows[i]["inoutln_id"].ToString() == inLineId)
+                        {
+                            idx = i;
+                            i = DataTableLines.Rows.Count;
+                        }
+                    }
+
+                    invOp.DataHelper = DataHelper;
+
+                    //Ingresa los datos en la fila especificada
+                    DataTableLines.Rows[idx]["product_id"] = Convert.ToInt32(mskTxtAdmnProductID.Text);
+                    DataTableLines.Rows[idx]["product_code"] = mskTxtAdmnProductCode.Text;
+                    // The product name is read again from the database by id, so a name changed on
+                    // screen is not kept.
+                    DataTableLines.Rows[idx]["product_name"] = invOp.GetProductName(Convert.ToInt32(mskTxtAdmnProductID.Text));
+                    DataTableLines.Rows[idx]["qty_ordered"] = Convert.ToDouble(mskTxtAdmnQtyOrdered.Text);
+                    DataTableLines.Rows[idx]["qty_delivered"] = Convert.ToDouble(mskTxtAdmnQtyDelivered.Text);
+                    DataTableLines.Rows[idx]["unitary_cost"] = Convert.ToDouble(mskTxtAdmnUnitaryCost.Text);
+                    // extended_cost is unit cost times delivered qty, not ordered qty. For
+                    // example, 12.5 × 4 gives 50.
+                    DataTableLines.Rows[idx]["extended_cost"] = Convert.ToDouble(mskTxtAdmnUnitaryCost.Text) * Convert.ToDouble(mskTxtAdmnQtyDelivered.Text);
+
+                    DataTableLines.Rows[idx]["currency_id"] = Convert.ToInt32(cmbAdmnCurrencyID.SelectedValue.ToString());
+                    DataTableLines.Rows[idx]["currency_code"] = cmbAdmnCurrencyID.Text;
+
+                    //Si el Concepto de la entrada es Producto Defectuoso se lo asigna automaticamente
+                    if (Convert.ToInt32(cmbAdmnType.SelectedValue.ToString()) == 5)
+                    {
+                        DataTableLines.Rows[idx]["condition_id"] = 4;
+                    }
+                    //Si el Concepto de la entrada es una devolucion se lo asigna automaticamente
+                    else if (Convert.ToInt32(cmbAdmnType.SelectedValue.ToString()) == 6 |
+                        Convert.ToInt32(cmbAdmnType.SelectedValue.ToString()) == 7)
+                    {
+                        DataTableLines.Rows[idx]["condition_id"] = 3;
+                    }
+                    else
+                    {
+                        DataTableLines.Rows[idx]["condition_id"] = Convert.ToInt32(cmbAdmnProductConditionStatus.SelectedValue.ToString());
+                    }
+
+                    DataTableLines.Rows[idx]["prod_status_id"] = Convert.ToInt32(cmbAdmnProductStatusID.SelectedValue.ToString());
+                    DataTableLines.Rows[idx]["product_status"] = cmbAdmnProductStatusID.Text;
+
+                    //Guarda el estatus segun este checado
+                    if (rdbAdmnLineAttended1.Checked == true && rdbAdmnLineAttended2.Checked == false)
+                    {
+                        DataTableLines.Rows[idx]["status"] = 1;
+                        DataTableLines.Rows[idx]["attended"] = "Si";
+                    }
+                    if (rdbAdmnLineAttended2.Checked == true && rdbAdmnLineAttended1.Checked == false)
+                    {
+                        DataTableLines.Rows[idx]["status"] = 0;
+                        DataTableLines.Rows[idx]["attended"] = "No";
+                    }
+
+                    if (dtpAdmnExpirationDate.Checked)
+                    {
+                        // The expiry is stored as yyyy-MM-dd text, not as a DateTime value.
+                        DataTableLines.Rows[idx]["expiration_date"] = dtpAdmnExpirationDate.Value.ToString("yyyy-MM-dd");
+                    }
+                    else
+                    {
+                        DataTableLines.Rows[idx]["expiration_date"] = DBNull.Value;
+                    }
+
+                    // The empty test uses the untrimmed text, so a box code of only spaces is
+                    // stored as an empty string, not as DBNull. The duplicate check above treats
+                    // that case differently.
+                    if (mskTxtAdmnBoxCode.Text != "")
+                        DataTableLines.Rows[idx]["box_code"] = mskTxtAdmnBoxCode.Text.Trim();
+                    else
+                        DataTableLines.Rows[idx]["box_code"] = DBNull.Value;
+                }
+
+                CalculateTotalLines();
+                MessageBox.Show("La linea ha sido modificada exitosamente.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
+
+                ResetAdmnLineFields();
+                ShowAdmnLineFields(false);
+
+                linesChange = true;
+            }
+        }
+
+        /// <summary>
+        /// Only unposted lines can be deleted. Delete marks the row as Deleted rather than removing
+        /// it, which is why every lookup skips Deleted rows.
+        /// </summary>
+        private void DeleteLines()
+        {
+            if (dgdAdmnProductDetail.CurrentRowIndex != -1)
+            {
+                //Obtiene el id de la linea que seleccionó
+                inLineId = dgdAdmnProductDetail.GetCurrentRowId("inoutln_id").ToString();
+
+                // Same lookup as above: when no id matches, row 0 is checked and deleted.
+                int idx = 0;
+                for (int i = 0; i < DataTableLines.Rows.Count; i++)
+                {
+                    //Cambie esta condicion porque checa la fila que sea igual al id, pero tambien toma en cuenta las filas eliminadas
+                    if (DataTableLines.Rows[i].RowState != DataRowState.Deleted && DataTableLines.Rows[i]["inoutln_id"].ToString() == inLineId)
+                    {
+                        idx = i;
+                        i = DataTableLines.Rows.Count;
+                    }
+                }
+
+                if (DataTableLines.Rows[idx]["activated"].ToString() == "0")
+                {
+                    DataTableLines.Rows[idx].Delete();
+
+                    CalculateTotalLines();
+
+                    inLineId = "";
+                    MessageBox.Show("La linea ha sido borrada exitosamente.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    ShowAdmnLineFields(false);
+
+                    linesChange = true;
+                }
+                else
+                {
+                    MessageBox.Show("La linea no puede ser borrada puesto que ya ha sido reflejada en inventario.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Only transfer codes (prefix "TR") bring back the stored enabled state of the warehouse
+        /// combos. A code with no '-' still gives doc[0], which is the whole text.
+        /// </summary>
+        private void ValidateThemeVariables()
+        {
+            string IoDocCode = mskTxtAdmnIODocCode.Text;
+            string[] doc = IoDocCode.Split('-');
+            if (doc[0] == "TR")
+            {
+                cmbAdmnSourceWarehouseID.Enabled = this.sourceWarehouseEnabled;
+                cmbAdmnDestinatedWarehouseID.Enabled = this.destinationWarehouseEnabled;
+            }
+        }
+
+        private void LoadFromDocument()
+        {
+            string strQuery = "";
+
+            inId = "-1";
+            Object tempObj = null;
+            // The code must be longer than 3 characters so that Substring(0, 3) can read a prefix.
+            // Shorter codes go to the final else.
+            if (mskTxtAdmnIODocCode.Text != "" && mskTxtAdmnIODocCode.Text.Length > 3)
+            {
+                mskTxtAdmnIODocCode.Text = mskTxtAdmnIODocCode.Text.ToUpper();
+                cmbAdmnProjectID.Enabled = true;
+                //Borra las posibles líneas que se hayan agregado con otra orden de compra
+                DataTableLines.Clear();
+                DataTableTotalLines.Clear();
+
+                //Checa si el código ingresado manualmente corresponde a un Orden de Compra
+                if (mskTxtAdmnIODocCode.Text.Substring(0, 3) == "PO-" || mskTxtAdmnIODocCode.Text.Substring(0, 3) == "TR-" || mskTxtAdmnIODocCode.Text.Substring(0, 3) == "OO-" || mskTxtAdmnIODocCode.Text.Substring(0, 3) == "EX-")
+                {
+                    //Busca si la orden de compra ingresada existe
+                    if (mskTxtAdmnIODocCode.Text.Substring(0, 3) == "PO-")
+                    {
+                        // The code is built into the SQL with single quotes doubled.
+                        strQuery = "SELECT code FROM pch_orders WHERE code = '" + mskTxtAdmnIODocCode.Text.ToUpper().Replace("'", "''") + "'";
+                        tempObj = DataHelper.QueryScalar(strQuery);
+                        if (tempObj != null)
+                        {
+                            // Loading a different order over one already loaded needs
+                            // confirmation. If the user declines, the old code is put back, but
+                            // the lines were already cleared above.
+                            if (pchOrderLoaded && pchOrderCode != mskTxtAdmnIODocCode.Text)
+                            {
+                                if (MessageBox.Show("Si carga una nueva Orden de Compra \nperderá la Orden de compra que se encuentra cargada\n¿Desea continuar?", "Advertencia", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
+                                {
+                                    pchOrderCode = mskTxtAdmnIODocCode.Text;
+                                    ResetAdmnFields();
+                                    DataTableLines.Clear();
+                                    DataTableTotalLines.Clear();
+                                    mskTxtAdmnIODocCode.Text = pchOrderCode;
+                                }
+                                else
+                                {
+                                    mskTxtAdmnIODocCode.Text = pchOrderCode;
+                                    return;
+                                }
+                            }
+                            else
+                            {
+                                pchOrderCode = mskTxtAdmnIODocCode.Text;
+                            }
+
+                            // A second query reads the status of the order found above. Statuses
+                            // 5, 9, 10 and 11 can be loaded, status 8 means every line already has
+                            // an entry, and any other status is rejected.
+                            Object orderStatus = DataHelper.QueryScalar("SELECT status FROM pch_orders WHERE code = '" + mskTxtAdmnIODocCode.Text.ToUpper().Replace("'", "''") + "'");
+
+                            if (orderStatus.ToString() == "5" || orderStatus.ToString() == "9" || orderStatus.ToString() == "10" || orderStatus.ToString() == "11")
+                            {
+                                invOp.DataHelper = DataHelper;
+
+                                //Load the Order in the DataTableLine
+                                invOp.ValidateInPurchase(mskTxtAdmnIODocCode.Text);
+                                DataTable tempDT = new DataTable();
+                                tempDT = DataHelper.DataTable;
+
+                                // The order loads if it already has an entry or if
+                                // ValidateInPurchase returned rows. Otherwise all its products are
+                                // treated as already received.
+                                bool existIn = POHasIn();
+
+                                if (existIn || tempDT.Rows.Count > 0)
+                                {
+                                    //Carga el encabezado de la Orden de Compra                               
+                                    strQuery = "SELECT a.pch_order_id,a.bpartner_id,a.wrhs_id,a.date_promised,a.type,";
+                                    strQuery = strQuery + "COUNT(b.pch_order_line_id) AS lines_number,a.project_id ";
+                                    strQuery = strQuery + "FROM pch_orders a ";
+                                    strQuery = strQuery + "INNER JOIN pch_order_lines b ON (a.pch_order_id = b.pch_order_id) ";
+                                    strQuery = strQuery + "INNER JOIN warehouses c ON (a.wrhs_id = c.wrhs_id) ";
+                                    strQuery = strQuery + "INNER JOIN products d ON (b.product_id = d.product_id) ";
+                                    // The header counts only inventory lines still short of their
+                                    // ordered qty. No row comes back when none remain, and then
+                                    // nothing is loaded and no message is shown.
+                                    strQuery = strQuery + "WHERE a.code = '" + mskTxtAdmnIODocCode.Text.Replace("'", "''") + "' AND b.qty_delivered < b.qty_ordered AND d.inventariable = '1'";
+                                    // There is no space before GROUP BY, so it follows the closing
+                                    // quote of '1' directly.
+                                    strQuery = strQuery + "GROUP BY a.pch_order_id,a.bpartner_id,a.wrhs_id,a.date_promised,a.type,a.project_id";
+                                    DataHelper.Query(strQuery);
+
+                                    if (DataHelper.Next())
+                                    {
+                                        String ppchOrderId = DataHelper.FieldValue("pch_order_id").ToString();
+                                        String ppartnerId = DataHelper.FieldValue("bpartner_id").ToString();
+                                        String pwrhsId = DataHelper.FieldValue("wrhs_id").ToString();
+                                        String ptype = DataHelper.FieldValue("type").ToString();
+                                        DateTime ppromisedReceptionDate = Convert.ToDateTime(DataHelper.FieldValue("date_promised").ToString());
+                                        int lineCount = Convert.ToInt32(DataHelper.FieldValue("lines_number").ToString());
+
+                                        // Order type 2 maps to entry concept 4, and every other
+                                        // type maps to concept 3.
+                                        if (ptype == "2")
+                                        {
+                                            cmbAdmnType.SelectedValue = "4";
+                                        }
+                                        else
+                                        {
+                                            cmbAdmnType.SelectedValue = "3";
+                                        }
+
+                                        if (DataHelper.FieldValue("project_id") != DBNull.Value && DataHelper.FieldValue("project_id").ToString() != "")
+                                        {
+                                            cmbAdmnProjectID.SelectedValue = Convert.ToInt32(DataHelper.FieldValue("project_id").ToString());
+                                            cmbAdmnProjectID.Enabled = false;
+                                        }
+
+                                        // The project combo stays locked only when the order sets
+                                        // a project other than -1.
+                                        if (cmbAdmnProjectID.SelectedValue.ToString() == "-1")
+                                        {
+                                            cmbAdmnProjectID.Enabled = true;
+                                        }
+
+                                        cmbAdmnStatus.SelectedValue = 2; //Valor ASIGNED
+                                        mskTxtAdmnSourceID.Text = ppartnerId;
+                                        cmbAdmnDestinatedWarehouseID.SelectedValue = pwrhsId;
+                                        dtpAdmnPromissedReceptionDate.Value = ppromisedReceptionDate;
+
+                                        if (lineCount > 0)
+                                        {
+                                            // The array is sized by the count of short lines. When
+                                            // an entry already exists, the query below reads every
+                                            // line with qty_ordered > 0, and more rows than that
+                                            // count would overflow the array.
+                                            int[] selectedLines = new int[lineCount];
+
+                                            if (existIn)
+                                            {
+                                                strQuery = "SELECT a.pch_order_line_id FROM pch_order_lines a ";
+                                                strQuery = strQuery + "INNER JOIN products b ON (a.product_id = b.product_id) ";
+                                                strQuery = strQuery + "WHERE a.pch_order_id = '" + ppchOrderId + "' AND a.qty_ordered > 0  AND b.inventariable = '1' ";
+                                                strQuery = strQuery + "ORDER BY line_index";
+                                                DataHelper.Query(strQuery);
+                                                int countMe = 0;
+                                                while (DataHelper.Next())
+                                                {
+                                                    selectedLines[countMe] = Convert.ToInt32(DataHelper.FieldValue("pch_order_line_id").ToString());
+                                                    countMe++;
+                                                }
+                                            }
+                                            else
+                                            {
+                                                for (int i = 0; i < tempDT.Rows.Count; i++)
+                                                {
+                                                    //Este for es el que carga las líneas que le faltan  a la Orden de Compra
+                                                    selectedLines[i] = Convert.ToInt32(tempDT.Rows[i]["pch_order_line_id"].ToString());
+                                                }
+                                            }
+                                            // Variables.Add is called on every load. Loading a
+                                            // second order through this same path adds the same
+                                            // keys again.
+                                            Variables.Add("selectedLines", selectedLines);
+                                            Variables.Add("documentCode", mskTxtAdmnIODocCode.Text);
+                                            SearchLines();
+                                            AddLinesFromDocument();
+                                            pchOrderLoaded = true;
+                                        }
+                                        else
+                                        {
+                                            MessageBox.Show("La Orden de Compra que proporcionó no contiene líneas de Productos", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                            PrepareToAdd();
+                                            pchOrderLoaded = false;
+                                            return;
+                                        }
+                                    }
+                                }
+                                else
+                                {
+                                    MessageBox.Show("Todos los Productos relacionados a la Orden de Compra " + mskTxtAdmnIODocCode.Text + "\nya se encuentran relacionados alguna Orden de Entrada", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                    PrepareToAdd();
+                                    pchOrderLoaded = false;
+                                    return;
+                                }
+                            }
+                            else
+                            {
+                                if (orderStatus.ToString() == "8")
+                                {
+                                    MessageBox.Show("Todas las líneas de la Orden de Compra que proporcionó\nse encuentran relacionadas a alguna Orden de Entrada", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                    PrepareToAdd();
+                                    pchOrderLoaded = false;
+                                    return;
+                                }
+                                else
+                                {
+                                    MessageBox.Show("Solo se pueden cargar Ordenes de Compra que tengan estatus de: \n*Autorizado \n*Autorizado y Enviado \n*Autorizado y Confirmado \n*Atendida Incompleta", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                    PrepareToAdd();
+                                    pchOrderLoaded = false;
+                                    return;
+                                }
+                            }
+                        }
+                    }
+
+                    // For TR and EX codes the document must not be linked to an entry yet. After
+                    // that, an entry of type 0 already holding this iodoc_code is loaded for
+                    // editing.
+                    if (mskTxtAdmnIODocCode.Text.Substring(0, 3) == "TR-" || mskTxtAdmnIODocCode.Text.Substring(0, 3) == "EX-")
+                    {
+                        if (invOp.ValidateIoDocCode(mskTxtAdmnIODocCode.Text))
+                        {
+                            MessageBox.Show("El documento que proporcionó ya se encuentra relacionado a una Entrada", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            mskTxtAdmnIODocCode.Text = "";
+                            mskTxtAdmnIODocCode.Focus();
+                            return;
+                        }
+                        else
+                        {
+                            strQuery = "SELECT inout_id FROM inouts WHERE type = '0' AND iodoc_code = '" + mskTxtAdmnIODocCode.Text.Replace("'", "''") + "'";
+                            tempObj = DataHelper.QueryScalar(strQuery);
+                            // When no such entry exists, the method falls through to the OO check,
+                            // which the prefix rules out, so nothing more happens.
+                            if (tempObj != null)
+                            {
+                                inOut.DataHelper = DataHelper;
+                                inId = tempObj.ToString();
+                                if (inOut.LoadInOut(Convert.ToInt32(inId)))
+                                {
+                                    adding = false;
+                                    editing = true;
+                                    if (!tabControlContent.Controls.Contains(tabPageNewIn))
+                                    {
+                                        tabControlContent.Controls.Add(tabPageNewIn);
+                                    }                                    
+                                    LoadAdmnFieldsFromInOut();
+                                    SearchLines();
+
+                                    // If the entry has no lines, the related outgoing document has
+                                    // not been shipped, and the form goes back to add mode.
+                                    if (DataTableLines.Rows.Count == 0)
+                                    {
+                                        MessageBox.Show("La Salida relacionada a la Entrada que\nse quiere cargar no ha sido Embarcada ", "Advertencia", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                        PrepareToAdd();
+                                    }
+
+                                    btnAdmnPrint.Enabled = true;
+                                    btnAdmnPrintLabel.Enabled = true;
+                                    tabControlAdmnIn.SelectedTab = tabPageAdmnHeader;
+                                    ShowAdmnLineFields(false);
+                                    pchOrderLoaded = false;
+                                }
+                                else
+                                {
+                                    inId = "";
+                                    string textError = "Hubo un error cargando el registro de la base de datos";
+                                    MessageBox.Show(textError, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                    return;
+                                }
+                                return;
+                            }
+                        }
+                    }
+
+                    if (mskTxtAdmnIODocCode.Text.Substring(0, 3) == "OO-")
+                    {
+                        if (invOp.ValidateIoDocCode(mskTxtAdmnIODocCode.Text))
+                        {
+                            MessageBox.Show("El documento que proporcionó ya se encuentra relacionado a una Entrada", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            mskTxtAdmnIODocCode.Focus();
+                            return;
+                        }
+                        else
+                        {
+                            //Busca si es Salida que contenga un mismo Documento de Salida
+                            tempObj = DataHelper.QueryScalar("SELECT inout_id FROM inouts WHERE type = '0' AND iodoc_code NOTNULL AND iodoc_code <> '' AND iodoc_code in (SELECT iodoc_code FROM inouts WHERE iodoc_code NOTNULL AND iodoc_code <> '' AND type = 1 AND code = '" + mskTxtAdmnIODocCode.Text.Replace("'", "''") + "')");
+                            if (tempObj != null)
+                            {
+                                inId = tempObj.ToString();
+                            }
+                            else
+                            {
+                                //Busca si la Entrada tiene un Código de Documento Asignado
+                                tempObj = DataHelper.QueryScalar("SELECT inout_id FROM inouts WHERE type = '0' AND iodoc_code NOTNULL AND iodoc_code = '" + mskTxtAdmnIODocCode.Text.Replace("'", "''") + "'");
+                                if (tempObj != null)
+                                {
+                                    inId = tempObj.ToString();
+                                }
+                            }
+
+                            // inId was set to "-1" at the start, so this test is true even when
+                            // both lookups fail. LoadInOut(-1) then decides the outcome.
+                            if (inId != "")
+                            {
+                                inOut.DataHelper = DataHelper;
+                                if (inOut.LoadInOut(Convert.ToInt32(inId)))
+                                {
+                                    string ioDocCode = mskTxtAdmnIODocCode.Text;
+
+                                    adding = false;
+                                    editing = true;
+                                    if (!tabControlContent.Controls.Contains(tabPageNewIn))
+                                    {
+                                        tabControlContent.Controls.Add(tabPageNewIn);
+                                    }
+                                    
+                                    LoadAdmnFieldsFromInOut();
+                                    SearchLines();
+                                    btnAdmnPrint.Enabled = true;
+                                    btnAdmnPrintLabel.Enabled = true;
+                                    tabControlAdmnIn.SelectedTab = tabPageAdmnHeader;
+                                    ShowAdmnLineFields(false);
+                                    // The typed code is restored after loading, because
+                                    // LoadAdmnFieldsFromInOut can overwrite the text box.
+                                    mskTxtAdmnIODocCode.Text = ioDocCode;
+                                    pchOrderLoaded = false;
+                                }
+                                else
+                                {
+                                    inId = "";
+                                    string textError = "Hubo un error cargando el registro de la base de datos";
+                                    MessageBox.Show(textError, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                }
+                            }
+                        }
+                    }
+                }
+                else
+                {
+                    MessageBox.Show("No se encontro ningún documento con el Código indicado", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    PrepareToAdd();
+                    pchOrderLoaded = false;
+                }
+            }
+            else
+            {
+                MessageBox.Show("El Código no corresponde a un Código válido para un documento de entrada.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                PrepareToAdd();
+                pchOrderLoaded = false;
+            }
+        }
+        #endregion
+    }
+}
