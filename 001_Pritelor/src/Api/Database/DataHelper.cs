@@ -440,6 +440,8 @@ namespace Pritelor.Api.Database
 				table.Rows.Add(values);
 			}
 			table.EndLoadData();
+			// The rows stand as read, so that a grid's UpdateData sees only later changes.
+			table.AcceptChanges();
 			return table;
 		}
 

@@ -151,7 +151,7 @@ namespace Pritelor.Next.Windows.Forms
 			g.DrawString(time.ToString("d"),DataGridTableStyle.DataGrid.Font,foreBrush,myRectangle);
 		}
 
-		protected override void SetDataGridInColumn(DataGrid value) 
+		protected override void SetDataGridInColumn(System.Windows.Forms.DataGrid value) 
 		{
 			base.SetDataGridInColumn(value);
 			// The picker must be a child of the grid to overlay its cells, so it moves from any
