@@ -409,6 +409,19 @@ namespace Pritelor.Suite.Security.Authentication
         /// <summary>
         /// Get or Set a Reference to a Data Helper.
         /// </summary>
+        /// <summary>
+        /// The permissions in one byte (PermissionTypes flags); setting it sets the flags.
+        /// </summary>
+        public byte BytePermissions
+        {
+            get{ return bytePermissions; }
+            set
+            {
+                bytePermissions=value;
+                SetPermissions(value);
+            }
+        }
+
         public Pritelor.Api.Database.DataHelper DataHelper {
             get {return datahelper;}
             set {datahelper=value;}

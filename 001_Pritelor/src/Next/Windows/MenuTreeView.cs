@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.ComponentModel;
+using Pritelor.Suite.Security.Authentication;
 
 namespace Pritelor.Next.Windows
 {
@@ -429,7 +430,7 @@ namespace Pritelor.Next.Windows
                         mtnAux.Checked = MenuTreeView.ToBool(dr[checkMember].ToString());
                         // Convert.ToByte throws for DBNull, non-numeric text or values outside
                         // 0-255, and the row then becomes a placeholder.
-                        mtnAux.MenuPermissions = new MenuTreeNode.Permissions(System.Convert.ToByte(dr[permissionMember]));
+                        mtnAux.MenuPermissions = new Permissions(System.Convert.ToByte(dr[permissionMember]));
                         if (this.FindNodeAux(mtnAux.MenuOwnerId) == true)
                         {
                             mtnFoundNode.Nodes.Add(mtnAux);
