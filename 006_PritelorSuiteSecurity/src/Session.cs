@@ -486,7 +486,7 @@ namespace Pritelor.Suite.Security
 				if(this.baseCurrencyID == null || this.baseCurrencyID == "-1")
 				{
 					string baseCurrency = "-1";
-					string query = "SELECT is_base_currency FROM currency WHERE is_base_currency = '1'";
+					string query = "SELECT currency_id FROM currency WHERE is_base_currency = '1'";
 					try
 					{
 						baseCurrency = this.DataHelper.QueryScalar(query).ToString();
