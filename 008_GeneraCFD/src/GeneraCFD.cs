@@ -1956,13 +1956,13 @@ namespace GeneraCFD
                 if (Ruta_y_nombre_PFX == "")
                 {
 
-                    Timbrar.crear_XML_Cancelacion("PFX", contraseñaLLaveYPFX, "", _RFCEmisor, Ruta_XML_Cancelacion);
+                    Timbrar.crear_XML_Cancelacion("PFX", contraseñaLLaveYPFX, "", RFC_emisor, Ruta_XML_Cancelacion);
 
                 }
                 else
                 {
 
-                    Timbrar.crear_XML_Cancelacion(Ruta_y_nombre_PFX, contraseñaLLaveYPFX, "", _RFCEmisor, Ruta_XML_Cancelacion);
+                    Timbrar.crear_XML_Cancelacion(Ruta_y_nombre_PFX, contraseñaLLaveYPFX, "", RFC_emisor, Ruta_XML_Cancelacion);
 
                 }
 

@@ -7,13 +7,11 @@ using System.Xml.Serialization;
 using System.Xml.XPath;
 using System.Data;
 using System.Web.Services.Protocols;
-using Gma.QrCodeNet.Encoding;
-using Gma.QrCodeNet.Encoding.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Security.Cryptography;
 using System.Text.RegularExpressions;
 using System.Text;
-using CrystalDecisions.Shared;
+using WSGeneraCFDI = GeneraCFD.ServiceTimbrado;
 using System.Collections.Generic;
 
 namespace CYVEVIK
@@ -27,6 +25,7 @@ namespace CYVEVIK
             if (_agregadoComplemento)
             {
                 CerrarNodosComprobante();
+                cerrarNodo("nodosComplemento");
                 _xmlWrite.WriteEndElement();
             }
             else
