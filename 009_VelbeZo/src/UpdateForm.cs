@@ -11,7 +11,7 @@ using System.Data;
 using System.ServiceProcess;
 using Pritelor.Api.Database;
 using Microsoft.Win32;
-using VelbeZo.Utilities.Archiver.Zip;
+using ICSharpCode.SharpZipLib.Zip;
 using System.Runtime.InteropServices;
 
 namespace VelbeZo
@@ -202,7 +202,7 @@ namespace VelbeZo
 		private bool LoadXMLPritelorSuiteVersion() {
 			string url = (envVariables["XmlPath"].ToString()+envVariables["XmlName"].ToString());
 			string file = (envVariables["TempDownloads"].ToString()+envVariables["XmlName"].ToString());
-			bool result = Download.DownloadFile(url,file);
+			bool result = DownloadFile(url,file);
 			if (!result)
 				return result;
 			try {
@@ -222,7 +222,7 @@ namespace VelbeZo
         {
             string url = (envVariables["XmlPath"].ToString() + envVariables["SyncXmlName"].ToString());
             string file = (envVariables["SyncTempDownloads"].ToString() + envVariables["SyncXmlName"].ToString());
-            bool result = Download.DownloadFile(url, file);
+            bool result = DownloadFile(url, file);
             if (!result)
                 return result;
             try
@@ -877,7 +877,7 @@ namespace VelbeZo
 
                 url = envVariables["FilePath"].ToString() + envVariables["ScriptName"].ToString();
                 file = envVariables["TempDownloads"].ToString() + envVariables["ScriptName"].ToString();
-                resp = Download.DownloadFile(url, file);
+                resp = DownloadFile(url, file);
 
                 if (dbUpdateOK && LoadPritelorSuiteApp()) {
 					txtMessages.Text += "ERP actualizado a la version "+remotePritelorSuiteVersion.ToString()+"\n\n";
@@ -901,7 +901,7 @@ namespace VelbeZo
 
                 string url = envVariables["FilePath"].ToString() + envVariables["SyncFileName"].ToString();
                 string file = envVariables["SyncTempDownloads"].ToString() + envVariables["SyncFileName"].ToString();
-                bool resp = Download.DownloadFile(url, file);
+                bool resp = DownloadFile(url, file);
 
                 if (!resp)
                 {
@@ -1218,6 +1218,7 @@ namespace VelbeZo
             LoadPritelorSyncRegistry();
             LoadXMLPritelorSuiteVersion();
             LoadXMLPritelorSyncVersion();
+            checarDB();
 
             textBoxLocal.Text = pritelorSuiteVersion.ToString();
             textBoxLocalS.Text = pritelorSyncVersion.ToString();
@@ -1256,6 +1257,8 @@ namespace VelbeZo
                 else
                     txtMessages.Text += "No se puede actualizar el ERP, el proceso está corriendo\n\nFALLO... Intente de Nuevo\n";
             }
+            if (IsRemoteSyncVersionNew() && checarProcesosSync() && checarServicios())
+                updateSync();
         }
 
         private void button3_Click(object sender, System.EventArgs e)
