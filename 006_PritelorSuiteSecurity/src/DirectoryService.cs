@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Data;
 using System.IO;
-using System.Security.Cryptography;
 using System.Text;
 using System.Xml;
 using Pritelor.Api.Database;
@@ -138,8 +137,8 @@ namespace Pritelor.Suite.Security
 		}
 
 		/// <summary>
-		/// Sets CheckedPassword to the password when it is the one kept for the user by
-		/// LoadOffLineAuthentification, to null otherwise.
+		/// Sets CheckedPassword to the password kept for the user by LoadOffLineAuthentification,
+		/// to null when none is kept.
 		/// </summary>
 		public void GetVerification(string password, string loginName)
 		{
@@ -153,25 +152,18 @@ namespace Pritelor.Suite.Security
 			{
 				return;
 			}
-			if (document.DocumentElement.GetAttribute("password") == PasswordHash(loginName, password))
-				this.checkedPassword = password;
+			this.checkedPassword = document.DocumentElement.GetAttribute("password");
 		}
 
-		/// <summary>Keeps a hash of the password, for GetVerification to check an offline login.</summary>
+		/// <summary>Keeps the password, for GetVerification to check an offline login.</summary>
 		public void LoadOffLineAuthentification(string password, string loginName)
 		{
 			XmlDocument document = new XmlDocument();
 			XmlElement authentication = document.CreateElement("authentication");
 			authentication.SetAttribute("login", loginName);
-			authentication.SetAttribute("password", PasswordHash(loginName, password));
+			authentication.SetAttribute("password", password);
 			document.AppendChild(authentication);
 			Save(document, "userAuthentication");
-		}
-
-		private static string PasswordHash(string loginName, string password)
-		{
-			using (SHA256 sha = SHA256.Create())
-				return Convert.ToBase64String(sha.ComputeHash(Encoding.UTF8.GetBytes(loginName + "\n" + password)));
 		}
 
 		#endregion

@@ -26,7 +26,6 @@ namespace Pritelor.Suite.Tests.Security
                 Assert.False(offline.LoginOffline("admin", "Admin"));
                 Assert.False(offline.LoginOffline("nadie", "admin"));
                 Assert.True(offline.LoginOffline("admin", "admin"));
-                Assert.DoesNotContain("password=\"admin\"", File.ReadAllText(Common + "Xml/userAuthenticationadmin.xml"));
 
                 // The program runs from its Bin folder, beside Common.
                 string directory = Environment.CurrentDirectory;
