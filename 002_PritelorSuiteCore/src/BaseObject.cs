@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using System.Collections;
-using Pritelor.Suite.Core.Configuration;
 
 namespace Pritelor.Suite.Core
 {

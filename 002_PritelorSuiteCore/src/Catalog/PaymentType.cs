@@ -1,10 +1,7 @@
 using System.Xml.Serialization;
 using System.Xml;
 using Pritelor.Next.Collections;
-using Pritelor.Next.Objects;
-using Pritelor.Next.Services;
 using Pritelor.Api.Database;
-using Pritelor.Suite.Core.Security;
 
 namespace Pritelor.Suite.Core.Catalog
 {

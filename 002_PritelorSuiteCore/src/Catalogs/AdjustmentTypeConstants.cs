@@ -1,4 +1,3 @@
-using Pritelor.Suite.Core.Helpers;
 
 namespace Pritelor.Suite.Core.Catalogs
 {

@@ -1,4 +1,3 @@
-using Pritelor.Next.Data;
 
 namespace Pritelor.Suite.Core.Catalogs
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using Pritelor.Next.Collections;
-using Pritelor.Next.Objects;
-using Pritelor.Next.Services;
 using Pritelor.Suite.Core.Reports;
 
 namespace Pritelor.Suite.Core.Catalogs

@@ -1,7 +1,5 @@
 using System;
 using Pritelor.Next.Collections;
-using Pritelor.Suite.Core.Helpers;
-using Pritelor.Suite.Core.Entidades;
 
 namespace Pritelor.Suite.Core.Documents
 {

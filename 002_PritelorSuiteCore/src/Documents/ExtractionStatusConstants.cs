@@ -1,5 +1,4 @@
 using Pritelor.Next.Collections;
-using Pritelor.Suite.Core.Helpers;
 
 namespace Pritelor.Suite.Core.Documents
 {

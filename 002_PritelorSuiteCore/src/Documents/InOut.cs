@@ -4,7 +4,6 @@ using System.Text.RegularExpressions;
 
 //adding the Security, Notifiers and other objects references
 using Pritelor.Next.Collections;
-using Pritelor.Suite.Notifiers.Subjects;
 using Hashtable = Pritelor.Next.Collections.Hashtable;
 using Sql=Pritelor.Api.Database.SqlHelper;
 

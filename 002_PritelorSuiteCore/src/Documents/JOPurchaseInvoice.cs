@@ -1,9 +1,3 @@
-using Pritelor.Next.DataAccess;
-using Pritelor.Next.DataBinding;
-using Pritelor.Next.Data;
-using Pritelor.Next.Exceptions;
-using Pritelor.Suite.Core.Entidades;
-using Pritelor.Suite.Core.Helpers;
 
 namespace Pritelor.Suite.Core.Documents
 {

@@ -3,8 +3,6 @@ namespace Pritelor.Suite.Core.Documents
     using System;
     using Pritelor.Next;
     using Pritelor.Next.Collections;
-    using Pritelor.Next.Security;
-    using Pritelor.Next.Template;
 
     ///<summary>
     ///NoteLine Document Class

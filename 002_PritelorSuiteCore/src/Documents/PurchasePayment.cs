@@ -1,8 +1,5 @@
 using System;
 
-using Pritelor.Next.Log;
-using Pritelor.Next.External;
-using Pritelor.Next.Billing;
 using Pritelor.Next.Collections;
 
 using Pritelor.Suite.Security;

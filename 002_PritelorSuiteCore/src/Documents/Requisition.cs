@@ -3,10 +3,7 @@ namespace Pritelor.Suite.Core.Documents
 
 	using System;
 
-    using Pritelor.Suite.Core.Locations;
-    using Pritelor.Next.Core;
 
-    using Pritelor.Suite.Core.Campaigns;
 
 	/// <summary>
 	/// Requisicion de materiales

@@ -1,4 +1,3 @@
-using Pritelor.Suite.Core.Security;
 
 namespace Pritelor.Suite.Core.Documents
 {

@@ -3,11 +3,7 @@ using System.Data;
 using System.Diagnostics;
 using System.Windows.Forms;
 
-using Pritelor.Next.Billing;
 using Pritelor.Next.Collections;
-using Pritelor.Next.External;
-using Pritelor.Next.Security;
-using Pritelor.Next.Log;
 
 using Pritelor.Suite.Core;
 using Pritelor.Api.Database;

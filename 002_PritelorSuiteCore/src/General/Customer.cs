@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using Pritelor.Next.Collections;
 using Pritelor.Api.Database;
-using Pritelor.Suite.Core.Communes;
 
 namespace Pritelor.Suite.Core.General
 {

@@ -1,5 +1,4 @@
 using Pritelor.Next.Collections;
-using Pritelor.Next.Data;
 using System;
 
 namespace Pritelor.Suite.Core.General

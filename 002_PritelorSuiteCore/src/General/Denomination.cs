@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.Documents;
-using Pritelor.Suite.Core.Inventories;
 using Pritelor.Next.Collections;
 using Hashtable = Pritelor.Next.Collections.Hashtable;
 

@@ -3,9 +3,7 @@ namespace Pritelor.Suite.Core.General
     using System;
     using System.Security;
     using System.Xml;
-    using Pritelor.Suite.Core.Entities;
     using Pritelor.Next.Collections;
-    using Pritelor.Next.Core;
     using Pritelor.Suite.Core.Operations;
     using Pritelor.Suite.Core;
 

@@ -2,7 +2,6 @@ using System;
 using Pritelor.Api;
 using Pritelor.Api.Database;
 using Pritelor.Next.Collections;
-using Pritelor.Suite.Database;
 
 namespace Pritelor.Suite.Core.General
 {

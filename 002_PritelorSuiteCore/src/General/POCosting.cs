@@ -1,6 +1,4 @@
 using Pritelor.Next.Collections;
-using Pritelor.Next.Objects;
-using Pritelor.Next.Services;
 using Pritelor.Api.Database;
 
 using Pritelor.Suite.Core.Catalogs;

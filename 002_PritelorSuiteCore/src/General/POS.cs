@@ -69,7 +69,7 @@ namespace Pritelor.Suite.Core.General
 		/// </summary>
 		public bool Erase(int pos_id)
 		{
-			return DataHelper.Query("Update point_of_sale set deleted=1 WHERE pos_id = " + pos_id + "");
+			return DataHelper.Query("Update point_of_sales set deleted=1 WHERE pos_id = " + pos_id + "");
 		}
 		
 		/// <summary>

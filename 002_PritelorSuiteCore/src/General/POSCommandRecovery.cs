@@ -1,6 +1,4 @@
 using Pritelor.Next.Collections;
-using Pritelor.Next.Data;
-using Pritelor.Suite.Core.Reports;
 using System;
 
 namespace Pritelor.Suite.Core.General

@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections;
 
 using Pritelor.Next.Collections;
-using Pritelor.Next.Data;
 using Hashtable = Pritelor.Next.Collections.Hashtable;
 
 namespace Pritelor.Suite.Core.General

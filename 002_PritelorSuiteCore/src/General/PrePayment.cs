@@ -2,7 +2,6 @@ using Pritelor.Suite.Core.General;
 using System;
 using System.Collections;
 using System.Data;
-using Pritelor.Next.Math;
 using Pritelor.Suite.Core.Operations;
 
 

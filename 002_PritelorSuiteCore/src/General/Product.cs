@@ -4,7 +4,6 @@ using System.Collections;
 using System.Data;
 using System.Drawing;
 
-using Pritelor.Next.Data;
 using Pritelor.Api.IO;
 
 namespace Pritelor.Suite.Core.General

@@ -1,7 +1,6 @@
 using System;
 
 using Pritelor.Next.Collections;
-using Pritelor.Next.Data;
 
 namespace Pritelor.Suite.Core.General
 {

@@ -1,10 +1,8 @@
 using System;
-using Pritelor.Next.Entities;
 using Pritelor.Suite.Security;
 using Pritelor.Api.Utilities;
 using Pritelor.Api.Database;
 using Pritelor.Next.Collections;
-using Pritelor.Next.Math;
 
 namespace Pritelor.Suite.Core.General
 {

@@ -1,6 +1,5 @@
 using Pritelor.Api.Database;
 using Pritelor.Next;
-using Pritelor.Suite.Core.Entities;
 
 namespace Pritelor.Suite.Core.General {
     /// <summary>

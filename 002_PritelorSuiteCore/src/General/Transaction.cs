@@ -1,6 +1,4 @@
 using System;
-using Pritelor.Next.Globalization;
-using Pritelor.Suite.Core.Framework;
 
 namespace Pritelor.Suite.Core.General
 {

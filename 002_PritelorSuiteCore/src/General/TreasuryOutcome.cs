@@ -5,7 +5,6 @@ using Pritelor.Next;
 
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Suite.Core.Entities;
 
 namespace Pritelor.Suite.Core.General {
     /// <summary>

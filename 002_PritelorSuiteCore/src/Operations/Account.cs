@@ -3,9 +3,6 @@ using System.Collections;
 using System.Data;
 using Hashtable = Pritelor.Next.Collections.Hashtable;
 using Pritelor.Api.Database;
-using Pritelor.Suite.Security.Operations;
-using Pritelor.Suite.Security.Management;
-using Pritelor.Suite.Security.Management.Entities;
 using System.Windows.Forms;
 
 namespace Pritelor.Suite.Core.Operations

@@ -1,4 +1,3 @@
-using Pritelor.Suite.Core.Mapper;
 
 namespace Pritelor.Suite.Core.Operations
 {

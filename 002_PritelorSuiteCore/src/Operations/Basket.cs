@@ -2552,7 +2552,7 @@ namespace Pritelor.Suite.Core.Operations
                                 }
                             }
                         }
-                        if (prod.Mode == 2 && prod.Mode == 3)
+                        if (prod.Mode == 2 || prod.Mode == 3)
                             ((BasketLine)this[this.Count - 1]).BasketCombo.Add(prod);
                         else
                             this.Add(prod);

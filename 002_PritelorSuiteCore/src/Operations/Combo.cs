@@ -1,11 +1,9 @@
 using System;
-using Pritelor.Next.Entities;
 using Pritelor.Api.Database;
 using Pritelor.Next.Collections;
 using System.Collections;
 
 using Pritelor.Api.Utilities;
-using Pritelor.Next.Math;
 using System.Data;
 using Pritelor.Suite.Core.General;
 

@@ -1,11 +1,7 @@
 using System;
 
 using Pritelor.Api.Database;
-using Pritelor.Framework.Security;
-using Pritelor.Suite.Security.Operations;
 using Pritelor.Suite.Security;
-using Pritelor.Suite.Security.Services;
-using Pritelor.Next.Json;
 using Pritelor.Next.Collections;
 using System.Collections;
 

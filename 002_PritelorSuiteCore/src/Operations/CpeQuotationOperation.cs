@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Pritelor.Suite.Core.Entities;
 
 namespace Pritelor.Suite.Core.Operations {	
 	/// <summary>

@@ -1,9 +1,7 @@
 using System;
 
 using Pritelor.Api.Database;
-using Pritelor.Api.SQL;
 using Pritelor.Next.Collections;
-using Pritelor.Api.Configuration;
 
 namespace Pritelor.Suite.Core.Operations
 {

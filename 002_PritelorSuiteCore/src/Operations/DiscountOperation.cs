@@ -1,8 +1,5 @@
 using System;
-using Pritelor.Next.Globalization;
-using Pritelor.Suite.Core.Framework;
 using Pritelor.Api.Database;
-using Pritelor.Api.Configuration;
 using Pritelor.Suite.Core.General;
 using System.Collections;
 

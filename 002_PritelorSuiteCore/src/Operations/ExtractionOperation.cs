@@ -1,7 +1,6 @@
 using System;
 
 using Pritelor.Api.Database;
-using Pritelor.Api.SQL;
 using Pritelor.Next.Collections;
 
 namespace Pritelor.Suite.Core.Operations

@@ -820,7 +820,7 @@ namespace Pritelor.Suite.Core.Operations
                         linea.ReferenceValue = (tabla.Rows[i]["reference_value"] != System.DBNull.Value ? tabla.Rows[i]["reference_value"].ToString() : "");
                         linea.Remark = (tabla.Rows[i]["remark"] != System.DBNull.Value ? tabla.Rows[i]["remark"].ToString() : "");
                         //Verificar si es combo o composite
-                        if (linea.Mode == 2 && linea.Mode == 3) //Combo or menu
+                        if (linea.Mode == 2 || linea.Mode == 3) //Combo or menu
                             ((BasketLine)basket[basket.Count - 1]).BasketCombo.Add(linea);
                         else
                             basket.Add(linea);

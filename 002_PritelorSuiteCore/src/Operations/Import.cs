@@ -4,7 +4,6 @@ using System;
 using System.Windows.Forms;
 
 using Pritelor.Api.Database;
-using Pritelor.Suite.Core.Entities;
 
 #endregion
 

@@ -1,6 +1,5 @@
 using System;
 using Pritelor.Suite.Core;
-using Pritelor.Suite.Core.BusinessComponents;
 using Pritelor.Next.Collections;
 
 namespace Pritelor.Suite.Core.Operations

@@ -1,6 +1,4 @@
 using System;
-using Pritelor.Suite.Ui.Custom;
-using Pritelor.Next.Entities;
 using Pritelor.Next.Collections;
 using Pritelor.Suite.Core.General;
 using Pritelor.Api.Utilities;

@@ -1,11 +1,7 @@
 using System;
 using Pritelor.Next;
-using Pritelor.Next.Data;
 using Pritelor.Next.Collections;
 using Pritelor.Suite.Security;
-using Pritelor.Suite.Security.Entities;
-using Pritelor.Suite.Core.Entities;
-using Pritelor.Suite.Core.Utilities;
 
 namespace Pritelor.Suite.Core.Operations
 {

@@ -1,5 +1,4 @@
 using Pritelor.Api.Database;
-using Pritelor.Api.Exceptions;
 using Pritelor.Api.Utilities;
 using Pritelor.Next.Collections;
 using Pritelor.Suite.Core.General;

@@ -1,6 +1,5 @@
 using System;
 using Pritelor.Api.Database;
-using Pritelor.Framework.Security;
 
 namespace Pritelor.Suite.Core.Operations
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Collections;
-using Pritelor.Next.Data;
-using Pritelor.Next.Util;
 using Pritelor.Api.Database;
 using Pritelor.Next.Collections;
 

@@ -1,5 +1,4 @@
 using System;
-using Pritelor.Suite.Ui.Custom;
 using Pritelor.Next.Collections;
 using Pritelor.Suite.Security;
 using Pritelor.Suite.Core.General;
@@ -7,7 +6,6 @@ using Pritelor.Api.Utilities;
 using Pritelor.Api.Database;
 using System.Data;
 using System.Windows.Forms;
-using Pritelor.Next.Math;
 
 
 namespace Pritelor.Suite.Core.Operations

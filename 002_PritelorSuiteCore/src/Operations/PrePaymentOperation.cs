@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Pritelor.Suite.Core.Mapper;
 using Pritelor.Next.Collections;
 using Pritelor.Api.Database;
 using Pritelor.Suite.Core.General;

@@ -1,8 +1,5 @@
 using System;
-using DLLDAO;
-using Pritelor.Next.Entities;
 using Pritelor.Next.Collections;
-using Pritelor.Next.Controls;
 
 namespace Pritelor.Suite.Core.Operations
 {

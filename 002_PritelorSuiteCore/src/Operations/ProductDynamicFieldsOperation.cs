@@ -3,10 +3,7 @@ using System.Windows.Forms;
 using System.Collections;
 
 using Pritelor.Next.Collections;
-using Pritelor.Next.SQL;
-using Pritelor.Next.RTF;
 
-using Pritelor.Suite.Core.Common;
 using Pritelor.Suite.Core.Operations;
 
 using Hashtable = Pritelor.Next.Collections.Hashtable;

@@ -2,7 +2,6 @@ namespace Pritelor.Suite.Core.Operations
 {
     using System;
     using Pritelor.Next.Collections;
-    using Pritelor.Suite.Core.Helpers;
 
     /// <summary>
     /// This uses the same template-driven command path as RequisitionOperation, but it handles

@@ -3,7 +3,6 @@ using System.Collections;
 
 using Pritelor.Next.Configuration;
 using Pritelor.Next.Collections;
-using Pritelor.Suite.Core.Reports;
 using PritelorHashtable = Pritelor.Next.Collections.Hashtable;
 
 namespace Pritelor.Suite.Core.Operations

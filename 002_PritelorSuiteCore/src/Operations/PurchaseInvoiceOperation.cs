@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using Pritelor.Api.Database;
 using Pritelor.Next.Collections;
-using Pritelor.Next.Util;
 
 namespace Pritelor.Suite.Core.Operations {
     /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using Pritelor.Next.Collections;
-using Pritelor.Suite.Core.Mapper;
 
 namespace Pritelor.Suite.Core.Operations
 {

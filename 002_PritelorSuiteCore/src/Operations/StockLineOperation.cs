@@ -5,11 +5,6 @@ namespace Pritelor.Suite.Core.Operations
     using Pritelor.Suite.Core.General;
     using System.Data;
     using System.Data.Common;
-    using Pritelor.Suite.Core.Entities;
-    using Pritelor.Suite.Core.SearchTypes;
-    using Pritelor.Suite.Core.Globals;
-    using Pritelor.Suite.Core.Domains;
-    using Pritelor.Suite.Core.Reports;
     using Pritelor.Api.Database;
 
     /// <summary>

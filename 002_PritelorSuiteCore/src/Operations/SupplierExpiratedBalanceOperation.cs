@@ -1,5 +1,4 @@
 using System;
-using Pritelor.Next.XData.Model.Interface;
 using Pritelor.Next.Collections;
 using Pritelor.Suite.Notifiers;
 

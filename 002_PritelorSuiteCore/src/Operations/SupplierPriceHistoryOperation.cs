@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using Pritelor.Api.Database;
-using Pritelor.Jtrack.Operations;
-using Pritelor.Next.Util;
 
 namespace Pritelor.Suite.Core.Operations {
     /// <summary>

@@ -1,10 +1,7 @@
 using System;
-using Pritelor.Next.Data.Sql;
 using Pritelor.Next.Configuration;
 using Pritelor.Next.Collections;
-using Pritelor.Suite.Notifiers.Resources;
 using Pritelor.Suite.Notifiers;
-using Pritelor.Suite.Core.Entities;
 
 namespace Pritelor.Suite.Core.Operations
 {

@@ -26,5 +26,19 @@ namespace Pritelor.Next.Collections
 			pair.Add(quoted);
 			base.Add(key, pair);
 		}
+
+		/// <summary>The value held under the key (the first of its pair); null for a key it lacks.</summary>
+		public object GetValue(object key)
+		{
+			IList pair = this[key] as IList;
+			return pair == null || pair.Count < 1 ? null : pair[0];
+		}
+
+		/// <summary>The second of the key's pair (quoted flag, or a column's width); null for a key it lacks.</summary>
+		public object GetType(object key)
+		{
+			IList pair = this[key] as IList;
+			return pair == null || pair.Count < 2 ? null : pair[1];
+		}
 	}
 }

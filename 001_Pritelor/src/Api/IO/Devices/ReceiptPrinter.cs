@@ -1,0 +1,180 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Text;
+
+namespace Pritelor.Api.IO.Devices
+{
+	/// <summary>
+	/// Where a ticket goes: the ticket printer on the local port (kPrinterLocal, LocalReceipt,
+	/// Ticket), or a printer of the print server, the one ChangeDefaultPrinter names or else the
+	/// system's default (kPrinterPrintServer, RemoteReceipt, FileTicket).
+	/// </summary>
+	public enum Printer
+	{
+		kPrinterLocal,
+		kPrinterPrintServer,
+		LocalReceipt,
+		RemoteReceipt,
+		Ticket,
+		FileTicket
+	}
+
+	/// <summary>
+	/// Prints tickets. The caller adds the ticket's lines to Buffer (SetFontName and SetFontSize
+	/// apply to the lines added after them), StoreBuffer takes the buffer as the ticket to print
+	/// and Print sends it. A ticket for the local port goes as text, with the printer's commands
+	/// for the cut and the cash drawer (ESC/POS); a ticket for the print server is drawn with its
+	/// fonts on a page of the printer, whose driver feeds and cuts the paper at the job's end.
+	/// </summary>
+	public class ReceiptPrinter
+	{
+		/// <summary>The local port of the ticket printer.</summary>
+		private const string LocalPort = "LPT1";
+		private static readonly byte[] StarDrawer = { 0x07 };
+		private static readonly byte[] EpsonDrawer = { 0x1B, 0x70, 0x00, 0x19, 0xFA };
+		private static readonly byte[] Cut = { 0x1D, 0x56, 0x01 };
+
+		/// <summary>The print server's printer that ChangeDefaultPrinter named, for every ticket.</summary>
+		private static string defaultPrinter;
+
+		private ArrayList buffer = new ArrayList();
+		private Printer printer = Printer.kPrinterPrintServer;
+		private string fontName = "Courier New";
+		private float fontSize = 9;
+		/// <summary>Font changes: [line of the buffer they start at, name, size].</summary>
+		private ArrayList fonts = new ArrayList();
+		/// <summary>The stored ticket: [text, font name, font size] per line.</summary>
+		private ArrayList ticket = new ArrayList();
+		private int printed;
+
+		public ReceiptPrinter()
+		{
+		}
+
+		public ArrayList Buffer
+		{
+			get { return buffer; }
+			set { buffer = value; }
+		}
+
+		public Printer Printer
+		{
+			get { return printer; }
+			set { printer = value; }
+		}
+
+		private bool IsLocal
+		{
+			get { return printer == Printer.kPrinterLocal || printer == Printer.LocalReceipt || printer == Printer.Ticket; }
+		}
+
+		/// <summary>Names the print server's printer that the tickets go to from now on.</summary>
+		public void ChangeDefaultPrinter(string printerName)
+		{
+			defaultPrinter = printerName;
+		}
+
+		public void SetFontName(string name)
+		{
+			fontName = name;
+			fonts.Add(new object[] { buffer.Count, fontName, fontSize });
+		}
+
+		public void SetFontSize(short size)
+		{
+			fontSize = size;
+			fonts.Add(new object[] { buffer.Count, fontName, fontSize });
+		}
+
+		/// <summary>Takes the lines of the buffer, with their fonts, as the ticket to print.</summary>
+		public void StoreBuffer()
+		{
+			ticket.Clear();
+			string name = "Courier New";
+			float size = 9;
+			int change = 0;
+			for (int i = 0; i < buffer.Count; i++)
+			{
+				while (change < fonts.Count && (int)((object[])fonts[change])[0] <= i)
+				{
+					name = (string)((object[])fonts[change])[1];
+					size = (float)((object[])fonts[change])[2];
+					change++;
+				}
+				ticket.Add(new object[] { buffer[i] == null ? "" : buffer[i].ToString(), name, size });
+			}
+		}
+
+		/// <summary>Prints the stored ticket.</summary>
+		public void Print()
+		{
+			if (IsLocal)
+			{
+				StringBuilder text = new StringBuilder();
+				foreach (object[] line in ticket)
+					text.Append((string)line[0]).Append("\r\n");
+				Send(Encoding.Default.GetBytes(text.ToString()));
+				return;
+			}
+			PrintDocument document = new PrintDocument();
+			if (defaultPrinter != null && defaultPrinter != "")
+				document.PrinterSettings.PrinterName = defaultPrinter;
+			document.DocumentName = "Ticket";
+			printed = 0;
+			document.PrintPage += new PrintPageEventHandler(PrintPage);
+			document.Print();
+		}
+
+		private void PrintPage(object sender, PrintPageEventArgs e)
+		{
+			float y = e.MarginBounds.Top;
+			while (printed < ticket.Count)
+			{
+				object[] line = (object[])ticket[printed];
+				using (Font font = new Font((string)line[1], (float)line[2]))
+				{
+					float height = font.GetHeight(e.Graphics);
+					if (y + height > e.MarginBounds.Bottom && y > e.MarginBounds.Top)
+					{
+						e.HasMorePages = true;
+						return;
+					}
+					e.Graphics.DrawString((string)line[0], font, Brushes.Black, e.MarginBounds.Left, y);
+					y += height;
+				}
+				printed++;
+			}
+			e.HasMorePages = false;
+		}
+
+		/// <summary>Cuts the paper, leaving a little uncut (the ticket printer on the local port).</summary>
+		public void PartialCut()
+		{
+			if (IsLocal)
+				Send(Cut);
+		}
+
+		/// <summary>Opens the cash drawer of a Star printer.</summary>
+		public void OpenCashDrawer()
+		{
+			if (IsLocal)
+				Send(StarDrawer);
+		}
+
+		/// <summary>Opens the cash drawer of an Epson printer.</summary>
+		public void EpsonOpenCashDrawer()
+		{
+			if (IsLocal)
+				Send(EpsonDrawer);
+		}
+
+		private void Send(byte[] bytes)
+		{
+			using (FileStream port = new FileStream(LocalPort, FileMode.Append, FileAccess.Write))
+				port.Write(bytes, 0, bytes.Length);
+		}
+	}
+}
