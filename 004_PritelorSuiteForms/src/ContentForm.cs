@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using Pritelor.Suite.Forms;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Next.Windows.Controls;
 
 using Pritelor.Api.Database;
 

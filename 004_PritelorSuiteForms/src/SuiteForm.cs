@@ -806,6 +806,17 @@ namespace Pritelor.Suite.Forms
 		}
 
 		/// <summary>
+		/// Without a window manager (an X server alone, as under Xvfb) no form is ever activated,
+		/// so a form not started by then starts when first shown. Where forms are activated, that
+		/// comes first and this finds the form started.
+		/// </summary>
+		protected override void OnShown(EventArgs e)
+		{
+			base.OnShown(e);
+			VirtualActivated();
+		}
+
+		/// <summary>
 		/// Mirrors the first-activation logic of OnActivated for forms that are never shown.
 		/// </summary>
 		private void VirtualActivated()

@@ -85,7 +85,7 @@ namespace Pritelor.Suite.Tests.Security
             Assert.Equal("Alertas,Tareas,Memos,Reportes,Servicios,Paneles y Monitores", session["Panes"]);
             Assert.Equal("Pendientes,Historial", session["Alertas"]);
             Assert.Equal("Archivo,Notificaciones", session["Menu"]);
-            Assert.Equal("LogOff", session["Archivo"]);
+            Assert.Equal("LogOff,OpenForm|s:Pritelor.Suite.Forms.ErpInfo", session["Archivo"]);
         }
 
         [Fact]
@@ -103,7 +103,7 @@ namespace Pritelor.Suite.Tests.Security
         public void TheTopMenuCallsTheMainForm()
         {
             Assert.Equal(new[] {
-                "Archivo", " Cerrar sesión", "Notificaciones", " Alertas", " Tareas", " Memos", " Reportes", "LogOff" },
+                "Archivo", " Cerrar sesión", " Acerca de", "Notificaciones", " Alertas", " Tareas", " Memos", " Reportes", "LogOff" },
                 ProgramDomain.Create<NavigationProbe>().LoginAndOpenTheMenu());
         }
 

@@ -1,6 +1,6 @@
 namespace Pritelor.Suite.Erp.Forms.Catalogos
 {
-  public class RestaurantTableTypeStdForm : Pritelor.Suite.Forms.CatalogStdForm
+  public class RestaurantTableTypeStdForm : CatalogStdForm
   {
     private System.ComponentModel.IContainer components = null;
 

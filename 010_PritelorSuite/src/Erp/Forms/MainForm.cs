@@ -11,7 +11,6 @@ namespace Pritelor.Suite.Erp.Forms
     using Pritelor.Suite.Forms;
     using Pritelor.Suite.Security;
     using Pritelor.Next.Configuration;
-    using Pritelor.Next.Data;
     using Pritelor.Next.Collections;
     using Pritelor.Next.Windows;
     using Pritelor.Next.Windows.Forms;
@@ -198,6 +197,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.label1.TabIndex = 2;
             this.label1.Text = "Sincronizar Notificaciones";
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.label1.Click += new System.EventHandler(this.label1_Click);
             // 
             // splitterBottom
             // 

@@ -1519,13 +1519,13 @@ namespace Pritelor.Next.Windows.Forms
 			newHeader.DocumentElement.AppendChild(newHeader.ImportNode(tempHeader, true));
 			string pathXMLHeader = newHeader.BaseURI;
 			//parseo el path para que se ajuste al la funcion save que me pide parametros tipo string
-			pathXMLHeader = pathXMLHeader.Remove(0, 8);
+			pathXMLHeader = new Uri(pathXMLHeader).LocalPath;
 			newHeader.Save(pathXMLHeader);
 			//Se situa el em el elemento contenedor del header y se pega el elemeto deseado
 
 			newContent.DocumentElement.FirstChild.AppendChild(newContent.ImportNode(tempSubscriber, true));
 			pathXMLHeader = newContent.BaseURI;
-			pathXMLHeader = pathXMLHeader.Remove(0, 8);
+			pathXMLHeader = new Uri(pathXMLHeader).LocalPath;
 			newContent.Save(pathXMLHeader);
 			selectedItem.DeleteItemFromContentHeaderXml(this.selectedItem);
 		}
