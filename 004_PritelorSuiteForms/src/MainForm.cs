@@ -22,9 +22,13 @@ namespace Pritelor.Suite.Forms
 
 		private System.ComponentModel.IContainer components = null;
 
+		/// <summary>
+		/// The form is at most the screen's working area, the size it takes back after a logoff.
+		/// </summary>
 		public MainForm()
 		{
 			InitializeComponent();
+			this.MaximumSize = Screen.PrimaryScreen.WorkingArea.Size;
 		}
 
 		protected override void Dispose(bool disposing)

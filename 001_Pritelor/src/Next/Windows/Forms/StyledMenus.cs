@@ -377,6 +377,8 @@ namespace Pritelor.Next.Windows.Forms
 				SizeF stringSize = e.Graphics.MeasureString(mi.Text, Globals.menuFont);
 
 				e.ItemWidth = Convert.ToInt32(stringSize.Width);
+				// The menu bar's height, which Windows hands in already and Mono leaves at 0.
+				e.ItemHeight = SystemInformation.MenuHeight;
 			}
 			catch {}
 		}
