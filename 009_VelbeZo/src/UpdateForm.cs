@@ -244,7 +244,7 @@ namespace VelbeZo
 		private bool checarProcesos(){
 		    Process[] allProcesses = new Process[100];
             
-            allProcesses = Process.GetProcesses();
+            allProcesses = Process.GetProcessesByName("ZalneTor.Suite");
             for(int x = 0; x < allProcesses.Length; x++){
                 if (allProcesses[x].ProcessName == "ZalneTor.Suite"){
                     if (MessageBox.Show("Se está corriendo el ERP, desea cerrarlo para actualizar?", "Cerrar ERP", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -263,7 +263,7 @@ namespace VelbeZo
         {
             Process[] allProcesses = new Process[100];
 
-            allProcesses = Process.GetProcesses();
+            allProcesses = Process.GetProcessesByName("Sync");
             for (int x = 0; x < allProcesses.Length; x++)
             {
                 if (allProcesses[x].ProcessName == "Sync")
