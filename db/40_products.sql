@@ -60,3 +60,103 @@ ALTER TABLE product_field ALTER COLUMN date_format TYPE varchar;
 
 -- Past stock report: one sequence value per search
 CREATE SEQUENCE IF NOT EXISTS sq_past_stock_views;
+
+-- Serial numbers: who and when
+ALTER TABLE serial_numbers ADD COLUMN IF NOT EXISTS created timestamp;
+ALTER TABLE serial_numbers ADD COLUMN IF NOT EXISTS created_by integer;
+ALTER TABLE serial_numbers ADD COLUMN IF NOT EXISTS updated timestamp;
+ALTER TABLE serial_numbers ADD COLUMN IF NOT EXISTS updated_by integer;
+
+-- Yields of a source product
+CREATE SEQUENCE IF NOT EXISTS sq_yields;
+CREATE TABLE IF NOT EXISTS yields (yield_id integer PRIMARY KEY);
+ALTER TABLE yields ALTER COLUMN yield_id SET DEFAULT nextval('sq_yields');
+ALTER TABLE yields ADD COLUMN IF NOT EXISTS source integer;
+ALTER TABLE yields ADD COLUMN IF NOT EXISTS tprice numeric;
+ALTER TABLE yields ADD COLUMN IF NOT EXISTS yields numeric;
+ALTER TABLE yields ADD COLUMN IF NOT EXISTS deleted smallint DEFAULT 0;
+ALTER TABLE yields ADD COLUMN IF NOT EXISTS created timestamp;
+ALTER TABLE yields ADD COLUMN IF NOT EXISTS updated timestamp;
+
+-- Denied products: what was asked for
+ALTER TABLE denied_products ADD COLUMN IF NOT EXISTS name varchar;
+ALTER TABLE denied_products ADD COLUMN IF NOT EXISTS description varchar;
+ALTER TABLE denied_products ADD COLUMN IF NOT EXISTS brand_id integer;
+ALTER TABLE denied_products ADD COLUMN IF NOT EXISTS brand_name varchar;
+ALTER TABLE denied_products ADD COLUMN IF NOT EXISTS unitary_cost numeric;
+ALTER TABLE denied_products ADD COLUMN IF NOT EXISTS currency_id integer;
+ALTER TABLE denied_products ADD COLUMN IF NOT EXISTS quantity numeric;
+ALTER TABLE denied_products ADD COLUMN IF NOT EXISTS created timestamp;
+ALTER TABLE denied_products ADD COLUMN IF NOT EXISTS created_by integer;
+ALTER TABLE denied_products ADD COLUMN IF NOT EXISTS updated timestamp;
+ALTER TABLE denied_products ADD COLUMN IF NOT EXISTS updated_by integer;
+
+-- Discounts: ids from a sequence
+CREATE SEQUENCE IF NOT EXISTS sq_discounts;
+ALTER TABLE discounts ALTER COLUMN discount_id SET DEFAULT nextval('sq_discounts');
+
+-- Seasons: ids from a sequence
+CREATE SEQUENCE IF NOT EXISTS sq_seasons;
+ALTER TABLE seasons ALTER COLUMN season_id SET DEFAULT nextval('sq_seasons');
+
+-- The national consumer price index of each month
+CREATE SEQUENCE IF NOT EXISTS sq_inpc;
+CREATE TABLE IF NOT EXISTS inpc (inpc_id integer PRIMARY KEY);
+ALTER TABLE inpc ALTER COLUMN inpc_id SET DEFAULT nextval('sq_inpc');
+ALTER TABLE inpc ADD COLUMN IF NOT EXISTS year integer;
+ALTER TABLE inpc ADD COLUMN IF NOT EXISTS month integer;
+ALTER TABLE inpc ADD COLUMN IF NOT EXISTS value numeric;
+ALTER TABLE inpc ADD COLUMN IF NOT EXISTS deleted smallint DEFAULT 0;
+ALTER TABLE inpc ADD COLUMN IF NOT EXISTS created timestamp;
+ALTER TABLE inpc ADD COLUMN IF NOT EXISTS created_by integer;
+
+-- Menu programs and their lines
+CREATE SEQUENCE IF NOT EXISTS sq_menu_programs;
+CREATE TABLE IF NOT EXISTS menu_programs (menu_program_id integer PRIMARY KEY);
+ALTER TABLE menu_programs ALTER COLUMN menu_program_id SET DEFAULT nextval('sq_menu_programs');
+ALTER TABLE menu_programs ADD COLUMN IF NOT EXISTS name varchar;
+ALTER TABLE menu_programs ADD COLUMN IF NOT EXISTS description varchar;
+ALTER TABLE menu_programs ADD COLUMN IF NOT EXISTS start_date timestamp;
+ALTER TABLE menu_programs ADD COLUMN IF NOT EXISTS end_date timestamp;
+ALTER TABLE menu_programs ADD COLUMN IF NOT EXISTS activated smallint DEFAULT 1;
+ALTER TABLE menu_programs ADD COLUMN IF NOT EXISTS deleted smallint DEFAULT 0;
+ALTER TABLE menu_programs ADD COLUMN IF NOT EXISTS created timestamp;
+ALTER TABLE menu_programs ADD COLUMN IF NOT EXISTS created_by integer;
+CREATE SEQUENCE IF NOT EXISTS sq_menu_program_lines;
+CREATE TABLE IF NOT EXISTS menu_program_lines (menu_program_line_id integer PRIMARY KEY);
+ALTER TABLE menu_program_lines ALTER COLUMN menu_program_line_id SET DEFAULT nextval('sq_menu_program_lines');
+ALTER TABLE menu_program_lines ADD COLUMN IF NOT EXISTS menu_program_id integer;
+ALTER TABLE menu_program_lines ADD COLUMN IF NOT EXISTS product_id integer;
+ALTER TABLE menu_program_lines ADD COLUMN IF NOT EXISTS day_week integer;
+ALTER TABLE menu_program_lines ADD COLUMN IF NOT EXISTS price numeric;
+ALTER TABLE menu_program_lines ADD COLUMN IF NOT EXISTS line_order integer;
+ALTER TABLE menu_program_lines ADD COLUMN IF NOT EXISTS deleted smallint DEFAULT 0;
+
+-- Recipes: a product with portions, nutrition facts and its document data; the ingredients are
+-- complex_products rows
+CREATE TABLE IF NOT EXISTS recipes (recipe_id integer PRIMARY KEY);
+ALTER TABLE recipes ADD COLUMN IF NOT EXISTS portions numeric;
+ALTER TABLE recipes ADD COLUMN IF NOT EXISTS energy varchar;
+ALTER TABLE recipes ADD COLUMN IF NOT EXISTS proteins varchar;
+ALTER TABLE recipes ADD COLUMN IF NOT EXISTS cholesterol varchar;
+ALTER TABLE recipes ADD COLUMN IF NOT EXISTS carbohydrates varchar;
+ALTER TABLE recipes ADD COLUMN IF NOT EXISTS fat varchar;
+ALTER TABLE recipes ADD COLUMN IF NOT EXISTS fiber varchar;
+ALTER TABLE recipes ADD COLUMN IF NOT EXISTS procedure varchar;
+ALTER TABLE recipes ADD COLUMN IF NOT EXISTS version varchar;
+ALTER TABLE recipes ADD COLUMN IF NOT EXISTS changes varchar;
+ALTER TABLE recipes ADD COLUMN IF NOT EXISTS note varchar;
+ALTER TABLE recipes ADD COLUMN IF NOT EXISTS remark varchar;
+ALTER TABLE recipes ADD COLUMN IF NOT EXISTS type integer;
+ALTER TABLE recipes ADD COLUMN IF NOT EXISTS category_id integer;
+ALTER TABLE recipes ADD COLUMN IF NOT EXISTS source varchar;
+ALTER TABLE recipes ADD COLUMN IF NOT EXISTS emition timestamp;
+ALTER TABLE recipes ADD COLUMN IF NOT EXISTS elaborated varchar;
+ALTER TABLE recipes ADD COLUMN IF NOT EXISTS revised varchar;
+ALTER TABLE recipes ADD COLUMN IF NOT EXISTS approved varchar;
+ALTER TABLE recipes ADD COLUMN IF NOT EXISTS created timestamp;
+ALTER TABLE recipes ADD COLUMN IF NOT EXISTS updated timestamp;
+
+-- Packages: ids from a sequence
+CREATE SEQUENCE IF NOT EXISTS sq_packages;
+ALTER TABLE packages ALTER COLUMN package_id SET DEFAULT nextval('sq_packages');
