@@ -1,0 +1,105 @@
+using System;
+using System.Data;
+using Pritelor.Api.Database;
+using Pritelor.Suite.Core.General;
+using Pritelor.Suite.Core.Operations;
+using Xunit;
+using Hashtable = Pritelor.Next.Collections.Hashtable;
+
+namespace Pritelor.Suite.Tests.Core.Products
+{
+    /// <summary>ProductkardexForm's stock, movements and history, and PastInventoryCheckForm's stock at a past date.</summary>
+    public class KardexTests
+    {
+        private static void Sell(DataHelper helper, int product, decimal quantity, string created)
+        {
+            int order = ProductsDb.NextValue(helper, "sq_orders");
+            ProductsDb.Run(helper, "INSERT INTO orders (order_id, order_code, store_id, wrhs_id, created) VALUES (" + order + ", 'V" + order + "', 1, 1, " + created + ")");
+            ProductsDb.Run(helper, "INSERT INTO order_lines (order_id, product_id, wrhs_id, qty_ordered, unitary_cost) VALUES (" + order + ", " + product + ", 1, " + quantity + ", 10)");
+        }
+
+        [Fact]
+        public void KardexShowsStockMovementsAndHistoryOfTheProduct()
+        {
+            if (ProductsDb.RunElsewhere(this)) return;
+            DataHelper helper = ProductsDb.Begin();
+            try
+            {
+                Product product = ProductsDb.NewProduct(helper, "Aceite", 30m, 20m, ProductsDb.NewCategory(helper));
+                StockTests.AddLine(helper, product.ID, "4", "20");
+                StockTests.AddLine(helper, product.ID, "6", "20");
+                Sell(helper, product.ID, 2, "CURRENT_TIMESTAMP");
+                ProductsDb.Run(helper, "INSERT INTO monthly_sales_purchases (product_id, year_month, qty_buyed, qty_sale_cash, qty_sale_credit, qty_sale_denied) VALUES "
+                    + "(" + product.ID + ", '2024/01', 10, 3, 1, 2), (" + product.ID + ", '2024/02', 5, 4, 0, 1), (" + product.ID + ", '2023/12', 7, 1, 1, 1)");
+
+                ProductKardexOperation op = new ProductKardexOperation();
+                op.DataHelper = helper;
+                Hashtable tags = new Hashtable();
+                tags.Add("@product_id@", product.ID, "False");
+                tags.Add("@wrhs_id@", "1", "False");
+                Assert.True(op.SelectWarehouseExistences(tags), helper.exception.Message);
+                Assert.Single(helper.DataTable.Rows);
+                Assert.Equal(10m, Convert.ToDecimal(helper.DataTable.Rows[0]["quantity"]));
+
+                Hashtable movements = new Hashtable();
+                movements.Add("@product_id@", product.ID, "False");
+                movements.Add("@wrhs_id@", "a.wrhs_id = 1 AND", "False");
+                movements.Add("@store_id@", "a.store_id = 1 AND", "False");
+                Assert.True(op.SelectWarehouseMovements(movements), helper.exception.Message);
+                Assert.Single(helper.DataTable.Rows);
+                Assert.Equal(-2m, Convert.ToDecimal(helper.DataTable.Rows[0]["quantity"]));
+
+                // The months asked for, with the running totals of their year.
+                Hashtable history = new Hashtable();
+                history.Add("@product_id@", product.ID, "False");
+                history.Add("@year_month_initial@", "2024/01", "True");
+                history.Add("@year_month_last@", "2024/02", "True");
+                Assert.True(op.SelectPurchaseSalesHistory(history), helper.exception.Message);
+                Assert.Equal(2, helper.DataTable.Rows.Count);
+                DataRow february = helper.DataTable.Rows[1];
+                Assert.Equal("2024/02", february["year_month"]);
+                Assert.Equal(15m, Convert.ToDecimal(february["accum_year_purchases"]));
+                Assert.Equal(8m, Convert.ToDecimal(february["accum_year_sales"]));
+                Assert.Equal(5m, Convert.ToDecimal(february["true_demand"]));
+            }
+            finally
+            {
+                ProductsDb.End(helper);
+            }
+        }
+
+        [Fact]
+        public void PastStockAddsBackWhatWasSoldSinceThatDay()
+        {
+            if (ProductsDb.RunElsewhere(this)) return;
+            DataHelper helper = ProductsDb.Begin();
+            try
+            {
+                Product product = ProductsDb.NewProduct(helper, "Harina", 25m, 18m, ProductsDb.NewCategory(helper));
+                StockTests.AddLine(helper, product.ID, "10", "18");
+                Sell(helper, product.ID, 3, "CURRENT_TIMESTAMP");
+                Sell(helper, product.ID, 1, "CURRENT_TIMESTAMP - interval '10 days'");
+
+                // As PastInventoryCheckForm.SearchStock, for the day before yesterday.
+                StockReportOperation op = new StockReportOperation();
+                op.DataHelper = helper;
+                Hashtable tags = new Hashtable();
+                tags.Add("@wrhs_id@", "1", "True");
+                tags.Add("@view_sequence@", ProductsDb.NextValue(helper, "sq_past_stock_views").ToString(), "False");
+                tags.Add("@past_date@", DateTime.Today.AddDays(-2).ToString("yyyy-MM-dd") + " 23:59:59.9999", "True");
+                tags.Add("@product_value@", " AND product_id = '" + product.ID + "' ", "False");
+                tags.Add("@condition_value@", " ", "False");
+                Assert.True(op.CreateHardStockView(tags) & op.CreatePVOutsView(tags) & op.CreatePrevStockView(tags) & op.CreateFinalStockView(tags));
+                Assert.True(op.SearchPastStock(tags), helper.exception.Message);
+                Assert.Single(helper.DataTable.Rows);
+                Assert.Equal(13m, Convert.ToDecimal(helper.DataTable.Rows[0]["final_quantity"]));
+                Assert.Equal("Nuevo", helper.DataTable.Rows[0]["Condition"]);
+                Assert.True(op.DeleteCreatedViews(tags));
+            }
+            finally
+            {
+                ProductsDb.End(helper);
+            }
+        }
+    }
+}
