@@ -77,7 +77,8 @@ ALTER TABLE supplier_product_price_history ADD COLUMN IF NOT EXISTS last_price n
 ALTER TABLE supplier_product_price_history ADD COLUMN IF NOT EXISTS modified_by integer;
 -- The commercial conditions agreed with customers
 CREATE SEQUENCE IF NOT EXISTS sq_commercial_conditions;
-CREATE TABLE IF NOT EXISTS commercial_conditions (commercial_condition_id integer PRIMARY KEY DEFAULT nextval('sq_commercial_conditions'));
+CREATE TABLE IF NOT EXISTS commercial_conditions (commercial_condition_id integer PRIMARY KEY);
+ALTER TABLE commercial_conditions ALTER COLUMN commercial_condition_id SET DEFAULT nextval('sq_commercial_conditions');
 ALTER TABLE commercial_conditions ADD COLUMN IF NOT EXISTS customer_id integer;
 ALTER TABLE commercial_conditions ADD COLUMN IF NOT EXISTS service_type integer;
 ALTER TABLE commercial_conditions ADD COLUMN IF NOT EXISTS description varchar;
@@ -94,7 +95,8 @@ ALTER TABLE employees ADD COLUMN IF NOT EXISTS updated_by integer;
 ALTER TABLE users ADD COLUMN IF NOT EXISTS code varchar;
 CREATE TABLE IF NOT EXISTS employee_types (employee_type_id integer PRIMARY KEY);
 ALTER TABLE employee_types ADD COLUMN IF NOT EXISTS name varchar;
-CREATE TABLE IF NOT EXISTS employee_type_relation (employee_id integer, employee_type_id integer);
+CREATE TABLE IF NOT EXISTS employee_type_relation (employee_id integer);
+ALTER TABLE employee_type_relation ADD COLUMN IF NOT EXISTS employee_type_id integer;
 ALTER TABLE employee_type_relation ADD COLUMN IF NOT EXISTS created timestamp;
 ALTER TABLE employee_type_relation ADD COLUMN IF NOT EXISTS created_by integer;
 ALTER TABLE employee_type_relation ADD COLUMN IF NOT EXISTS updated timestamp;
@@ -267,8 +269,10 @@ ALTER TABLE customer_companies ADD COLUMN IF NOT EXISTS company_id integer;
 ALTER TABLE customer_companies ADD COLUMN IF NOT EXISTS created timestamp;
 ALTER TABLE customer_companies ADD COLUMN IF NOT EXISTS created_by integer;
 ALTER TABLE customer_companies ADD COLUMN IF NOT EXISTS updated_by integer;
-CREATE TABLE IF NOT EXISTS supplier_companies (supplier_id integer, company_id integer);
-CREATE TABLE IF NOT EXISTS employee_companies (employee_id integer, company_id integer);
+CREATE TABLE IF NOT EXISTS supplier_companies (supplier_id integer);
+ALTER TABLE supplier_companies ADD COLUMN IF NOT EXISTS company_id integer;
+CREATE TABLE IF NOT EXISTS employee_companies (employee_id integer);
+ALTER TABLE employee_companies ADD COLUMN IF NOT EXISTS company_id integer;
 ALTER TABLE supplier_companies ADD COLUMN IF NOT EXISTS created timestamp;
 ALTER TABLE supplier_companies ADD COLUMN IF NOT EXISTS created_by integer;
 ALTER TABLE supplier_companies ADD COLUMN IF NOT EXISTS updated timestamp;
@@ -277,8 +281,10 @@ ALTER TABLE employee_companies ADD COLUMN IF NOT EXISTS created timestamp;
 ALTER TABLE employee_companies ADD COLUMN IF NOT EXISTS created_by integer;
 ALTER TABLE employee_companies ADD COLUMN IF NOT EXISTS updated timestamp;
 ALTER TABLE employee_companies ADD COLUMN IF NOT EXISTS updated_by integer;
-CREATE TABLE IF NOT EXISTS company_accounts (company_id integer, account_id integer);
-CREATE TABLE IF NOT EXISTS company_centers (company_id integer, center_id integer);
+CREATE TABLE IF NOT EXISTS company_accounts (company_id integer);
+ALTER TABLE company_accounts ADD COLUMN IF NOT EXISTS account_id integer;
+CREATE TABLE IF NOT EXISTS company_centers (company_id integer);
+ALTER TABLE company_centers ADD COLUMN IF NOT EXISTS center_id integer;
 -- The cost (type 1) and benefit (type 2) centers a company's centers are read from
 CREATE TABLE IF NOT EXISTS accounting_centers (center_id integer PRIMARY KEY);
 ALTER TABLE accounting_centers ADD COLUMN IF NOT EXISTS name varchar;
@@ -330,7 +336,8 @@ ALTER TABLE rh_bonus_config ADD COLUMN IF NOT EXISTS pct numeric;
 ALTER TABLE rh_bonus_config ADD COLUMN IF NOT EXISTS amount numeric;
 ALTER TABLE rh_bonus_config ADD COLUMN IF NOT EXISTS activated smallint;
 ALTER TABLE rh_bonus_config ADD COLUMN IF NOT EXISTS deleted smallint;
-CREATE TABLE IF NOT EXISTS rh_bonus_config_employees (rh_bonus_confg_id integer, employee_id integer);
+CREATE TABLE IF NOT EXISTS rh_bonus_config_employees (rh_bonus_confg_id integer);
+ALTER TABLE rh_bonus_config_employees ADD COLUMN IF NOT EXISTS employee_id integer;
 
 -- Recruiting: the candidates, the exams and the exams taken
 CREATE SEQUENCE IF NOT EXISTS sq_rh_recruits;
