@@ -1,0 +1,243 @@
+-- Sales: the tables, columns, sequences and functions that the named commands of the sales classes
+-- name (Common/Bxsql: orders and quotations, sale orders, sale invoices, sale payments and
+-- prepayments, credit/charge notes, held orders, contracts and rents, invoice control), beyond
+-- db/10_core.sql. Tables other files may also create are created IF NOT EXISTS with their key,
+-- and every other column is added IF NOT EXISTS.
+
+-- Orders of the point of sale and of the orders screen
+CREATE SEQUENCE IF NOT EXISTS sq_orders_quote;
+CREATE SEQUENCE IF NOT EXISTS sq_order_lines_quote;
+CREATE SEQUENCE IF NOT EXISTS sq_pos_notes;
+CREATE SEQUENCE IF NOT EXISTS sq_applied_promotions;
+
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS code varchar;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS local_code varchar;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS local_id integer;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS deleted smallint;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS overrided varchar;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS overrided_by varchar;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS sales_rep_id integer;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS seller_employee_id integer;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS payment_rule integer;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS freight_cost_rule integer;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS delivery_rule integer;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS charge_amount numeric;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS discount_pct numeric;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS discount_amt numeric;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS change_amt numeric;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS delivery_amt numeric;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS bank_comision_amt numeric;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS coaster_id integer;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS account_id integer;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS takeout integer;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS order_number integer;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS pch_order varchar;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS delivery_date timestamp;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS persons_number integer;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS is_processable smallint;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS is_processed smallint;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS processed_by integer;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS quote_id integer;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS hidden smallint;
+
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS line_local_code varchar;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS line_index integer;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS next_order_line_id integer;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS description varchar;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS key_words varchar;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS type integer;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS remark varchar;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS status integer;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS activated smallint;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS deleted smallint;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS serial_id integer;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS serial_no varchar;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS lot varchar;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS qty_reserved numeric;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS qty_delivered numeric;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS qty_invoiced numeric;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS base_price numeric;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS list_price numeric;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS final_price numeric;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS is_direct_ship smallint;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS shipper_id integer;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS freight_amount numeric;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS tax_id integer;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS tax_amt numeric;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS tax_percent numeric;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS discount_list_id integer;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS discount_amount numeric;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS discount_percent numeric;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS price_list_id integer;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS command_id integer;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS qty_applied_promotions integer;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS combo_id integer;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS reference_value varchar;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS reason_id integer;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS reason_description varchar;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS auth_usr_id integer;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS date_promised timestamp;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS date_delivered timestamp;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS date_invoiced timestamp;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS created timestamp;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS created_by integer;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS updated timestamp;
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS updated_by integer;
+
+-- Quotations of the orders screen: the columns of orders and order_lines
+CREATE TABLE IF NOT EXISTS orders_quote (LIKE orders INCLUDING DEFAULTS);
+ALTER TABLE orders_quote ALTER COLUMN order_id SET DEFAULT nextval('sq_orders_quote');
+CREATE TABLE IF NOT EXISTS order_lines_quote (LIKE order_lines INCLUDING DEFAULTS);
+ALTER TABLE order_lines_quote ALTER COLUMN order_line_id SET DEFAULT nextval('sq_order_lines_quote');
+
+-- Payments of a sale, one line per payment type
+CREATE TABLE IF NOT EXISTS payment_lines (payment_line_id integer PRIMARY KEY);
+ALTER TABLE payment_lines ALTER COLUMN payment_line_id SET DEFAULT nextval('sq_payment_lines');
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS order_id integer;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS local_code varchar;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS line_local_code varchar;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS name varchar;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS description varchar;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS key_words varchar;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS type integer;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS remark varchar;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS status integer;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS activated smallint;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS deleted smallint;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS payment_type_id integer;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS accountreference varchar;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS account varchar;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS reference varchar;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS reference_name varchar;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS reference_remarks varchar;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS currency_id integer;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS exchange_rate numeric;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS payments_quantity integer;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS payment_term_id integer;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS document_no varchar;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS date_trx timestamp;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS card_number varchar;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS card_name varchar;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS card_mm integer;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS card_yy integer;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS card_type_id integer;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS card_company_id integer;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS grand_total numeric;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS tip_amount numeric;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS bank_comision_amt numeric;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS is_approved smallint;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS is_reconciled smallint;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS is_allocated smallint;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS processed smallint;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS store_id integer;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS created timestamp;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS created_by integer;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS updated timestamp;
+ALTER TABLE payment_lines ADD COLUMN IF NOT EXISTS updated_by integer;
+
+-- Charges of credit payments to the customers' accounts
+CREATE TABLE IF NOT EXISTS charges (charge_id integer PRIMARY KEY);
+ALTER TABLE charges ALTER COLUMN charge_id SET DEFAULT nextval('sq_charges');
+ALTER TABLE charges ADD COLUMN IF NOT EXISTS customer_account_id integer;
+ALTER TABLE charges ADD COLUMN IF NOT EXISTS payment_amt numeric;
+ALTER TABLE charges ADD COLUMN IF NOT EXISTS code varchar;
+ALTER TABLE charges ADD COLUMN IF NOT EXISTS name varchar;
+ALTER TABLE charges ADD COLUMN IF NOT EXISTS description varchar;
+ALTER TABLE charges ADD COLUMN IF NOT EXISTS type integer;
+ALTER TABLE charges ADD COLUMN IF NOT EXISTS card_id integer;
+ALTER TABLE charges ADD COLUMN IF NOT EXISTS customer_id integer;
+ALTER TABLE charges ADD COLUMN IF NOT EXISTS currency_id integer;
+ALTER TABLE charges ADD COLUMN IF NOT EXISTS order_id integer;
+ALTER TABLE charges ADD COLUMN IF NOT EXISTS local_code varchar;
+ALTER TABLE charges ADD COLUMN IF NOT EXISTS applied integer;
+ALTER TABLE charges ADD COLUMN IF NOT EXISTS applied_session_id integer;
+ALTER TABLE charges ADD COLUMN IF NOT EXISTS payment_type_id integer;
+ALTER TABLE charges ADD COLUMN IF NOT EXISTS store_id integer;
+ALTER TABLE charges ADD COLUMN IF NOT EXISTS pos_id integer;
+ALTER TABLE charges ADD COLUMN IF NOT EXISTS activated smallint;
+ALTER TABLE charges ADD COLUMN IF NOT EXISTS deleted smallint;
+ALTER TABLE charges ADD COLUMN IF NOT EXISTS created timestamp;
+ALTER TABLE charges ADD COLUMN IF NOT EXISTS sync_date timestamp;
+
+CREATE TABLE IF NOT EXISTS donations (donation_id integer PRIMARY KEY);
+ALTER TABLE donations ALTER COLUMN donation_id SET DEFAULT nextval('sq_donation');
+ALTER TABLE donations ADD COLUMN IF NOT EXISTS order_id integer;
+ALTER TABLE donations ADD COLUMN IF NOT EXISTS amount numeric;
+ALTER TABLE donations ADD COLUMN IF NOT EXISTS activated smallint;
+ALTER TABLE donations ADD COLUMN IF NOT EXISTS deleted smallint;
+ALTER TABLE donations ADD COLUMN IF NOT EXISTS created timestamp;
+ALTER TABLE donations ADD COLUMN IF NOT EXISTS created_by integer;
+ALTER TABLE donations ADD COLUMN IF NOT EXISTS updated timestamp;
+ALTER TABLE donations ADD COLUMN IF NOT EXISTS updated_by integer;
+
+CREATE TABLE IF NOT EXISTS applied_promotions (applied_promotion_id integer PRIMARY KEY);
+ALTER TABLE applied_promotions ALTER COLUMN applied_promotion_id SET DEFAULT nextval('sq_applied_promotions');
+ALTER TABLE applied_promotions ADD COLUMN IF NOT EXISTS promotion_id integer;
+ALTER TABLE applied_promotions ADD COLUMN IF NOT EXISTS promotion_code varchar;
+ALTER TABLE applied_promotions ADD COLUMN IF NOT EXISTS order_id integer;
+ALTER TABLE applied_promotions ADD COLUMN IF NOT EXISTS local_code varchar;
+ALTER TABLE applied_promotions ADD COLUMN IF NOT EXISTS store_id integer;
+ALTER TABLE applied_promotions ADD COLUMN IF NOT EXISTS pos_id integer;
+ALTER TABLE applied_promotions ADD COLUMN IF NOT EXISTS deleted smallint;
+ALTER TABLE applied_promotions ADD COLUMN IF NOT EXISTS created timestamp;
+
+-- Ingredients of the recipes sold
+CREATE TABLE IF NOT EXISTS order_complex_lines (order_complex_line_id integer PRIMARY KEY);
+ALTER TABLE order_complex_lines ALTER COLUMN order_complex_line_id SET DEFAULT nextval('sq_order_complex_lines');
+ALTER TABLE order_complex_lines ADD COLUMN IF NOT EXISTS order_line_id integer;
+ALTER TABLE order_complex_lines ADD COLUMN IF NOT EXISTS order_id integer;
+ALTER TABLE order_complex_lines ADD COLUMN IF NOT EXISTS product_id integer;
+ALTER TABLE order_complex_lines ADD COLUMN IF NOT EXISTS base smallint;
+ALTER TABLE order_complex_lines ADD COLUMN IF NOT EXISTS base_unit_id integer;
+ALTER TABLE order_complex_lines ADD COLUMN IF NOT EXISTS qty numeric;
+ALTER TABLE order_complex_lines ADD COLUMN IF NOT EXISTS type integer;
+ALTER TABLE order_complex_lines ADD COLUMN IF NOT EXISTS status integer;
+ALTER TABLE order_complex_lines ADD COLUMN IF NOT EXISTS ol_local_code varchar;
+ALTER TABLE order_complex_lines ADD COLUMN IF NOT EXISTS o_local_code varchar;
+ALTER TABLE order_complex_lines ADD COLUMN IF NOT EXISTS wrhs_id integer;
+ALTER TABLE order_complex_lines ADD COLUMN IF NOT EXISTS created timestamp;
+ALTER TABLE order_complex_lines ADD COLUMN IF NOT EXISTS updated timestamp;
+
+-- Credit notes of the point of sale (folio "1" + sequence + terminal)
+CREATE TABLE IF NOT EXISTS pos_notes (pos_note_id varchar PRIMARY KEY);
+ALTER TABLE pos_notes ADD COLUMN IF NOT EXISTS order_id integer;
+ALTER TABLE pos_notes ADD COLUMN IF NOT EXISTS amount numeric;
+ALTER TABLE pos_notes ADD COLUMN IF NOT EXISTS status integer;
+ALTER TABLE pos_notes ADD COLUMN IF NOT EXISTS currency_id integer;
+ALTER TABLE pos_notes ADD COLUMN IF NOT EXISTS store_id integer;
+ALTER TABLE pos_notes ADD COLUMN IF NOT EXISTS created timestamp;
+ALTER TABLE pos_notes ADD COLUMN IF NOT EXISTS created_by integer;
+ALTER TABLE pos_notes ADD COLUMN IF NOT EXISTS updated timestamp;
+ALTER TABLE pos_notes ADD COLUMN IF NOT EXISTS updated_by integer;
+
+-- Sale orders and their lines (sale_orderln_id is the id the code reads; sale_order_line_id holds the same)
+CREATE SEQUENCE IF NOT EXISTS sq_sale_order_lines;
+CREATE SEQUENCE IF NOT EXISTS sq_sale_backorders;
+ALTER TABLE sale_orders ADD COLUMN IF NOT EXISTS store_id integer;
+ALTER TABLE sale_orders ADD COLUMN IF NOT EXISTS local_id integer;
+ALTER TABLE sale_orders ADD COLUMN IF NOT EXISTS approved_by_id integer;
+ALTER TABLE sale_orders ADD COLUMN IF NOT EXISTS shipper_id integer;
+ALTER TABLE sale_orders ADD COLUMN IF NOT EXISTS is_printed smallint;
+ALTER TABLE sale_orders ADD COLUMN IF NOT EXISTS date_printed timestamp;
+ALTER TABLE sale_orders ADD COLUMN IF NOT EXISTS delivery_rule integer;
+ALTER TABLE sale_orders ADD COLUMN IF NOT EXISTS shipper_cost numeric;
+ALTER TABLE sale_orders ADD COLUMN IF NOT EXISTS charge_amount numeric;
+ALTER TABLE sale_orders ADD COLUMN IF NOT EXISTS deleted smallint;
+ALTER TABLE sale_orders ADD COLUMN IF NOT EXISTS created_by integer;
+ALTER TABLE sale_orders ADD COLUMN IF NOT EXISTS updated_by integer;
+ALTER TABLE sale_order_lines ALTER COLUMN sale_order_line_id SET DEFAULT nextval('sq_sale_order_lines');
+ALTER TABLE sale_order_lines ADD COLUMN IF NOT EXISTS name varchar;
+ALTER TABLE sale_order_lines ADD COLUMN IF NOT EXISTS key_words varchar;
+ALTER TABLE sale_order_lines ADD COLUMN IF NOT EXISTS qty_delivered numeric;
+CREATE TABLE IF NOT EXISTS customer_contacts (customer_id integer);
+ALTER TABLE customer_contacts ADD COLUMN IF NOT EXISTS name varchar;
+ALTER TABLE customer_contacts ADD COLUMN IF NOT EXISTS job_title varchar;
+ALTER TABLE customer_contacts ADD COLUMN IF NOT EXISTS department varchar;
+ALTER TABLE customer_contacts ADD COLUMN IF NOT EXISTS phone varchar;
+ALTER TABLE customer_contacts ADD COLUMN IF NOT EXISTS phone2 varchar;
+ALTER TABLE customer_contacts ADD COLUMN IF NOT EXISTS phone3 varchar;
+ALTER TABLE customer_contacts ADD COLUMN IF NOT EXISTS fax varchar;
+ALTER TABLE customer_contacts ADD COLUMN IF NOT EXISTS email varchar;
+ALTER TABLE customer_contacts ADD COLUMN IF NOT EXISTS mobile_phone varchar;
+CREATE SEQUENCE IF NOT EXISTS sq_sale_order_header;
+ALTER TABLE sale_order_header ALTER COLUMN sale_order_header_id SET DEFAULT nextval('sq_sale_order_header');
