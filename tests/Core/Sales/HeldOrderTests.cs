@@ -1,0 +1,96 @@
+using System;
+using System.Data;
+using Pritelor.Api.Database;
+using Pritelor.Suite.Core.Operations;
+using Pritelor.Suite.Tests.Pritelor;
+using Xunit;
+
+namespace Pritelor.Suite.Tests.Core.Sales
+{
+    /// <summary>Sales held at the point of sale: held, listed, taken up again and cleared, as POSMainForm does.</summary>
+    public class HeldOrderTests
+    {
+        [Fact]
+        public void HeldSaleIsListedTakenUpWithItsLinesAndCleared()
+        {
+            string failure = ProgramDomain.Create<Probe>().HeldSaleIsListedTakenUpWithItsLinesAndCleared();
+            Assert.True(failure == "", failure);
+        }
+
+        public class Probe : SalesProbe
+        {
+            private static BasketLine Line(int productId, string code, double price, double quantity)
+            {
+                BasketLine line = new BasketLine();
+                line.ProductID = productId;
+                line.ProductCode = code;
+                line.ProductDescription = "Producto " + code;
+                line.Type = 1;
+                line.Mode = 1;
+                line.Quantity = quantity;
+                line.TaxID = 1;
+                line.TaxPercent = 0.16;
+                line.UnitaryCost = price;
+                line.ListPriceAmt = price;
+                line.SubCost = price * quantity;
+                line.Tax = Math.Round(price * quantity * 0.16, 2);
+                line.TotalCost = Math.Round(price * quantity * 1.16, 2);
+                return line;
+            }
+
+            public string HeldSaleIsListedTakenUpWithItsLinesAndCleared()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SalesData.Connect();
+                    Assert.True(db.Begin());
+                    try
+                    {
+                        string code = SalesData.Code("H");
+                        int productId = SalesData.Product(db, code, 50);
+                        Basket basket = new Basket();
+                        basket.Name = "Mesa " + code;
+                        basket.Created = DateTime.Now;
+                        basket.Add(Line(productId, code, 50, 2));
+                        basket.Add(Line(productId, code, 50, 1));
+
+                        HoldedOrderOperation op = new HoldedOrderOperation();
+                        op.DataHelper = db;
+                        Assert.True(op.SaveOrder(basket, new Payment(), 1, 1, 1, 0), db.exception.Message);
+                        int heldId = basket.HoldedOrderID;
+                        Assert.True(heldId > 0);
+
+                        // The point of sale's list of held sales shows it by name.
+                        Assert.True(op.LoadOrders());
+                        DataRow[] listed = db.DataTable.Select("holded_order_id = " + heldId);
+                        Assert.Equal(1, listed.Length);
+                        Assert.Equal("Mesa " + code, listed[0]["name"].ToString());
+
+                        // Taken up again: the same lines and totals.
+                        Basket taken = new Basket();
+                        Payment payment = new Payment();
+                        Assert.True(op.GetHoldedOrder(taken, payment, heldId.ToString(), null, null), db.exception.Message);
+                        Assert.Equal("Mesa " + code, taken.Name);
+                        Assert.Equal(heldId, taken.HoldedOrderID);
+                        Assert.Equal(2, taken.Count);
+                        Assert.Equal(productId, ((BasketLine)taken[0]).ProductID);
+                        Assert.Equal(3, ((BasketLine)taken[0]).Quantity + ((BasketLine)taken[1]).Quantity);
+                        Assert.Equal(174, ((BasketLine)taken[0]).TotalCost + ((BasketLine)taken[1]).TotalCost, 2);
+                        Assert.Equal(50, ((BasketLine)taken[0]).UnitaryCost, 2);
+
+                        // Sold or dropped, it is cleared and leaves the list.
+                        Assert.True(op.CleanOrder(heldId.ToString(), null, null));
+                        Assert.Equal(0, SalesData.Int(db, "SELECT COUNT(*) FROM holded_order_lines WHERE holded_order_id = " + heldId));
+                        Assert.True(op.LoadOrders());
+                        Assert.Equal(0, db.DataTable.Select("holded_order_id = " + heldId).Length);
+                    }
+                    finally
+                    {
+                        db.Rollback();
+                        db.Disconnect();
+                    }
+                });
+            }
+        }
+    }
+}
