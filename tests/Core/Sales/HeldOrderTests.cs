@@ -17,6 +17,13 @@ namespace Pritelor.Suite.Tests.Core.Sales
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void CancelledLineTakenUpStaysCancelled()
+        {
+            string failure = ProgramDomain.Create<Probe>().CancelledLineTakenUpStaysCancelled();
+            Assert.True(failure == "", failure);
+        }
+
         public class Probe : SalesProbe
         {
             private static BasketLine Line(int productId, string code, double price, double quantity)
@@ -36,6 +43,40 @@ namespace Pritelor.Suite.Tests.Core.Sales
                 line.Tax = Math.Round(price * quantity * 0.16, 2);
                 line.TotalCost = Math.Round(price * quantity * 1.16, 2);
                 return line;
+            }
+
+            public string CancelledLineTakenUpStaysCancelled()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SalesData.Connect();
+                    Assert.True(db.Begin());
+                    try
+                    {
+                        string code = SalesData.Code("HC");
+                        int productId = SalesData.Product(db, code, 20);
+                        Basket basket = new Basket();
+                        basket.Name = code;
+                        basket.Add(Line(productId, code, 20, 1));
+                        BasketLine cancelled = Line(productId, code, 20, 1);
+                        cancelled.Mode = 9;
+                        basket.Add(cancelled);
+                        HoldedOrderOperation op = new HoldedOrderOperation();
+                        op.DataHelper = db;
+                        Assert.True(op.SaveOrder(basket, new Payment(), 1, 1, 1, 0), db.exception.Message);
+
+                        Basket taken = new Basket();
+                        Assert.True(op.GetHoldedOrder(taken, new Payment(), basket.HoldedOrderID.ToString(), null, null), db.exception.Message);
+                        Assert.Equal("1", ((BasketLine)taken[0]).Status);
+                        Assert.Equal(9, ((BasketLine)taken[1]).Mode);
+                        Assert.Equal("0", ((BasketLine)taken[1]).Status);
+                    }
+                    finally
+                    {
+                        db.Rollback();
+                        db.Disconnect();
+                    }
+                });
             }
 
             public string HeldSaleIsListedTakenUpWithItsLinesAndCleared()
