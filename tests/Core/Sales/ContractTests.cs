@@ -10,6 +10,7 @@ using Xunit;
 namespace Pritelor.Suite.Tests.Core.Sales
 {
     /// <summary>Contracts with their budget concepts and rents, and the invoices controlled against those concepts.</summary>
+    [Collection("Session")]
     public class ContractTests
     {
         [Fact]

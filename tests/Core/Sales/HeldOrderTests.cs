@@ -8,6 +8,7 @@ using Xunit;
 namespace Pritelor.Suite.Tests.Core.Sales
 {
     /// <summary>Sales held at the point of sale: held, listed, taken up again and cleared, as POSMainForm does.</summary>
+    [Collection("Session")]
     public class HeldOrderTests
     {
         [Fact]

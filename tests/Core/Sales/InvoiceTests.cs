@@ -13,6 +13,7 @@ namespace Pritelor.Suite.Tests.Core.Sales
     /// Invoices as the invoice screen saves, finds and cancels them, and the invoices of the sale
     /// orders as the sales invoice search screen and the sale order's invoicing run them.
     /// </summary>
+    [Collection("Session")]
     public class InvoiceTests
     {
         [Fact]

@@ -9,6 +9,7 @@ using Xunit;
 namespace Pritelor.Suite.Tests.Core.Sales
 {
     /// <summary>Charge and credit notes of the customers: their lines and totals, payment, application and cancellation.</summary>
+    [Collection("Session")]
     public class NoteTests
     {
         [Fact]

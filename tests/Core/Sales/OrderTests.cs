@@ -12,6 +12,7 @@ namespace Pritelor.Suite.Tests.Core.Sales
     /// Sales of the point of sale as the quick order screen saves them, and their search, detail,
     /// cancellation and credit notes as the order search screen runs them.
     /// </summary>
+    [Collection("Session")]
     public class OrderTests
     {
         [Fact]

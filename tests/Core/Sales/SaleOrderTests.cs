@@ -13,6 +13,7 @@ namespace Pritelor.Suite.Tests.Core.Sales
     /// A sale order whose credit is authorised (ExtraCreditAuthForm): what was not sold goes to a
     /// backorder, and the month's sales are counted.
     /// </summary>
+    [Collection("Session")]
     public class SaleOrderTests
     {
         [Fact]

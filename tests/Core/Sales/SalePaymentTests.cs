@@ -14,6 +14,7 @@ namespace Pritelor.Suite.Tests.Core.Sales
     /// Customers' payments as the sale payment screen applies them to their invoices, and the
     /// prepayments the point of sale keeps and spends.
     /// </summary>
+    [Collection("Session")]
     public class SalePaymentTests
     {
         [Fact]
