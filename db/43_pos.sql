@@ -367,6 +367,8 @@ ALTER TABLE holded_order_lines ADD COLUMN IF NOT EXISTS snack_print smallint;
 ALTER TABLE holded_order_lines ADD COLUMN IF NOT EXISTS qty_applied_promotions integer;
 ALTER TABLE holded_order_lines ADD COLUMN IF NOT EXISTS line_local_code varchar;
 ALTER TABLE holded_order_lines ADD COLUMN IF NOT EXISTS sync_date timestamp;
+-- An order's lines are read back with what was paid of each (selectOrderDetail)
+ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS paid_amt numeric;
 
 -- Payments of an order (or of a held order, with no local_code), credit charges, donations
 CREATE TABLE IF NOT EXISTS payment_lines (payment_line_id integer PRIMARY KEY);

@@ -2822,6 +2822,7 @@ namespace Pritelor.Suite.Core.Operations
                         insertOrderLineParams.Add("@table@", "order_lines", false);
                         insertOrderLineParams.Add("@order_id@", order_id, true);
                         orderLineId = sqlHelper.NextValue("sq_order_lines");
+                        prod.OrderLineID = orderLineId;
                         insertOrderLineParams.Add("@order_line_id@", orderLineId, false);
                         insertOrderLineParams.Add("@local_code@", this.localCode, true);
                         int wrhsLocationId = (WrhsID + 1) * -1;
@@ -2836,6 +2837,7 @@ namespace Pritelor.Suite.Core.Operations
                         
                         insertOrderLineParams.Add("@holded_order_id@", order_id, false);
                         orderLineId = sqlHelper.NextValue("sq_holded_order_lines");
+                        prod.HoldedOrderLineID = orderLineId;
                         insertOrderLineParams.Add("@holded_order_line_id@", orderLineId, false);
                     }
                     localCodeLine = PosID + "-" + promisedMins + "-" + orderLineId;
@@ -3748,6 +3750,7 @@ namespace Pritelor.Suite.Core.Operations
                 Pritelor.Next.Collections.Hashtable updateOrderLineParams = new Pritelor.Next.Collections.Hashtable();
                 foreach (DataRow row in tblPastProds.Rows)
                 {
+                    updateOrderLineParams.Clear();
                     updateOrderLineParams.Add("@mode@", 9, false);
                     updateOrderLineParams.Add("@deleted@", "1", true);
                     updateOrderLineParams.Add("@activated@", "0", true);

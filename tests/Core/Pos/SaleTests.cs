@@ -1,0 +1,105 @@
+using System;
+using System.Collections;
+using Pritelor.Api.Database;
+using Pritelor.Suite.Core.Operations;
+using Pritelor.Suite.Tests.Pritelor;
+using Pritelor.Suite.Tests.Security;
+using Xunit;
+using PaymentType = Pritelor.Suite.Core.General.PaymentType;
+
+namespace Pritelor.Suite.Tests.Core.Pos
+{
+    /// <summary>A point-of-sale sale: products added by code, paid in cash, saved as an order and read back.</summary>
+    public class SaleTests
+    {
+        /// <summary>Runs the sale in the program's domain (the basket reads Common/Bxsql from there).</summary>
+        public class SaleProbe : MarshalByRefObject
+        {
+            private static POS NewPos(DataHelper helper)
+            {
+                POS pos = new POS();
+                pos.DataHelper = helper;
+                pos.Basket.DataHelper = helper;
+                pos.Basket.StoreID = 1;
+                pos.Basket.PosID = 1;
+                pos.Basket.WrhsID = 1;
+                pos.Basket.CustomerID = 1;
+                return pos;
+            }
+
+            private static PaymentLine Cash(DataHelper helper, double amount)
+            {
+                PaymentType cash = new PaymentType();
+                cash.DataHelper = helper;
+                cash.LoadPaymentType(1);
+                PaymentLine line = new PaymentLine();
+                line.PaymentType = cash;
+                line.PaymentTypeID = 1;
+                line.CurrencyId = 1;
+                line.StoreID = 1;
+                line.Amount = amount;
+                return line;
+            }
+
+            public string[] SellAndReadBack()
+            {
+                ArrayList facts = new ArrayList();
+                DataHelper helper = SessionProbe.Connect();
+                string code = PosData.Code("V");
+                int productId = PosData.Product(helper, code, 100m);
+                int orderId = -1;
+                try
+                {
+                    POS pos = NewPos(helper);
+                    pos.AddProduct(code, 1, 1, new global::Pritelor.Next.Collections.Hashtable());
+                    pos.AddProduct(code, 1, 1, new global::Pritelor.Next.Collections.Hashtable());
+                    Payment payment = new Payment();
+                    payment.Add(Cash(helper, 250));
+                    facts.Add("SaveOrder=" + pos.Basket.SaveOrder(payment, 1, 0, null, false, "0", "18", "0", true) + " " + helper.QueryCommand);
+                    orderId = pos.Basket.OrderID;
+                    string localCode = pos.Basket.LocalCode;
+
+                    helper.Query("select subtotal, tax_amt, grand_total, change_amt from orders where order_id = " + orderId + " and local_code = '" + localCode + "'");
+                    facts.Add("order=" + (helper.Next() ? Convert.ToDecimal(helper.FieldValue("subtotal")).ToString("0.00") + "/" + Convert.ToDecimal(helper.FieldValue("tax_amt")).ToString("0.00")
+                        + "/" + Convert.ToDecimal(helper.FieldValue("grand_total")).ToString("0.00") + "/" + Convert.ToDecimal(helper.FieldValue("change_amt")).ToString("0.00") : "none"));
+                    facts.Add("lines=" + PosData.Scalar(helper, "select count(*) from order_lines where local_code = '" + localCode + "'")
+                        + "/" + PosData.Amount(helper, "select sum(qty_ordered) from order_lines where local_code = '" + localCode + "'").ToString("0"));
+                    facts.Add("paid=" + PosData.Amount(helper, "select sum(grand_total) from payment_lines where local_code = '" + localCode + "' and payment_type_id = 1").ToString("0.00"));
+
+                    Basket read = new Basket();
+                    read.DataHelper = helper;
+                    Payment readPayment = new Payment();
+                    facts.Add("GetOrders=" + read.GetOrders(readPayment, null, null, null, orderId.ToString(), null, true, "1"));
+                    facts.Add("read=" + (read.LocalCode == localCode) + "/" + read.Count + "/" + read.Total.ToString("0.00"));
+                    facts.Add("readPayment=" + readPayment.Count + "/" + (readPayment.Count > 0 ? ((PaymentLine)readPayment[0]).Amount : 0));
+                }
+                finally
+                {
+                    if (orderId > 0)
+                    {
+                        helper.Update("delete from payment_lines where order_id = " + orderId);
+                        helper.Update("delete from order_lines where order_id = " + orderId);
+                        helper.Update("delete from orders where order_id = " + orderId);
+                    }
+                    PosData.RemoveProduct(helper, productId);
+                    helper.Disconnect();
+                }
+                return (string[])facts.ToArray(typeof(string));
+            }
+        }
+
+        [Fact]
+        public void SaleIsSavedAsAnOrderWithItsLinesAndPaymentAndReadBack()
+        {
+            Facts facts = new Facts(ProgramDomain.Create<SaleProbe>().SellAndReadBack());
+            Assert.StartsWith("True", facts["SaveOrder"]);
+            // Two units of 100 net with 16% tax, paid with 250 and 18 of change.
+            Assert.Equal("200.00/32.00/232.00/18.00", facts["order"]);
+            Assert.Equal("2/2", facts["lines"]);
+            Assert.Equal("250.00", facts["paid"]);
+            Assert.Equal("True", facts["GetOrders"]);
+            Assert.Equal("True/2/232.00", facts["read"]);
+            Assert.Equal("1/250", facts["readPayment"]);
+        }
+    }
+}
