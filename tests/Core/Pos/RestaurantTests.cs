@@ -142,6 +142,14 @@ namespace Pritelor.Suite.Tests.Core.Pos
                     facts.Add("GetOrders=" + read.GetOrders(new Payment(), null, account.ToString(), null, null, null, false, "1") + "/" + read.Count
                         + "/" + read.Total.ToString("0.00") + "/" + (read.HoldedOrderID == holded));
 
+                    // A discount of 10% on the account is kept on its held lines and in its totals.
+                    facts.Add("discount=" + read.SetGeneralDiscount(0.1, 0, 1) + "/"
+                        + PosData.Amount(helper, "select discount_amount from holded_order_lines where holded_order_id = " + holded).ToString("0.00") + "/"
+                        + PosData.Amount(helper, "select total_line from holded_order_lines where holded_order_id = " + holded).ToString("0.00"));
+                    cashier.CalculateAccountTotals(account);
+                    acc.LoadAccountInfoFromServer(Values("@account_id@", account.ToString(), "False"));
+                    facts.Add("discounted=" + acc.SubTotal.ToString("0.00") + "/" + acc.TotalTax.ToString("0.00") + "/" + acc.Total.ToString("0.00"));
+
                     // Closing the account sends it to the pending accounts; the table still has it.
                     facts.Add("closed=" + cashier.UpdateAccounts(Values("@account_id@", account.ToString(), "False", "@status@", "P", "True")));
                     cashier.SelectAccountInitial(Values("@status@", "P", "True"));
@@ -275,6 +283,9 @@ namespace Pritelor.Suite.Tests.Core.Pos
             Assert.Equal("True", facts["CalculateAccountTotals"]);
             Assert.Equal("300.00/48.00/348.00/A", facts["totals"]);
             Assert.Equal("True/1/348.00/True", facts["GetOrders"]);
+            // The discount is taken on the price with tax.
+            Assert.Equal("True/34.80/313.20", facts["discount"]);
+            Assert.Equal("270.00/43.20/313.20", facts["discounted"]);
             Assert.Equal("True", facts["closed"]);
             Assert.Equal("1", facts["pending"]);
             Assert.Equal("0", facts["active"]);

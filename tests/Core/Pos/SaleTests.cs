@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Data;
 using Pritelor.Api.Database;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Tests.Pritelor;
@@ -51,6 +52,18 @@ namespace Pritelor.Suite.Tests.Core.Pos
                 try
                 {
                     POS pos = NewPos(helper);
+                    // The product's button: the store's groups with the store's price list (POSMainForm.Init).
+                    int group = PosData.Scalar(helper, "select coalesce(max(group_id), 0) + 1 from groups");
+                    PosData.Run(helper, "insert into groups (group_id, code, name, activated, deleted) values (" + group + ", '" + code + "', 'Grupo', 1, 0)");
+                    PosData.Run(helper, "insert into stores_groups (group_id, store_id, group_order) values (" + group + ", 1, 1)");
+                    PosData.Run(helper, "insert into groups_products (group_id, product_id) values (" + group + ", " + productId + ")");
+                    pos.LoadProducts(1);
+                    DataRow[] button = helper.DataTable.Select("code = '" + code + "'");
+                    facts.Add("button=" + button.Length + "/" + (button.Length > 0 ? button[0]["group_id"].Equals(group) + "/" + Convert.ToDecimal(button[0]["price"]).ToString("0.00") : ""));
+                    helper.Update("delete from groups_products where group_id = " + group);
+                    helper.Update("delete from stores_groups where group_id = " + group);
+                    helper.Update("delete from groups where group_id = " + group);
+
                     pos.AddProduct(code, 1, 1, new global::Pritelor.Next.Collections.Hashtable());
                     pos.AddProduct(code, 1, 1, new global::Pritelor.Next.Collections.Hashtable());
                     Payment payment = new Payment();
@@ -92,6 +105,8 @@ namespace Pritelor.Suite.Tests.Core.Pos
         public void SaleIsSavedAsAnOrderWithItsLinesAndPaymentAndReadBack()
         {
             Facts facts = new Facts(ProgramDomain.Create<SaleProbe>().SellAndReadBack());
+            // The button shows the price with tax.
+            Assert.Equal("1/True/116.00", facts["button"]);
             Assert.StartsWith("True", facts["SaveOrder"]);
             // Two units of 100 net with 16% tax, paid with 250 and 18 of change.
             Assert.Equal("200.00/32.00/232.00/18.00", facts["order"]);
