@@ -3261,6 +3261,7 @@ namespace Pritelor.Suite.Core.Operations
                     updateOrderLineParams.Add("@status@", prod.Status, true);
                     updateOrderLineParams.Add("@product_code@", prod.ProductCode, true);
                     updateOrderLineParams.Add("@product_id@", prod.ProductID.ToString(), false);
+                    updateOrderLineParams.Add("@qty_ordered@", prod.Quantity, true);
                     updateOrderLineParams.Add("@wrhs_id@", WrhsID.ToString(), false);
                     updateOrderLineParams.Add("@base_price@", prod.UnitaryCost.ToString(), false);
                     updateOrderLineParams.Add("@list_price@", prod.UnitaryCost.ToString(), false);
@@ -3783,6 +3784,7 @@ namespace Pritelor.Suite.Core.Operations
                     updateOrderLineParams.Add("@status@", prod.Status, true);
                     updateOrderLineParams.Add("@product_code@", prod.ProductCode, true);
                     updateOrderLineParams.Add("@product_id@", prod.ProductID.ToString(), false);
+                    updateOrderLineParams.Add("@qty_ordered@", prod.Quantity, true);
                     updateOrderLineParams.Add("@wrhs_id@", WrhsID.ToString(), false);
                     updateOrderLineParams.Add("@base_price@", prod.UnitaryCost.ToString(), false);
                     updateOrderLineParams.Add("@list_price@", prod.UnitaryCost.ToString(), false);
