@@ -16,6 +16,7 @@ namespace Pritelor.Suite.Tests.Core.Pos
     /// petty cash between two dates, the cash expected against the cash counted, and the closing
     /// saved and read back.
     /// </summary>
+    [Collection("Pos")]
     public class ClosingTests
     {
         public class ClosingProbe : MarshalByRefObject

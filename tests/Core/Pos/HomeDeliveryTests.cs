@@ -15,6 +15,7 @@ namespace Pritelor.Suite.Tests.Core.Pos
     /// DeliveryPeopleAdmin): a customer's order with its zone's price and time, assigned to a
     /// delivery person, delivered and waiting to be paid.
     /// </summary>
+    [Collection("Pos")]
     public class HomeDeliveryTests
     {
         public class DeliveryProbe : MarshalByRefObject

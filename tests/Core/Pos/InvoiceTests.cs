@@ -15,6 +15,7 @@ namespace Pritelor.Suite.Tests.Core.Pos
     /// sale's code, the invoice saved with its lines, the sale marked invoiced, and the invoice
     /// cancelled again.
     /// </summary>
+    [Collection("Pos")]
     public class InvoiceTests
     {
         public class InvoiceProbe : MarshalByRefObject

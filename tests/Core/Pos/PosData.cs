@@ -6,6 +6,15 @@ using Xunit;
 namespace Pritelor.Suite.Tests.Core.Pos
 {
     /// <summary>
+    /// The point-of-sale tests run in the program's domain (ProgramDomain), one at a time and apart
+    /// from the others: domains made side by side can fail under Mono, and the sales commit.
+    /// </summary>
+    [CollectionDefinition("Pos", DisableParallelization = true)]
+    public class PosCollection
+    {
+    }
+
+    /// <summary>
     /// Rows the point-of-sale tests work on: each test makes its own with a code of its own and
     /// removes them (the basket commits its sales itself), or works inside a transaction it rolls back.
     /// </summary>

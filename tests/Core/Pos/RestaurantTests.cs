@@ -17,6 +17,7 @@ namespace Pritelor.Suite.Tests.Core.Pos
     /// account from the waiter's table to the cashier's pending accounts, and the waiters' command
     /// slips.
     /// </summary>
+    [Collection("Pos")]
     public class RestaurantTests
     {
         public class RestaurantProbe : MarshalByRefObject

@@ -11,6 +11,7 @@ using PaymentType = Pritelor.Suite.Core.General.PaymentType;
 namespace Pritelor.Suite.Tests.Core.Pos
 {
     /// <summary>A point-of-sale sale: products added by code, paid in cash, saved as an order and read back.</summary>
+    [Collection("Pos")]
     public class SaleTests
     {
         /// <summary>Runs the sale in the program's domain (the basket reads Common/Bxsql from there).</summary>
