@@ -2822,6 +2822,7 @@ namespace Pritelor.Suite.Core.Operations
                         insertOrderLineParams.Add("@table@", "order_lines", false);
                         insertOrderLineParams.Add("@order_id@", order_id, true);
                         orderLineId = sqlHelper.NextValue("sq_order_lines");
+                        prod.OrderLineID = orderLineId;
                         insertOrderLineParams.Add("@order_line_id@", orderLineId, false);
                         insertOrderLineParams.Add("@local_code@", this.localCode, true);
                         int wrhsLocationId = (WrhsID + 1) * -1;
@@ -2836,6 +2837,7 @@ namespace Pritelor.Suite.Core.Operations
                         
                         insertOrderLineParams.Add("@holded_order_id@", order_id, false);
                         orderLineId = sqlHelper.NextValue("sq_holded_order_lines");
+                        prod.HoldedOrderLineID = orderLineId;
                         insertOrderLineParams.Add("@holded_order_line_id@", orderLineId, false);
                     }
                     localCodeLine = PosID + "-" + promisedMins + "-" + orderLineId;
@@ -3259,6 +3261,7 @@ namespace Pritelor.Suite.Core.Operations
                     updateOrderLineParams.Add("@status@", prod.Status, true);
                     updateOrderLineParams.Add("@product_code@", prod.ProductCode, true);
                     updateOrderLineParams.Add("@product_id@", prod.ProductID.ToString(), false);
+                    updateOrderLineParams.Add("@qty_ordered@", prod.Quantity, true);
                     updateOrderLineParams.Add("@wrhs_id@", WrhsID.ToString(), false);
                     updateOrderLineParams.Add("@base_price@", prod.UnitaryCost.ToString(), false);
                     updateOrderLineParams.Add("@list_price@", prod.UnitaryCost.ToString(), false);
@@ -3748,6 +3751,7 @@ namespace Pritelor.Suite.Core.Operations
                 Pritelor.Next.Collections.Hashtable updateOrderLineParams = new Pritelor.Next.Collections.Hashtable();
                 foreach (DataRow row in tblPastProds.Rows)
                 {
+                    updateOrderLineParams.Clear();
                     updateOrderLineParams.Add("@mode@", 9, false);
                     updateOrderLineParams.Add("@deleted@", "1", true);
                     updateOrderLineParams.Add("@activated@", "0", true);
@@ -3780,6 +3784,7 @@ namespace Pritelor.Suite.Core.Operations
                     updateOrderLineParams.Add("@status@", prod.Status, true);
                     updateOrderLineParams.Add("@product_code@", prod.ProductCode, true);
                     updateOrderLineParams.Add("@product_id@", prod.ProductID.ToString(), false);
+                    updateOrderLineParams.Add("@qty_ordered@", prod.Quantity, true);
                     updateOrderLineParams.Add("@wrhs_id@", WrhsID.ToString(), false);
                     updateOrderLineParams.Add("@base_price@", prod.UnitaryCost.ToString(), false);
                     updateOrderLineParams.Add("@list_price@", prod.UnitaryCost.ToString(), false);
