@@ -172,7 +172,7 @@ ALTER TABLE donations ADD COLUMN IF NOT EXISTS updated_by integer;
 
 CREATE TABLE IF NOT EXISTS applied_promotions (applied_promotion_id integer PRIMARY KEY);
 ALTER TABLE applied_promotions ALTER COLUMN applied_promotion_id SET DEFAULT nextval('sq_applied_promotions');
-ALTER TABLE applied_promotions ADD COLUMN IF NOT EXISTS promotion_id integer;
+ALTER TABLE applied_promotions ADD COLUMN IF NOT EXISTS promotion_id varchar;
 ALTER TABLE applied_promotions ADD COLUMN IF NOT EXISTS promotion_code varchar;
 ALTER TABLE applied_promotions ADD COLUMN IF NOT EXISTS order_id integer;
 ALTER TABLE applied_promotions ADD COLUMN IF NOT EXISTS local_code varchar;

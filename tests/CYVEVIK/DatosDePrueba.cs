@@ -89,8 +89,19 @@ namespace Pritelor.Suite.Tests.CYVEVIK
 
         public static string LeerQr(byte[] imagen)
         {
-            using (Bitmap bitmap = new Bitmap(new MemoryStream(imagen)))
-                return new ZXing.BarcodeReader().Decode(bitmap).Text;
+            // The code draws a quiet zone of two modules; the reader is given a wider white margin.
+            using (Bitmap qr = new Bitmap(new MemoryStream(imagen)))
+            using (Bitmap bitmap = new Bitmap(qr.Width + 64, qr.Height + 64))
+            {
+                using (Graphics g = Graphics.FromImage(bitmap))
+                {
+                    g.Clear(Color.White);
+                    g.DrawImageUnscaled(qr, 32, 32);
+                }
+                ZXing.BarcodeReader reader = new ZXing.BarcodeReader();
+                reader.Options.TryHarder = true;
+                return reader.Decode(bitmap).Text;
+            }
         }
     }
 }
