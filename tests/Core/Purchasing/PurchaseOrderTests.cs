@@ -1,0 +1,265 @@
+using System;
+using System.Data;
+using Pritelor.Suite.Core.Operations;
+using Pritelor.Suite.Tests.Pritelor;
+using Pritelor.Suite.Tests.Security;
+using Xunit;
+using static Pritelor.Suite.Tests.Core.Purchasing.PurchasingData;
+
+namespace Pritelor.Suite.Tests.Core.Purchasing
+{
+    /// <summary>Purchase orders as PurchaseOrderStd2Form saves, loads, authorizes and receives them.</summary>
+    public class PurchaseOrderTests
+    {
+        public class Probe : MarshalByRefObject
+        {
+            /// <summary>Inserts an order of one line of 10 pieces at 10 as PurchaseOrder.saveNew does; returns its id.</summary>
+            private static int SaveNew(PurchasingData db, POrderOperation operation, int supplier, int product, string localCode)
+            {
+                int id = db.Next("sq_pch_orders");
+                db.Require(operation.InsertOrder(Values(
+                    "@bpartner_id@", supplier, "False", "@pch_order_id@", id, "False", "@code@", "PO-A01-" + id, "True",
+                    "@wrhs_id@", 1, "False", "@status@", 1, "True", "@updated_by@", supplier, "False", "@created_by@", supplier, "False",
+                    "@type@", 1, "True", "@currency_id@", 1, "False", "@subtotal@", 100.0, "False", "@grand_total@", 104.4, "False",
+                    "@tax_amt@", 14.4, "False", "@discount_percent@", 10.0, "False", "@discount_amt@", 10.0, "False", "@send_mail@", 0, "False",
+                    "@total_lines@", 1, "False", "@date_ordered@", "2024/03/01 00:00:00", "True", "@date_promised@", "2024/03/08 00:00:00", "True",
+                    "@local_code@", localCode, "True", "@local_id@", id, "False", "@payment_conditions@", "30 días.", "True",
+                    "@activated@", 0, "False", "@is_printed@", 0, "False", "@is_delivered@", 0, "False", "@data_type@", "int", "False")), "insertPurchaseOrder");
+                int line = db.Next("sq_pch_order_lines");
+                db.Require(operation.InsertPOrderLine(Values(
+                    "@pch_order_line_id@", line.ToString(), "False", "@line_index@", line.ToString(), "False", "@code@", "P" + product, "True",
+                    "@activated@", "1", "True", "@pch_order_id@", id, "False", "@type@", 1, "False", "@status@", "1", "False",
+                    "@date_promised@", "2024/03/08", "True", "@date_ordered@", "2024/03/01", "True", "@product_id@", product.ToString(), "False",
+                    "@qty_ordered@", 10.0, "False", "@discount_percent@", "10", "False", "@discount_amt@", 10.0, "False",
+                    "@created_by@", supplier, "False", "@updated_by@", supplier, "False", "@price_actual@", "10", "False", "@total@", 104.4, "False",
+                    "@tax_id@", "1", "False", "@tax_amt@", 14.4, "False", "@general_discount_per@", 0.0, "False", "@general_discount_amt@", 0.0, "False",
+                    "@tax_percentage@", "16", "False", "@po_local_code@", localCode, "True", "@line_local_code@", "POLN-" + localCode + "-" + line, "True",
+                    "@sync_date@", "9999/12/31 23:59:59", "True", "@description@", "null", "False")), "insertPOrderLines");
+                return id;
+            }
+
+            private static POrderOperation Operation(PurchasingData db)
+            {
+                POrderOperation operation = new POrderOperation();
+                operation.DataHelper = db.Helper;
+                return operation;
+            }
+
+            public string[] NewOrder()
+            {
+                using (PurchasingData db = new PurchasingData())
+                {
+                    int supplier = db.Supplier(30);
+                    int product = db.Product(9);
+                    db.Price(supplier, product, 10);
+                    POrderOperation operation = Operation(db);
+                    int id = SaveNew(db, operation, supplier, product, "PO-7-A01-T1");
+
+                    // The search grid of the screen (searchPOHeaders: the supplier filter and the amounts it always sends).
+                    db.Require(operation.SearchPurchaseOrderGeneral(Values("@bpartner_id@", supplier, "False", "@subtotal@", 0.0, "False",
+                        "@grand_total@", 0.0, "False", "@tax_amt@", 0.0, "False", "@activated@", 0, "False", "@is_delivered@", 0, "False",
+                        "@data_type@", "int", "False")), "selectPurchaseOrderGeneral");
+                    DataTable found = db.Helper.DataTable;
+                    db.Fact("found", found.Rows.Count);
+                    db.Fact("type", found.Rows[0]["name"]);
+                    db.Fact("status", found.Rows[0]["name1"]);
+                    db.Fact("local_code", found.Rows[0]["local_code"]);
+
+                    // getHeaderInfo, by the local code of the grid's row.
+                    db.Require(operation.SearchPurchaseOrderAll(Values("@local_code@", "PO-7-A01-T1", "True", "@subtotal@", 0.0, "False")), "selectPurchaseOrderAll");
+                    db.Require(db.Helper.Next(), "header");
+                    db.Fact("same_id", Convert.ToInt32(db.Helper.FieldValue("pch_order_id")) == id);
+                    db.Fact("warehouse_name", db.Helper.FieldValue("warehouse_name"));
+                    db.Fact("po_status_id", db.Helper.FieldValue("po_status_id"));
+                    db.Fact("status_name", db.Helper.FieldValue("status_name"));
+                    db.Fact("grand_total", Convert.ToDecimal(db.Helper.FieldValue("grand_total")));
+                    db.Fact("is_printed", Convert.ToInt32(db.Helper.FieldValue("is_printed")));
+                    db.Fact("payment_conditions", db.Helper.FieldValue("payment_conditions"));
+
+                    // searchPOLines: the lines come back selected, ready for the price list update.
+                    db.Require(operation.SearchPOrderLines(Values("@pch_order_id@", id, "False", "@data_type@", "int", "False")), "selectPOrderLineId");
+                    DataTable lines = db.Helper.DataTable;
+                    db.Fact("lines", lines.Rows.Count);
+                    db.Fact("selected", lines.Rows[0]["selected"]);
+                    db.Fact("qty_ordered", lines.Rows[0]["qty_ordered"]);
+                    db.Fact("tax_percentage", Convert.ToDecimal(lines.Rows[0]["tax_percentage"]));
+                    db.Fact("taxname", lines.Rows[0]["taxname"]);
+                    db.Fact("line_local_code", lines.Rows[0]["line_local_code"].ToString() == "POLN-PO-7-A01-T1-" + lines.Rows[0]["pch_order_line_id"]);
+
+                    db.Fact("credit_days", operation.getSupplierPaymentConditions(supplier));
+                    return db.Result();
+                }
+            }
+
+            public string[] ProductAddedToTheSupplier()
+            {
+                using (PurchasingData db = new PurchasingData())
+                {
+                    int supplier = db.Supplier(0);
+                    int product = db.Product(12.5m);
+                    POrderOperation operation = Operation(db);
+                    var parms = Values("@product_id@", product.ToString(), false, "@bpartner_id@", supplier, false, "@currency_id@", 1, false);
+
+                    db.Require(operation.selectProductInfo(parms), "selectProductInfo");
+                    db.Fact("sold_before", db.Helper.Next());
+                    db.Fact("exists", operation.checkProductExistence(parms));
+                    db.Fact("unknown_exists", operation.checkProductExistence(Values("@product_id@", "-5", false)));
+
+                    db.Require(operation.addProductToSupplier(supplier, product), "addProductToSupplier");
+                    db.Require(operation.selectProductInfo(parms), "selectProductInfo");
+                    db.Fact("sold_after", db.Helper.Next());
+                    db.Fact("price", Convert.ToDecimal(db.Helper.FieldValue("price")));
+                    db.Fact("tax_id", db.Helper.FieldValue("tax_id"));
+
+                    // The supplier's products become the candidate lines of a new order.
+                    db.Require(operation.SelectSupplierProducts(Values("@bpartner_id@", supplier, "False", "@currency_id@", 1, "False", "@data_type@", "int", "False")), "selectSupplierProducts");
+                    DataTable candidates = db.Helper.DataTable;
+                    db.Fact("candidates", candidates.Rows.Count);
+                    db.Fact("candidate_selected", candidates.Rows[0]["selected"]);
+                    db.Fact("candidate_tax", Convert.ToDouble(candidates.Rows[0]["tax_percentage"]));
+                    db.Fact("candidate_line_id", candidates.Rows[0]["pch_order_line_id"] is DBNull ? "null" : "set");
+                    return db.Result();
+                }
+            }
+
+            public string[] AuthorizedAndReceived()
+            {
+                using (PurchasingData db = new PurchasingData())
+                {
+                    int supplier = db.Supplier(0);
+                    int product = db.Product(9);
+                    POrderOperation operation = Operation(db);
+                    int id = SaveNew(db, operation, supplier, product, "PO-7-A01-T3");
+                    string lineCode = db.Scalar("SELECT line_local_code FROM pch_order_lines WHERE pch_order_id = " + id);
+
+                    // POrderAuthForm: the approver changes the quantity to 12 and authorizes (status 5).
+                    db.Require(operation.UpdatePurchaseOrderHeader(Values("@updated_by@", 1, "False", "@tax_amt@", 17.28, "False",
+                        "@subtotal@", 120.0, "False", "@grand_total@", 125.28, "False", "@discount_amt@", 12.0, "False",
+                        "@local_code@", "PO-7-A01-T3", "True", "@status@", 5, "False", "@approved_by@", 1, "False", "@sync_date@", "0002/01/01 00:00:00", "True")), "updatePurchaseOrderHeader");
+                    db.Require(operation.UpdatePurchaseOrderLines(Values("@updated_by@", 1, "False", "@tax_amt@", 17.28, "False",
+                        "@qty_ordered@", 12.0, "False", "@price_actual@", 10.0, "False", "@discount_amt@", 12.0, "False", "@total@", 125.28, "False",
+                        "@general_discount_amt@", 0.0, "False", "@line_local_code@", lineCode, "True", "@product_id@", product, "False",
+                        "@sync_date@", "0002/01/01 00:00:00", "True")), "updatePurchaseOrderLines");
+                    db.Fact("authorized", db.Scalar("SELECT status || '|' || grand_total FROM pch_orders WHERE pch_order_id = " + id));
+                    db.Fact("qty_ordered", db.Scalar("SELECT qty_ordered::int FROM pch_order_lines WHERE pch_order_id = " + id));
+
+                    // The order is then among the authorized ones a purchase may take.
+                    db.Require(operation.SelectAuthCompPartPOrder(Values("@bpartner_id@", supplier, "False", "@is_assigned@", "0", "True")), "selectAuthCompPartPOrders");
+                    db.Fact("available", db.Helper.DataTable.Rows.Count + ":" + db.Helper.DataTable.Rows[0]["name"]);
+
+                    // Receiving 5 of 12 leaves the order partly received (8); all 12 received (9).
+                    InventoryOperation inventory = new InventoryOperation();
+                    inventory.DataHelper = db.Helper;
+                    string code = "PO-A01-" + id;
+                    db.Exec("UPDATE pch_order_lines SET qty_delivered = 5 WHERE pch_order_id = " + id);
+                    db.Require(inventory.ValidateInPurchase(code), "validateInPurchase");
+                    db.Fact("complete_after_5", db.Helper.DataTable.Rows.Count);
+                    db.Require(inventory.UpdatePoStatus("8", code), "updatePoStatus");
+                    db.Fact("after_5", db.Scalar("SELECT status || '|' || is_delivered FROM pch_orders WHERE pch_order_id = " + id));
+
+                    // PurchaseClosingAuthForm: what is still to receive makes the backorder.
+                    db.Require(operation.SearchPurchaseOrderLinesID(Values("@pch_order_id@", id, "False")), "selectPurchaseOrderLineId");
+                    DataRow line = db.Helper.DataTable.Rows[0];
+                    db.Fact("to_receive", Convert.ToDouble(line["qty_ordered"]) - Convert.ToDouble(line["qty_delivered"]));
+                    db.Require(operation.selectBackPO(Values("@pch_order_id@", id, "False")), "selectBackPO");
+                    db.Require(db.Helper.Next(), "backorder header");
+                    db.Fact("back_supplier", Convert.ToInt32(db.Helper.FieldValue("bpartner_id")) == supplier);
+
+                    db.Exec("UPDATE pch_order_lines SET qty_delivered = 12 WHERE pch_order_id = " + id);
+                    db.Require(inventory.ValidateInPurchase(code), "validateInPurchase");
+                    db.Fact("complete_after_12", db.Helper.DataTable.Rows.Count);
+                    db.Require(inventory.UpdatePoStatus("9", code), "updatePoStatus");
+                    db.Fact("after_12", db.Scalar("SELECT status || '|' || is_delivered FROM pch_orders WHERE pch_order_id = " + id));
+                    return db.Result();
+                }
+            }
+
+            public string[] Deleted()
+            {
+                using (PurchasingData db = new PurchasingData())
+                {
+                    int supplier = db.Supplier(0);
+                    POrderOperation operation = Operation(db);
+                    int first = SaveNew(db, operation, supplier, db.Product(1), "PO-7-A01-T4");
+                    int second = SaveNew(db, operation, supplier, db.Product(2), "PO-7-A01-T5");
+                    string line = db.Scalar("SELECT pch_order_line_id FROM pch_order_lines WHERE pch_order_id = " + second);
+
+                    // saveEdit: the lines taken off the grid go by @deleted_lines@.
+                    db.Require(operation.DeletePOLines(Values("@pch_order_id@", second, "False", "@deleted_lines@", "(" + line + ")", "False")), "deletePOLines");
+                    db.Fact("second_lines", db.Scalar("SELECT count(*) FROM pch_order_lines WHERE pch_order_id = " + second));
+
+                    db.Require(operation.DeletePOrder(Values("@local_code@", "PO-7-A01-T4", "True", "@updated_by@", 1, "False")), "deletePurchaseOrder");
+                    db.Fact("first", db.Scalar("SELECT count(*) FROM pch_orders WHERE pch_order_id = " + first));
+                    db.Fact("first_lines", db.Scalar("SELECT count(*) FROM pch_order_lines WHERE pch_order_id = " + first));
+                    db.Fact("second", db.Scalar("SELECT count(*) FROM pch_orders WHERE pch_order_id = " + second));
+                    return db.Result();
+                }
+            }
+        }
+
+        [Fact]
+        public void NewOrderIsSavedAndLoadedBackForEdition()
+        {
+            Facts f = new Facts(ProgramDomain.Create<Probe>().NewOrder());
+            Assert.Equal("1", f["found"]);
+            Assert.Equal("Nacional", f["type"]);
+            Assert.Equal("Edición", f["status"]);
+            Assert.Equal("PO-7-A01-T1", f["local_code"]);
+            Assert.Equal("True", f["same_id"]);
+            Assert.Equal("Almacén", f["warehouse_name"]);
+            Assert.Equal("1", f["po_status_id"]);
+            Assert.Equal("Edición", f["status_name"]);
+            Assert.Equal("104.4", f["grand_total"]);
+            Assert.Equal("0", f["is_printed"]);
+            Assert.Equal("30 días.", f["payment_conditions"]);
+            Assert.Equal("1", f["lines"]);
+            Assert.Equal("1", f["selected"]);
+            Assert.Equal("10", f["qty_ordered"]);
+            Assert.Equal("16", f["tax_percentage"]);
+            Assert.Equal("IVA 16%", f["taxname"]);
+            Assert.Equal("True", f["line_local_code"]);
+            Assert.Equal("30", f["credit_days"]);
+        }
+
+        [Fact]
+        public void ProductNotInThePriceListIsAddedToTheSupplierAndThenFound()
+        {
+            Facts f = new Facts(ProgramDomain.Create<Probe>().ProductAddedToTheSupplier());
+            Assert.Equal("False", f["sold_before"]);
+            Assert.Equal("True", f["exists"]);
+            Assert.Equal("False", f["unknown_exists"]);
+            Assert.Equal("True", f["sold_after"]);
+            Assert.Equal("12.5", f["price"]);
+            Assert.Equal("1", f["tax_id"]);
+            Assert.Equal("1", f["candidates"]);
+            Assert.Equal("0", f["candidate_selected"]);
+            Assert.Equal("16", f["candidate_tax"]);
+            Assert.Equal("null", f["candidate_line_id"]);
+        }
+
+        [Fact]
+        public void AuthorizationAndReceptionChangeTheStatus()
+        {
+            Facts f = new Facts(ProgramDomain.Create<Probe>().AuthorizedAndReceived());
+            Assert.Equal("5|125.28", f["authorized"]);
+            Assert.Equal("12", f["qty_ordered"]);
+            Assert.Equal("1:Autorizada", f["available"]);
+            Assert.Equal("0", f["complete_after_5"]);
+            Assert.Equal("8|0", f["after_5"]);
+            Assert.Equal("7", f["to_receive"]);
+            Assert.Equal("True", f["back_supplier"]);
+            Assert.Equal("1", f["complete_after_12"]);
+            Assert.Equal("9|1", f["after_12"]);
+        }
+
+        [Fact]
+        public void DeletingRemovesTheOrderWithItsLinesAndAnEditDropsTheRemovedLines()
+        {
+            Facts f = new Facts(ProgramDomain.Create<Probe>().Deleted());
+            Assert.Equal("0", f["second_lines"]);
+            Assert.Equal("0", f["first"]);
+            Assert.Equal("0", f["first_lines"]);
+            Assert.Equal("1", f["second"]);
+        }
+    }
+}
