@@ -431,3 +431,5 @@ ALTER TABLE shipments ADD COLUMN IF NOT EXISTS created timestamp;
 ALTER TABLE shipments ADD COLUMN IF NOT EXISTS delivery_date timestamp;
 ALTER TABLE shipments ADD COLUMN IF NOT EXISTS shipping_date timestamp;
 ALTER TABLE shipments ADD COLUMN IF NOT EXISTS updated timestamp;
+-- A line without serial number holds -1 (the stock code reads a serial number for any other value)
+ALTER TABLE inout_lines ALTER COLUMN serial_id SET DEFAULT -1;

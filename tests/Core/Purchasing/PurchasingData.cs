@@ -74,12 +74,12 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
             return bpartner;
         }
 
-        /// <summary>A product taxed with IVA 16% (tax 1), in pieces (unit 1); returns its id.</summary>
+        /// <summary>A product taxed with IVA 16% (tax 1), in pieces (unit 1), stock taken first in first out (1); returns its id.</summary>
         public int Product(decimal cost)
         {
             int product = Next("sq_products");
-            Exec("INSERT INTO products (product_id, code, name, tax_id, unit_id, purchase_base_price, currency_id, category_id, activated, deleted) VALUES ("
-                + product + ", 'P" + product + "', 'Producto " + product + "', 1, 1, " + cost.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", 1, NULL, 1, 0)");
+            Exec("INSERT INTO products (product_id, code, name, tax_id, unit_id, purchase_base_price, currency_id, category_id, stock_manage_id, activated, deleted) VALUES ("
+                + product + ", 'P" + product + "', 'Producto " + product + "', 1, 1, " + cost.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", 1, NULL, 1, 1, 0)");
             return product;
         }
 
@@ -94,9 +94,9 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
         public int Stock(int warehouse, int product, decimal quantity, decimal cost)
         {
             int stockLine = Next("sq_stock_lines");
-            Exec("INSERT INTO stock_lines (stockln_id, wrhs_id, product_id, quantity, initial_quantity, unitary_cost, currency_id, condition_id, prod_status_id, loctn_id, incoming_date, deleted) VALUES ("
+            Exec("INSERT INTO stock_lines (stockln_id, wrhs_id, product_id, quantity, initial_quantity, unitary_cost, currency_id, condition_id, prod_status_id, loctn_id, serial_id, in_port_id, incoming_date, deleted) VALUES ("
                 + stockLine + ", " + warehouse + ", " + product + ", " + quantity.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + quantity.ToString(System.Globalization.CultureInfo.InvariantCulture)
-                + ", " + cost.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", 1, 0, 0, 1, CURRENT_TIMESTAMP, 0)");
+                + ", " + cost.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", 1, 0, 0, 1, -1, -1, CURRENT_TIMESTAMP, 0)");
             return stockLine;
         }
 

@@ -1,0 +1,145 @@
+using System;
+using System.Data;
+using Pritelor.Suite.Core.Documents;
+using Pritelor.Suite.Core.Operations;
+using Pritelor.Suite.Tests.Pritelor;
+using Pritelor.Suite.Tests.Security;
+using Xunit;
+using static Pritelor.Suite.Tests.Core.Purchasing.PurchasingData;
+
+namespace Pritelor.Suite.Tests.Core.Purchasing
+{
+    /// <summary>Entry and exit orders of a warehouse as AdvInStdForm, AdvOutStdForm and the counts write them.</summary>
+    public class InventoryInOutTests
+    {
+        public class Probe : MarshalByRefObject
+        {
+            /// <summary>An order of one line as the screens write it (PrepareInOutParameters and InsertInLines); returns its id.</summary>
+            private static int Order(PurchasingData db, int type, int inoutType, int product, decimal quantity, decimal cost)
+            {
+                InOut inOut = new InOut();
+                inOut.DataHelper = db.Helper;
+                int id = db.Next("sq_inouts");
+                db.Require(inOut.AddInOut(Values("@inout_id@", id.ToString(), "True", "@code@", (type == 0 ? "IO-A01-" : "OO-A01-") + id, "True",
+                    "@wrhs_id@", "1", "True", "@iodoc_code@", "null", "False", "@invoice_code@", "null", "False", "@type@", type.ToString(), "True",
+                    "@inout_type@", inoutType.ToString(), "True", "@status@", "1", "True", "@remark@", "", "True", "@trnprt_id@", "-1", "True",
+                    "@trnprt_doc_num@", "NULL", "False", "@created_by@", "1", "True", "@updated_by@", "1", "True", "@deleted@", "0", "True",
+                    "@received@", "null", "False", "@received_by@", "null", "False", "@receiving_status@", "null", "False",
+                    "@wrhs_from_id@", "null", "False", "@prom_recep_date@", "2024/05/02", "True", "@local_id@", id.ToString(), "True",
+                    "@terminal_id@", "1", "True", "@sync_date@", "null", "False", "@project_id@", "-1", "True",
+                    "@wrhs_to_id@", "null", "False", "@bpartner_id@", "null", "False")), "insertInOut");
+                db.Require(inOut.InsertInLines(Values("@inout_id@", id.ToString(), "True", "@inoutln_id@", db.Next("sq_inout_lines").ToString(), "True",
+                    "@product_id@", product.ToString(), "True", "@qty_delivered@", quantity.ToString(System.Globalization.CultureInfo.InvariantCulture), "True",
+                    "@created_by@", "1", "True", "@updated_by@", "1", "True", "@loctn_id@", "1", "True", "@prod_status_id@", "0", "True",
+                    "@condition_id@", "0", "True", "@unitary_cost@", cost.ToString(System.Globalization.CultureInfo.InvariantCulture), "True",
+                    "@extended_cost@", (cost * quantity).ToString(System.Globalization.CultureInfo.InvariantCulture), "True",
+                    "@currency_id@", "1", "True", "@box_code@", "", "True")), "insertInLines");
+                return id;
+            }
+
+            /// <summary>The stock screen's search of the product, grouped by cost.</summary>
+            private static void Stock(PurchasingData db, InventoryOperation inventory, int product, string name)
+            {
+                db.Require(inventory.SearchStock(Values("@product_id@", product.ToString(), "False", "@wrhs_id@", "1", "True",
+                    "@query_from@", "", "False", "@query_where@", "", "False", "@serial_number@", "", "True",
+                    "@unitary_cost_min@", "", "False", "@unitary_cost_max@", "", "False",
+                    "@unitary_cost_column@", "a.unitary_cost,a.currency_id,k.code AS currency_code,a.real_cost", "False",
+                    "@unitary_cost_groupby@", "a.unitary_cost,a.currency_id,currency_code,a.real_cost", "False",
+                    "@stockln_id_column@", "", "False", "@stockln_id_groupby@", "", "False", "@supplier_product_price@", "", "False",
+                    "@project_from_where@", "", "False", "@inner_group_products@", "", "False", "@project_column@", "", "False",
+                    "@project_where@", "", "False", "@project_group_by@", "", "False", "@project_where_null@", "", "False"), false), "searchStock");
+                string rows = "";
+                foreach (DataRow row in db.Helper.DataTable.Rows)
+                    rows += (rows == "" ? "" : ";") + Convert.ToDecimal(row["quantity"]).ToString("0.##") + "@" + Convert.ToDecimal(row["unitary_cost"]).ToString("0.##") + row["currency_code"];
+                db.Fact(name, rows);
+            }
+
+            public string[] ExitOrder()
+            {
+                using (PurchasingData db = new PurchasingData())
+                {
+                    int product = db.Product(5);
+                    db.Stock(1, product, 10, 5);
+                    int outId = Order(db, 1, 0, product, 3, 5);
+                    InventoryOperation inventory = new InventoryOperation();
+                    inventory.DataHelper = db.Helper;
+
+                    db.Require(inventory.SearchOutLines(outId.ToString()), "searchOutLines");
+                    DataRow line = db.Helper.DataTable.Rows[0];
+                    db.Fact("line", line["product_code"].ToString() == "P" + product);
+                    db.Fact("qty_delivered", Convert.ToDecimal(line["qty_delivered"]).ToString("0.##"));
+                    db.Fact("currency_code", line["currency_code"]);
+                    db.Fact("subinventory", line["subinventory"]);
+                    db.Fact("attended_before", line["attended"]);
+
+                    db.Require(inventory.SearchTotalLines(outId.ToString()), "searchTotalLines");
+                    DataRow total = db.Helper.DataTable.Rows[0];
+                    db.Fact("totals", total["total_lines"] + "|" + Convert.ToDecimal(total["total_qty_delivered"]).ToString("0.##") + "|" + total["total_cost_show"]);
+
+                    // AdvOutStdForm applies the order to the stock.
+                    InOutLine inOutLine = new InOutLine();
+                    inOutLine.DataHelper = db.Helper;
+                    db.Require(inOutLine.UpdateStockFromLines(outId, null), "UpdateStockFromLines");
+                    db.Fact("stock_after", db.Quantity(1, product).ToString("0.##"));
+                    Stock(db, inventory, product, "stock_screen");
+                    db.Require(inventory.SearchOutLines(outId.ToString()), "searchOutLines");
+                    db.Fact("attended_after", db.Helper.DataTable.Rows[0]["attended"]);
+                    return db.Result();
+                }
+            }
+
+            public string[] EntryOrder()
+            {
+                using (PurchasingData db = new PurchasingData())
+                {
+                    int product = db.Product(5);
+                    db.Stock(1, product, 10, 5);
+                    int inId = Order(db, 0, 0, product, 4, 6.5m);
+                    InventoryOperation inventory = new InventoryOperation();
+                    inventory.DataHelper = db.Helper;
+
+                    // Before it is applied, the entry is stock to come (the "pending" search).
+                    db.Require(inventory.SearchStockPend(Values("@product_id@", product.ToString(), "False", "@wrhs_id@", "1", "True")), "searchStockPend");
+                    db.Fact("pending", Convert.ToDecimal(db.Helper.DataTable.Rows[0]["quantity"]).ToString("0.##"));
+
+                    InOutLine inOutLine = new InOutLine();
+                    inOutLine.DataHelper = db.Helper;
+                    db.Require(inOutLine.BackupToStock(inId, true, null), "BackupToStock");
+                    db.Fact("stock_after", db.Quantity(1, product).ToString("0.##"));
+                    db.Require(inventory.SearchStockPend(Values("@product_id@", product.ToString(), "False", "@wrhs_id@", "1", "True")), "searchStockPend");
+                    db.Fact("pending_after", db.Helper.DataTable.Rows.Count);
+                    Stock(db, inventory, product, "stock_screen");
+                    db.Require(inventory.SearchInLines(inId.ToString(), false), "searchInLines");
+                    db.Fact("attended", db.Helper.DataTable.Rows[0]["attended"]);
+                    return db.Result();
+                }
+            }
+        }
+
+        [Fact]
+        public void ExitOrderTakesItsLinesOutOfTheStock()
+        {
+            Facts f = new Facts(ProgramDomain.Create<Probe>().ExitOrder());
+            Assert.Equal("True", f["line"]);
+            Assert.Equal("3", f["qty_delivered"]);
+            Assert.Equal("MXN", f["currency_code"]);
+            Assert.Equal("Nuevo", f["subinventory"]);
+            Assert.Equal("0", f["attended_before"]);
+            Assert.Equal("1|3|15.00", f["totals"]);
+            Assert.Equal("7", f["stock_after"]);
+            Assert.Equal("7@5MXN", f["stock_screen"]);
+            Assert.Equal("1", f["attended_after"]);
+        }
+
+        [Fact]
+        public void EntryOrderPutsItsLinesIntoTheStock()
+        {
+            Facts f = new Facts(ProgramDomain.Create<Probe>().EntryOrder());
+            Assert.Equal("4", f["pending"]);
+            Assert.Equal("14", f["stock_after"]);
+            Assert.Equal("0", f["pending_after"]);
+            Assert.Equal("10@5MXN;4@6.5MXN", f["stock_screen"]);
+            Assert.Equal("1", f["attended"]);
+        }
+    }
+}
