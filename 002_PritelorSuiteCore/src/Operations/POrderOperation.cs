@@ -81,17 +81,17 @@ namespace Pritelor.Suite.Core.Operations
                     Hashtable values = new Hashtable();
                     string pOrder = sqlHelper.NextValue("sq_pch_orders").ToString();
                     values.Add("@pch_order_id@", pOrder, "False");
-                    po_code = "PO-" + header.Rows[0]["code"].ToString().Substring(3, 3) + DateTime.Now.ToString("yymmdd") + "-" + values.GetValue("@pch_order_id@").ToString();
+                    po_code = "PO-" + header.Rows[0]["code"].ToString().Substring(3, 3) + DateTime.Now.ToString("yyMMdd") + "-" + values.GetValue("@pch_order_id@").ToString();
 
                     string
-                                                            local_porder_Code = "PO-" + terminalID + "-" + header.Rows[0]["code"].ToString().Substring(3, 3) + DateTime.Now.ToString("yymmdd") + "-" + values.GetValue("@pch_order_id@").ToString();
+                                                            local_porder_Code = "PO-" + terminalID + "-" + header.Rows[0]["code"].ToString().Substring(3, 3) + DateTime.Now.ToString("yyMMdd") + "-" + values.GetValue("@pch_order_id@").ToString();
                     values.Add("@code@", po_code, "True");
                     values.Add("@wrhs_id@", header.Rows[0]["wrhs_id"].ToString(), "False");
                     values.Add("@bpartner_id@", header.Rows[0]["bpartner_id"].ToString(), "False");
                     values.Add("@total_lines@", lines.Rows.Count.ToString(), "False");
                     values.Add("@currency_id@", lines.Rows[0]["currency_id"].ToString(), "False");
                     values.Add("@send_mail@", "0", "True");
-                    values.Add("@is_aproved@", "0", "True");
+                    values.Add("@is_approved@", "0", "True");
                     values.Add("@is_copy@", "0", "True");
                     values.Add("@created_by@", bPartnerID, "False");
                     values.Add("@updated_by@", bPartnerID, "False");
@@ -150,8 +150,8 @@ namespace Pritelor.Suite.Core.Operations
                             weigthedTax += (tax) * Convert.ToDouble(row["qty_delivered"]) * Convert.ToDouble(row["unitary_cost"]);
                             val.Add("@tax_amt@", (tax) * Convert.ToDouble(row["qty_delivered"]) * Convert.ToDouble(row["unitary_cost"]), "False");
                             val.Add("@tax_percentage@", tax * 100, "False");
-                            val.Add("@total@", ((Convert.ToDouble(row["unitary_cost"].ToString()) * Convert.ToDouble(row["qty_delivered"].ToString())) + (tax * Convert.ToDouble(row["qty_delivered"]))), "False");
-                            subtotal += (tax) * Convert.ToDouble(row["qty_delivered"]);
+                            val.Add("@total@", ((Convert.ToDouble(row["unitary_cost"].ToString()) * Convert.ToDouble(row["qty_delivered"].ToString())) + (tax * Convert.ToDouble(row["qty_delivered"]) * Convert.ToDouble(row["unitary_cost"]))), "False");
+                            subtotal += (tax) * Convert.ToDouble(row["qty_delivered"]) * Convert.ToDouble(row["unitary_cost"]);
 
                             line_index++;
 
@@ -202,12 +202,12 @@ namespace Pritelor.Suite.Core.Operations
                 sqlHelper.DataHelper = this.DataHelper;
 
                 int intPOInOrderId = sqlHelper.NextValue("sq_poinorder");
-                string inorder_id = "POIO-" + terminalID + "-" + header.Rows[0]["code"].ToString().Substring(3, 3) + DateTime.Now.ToString("yymmdd") + "-" + intPOInOrderId;
+                string inorder_id = "POIO-" + terminalID + "-" + header.Rows[0]["code"].ToString().Substring(3, 3) + DateTime.Now.ToString("yyMMdd") + "-" + intPOInOrderId;
                 val2.Add("@po_inorder_id@", intPOInOrderId, "False");
                 val2.Add("@pch_order_id@", intPOid.ToString(), "False");
                 val2.Add("@inout_id@", inoutId.ToString(), "False");
                 val2.Add("@po_inorder_date@", Convert.ToDateTime(header.Rows[0]["created"]).ToString("yyyy/MM/dd"), "True");
-                val2.Add("@code@", "POIO-" + header.Rows[0]["code"].ToString().Substring(3, 3) + DateTime.Now.ToString("yymmdd") + "-" + val2.GetValue("@po_inorder_id@").ToString(), "True");
+                val2.Add("@code@", "POIO-" + header.Rows[0]["code"].ToString().Substring(3, 3) + DateTime.Now.ToString("yyMMdd") + "-" + val2.GetValue("@po_inorder_id@").ToString(), "True");
                 val2.Add("@name@", header.Rows[0]["name"].ToString(), "True");
                 val2.Add("@activated@", "1", "True");
                 val2.Add("@deleted@", "0", "True");
@@ -317,15 +317,15 @@ namespace Pritelor.Suite.Core.Operations
                     Hashtable values = new Hashtable();
                     string pOrder = sqlHelper.NextValue("sq_pch_orders").ToString();
                     values.Add("@pch_order_id@", pOrder, "False");
-                    po_code = "PO-" + header.Rows[0]["code"].ToString().Substring(3, 3) + DateTime.Now.ToString("yymmdd") + "-" + values.GetValue("@pch_order_id@").ToString();
-                    string local_porder_Code = "PO-" + terminalID + "-" + header.Rows[0]["code"].ToString().Substring(3, 3) + DateTime.Now.ToString("yymmdd") + "-" + values.GetValue("@pch_order_id@").ToString();
+                    po_code = "PO-" + header.Rows[0]["code"].ToString().Substring(3, 3) + DateTime.Now.ToString("yyMMdd") + "-" + values.GetValue("@pch_order_id@").ToString();
+                    string local_porder_Code = "PO-" + terminalID + "-" + header.Rows[0]["code"].ToString().Substring(3, 3) + DateTime.Now.ToString("yyMMdd") + "-" + values.GetValue("@pch_order_id@").ToString();
                     values.Add("@code@", po_code, "True");
                     values.Add("@wrhs_id@", header.Rows[0]["wrhs_id"].ToString(), "False");
                     values.Add("@bpartner_id@", header.Rows[0]["bpartner_id"].ToString(), "False");
                     values.Add("@total_lines@", lines.Rows.Count.ToString(), "False");
                     values.Add("@currency_id@", lines.Rows[0]["currency_id"].ToString(), "False");
                     values.Add("@send_mail@", "0", "True");
-                    values.Add("@is_aproved@", "0", "True");
+                    values.Add("@is_approved@", "0", "True");
                     values.Add("@is_copy@", "0", "True");
                     values.Add("@created_by@", (header.Rows[0]["created_by"]).ToString(), "False");
                     values.Add("@updated_by@", (header.Rows[0]["created_by"]).ToString(), "False");
@@ -384,8 +384,8 @@ namespace Pritelor.Suite.Core.Operations
                             weigthedTax += (tax) * Convert.ToDouble(row["qty_delivered"]) * Convert.ToDouble(row["unitary_cost"]);
                             val.Add("@tax_amt@", (tax) * Convert.ToDouble(row["qty_delivered"]) * Convert.ToDouble(row["unitary_cost"]), "False");
                             val.Add("@tax_percentage@", tax * 100, "False");
-                            val.Add("@total@", ((Convert.ToDouble(row["unitary_cost"].ToString()) * Convert.ToDouble(row["qty_delivered"].ToString())) + (tax * Convert.ToDouble(row["qty_delivered"]))), "False");
-                            subtotal += (tax) * Convert.ToDouble(row["qty_delivered"]);
+                            val.Add("@total@", ((Convert.ToDouble(row["unitary_cost"].ToString()) * Convert.ToDouble(row["qty_delivered"].ToString())) + (tax * Convert.ToDouble(row["qty_delivered"]) * Convert.ToDouble(row["unitary_cost"]))), "False");
+                            subtotal += (tax) * Convert.ToDouble(row["qty_delivered"]) * Convert.ToDouble(row["unitary_cost"]);
 
                             line_index++;
 
@@ -450,13 +450,13 @@ namespace Pritelor.Suite.Core.Operations
                 //Nuevo porder_in_id
                 int intPOInOrderId = sqlHelper.NextValue("sq_poinorder");
 
-                string inorder_id = "POIO-" + terminalID + "-" + header.Rows[0]["code"].ToString().Substring(3, 3) + DateTime.Now.ToString("yymmdd") + "-" + intPOInOrderId;
+                string inorder_id = "POIO-" + terminalID + "-" + header.Rows[0]["code"].ToString().Substring(3, 3) + DateTime.Now.ToString("yyMMdd") + "-" + intPOInOrderId;
 
                 val2.Add("@po_inorder_id@", intPOInOrderId, "False");
                 val2.Add("@pch_order_id@", intPOid.ToString(), "False");
                 val2.Add("@inout_id@", inoutId.ToString(), "False");
                 val2.Add("@po_inorder_date@", Convert.ToDateTime(header.Rows[0]["created"]).ToString("yyyy/MM/dd"), "True");
-                val2.Add("@code@", "POIO-" + header.Rows[0]["code"].ToString().Substring(3, 3) + DateTime.Now.ToString("yymmdd") + "-" + val2.GetValue("@po_inorder_id@").ToString(), "True");
+                val2.Add("@code@", "POIO-" + header.Rows[0]["code"].ToString().Substring(3, 3) + DateTime.Now.ToString("yyMMdd") + "-" + val2.GetValue("@po_inorder_id@").ToString(), "True");
                 val2.Add("@name@", header.Rows[0]["name"].ToString(), "True");
                 val2.Add("@activated@", "1", "True");
                 val2.Add("@deleted@", "0", "True");

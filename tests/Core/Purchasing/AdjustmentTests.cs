@@ -11,6 +11,7 @@ using static Pritelor.Suite.Tests.Core.Purchasing.PurchasingData;
 namespace Pritelor.Suite.Tests.Core.Purchasing
 {
     /// <summary>Inventory adjustments as AdjustmentStdForm saves and executes them.</summary>
+    [Collection("Purchasing")]
     public class AdjustmentTests
     {
         public class Probe : MarshalByRefObject

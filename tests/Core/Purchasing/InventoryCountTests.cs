@@ -10,6 +10,7 @@ using static Pritelor.Suite.Tests.Core.Purchasing.PurchasingData;
 namespace Pritelor.Suite.Tests.Core.Purchasing
 {
     /// <summary>Inventory counts (InventoryCountForm) and processes (InventoryProcessesStdForm).</summary>
+    [Collection("Purchasing")]
     public class InventoryCountTests
     {
         public class Probe : MarshalByRefObject
@@ -31,7 +32,8 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
                         "@unitary_cost_min@", "", "False", "@unitary_cost_max@", "", "False", "@wrhs_id@", warehouse.ToString(), "True",
                         "@real_quantity@", "0::int AS real_quantity", "False")), "searchStockToCount");
                     DataTable toCount = db.Helper.DataTable;
-                    db.Fact("to_count", toCount.Rows.Count + ":" + Convert.ToDecimal(toCount.Rows[0]["system_quantity"]).ToString("0.##") + ":" + toCount.Rows[0]["real_quantity"]);
+                    DataRow screwsToCount = toCount.Select("product_id = " + screws)[0];
+                    db.Fact("to_count", toCount.Rows.Count + ":" + Convert.ToDecimal(screwsToCount["system_quantity"]).ToString("0.##") + ":" + screwsToCount["real_quantity"]);
 
                     // The list of differences and its lines (the grid's insert), counting 8 screws and 4 nails.
                     int id = db.Next("sq_inventory_differences");

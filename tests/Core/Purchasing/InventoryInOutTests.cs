@@ -10,6 +10,7 @@ using static Pritelor.Suite.Tests.Core.Purchasing.PurchasingData;
 namespace Pritelor.Suite.Tests.Core.Purchasing
 {
     /// <summary>Entry and exit orders of a warehouse as AdvInStdForm, AdvOutStdForm and the counts write them.</summary>
+    [Collection("Purchasing")]
     public class InventoryInOutTests
     {
         public class Probe : MarshalByRefObject
@@ -48,10 +49,11 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
                     "@stockln_id_column@", "", "False", "@stockln_id_groupby@", "", "False", "@supplier_product_price@", "", "False",
                     "@project_from_where@", "", "False", "@inner_group_products@", "", "False", "@project_column@", "", "False",
                     "@project_where@", "", "False", "@project_group_by@", "", "False", "@project_where_null@", "", "False"), false), "searchStock");
-                string rows = "";
+                System.Collections.ArrayList rows = new System.Collections.ArrayList();
                 foreach (DataRow row in db.Helper.DataTable.Rows)
-                    rows += (rows == "" ? "" : ";") + Convert.ToDecimal(row["quantity"]).ToString("0.##") + "@" + Convert.ToDecimal(row["unitary_cost"]).ToString("0.##") + row["currency_code"];
-                db.Fact(name, rows);
+                    rows.Add(Convert.ToDecimal(row["quantity"]).ToString("0.##") + "@" + Convert.ToDecimal(row["unitary_cost"]).ToString("0.##") + row["currency_code"]);
+                rows.Sort();
+                db.Fact(name, string.Join(";", (string[])rows.ToArray(typeof(string))));
             }
 
             public string[] ExitOrder()

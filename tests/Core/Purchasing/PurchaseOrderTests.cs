@@ -9,6 +9,7 @@ using static Pritelor.Suite.Tests.Core.Purchasing.PurchasingData;
 namespace Pritelor.Suite.Tests.Core.Purchasing
 {
     /// <summary>Purchase orders as PurchaseOrderStd2Form saves, loads, authorizes and receives them.</summary>
+    [Collection("Purchasing")]
     public class PurchaseOrderTests
     {
         public class Probe : MarshalByRefObject
@@ -195,6 +196,44 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
                     return db.Result();
                 }
             }
+            public string[] DirectPurchaseReceived()
+            {
+                using (PurchasingData db = new PurchasingData())
+                {
+                    int supplier = db.Supplier(0);
+                    int product = db.Product(8);
+                    // The entry order of the direct purchase (type 0) with its line of 4 pieces at 10.
+                    int inId = db.Next("sq_inouts");
+                    db.Exec("INSERT INTO inouts (inout_id, code, type, inout_type, status, wrhs_id, bpartner_id, invoice_code, created, created_by) VALUES ("
+                        + inId + ", 'IO-A01240501-" + inId + "', 0, 0, 2, 1, " + supplier + ", 'F-77', '2024-05-01', 1)");
+                    db.Exec("INSERT INTO inout_lines (inoutln_id, inout_id, product_id, qty_delivered, unitary_cost, currency_id, activated, status) VALUES ("
+                        + db.Next("sq_inout_lines") + ", " + inId + ", " + product + ", 4, 10, 1, 1, 1)");
+
+                    // AdvInStdForm after saving the entry: without a purchase order code, the order is made.
+                    POrderOperation operation = Operation(db);
+                    db.Require(operation.AdviseInOrder(inId.ToString(), "", 3, (DataTable)null), "AdviseInOrder");
+                    DataTable order = new DataTable();
+                    db.Require(db.Helper.Query("SELECT pch_order_id, code, status, type, subtotal, tax_amt, grand_total FROM pch_orders WHERE bpartner_id = " + supplier), "order");
+                    order = db.Helper.DataTable.Copy();
+                    db.Fact("orders", order.Rows.Count);
+                    db.Fact("status_type", order.Rows[0]["status"] + "|" + order.Rows[0]["type"]);
+                    db.Fact("code", order.Rows[0]["code"].ToString() == "PO-A01" + DateTime.Now.ToString("yyMMdd") + "-" + order.Rows[0]["pch_order_id"]);
+                    db.Fact("totals", Convert.ToDecimal(order.Rows[0]["subtotal"]).ToString("0.##") + "|" + Convert.ToDecimal(order.Rows[0]["tax_amt"]).ToString("0.##") + "|" + Convert.ToDecimal(order.Rows[0]["grand_total"]).ToString("0.##"));
+                    db.Fact("line", db.Scalar("SELECT qty_delivered::int || '|' || total::numeric(10,2) FROM pch_order_lines WHERE pch_order_id = " + order.Rows[0]["pch_order_id"]));
+
+                    // The reception of the order (po_inorders) ties the order to the entry, as the closing reads it.
+                    POInOrderOperation receptions = new POInOrderOperation();
+                    receptions.DataHelper = db.Helper;
+                    string reception = db.Scalar("SELECT po_inorder_id FROM po_inorders WHERE inout_id = " + inId);
+                    db.Require(receptions.SelectPOInOrderHistory(Values("@po_inorder_id@", reception, "False")), "selectPOInOrderHistory");
+                    db.Require(db.Helper.Next(), "reception");
+                    db.Fact("reception", (db.Helper.FieldValue("pch_order_code").ToString() == order.Rows[0]["code"].ToString()) + "|" + db.Helper.FieldValue("inout_code"));
+                    db.Require(receptions.SelectPOInOrderLines(Values("@po_inorder_id@", reception, "False")), "selectPOInOrderLines");
+                    db.Fact("reception_line", Convert.ToDecimal(db.Helper.DataTable.Rows[0]["inorder_qty"]).ToString("0.##") + "|" + Convert.ToDecimal(db.Helper.DataTable.Rows[0]["tax_amt"]).ToString("0.##"));
+                    db.Fact("in_id", inId);
+                    return db.Result();
+                }
+            }
         }
 
         [Fact]
@@ -260,6 +299,20 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
             Assert.Equal("0", f["first"]);
             Assert.Equal("0", f["first_lines"]);
             Assert.Equal("1", f["second"]);
+        }
+
+        [Fact]
+        public void ReceptionOfADirectPurchaseMakesItsAuthorizedOrder()
+        {
+            Facts f = new Facts(ProgramDomain.Create<Probe>().DirectPurchaseReceived());
+            Assert.Equal("1", f["orders"]);
+            Assert.Equal("5|5", f["status_type"]);
+            Assert.Equal("True", f["code"]);
+            // 4 at 10 with IVA 16%.
+            Assert.Equal("46.4|6.4|46.4", f["totals"]);
+            Assert.Equal("4|46.40", f["line"]);
+            Assert.Equal("True|IO-A01240501-" + f["in_id"], f["reception"]);
+            Assert.Equal("4|6.4", f["reception_line"]);
         }
     }
 }

@@ -10,6 +10,7 @@ using static Pritelor.Suite.Tests.Core.Purchasing.PurchasingData;
 namespace Pritelor.Suite.Tests.Core.Purchasing
 {
     /// <summary>Purchases as PurchaseStdForm makes them, and the suppliers' invoices and the payments that settle them.</summary>
+    [Collection("Purchasing")]
     public class PurchaseTests
     {
         public class Probe : MarshalByRefObject

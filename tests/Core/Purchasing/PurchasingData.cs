@@ -7,6 +7,15 @@ using Hashtable = Pritelor.Next.Collections.Hashtable;
 namespace Pritelor.Suite.Tests.Core.Purchasing
 {
     /// <summary>
+    /// The purchasing tests make their program domains one at a time: Mono's first domains made at
+    /// once from several threads can fail.
+    /// </summary>
+    [Xunit.CollectionDefinition("Purchasing")]
+    public class PurchasingCollection
+    {
+    }
+
+    /// <summary>
     /// A connection to the db/setup database in a transaction that is rolled back on Dispose, and
     /// the supplier, products and stock the purchasing and inventory tests start from. It is used
     /// inside a ProgramDomain (the operations read BaseDirectory + "..\Common\Bxsql"), where

@@ -9,6 +9,7 @@ using static Pritelor.Suite.Tests.Core.Purchasing.PurchasingData;
 namespace Pritelor.Suite.Tests.Core.Purchasing
 {
     /// <summary>Requisitions as ReqHeader and ReqDetail save them and RequisitionAuthForm reads them to make the orders.</summary>
+    [Collection("Purchasing")]
     public class RequisitionTests
     {
         public class Probe : MarshalByRefObject

@@ -11,6 +11,7 @@ using static Pritelor.Suite.Tests.Core.Purchasing.PurchasingData;
 namespace Pritelor.Suite.Tests.Core.Purchasing
 {
     /// <summary>Transfers between warehouses as TransactionStdForm executes them, the products in transit, and shipments of sale orders.</summary>
+    [Collection("Purchasing")]
     public class TransferTests
     {
         public class Probe : MarshalByRefObject
