@@ -7,10 +7,10 @@ using Hashtable = Pritelor.Next.Collections.Hashtable;
 namespace Pritelor.Suite.Tests.Core.Purchasing
 {
     /// <summary>
-    /// The purchasing tests make their program domains one at a time: Mono's first domains made at
-    /// once from several threads can fail.
+    /// The purchasing tests make their program domains one at a time and apart from the other tests:
+    /// Mono's domains made at once from several threads can fail.
     /// </summary>
-    [Xunit.CollectionDefinition("Purchasing")]
+    [Xunit.CollectionDefinition("Purchasing", DisableParallelization = true)]
     public class PurchasingCollection
     {
     }
