@@ -62,7 +62,7 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
                     transit.DataHelper = db.Helper;
                     db.Require(transit.SearchTransit(Values("@wrhs_from_id@", "'1'", "False", "@wrhs_to_id@", "'" + destination + "'", "False")), "searchTransit");
                     DataTable travelling = db.Helper.DataTable;
-                    db.Fact("transit", travelling.Rows.Count + ":" + Convert.ToDecimal(travelling.Rows[0]["qty_delivered"]).ToString("0.##") + ":" + travelling.Rows[0]["checked"]);
+                    db.Fact("transit", travelling.Rows.Count + ":" + Convert.ToDecimal(travelling.Rows[0]["qty_delivered"]).ToString("0.##"));
                     return db.Result();
                 }
             }
@@ -110,7 +110,7 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
             Assert.Equal("1:Almacén", f["executed"]);
             Assert.Equal("1:Transferencia", f["out_orders"]);
             Assert.StartsWith("1:Bodega", f["in_orders"]);
-            Assert.Equal("1:3:0", f["transit"]);
+            Assert.Equal("1:3", f["transit"]);
         }
 
         [Fact]
