@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Pritelor.Next.Collections;
-using Pritelor.Next.Security;
-using Pritelor.Next.Util;
-using Pritelor.Next.XData.Model.Interface;
 using System.Drawing.Printing;
 
 namespace Pritelor.Suite.Core.Reports
@@ -15,7 +12,7 @@ namespace Pritelor.Suite.Core.Reports
     /// adjustment type, footer) and saving the result to a file, so template order sets the page
     /// order.
     /// </summary>
-    public class AdjRepDoc: Pritelor.Next.XData.Printing.Report
+    public class AdjRepDoc: Report
     {
 		/// <summary>
 		/// Quotes a value as a SQL string literal, doubling each single quote; null becomes an

@@ -2,7 +2,6 @@
  using System.Collections;
  using System.Data;
 
- using Pritelor.Next.System;
  using Pritelor.Suite.Core;
  using Pritelor.Suite.Core.Operations;
  using Pritelor.Suite.Core.Reports;

@@ -3,7 +3,6 @@ using System.Data;
 using Pritelor.Next.Collections;
 
 using Pritelor.Api.Database;
-using Pritelor.Api.Report;
 
 namespace Pritelor.Suite.Core.Reports
 {    

@@ -1,7 +1,4 @@
 using System.Data;
-using Pritelor.Next.Data;
-using Pritelor.Next.Data.Sql;
-using Pritelor.Next.Presentation;
 using Pritelor.Next.Collections;
 using Pritelor.Next.Configuration;
 

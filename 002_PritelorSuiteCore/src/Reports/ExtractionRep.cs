@@ -4,7 +4,6 @@ namespace Pritelor.Suite.Core.Reports
     using System.Data;
     using Pritelor.Next.Collections;
     using Pritelor.Suite.Core;
-    using Pritelor.Next.Template;
     using Pritelor.Suite.Core.Operations;
 
 

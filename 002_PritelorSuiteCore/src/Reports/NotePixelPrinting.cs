@@ -6,9 +6,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using Pritelor.Next;
-using Pritelor.Next.Core;
-using Pritelor.Next.Validation;
-using Pritelor.Next.Utilities;
 using Pritelor.Suite.Security;
 using Pritelor.Suite.Core;
 

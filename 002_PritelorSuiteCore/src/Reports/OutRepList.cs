@@ -1,13 +1,9 @@
 using System;
-using Pritelor.Suite.Ui.Custom;
-using Pritelor.Next.Entities;
 using Pritelor.Next.Collections;
 using Pritelor.Suite.Core.General;
 using Pritelor.Api.Utilities;
 using Pritelor.Api.Database;
 using Pritelor.Suite.Security;
-using Pritelor.Api.Report;
-using Pritelor.Next.Math;
 
 using System.Data;
 

@@ -2,7 +2,6 @@ namespace Pritelor.Suite.Core.Reports
 {
     using System;
     using Pritelor.Next.Collections;
-    using Pritelor.Next.Template;
     using System.Data;
     /// <summary>
     /// To print a POInOrder Document.

@@ -6,8 +6,6 @@ using Pritelor.Api.Database;
 using Pritelor.Api;
 using Pritelor.Suite.Core.Operations;
 
-using iTextSharp.text;
-using iTextSharp.text.pdf;
 
 namespace Pritelor.Suite.Core.Reports
 {
@@ -145,7 +143,7 @@ namespace Pritelor.Suite.Core.Reports
 			
 			
 			// Para PODocBody			
-			Operation pdfOperation = new ProductDynamicFieldsOperation();
+			BaseEntity pdfOperation = new ProductDynamicFieldsOperation();
 			
 			((ProductDynamicFieldsOperation)pdfOperation).DataHelper = dataHelper;
 			

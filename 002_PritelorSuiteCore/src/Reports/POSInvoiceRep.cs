@@ -4,9 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Drawing.Printing;
-using Pritelor.Data;
-using Pritelor.WinControls;
-using Pritelor.WinControls.Classes;
 using Pritelor.Next.Collections;
 
 namespace Pritelor.Suite.Core.Reports
@@ -14,7 +11,7 @@ namespace Pritelor.Suite.Core.Reports
 	/// <summary>
 	/// Prints point-of-sale invoices at the positions given in the printing configuration.
 	/// </summary>
-	public class POSInvoiceRep: Pritelor.WinControls.Classes.BaseEntity
+	public class POSInvoiceRep: BaseEntity
     {
         private PrintDialog	printDialog = new PrintDialog();
         private PrintPreviewDialog printPreviewDialog = new PrintPreviewDialog();

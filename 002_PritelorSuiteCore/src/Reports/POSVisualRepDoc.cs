@@ -2,7 +2,6 @@ namespace Pritelor.Suite.Core.Reports
 {
     using System.Collections;
     using System.Data;
-    using Pritelor.Next.Template;
 
     /// <summary>
     /// To print a POS Visual Reports.

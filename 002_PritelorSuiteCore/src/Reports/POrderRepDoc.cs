@@ -1,12 +1,8 @@
 using Pritelor.Api.Utilities;
 using Pritelor.Suite.Security;
-using Pritelor.Api.Report;
 using Pritelor.Next.Collections;
 using Pritelor.Suite.Notifiers;
-using Pritelor.Suite.Core.Notifier;
 using Pritelor.Suite.Core.General;
-using Pritelor.Suite.Core.Services;
-using Pritelor.Next.Math;
 
 namespace Pritelor.Suite.Core.Reports
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 
-using Pritelor.Api.Reporter;
 
 using System.Data;
 using System.Collections;

@@ -3,9 +3,6 @@ using System.Data;
 using System.Collections;
 
 using Pritelor.Api.Database;
-using Pritelor.Api.Reporter;
-using Pritelor.Api.Security;
-using Pritelor.Suite.Core.DataObjects;
 
 namespace Pritelor.Suite.Core.Reports
 {

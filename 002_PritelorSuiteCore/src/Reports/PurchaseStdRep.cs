@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Collections;
 
-using Pritelor.Next.Data;
-using Pritelor.Suite.Core.Security;
 using Pritelor.Next.Collections;
 using Hashtable = Pritelor.Next.Collections.Hashtable;
 

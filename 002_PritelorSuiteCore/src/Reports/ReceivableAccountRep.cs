@@ -1,5 +1,4 @@
 using System.Data;
-using Pritelor.Api.Windows;
 using Pritelor.Api.Database;
 using Pritelor.Next.Collections;
 

@@ -1,9 +1,5 @@
 using System.Data;
 using System.Collections;
-using Pritelor.Next.Util;
-using Pritelor.Next.Security;
-using Pritelor.Security.Principal;
-using Pritelor.Next.UI;
 using DbHelper = Pritelor.Api.Database.DataHelper;
 
 namespace Pritelor.Suite.Core.Reports {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 
 using Pritelor.Next.Collections;
-using Pritelor.Api.Reporter;
 
 
 namespace Pritelor.Suite.Core.Reports

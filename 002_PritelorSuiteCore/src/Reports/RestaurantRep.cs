@@ -1,6 +1,4 @@
 using Pritelor.Next.Collections;
-using Pritelor.Next.Data;
-using Pritelor.Next.IO;
 using System;
 using System.Data;
 

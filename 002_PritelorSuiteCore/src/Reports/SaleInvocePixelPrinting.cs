@@ -6,7 +6,6 @@ namespace Pritelor.Suite.Core.Reports
 	using System.Drawing.Printing;
 
 	using Pritelor.Next.Collections;
-	using Pritelor.Suite.Security.Operations;
 	using Pritelor.Suite.Core.Operations;
 	using System.Xml;
 	using System.Collections;

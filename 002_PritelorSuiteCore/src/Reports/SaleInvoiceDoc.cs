@@ -2,12 +2,8 @@ using System;
 using System.Collections;
 using System.Data;
 using Pritelor.Api.Database;
-using Pritelor.Next.Services;
-using Pritelor.Next.Xml;
 using Pritelor.Next.Collections;
-using Pritelor.Shared.Menus;
 using Pritelor.Suite.Core.Catalogs;
-using Pritelor.Suite.Core.Security;
 
 namespace Pritelor.Suite.Core.Reports
 {

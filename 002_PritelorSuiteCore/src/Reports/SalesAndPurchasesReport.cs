@@ -3,19 +3,14 @@ using System.Collections;
 
 //PDF-ITEXT reference
 //iText.dll
-using iTextSharp.text;
-using iTextSharp.text.pdf;
 
 //references to the Printing engine
-using Pritelor.Next.Printing;
 
 //Security and log objects
 using Pritelor.Next.Collections;
-using Pritelor.Suite.Notifiers.Subjects;
 using Hashtable = Pritelor.Next.Collections.Hashtable;
 
 //Add Text Objects
-using Pritelor.Suite.Core.Texts;
 
 
 namespace Pritelor.Suite.Core.Reports{

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Pritelor.Suite.Security.User;
 using System.Collections.Generic;
 using Pritelor.Suite.Core.Reports;
 using Pritelor.Next.Collections;

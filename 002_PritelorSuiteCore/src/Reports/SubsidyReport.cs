@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.OleDb;
 
 
-using Pritelor.Api.Configuration;
 using Pritelor.Api.Database;
 
 namespace Pritelor.Suite.Core.Reports

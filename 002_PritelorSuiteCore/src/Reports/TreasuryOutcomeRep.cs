@@ -5,7 +5,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 
 using Pritelor.Suite.Core.Reports;
-using ITEXT = iTextSharp.text;
 using System.Xml;
 using System.Collections;
 using Pritelor.Suite.Core.General;
@@ -15,7 +14,7 @@ namespace Pritelor.Suite.Core.Reports
 	/// <summary>
 	/// Prints treasury outcome checks using positions read from a pixel template.
 	/// </summary>
-	public class TreasuryOutcomeRep: Pritelor.Api.Entity.BaseEntity
+	public class TreasuryOutcomeRep: BaseEntity
 	{
 		#region private properties
 		// -> Control Imprimir

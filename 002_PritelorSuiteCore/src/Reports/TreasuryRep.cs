@@ -1,8 +1,6 @@
 using System.Collections;
 using System.Data;
 using Pritelor.Api.Database;
-using Pritelor.Api.ErpGlobal;
-using Pritelor.Api.Windows;
 using Pritelor.Suite.Security;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite.Core.Documents;

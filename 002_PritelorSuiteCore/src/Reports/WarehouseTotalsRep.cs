@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Pritelor.Api.Windows;
 using Pritelor.Api.Database;
 using Pritelor.Next.Collections;
 

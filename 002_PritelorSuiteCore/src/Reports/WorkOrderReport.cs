@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Data;
-using Pritelor.Next.Data;
 using System.Collections.Generic;
 using Pritelor.Next;
 using Pritelor.Suite.Core.Operations;
