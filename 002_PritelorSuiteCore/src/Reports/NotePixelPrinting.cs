@@ -150,7 +150,7 @@ namespace Pritelor.Suite.Core.Reports
 			if (printDialog.ShowDialog() == DialogResult.OK) 
 			{
 				printDocument.DocumentName = "Impresion de Prueba";
-				printDocument.Print();
+				PagePrinter.Print(printDocument, PrintPage);
 			}
 			return true;
 		}

@@ -180,7 +180,7 @@ namespace Pritelor.Suite.Core.Reports
                     {
                         // Any exception from printing is reported to the user and turned into a
                         // false result.
-                        printDocument.Print();
+                        PagePrinter.Print(printDocument, PrintPage);
                     }
                     catch
                     {    

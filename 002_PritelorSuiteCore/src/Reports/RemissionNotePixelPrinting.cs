@@ -127,7 +127,7 @@ namespace Pritelor.Suite.Core.Reports
 			if (this.printDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{	
 				printDocument.DocumentName = "Nota de Remision";
-				printDocument.Print();
+				PagePrinter.Print(printDocument, PrintPage);
 			}
 	
 			return true;

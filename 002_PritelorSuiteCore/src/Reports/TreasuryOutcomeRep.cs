@@ -143,7 +143,7 @@ namespace Pritelor.Suite.Core.Reports
 				printDocument.DocumentName				= "Impresion de Prueba";
 				try
 				{
-					printDocument.Print();
+					PagePrinter.Print(printDocument, PrintPage);
 				}
 				catch
 				{
