@@ -72,3 +72,8 @@ ALTER TABLE appointments ADD COLUMN IF NOT EXISTS customer_id integer;
 ALTER TABLE appointments ADD COLUMN IF NOT EXISTS employee_id integer;
 ALTER TABLE appointments ADD COLUMN IF NOT EXISTS appointment_date timestamp;
 ALTER TABLE appointments ADD COLUMN IF NOT EXISTS description varchar;
+
+-- The printed sale invoice reads the time as SUBSTRING(current_time,1,5): the first characters
+-- of the time's text
+CREATE OR REPLACE FUNCTION public.substring(time with time zone, integer, integer) RETURNS text
+  AS $$ SELECT pg_catalog.substring($1::text, $2, $3) $$ LANGUAGE sql STABLE;

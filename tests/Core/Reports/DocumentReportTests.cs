@@ -27,7 +27,7 @@ namespace Pritelor.Suite.Tests.Core.Reports
             Assert.Contains("Público en General", html);   // the supplier, the document's partner
             Assert.Contains("Entrega parcial", html);
             // One section per currency, in code order: MXN, then USD.
-            string mxn = ReportProbe.Between(html, "Tornillo", "Currency code");
+            string mxn = ReportProbe.Between(html, "Tornillo", "Moneda:");
             Assert.Contains("$10.50", mxn);
             Assert.Contains("$21.00", mxn);
             Assert.Contains("<td>5</td>", mxn);

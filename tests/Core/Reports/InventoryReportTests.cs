@@ -57,7 +57,7 @@ namespace Pritelor.Suite.Tests.Core.Reports
             Assert.Contains("$10.00", lines);
             Assert.Contains("$18.00", lines);
             Assert.DoesNotContain("$9.00", lines);
-            string totals = ReportProbe.Between(html, "Total qty", "</table>");
+            string totals = ReportProbe.Between(html, "Cantidad total:", "</table>");
             Assert.Contains("10", totals);
             Assert.Contains("$28.00", totals);
         }

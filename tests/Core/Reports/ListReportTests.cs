@@ -38,7 +38,7 @@ namespace Pritelor.Suite.Tests.Core.Reports
             string second = ReportProbe.Between(html, "E-990002", "</tr>");
             Assert.Contains("<td width='100'>10</td>", second);
             Assert.Contains("$12.50", second);
-            string totals = ReportProbe.Between(html, "Total qty", "</table>");
+            string totals = ReportProbe.Between(html, "Cantidad total:", "</table>");
             Assert.Contains("15", totals);
             Assert.Contains("$45.50", totals);
         }
@@ -62,7 +62,7 @@ namespace Pritelor.Suite.Tests.Core.Reports
             Assert.Contains("<td width='100'>-</td>", lines);
             Assert.Contains("$4.00", lines);
             Assert.Contains("$12.00", lines);
-            Assert.Contains("$45.50", ReportProbe.Between(html, "Total qty", "</table>"));
+            Assert.Contains("$45.50", ReportProbe.Between(html, "Cantidad total:", "</table>"));
         }
 
         [Fact]
