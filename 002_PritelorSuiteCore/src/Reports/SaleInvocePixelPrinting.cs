@@ -6,7 +6,6 @@ namespace Pritelor.Suite.Core.Reports
 	using System.Drawing.Printing;
 
 	using Pritelor.Next.Collections;
-	using Pritelor.Suite.Security.Operations;
 	using Pritelor.Suite.Core.Operations;
 	using System.Xml;
 	using System.Collections;
@@ -424,7 +423,7 @@ namespace Pritelor.Suite.Core.Reports
 			if(printDialog.ShowDialog() == DialogResult.OK)
 			{
 				printDocument.DocumentName = "Impresion de Prueba";
-				printDocument.Print();
+				PagePrinter.Print(printDocument, PrintPage);
 			}
 			return true;
 		}
