@@ -186,9 +186,7 @@ namespace Pritelor.Suite.Core.General
                 {
                     LoadSqlTemplate();
                     htGLFilters.Clear();
-                    // This uses the periodID field, which starts at -1 and is not assigned
-                    // anywhere in this class, while the other queries use periods.ActivePeriodID.
-                    htGLFilters.Add("@period_id@", periodID, "False");
+                    htGLFilters.Add("@period_id@", periods.ActivePeriodID, "False");
                     if (!DataHelper.ExecuteCommand("GeneralLedger", htGLFilters))
                     {
                         throw new Exception("Se genero un error al intentar extraer el libro diario.");

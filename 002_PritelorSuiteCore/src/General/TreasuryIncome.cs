@@ -76,7 +76,7 @@ namespace Pritelor.Suite.Core.General
 				// No matching row returns false before any field, including id, is touched.
 				if(!DataHelper.Next()) return false;
 				// id is set only once a row exists, so -1 keeps meaning nothing was loaded.
-				id=incomeID;
+				ID=incomeID;
                 // Each column is copied only when it is not DBNull; a null column leaves the field
                 // at its current value rather than resetting it to the default.
                 if (DataHelper.FieldValue("company_id") != DBNull.Value)
@@ -160,7 +160,7 @@ namespace Pritelor.Suite.Core.General
 		{
 			// Resets to the same defaults as the field initializers, so an entity that has been
 			// cleared looks like a newly built one.
-			id=-1;
+			ID=-1;
 			companyID=-1;
 			company="";
 			incomeDate=DateTime.MinValue;
@@ -179,7 +179,7 @@ namespace Pritelor.Suite.Core.General
 			// The list is emptied in place rather than replaced, so a caller that holds a
 			// reference from AffectedDocs sees it become empty.
 			affectedDocs.Clear();
-			comments="";
+			Comments="";
 			localCode="";
 			isConciliated=false;
 			statusID=-1;

@@ -99,7 +99,7 @@ namespace Pritelor.Suite.Core.General {
                 if (!DataHelper.Next())
                     return false;
                 
-                id = outcomeID;
+                ID = outcomeID;
                 if (DataHelper.FieldValue("company_id") != DBNull.Value)
                     companyID = Convert.ToInt32(DataHelper.FieldValue("company_id"));
                 if (DataHelper.FieldValue("company_name") != DBNull.Value)
@@ -141,7 +141,7 @@ namespace Pritelor.Suite.Core.General {
                 if (DataHelper.FieldValue("beneficiary_name") != DBNull.Value)
                     beneficiary = DataHelper.FieldValue("beneficiary_name").ToString();
                 if (DataHelper.FieldValue("comments") != DBNull.Value)
-                    comments = DataHelper.FieldValue("comments").ToString();
+                    Comments = DataHelper.FieldValue("comments").ToString();
                 if (DataHelper.FieldValue("local_code") != DBNull.Value)
                     localCode = DataHelper.FieldValue("local_code").ToString();
                 // Only the exact text "1" counts as true; any other stored value reads as false.
@@ -186,7 +186,7 @@ namespace Pritelor.Suite.Core.General {
         /// list is emptied in place rather than replaced.
         /// </summary>
         public void Clear() {
-            id = -1;
+            ID = -1;
             companyID = -1;
             company = "";
             outcomeDate = DateTime.MinValue;
@@ -206,7 +206,7 @@ namespace Pritelor.Suite.Core.General {
             beneficiaryID = -1;
             beneficiary = "";
             affectedDocs.Clear();
-            comments = "";
+            Comments = "";
             localCode = "";
             isConciliated = false;
             projectID = -1;

@@ -672,7 +672,7 @@ namespace Pritelor.Suite.Core.Operations
             try
             {
                 Hashtable hashParams = new Hashtable();
-                hashParams.Add("@acc_class_id@", lclass.ToString(), "False");
+                hashParams.Add("@acc_class_id@", lclass.Id.ToString(), "False");
                 hashParams.Add("@type@", type.Id.ToString(), "False");
                 if(companyId>0)
                     hashParams.Add("@company_id@", companyId.ToString(), "False");

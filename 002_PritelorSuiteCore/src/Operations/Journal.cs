@@ -551,7 +551,7 @@ namespace Pritelor.Suite.Core.Operations{
 			
 			try{
 				Hashtable transactionCamps = new Hashtable();
-				transactionCamps.Add("@local_code@", this.LocalCode, "False");
+				transactionCamps.Add("@local_code@", this.LocalCode, "True");
 				
 				LoadSqlTemplate();
 				if(retValue = this.DataHelper.ExecuteCommand("Delete",transactionCamps)){
