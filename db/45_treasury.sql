@@ -232,7 +232,7 @@ ALTER TABLE account_concepts ADD COLUMN IF NOT EXISTS wrhs_id integer;
 ALTER TABLE account_concepts ADD COLUMN IF NOT EXISTS bank_id integer;
 ALTER TABLE account_concepts ADD COLUMN IF NOT EXISTS product_id integer;
 
--- Balance of each account per period and company (company 0: all of them)
+-- Balance of each account per period and company (company 0: the journals of no company)
 CREATE TABLE IF NOT EXISTS account_balances (account_id integer, period_id integer, company_id integer);
 ALTER TABLE account_balances ADD COLUMN IF NOT EXISTS initial_balance numeric;
 ALTER TABLE account_balances ADD COLUMN IF NOT EXISTS debit numeric;
@@ -326,8 +326,9 @@ ALTER TABLE accounting_variables ADD COLUMN IF NOT EXISTS child_account_id integ
 ALTER TABLE accounting_variables ADD COLUMN IF NOT EXISTS activated smallint;
 ALTER TABLE accounting_variables ADD COLUMN IF NOT EXISTS deleted smallint;
 
--- Recomputes the debits, credits and final balance of the account in the period from the lines
--- of the journals not cancelled (with those of its sub-accounts), then those of its parent.
+-- Recomputes the debits, credits and final balance of the account in the period and company from
+-- the lines of the journals not cancelled (with those of its sub-accounts), then those of its
+-- parent.
 -- Credit accounts (type 1) grow with credits, the others with debits.
 CREATE OR REPLACE FUNCTION recalculate_account_final_balance(p_account_id integer, p_period_id integer, p_company_id integer) RETURNS boolean
 LANGUAGE plpgsql AS $$
@@ -353,7 +354,7 @@ BEGIN
     JOIN journals j ON j.journal_id = jl.journal_id
    WHERE jl.account_id IN (SELECT account_id FROM tree)
      AND j.period_id = p_period_id
-     AND (v_company = 0 OR j.company_id = v_company)
+     AND COALESCE(j.company_id, 0) = v_company
      AND COALESCE(j.status, 0) <> 4;
   SELECT COALESCE(initial_balance, 0) INTO v_initial FROM account_balances
    WHERE account_id = p_account_id AND period_id = p_period_id AND company_id = v_company;

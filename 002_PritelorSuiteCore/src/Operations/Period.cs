@@ -34,7 +34,7 @@ namespace Pritelor.Suite.Core.Operations
             {
 
             }
-            this.Type = 1;
+            this.type = 1;
             this.Subperiods = new ArrayList();
         }
         #endregion
@@ -367,7 +367,7 @@ namespace Pritelor.Suite.Core.Operations
                     {
                         subperiod = new Period(DataHelper);
                         // Subperiods are marked with type 2, as the note on the type field says.
-                        subperiod.Type = 2; // == de subperiodo
+                        subperiod.type = 2; // == de subperiodo
                         subperiod.Id = Convert.ToInt32(row.ItemArray[0]);
                         subperiod.Name = Convert.ToString(row.ItemArray[1]);
                         // Subperiods take column 2 as their closed flag and write the field

@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using Pritelor.Suite.Tests.Pritelor;
+using Xunit;
 
 namespace Pritelor.Suite.Tests.Core.Treasury
 {
@@ -42,9 +43,11 @@ namespace Pritelor.Suite.Tests.Core.Treasury
             }
         }
 
-        public static string Run<T>(string scenario) where T : DomainScenarios
+        /// <summary>Runs the scenario in the program's domain and fails with its failure.</summary>
+        public static void Pass<T>(string scenario) where T : DomainScenarios
         {
-            return ProgramDomain.Create<T>().Run(scenario);
+            string failure = ProgramDomain.Create<T>().Run(scenario);
+            Assert.True(failure == null, failure);
         }
     }
 }

@@ -14,25 +14,25 @@ namespace Pritelor.Suite.Tests.Core.Treasury
         [Fact]
         public void RegisteredIncomeIsListedLoadedAndCountedInTheBalance()
         {
-            Assert.Null(DomainScenarios.Run<TreasuryScenarios>(nameof(TreasuryScenarios.RegisteredIncomeIsListedLoadedAndCountedInTheBalance)));
+            DomainScenarios.Pass<TreasuryScenarios>(nameof(TreasuryScenarios.RegisteredIncomeIsListedLoadedAndCountedInTheBalance));
         }
 
         [Fact]
         public void AuthorizedTransferMovesTheAvailableBalanceBetweenAccounts()
         {
-            Assert.Null(DomainScenarios.Run<TreasuryScenarios>(nameof(TreasuryScenarios.AuthorizedTransferMovesTheAvailableBalanceBetweenAccounts)));
+            DomainScenarios.Pass<TreasuryScenarios>(nameof(TreasuryScenarios.AuthorizedTransferMovesTheAvailableBalanceBetweenAccounts));
         }
 
         [Fact]
         public void RejectedOrCancelledTransferLeavesBothBalances()
         {
-            Assert.Null(DomainScenarios.Run<TreasuryScenarios>(nameof(TreasuryScenarios.RejectedOrCancelledTransferLeavesBothBalances)));
+            DomainScenarios.Pass<TreasuryScenarios>(nameof(TreasuryScenarios.RejectedOrCancelledTransferLeavesBothBalances));
         }
 
         [Fact]
         public void ReconciledMovementsLeaveThePendingBankMovements()
         {
-            Assert.Null(DomainScenarios.Run<TreasuryScenarios>(nameof(TreasuryScenarios.ReconciledMovementsLeaveThePendingBankMovements)));
+            DomainScenarios.Pass<TreasuryScenarios>(nameof(TreasuryScenarios.ReconciledMovementsLeaveThePendingBankMovements));
         }
     }
 
