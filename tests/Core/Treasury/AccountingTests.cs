@@ -14,8 +14,10 @@ namespace Pritelor.Suite.Tests.Core.Treasury
     /// <summary>
     /// Accounting: the point of sale's policy, journals and their totals, cancellation, closed
     /// sub-periods. One class, so that its scenarios (which share the active period) run one at a
-    /// time.
+    /// time; in the session's collection, since the journals read the workstation's env file,
+    /// which the session tests rewrite.
     /// </summary>
+    [Collection("Session")]
     public class AccountingTests
     {
         [Fact]

@@ -40,6 +40,8 @@ namespace Pritelor.Suite.Tests.Core.Treasury
             finally
             {
                 Cleanup();
+                // The domain stays loaded: its pooled connections are closed here.
+                Npgsql.NpgsqlConnection.ClearAllPools();
             }
         }
 
