@@ -11,7 +11,7 @@ INSERT INTO treasury_outcome_status (treasury_outcome_status_id, name, activated
   (1, 'Capturado', 1, 0), (2, 'Por autorizar', 1, 0), (3, 'Autorizado', 1, 0), (4, 'Rechazado', 1, 0), (5, 'Cancelado', 1, 0)
   ON CONFLICT DO NOTHING;
 INSERT INTO treasury_income_concept (treasury_income_concept_id, name, activated, deleted) VALUES
-  (1, 'Cobro a clientes', 1, 0), (2, 'Traspaso entre cuentas', 1, 0)
+  (1, 'Cobro a clientes', 1, 0), (2, 'Traspaso entre cuentas', 1, 0), (3, 'Cobro de facturas', 1, 0)
   ON CONFLICT DO NOTHING;
 INSERT INTO treasury_outcome_concept (treasury_outcome_concept_id, name, activated, deleted) VALUES
   (1, 'Pago a proveedores', 1, 0), (2, 'Traspaso entre cuentas', 1, 0)
