@@ -28,7 +28,7 @@ ALTER TABLE special_service_lines ADD COLUMN IF NOT EXISTS purchase_base_price n
 -- The orders' analysis (OrdersRep) and the restaurant's reports (RestaurantRep): when an order's
 -- line was taken, whether the order is to take out, its table and waiter
 ALTER TABLE order_lines ADD COLUMN IF NOT EXISTS created timestamp;
-ALTER TABLE orders ADD COLUMN IF NOT EXISTS takeout smallint;
+ALTER TABLE orders ADD COLUMN IF NOT EXISTS takeout integer;
 ALTER TABLE orders ADD COLUMN IF NOT EXISTS table_number integer;
 
 -- The employees' accesses (OrdersRep: access report and log)
