@@ -168,7 +168,7 @@ namespace Pritelor.Suite.Tests.Shell
                 string subject = "Existencia baja " + Guid.NewGuid().ToString("N");
                 using (Run.StartNotifier())
                 {
-                    Assert.True(new global::Pritelor.Suite.Notifiers.Notifier().CreateUserAlerts(1, new int[] { Convert.ToInt32(BpartnerId) }, subject, "Mínimo 5, existencia 2", 1));
+                    Assert.True(global::Pritelor.Suite.Core.Notifiers.Notifier.CreateUserAlerts(1, new int[] { Convert.ToInt32(BpartnerId) }, subject, "Mínimo 5, existencia 2", 1));
                     ProgramRun run = LoggedIn();
                     run.Then("synchronize", delegate { Run.Click(Run.Find(main, "label1")); return true; })
                         .Then("synchronized", delegate { return Synchronized(); })
