@@ -93,5 +93,33 @@ namespace Pritelor.Suite.Tests.Core.Reports
             Assert.DoesNotContain("FC-3", html);
             Assert.Contains("<tr><td>2</td><td>1740</td><td>160</td><td>1580</td></tr>", html);
         }
+
+        [Fact]
+        public void CreditSalesListTheCreditInvoicesAndTotalThemByKindOfCustomer()
+        {
+            string html = ReportProbe.Run(helper =>
+            {
+                CreditSaleReport report = new CreditSaleReport();
+                report.DataHelper = helper;
+                report.PrintInvoice(new Hashtable(), "Administrador");
+                return ReportProbe.Html("CreditInvoiceReport.html");
+            },
+            "INSERT INTO customers (customer_id, bpartner_id, type) VALUES (990101, 1, 1), (990102, 1, 3)",
+            // Two credit sales, a cancelled one and one without credit days.
+            "INSERT INTO sale_invoices (sale_invoice_id, code, customer_id, customer_name, credit_days, status, subtotal, tax_amt, grand_total, date_invoiced) VALUES " +
+            "(990101, 'CR-990101', 990101, 'Local', 30, 1, 1000, 160, 1160, CURRENT_TIMESTAMP), (990102, 'CR-990102', 990102, 'Mostrador', 15, 1, 500, 80, 580, CURRENT_TIMESTAMP), " +
+            "(990103, 'CR-990103', 990101, 'Local', 30, 5, 200, 32, 232, CURRENT_TIMESTAMP), (990104, 'CR-990104', 990102, 'Mostrador', 0, 1, 100, 16, 116, CURRENT_TIMESTAMP)");
+
+            Assert.Contains("CR-990101", html);
+            Assert.Contains("CR-990102", html);
+            Assert.DoesNotContain("CR-990103", html);
+            Assert.DoesNotContain("CR-990104", html);
+            string totals = ReportProbe.Between(html, "Mostrador:", "</table>");
+            Assert.Contains("<td>580</td>", totals);
+            Assert.Contains("Locales:</td><td>1,160</td>", totals);
+            Assert.Contains("Foraneas:</td><td>0</td>", totals);
+            Assert.Contains("Subtotal:</td><td>1,500</td>", totals);
+            Assert.Contains("Total:</td><td>1,740</td>", totals);
+        }
     }
 }
