@@ -7,7 +7,6 @@ namespace Pritelor.Suite.Erp.Forms
 	using System.Data;
 
 	using Pritelor.Suite.Core;
-	using Pritelor.Suite.Core.Data;
 	using Pritelor.Suite.Core.General;
 
 	using Pritelor.Next.Collections;

@@ -6,10 +6,9 @@ using System.Globalization;
 using System.Windows.Forms;
 using Pritelor.Api.Database;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Suite.Erp.BLL;
-using Pritelor.Suite.Erp.BLL.Sales;
 using Pritelor.Suite.Forms;
 using DPFP;
+using ComboBox = System.Windows.Forms.ComboBox;
 namespace Pritelor.Suite.Erp.Forms
 {
     public class AccessControl : SuiteForm

@@ -10,7 +10,6 @@ using Pritelor.Suite.Core.General;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Core.Reports;
-using Pritelor.Suite.Erp.Forms.AdminForms;
 
 namespace Pritelor.Suite.Erp.Forms
 {

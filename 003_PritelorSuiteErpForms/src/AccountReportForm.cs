@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Pritelor.Api.Comun;
 using Pritelor.Next.Windows.Forms;
 
 namespace Pritelor.Suite.Erp.Forms

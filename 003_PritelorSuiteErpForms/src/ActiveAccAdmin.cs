@@ -11,6 +11,7 @@ using Pritelor.Next.Windows.Forms;
 using System.Windows.Forms;
 using System.Data;
 using Hashtable = Pritelor.Next.Collections.Hashtable;
+using POS = Pritelor.Suite.Core.Operations.POS;
 
 namespace Pritelor.Suite.Erp.Forms
 {

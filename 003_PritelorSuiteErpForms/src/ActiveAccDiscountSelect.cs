@@ -5,15 +5,10 @@ using System.Data;
 using System.Windows.Forms;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Forms.Controls;
 using Pritelor.Suite.Core;
-using Pritelor.Suite.Core.Logic;
 using Pritelor.Suite.Core.Catalog;
 using Pritelor.Suite.Core.General;
 using System.Drawing.Printing;
-using Pritelor.Suite.Core.Enums;
-using Pritelor.Suite.Core.Restaurant;
-using Pritelor.Suite.Forms.Controls.Accounting;
 
 namespace Pritelor.Suite.Erp.Forms
 {

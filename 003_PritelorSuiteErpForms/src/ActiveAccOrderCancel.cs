@@ -8,16 +8,13 @@ using System.Data.SqlTypes;
 using System.Data;
 using Pritelor.Next;
 using Pritelor.Next.Collections;
-using Pritelor.Next.Data;
 using Pritelor.Next.Windows;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite;
-using Pritelor.Suite.Data;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Core.General;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Suite.Forms.Operations;
 
 namespace Pritelor.Suite.Erp.Forms {
     /// <summary>

@@ -4,8 +4,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Pritelor.Next.Collections;
-using Pritelor.Next.Exception;
-using Pritelor.Next.String;
 using Pritelor.Suite.Erp.Forms;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.Operations;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Pritelor.Suite.Forms;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Next.Constants;
 
 namespace Pritelor.Suite.Erp.Forms
 {

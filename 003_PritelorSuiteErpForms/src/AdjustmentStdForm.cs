@@ -7,20 +7,13 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Pritelor.Next.Collections;
-using Pritelor.Next.Data;
-using Pritelor.Next.Domain;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.Reports;
-using Pritelor.Suite.Core.Setup;
 using Pritelor.Suite.Core.Documents;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Suite.Core.Security;
-using Pritelor.Suite.Core.Tools;
 using Pritelor.Suite.Decissions;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Erp.Forms.Documents;
-using Pritelor.Suite.Erp.Forms.Windows;
 
 using ComboBox = Pritelor.Next.Windows.Forms.ComboBox;
 using MaskedTextBox = Pritelor.Next.Windows.Forms.MaskedTextBox;

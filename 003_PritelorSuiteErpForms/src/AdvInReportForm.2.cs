@@ -2,7 +2,6 @@ namespace Pritelor.Suite.Erp.Forms
 {
     using Pritelor.Next.Collections;
     using Pritelor.Next.Windows.Forms;
-    using Pritelor.Suite.Controls;
     using Pritelor.Suite.Core;
     using Pritelor.Suite.Core.Documents;
     using Pritelor.Suite.Forms;

@@ -8,8 +8,6 @@ using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.Reports;
 using Pritelor.Suite.Decissions;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Logic;
-using Pritelor.Suite.View;
 using Pritelor.Next.Windows.Forms;
 using InRepList=Pritelor.Suite.Core.Reports.InRepList;
 

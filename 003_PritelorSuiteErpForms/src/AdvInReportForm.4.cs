@@ -29,8 +29,6 @@ namespace Pritelor.Suite.Erp.Forms {
 		private ComboBox cmbSchSourceWarehouseID;
 		private ComboBox cmbDetSourceWarehouseID;
 		private Label lblDetSourceWarehouseID;
-		private InOut inOut;
-		private InventoryOperation invOp;
 		private CheckBox chkBoxSchShowProducts;
 		private ComboBox cmbSchProductStatusID;
 		private MaskedTextBox mskTxtSchSerialNumber;
@@ -44,7 +42,6 @@ namespace Pritelor.Suite.Erp.Forms {
 		private MaskedTextBox mskTxtSchProject;
 				
 		private bool watching = false;		
-		private string detInId;
 
 		private void buttonSearch_Click(object sender, EventArgs e) {
 			// Totals are built after the search, so they always describe the rows just loaded.

@@ -4,12 +4,8 @@ using System.Collections.Specialized;   // String Collection
 using System.ComponentModel;
 using System.Windows.Forms;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Suite.Business;
-using Pritelor.Suite.Client;
-using Pritelor.Suite.Entities;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Notifiers;
-using Pritelor.Suite.Report.forms;
 namespace Pritelor.Suite.Erp.Forms {
     public partial class AdvInStdForm : TemplateForm 
     {

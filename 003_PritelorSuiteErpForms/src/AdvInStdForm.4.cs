@@ -7,17 +7,13 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using Pritelor.Next;
 using Pritelor.Suite.Core;
-using Pritelor.Next.IO;
 using Pritelor.Next.Net;
 using Pritelor.Next.Collections;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Suite.Utilities;
-using Pritelor.Suite.Utilities.Forms;
 using Pritelor.Suite.Core.Catalogs;
 using Pritelor.Suite.Core.Documents;
 using Pritelor.Suite.Core.Reports;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Suite.Exceptions;
 using Pritelor.Suite.Decissions;
 using Pritelor.Suite.Forms;
 

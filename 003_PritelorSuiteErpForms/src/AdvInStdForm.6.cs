@@ -6,17 +6,11 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 
 using Pritelor.Suite.Forms;
-using Pritelor.Api.BusinessObject;
 using Pritelor.Api.Database;
 using Pritelor.Next.Windows.Forms;
 
 using Pritelor.Suite.Erp.Forms;
-using Erp.Forms.Configuration;
-using Erp.BusinessObject;
 
-using Pritelor.Api.Secure;
-using Pritelor.Api.Configuration;
-using Pritelor.Api.Context;
 using DataGrid = Pritelor.Next.Windows.Forms.DataGrid;
 
 namespace Pritelor.Suite.Erp.Forms

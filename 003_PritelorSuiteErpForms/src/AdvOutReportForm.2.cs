@@ -13,16 +13,11 @@ using System.Resources;
 using Excel = Microsoft.Office.Interop.Excel;
 
 using Pritelor.Next.Collections;
-using Pritelor.Next.Data;
 using Pritelor.Next.Windows.Forms;
 using ESoftware.Utilerias;
 
 using Pritelor.Suite.Core;
-using Pritelor.Suite.Core.Buss;
-using Pritelor.Suite.Core.Configuration;
 using Pritelor.Suite.Core.Documents;
-using Pritelor.Suite.Core.Miscellaneous;
-using Pritelor.Suite.Core.Statistics;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Security;
 using Pritelor.Suite.Core.Operations;

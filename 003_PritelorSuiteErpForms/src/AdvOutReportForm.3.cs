@@ -8,8 +8,6 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Next.Data;
-using Pritelor.Next.Xml;
 
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.Operations;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Pritelor.Suite.Forms; using Pritelor.Next.Core; using Pritelor.Next.Windows.Forms;
+using Pritelor.Suite.Forms; using Pritelor.Next.Windows.Forms;
 
 namespace Pritelor.Suite.Erp.Forms
 {

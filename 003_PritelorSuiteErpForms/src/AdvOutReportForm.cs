@@ -5,9 +5,6 @@ using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.Catalogs;
 using Pritelor.Suite.Core.Documents;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Suite.Core.Utilities;
-using Pritelor.Suite.Erp.Work;
-using Pritelor.Suite.Erp.XmlMakers;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Notifiers;
 using NorvoVio.Utilerias;
@@ -16,7 +13,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using Pritelor.Suite.Erp.Forms.Reports;
 
 
 #endregion

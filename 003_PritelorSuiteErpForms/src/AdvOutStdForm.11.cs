@@ -7,10 +7,6 @@ using System.Xml.Serialization;
 using Pritelor.Api.Database;
 using Pritelor.Next.Collections;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Next.Base;
-using Pritelor.Systemx.EasyReportLib;
-using Pritelor.Suite.Erp.DataAccess;
-using Pritelor.Suite.Erp.DataDecissions;
 
 namespace Pritelor.Suite.Erp.Forms
 {

@@ -4,18 +4,12 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Windows.Forms;
-using Pritelor.Iface;
-using Pritelor.Iface.Generic;
-using Pritelor.Iface.Isp;
 using Pritelor.Next.Collections;
-using Pritelor.Next.Reporting;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Erp;
 using Pritelor.Suite.Erp.Forms;
-using Pritelor.Suite.Erp.Logic;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Remoting;
 using Hashtable = Pritelor.Next.Collections.Hashtable;
 
 #endregion

@@ -10,14 +10,9 @@ using Excel = Microsoft.Office.Interop.Excel;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Decissions;
 using NorvoVio.Utilerias;
-using Pritelor.Next.Reports;
 using Pritelor.Next;
 using Pritelor.Next.Collections;
-using Pritelor.Next.Reader;
-using Pritelor.Next.SlipApp;
-using Pritelor.CData.Access;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Decissions.Queries;
 using Hashtable = Pritelor.Next.Collections.Hashtable;
 
 namespace Pritelor.Suite.Erp.Forms

@@ -7,13 +7,11 @@ using Excel = Microsoft.Office.Interop.Excel;
 using Pritelor.Next.Windows.Forms;
 
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Erp.Admin;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.Documents;
 using Pritelor.Suite.Security;
 using Pritelor.Suite.Core.Operations;
 
-using NorvoVio.Utilidades;
 
 namespace Pritelor.Suite.Erp.Forms {
 	public partial class AdvOutStdForm : TemplateForm {

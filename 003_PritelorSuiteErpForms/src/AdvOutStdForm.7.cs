@@ -6,7 +6,6 @@ using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite.Core.Documents;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Core.Reports;
-using Pritelor.Suite.Core.Types;
 using Pritelor.Suite.Decissions;
 using Pritelor.Suite.Forms;
 using DataGrid = Pritelor.Next.Windows.Forms.DataGrid;

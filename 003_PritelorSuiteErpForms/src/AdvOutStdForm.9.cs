@@ -3,28 +3,18 @@
 using System;
 using System.ComponentModel;
 using System.Drawing.Printing;
-using Pritelor.Next.Data;
 using System.Windows.Forms;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite.Core;
-using Pritelor.Suite.Core.Decissions;
-using Pritelor.Suite.Erp.Entities;
 using Pritelor.Suite.Security;
 using Pritelor.Suite.Erp.Forms;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Notifiers;
 
-using Pritelor.Api.WinFormsControls;
-using Pritelor.Suite.Erp.Core;
 
 using excel = Microsoft.Office.Interop.Excel;
-using EV2.Core;
 
 using CYVEVIK;
-using CYVEVIK.Common;
-using Pritelor.Suite.Entities.CFDI33;
-using Pritelor.Api.Entities.CFDI33;
-using CfdiWs;
 
 #endregion Using directives
 

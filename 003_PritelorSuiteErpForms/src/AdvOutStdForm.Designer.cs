@@ -5,30 +5,6 @@ using System.Drawing;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Next.Collections;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Enums;
-using Pritelor.Suite.Erp.Structs;
-using Pritelor.Suite.Erp.Enums;
-using Pritelor.Suite.Erp.Classes;
-using Pritelor.Suite.Erp.Globals;
-using Pritelor.Suite.Core.Structs;
-using OutStd = Pritelor.Suite.Erp.Classes.OutStd;
-using OutStdDet = Pritelor.Suite.Erp.Classes.OutStdDet;
-using OutStdDetHelper = Pritelor.Suite.Erp.Classes.OutStdDetHelper;
-using OutStdProduct = Pritelor.Suite.Erp.Classes.OutStdProduct;
-using OutStdProductDet = Pritelor.Suite.Erp.Classes.OutStdProductDet;
-using OutStdTransportDet = Pritelor.Suite.Erp.Classes.OutStdTransportDet;
-using OutStdManufactureDet = Pritelor.Suite.Erp.Classes.OutStdManufactureDet;
-using Invoice = Pritelor.Suite.Erp.Classes.Invoice;
-using Provider = Pritelor.Suite.Erp.Classes.Provider;
-using Product = Pritelor.Suite.Erp.Classes.Product;
-using ProductDet = Pritelor.Suite.Erp.Classes.ProductDet;
-using ProductUnit = Pritelor.Suite.Erp.Classes.ProductUnit;
-using ProductPrice = Pritelor.Suite.Erp.Classes.ProductPrice;
-using ProductTransit = Pritelor.Suite.Erp.Classes.ProductTransit;
-using MaterialsRequisition = Pritelor.Suite.Erp.Classes.MaterialsRequisition;
-using PurchasePreInvoice = Pritelor.Suite.Erp.Classes.PurchasePreInvoice;
-using PurchaseOrder = Pritelor.Suite.Erp.Classes.PurchaseOrder;
-using Pritelor.Suite.Erp.Forms.Helpers;
 
 namespace Pritelor.Suite.Erp.Forms
 {

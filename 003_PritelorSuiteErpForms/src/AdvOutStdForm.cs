@@ -1,23 +1,13 @@
 using System.Data;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Pritelor.Intf.Core;
-using Pritelor.Intf.Logy;
-using Pritelor.Intf.BusinessLogic;
-using Pritelor.Intf.Finan;
 using Pritelor.Suite.Core;
-using Pritelor.Suite.Logy;
-using Pritelor.Suite.BusinessLogic;
-using Pritelor.Suite.Finan;
 using Pritelor.Suite.Security;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Intf.Decissions;
 using Pritelor.Suite.Decissions;
 using Pritelor.Suite.Erp;
-using Pritelor.Intf;
 using Pritelor.Suite.Notifiers;
 using Pritelor.Suite.Forms;
-using ES.Utilerias;
 
 namespace Pritelor.Suite.Erp.Forms
 {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Pritelor.Api.Database;
 using Pritelor.Next.Windows.Forms;
 
-using Pritelor.Suite.Erp.Core;
 
 namespace Pritelor.Suite.Erp.Forms
 {

@@ -6,31 +6,10 @@ using System.ComponentModel;
 
 using Pritelor.Next.Windows.Forms;
 
-using Pritelor.Data;
-using Pritelor.Data.Expressions;
 
-using Pritelor.Business;
-using Pritelor.Business.Entity;
-using Pritelor.Business.Profile;
 
-using Pritelor.Next.Requests;
 
-using SelectSqlExpression = Pritelor.Data.Expressions.SelectExpression;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Erp.Forms.BankingService;
-using Pritelor.Suite.Erp.Entities;
-using Pritelor.Services.Entities;
-using wsBPartner = Pritelor.Suite.Soa.Erp.Wcf.Entities.BPartner;
-using wsSalesOrder = Pritelor.Suite.Soa.Erp.Wcf.Entities.SalesOrder;
-using wsSalesOrderDetail = Pritelor.Suite.Soa.Erp.Wcf.Entities.SalesOrderDetail;
-using wsSalesDelivery = Pritelor.Suite.Soa.Erp.Wcf.Entities.SalesDelivery;
-using wsPrintedDocument = Pritelor.Suite.Soa.Erp.Wcf.Entities.PrintedDocument;
-using wsPerson = Pritelor.Suite.Soa.Erp.Wcf.Entities.Person;
-using wsCatalog = Pritelor.Suite.Soa.Erp.Wcf.Entities.Catalog;
-using wsEmployee = Pritelor.Suite.Soa.Erp.Wcf.Entities.Employee;
-using wsJobType = Pritelor.Suite.Soa.Erp.Wcf.Entities.JobType;
-using wsDeliverySector = Pritelor.Suite.Soa.Erp.Wcf.Entities.DeliverySector;
-using wsLocation = Pritelor.Suite.Soa.Erp.Wcf.Entities.Location;
 
 using wnvhtmlconvert;
 using Pritelor.Next;

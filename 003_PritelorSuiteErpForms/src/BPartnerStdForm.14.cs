@@ -7,32 +7,19 @@ namespace Pritelor.Suite.Erp.Forms {
     using Excel = Microsoft.Office.Interop.Excel;
 
     using Pritelor.Next;
-    using Pritelor.Next.Business;
-    using Pritelor.Next.Data;
-    using Pritelor.Next.Forms;
-    using Pritelor.Next.Security;
-    using Pritelor.Next.Shell;
     using Pritelor.Next.Windows.Forms;
-    using Pritelor.Next.Security.Client;
 
     using Pritelor.Suite.Core;    
-    using Pritelor.Suite.Business;
     using Pritelor.Suite.Forms;
-    using ESoftware.Utilerias.Dale;
     using Pritelor.Suite.Security;
     using Pritelor.Suite.Notifiers;
-    using Pritelor.Suite.Core.Business;
-    using Pritelor.Suite.MoonConnectionEfacture;
 
-    using TEfactura33;
 
     using System.Windows.Forms;
     using System.ComponentModel;
     using Infragistics.Win.UltraWinChart;
-    using Pritelor.Suite.Erp.MoonCore;
     using System.ServiceModel;
     using wnvhtmlconvert;
-    using Pritelor.Suite.Erp.MoonService;
 
 
     #region BPartnerStdForm

@@ -2,12 +2,9 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Pritelor.Next.Data;
 using Pritelor.Next.Windows.Forms;
 
-using Pritelor.Suite.Core.Classes;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Security.Classes;
 
 namespace Pritelor.Suite.Erp.Forms
 {

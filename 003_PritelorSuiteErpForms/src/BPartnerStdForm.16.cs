@@ -12,7 +12,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
 using System.Data.OleDb;
-using GrauleSDKBridge;
 using DPFP;
 using DPFP.Capture;
 using DPFP.Processing;
@@ -24,12 +23,9 @@ using GriauleFingerprintLibrary;
 using Pritelor.Next;
 //Utilerias Suite
 using Pritelor.Suite.Core;
-using Pritelor.Suite.App;
 using Pritelor.Suite.Security;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Util;
 using Excel = Microsoft.Office.Interop.Excel;
-using OfficeOpenXml;
 using NorvoVio.Utilerias;
 
 

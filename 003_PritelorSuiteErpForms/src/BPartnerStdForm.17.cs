@@ -5,25 +5,10 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.OleDb;
 using DPFP;
-using Pritelor.Reports.DataSources;
-using Pritelor.Drivers.Cfdi.DataTypes;
 
-using Pritelor.Api.StdLibrary;
-using Pritelor.Api.StdLibrary.ApiTransaction.ApiPermissions;
 using Pritelor.Api.Database;
-using Pritelor.Api.Database.DataTable;
 using Pritelor.Suite.Forms;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Suite.Erp.Models.Public;
-using Pritelor.Suite.Erp.Forms.Services;
-using Pritelor.Suite.Erp.Local.Printing;
-using Pritelor.Models.Logistics;
-using Pritelor.Models.Logistics.ServicesModels;
-using Pritelor.Services.Commands;
-using Pritelor.Services.Helpers;
-using Pritelor.Services.Models.Sales;
-using Pritelor.Services.Proxies;
-using Pritelor.Suite.Security.Models.Administration;
 
 namespace Pritelor.Suite.Erp.Forms {
   public partial class BPartnerStdForm : TemplateForm {

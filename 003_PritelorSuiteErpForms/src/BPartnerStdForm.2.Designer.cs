@@ -4,23 +4,15 @@ using System.Drawing;
 using System.Data.SqlTypes;
 using System.Windows.Forms;
 using Pritelor.Api.Database;
-using Pritelor.Data;
-using Pritelor.Data.Types;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite.Decissions;
-using Pritelor.Suite.Erp.Logic;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Notifiers;
 using Pritelor.Suite.Security;
 using DPFP.Capture;
-using Pritelor.Suite.Erp.Fobs;
 using DPFP;
 using DPFP.Processing;
 using Pritelor.Next.Collections;
-using ForeColor = Pritelor.Next.Windows.Forms.ForeColor;
-using Pritelor.Suite.Erp.Accounting.Logic;
-using Pritelor.Suite.Erp.Accounting.Fobs;
-using Microsoft.Office.Interop;
 
 namespace Pritelor.Suite.Erp.Forms
 {

@@ -3,31 +3,12 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Pritelor.Suite.General.BPartners;
-using Pritelor.Suite.Elements;
 using Pritelor.Suite.Forms;
-using Pritelor.Next.Database;
 using Pritelor.Next.Collections;
-using Pritelor.Suite.Core.Suppliers;
-using Pritelor.Suite.Core.Employees;
-using Pritelor.Suite.Core.Customers;
-using Pritelor.Suite.Core.CRPUsers;
 using Pritelor.Next;
-using Pritelor.Next.Database.SqlClient;
-using Pritelor.Next.Database.Extensions;
-using NorvoVio.FingerPrint.Users;
-using Pritelor.Suite.Core.PaymentRuleTypes;
-using Pritelor.Suite.Core.JobType;
 using Pritelor.Suite.Core.General;
-using Pritelor.Suite.Core.Assistance;
-using Pritelor.Suite.Core.Accounting;
 using wnvhtmlconvert;
 using System.Net.Mail;
-using Pritelor.Suite.Erp.Forms.DeliveryService;
-using Pritelor.Suite.Erp.Forms.Suppliers;
-using Pritelor.Suite.Collections;
-using wnv;
-using Pritelor.Suite.Erp.Forms.FingerPrint.Turning;
 
 namespace Pritelor.Suite.Erp.Forms
 {

@@ -8,12 +8,9 @@ using System.Windows.Forms;
 
 using Pritelor.Next;
 using Pritelor.Next.Collections;
-using Pritelor.Layout;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Suite.Core.Utilities;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Forms.StandardForms;
 #endregion
 
 namespace Pritelor.Suite.Erp.Forms

@@ -4,11 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Transactions;
 using Pritelor.Suite.Erp.Forms;
-using Pritelor.Suite.Erp.Forms.Purchase.Forms;
-using Pritelor.Suite.Erp.Forms.Inventory.Forms;
-using Pritelor.Data.ComponentModel;
-using Pritelor.Data;
-using Pritelor.Data.Linq;
 using Pritelor.Suite.Forms;
 
 namespace Pritelor.Suite.Erp.Forms

@@ -8,10 +8,8 @@ using Pritelor.Suite.Forms;
 using Pritelor.Suite.Notifiers;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Next.Collections;
-using Pritelor.Next.Windows.Forms.Narro.Stuff;
 
 using System.ComponentModel;
-using Pritelor.Next.Windows.Forms.Utilities;
 
 namespace Pritelor.Suite.Erp.Forms
 {

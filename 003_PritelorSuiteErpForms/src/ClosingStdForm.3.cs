@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Security.WinControl ;
 
 using Pritelor.Next;
 using Pritelor.Next.Windows.Forms ;
@@ -15,13 +14,10 @@ using Pritelor.Next.Collections ;
 
 using Pritelor.Suite.Core ;
 using Pritelor.Suite.Core.General;
-using Pritelor.Suite.Core.Procurements;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Suite.Core.Services;
 using Pritelor.Suite.Decissions;
 
 using Pritelor.Api;
-using Pritelor.Api.Data;
 using Pritelor.Api.Utilities;
 
 namespace Pritelor.Suite.Erp.Forms

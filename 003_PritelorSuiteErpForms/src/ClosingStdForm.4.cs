@@ -10,10 +10,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using Pritelor.Api.IO.Devices;
-using Pritelor.Api.IO.Devices.Display;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Next.Services;
-using Pritelor.Suite.Erp.Tpv.Ser;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Core.Operations;
 

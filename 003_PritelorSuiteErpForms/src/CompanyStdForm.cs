@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Data;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Pritelor.Suite.Forms.Classes;
 
 namespace Pritelor.Suite.Erp.Forms
 {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 
 using WinForms = Pritelor.Next.Windows.Forms;
 using Pritelor.Api.Database;
-using Pritelor.Api.Database.Sql;
 
 #endregion
 

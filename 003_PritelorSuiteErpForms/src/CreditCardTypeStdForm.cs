@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Windows.Forms;
 using Pritelor.Suite.Core;
-using Pritelor.Next.Miscellaneous;
 using Pritelor.Suite.Core.General;
 
 namespace Pritelor.Suite.Erp.Forms

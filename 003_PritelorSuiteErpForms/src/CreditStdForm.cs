@@ -4,24 +4,14 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Pritelor.Suite.Bussiness;
-using Pritelor.Suite.Controls;
 using Pritelor.Suite.Core;
-using Pritelor.Suite.Core.Data;
 using Pritelor.Suite.Core.General;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Suite.Erp.Controls;
-using Pritelor.Suite.Erp.Data;
-using Pritelor.Suite.Schemas;
-using Pritelor.Suite.Session;
-using Pritelor.Suite.Core.Security;
 using Pritelor.Suite.Forms;
 using Pritelor.Next;
-using Pritelor.Next.Data;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Next.Windows.Controls;
+using POS = Pritelor.Suite.Core.Operations.POS;
 //custom DLL
-using Pritelor.Suite.Erp.Core.Security;
 
 
 namespace Pritelor.Suite.Erp.Forms

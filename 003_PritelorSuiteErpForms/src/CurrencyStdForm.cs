@@ -4,10 +4,7 @@ using System.ComponentModel;
 
 using Pritelor.Suite;
 using Pritelor.Next;
-using Pritelor.Next.Context;
-using Pritelor.Next.Exceptions;
 using Pritelor.Next.Collections;
-using Pritelor.Next.Data;
 using Pritelor.Next.Windows.Forms;
 
 using Pritelor.Suite.Core;

@@ -7,13 +7,8 @@ using Pritelor.Api;
 using Pritelor.Api.Database;
 using Pritelor.Next.Collections;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Suite.Core.Sales;
-using Pritelor.Suite.Core.Settings;
-using Pritelor.Suite.Core.Masters;
-using Pritelor.Suite.Core.Accessories;
 using Pritelor.Suite.Core.General;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Security.Forms;
 using Pritelor.Suite.Core.Reports;
 
 

@@ -2,10 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using Pritelor.Api.Helpers;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Helpers;
-using Pritelor.Suite.Notifiers.Interfaces;
 
 namespace Pritelor.Suite.Erp.Forms
 {

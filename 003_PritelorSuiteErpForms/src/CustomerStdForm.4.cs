@@ -8,19 +8,14 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 
-using Pritelor.Api.Classes;
 using Pritelor.Api.Database;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Security;
 using Pritelor.Suite.Notifiers;
 using Pritelor.Suite.Decissions;
-using Pritelor.Suite.Erp.Model;
-using Pritelor.Suite.Erp.Model.CRErpBO;
 using Pritelor.Suite;
 
-using Pritelor.Next.IO;
-using Pritelor.Next.Graphic;
 using Pritelor.Next.Collections;
 using Pritelor.Next.Windows.Forms;
 

@@ -3,19 +3,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Pritelor.Suite.Forms;
-using Pritelor.Api.DbOperations;
 using Pritelor.Suite.Core.General;
-using Pritelor.Suite.Core.Settings;
-using Pritelor.Api.Data;
-using Pritelor.Api.General;
-using Pritelor.Suite.Core.Retail;
 using Pritelor.Api.IO;
-using Pritelor.Api.Resources;
-using Pritelor.Suite.Core.Security;
 using Pritelor.Suite.Core;
 using System.Text.RegularExpressions;
-using Pritelor.Api.Reports;
-using Pritelor.Suite.Forms.Reports;
 using Pritelor.Api;
 
 namespace Pritelor.Suite.Erp.Forms

@@ -1,29 +1,15 @@
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Pritelor.Api.Component;
-using Pritelor.Api.Collections;
 using Pritelor.Api.Database;
-using Pritelor.Api.DocumentM;
-using Pritelor.Api.Windows.Forms;
 using Pritelor.Next;
 using Pritelor.Next.Collections;
-using Pritelor.Next.Component;
 using Pritelor.Next.Net;
-using Pritelor.Next.Print;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Next.Windows.Forms.Structural;
-using Pritelor.Next.Security;
-using Pritelor.Next.Text;
-using Pritelor.Next.Utilities;
-using Pritelor.Next.Xml;
 using Pritelor.Suite.Core;
-using Pritelor.Suite.Dal;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Transactions;
 using Pritelor.Suite.Security;
 using Pritelor.Suite.Decissions;
-using WNVHtmlConvert;
 using Wform = Pritelor.Suite.Forms;
 
 namespace Pritelor.Suite.Erp.Forms

@@ -1,8 +1,6 @@
 #region
 
 using Pritelor.Api.Database;
-using Pritelor.Api.Database.Implementation;
-using Pritelor.Api.Language;
 using Pritelor.Next.Windows.Forms;
 
 #endregion

@@ -5,10 +5,6 @@ using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
 using Pritelor.Api.Database;
-using Pritelor.Api.Security;
-using Pritelor.Api.Language;
-using Pritelor.Api.Parameters;
-using Pritelor.Api.Constants;
 
 #endregion
 

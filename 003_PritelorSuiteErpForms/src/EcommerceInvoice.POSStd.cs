@@ -4,13 +4,11 @@ using System.Windows.Forms;
 using System.Data;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.General;
-using Pritelor.Suite.Core.Forms;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Core.Reports;
 using Pritelor.Api.Utilities;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Next.Collections;
-using Pritelor.Api.Components;
 using Pritelor.Suite.Forms;
 using Hashtable = Pritelor.Next.Collections.Hashtable;
 

@@ -8,16 +8,13 @@ using System.Windows.Forms;
 using Pritelor.Next;
 using Pritelor.Next.Collections;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Next.Windows.Forms.Util;
 
 using Pritelor.Suite;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Util;
 using Pritelor.Suite.Core;
 
 using Pritelor.Suite.Core.General;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Suite.Forms.Operations;
 
 
 

@@ -11,14 +11,8 @@ using System.Data.SqlClient;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite.Core;
 using Pritelor.Api.Database;
-using Pritelor.Api.Delegates;
 using Pritelor.Next;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Erp.Asl;
-using Pritelor.Api.Database.Delegates;
-using Pritelor.Api.Security.Delegates;
-using Pritelor.Api.Security;
-using Pritelor.Suite.Erp.Decissions;
 
 
 namespace Pritelor.Suite.Erp.Forms

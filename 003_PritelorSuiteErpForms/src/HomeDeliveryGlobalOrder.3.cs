@@ -2,19 +2,13 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Pritelor.Suite.Core.Exceptions;
 using System.Linq;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Suite.Core.Scv;
-using Pritelor.Suite.Core.Security;
 using Pritelor.Suite.Core.General;
-using Pritelor.Suite.Core.Logistics;
 using Pritelor.Suite.Forms;
 using System.Data;
 using Pritelor.Api.Database;
-using Pritelor.Api.File;
-using Pritelor.Api.Util;
 using Pritelor.Next.Windows.Forms;
 
 namespace Pritelor.Suite.Erp.Forms

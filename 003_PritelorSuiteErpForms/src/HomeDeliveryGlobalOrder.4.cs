@@ -7,14 +7,9 @@ using Pritelor.Api.Database;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Decissions;
 using Pritelor.Suite.Core.General;
-using Pritelor.Suite.Core.Decissions;
 using Pritelor.Next.Collections;
-using Pritelor.Suite.Core.Payments;
-using Pritelor.Suite.Hardware;
 using Pritelor.Suite.Forms;
 using ESoftware.Utilerias;
-using Pritelor.Suite.Core.Data;
-using Pritelor.Next.Options;
 
 namespace Pritelor.Suite.Erp.Forms
 {

@@ -1,17 +1,11 @@
 using System;
 
 
-using Pritelor.Suite.Core.Helper;
 using Pritelor.Next.Collections;
-using Pritelor.Next.DataModel;
-using Pritelor.Next.Helper;
-using Pritelor.Suite.Core.DAO;
 
 using Pritelor.Next.Windows.Forms;
 
-using Pritelor.Suite.Tpv.Forms;
 using System.Security.Permissions;
-using Pritelor.Next.Windows.Forms.Helper;
 using Pritelor.Suite.Core.General;
 using System.Windows.Forms;
 

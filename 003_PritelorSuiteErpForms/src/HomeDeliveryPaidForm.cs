@@ -6,16 +6,12 @@ using System.Collections;
 using System.ComponentModel;
 
 using Pritelor.Api.Database;
-using Pritelor.Api.Security;
-using Pritelor.Api.Sessions;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.General;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Forms;
-using Pritelor.Next.Controls;
 using Pritelor.Next.Collections;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Suite.Reports;
 
 using System.Data.Common;
 

@@ -8,20 +8,12 @@ namespace Pritelor.Suite.Erp.Forms {
     using Pritelor.Next.Collections;
     using Pritelor.Next.Windows.Forms;
 
-    using Pritelor.Api.HashTable;
     using Pritelor.Api.Database;
-    using Pritelor.Api.Messaging;
-    using Pritelor.Api.Decissions;
-    using Pritelor.Api.Backorders;
-    using Pritelor.Api.Tools;
 
     using Pritelor.Suite.Core;
     using Pritelor.Suite.Core.Operations;
-    using Pritelor.Suite.Core.Chameleon;
 
     using Pritelor.Suite.Forms;
-    using Pritelor.Suite.Security.Forms;
-    using Pritelor.Suite.Security.Entities;
     using ESoftware.Utilerias;
     using System.Diagnostics;
 

@@ -7,20 +7,15 @@ using System.Collections.Generic;
 using System.Globalization;
 
 using Pritelor.Next;
-using Pritelor.Next.IO;
 using Pritelor.Next.Net;
-using Pritelor.Next.Xml;
-using Pritelor.Next.Security;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Forms.Controls.Core;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Core.Reports;
 
 using Pritelor.Suite.Decissions;
 using Pritelor.Suite.Erp.Forms.Inventarios;
-using WnvHtmlConvert;
 
 
 namespace Pritelor.Suite.Erp.Forms

@@ -1,15 +1,11 @@
 using System;
 using System.Windows.Forms;
 using Pritelor.Api;
-using Pritelor.Api.Communication;
 using Pritelor.Api.Database;
-using Pritelor.Suite.Next.Windows.Forms;
-using Pritelor.Suite.Config;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Notifiers;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Security;
-using Pritelor.Suite.Erp.Entities;
 
 namespace Pritelor.Suite.Erp.Forms
 {

@@ -4,8 +4,6 @@ using System.Collections;
 using System.Data;
 using Infragistics.Win.UltraWinChart;
 using Pritelor.Suite.Core;
-using Pritelor.Suite.Erp.InventoryCenter;
-using Pritelor.Suite.Forms.Dialog;
 
 namespace Pritelor.Suite.Erp.Forms
 {

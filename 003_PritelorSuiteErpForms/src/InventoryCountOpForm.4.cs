@@ -6,7 +6,6 @@ using Msx = Microsoft.Office.Interop.Excel;
 using Microsoft.Win32;
 
 using Pritelor.Next;
-using Pritelor.Next.Data;
 using Pritelor.Next.Collections;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite.Core;

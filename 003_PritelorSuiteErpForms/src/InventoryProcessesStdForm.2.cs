@@ -7,7 +7,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 
-using Pritelor.Next.Data;
 using Pritelor.Next.Windows;
 
 using Pritelor.Suite.Core;

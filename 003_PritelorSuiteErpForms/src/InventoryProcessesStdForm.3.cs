@@ -4,9 +4,6 @@ using System.Windows.Forms;
 using Pritelor.Api;
 using Pritelor.Api.Database;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Suite.Erp.Handlers;
-using Pritelor.Suite.Erp.Objects;
-using Pritelor.Suite.Core.Objects;
 using Pritelor.Suite.Forms;
 using LabelButton = Pritelor.Next.Windows.Forms.LabelButton;
 

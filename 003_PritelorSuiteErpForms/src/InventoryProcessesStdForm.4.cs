@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Suite.Erp.Forms.ErrorHandling;
 using Pritelor.Suite.Core;
 
 namespace Pritelor.Suite.Erp.Forms

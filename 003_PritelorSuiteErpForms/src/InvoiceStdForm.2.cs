@@ -6,36 +6,18 @@ namespace Pritelor.Suite.Erp.Forms
     using System.Net.Mail;
     using System.Windows.Forms;
 
-    using ESoftware.Utilerias.PdfXml;
-    using ESoftware.Utilerias.PdfXml.Dal;
 
     using Pritelor.Api.Database;
-    using Pritelor.Next.IO;
     using Pritelor.Next.Net;
-    using Pritelor.Next.Net.Mail;
-    using Pritelor.Next.Reflection;
-    using Pritelor.Next.Services;
     using Pritelor.Next.Windows.Forms;
-    using Pritelor.Next.Xml;
-    using Pritelor.Next.IO ;
 
     using Pritelor.Suite.Core;
     using Pritelor.Suite.Forms;
     using Pritelor.Suite.Decissions;
-    using Pritelor.Suite.Core.Exceptions;
     using Pritelor.Suite.Core.Controls;
-    using Pritelor.Suite.Core.Util;
     using Pritelor.Suite.Erp;
-    using Pritelor.Suite.Erp.Business;
-    using Pritelor.Suite.Erp.Entities;
-    using Pritelor.Suite.Erp.Services;
-    using Pritelor.Suite.Erp.Data;
-    using Pritelor.Suite.Erp.Util;
     using Pritelor.Suite.Notifiers;
-    using Pritelor.Suite.Security.Core;
 
-    using CR = Pritelor.Api.Database.CriteriaUnit;
-    using DbConnect = Pritelor.Suite.Erp.Data.Database;
     using DPFP;
     using DPFP.Capture;
     using DPFP.Processing;

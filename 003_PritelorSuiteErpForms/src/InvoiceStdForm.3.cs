@@ -15,17 +15,11 @@ using Pritelor.Suite.Forms;
 using Pritelor.Suite.Erp.Forms;
 using Pritelor.Next;
 using Pritelor.Next.Collections;
-using Pritelor.Next.Data;
-using Pritelor.Next.Operations;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Next.Windows.Application;
-using Pritelor.Suite.Decissions.Dlgs;
-using Pritelor.Suite.Erp.Core;
 using System.Collections.Generic;
 using CYVEVIK;
 using System.Security.Cryptography;
 
-using Pritelor.Next.Private;
 
 
 

@@ -4,13 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 
 using Pritelor.Next.Collections;
-using Pritelor.Next.Controls;
-using Pritelor.Next.IO;
-using Pritelor.Next.Util;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Erp.Operations;
-using Pritelor.Suite.Security.Operations;
-using Pritelor.Suite.Core.Structures;
 
 #endregion
 

@@ -1,18 +1,14 @@
 using System;
-using Pritelor.Next.Controls;
 using Pritelor.Next.Collections;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite.Core.Operations;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Drawing;
-using Pritelor.Suite.Erp.BusinessRules;
 using Pritelor.Suite.Security;
 using Pritelor.Suite.Notifiers;
-using Pritelor.Suite.Core.Validations;
 using CYVEVIK;
 using CYVEVIK.RVCancelacion;
-using Pritelor.Suite.Erp.BusinessRules.Sales;
 using System.IO;
 
 namespace Pritelor.Suite.Erp.Forms

@@ -8,13 +8,9 @@ using Pritelor.Next.Windows.Forms;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Pritelor.Next;
-using Pritelor.Suite.Core.Security;
 
 
-using Pritelor.Next.ConnectionManager;
 using CYVEVIK;
-using ESoftware.Utilerias.XML.Addenda;
-using ESoftware.Utilerias.XML.CFDI;
 using wnvhtmlconvert;
 using System.ServiceModel;
 using System.ServiceModel.Configuration;

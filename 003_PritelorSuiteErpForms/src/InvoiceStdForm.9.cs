@@ -1,17 +1,12 @@
 using System;
 using System.Windows.Forms;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Next.Library;
 using Pritelor.Suite.Forms;
 using Pritelor.Api;
 using Pritelor.Api.Database;
-using Pritelor.Suite.Library;
-using Pritelor.Suite.Erp.Library;
 using System.Data;
 using Pritelor.Next;
 using System.IO;
-using Pritelor.Suite.Erp.Library.Cfjt;
-using Pritelor.Suite.Erp.Library.XmlCfdi;
 
 namespace Pritelor.Suite.Erp.Forms
 {

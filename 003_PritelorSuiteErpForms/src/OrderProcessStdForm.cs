@@ -7,7 +7,6 @@ using Pritelor.Api;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Suite.Core.Entities;
 using Pritelor.Next;
 using Pritelor.Next.Collections;
 using Api = Pritelor.Api;

@@ -7,6 +7,7 @@ using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.General;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Api.IO.Devices;
+using POS = Pritelor.Suite.Core.Operations.POS;
 
 namespace Pritelor.Suite.Erp.Forms {
 	public partial class OrderSearchForm : TemplateForm {

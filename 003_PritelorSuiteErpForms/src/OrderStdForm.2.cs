@@ -4,9 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Pritelor.Clases;
 using Pritelor.Api.Database;
-using Pritelor.Api.Reports;
 
 
 #pragma warning disable 108, 114

@@ -6,14 +6,11 @@ using Pritelor.Next.Windows.Forms;
 using System.Collections;
 using Excel = Microsoft.Office.Interop.Excel;
 using Pritelor.Suite.Forms;
-using Pritelor.Api.Controllers;
 using Pritelor.Api.Utilities;
 using Pritelor.Suite.Core.Operations;
 using System.Diagnostics;
 using Winnovative.WnvHtmlConvert;
 using System.IO;
-using Pritelor.Suite.Erp.Operations;
-using ESofDesktop;
 
 namespace Pritelor.Suite.Erp.Forms
 {

@@ -1,25 +1,14 @@
 using System.Windows.Forms;
 using System.Data;
-using Pritelor.Suite.Core.DocLibs;
 using Pritelor.Suite.Core.Documents;
-using Pritelor.Suite.SessionLib;
-using Pritelor.Suite.Core.LibDecissions;
-using Pritelor.Suite.Core.Errors;
-using Pritelor.Suite.Core.Notices;
-using Pritelor.Suite.Core.Managers;
-using Pritelor.Suite.Core.Managers.Catalogical;
-using Pritelor.Suite.Core.Managers.Documental;
 
 
 using System.Security.Cryptography;
-using Pritelor.Reports;
 using System.Xml.Serialization;
 using System.Xml.XPath;
 using Pritelor.Suite.Core.Operations;
 using Excel = Microsoft.Office.Interop.Excel;
 
-using Pritelor.Suite.Erp.Forms.Erp;
-using Microsoft.Reporting.WinForms;
 using Pritelor.Suite.Notifiers;
 using Pritelor.Suite.Core;
 

@@ -12,7 +12,6 @@ using Pritelor.Suite.Core.General;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Erp.Forms.Ventas;
-using Pritelor.Suite.Attributes;
 	    
 namespace Pritelor.Suite.Erp.Forms 
 {

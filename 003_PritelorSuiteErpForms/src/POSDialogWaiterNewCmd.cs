@@ -3,7 +3,6 @@
 using System;
 using Pritelor.Next.Collections;
 using System.Collections.Generic;
-using Pritelor.Next.CoreAccess;
 using System.ComponentModel;
 using Pritelor.Next;
 using Pritelor.Next.Windows;

@@ -8,10 +8,10 @@ namespace Pritelor.Suite.Erp.Forms {
 	using System.Net;
 	
 	using Pritelor.Suite.Forms;
+	using ListView = System.Windows.Forms.ListView;
 	using Pritelor.Suite.Core;
 	using Pritelor.Next.Windows.Forms;
 	using Pritelor.Suite.Core.Operations;
-	using Pritelor.Suite.Erp.ShareTransport;
 	using Pritelor.Api.Utilities;
 	using Pritelor.Api.IO.Devices;
 	

@@ -3,16 +3,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using Pritelor.Next.Providers;
 using Pritelor.Next.Collections;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Next.Fiscal;
 using Pritelor.Suite.Core.General;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Forms;
 using System.ServiceModel;
-using Pritelor.Next.StringExtensions;
-using Pritelor.Next.Fiscal.Cfdi33;
 namespace Pritelor.Suite.Erp.Forms
 {
     public partial class POSInvoiceStdForm : SuiteForm

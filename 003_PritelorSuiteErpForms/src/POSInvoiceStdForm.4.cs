@@ -7,15 +7,11 @@ using System.Windows.Forms;
 
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite.Core;
-using Pritelor.Suite.Core.Logistics;
 using Pritelor.Suite.Core.General;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Security;
 using Pritelor.Suite.Notifiers;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Core.Logistics.External;
-using Pritelor.Suite.ExternalModules.Extractor.Forms;
-using Pritelor.Next.ExternalUtil.XmlUtil;
 
 #endregion
 

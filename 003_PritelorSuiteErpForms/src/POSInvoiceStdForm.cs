@@ -188,7 +188,6 @@ namespace Pritelor.Suite.Erp.Forms
         private System.Windows.Forms.TabPage tabPageInvoice;
         private System.Windows.Forms.TabControl tabControlInvoice;
         private Pritelor.Next.Windows.Forms.MaskedTextBox mskTxtSchCustomerRFC;
-        private System.ComponentModel.IContainer components;
 
         private Pritelor.Suite.Core.Operations.POSInvoiceOperation invoiceOp = new Pritelor.Suite.Core.Operations.POSInvoiceOperation();
         private Pritelor.Suite.Core.Documents.SaleInvoice saleInvoice = new Pritelor.Suite.Core.Documents.SaleInvoice();

@@ -11,7 +11,6 @@ using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Core.General;
 
 using Pritelor.Next.Collections;
-using Pritelor.Next.CashDrawer;
 using Hashtable = Pritelor.Next.Collections.Hashtable;
 
 namespace Pritelor.Suite.Erp.Forms

@@ -12,13 +12,8 @@ using Pritelor.Next;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Core;
-using Pritelor.Suite.Core.Configuration;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Suite.Core.External;
-using Pritelor.Suite.Core.Sequences;
-using User = Pritelor.Suite.Core.User;
 using System.Collections.Generic;
-using Pritelor.Suite.Core.Forms;
 
 
 namespace Pritelor.Suite.Erp.Forms

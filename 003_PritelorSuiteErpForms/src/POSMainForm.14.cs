@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using Pritelor.Api.IO.Devices;
-using Pritelor.Next.IO;
 using Pritelor.Next.Configuration;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite.Core;
@@ -11,20 +10,11 @@ using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Core.Reports;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Notifiers;
-using Pritelor.Suite.Core.Contracts;
-using Pritelor.Suite.DataAccess;
-using Pritelor.Suite.Erp.BusinessLogic;
 using System.Text.RegularExpressions;
-using Pritelor.Suite.Erp.DataAccess;
 using System.Security.Cryptography;
-using Pritelor.Suite.Erp.BusinessLogic.Operations;
-using Pritelor.Suite.Erp.BusinessLogic.Model;
 using ESoftware.Utilerias;
-using Pritelor.Suite.Erp.Forms.WS.WsRvcFacturaDll;
-using Pritelor.Suite.Erp.Forms.WS.WsRvcModul9;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
-using Pritelor.Suite.Erp.Forms.WS.WsDistribuidor;
 using wnvhtmlconvert;
 
 

@@ -7,9 +7,6 @@ using System.Drawing.Imaging;
 using System.IO.Ports;
 using System.Resources;
 using System.Windows.Forms;
-using Pritelor.Next.Messages;
-using Pritelor.Suite.Erp.Core;
-using Pritelor.Suite.Erp.Core.ProxyService;
 using Pritelor.Suite.Forms;
 using Pritelor.Next.Windows.Forms;
 

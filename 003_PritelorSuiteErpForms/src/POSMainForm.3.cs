@@ -5,20 +5,10 @@ using System.Windows.Forms;
 
 
 
-using Pritelor.Suite.POS.Utilerias;
-using Pritelor.Suite.Erp.Act;
 using Pritelor.Next;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.POS.Act;
-using Pritelor.Suite.POS.Act.Cat;
-using Pritelor.Suite.POS.Classes.POS;
 
-using Pritelor.Suite.Utils;
-using Pritelor.Suite.Erp.Class.Ticket;
-using Pritelor.Suite.Erp.Class.TicketPrint;
-using Pritelor.Suite.Erp.Class.ActiveX;
-using Pritelor.Suite.Erp.Class.ECprint;
 
 namespace Pritelor.Suite.Erp.Forms
 {

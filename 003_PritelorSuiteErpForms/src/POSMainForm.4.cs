@@ -8,8 +8,6 @@ namespace Pritelor.Suite.Erp.Forms {
     using System.Drawing;
     using System.Drawing.Imaging;
     using System.Resources;
-    using Pritelor.Suite.Erp.POS;
-    using Pritelor.Suite.Erp.CFDIv2_3;
 	
 	public partial class POSMainForm : POSTemplateForm {
 #region Windows Form Designer generated code

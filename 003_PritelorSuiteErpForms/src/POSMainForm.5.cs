@@ -5,17 +5,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using Pritelor.Suite.Forms;
 using System.Drawing.Printing;
-using Pritelor.Suite.Erp.Logic;
-using Pritelor.Suite.Erp.Controls;
 using System.Resources;
-using Pritelor.Suite.Debug;
 using System.ServiceModel;
 using DPFP;
 using DPFP.Capture;
 using DPFP.Verification;
-using Pritelor.Library;
-using Pritelor.Library.Web;
-using Pritelor.Library.Security;
 using NorvoVio.Utilerias;
 
 namespace Pritelor.Suite.Erp.Forms

@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Suite.Erp.Queries;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Erp.Forms;
-using Pritelor.Suite.Erp.Forms.Controls;
 using Pritelor.Suite.Security;
 using Pritelor.Suite.Core;
 using System.Collections;

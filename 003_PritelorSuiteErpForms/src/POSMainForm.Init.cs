@@ -7,8 +7,6 @@ using Pritelor.Suite.Forms;
 using Pritelor.Suite.Security;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Core.General;
-using Pritelor.Suite.Erp.Config;
-using Pritelor.Api.Config;
 using Pritelor.Api.Database;
 
 namespace Pritelor.Suite.Erp.Forms

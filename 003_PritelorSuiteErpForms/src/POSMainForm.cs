@@ -3,11 +3,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using Pritelor.Api.IO.Devices;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Api.Security;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Core.General;
 using System.Drawing.Imaging;
-using Pritelor.Api.Scanners;
 using System.Data.OleDb;
 using System.Threading;
 using System.Runtime.InteropServices;
@@ -18,15 +16,9 @@ using Pritelor.Suite.Forms;
 using System.ComponentModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
-using Pritelor.Api.CRM;
-using Pritelor.Suite.Core.Util;
-using Pritelor.Suite.Core.Util.EMail;
-using Pritelor.Suite.Core.Util.Printing.Ticket;
-using Pritelor.Suite.Forms.CRM;
-using Pritelor.Suite.Security.Interface;
-using Pritelor.Suite.DecisionEngine.Engine;
 using Pritelor.Suite.Core;
-using Pritelor.Suite.Core.Util.Mailing;
+using ListView = System.Windows.Forms.ListView;
+using POS = Pritelor.Suite.Core.Operations.POS;
 
 namespace Pritelor.Suite.Erp.Forms
 {
@@ -59,7 +51,6 @@ namespace Pritelor.Suite.Erp.Forms
         /// Quantity of the line before an edit, kept so a later change can be compared against it.
         /// </summary>
         private double pastProductQty = 0;
-        private bool message = true;
         private double changeTemp = 0;
         private double pointstoGet = 0;
         private double creditOnCard = 0;

@@ -7,7 +7,6 @@ using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.General;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Suite.Core.Batch;
 using Pritelor.Api.IO;
 using Pritelor.Api.IO.Devices;
 using Pritelor.Api.Database;

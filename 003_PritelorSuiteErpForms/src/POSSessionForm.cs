@@ -12,7 +12,6 @@ using Pritelor.Suite.Erp.Forms;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Core;
 using System.Xml.Xsl;
-using Pritelor.Suite.Forms.Supports;
 using CYVEVIK;
 using Pritelor.Suite.Notifiers;
 using System.Drawing.Printing;

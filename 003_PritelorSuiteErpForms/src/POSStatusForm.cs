@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 
 using Pritelor.Suite.Core;
-using Pritelor.Suite.Core.Globals;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Core.General;
 using Pritelor.Suite.Forms;

@@ -5,20 +5,13 @@ using System.Data;
 using System.Windows.Forms;
 
 using Pritelor.Api.Database;
-using Pritelor.Api.Report;
 using Pritelor.Api.IO.Devices;
-using Pritelor.Api.IO.Devices.BarcodeReader;
-using Pritelor.Api.Helpers;
 
 using Pritelor.Suite.Core;
-using Pritelor.Suite.Core.Helpers;
 using Pritelor.Suite.Core.Documents;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Decissions;
 using Pritelor.Suite.Forms;
-using Pritelor.Api.Fiscal.Factories.MX;
-using Pritelor.Api.Fiscal.Basics;
-using Pritelor.Api.Fiscal.MX;
 
 using Pritelor.Next;
 using Pritelor.Next.Collections;

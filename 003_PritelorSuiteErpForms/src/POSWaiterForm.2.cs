@@ -8,27 +8,15 @@ using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite.Forms;
 using ESoftware.Utilerias;
 using Pritelor.Next.Collections;
-using Pritelor.Suite.Core.Exceptions;
-using Pritelor.Suite.Core.Sequence;
 using Pritelor.Suite.Core.General;
-using Pritelor.Suite.Core.Tax;
-using Pritelor.Suite.Core.Config;
-using Pritelor.Suite.Core.Messages;
-using Pritelor.Suite.Core.Devices;
-using Pritelor.Suite.Core.ConfigTemplate;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Suite.Core.Inventory;
-using Pritelor.Suite.Core.Security;
 using Pritelor.Next;
 using Pritelor.Suite.Notifiers;
 using Microsoft.Office.Interop.Excel;
 using System.Data;
-using Pritelor.Suite.Forms.Reports;
 using System.Security.Cryptography.X509Certificates;
-using WNVLibrary.wsTimbrado;
 using CYVEVIK;
 using Pritelor.Suite.Decissions;
-using Pritelor.Suite.Decissions.ParcialSolution;
 using System.ServiceModel;
 
 //EndSuiteUsings

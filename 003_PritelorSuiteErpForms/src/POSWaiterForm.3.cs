@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinChart;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Decissions;
-using Pritelor.Suite.Erp.Restaurant.Controls;
 using System.Security.Cryptography.X509Certificates;
-using Pritelor.Suite.Erp.Restaurant.Forms;
 namespace Pritelor.Suite.Erp.Forms
 {
     /// <summary>

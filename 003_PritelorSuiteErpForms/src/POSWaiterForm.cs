@@ -11,7 +11,6 @@ using Pritelor.Api.IO.Devices;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.General;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Suite.Report.Documents;
 
 namespace Pritelor.Suite.Erp.Forms
 {

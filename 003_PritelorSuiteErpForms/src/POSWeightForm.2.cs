@@ -4,20 +4,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Pritelor.Suite.Common;
-using Pritelor.Suite.Erp.DataLayer;
-using Pritelor.Suite.Erp.Logic;
-using Pritelor.Suite.Controllers;
 using System.Threading;
-using Pritelor.Service.Server;
-using Pritelor.Service.Base;
 using Pritelor.Suite.Decissions;
 using Pritelor.Next.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
-using Pritelor.Suite.HumanResources.DataLayer;
 using System.Resources;
 using System.Data.OleDb; 
-using Pritelor.Next.Data;
 
 
 namespace Pritelor.Suite.Erp.Forms

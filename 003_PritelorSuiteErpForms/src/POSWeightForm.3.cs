@@ -9,11 +9,8 @@ using System.Drawing.Printing;
 using System.Net;
 using System.ComponentModel.Design;
 
-using Pritelor.Suite.Erp.Business.Operations;
-using Pritelor.Suite.Erp.Forms.Operations;
 using Pritelor.Suite;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Next.Kernel.Security;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Api.Database;
 using Pritelor.Api.IO.Devices;

@@ -7,15 +7,12 @@ using System.Windows.Forms;
 using System.Net.Mail;
 using System.Net.Sockets;
 using Pritelor.Api;
-using Pritelor.Api.Win32;
 using Pritelor.Api.IO.Devices;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.General;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Core.Security;
-using Pritelor.Suite.Security.Forms;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 

@@ -6,11 +6,9 @@ namespace Pritelor.Suite.Erp.Forms {
     using Pritelor.Api.IO.Devices;
     using Pritelor.Next.Windows.Forms;
     using Pritelor.Suite.Core;
-    using Pritelor.Suite.Core.Constants;
-    using Pritelor.Suite.Core.Enums;
     using Pritelor.Suite.Core.Operations;
-    using Pritelor.Suite.Erp.Components;
     using Pritelor.Suite.Forms;
+    using ListView = System.Windows.Forms.ListView;
     using System.Windows.Forms.VisualStyles;
     public partial class POSWeightForm : POSTemplateForm {
         private PictureBox dispTopbarText;

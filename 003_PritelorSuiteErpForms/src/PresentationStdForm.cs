@@ -5,10 +5,7 @@ using System.Xml.Serialization;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.UtilsTest.Regions;
-using Pritelor.Utils.ExceptionHandling;
 using System.Data.SqlClient;
-using Pritelor.Suite.Forms.Controls;
 
 namespace Pritelor.Suite.Erp.Forms
 {

@@ -2,13 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Pritelor.Api.Images;
 using Pritelor.Api.Database;
-using Pritelor.Suite.Application;
-using Pritelor.Suite.Database.Services;
-using Pritelor.Suite.Decisions;
-using Pritelor.Suite.Conf;
-using Pritelor.Next.GUICrypt;
 using System.Data;
 
 

@@ -4,20 +4,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 
-using Pritelor.Api.Xml;
-using Pritelor.Api.Printing;
 using Pritelor.Api.Database;
-using Pritelor.Next.Reporting;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite.Erp;
-using Pritelor.Suite.Erp.Data;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Core.Xml;
-using Pritelor.Suite.Core.Data;
-using Pritelor.Suite.Core.Printing;
-using Pritelor.Suite.Data;
-using Pritelor.Suite.Decissions.Data;
-using Pritelor.Suite.Security.Data;
 
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Collections.Generic;

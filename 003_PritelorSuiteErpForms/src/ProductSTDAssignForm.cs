@@ -4,16 +4,10 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Pritelor.Next.App;
 using Pritelor.Next.Collections;
-using Pritelor.Next.IO;
 using Pritelor.Next.Windows.Forms;
 
-using Pritelor.Api.Collections;
 using Pritelor.Api.Database;
-using Pritelor.Api.Settings;
-using Pritelor.Api.Performance;
-using Pritelor.Api.Reports;
 using Pritelor.Suite;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.Operations;

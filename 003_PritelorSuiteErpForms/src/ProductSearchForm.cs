@@ -10,10 +10,7 @@ using System.Globalization;
 
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Api.Database;
-using Pritelor.Api.Log;
-using Pritelor.Security;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Zones;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Core.General;
 using Pritelor.Suite.Core;

@@ -5,16 +5,9 @@ using System.Drawing.Printing;
 using System.Drawing.Text;
 using System.Windows.Forms;
 using Pritelor.Next;
-using Pritelor.Next.Data;
-using Pritelor.Next.Forms;
-using Pritelor.Next.Runtime;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Business;
-using Pritelor.Suite.Erp.Business;
-using Pritelor.Suite.Erp.Data;
-using Pritelor.Suite.Security.Business;
 using Infragistics.Win.UltraWinChart;
 
 namespace Pritelor.Suite.Erp.Forms

@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Core.General;
 using Pritelor.Next;
-using Pritelor.Next.Windows.DataContainers;
 using Pritelor.Next.Windows.Forms;
 
 namespace Pritelor.Suite.Erp.Forms

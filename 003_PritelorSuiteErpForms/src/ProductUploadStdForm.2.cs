@@ -5,7 +5,6 @@ using Microsoft.Office.Interop.Excel;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Next.Collections;
-using Pritelor.Next.Controls;
 
 namespace Pritelor.Suite.Erp.Forms {
     public partial class ProductUploadStdForm : SuiteForm {

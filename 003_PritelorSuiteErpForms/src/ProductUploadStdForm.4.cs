@@ -3,13 +3,9 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections;
 using Pritelor.Next;
-using Pritelor.Next.Data;
-using Pritelor.Next.Cfdi;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Erp.Objects;
 using Pritelor.Suite.Decissions;
-using Pritelor.Suite.Security.Objects;
 
 namespace Pritelor.Suite.Erp.Forms
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Pritelor.Suite;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Data;
 using Pritelor.Next;
 using System.Text;
 

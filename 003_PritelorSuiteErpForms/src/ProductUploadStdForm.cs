@@ -1,20 +1,9 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Pritelor.Next.Data;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Suite.Decissions.Entities;
-using Pritelor.Suite.Erp.Classes;
-using Pritelor.Suite.Erp.Utils;
-using Pritelor.Suite.Erp.Classes.Dealers;
-using Pritelor.Suite.Erp.Controls;
-using Pritelor.Suite.Erp.Operations;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Erp.Utils.Importers;
-using Pritelor.Suite.Erp.Entities;
 using System.Xml;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Suite.Core.Entities;
-using Pritelor.Suite.Core.Classes.Props;
 using Microsoft.Office.Interop.Excel;
 
 namespace Pritelor.Suite.Erp.Forms {

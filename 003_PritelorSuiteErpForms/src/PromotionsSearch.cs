@@ -6,11 +6,8 @@ using System.Collections;
 using System.Windows.Forms;
 
 using Pritelor.Next;
-using Pritelor.Next.Xml;
 using Pritelor.Next.Windows.Forms;
 
-using Pritelor.Suite.Core.Configurator;
-using Pritelor.Suite.Core.HumanResources;
 
 using Pritelor.Suite.Core.General;
 using Pritelor.Suite.Forms;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Pritelor.Suite.Forms;
 using Pritelor.Next.Collections;
 using System.Data;
-using Pritelor.Next.DataHelper;
 using Pritelor.Next.Windows.Forms;
 using System.Collections.Generic;
 

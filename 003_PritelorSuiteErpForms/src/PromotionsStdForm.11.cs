@@ -1,7 +1,5 @@
 using Pritelor.Api.Database;
 using Pritelor.Suite.Core.General;
-using Pritelor.Suite.Core.Sys;
-using Pritelor.Suite.Core.XML;
 using System;
 using System.Data;
 using System.Collections;
@@ -14,9 +12,6 @@ namespace Pritelor.Suite.Erp.Forms
 {
     public partial class PromotionsStdForm : Pritelor.Suite.Forms.TemplateForm
     {
-        private bool clickindex;
-        private int actualWorkflowState;
-        private int finalworkflow;
 
         /// <summary>
         /// Puts the detail tab into edit mode. Fields that depend on the promotion type follow that
@@ -310,7 +305,6 @@ namespace Pritelor.Suite.Erp.Forms
             return (brandsAssignation.DataTableBrands.Rows.Count + brandsAssignation.DataTableZones.Rows.Count > 0);
         }
 
-        bool alreadyload = false;
         
         /// <summary>
         /// Moving to a later tab runs the Next handler, and moving to an earlier tab runs the Back
@@ -376,7 +370,6 @@ namespace Pritelor.Suite.Erp.Forms
 
         #region cmbPromoTypeSelectionChangeMethod
 
-        int tbpnewbackindex;
 
         /// <summary>
         /// Inicializa el comportamiento de la ventana de acuerdo a la selección del tipo de promoción.

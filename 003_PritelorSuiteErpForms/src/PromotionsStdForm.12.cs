@@ -1,8 +1,6 @@
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Next.Windows.Forms.Data;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.General;
-using Pritelor.Suite.Core.MasterTables;
 using Pritelor.Suite.Forms;
 using System;
 using System.Data;
@@ -12,11 +10,6 @@ namespace Pritelor.Suite.Erp.Forms
 {
     public partial class PromotionsStdForm : TemplateForm
     {
-        private int groupProdToChange;
-        private bool clickindex;
-        private int actualWorkflowState;
-        private int finalworkflow;
-        private CommonFunctions common;
 
         private void NextStepPromotionWorkFlow()
         {

@@ -6,12 +6,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using NORVOVIO.Printer;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Suite.Resources;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Erp.Businesses;
 using Pritelor.Suite.Erp.Forms;
 
 #endregion

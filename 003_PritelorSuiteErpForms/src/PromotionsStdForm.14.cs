@@ -7,22 +7,14 @@ using System.Data;
 using System.Windows.Forms;
 
 using Pritelor.Api.Database;
-using Pritelor.Suite.Communications;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.General;
-using Pritelor.Suite.Core.Hotel;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Suite.Erp.Core.Entities;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Security;
 using Pritelor.Next.Collections;
-using Pritelor.Next.Database;
-using Pritelor.Next.FiscalPrint;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Suite.Core.Attributes;
-using Pritelor.Suite.Core.BusinessRules;
 
-using Pritelor.Suite.Erp.Fiscal.CFDI33;
 
 #endregion
 
@@ -30,12 +22,6 @@ namespace Pritelor.Suite.Erp.Forms {
     public partial class PromotionsStdForm : TemplateForm {
         #region variables
 
-        private bool alreadyload;
-        private bool firstassignedprod;
-        private bool clickindex;
-        private int tbpnewbackindex;
-        private int actualWorkflowState;
-        private bool branchsdetailsloaded;
 
         #endregion variables
 

@@ -5,13 +5,8 @@ namespace Pritelor.Suite.Erp.Forms
     using System.Drawing;
     using Pritelor.Next.Windows.Forms;
     using Pritelor.Suite.Erp;
-    using Pritelor.Suite.Erp.Core;
-    using Pritelor.Suite.Erp.Data;
-    using Pritelor.Suite.Erp.Types;
     using Pritelor.Suite.Erp.Forms;
-    using Pritelor.Suite.Erp.Forms.Search;
     using Pritelor.Suite.Forms;
-    using Pritelor.Suite.Forms.Controls;
 
     public partial class PromotionsStdForm : TemplateForm {
         private void InitializeComponentPart11() {

@@ -4,13 +4,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Pritelor.Api.Database;
-using Pritelor.Suite.Objects;
 using Pritelor.Suite.Forms;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Api.Tools.Resources;
-using IPritelorStdPromotions;
-using Transportation.Objects;
-using Transportation.Enumerations;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 

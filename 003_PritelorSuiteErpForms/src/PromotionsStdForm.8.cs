@@ -1,9 +1,6 @@
 using System;
 using System.Drawing;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Suite.Erp.BusinessEntities;
-using Pritelor.Suite.Erp.Data;
-using Pritelor.Suite.Erp.BusinessLogic;
 using Pritelor.Suite.Forms;
 using System.Windows.Forms;
 using System.ServiceModel;

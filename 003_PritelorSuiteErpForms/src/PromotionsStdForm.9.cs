@@ -8,35 +8,14 @@ using System.Windows.Forms;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using Pritelor.Api.Database;
-using Pritelor.Api.Erp.ProcessPOS;
 using Pritelor.Next.Collections;
-using Pritelor.Next.Drawing;
-using Pritelor.Next.IO;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Suite.Communications;
-using Pritelor.Suite.Cryptography;
 using Pritelor.Suite.Core;
-using Pritelor.Suite.Erp.BusinessEntities;
-using Pritelor.Suite.Erp.BusinessEntities.Communication;
-using Pritelor.Suite.Erp.BusinessEntities.Lookups;
-using Pritelor.Suite.Erp.Communication;
-using Pritelor.Suite.Erp.Communication.Specialized;
-using Pritelor.Suite.Erp.Communication.Specialized.Py;
-using Pritelor.Suite.Erp.Communication.Writers;
-using Pritelor.Suite.Erp.CustomerCare.Entities;
-using Pritelor.Suite.Erp.Databases;
-using Pritelor.Suite.Erp.Devices;
-using Pritelor.Suite.Erp.Security;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.General;
 using Pritelor.Suite.Notifiers;
-using Pritelor.Suite.ProcessPos;
 using Pritelor.Suite.Security;
-using Pritelor.Suite.SqlObjects;
-using Pritelor.Suite.Suministros;
 using Infragistics.Win.UltraWinChart;
 using Infragistics.Win.UltraWinTree;
-using Line = Pritelor.Suite.Suministros.Line;
 
 namespace Pritelor.Suite.Erp.Forms
 {
@@ -115,7 +94,6 @@ namespace Pritelor.Suite.Erp.Forms
             return -1;
         }
 
-        int zeroStoresAdded = 0;
 
         private bool AddPromotionToStoreAndBranch()
         {

@@ -4,7 +4,6 @@ namespace Pritelor.Suite.Erp.Forms
 
     using System.ComponentModel;
     using System.Windows.Forms;
-    using Next.DataTypes;
     using Pritelor.Suite.Forms;
 
     #endregion

@@ -3,7 +3,6 @@ using System.Drawing;
 using Pritelor.Next.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Pritelor.Next.Util;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Api.Database;
 using Pritelor.Suite.Core;

@@ -14,7 +14,6 @@ namespace Pritelor.Suite.Erp.Forms
 	public partial class PurchaseOrderStd2Form : TemplateForm
 	{
 		bool isBeingCleanedUp = false;
-		bool editDetails = false;
 		bool hasProjects = false;
 		bool requiresProjects = false;
 		bool qtyNumber = false;

@@ -7,13 +7,8 @@ using Pritelor.Suite.Erp.Forms.Compras.Classes;
 using Pritelor.Suite.Notifiers;
 using Pritelor.Suite.Erp.Forms.Compras;
 using Pritelor.Suite.Core.Operations;
-using NotificationFn = Pritelor.Suite.Notifiers.Functions.Notification;
-using Bpartner = Pritelor.Suite.Erp.Forms.Compras.Classes.Bpartner;
 using Pritelor.Next.Collections;
 using System.Data;
-using Pritelor.Suite.Security.Core.Session.Modules;
-using Pritelor.Next.Windows.Forms.Validation;
-using Pritelor.Suite.Security.Core.Rules;
 
 
 namespace Pritelor.Suite.Erp.Forms

@@ -11,19 +11,12 @@ using System.Xml.Xsl;
 using System.Xml.XPath;
 
 using wnvhtmlconvert;
-using wnvfechaHora;
 using Microsoft.Office.Interop.Excel;
 
 using Pritelor.Api.Database;
-using Pritelor.Api.Reports;
-using Pritelor.Api.Security;
 using Pritelor.Next;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Errors.CORE1;
-using Pritelor.Errors.FIN1;	
-using Pritelor.Errors.SEC1;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.SecurityServices;
 
 
 namespace Pritelor.Suite.Erp.Forms

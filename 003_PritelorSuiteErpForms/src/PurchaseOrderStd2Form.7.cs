@@ -7,18 +7,10 @@ using System.Windows.Forms;
 
 using Pritelor.Suite.Forms;
 
-using Pritelor.Suite.BLL;
-using Pritelor.Suite.DAL;
-using Pritelor.Suite.Entities;
 
-using Pritelor.Suite.Erp.BLL;
-using Pritelor.Suite.Erp.DAL;
-using Pritelor.Suite.Erp.Entities;
 
 using Pritelor.Next;
-using Pritelor.Next.Contols.Data;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Next.SqlClient;
 
 using NorvoVio.Utilerias;
 

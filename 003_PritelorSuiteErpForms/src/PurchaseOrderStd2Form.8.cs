@@ -1,5 +1,4 @@
 using System;
-using Decissions;
 
 using System.Windows.Forms;
 using System.Drawing;
@@ -14,35 +13,17 @@ using FP = GriauleFingerprintLibrary;
 
 using Pritelor.Next;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.DataAccess;
 
-using Pritelor.Mees.Reportes;
-using Pritelor.Mees.Reportes.Windows.Forms;
-using Pritelor.Mees.Reportes.WebServices.Client;
-using Pritelor.Mees.Reportes.Entities;
 
-using Pritelor.Suite.RCS.Controllers;
-using Pritelor.Suite.RCS.Entities;
 
-using Pritelor.Suite.Security.Controllers;
-using Pritelor.Suite.Security.Entities;
 
-using Pritelor.Suite.Core.Entities;
-using Pritelor.Suite.Core.Controllers;
-using Pritelor.Suite.Core.Forms;
 
-using Pritelor.Suite.Erp.Entities;
 
-using Pritelor.Suite.Erp.Controllers;
 
-using Pritelor.Suite.Erp.Notifiers;
 using Pritelor.Suite.Forms;
 using System.ServiceModel;
 using Infragistics.Win.UltraWinChart;
 
-using Pritelor.Suite.Erp.Reports.Entities;
-using Pritelor.Suite.Erp.Reports.Controllers;
-using Pritelor.Suite.Erp.Reports.Reports;
 
 namespace Pritelor.Suite.Erp.Forms
 {

@@ -6,31 +6,17 @@ using System.Resources;
 using Pritelor.Suite.Security;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Erp.MasterStructures;
-using Pritelor.Suite.Erp.Forms.Sales.Operations;
 using Pritelor.Suite.Erp.Forms.Compras.Classes;
-using Pritelor.Suite.Erp.Forms.Compras.Operations;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Suite.Erp.Forms.RoutingStructures;
-using Pritelor.Suite.Erp.Forms.ProductionStructures;
 using Pritelor.Suite.Decissions;
 
 //RH
-using Pritelor.Suite.Erp.Forms.RH.Processes;
-using Pritelor.Suite.Erp.Forms.RH;
 
 using System.Drawing.Printing;
 
-using RVA.Web.Services.Factura;
-using Pritelor.Suite.Erp.Forms.Compras.Classes.Extension;
 
 
-using CssUtilities;
 using Pritelor.Suite.Core.Operations;
-using Com.Galnelin.Facturas33.Schemas;
-using Pritelor.Suite.Erp.Forms.VentasPublicoGral.Classes;
-using Facturacion33;
-using Pritelor.Suite.Core.Entidades.CMM;
 
 namespace Pritelor.Suite.Erp.Forms
 {
@@ -203,13 +189,9 @@ namespace Pritelor.Suite.Erp.Forms
 		/// Same rule as above: these combo boxes are the Pritelor.Next type, and the full name keeps
 		/// them apart from the System.Windows.Forms ComboBox.
 		/// </summary>
-		private Pritelor.Next.Windows.Forms.ComboBox cmbNPCurrency;
-		private Pritelor.Next.Windows.Forms.ComboBox cmbNPSupplier;
 		private Pritelor.Next.Windows.Forms.ComboBox cmbNPFillType;
-		private Pritelor.Next.Windows.Forms.ComboBox cmbNPType;
 		private Pritelor.Next.Windows.Forms.ComboBox cmbNPSeason;
 		private Pritelor.Next.Windows.Forms.ComboBox cmbNPProject;
-		private Pritelor.Next.Windows.Forms.ComboBox cmbNPDestination;
 		private Pritelor.Next.Windows.Forms.ComboBox cmbUnits;
 		private Pritelor.Next.Windows.Forms.ComboBox cmbNLPTaxesID;
 		private Pritelor.Next.Windows.Forms.ComboBox cmbNPLineStatus;
@@ -219,9 +201,6 @@ namespace Pritelor.Suite.Erp.Forms
 		private Pritelor.Next.Windows.Forms.ComboBox cmbBFSeason;
 		private Pritelor.Next.Windows.Forms.ComboBox cmbBFProject;
 		private Pritelor.Next.Windows.Forms.ComboBox cmbBFDestination;
-		private Pritelor.Next.Windows.Forms.ComboBox cmbNPBuilding;
-		private System.Windows.Forms.DateTimePicker dtpNPPromisedDate;
-		private System.Windows.Forms.DateTimePicker dtpNPOrderedDate;
 		private System.Windows.Forms.DateTimePicker dtpDFpromisedTo;
 		private System.Windows.Forms.DateTimePicker dtpDFpromisedFrom;
 		private System.Windows.Forms.DateTimePicker dtpDFInvoicedTo;
@@ -243,8 +222,6 @@ namespace Pritelor.Suite.Erp.Forms
 		/// Both grids use the Pritelor.Next DataGrid type. Any table style attached to them has to
 		/// fit that grid, not the standard System.Windows.Forms one.
 		/// </summary>
-		private Pritelor.Next.Windows.Forms.DataGrid dgdDP;
-		private Pritelor.Next.Windows.Forms.DataGrid dgdNP;
 		private System.Windows.Forms.Button buttonNPAdd;
 		private System.Windows.Forms.Button buttonNPEdit;
 		private System.Windows.Forms.Button buttonEPDelete;
@@ -264,8 +241,6 @@ namespace Pritelor.Suite.Erp.Forms
 		private Pritelor.Next.Windows.Forms.LabelButton lblBtnBFSupplier;
 		private Pritelor.Next.Windows.Forms.LabelButton lblBtnNPSupplier;
 		private Pritelor.Next.Windows.Forms.LabelButton lblBtnNPProductID;
-		private System.Windows.Forms.TabControl tabControlNew;
-		private System.Windows.Forms.TabPage tabPageNewPurchaseOrder;
 		private System.Windows.Forms.TabPage tabPageNewHeader;
 		private System.Windows.Forms.TabPage tabPageNewLineList;
 		private System.Windows.Forms.TabPage tabPageDateFilters;
@@ -286,7 +261,6 @@ namespace Pritelor.Suite.Erp.Forms
 		private System.Windows.Forms.Panel panelNewButtons;
 		private System.Windows.Forms.Panel panelDateFilters;
 		private System.Windows.Forms.Panel panelGeneralFilters;
-		private System.Windows.Forms.Panel panelNPLineEdit;
 		private System.Windows.Forms.Panel panelNPSeparator;
 		private System.Windows.Forms.Panel panelNPPOLines;
 		private System.Windows.Forms.Panel panelDetailLineList;
@@ -590,17 +564,14 @@ namespace Pritelor.Suite.Erp.Forms
 		/// <summary>
 		/// Objeto de negocios.
 		/// </summary>
-		private PurchaseOrder purchaseOrder;
 		/// <summary>
 		/// The order line, the operation and the report have no initializer, so they stay null
 		/// until assigned. Any use before that throws NullReferenceException.
 		/// </summary>
 		private POLine purchaseLine;
-		private POrderOperation orderOperation;
 		private Report report;
 
 		//Datagrids.
-		private System.Data.DataTable dataTable;
 		//Variables.
 		private bool loadedNewPOCombos = false;
 		/// <summary>
@@ -610,7 +581,6 @@ namespace Pritelor.Suite.Erp.Forms
 		/// </summary>
 		private bool allowZeroPrice;
 		private bool enableNationalCombo;
-		private bool enableBuilding;
 		private bool confirmMail;
 		private int defaultCurrency;
 		private int maxProducts;

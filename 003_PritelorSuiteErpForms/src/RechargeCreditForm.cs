@@ -6,17 +6,12 @@ using System.Windows.Forms;
 using System.Data;
 
 using Pritelor.Api;
-using Pritelor.Api.Data;
 using Pritelor.Api.Database;
-using Pritelor.Api.Data.Queries;
-using Pritelor.Api.Data.Commands;
 using Pritelor.Api.IO.Devices;
 
 using Pritelor.Suite;
 using Pritelor.Next;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Suite.Core.Services;
-using Pritelor.Suite.Core.Entities;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Forms;
 using PritelorForms = Pritelor.Suite.Forms;

@@ -6,9 +6,7 @@ using System.Globalization;
 using System.Windows.Forms;
 
 using Infragistics.Win.UltraWinGrid;
-using Pritelor.Suite.Controls;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Data;
 using Pritelor.Suite.Core;
 
 using Pritelor.Next.Collections;

@@ -6,7 +6,6 @@ namespace Pritelor.Suite.Erp.Forms
     using Pritelor.Suite.Core.General;
     using Pritelor.Suite.Core.Operations;
     using Pritelor.Suite.Core.Reports;
-    using Pritelor.Suite.Core.Util;
     using Pritelor.Suite.Forms;
     using System;
     using System.ComponentModel;

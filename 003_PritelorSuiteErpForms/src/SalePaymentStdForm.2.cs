@@ -5,11 +5,9 @@ namespace Pritelor.Suite.Erp.Forms
     using Pritelor.Suite.Core;
     using Pritelor.Suite.Core.Operations;
     using Pritelor.Suite.Core.General;
-    using Pritelor.Suite.Forms.Enums;
 
     using Pritelor.Next.Collections;
     using Pritelor.Next.Windows.Forms;
-    using Pritelor.Next.Data.Firebird;
 
     using System;
     using System.Data;

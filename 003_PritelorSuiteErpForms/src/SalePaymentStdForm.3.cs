@@ -9,24 +9,16 @@ using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.Runtime.Remoting;
 using System.ServiceModel;
-using Infragistics.UltraChart;
 
 using DPFP;
 using DPFP.Capture;
 
 using Pritelor.Next.Collections;
 
-using Pritelor.Api.Utils;
 using Pritelor.Api.Database;
-using Pritelor.Api.Security;
-using Pritelor.Api.Objects;
 
-using Pritelor.Datasets.Structured;
-using Pritelor.Datasets.Utils;
 
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Xperta;
-using Pritelor.Suite.Views.Structured;
 
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;

@@ -12,10 +12,7 @@ namespace Pritelor.Suite.Erp.Forms
 	using Pritelor.Next.Windows.Forms;
 	using Pritelor.Suite.Core;
 	using Pritelor.Suite.Core.Controls;
-	using Pritelor.Suite.Core.Forms;
-	using Pritelor.Suite.Core.Interfaces;
 	using Pritelor.Suite.Core.Operations;
-	using Pritelor.Suite.Erp.Controls;
 	using Pritelor.Suite.Forms;
 	using CYVEVIK.RVCancelacion;
 

@@ -7,19 +7,7 @@ using System.IO;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Pritelor.Api.Database;
-using Pritelor.Api.Management;
-using Pritelor.Api.Security;
-using Pritelor.Api.Transactions;
-using Pritelor.Api.Transactions.Finances;
-using Pritelor.Api.Transactions.Sales;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Erp.Forms.Security;
-using Pritelor.Suite.Erp.Forms.Manager;
-using Pritelor.Suite.Erp.Forms.Manager.Administration;
-using Pritelor.Suite.Erp.Forms.Manager.Finances;
-using Pritelor.Suite.Erp.Forms.Clipboard;
-using Pritelor.Suite.Erp.Forms.Clipboard.Finances;
-using Pritelor.Suite.Erp.Forms.Controls;
 using Pritelor.Suite.Decissions;
 
 #endregion

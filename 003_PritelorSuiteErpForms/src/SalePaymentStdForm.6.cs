@@ -6,24 +6,11 @@ using System.Security.Cryptography;
 
 using Pritelor.Next;
 using Pritelor.Next.Net;
-using Pritelor.Next.Xml;
-using Pritelor.Next.AppCfg;
-using Pritelor.Next.DataCfg;
 
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Sql;
-using Pritelor.Suite.Core.Ent;
-using Pritelor.Suite.Core.Dec;
-using Pritelor.Suite.Core.Data;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Core.Controls;
-using Pritelor.Suite.Core.Elements;
-using Pritelor.Suite.Erp.Dec;
-using Pritelor.Suite.Erp.Ent;
-using Pritelor.Suite.Exceptions;
-using Pritelor.Suite.UI.Ent;
-using Pritelor.Suite.Person.Ent;
 
 namespace Pritelor.Suite.Erp.Forms
 {

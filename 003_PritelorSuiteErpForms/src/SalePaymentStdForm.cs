@@ -8,16 +8,11 @@ using System.Windows.Forms;
 //
 using Pritelor.Suite.Forms;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Suite.Documents;
-using Pritelor.Suite.Reports;
 //
-using Pritelor.Suite.Erp.Operations;
-using Pritelor.Suite.Erp.Documents;
 //
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Core.General;
 using Pritelor.Suite.Core.Reports;
-using Pritelor.Suite.Core.Helpers;
 using Pritelor.Suite.Core.Documents;
 
 namespace Pritelor.Suite.Erp.Forms

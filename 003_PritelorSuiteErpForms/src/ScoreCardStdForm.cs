@@ -11,7 +11,6 @@ using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Forms;
 
 using Infragistics.Win.UltraWinChart;
-using Infragistics.UltraChart.Resources.Appearance;
 
 namespace Pritelor.Suite.Erp.Forms
 {

@@ -3,13 +3,8 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
-using Pritelor.Next.IO;
 using Pritelor.Next.Collections;
 using Pritelor.Api;
-using Pritelor.Api.Trace;
-using Pritelor.Api.Data;
-using Pritelor.Api.Cube;
-using Pritelor.Api.Exceptions;
 using Pritelor.Api.Database;
 
 namespace Pritelor.Suite.Erp.Forms

@@ -2,13 +2,10 @@ using System;
 using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
-using Pritelor.Next.Utilities;
 using Pritelor.Next.Collections;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Suite.JavaScript;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Core.Infrastructure;
 using Pritelor.Suite.Core.General;
 
 namespace Pritelor.Suite.Erp.Forms

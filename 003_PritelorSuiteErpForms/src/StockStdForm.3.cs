@@ -5,7 +5,6 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using DPFP.Capture;
-using DPFP.Template;
 
 using wnvhtmlconvert;
 
@@ -14,16 +13,10 @@ using Pritelor.Next.Collections;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite;
 using Pritelor.Suite.Core;
-using Pritelor.Suite.Core.Forms;
 using Pritelor.Suite.Core.Reports;
-using Pritelor.Suite.Core.Services;
-using Pritelor.Suite.Erp.Core;
-using Pritelor.Suite.Erp.Core.Reports;
-using Pritelor.Suite.Erp.Core.Services;
 using Pritelor.Suite.Erp.Forms.Inventarios;
 using Pritelor.Suite.Forms;
 
-using Esoftware.Utilerias;
 
 namespace Pritelor.Suite.Erp.Forms
 {

@@ -4,13 +4,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Types;
-using Pritelor.Suite.Erp.Types;
-using Pritelor.Suite.Erp.Dominio;
-using Pritelor.Next.Data;
-using Pritelor.Next.Utilities;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Next.Services;
 using System.Drawing.Printing;
 using System.Xml.Serialization;
 

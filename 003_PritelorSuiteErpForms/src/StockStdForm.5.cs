@@ -6,11 +6,8 @@ using System.Drawing;
 using System.Drawing.Printing;
 
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Next.Framework.Utilities;
-using Pritelor.Next.Framework.BaseObjects;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Suite.Core.Entities;
 using Excel = Microsoft.Office.Interop.Excel;
 
 

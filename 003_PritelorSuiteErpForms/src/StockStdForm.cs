@@ -3,8 +3,6 @@ namespace Pritelor.Suite.Erp.Forms {
     using Pritelor.Next.Collections;
     using Pritelor.Next.Windows.Forms;
     using Pritelor.Suite.Core;
-    using Pritelor.Suite.Core.Data_Access_Layer;
-    using Pritelor.Suite.Core.Exceptions;
     using Pritelor.Suite.Core.General;
     using Pritelor.Suite.Core.Operations;
     using Pritelor.Suite.Forms;

@@ -11,14 +11,11 @@ using Excel = Microsoft.Office.Interop.Excel;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.General;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Suite.Core.Security;
-using Pritelor.Suite.Core.NewFunctionality;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Reports;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Next.Collections;
-using Pritelor.Next.ExceptionTypes;
 using Pritelor.Next;
+using ListView = System.Windows.Forms.ListView;
 
 
 

@@ -3,18 +3,13 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Data;
-using Pritelor.Api.Log;
 using Pritelor.Api.Database;
 using Pritelor.Next.Collections;
-using Pritelor.Next.IO;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Next.Windows.Include;
-using Pritelor.Core.Helper;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Core.Documents;
 using Pritelor.Suite.Core.Reports;
-using Pritelor.Suite.Core.Controllers;
 using Pritelor.Suite.Decissions;
 
 namespace Pritelor.Suite.Erp.Forms

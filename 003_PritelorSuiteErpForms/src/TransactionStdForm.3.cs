@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Pritelor.Suite.Erp.Entities;
 
 namespace Pritelor.Suite.Erp.Forms
 {

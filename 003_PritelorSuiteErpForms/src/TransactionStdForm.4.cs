@@ -9,8 +9,6 @@ using Pritelor.Suite.Security;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Core.Documents;
-using Pritelor.Suite.Core.Documents.Enums;
-using Pritelor.Suite.Erp.Forms.Controlgas;
 using Pritelor.Suite.Notifiers;
 using Infragistics.Win;
 

@@ -5,12 +5,9 @@ using System.Windows.Forms;
 using Pritelor.Suite;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Forms.Components;
 using Pritelor.Suite.Security;
-using Pritelor.Suite.Erp.Core;
 using Pritelor.Suite.Erp.Forms;
 using Pritelor.Suite.Notifiers;
-using Pritelor.Suite.Erp.Core.Entities;
 using Pritelor.Suite.Core.Reports;
 
 using System.Collections.Generic;
@@ -18,22 +15,15 @@ using System.ServiceModel;
 using DPFP;
 using DPFP.Capture;
 using DPFP.Verification;
-using CYVEVIK.Ctl;
-using CFDI33.Ent;
-using CFDI33.Ctl;
 using System.Net.Mail;
 using System.Security.Principal;
 using System.Security.Cryptography;
 using System.Data.OleDb;
-using Pritelor.Suite.Controls;
 using Pritelor.Suite.Decissions;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Next.Security;
 using Pritelor.Next.Net;
 using Pritelor.Next;
 using Excel = Microsoft.Office.Interop.Excel;
-using Pritelor.Suite.Erp.Proc;
-using InventProc = Pritelor.Suite.Erp.Proc.InventoryProcedures;
 using System.Xml.Serialization;
 namespace Pritelor.Suite.Erp.Forms
 {

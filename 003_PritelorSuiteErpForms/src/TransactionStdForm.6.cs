@@ -9,9 +9,7 @@ using CYVEVIK;
 using Pritelor.Api.Database;
 using Microsoft.Office.Interop.Excel;
 using System.Transactions;
-using Pritelor.Suite.Erp.Dao;
 
-using Pritelor.Suite.Erp.Sales.Data;
 
 namespace Pritelor.Suite.Erp.Forms
 {

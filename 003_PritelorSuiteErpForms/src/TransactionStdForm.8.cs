@@ -2,28 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Pritelor.Data;
-using Pritelor.Data.Linq;
-using Pritelor.Data.Security;
-using Pritelor.Data.Tools;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite;
-using Pritelor.Suite.Erp.Finality;
-using Pritelor.Suite.Erp.Finality.Tools;
-using Pritelor.Suite.Erp.Forms.Tools;
-using Pritelor.Suite.Erp.Forms.Tools.WSESPS06;
-using Pritelor.Suite.Erp.Indicators;
-using Pritelor.Suite.Erp.Module.Business;
-using Pritelor.Suite.Erp.Module.Business.Documents;
-using Pritelor.Suite.Erp.Module.Business.Logistics;
-using Pritelor.Suite.Erp.Tools;
-using Pritelor.Suite.Erp.Tools.WSESPS04;
-using Pritelor.Suite.Erp.Tools.WSESPS05;
-using Pritelor.Suite.Erp.Tools.WSESPS06;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Message.Core;
 using Infragistics.Win.UltraWinGrid;
-using SecurityManager = Pritelor.Data.Security.SecurityManager;
 
 namespace Pritelor.Suite.Erp.Forms {
     public partial class TransactionStdForm : TemplateForm {

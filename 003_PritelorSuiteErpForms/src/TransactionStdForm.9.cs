@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Pritelor.Suite.Core;
-using Pritelor.Suite.Core.Reporting;
-using Pritelor.Suite.Core.Security;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Forms;
 using Pritelor.Next.Windows.Forms;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Core;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Next.Data;
 using Pritelor.Next;
 
 
@@ -15,7 +14,6 @@ using Pritelor.Suite.Erp.Forms;
 using Pritelor.Suite.Security;
 using Pritelor.Suite.Decissions;
 using System.ServiceModel;
-using Pritelor.Next.Windows.Forms.Controls;
 #endregion
 
 

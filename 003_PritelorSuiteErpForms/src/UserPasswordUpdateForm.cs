@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Core;
-using Pritelor.UtilsTest.Regions;
-using Pritelor.Utils.ExceptionHandling;
 using Pritelor.Next.Collections;
 using Pritelor.Suite.Core.Operations;
 

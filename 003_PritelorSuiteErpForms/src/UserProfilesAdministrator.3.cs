@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using Pritelor.Next.Windows;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Erp.Models.Administration.System.ProfilesAdministration;
 using Pritelor.Suite.Security.Authentication;
 
 namespace Pritelor.Suite.Erp.Forms

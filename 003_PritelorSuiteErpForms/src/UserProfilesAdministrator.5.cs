@@ -2,11 +2,8 @@ using System;
 using System.Windows.Forms;
 
 using Pritelor.Suite;
-using Pritelor.Suite.Core.Forms;
-using Pritelor.Suite.Core.Win32;
 using Pritelor.Next;
 using Pritelor.Next.Windows;
-using Pritelor.Suite.Core.Exceptions;
 using Pritelor.Suite.Security.Authentication;
 
 using Pritelor.Suite.Forms;

@@ -9,7 +9,6 @@ using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.General;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Next.Collections;
-using Pritelor.Next.NJTypes;
 using Hashtable = Pritelor.Next.Collections.Hashtable;
 
 

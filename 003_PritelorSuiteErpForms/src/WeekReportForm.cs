@@ -10,9 +10,6 @@ using Pritelor.Next.Collections;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.General;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Suite.Core.Configuration;
-using Pritelor.Suite.Core.Standard;
-using Pritelor.Suite.Core.Types;
 using Pritelor.Suite.Core.Reports;
 using Pritelor.Suite.Decissions;
 using Pritelor.Suite.Forms;
@@ -22,7 +19,6 @@ using System.Data.SqlTypes;
 using Infragistics.Win.UltraWinChart;
 using Infragistics.Win;
 using Pritelor.Suite.Notifiers;
-using Pritelor.Suite.Core.Sale;
 
 namespace Pritelor.Suite.Erp.Forms {
 	/// <summary>

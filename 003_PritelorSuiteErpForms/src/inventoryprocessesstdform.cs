@@ -1,9 +1,7 @@
 namespace Pritelor.Suite.Erp.Forms {
-    using Pritelor.Data.Technology;
     using Pritelor.Next;
     using Pritelor.Next.Collections;
     using Pritelor.Suite.Core;
-    using Pritelor.Suite.Erp.Common;
     using Pritelor.Suite.Forms;
     using System;
     using System.Collections;
@@ -11,8 +9,6 @@ namespace Pritelor.Suite.Erp.Forms {
     using System.Data.SqlClient;
     using System.Windows.Forms;
     using System.Xml.XPath;
-    using Pritelor.Suite.Client;
-	using Pritelor.Suite.Core.Graph;
 
 
     public partial class InventoryProcessesStdForm : TemplateForm {

@@ -11,12 +11,9 @@ using Pritelor.Suite.Forms;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Erp.Forms.Compras.Flujo;
-using Pritelor.Suite.Erp.Core.Operations;
 using Pritelor.Suite.Security;
 using Pritelor.Suite.Notifiers;
-using Pritelor.Suite.Notifiers.Tasks;
 using Pritelor.Suite.Erp.Forms.Compras.Wizards;
-using Pritelor.Suite.Erp.Forms.Ventas.Reports;
 
 using Pritelor.Suite.Core.Reports;
 using Pritelor.Next.Net;

@@ -10,7 +10,6 @@ using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Decissions;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Notifiers;
-using Pritelor.Suite.Security.Core.General;
 using Pritelor.Suite.Core.General;
 using Pritelor.Suite.Core.Reports;
 

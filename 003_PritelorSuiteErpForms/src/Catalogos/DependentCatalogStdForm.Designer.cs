@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Controls;
 
 namespace Pritelor.Suite.Erp.Forms.Catalogos
 {

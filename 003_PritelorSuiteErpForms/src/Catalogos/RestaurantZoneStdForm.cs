@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Pritelor.Next;
 using Pritelor.Next.Collections;
-using Pritelor.Next.Data;
 using Pritelor.Suite;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.Operations;

@@ -7,7 +7,6 @@ namespace Pritelor.Suite.Erp.Forms.Catalogos
 	using System.Data.SqlClient;
 	using Pritelor.Next.Collections;
 	using Pritelor.Next.Windows.Forms;
-	using Pritelor.Next.Windows.Forms.Grid;
 	using Pritelor.Suite.Core.General;
 	using Pritelor.Suite.Forms;
 

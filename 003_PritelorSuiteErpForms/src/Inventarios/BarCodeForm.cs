@@ -2,12 +2,10 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Pritelor.Next;
-using Pritelor.Next.Forms;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.Documents;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Core.Registers;
 using Pritelor.Next.Windows.Forms;
 namespace Pritelor.Suite.Erp.Forms.Inventarios
 {

@@ -7,13 +7,10 @@ namespace Pritelor.Suite.Erp.Forms.Ventas {
     using Pritelor.Api.Database;
     using Pritelor.Api.IO.Devices;
     using Pritelor.Next.Collections;
-    using Pritelor.Next.Syntax;
     using Pritelor.Next.Windows.Forms;
     using Pritelor.Suite.Core;
     using Pritelor.Suite.Core.Operations;
     using Pritelor.Suite.Forms;
-    using Pritelor.Suite.Security.Configuration;
-    using Pritelor.Suite.Erp.Forms.CrossSelling;
 
     public class ClosingSearchFormVer2 : SuiteForm {
         private DataGridTableStyle dataGridTableStyle1;

@@ -5,24 +5,15 @@ using System.Windows.Forms;
 using Pritelor.Suite.Core;
 
 using Pritelor.Api;
-using Pritelor.Api.Ddp;
-using Pritelor.Api.Net;
-using Pritelor.Api.Win;
-using Pritelor.Api.Net.Request;
-using Pritelor.Api.Security;
 using Pritelor.Api.Database;
-using Pritelor.Api.Security.Permissions;
 using Pritelor.Api.Utilities;
 
 using Pritelor.Next;
 using Pritelor.Next.Collections;
-using Pritelor.Next.Security;
 using Pritelor.Next.Net;
 using Pritelor.Next.Windows;
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Next.Windows.Controls;
 
-using Pritelor.Suite.Core.Base;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Core.General;
 using Pritelor.Suite.Security;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 
 using Pritelor.Next.Windows.Forms;
-using Pritelor.Next.Tools;
 using Pritelor.Api.Database;
 
 using Pritelor.Suite.Security;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Pritelor.Next;
-using Pritelor.Next.ORM;
 
 
 namespace Pritelor.Suite.Erp.Forms.Admin.Components

@@ -2,7 +2,6 @@ using System;
 using Pritelor.Suite.Core;
 using Pritelor.Api.Database;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Api.Tools;
 using Pritelor.Next.Collections;
 using System.Data;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Suite.Erp.Forms.Base;
 using Pritelor.Suite.Forms;
 using Pritelor.Api.Database;
 using Pritelor.Next.Collections;

@@ -6,10 +6,7 @@ using System.Data.SqlClient;
 
 using Pritelor.Suite;
 using Pritelor.Next;
-using Pritelor.Next.Context;
-using Pritelor.Next.Exceptions;
 using Pritelor.Next.Collections;
-using Pritelor.Next.Data;
 using Pritelor.Next.Windows.Forms;
 
 using Pritelor.Api.Database;
@@ -18,7 +15,6 @@ using Pritelor.Suite.Forms;
 using Pritelor.Suite.Erp.Forms;
 
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Suite.Core.DataEntities;
 
 namespace Pritelor.Suite.Erp.Forms.Compras.Components
 {

@@ -6,14 +6,10 @@ using System.Data;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using Pritelor.Next.IO;
-using Pritelor.Next.Data;
 using Pritelor.Next.Collections;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Forms;
-using Pritelor.Suite.Common.Sql;
-using Pritelor.Suite.Common.Ddl;
 using Pritelor.Suite.Erp.Forms.Compras.Classes;
 
 namespace Pritelor.Suite.Erp.Forms.Compras.Flujo {

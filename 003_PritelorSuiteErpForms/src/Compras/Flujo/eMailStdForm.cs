@@ -3,7 +3,6 @@ using Pritelor.Suite;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Pritelor.Suite.Library;
 using Pritelor.Suite.Forms;
 using Pritelor.Next.Windows.Forms;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.Reports;
-using Pritelor.Suite.Erp.Core.Reports;
 using Pritelor.Suite.Forms;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite.Decissions;

@@ -6,8 +6,6 @@ using System.Drawing;
 using System.Runtime.Remoting;
 using System.Windows.Forms;
 using Pritelor.Api.Database;
-using Pritelor.Api.Session;
-using Pritelor.Api.Context;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Forms;
 using Pritelor.Next.Collections;

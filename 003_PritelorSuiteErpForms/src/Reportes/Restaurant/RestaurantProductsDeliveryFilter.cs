@@ -3,13 +3,11 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Pritelor.Core.Utils;
 using Pritelor.Next.Collections;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Forms;
 
 using PrintReport = Pritelor.Suite.Erp.Core.PrintReport;
-using Query = Pritelor.Suite.Erp.Core.Query;
 using Report = Pritelor.Suite.Decissions.Report;
 using DataTable = System.Data.DataTable;
 using Reports = Pritelor.Suite.Core.Reports;

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Pritelor.Next.Collections;
-using Pritelor.Next.IO;
 using Pritelor.Suite.Core.Reports;
 using Pritelor.Suite.Decissions;
 using Pritelor.Suite.Forms;

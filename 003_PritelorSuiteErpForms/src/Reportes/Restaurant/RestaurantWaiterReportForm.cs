@@ -6,7 +6,6 @@ using System.Drawing.Printing;
 using System.ComponentModel;
 
 using Pritelor.Next;
-using Pritelor.Next.Data;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Next.Collections;
 

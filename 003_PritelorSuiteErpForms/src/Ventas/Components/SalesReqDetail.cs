@@ -7,7 +7,6 @@ using Pritelor.Api.Database;
 using Pritelor.Next;
 using Pritelor.Next.Collections;
 using Pritelor.Suite.Core.Operations;
-using Pritelor.Suite.Erp.Forms.Almacen;
 
 #endregion
 
