@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Core;
-using Pritelor.Suite.Core.Catalog;
 using Pritelor.Suite.Core.General;
 using System.Drawing.Printing;
 

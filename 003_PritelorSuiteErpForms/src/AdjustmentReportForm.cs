@@ -9,6 +9,7 @@ using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Core.Reports;
 using Pritelor.Suite.Decissions;
+using Report = Pritelor.Suite.Decissions.Report;
 using Pritelor.Suite.Forms;
 using Pritelor.Next.Windows.Forms;
 

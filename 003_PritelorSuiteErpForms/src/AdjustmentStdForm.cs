@@ -13,6 +13,7 @@ using Pritelor.Suite.Core.Reports;
 using Pritelor.Suite.Core.Documents;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Decissions;
+using Report = Pritelor.Suite.Decissions.Report;
 using Pritelor.Suite.Forms;
 
 using ComboBox = Pritelor.Next.Windows.Forms.ComboBox;

@@ -4,7 +4,7 @@ using Pritelor.Suite.Forms;
 
 namespace Pritelor.Suite.Erp.Forms
 {
-  public class BrandStdForm : Pritelor.Suite.Forms.CatalogStdForm
+  public class BrandStdForm : CatalogStdForm
   {
     private System.ComponentModel.IContainer components = null;
 

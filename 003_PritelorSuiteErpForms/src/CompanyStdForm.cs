@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace Pritelor.Suite.Erp.Forms
 {
-	public class CompanyStdForm : Pritelor.Suite.Forms.CatalogStdForm
+	public class CompanyStdForm : CatalogStdForm
 	{
 		private System.Windows.Forms.ListBox lbxFranquiciasNew;
 		private System.Windows.Forms.Label lblFranchiseNew;

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 
 using Pritelor.Suite.Core;
+using Pritelor.Suite.Forms;
 using Pritelor.Next.Collections;
 using Pritelor.Next.Windows.Forms;
 

@@ -13,6 +13,7 @@ using Pritelor.Suite.Core.Reports;
 using Pritelor.Suite.Erp.Forms;
 using Pritelor.Next.Collections;
 using Pritelor.Suite.Decissions;
+using Report = Pritelor.Suite.Decissions.Report;
 using Pritelor.Suite.Erp.Forms.Compras.Flujo;
 using Pritelor.Suite.Erp.Forms.Compras.Components;
 

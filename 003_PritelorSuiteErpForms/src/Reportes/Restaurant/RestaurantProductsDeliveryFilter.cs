@@ -7,7 +7,6 @@ using Pritelor.Next.Collections;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Forms;
 
-using PrintReport = Pritelor.Suite.Erp.Core.PrintReport;
 using Report = Pritelor.Suite.Decissions.Report;
 using DataTable = System.Data.DataTable;
 using Reports = Pritelor.Suite.Core.Reports;

@@ -1,6 +1,6 @@
 using System;
 
-using Pritelor.Suite.Core;
+using Pritelor.Suite.Core.General;
 
 namespace Pritelor.Next.Windows.Forms
 {
