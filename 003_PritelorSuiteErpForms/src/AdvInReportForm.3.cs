@@ -10,6 +10,7 @@ using Pritelor.Suite.Decissions;
 using Pritelor.Suite.Forms;
 using Pritelor.Next.Windows.Forms;
 using InRepList=Pritelor.Suite.Core.Reports.InRepList;
+using Report = Pritelor.Suite.Decissions.Report;
 
 namespace Pritelor.Suite.Erp.Forms
 {

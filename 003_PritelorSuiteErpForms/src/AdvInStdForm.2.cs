@@ -422,5 +422,487 @@ namespace Pritelor.Suite.Erp.Forms
 
             return true;
         }
+
+        /// <summary>
+        /// Saves a new entry: its header (code IO-warehouse-date-id), its lines and totals, and
+        /// applies the attended lines to the stock of the destination warehouse.
+        /// </summary>
+        private void AddIn()
+        {
+            string message = "";
+            Hashtable htParameters = new Hashtable();
+
+            // Checa que al menos haya un detalle ingresado.
+            int liveLines = 0;
+            foreach ( DataRow drLine in DataTableLines.Rows ) {
+                if ( drLine.RowState != DataRowState.Deleted ) liveLines++;
+            }
+            if ( liveLines == 0 ) {
+                message = @"No se puede guardar la Orden si no hay ningun producto en el detalle de la misma";
+                MessageBox.Show(message, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                tabControlAdmnIn.SelectedTab = tabPageAdmnProductDetail;
+                return;
+            }
+
+            inOut.DataHelper = this.DataHelper;
+            SqlHelper.DataHelper = this.DataHelper;
+            invOp.DataHelper = this.DataHelper;
+
+            // Lines added before the header was saved hold the id reserved for it.
+            if ( inId == "" || inId == "-1" ) {
+                inId = SqlHelper.NextValue("sq_inouts").ToString();
+            }
+            string actualDate = DataHelper.QueryScalar("SELECT TO_CHAR(CURRENT_DATE,'ddMMyy')").ToString();
+            string wrhsCode = invOp.GetWarehouseCode(Convert.ToInt32(cmbAdmnDestinatedWarehouseID.SelectedValue.ToString()));
+            mskTxtAdmnCode.Text = "IO-" + wrhsCode + actualDate + "-" + inId;
+
+            Hashtable search = new Hashtable();
+            search.Add("code", mskTxtAdmnCode.Text, "True");
+            search.Add("type", "0", "True");
+            if ( SqlHelper.TableOf("inouts", "inout_id", search) != null ) {
+                message = "Lo sentimos, el registro no pudo ser guardado porque ya hay otra Orden de Entrada con el Folio " + mskTxtAdmnCode.Text;
+                MessageBox.Show(message, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            PrepareInOutParameters(htParameters);
+            htParameters.Add("@inout_id@", inId, "True");
+            htParameters.Add("@code@", mskTxtAdmnCode.Text, "True");
+
+            if ( !inOut.AddInOut(htParameters) ) {
+                message = "Hubo problemas guardando el registro y es posible que no se haya guardado correctamente.\n" + DataHelper.exception.ToString();
+                MessageBox.Show(message, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            foreach ( DataRow drLine in DataTableLines.Rows ) {
+                if ( drLine.RowState != DataRowState.Deleted ) drLine["inout_id"] = Convert.ToInt32(inId);
+            }
+            dgdAdmnProductDetail.DataHelper = this.DataHelper;
+            dgdAdmnProductDetail.UpdateData();
+
+            Single totalCost = 0, totalQty = 0, totalLines = 0;
+            string baseCurrency = DataHelper.QueryScalar("SELECT currency_id FROM currency WHERE is_base_currency = '1'").ToString();
+            foreach ( DataRow drTotal in DataTableTotalLines.Rows ) {
+                if ( drTotal.RowState == DataRowState.Deleted ) continue;
+                totalQty += Convert.ToSingle(drTotal["total_qty_delivered"].ToString());
+                totalLines += Convert.ToSingle(drTotal["total_lines"].ToString());
+                if ( baseCurrency != drTotal["currency_id"].ToString() ) {
+                    object rate = DataHelper.QueryScalar("SELECT exchange_rate FROM exchange_rates WHERE currency_id = '" + baseCurrency + "' AND source_currency_id = '" + Convert.ToInt32(drTotal["currency_id"].ToString()) + "' ORDER BY updated DESC LIMIT 1");
+                    totalCost += Convert.ToSingle(drTotal["total_cost"].ToString()) * (rate == null ? 1 : Convert.ToSingle(rate));
+                } else {
+                    totalCost += Convert.ToSingle(drTotal["total_cost"].ToString());
+                }
+            }
+            dgdAdmnProductTotal.InsertCommand = "INSERT INTO inout_totals (inout_id,inout_total_id,currency_id,total_cost,total_qty,total_boxes,total_lines,total_base_currency) " +
+                "VALUES('" + inId + "',NEXTVAL('sq_inout_totals'),@currency_id@,@total_cost@,@total_qty_delivered@,@boxes_number@,@total_lines@,'" + totalCost + "')";
+            dgdAdmnProductTotal.DataHelper = this.DataHelper;
+            dgdAdmnProductTotal.UpdateData();
+            DataHelper.Update("UPDATE inouts SET total_cost = '" + totalCost + "', total_qty = '" + totalQty + "', total_lines = '" + totalLines + "' WHERE inout_id = '" + inId + "'");
+
+            // Las líneas atendidas entran al inventario del almacén destino.
+            inOutLine.DataHelper = this.DataHelper;
+            inOutLine.BackupToStock(Convert.ToInt32(inId), this.checkFirstPosBackorders);
+            invOp.DeleteReplenishAlert(cmbAdmnDestinatedWarehouseID.SelectedValue.ToString(), GetProductIds());
+
+            if ( mskTxtAdmnIODocCode.Text.Length > 3 && mskTxtAdmnIODocCode.Text.Substring(0, 3) == "PO-" ) {
+                UpdatePOStatus();
+                pchOrderLoaded = false;
+            }
+
+            if ( chkBoxAdmnSendMail.Checked ) {
+                MailDocument(inId);
+            }
+
+            if ( MessageBox.Show("El registro ha sido guardado exitosamente con el Código '" + mskTxtAdmnCode.Text + "'\n ¿Desea Mandar Imprimir?", "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes ) {
+                PrintDocument(inId);
+            }
+
+            linesChange = false;
+            adding = false;
+            editing = false;
+            inId = "";
+            ResetAdmnFields();
+            ShowAdmnLineFields(false);
+            tabControlContent.Controls.Remove(tabPageNewIn);
+            tabControlContent.SelectedTab = tabPageMaster;
+            SearchInOrders();
+        }
+
+        /// <summary>
+        /// Opens the page of a new entry: the header with its defaults and an empty list of lines.
+        /// </summary>
+        private void PrepareToAdd()
+        {
+            adding = true;
+            editing = false;
+            pchOrderLoaded = false;
+            inId = "";
+            inLineId = "";
+
+            tabControlContent.Controls.Remove(tabPageEditIn);
+            tabPageNewIn.Controls.Add(panelAdmnMain);
+            if ( !tabControlContent.Controls.Contains(tabPageNewIn) ) {
+                tabControlContent.Controls.Add(tabPageNewIn);
+            }
+            tabControlContent.SelectedTab = tabPageNewIn;
+            tabControlAdmnIn.SelectedTab = tabPageAdmnHeader;
+
+            ResetAdmnFields();
+            chkBoxAdmnSendMail.Visible = mailChkBoxVisible;
+            chkBoxAdmnSendMail.Checked = mailChkBoxChecked;
+            btnAdmnPrint.Enabled = false;
+            btnAdmnPrintLabel.Enabled = false;
+            mskTxtAdmnIODocCode.Enabled = true;
+            btnAdmnLoadFromDocument.Enabled = true;
+            cmbAdmnStatus.Enabled = true;
+
+            // Lines of the new entry: the columns of a saved entry's lines, with none in them.
+            SearchLines();
+            ShowAdmnLineFields(false);
+            EnableDisableUnitaryCost(enableUnitaryCost);
+        }
+
+        /// <summary>
+        /// Opens the entry selected in the results for editing.
+        /// </summary>
+        private void PrepareToEdit()
+        {
+            if ( dataGridResult.CurrentRowIndex == -1 ) return;
+
+            inOut.DataHelper = this.DataHelper;
+            inId = dataGridResult.GetCurrentRowId("inout_id").ToString();
+            if ( inOut.LoadInOut(Convert.ToInt32(inId)) ) {
+                tabControlContent.Controls.Remove(tabPageNewIn);
+                tabPageEditIn.Controls.Add(panelAdmnMain);
+                if ( !tabControlContent.Controls.Contains(tabPageEditIn) ) {
+                    tabControlContent.Controls.Add(tabPageEditIn);
+                }
+                tabControlContent.SelectedTab = tabPageEditIn;
+                tabControlAdmnIn.SelectedTab = tabPageAdmnHeader;
+                chkBoxAdmnSendMail.Visible = false;
+                LoadAdmnFieldsFromInOut();
+                SearchLines();
+                ShowAdmnLineFields(false);
+                btnAdmnPrint.Enabled = true;
+                btnAdmnPrintLabel.Enabled = true;
+                mskTxtAdmnIODocCode.Enabled = false;
+                btnAdmnLoadFromDocument.Enabled = false;
+                // Una entrada recibida ya no cambia de estatus.
+                cmbAdmnStatus.Enabled = inOut.Status != 2;
+            } else {
+                inId = "";
+                MessageBox.Show("Hubo un error cargando el registro de la base de datos", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
+        /// <summary>
+        /// Fills the header page from the entry loaded in inOut.
+        /// </summary>
+        public void LoadAdmnFieldsFromInOut()
+        {
+            ResetAdmnFields();
+            editing = true;
+            adding = false;
+
+            cmbAdmnType.SelectedValue = inOut.InoutType.ToString();
+            mskTxtAdmnCode.Text = inOut.Code;
+            mskTxtAdmnIODocCode.Text = inOut.IoDocCode;
+            mskTxtAdmnInvoiceCode.Text = inOut.InvoiceCode;
+            mskTxtAdmnRemark.Text = inOut.Comments;
+            mskTxtAdmnInternalDoc.Text = inOut.InternalDocument;
+            mskTxtAdmnPedimento.Text = inOut.InternationalInvoice;
+            cmbAdmnTransportID.SelectedValue = inOut.TransportID.ToString();
+            cmbAdmnIncomingPortID.SelectedValue = inOut.IncomingPortID.ToString();
+            cmbAdmnDestinatedWarehouseID.SelectedValue = inOut.WarehouseID.ToString();
+            cmbAdmnStatus.SelectedValue = inOut.Status.ToString();
+            cmbAdmnProjectID.SelectedValue = inOut.ProjectID.ToString();
+            if ( cmbAdmnSourceWarehouseID.Visible ) {
+                cmbAdmnSourceWarehouseID.SelectedValue = inOut.SourceID.ToString();
+            } else if ( mskTxtAdmnSourceID.Visible ) {
+                mskTxtAdmnSourceID.Text = inOut.SourceID.ToString();
+            }
+            dtpAdmnPromissedReceptionDate.Value = inOut.PromRecepDate;
+            if ( inOut.InvoiceDate.Year > 1900 ) {
+                dtpAdmnInvoiceDate.Value = inOut.InvoiceDate;
+            }
+            if ( inOut.ExchangeRate > 0 ) {
+                mskTxtAdmnExchangeRate.Text = inOut.ExchangeRate.ToString();
+            }
+        }
+
+        /// <summary>
+        /// Loads the lines of the entry inId into DataTableLines and its grids.
+        /// </summary>
+        private void SearchLines()
+        {
+            invOp.DataHelper = this.DataHelper;
+            invOp.SearchInLines(inId == "" ? "-1" : inId, ClothingPOS);
+            DataTableLines = DataHelper.DataTable;
+
+            dgdAdmnProductDetail.DataSource = DataTableLines;
+            dgdAdmnProductDetail.ColumnHashTable = DataHelper.ColumnHashTable;
+            dgdAdmnProductDetail.SetColumnNames();
+            dgdAdmnProductDetail.SetColumnSizes();
+            SetLinesDataGridTableStyle(dgdAdmnProductDetail);
+            SetColumnNamesAndSizes(dgdAdmnProductDetail, true);
+
+            dgdAdmnProductListTemp.DataSource = DataTableLines;
+            SetLinesDataGridTableStyle(dgdAdmnProductListTemp);
+            SetColumnNamesAndSizes(dgdAdmnProductListTemp, true);
+
+            CalculateTotalLines();
+        }
+
+        /// <summary>
+        /// Works out the totals per currency of the lines on screen (DataTableLines).
+        /// </summary>
+        private void CalculateTotalLines()
+        {
+            invOp.DataHelper = this.DataHelper;
+            invOp.SearchTotalLines("-1");
+            DataTableTotalLines = DataHelper.DataTable;
+
+            ArrayList currencies = new ArrayList();
+            foreach ( DataRow line in DataTableLines.Rows ) {
+                if ( line.RowState != DataRowState.Deleted && !currencies.Contains(line["currency_id"].ToString()) ) {
+                    currencies.Add(line["currency_id"].ToString());
+                }
+            }
+            currencies.Sort();
+            foreach ( string currency in currencies ) {
+                int lines = 0;
+                double qtyDelivered = 0, totalCost = 0;
+                string currencyCode = "";
+                System.Collections.Hashtable boxes = new System.Collections.Hashtable();
+                foreach ( DataRow line in DataTableLines.Rows ) {
+                    if ( line.RowState == DataRowState.Deleted || line["currency_id"].ToString() != currency ) continue;
+                    lines++;
+                    qtyDelivered += Convert.ToDouble(line["qty_delivered"].ToString());
+                    totalCost += Convert.ToDouble(line["qty_delivered"].ToString()) * Convert.ToDouble(line["unitary_cost"].ToString());
+                    currencyCode = line["currency_code"].ToString();
+                    if ( line["box_code"] != DBNull.Value && line["box_code"].ToString() != "" && !boxes.Contains(line["box_code"].ToString()) ) {
+                        boxes.Add(line["box_code"].ToString(), null);
+                    }
+                }
+                DataRow total = DataTableTotalLines.NewRow();
+                total["currency_id"] = Convert.ToInt32(currency);
+                total["currency_code"] = currencyCode;
+                total["total_lines"] = lines;
+                total["total_qty_delivered"] = qtyDelivered;
+                total["total_cost"] = totalCost;
+                total["total_cost_show"] = totalCost.ToString("$###,###,###,##0.00");
+                total["boxes_number"] = boxes.Count;
+                DataTableTotalLines.Rows.Add(total);
+            }
+
+            dgdAdmnProductTotal.DataSource = DataTableTotalLines;
+            dgdAdmnProductTotal.ColumnHashTable = DataHelper.ColumnHashTable;
+            dgdAdmnProductTotal.SetColumnNames();
+            dgdAdmnProductTotal.SetColumnSizes();
+            dgdAdmnProductListTotalsTemp.DataSource = DataTableTotalLines;
+            dgdAdmnProductListTotalsTemp.ColumnHashTable = DataHelper.ColumnHashTable;
+            dgdAdmnProductListTotalsTemp.SetColumnNames();
+            dgdAdmnProductListTotalsTemp.SetColumnSizes();
+        }
+
+        /// <summary>
+        /// The header's values for insertInOut and updateInOut.
+        /// </summary>
+        private void PrepareInOutParameters(Hashtable inoutInfo)
+        {
+            if ( !adding ) {
+                inoutInfo.Add("@code@", mskTxtAdmnCode.Text, "True");
+            }
+            // Una entrada (type 0) al almacén destino.
+            inoutInfo.Add("@type@", "0", "True");
+            inoutInfo.Add("@inout_type@", cmbAdmnType.SelectedValue.ToString(), "True");
+            inoutInfo.Add("@status@", cmbAdmnStatus.SelectedValue.ToString(), "True");
+            inoutInfo.Add("@wrhs_id@", cmbAdmnDestinatedWarehouseID.SelectedValue.ToString(), "True");
+            if ( cmbAdmnSourceWarehouseID.Visible && cmbAdmnSourceWarehouseID.SelectedValue.ToString() != "-1" ) {
+                inoutInfo.Add("@wrhs_from_id@", cmbAdmnSourceWarehouseID.SelectedValue.ToString(), "True");
+                inoutInfo.Add("@bpartner_id@", "null", "False");
+            } else if ( mskTxtAdmnSourceID.Visible && mskTxtAdmnSourceID.Text != "" ) {
+                inoutInfo.Add("@wrhs_from_id@", "null", "False");
+                inoutInfo.Add("@bpartner_id@", mskTxtAdmnSourceID.Text, "True");
+            } else {
+                inoutInfo.Add("@wrhs_from_id@", "null", "False");
+                inoutInfo.Add("@bpartner_id@", "null", "False");
+            }
+            inoutInfo.Add("@iodoc_code@", mskTxtAdmnIODocCode.Text != "" ? mskTxtAdmnIODocCode.Text : "null", mskTxtAdmnIODocCode.Text != "" ? "True" : "False");
+            inoutInfo.Add("@invoice_code@", mskTxtAdmnInvoiceCode.Text != "" ? mskTxtAdmnInvoiceCode.Text : "null", mskTxtAdmnInvoiceCode.Text != "" ? "True" : "False");
+            inoutInfo.Add("@internal_document@", mskTxtAdmnInternalDoc.Text, "True");
+            inoutInfo.Add("@international_invoice@", mskTxtAdmnPedimento.Text, "True");
+            inoutInfo.Add("@remark@", mskTxtAdmnRemark.Text, "True");
+            inoutInfo.Add("@trnprt_id@", cmbAdmnTransportID.SelectedValue.ToString(), "True");
+            inoutInfo.Add("@in_port_id@", cmbAdmnIncomingPortID.SelectedValue.ToString(), "True");
+            inoutInfo.Add("@project_id@", cmbAdmnProjectID.SelectedValue.ToString(), "True");
+            inoutInfo.Add("@exchange_rate@", mskTxtAdmnExchangeRate.Text != "" ? mskTxtAdmnExchangeRate.Text : "1", "True");
+            inoutInfo.Add("@invoice_date@", dtpAdmnInvoiceDate.Value.ToString("yyyy/MM/dd"), "True");
+            inoutInfo.Add("@prom_recep_date@", dtpAdmnPromissedReceptionDate.Value.ToString("yyyy/MM/dd"), "True");
+            inoutInfo.Add("@local_id@", inId, "True");
+            inoutInfo.Add("@terminal_id@", terminalID.ToString(), "True");
+            inoutInfo.Add("@created_by@", AppSession.UserId.ToString(), "True");
+            inoutInfo.Add("@updated_by@", AppSession.UserId.ToString(), "True");
+            inoutInfo.Add("@deleted@", "0", "True");
+        }
+
+        /// <summary>
+        /// Searches the entries that match the filter and shows them in the results.
+        /// </summary>
+        private void SearchInOrders()
+        {
+            Hashtable parameters = new Hashtable();
+            if ( cmbSchType.SelectedValue != null && cmbSchType.SelectedValue.ToString() != "-1" )
+                parameters.Add("@inout_type@", cmbSchType.SelectedValue.ToString(), "True");
+            if ( cmbSchStatus.SelectedValue != null && cmbSchStatus.SelectedValue.ToString() != "-1" )
+                parameters.Add("@status@", cmbSchStatus.SelectedValue.ToString(), "True");
+            if ( cmbSchDestinatedWarehouseID.SelectedValue != null && cmbSchDestinatedWarehouseID.SelectedValue.ToString() != "-1" )
+                parameters.Add("@wrhs_id@", cmbSchDestinatedWarehouseID.SelectedValue.ToString(), "True");
+            if ( cmbSchSourceWarehouseID.Visible && cmbSchSourceWarehouseID.SelectedValue != null && cmbSchSourceWarehouseID.SelectedValue.ToString() != "-1" )
+                parameters.Add("@wrhs_from_id@", cmbSchSourceWarehouseID.SelectedValue.ToString(), "True");
+            if ( mskTxtSchSourceID.Visible && mskTxtSchSourceID.Text != "" )
+                parameters.Add("@bpartner_id@", mskTxtSchSourceID.Text, "True");
+            if ( cmbSchTransportID.SelectedValue != null && cmbSchTransportID.SelectedValue.ToString() != "-1" )
+                parameters.Add("@trnprt_id@", cmbSchTransportID.SelectedValue.ToString(), "True");
+            if ( mskTxtSchCode.Text != "" )
+                parameters.Add("@code@", "%" + mskTxtSchCode.Text.ToUpper() + "%", "True");
+            if ( mskTxtSchIODocCode.Text != "" )
+                parameters.Add("@iodoc_code@", "%" + mskTxtSchIODocCode.Text.ToUpper() + "%", "True");
+            if ( mskTxtSchInvoiceCode.Text != "" )
+                parameters.Add("@invoice_code@", "%" + mskTxtSchInvoiceCode.Text.ToUpper() + "%", "True");
+            if ( mskTxtSchProductID.Text != "" )
+                parameters.Add("@product_id@", mskTxtSchProductID.Text, "True");
+            if ( mskTxtSchSerialNumber.Text != "" )
+                parameters.Add("@serial_number@", mskTxtSchSerialNumber.Text, "True");
+            if ( dtpSchPromRecepDateMin.Checked )
+                parameters.Add("@prom_recep_date_min@", dtpSchPromRecepDateMin.Value.ToString("yyyy-MM-dd"), "True");
+            if ( dtpSchPromRecepDateMax.Checked )
+                parameters.Add("@prom_recep_date_max@", dtpSchPromRecepDateMax.Value.ToString("yyyy-MM-dd"), "True");
+
+            invOp.DataHelper = this.DataHelper;
+            if ( invOp.SearchInOrders(parameters) ) {
+                DataTable = DataHelper.DataTable;
+                dataGridResult.DataSource = DataTable;
+                dataGridResult.ColumnHashTable = DataHelper.ColumnHashTable;
+                dataGridResult.SetColumnNames();
+                dataGridResult.SetColumnSizes();
+                DbRecords = DataTable.Rows.Count;
+            } else {
+                MessageBox.Show(DataHelper.QueryCommand + "\n\n" + DataHelper.exception.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void ResetSchFields()
+        {
+            cmbSchType.SelectedValue = "-1";
+            cmbSchStatus.SelectedValue = "-1";
+            cmbSchSourceWarehouseID.SelectedValue = "-1";
+            cmbSchDestinatedWarehouseID.SelectedValue = wrhsID.ToString();
+            cmbSchTransportID.SelectedValue = "-1";
+            cmbSchIncomingPortID.SelectedValue = "-1";
+            cmbSchProject.SelectedValue = "-1";
+            cmbSchProductStatusID.SelectedValue = "-1";
+            mskTxtSchCode.Text = "";
+            mskTxtSchIODocCode.Text = "";
+            mskTxtSchInvoiceCode.Text = "";
+            mskTxtSchInternalDocument.Text = "";
+            mskTxtSchPedimento.Text = "";
+            mskTxtSchSourceID.Text = "";
+            mskTxtSchProductID.Text = "";
+            mskTxtSchProductCode.Text = "";
+            mskTxtSchSerialNumber.Text = "";
+            dtpSchPromRecepDateMin.Checked = false;
+            dtpSchPromRecepDateMax.Checked = false;
+            dtpSchExpirationDateMin.Checked = false;
+            dtpSchExpirationDateMax.Checked = false;
+        }
+
+        private void DeleteIn()
+        {
+            if ( dataGridResult.CurrentRowIndex == -1 ) return;
+            if ( dataGridResult.GetCurrentCellValue("inout_status").ToString() == DataHelper.QueryScalar("SELECT name FROM inout_status WHERE inout_status_id = 2").ToString() ) {
+                MessageBox.Show("La Entrada ya fue recibida en el inventario y no puede ser eliminada.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            string message = "¿Esta seguro que desea eliminar el registro? una vez borrado el registro no podrá ser recuperado y la información relacionada con el mismo puede perderse.";
+            if ( MessageBox.Show(message, "Aviso", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK ) {
+                inOut.DataHelper = this.DataHelper;
+                if ( inOut.Erase(Convert.ToInt32(dataGridResult.GetCurrentRowId("inout_id").ToString())) ) {
+                    SearchInOrders();
+                    MessageBox.Show("El registro ha sido dado de baja exitosamente", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                } else {
+                    MessageBox.Show(DataHelper.QueryCommand + "\n\n" + DataHelper.exception.ToString(), "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Shows the entry id read-only on the detail page.
+        /// </summary>
+        private void LoadInForDetail(int inoutId)
+        {
+            inOut.DataHelper = this.DataHelper;
+            detInId = inoutId.ToString();
+            if ( !inOut.LoadInOut(inoutId) ) {
+                detInId = "";
+                MessageBox.Show("Hubo un error cargando el registro de la base de datos", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            watching = true;
+            tabPageDetail.Controls.Add(panelDetailContent);
+            panelDetailContent.Dock = DockStyle.Fill;
+            if ( !tabControlContent.Controls.Contains(tabPageDetail) ) {
+                tabControlContent.Controls.Add(tabPageDetail);
+            }
+            tabControlContent.SelectedTab = tabPageDetail;
+            tabControlDet.SelectedTab = tabPageDetHeader;
+
+            cmbDetType.SelectedValue = inOut.InoutType.ToString();
+            mskTxtDetCode.Text = inOut.Code;
+            mskTxtDetIODocCode.Text = inOut.IoDocCode;
+            mskTxtDetInvoiceCode.Text = inOut.InvoiceCode;
+            mskTxtDetRemark.Text = inOut.Comments;
+            mskTxtDetInternalDocument.Text = inOut.InternalDocument;
+            mskTxtDetPedimento.Text = inOut.InternationalInvoice;
+            mskTxtDetExchangeRate.Text = inOut.ExchangeRate.ToString();
+            cmbDetTransportID.SelectedValue = inOut.TransportID.ToString();
+            cmbDetIncomingPortID.SelectedValue = inOut.IncomingPortID.ToString();
+            cmbDetDestinatedWarehouseID.SelectedValue = inOut.WarehouseID.ToString();
+            cmbDetStatus.SelectedValue = inOut.Status.ToString();
+            cmbDetProjectID.SelectedValue = inOut.ProjectID.ToString();
+            if ( cmbDetSourceWarehouseID.Visible ) {
+                cmbDetSourceWarehouseID.SelectedValue = inOut.SourceID.ToString();
+            } else {
+                mskTxtDetSourceID.Text = inOut.SourceID.ToString();
+            }
+            dtpDetPromissedReceptionDate.Value = inOut.PromRecepDate;
+            if ( inOut.InvoiceDate.Year > 1900 ) {
+                dtpDetInvoiceDate.Value = inOut.InvoiceDate;
+            }
+
+            invOp.DataHelper = this.DataHelper;
+            invOp.SearchInLines(detInId, ClothingPOS);
+            DataTableDetLines = DataHelper.DataTable;
+            dgdDetProductDetail.DataSource = DataTableDetLines;
+            dgdDetProductDetail.ColumnHashTable = DataHelper.ColumnHashTable;
+            dgdDetProductDetail.SetColumnNames();
+            dgdDetProductDetail.SetColumnSizes();
+            dgdDetProductListTemp.DataSource = DataTableDetLines;
+            dgdDetProductListTemp.ColumnHashTable = DataHelper.ColumnHashTable;
+            dgdDetProductListTemp.SetColumnNames();
+            dgdDetProductListTemp.SetColumnSizes();
+
+            invOp.SearchTotalLines(detInId);
+            DataTableDetTotalLines = DataHelper.DataTable;
+            dgdDetProductTotal.DataSource = DataTableDetTotalLines;
+            dgdDetProductTotal.ColumnHashTable = DataHelper.ColumnHashTable;
+            dgdDetProductTotal.SetColumnNames();
+            dgdDetProductTotal.SetColumnSizes();
+            dgdDetProductListTotalsTemp.DataSource = DataTableDetTotalLines;
+            dgdDetProductListTotalsTemp.ColumnHashTable = DataHelper.ColumnHashTable;
+            dgdDetProductListTotalsTemp.SetColumnNames();
+            dgdDetProductListTotalsTemp.SetColumnSizes();
+        }
     }
 }

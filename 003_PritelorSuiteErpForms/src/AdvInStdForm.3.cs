@@ -680,5 +680,390 @@ namespace Pritelor.Suite.Erp.Forms
             }
         }
         #endregion
+
+        #region "Líneas de la entrada"
+        /// <summary>
+        /// Opens the fields of a new line; the entry's concept has to be chosen first.
+        /// </summary>
+        private void PrepareToAddLines()
+        {
+            if (cmbAdmnType.SelectedValue.ToString() == "-1")
+            {
+                MessageBox.Show("Seleccione el Concepto de la Entrada.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                tabControlAdmnIn.SelectedTab = tabPageAdmnHeader;
+                cmbAdmnType.Focus();
+            }
+            else
+            {
+                addingLine = true;
+                ShowAdmnLineFields(true);
+                ResetAdmnLineFields();
+                EnableLineFields(true);
+                EnableDisableUnitaryCost(enableUnitaryCost);
+            }
+        }
+
+        /// <summary>
+        /// Adds the line of the fields to DataTableLines, or adds its quantity to an equal line
+        /// not yet in inventory when the user agrees. Nothing is written until the entry is saved.
+        /// </summary>
+        private void AddLines()
+        {
+            if (!AddSupplierProduct())
+            {
+                return;
+            }
+            string status = rdbAdmnLineAttended2.Checked ? "0" : "1";
+            for (int l = 0; l < DataTableLines.Rows.Count; l++)
+            {
+                DataRow line = DataTableLines.Rows[l];
+                if (line.RowState == DataRowState.Deleted) continue;
+                if (line["product_id"].ToString() == mskTxtAdmnProductID.Text &&
+                    line["serial_id"].ToString() == "-1" &&
+                    Convert.ToSingle(line["unitary_cost"]) == Convert.ToSingle(mskTxtAdmnUnitaryCost.Text) &&
+                    line["currency_id"].ToString() == cmbAdmnCurrencyID.SelectedValue.ToString() &&
+                    line["prod_status_id"].ToString() == cmbAdmnProductStatusID.SelectedValue.ToString() &&
+                    line["condition_id"].ToString() == cmbAdmnProductConditionStatus.SelectedValue.ToString() &&
+                    line["status"].ToString() == status &&
+                    ((line["box_code"] is DBNull && mskTxtAdmnBoxCode.Text.Trim() == "") ||
+                    (!(line["box_code"] is DBNull) && line["box_code"].ToString() == mskTxtAdmnBoxCode.Text.Trim())) &&
+                    ((line["expiration_date"] is DBNull && !dtpAdmnExpirationDate.Checked) ||
+                    (!(line["expiration_date"] is DBNull) && dtpAdmnExpirationDate.Checked && dtpAdmnExpirationDate.Value.ToString("yyyy/MM/dd") == Convert.ToDateTime(line["expiration_date"].ToString()).ToString("yyyy/MM/dd"))) &&
+                    line["activated"].ToString() == "0")
+                {
+                    if (MessageBox.Show("Ya hay otra linea con los mismos datos que la que desea agregar. ¿Desea sumar los productos a la linea ya existente?", "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    {
+                        line["qty_delivered"] = Convert.ToDouble(line["qty_delivered"].ToString()) + Convert.ToDouble(mskTxtAdmnQtyDelivered.Text);
+                        line["extended_cost"] = Convert.ToDouble(line["qty_delivered"].ToString()) * Convert.ToDouble(line["unitary_cost"].ToString());
+                        CalculateTotalLines();
+                        ResetAdmnLineFields();
+                        linesChange = true;
+                        return;
+                    }
+                }
+            }
+
+            SqlHelper.DataHelper = DataHelper;
+            invOp.DataHelper = DataHelper;
+            if (inId == "")
+            {
+                // The entry's id is reserved with its first line, so the lines can point to it.
+                inId = SqlHelper.NextValue("sq_inouts").ToString();
+            }
+            inLineId = SqlHelper.NextValue("sq_inout_lines").ToString();
+
+            DataRow row = DataTableLines.NewRow();
+            row["inoutln_id"] = Convert.ToInt32(inLineId);
+            row["inout_id"] = Convert.ToInt32(inId);
+            row["line_index"] = SqlHelper.NextValue("sq_inout_lines_index");
+            row["product_id"] = Convert.ToInt32(mskTxtAdmnProductID.Text);
+            row["product_code"] = mskTxtAdmnProductCode.Text;
+            row["product_name"] = invOp.GetProductName(Convert.ToInt32(mskTxtAdmnProductID.Text));
+            row["qty_ordered"] = Convert.ToDouble(mskTxtAdmnQtyOrdered.Text == "" ? mskTxtAdmnQtyDelivered.Text : mskTxtAdmnQtyOrdered.Text);
+            row["qty_delivered_before"] = 0;
+            row["qty_delivered"] = Convert.ToDouble(mskTxtAdmnQtyDelivered.Text);
+            row["unitary_cost"] = Convert.ToDouble(mskTxtAdmnUnitaryCost.Text);
+            row["extended_cost"] = Convert.ToDouble(mskTxtAdmnUnitaryCost.Text) * Convert.ToDouble(mskTxtAdmnQtyDelivered.Text);
+            row["currency_id"] = Convert.ToInt32(cmbAdmnCurrencyID.SelectedValue.ToString());
+            row["currency_code"] = cmbAdmnCurrencyID.Text;
+            // Producto defectuoso (5) y devoluciones (6, 7) llevan su condición.
+            if (Convert.ToInt32(cmbAdmnType.SelectedValue.ToString()) == 5)
+                row["condition_id"] = 4;
+            else if (Convert.ToInt32(cmbAdmnType.SelectedValue.ToString()) == 6 || Convert.ToInt32(cmbAdmnType.SelectedValue.ToString()) == 7)
+                row["condition_id"] = 3;
+            else
+                row["condition_id"] = Convert.ToInt32(cmbAdmnProductConditionStatus.SelectedValue.ToString());
+            row["prod_cond_status"] = cmbAdmnProductConditionStatus.Text;
+            row["prod_status_id"] = Convert.ToInt32(cmbAdmnProductStatusID.SelectedValue.ToString());
+            row["product_status"] = cmbAdmnProductStatusID.Text;
+            row["serial_id"] = -1;
+            row["serial_number"] = invOp.GetSerialNumber(-1);
+            row["status"] = Convert.ToInt32(status);
+            row["attended"] = status == "1" ? "Si" : "No";
+            row["activated"] = 0;
+            row["local_id"] = Convert.ToInt32(inLineId);
+            row["terminal_id"] = terminalID;
+            if (dtpAdmnExpirationDate.Checked)
+                row["expiration_date"] = dtpAdmnExpirationDate.Value.ToString("yyyy-MM-dd");
+            else
+                row["expiration_date"] = DBNull.Value;
+            if (mskTxtAdmnBoxCode.Text.Trim() != "")
+                row["box_code"] = mskTxtAdmnBoxCode.Text.Trim();
+            DataTableLines.Rows.Add(row);
+
+            CalculateTotalLines();
+            MessageBox.Show("La linea ha sido agregada exitosamente.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            ResetAdmnLineFields();
+            linesChange = true;
+        }
+
+        private bool ValidateAdmnLineFields()
+        {
+            if (mskTxtAdmnProductID.Text == "")
+            {
+                MessageBox.Show("Tiene que definir el ID del Producto", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                mskTxtAdmnProductID.Focus();
+                return false;
+            }
+            if (mskTxtAdmnQtyDelivered.Text == "" || Convert.ToDouble(mskTxtAdmnQtyDelivered.Text) <= 0)
+            {
+                MessageBox.Show("Tiene que definir la Cantidad Entregada", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                mskTxtAdmnQtyDelivered.Focus();
+                return false;
+            }
+            if (mskTxtAdmnUnitaryCost.Text == "")
+            {
+                MessageBox.Show("Tiene que definir el Costo Unitario", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                mskTxtAdmnUnitaryCost.Focus();
+                return false;
+            }
+            if (cmbAdmnCurrencyID.SelectedValue.ToString() == "-1")
+            {
+                MessageBox.Show("Tiene que seleccionar el Tipo de moneda.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                cmbAdmnCurrencyID.Focus();
+                return false;
+            }
+            if (cmbAdmnProductStatusID.SelectedValue.ToString() == "-1")
+            {
+                MessageBox.Show("Tiene que seleccionar el Estatus del Producto", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                cmbAdmnProductStatusID.Focus();
+                return false;
+            }
+            if (cmbAdmnProductConditionStatus.SelectedValue.ToString() == "-1")
+            {
+                MessageBox.Show("Tiene que seleccionar el Subinventario del Producto", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                cmbAdmnProductConditionStatus.Focus();
+                return false;
+            }
+            return true;
+        }
+
+        private void ShowAdmnLineFields(bool status)
+        {
+            panelAdmnItemsButtom.Height = status ? 160 : 0;
+            panelAdmnItemsTop.Height = panelAdmnItems.Height - panelAdmnItemsButtom.Height;
+        }
+
+        private void ResetAdmnLineFields()
+        {
+            mskTxtAdmnProductID.Text = "";
+            mskTxtAdmnProductCode.Text = "";
+            mskTxtAdmnQtyOrdered.Text = "";
+            mskTxtAdmnQtyDelivered.Text = "";
+            mskTxtAdmnUnitaryCost.Text = "";
+            mskTxtAdmnBoxCode.Text = "";
+            mskIEPS.Text = "";
+            mskUnitC.Text = "";
+            cmbAdmnCurrencyID.SelectedValue = DataHelper.QueryScalar("SELECT currency_id FROM currency WHERE is_base_currency = '1'").ToString();
+            if (cmbAdmnType.SelectedValue.ToString() == "6" || cmbAdmnType.SelectedValue.ToString() == "7")
+            {
+                cmbAdmnProductStatusID.SelectedValue = "5";
+                cmbAdmnProductConditionStatus.SelectedValue = "3";
+            }
+            else if (cmbAdmnType.SelectedValue.ToString() == "5")
+            {
+                cmbAdmnProductStatusID.SelectedValue = "6";
+                cmbAdmnProductConditionStatus.SelectedValue = "4";
+            }
+            else
+            {
+                cmbAdmnProductStatusID.SelectedValue = "0";
+                cmbAdmnProductConditionStatus.SelectedValue = "0";
+            }
+            dtpAdmnExpirationDate.Value = DateTime.Today;
+            dtpAdmnExpirationDate.Checked = false;
+            rdbAdmnLineAttended1.Checked = true;
+            rdbAdmnLineAttended2.Checked = false;
+            lineSerialId = "-1";
+            mskTxtAdmnProductID.Focus();
+        }
+
+        private void EnableLineFields(bool status)
+        {
+            lblBtnAdmnProductID.Enabled = status;
+            mskTxtAdmnProductID.Enabled = status;
+            mskTxtAdmnProductCode.Enabled = status;
+            mskTxtAdmnQtyOrdered.Enabled = status;
+        }
+
+        /// <summary>
+        /// Shows "activated" as a check box and hides the id columns of the lines' grids.
+        /// </summary>
+        private void SetLinesDataGridTableStyle(Pritelor.Next.Windows.Forms.DataGrid dataGrid)
+        {
+            if (dataGrid.TableStyles.Count == 0) return;
+            GridColumnStylesCollection columns = dataGrid.TableStyles[0].GridColumnStyles;
+            if (columns.Contains("activated"))
+            {
+                DataGridBoolColumn boolColumn = new DataGridBoolColumn();
+                boolColumn.MappingName = "activated";
+                boolColumn.HeaderText = "Reflejada";
+                boolColumn.FalseValue = 0;
+                boolColumn.TrueValue = 1;
+                boolColumn.NullValue = DBNull.Value;
+                columns.Remove(columns["activated"]);
+                columns.Add(boolColumn);
+            }
+            string[] hidden = { "inoutln_id", "inout_id", "line_index", "iodocln", "product_id", "condition_id", "prod_status_id", "loctn_id",
+                "loctn_code", "currency_id", "status", "serial_id", "incoming_date", "import_doc_code", "import_duty_code", "local_id",
+                "terminal_id", "sync_date", "qty_delivered_before", "prod_cond_status" };
+            foreach (string column in hidden)
+            {
+                if (columns.Contains(column)) columns.Remove(columns[column]);
+            }
+            if (!boxFieldsVisible && columns.Contains("box_code"))
+            {
+                columns.Remove(columns["box_code"]);
+            }
+        }
+
+        private void SetColumnNamesAndSizes(Pritelor.Next.Windows.Forms.DataGrid dataGrid, bool dg)
+        {
+            if (dg)
+            {
+                dataGrid.SetColumnName("attended", lblAdmnLineAtended.Text.Replace(":", ""));
+                dataGrid.SetColumnSize("attended", 60);
+                if (boxFieldsVisible)
+                {
+                    dataGrid.SetColumnName("box_code", "Código de Caja");
+                    dataGrid.SetColumnSize("box_code", 120);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Gives one unit of the line inoutlnID the serial serialID: a line of one unit keeps the
+        /// serial, a larger one gives a unit to a new line of its own.
+        /// </summary>
+        public bool AddSerialLine(string inoutlnID, string serialID)
+        {
+            DataRow line = null;
+            foreach (DataRow row in DataTableLines.Rows)
+            {
+                if (row.RowState != DataRowState.Deleted && row["inoutln_id"].ToString() == inoutlnID)
+                {
+                    line = row;
+                    break;
+                }
+            }
+            if (line == null || serialID == "" || Convert.ToDouble(line["qty_delivered"]) < 1)
+            {
+                return false;
+            }
+            invOp.DataHelper = DataHelper;
+            if (Convert.ToDouble(line["qty_delivered"]) == 1)
+            {
+                line["serial_id"] = Convert.ToInt32(serialID);
+                line["serial_number"] = invOp.GetSerialNumber(Convert.ToInt32(serialID));
+            }
+            else
+            {
+                SqlHelper.DataHelper = DataHelper;
+                DataRow serialLine = DataTableLines.NewRow();
+                serialLine.ItemArray = line.ItemArray;
+                serialLine["inoutln_id"] = SqlHelper.NextValue("sq_inout_lines");
+                serialLine["local_id"] = serialLine["inoutln_id"];
+                serialLine["line_index"] = SqlHelper.NextValue("sq_inout_lines_index");
+                serialLine["qty_ordered"] = 1;
+                serialLine["qty_delivered"] = 1;
+                serialLine["extended_cost"] = Convert.ToDouble(line["unitary_cost"]);
+                serialLine["serial_id"] = Convert.ToInt32(serialID);
+                serialLine["serial_number"] = invOp.GetSerialNumber(Convert.ToInt32(serialID));
+                DataTableLines.Rows.Add(serialLine);
+
+                line["qty_delivered"] = Convert.ToDouble(line["qty_delivered"]) - 1;
+                if (Convert.ToDouble(line["qty_ordered"]) >= 1)
+                {
+                    line["qty_ordered"] = Convert.ToDouble(line["qty_ordered"]) - 1;
+                }
+                line["extended_cost"] = Convert.ToDouble(line["qty_delivered"]) * Convert.ToDouble(line["unitary_cost"]);
+            }
+            CalculateTotalLines();
+            linesChange = true;
+            return true;
+        }
+
+        /// <summary>
+        /// Takes the product the bar code reader left in Variables (productId, and price,
+        /// currencyId for a supplier's product): one more unit on its line not yet in inventory,
+        /// or a new line of one unit.
+        /// </summary>
+        public void ModifyLines()
+        {
+            if (!Variables.Contains("productId"))
+            {
+                return;
+            }
+            string productId = Variables["productId"].ToString();
+            string price = Variables.Contains("price") ? Variables["price"].ToString() : "0";
+            string currencyId = Variables.Contains("currencyId") && Variables["currencyId"].ToString() != "0" ?
+                Variables["currencyId"].ToString() : DataHelper.QueryScalar("SELECT currency_id FROM currency WHERE is_base_currency = '1'").ToString();
+            Variables.Clear();
+
+            foreach (DataRow row in DataTableLines.Rows)
+            {
+                if (row.RowState != DataRowState.Deleted && row["product_id"].ToString() == productId &&
+                    row["activated"].ToString() == "0" && row["serial_id"].ToString() == "-1")
+                {
+                    row["qty_delivered"] = Convert.ToDouble(row["qty_delivered"]) + 1;
+                    row["extended_cost"] = Convert.ToDouble(row["qty_delivered"]) * Convert.ToDouble(row["unitary_cost"]);
+                    CalculateTotalLines();
+                    linesChange = true;
+                    barCodeLoaded = true;
+                    return;
+                }
+            }
+
+            mskTxtAdmnProductID.Text = productId;
+            mskTxtAdmnProductID_Leave(null, null);
+            mskTxtAdmnQtyOrdered.Text = "1";
+            mskTxtAdmnQtyDelivered.Text = "1";
+            mskTxtAdmnUnitaryCost.Text = price;
+            cmbAdmnCurrencyID.SelectedValue = currencyId;
+            cmbAdmnProductStatusID.SelectedValue = "0";
+            cmbAdmnProductConditionStatus.SelectedValue = "0";
+            rdbAdmnLineAttended1.Checked = true;
+            dtpAdmnExpirationDate.Checked = false;
+            AddLines();
+            barCodeLoaded = true;
+        }
+
+        /// <summary>
+        /// Shows the origin fields the entry's concept asks for: a supplier or customer to search
+        /// (source types 4 and 3), a warehouse (1 and 2), or none.
+        /// </summary>
+        private void ValidateAdmnInType()
+        {
+            try
+            {
+                int inTypeId = Convert.ToInt32(cmbAdmnType.SelectedValue.ToString());
+                inOut.DataHelper = DataHelper;
+                int sourceType = inOut.GetDestinationSourceType("source_type", "in_type", "in_type_id", inTypeId);
+                bool supplierOrCustomer = sourceType == 3 || sourceType == 4;
+                bool warehouse = sourceType == 1 || sourceType == 2;
+
+                lblBtnAdmnSourceID.Visible = supplierOrCustomer;
+                mskTxtAdmnSourceID.Visible = supplierOrCustomer;
+                lblBtnAdmnSourceID.Enabled = supplierOrCustomer;
+                lblBtnAdmnSourceID.DialogAssemblyClass = sourceType == 3 ? "CustomerSearchForm" : "SupplierSearchForm";
+                lblAdmnSourceWarehouseID.Visible = warehouse;
+                cmbAdmnSourceWarehouseID.Visible = warehouse;
+                if (!supplierOrCustomer) mskTxtAdmnSourceID.Text = "";
+                if (!warehouse) cmbAdmnSourceWarehouseID.SelectedValue = "-1";
+
+                // Compras de importación (4) e importación temporal (7) piden pedimento y puerto.
+                panelAdmnInternational.Visible = inTypeId == 4 || inTypeId == 7;
+                if (!adding)
+                {
+                    cmbAdmnSourceWarehouseID.Enabled = inTypeId != 1 || sourceWarehouseEnabled;
+                    cmbAdmnDestinatedWarehouseID.Enabled = inTypeId != 1 || destinationWarehouseEnabled;
+                }
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.ToString());
+            }
+        }
+        #endregion
     }
 }

@@ -16,6 +16,7 @@ using Pritelor.Suite.Core.Reports;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Decissions;
 using Pritelor.Suite.Forms;
+using Report = Pritelor.Suite.Decissions.Report;
 
 namespace Pritelor.Suite.Erp.Forms
 {
@@ -31,8 +32,8 @@ namespace Pritelor.Suite.Erp.Forms
                 // Only document codes starting with "PO-" bring in lines.
                 if (iodoc_code.Substring(0, 3) == "PO-")
                 {
-                    (base.SqlHelper as Pritelor.Next.Net.SqlHelper).DataHelper = (base.DataHelper as Pritelor.Suite.Core.Data.DataHelper);
-                    (invOp as Pritelor.Suite.Core.BaseEntity).DataHelper = (base.DataHelper as Pritelor.Suite.Core.Data.DataHelper);
+                    (base.SqlHelper as Pritelor.Api.Database.SqlHelper).DataHelper = (base.DataHelper as Pritelor.Api.Database.DataHelper);
+                    (invOp as Pritelor.Suite.Core.BaseEntity).DataHelper = (base.DataHelper as Pritelor.Api.Database.DataHelper);
                     int[] lines = (int[])(base.Variables["selectedLines"]);
                     string user = base.AppSession.UserId.ToString();
                     for (int i = 0; i < lines.Length; i++)
@@ -190,7 +191,7 @@ namespace Pritelor.Suite.Erp.Forms
                 // The report is written to InRepDoc.html and then loaded back for printing.
                 // printReportWithCosts decides whether costs appear.
                 InRepDoc repDoc = new InRepDoc();
-                repDoc.DataHelper = (base.DataHelper as Pritelor.Suite.Core.Data.DataHelper);
+                repDoc.DataHelper = (base.DataHelper as Pritelor.Api.Database.DataHelper);
                 string user = (base.DataHelper.QueryScalar("SELECT name FROM users WHERE usr_id = '" + base.AppSession.UserId + "'")).ToString();
                 repDoc.PrintInDoc(docId, user,printReportWithCosts);
 
@@ -214,14 +215,14 @@ namespace Pritelor.Suite.Erp.Forms
             invOp.SearchInLines(docId, ClothingPOS);
             
 
-            System.Data.DataTable tmpDT = (base.DataHelper as Pritelor.Suite.Core.Data.DataHelper).DataTable.Clone();
+            System.Data.DataTable tmpDT = (base.DataHelper as Pritelor.Api.Database.DataHelper).DataTable.Clone();
 
-            for (int dr = 0; dr < (base.DataHelper as Pritelor.Suite.Core.Data.DataHelper).DataTable.Rows.Count; dr++)
+            for (int dr = 0; dr < (base.DataHelper as Pritelor.Api.Database.DataHelper).DataTable.Rows.Count; dr++)
             {
 
                 // One label is printed per unit, e.g. qty_delivered 3 gives three identical rows.
                 // Convert.ToInt32 rounds fractional quantities to the nearest integer.
-                totalQuantity = Convert.ToInt32((base.DataHelper as Pritelor.Suite.Core.Data.DataHelper).DataTable.Rows[dr]["qty_delivered"]);
+                totalQuantity = Convert.ToInt32((base.DataHelper as Pritelor.Api.Database.DataHelper).DataTable.Rows[dr]["qty_delivered"]);
 
 
                 for (int i = 0; i < totalQuantity; i++)
@@ -231,7 +232,7 @@ namespace Pritelor.Suite.Erp.Forms
                     {
                         // Copies every column by name into the cloned table, so both tables share
                         // the same schema.
-                        row[column.ColumnName] = (base.DataHelper as Pritelor.Suite.Core.Data.DataHelper).DataTable.Rows[dr][column.ColumnName];
+                        row[column.ColumnName] = (base.DataHelper as Pritelor.Api.Database.DataHelper).DataTable.Rows[dr][column.ColumnName];
                     }
                     tmpDT.Rows.Add(row);
                 }
@@ -257,7 +258,7 @@ namespace Pritelor.Suite.Erp.Forms
                 this.Cursor = Cursors.WaitCursor;
 
                 InRepDoc repDoc = new InRepDoc();
-                repDoc.DataHelper = (base.DataHelper as Pritelor.Suite.Core.Data.DataHelper);
+                repDoc.DataHelper = (base.DataHelper as Pritelor.Api.Database.DataHelper);
                 string user = (base.DataHelper.QueryScalar("SELECT name FROM users WHERE usr_id = '" + base.AppSession.UserId + "'")).ToString();
                 repDoc.PrintInMailDoc(docId, user);
 
@@ -289,7 +290,7 @@ namespace Pritelor.Suite.Erp.Forms
         private bool AddSupplierProduct()
         {
             int inTypeID = Convert.ToInt32(cmbAdmnType.SelectedValue.ToString());
-            (inOut as Pritelor.Suite.Core.BaseEntity).DataHelper = (base.DataHelper as Pritelor.Suite.Core.Data.DataHelper);
+            (inOut as Pritelor.Suite.Core.BaseEntity).DataHelper = (base.DataHelper as Pritelor.Api.Database.DataHelper);
             int destSourceType = inOut.GetDestinationSourceType("source_type", "in_type", "in_type_id", inTypeID);
             // The supplier-product link is checked only when the entry type's source is a
             // supplier.
@@ -313,7 +314,7 @@ namespace Pritelor.Suite.Erp.Forms
                         values.Add("@bpartner_id@", bpartnerId, "True");
                         values.Add("@currency_id@", cmbAdmnCurrencyID.SelectedValue.ToString(), "True");
 
-                        (inOut as Pritelor.Suite.Core.BaseEntity).DataHelper = (base.DataHelper as Pritelor.Suite.Core.Data.DataHelper);
+                        (inOut as Pritelor.Suite.Core.BaseEntity).DataHelper = (base.DataHelper as Pritelor.Api.Database.DataHelper);
                         if (inOut.InsertSupplierProductPrice(values))
                         {
                             MessageBox.Show("Se ha relacionado exitosamente el Producto " + productId + " con el Proveedor proporcionado.",
@@ -366,11 +367,11 @@ namespace Pritelor.Suite.Erp.Forms
             }
 
             Pritelor.Suite.Erp.Forms.Inventarios.BarCodeForm inBarCodeForm = new Inventarios.BarCodeForm();
-            inBarCodeForm.DataHelper = (base.DataHelper as Pritelor.Suite.Core.Data.DataHelper);
+            inBarCodeForm.DataHelper = (base.DataHelper as Pritelor.Api.Database.DataHelper);
             inBarCodeForm.ParentInStdFrm = this;
             inBarCodeForm.ParentForm = this;
             int inTypeID = Convert.ToInt32(cmbAdmnType.SelectedValue.ToString());
-            (inOut as Pritelor.Suite.Core.BaseEntity).DataHelper = (base.DataHelper as Pritelor.Suite.Core.Data.DataHelper);
+            (inOut as Pritelor.Suite.Core.BaseEntity).DataHelper = (base.DataHelper as Pritelor.Api.Database.DataHelper);
             int destSourceType = inOut.GetDestinationSourceType("source_type", "in_type", "in_type_id", inTypeID);
             // The supplier id is handed to the reader only for supplier-sourced entry types.
             if (destSourceType == (int)SourceDestinationTypeConstants.Supplier)
@@ -391,13 +392,13 @@ namespace Pritelor.Suite.Erp.Forms
 
         private void UpdatePOStatus()
         {
-            (invOp as Pritelor.Suite.Core.BaseEntity).DataHelper = (base.DataHelper as Pritelor.Suite.Core.Data.DataHelper);
+            (invOp as Pritelor.Suite.Core.BaseEntity).DataHelper = (base.DataHelper as Pritelor.Api.Database.DataHelper);
             if (invOp.ValidateInPurchase(mskTxtAdmnIODocCode.Text))
             {
                 System.Data.DataTable ln = new System.Data.DataTable();
                 // Reads the rows left in the shared data table by ValidateInPurchase. Any rows
                 // give status "9", none give "8".
-                ln = (base.DataHelper as Pritelor.Suite.Core.Data.DataHelper).DataTable;
+                ln = (base.DataHelper as Pritelor.Api.Database.DataHelper).DataTable;
                 if (ln.Rows.Count > 0)
                 {
                     invOp.UpdatePoStatus("9", mskTxtAdmnIODocCode.Text);
@@ -485,13 +486,520 @@ namespace Pritelor.Suite.Erp.Forms
         private void ValidateCodeAndWrhs()
         {
             string inCode = mskTxtAdmnCode.Text;
-            (invOp as Pritelor.Suite.Core.BaseEntity).DataHelper = (base.DataHelper as Pritelor.Suite.Core.Data.DataHelper);
+            (invOp as Pritelor.Suite.Core.BaseEntity).DataHelper = (base.DataHelper as Pritelor.Api.Database.DataHelper);
             string wrhsCode = invOp.GetWarehouseCode(Convert.ToInt32(cmbAdmnSourceWarehouseID.SelectedValue.ToString()));
             // Drops the first six characters and rebuilds the prefix with the selected warehouse
             // code, e.g. "IO-W010042" with warehouse "W02" becomes "IO-W020042".
             inCode = inCode.Remove(0, 6);
             string code = "IO-" + wrhsCode + inCode;
             mskTxtAdmnCode.Text = code;
+        }
+
+        #endregion
+
+        #region Eventos
+
+        /// <summary>
+        /// Asks before dropping line changes not saved yet; true when there are none or the user
+        /// agrees to drop them.
+        /// </summary>
+        private bool ConfirmDropLineChanges()
+        {
+            if (linesChange)
+            {
+                if (MessageBox.Show("Si no presiona el botón de 'Guardar Orden' antes de cancelar la acción, todos los cambios hechos en el detalle de productos de la orden se perderán.\n¿Desea continuar?", "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.No)
+                {
+                    return false;
+                }
+            }
+            linesChange = false;
+            return true;
+        }
+
+        private void buttonSearch_Click(object sender, EventArgs e)
+        {
+            SearchInOrders();
+        }
+
+        private void buttonClear_Click(object sender, EventArgs e)
+        {
+            ResetSchFields();
+        }
+
+        private void buttonAdd_Click(object sender, EventArgs e)
+        {
+            if (ConfirmDropLineChanges())
+            {
+                PrepareToAdd();
+            }
+        }
+
+        private void buttonEdit_Click(object sender, EventArgs e)
+        {
+            if (ConfirmDropLineChanges())
+            {
+                PrepareToEdit();
+            }
+        }
+
+        private void buttonDelete_Click(object sender, EventArgs e)
+        {
+            DeleteIn();
+        }
+
+        private void buttonDetail_Click(object sender, EventArgs e)
+        {
+            if (dataGridResult.CurrentRowIndex != -1)
+            {
+                LoadInForDetail(Convert.ToInt32(dataGridResult.GetCurrentRowId("inout_id").ToString()));
+            }
+        }
+
+        private void buttonCancel_Click(object sender, EventArgs e)
+        {
+            btnAdmnCancel_Click(sender, e);
+        }
+
+        private void btnAdmnSave_Click(object sender, EventArgs e)
+        {
+            if (ValidateAdmnFields())
+            {
+                if (adding)
+                {
+                    AddIn();
+                }
+                else
+                {
+                    EditIn();
+                }
+            }
+        }
+
+        private void btnAdmnCancel_Click(object sender, EventArgs e)
+        {
+            if (!ConfirmDropLineChanges())
+            {
+                return;
+            }
+            adding = false;
+            editing = false;
+            inId = "";
+            inLineId = "";
+            tabControlContent.Controls.Remove(tabPageNewIn);
+            tabControlContent.Controls.Remove(tabPageEditIn);
+            tabControlContent.SelectedTab = tabPageMaster;
+        }
+
+        private void btnAdmnAddLine_Click(object sender, EventArgs e)
+        {
+            PrepareToAddLines();
+        }
+
+        private void btnAdmnEditLine_Click(object sender, EventArgs e)
+        {
+            PrepareToEditLines();
+        }
+
+        private void btnAdmnDeleteLine_Click(object sender, EventArgs e)
+        {
+            DeleteLines();
+        }
+
+        private void btnAdmnSaveLine_Click(object sender, EventArgs e)
+        {
+            if (ValidateAdmnLineFields())
+            {
+                if (addingLine)
+                {
+                    AddLines();
+                }
+                else
+                {
+                    EditLines();
+                }
+            }
+        }
+
+        private void btnAdmnCancelLine_Click(object sender, EventArgs e)
+        {
+            ResetAdmnLineFields();
+            ShowAdmnLineFields(false);
+        }
+
+        private void btnAdmnCleanLineFields_Click(object sender, EventArgs e)
+        {
+            ResetAdmnLineFields();
+        }
+
+        private void btnAdmnLoadFromDocument_Click(object sender, EventArgs e)
+        {
+            LoadFromDocument();
+            // Cargar de un documento no pasa por el Leave que ajusta los almacenes.
+            ValidateThemeVariables();
+        }
+
+        private void btnAdmnAddSerialToLine_Click(object sender, EventArgs e)
+        {
+            PrepareToAddSerialToLine();
+        }
+
+        private void btnAdmnPrint_Click(object sender, EventArgs e)
+        {
+            PrintDocument(inId);
+        }
+
+        private void btnAdmnPrintLabel_Click(object sender, EventArgs e)
+        {
+            PrintLabels(inId);
+        }
+
+        private void btnAdmnSendMail_Click(object sender, EventArgs e)
+        {
+            MailDocument(inId);
+        }
+
+        private void btnAdmnBarCode_Click(object sender, EventArgs e)
+        {
+            if (cmbAdmnType.SelectedValue.ToString() == "-1")
+            {
+                MessageBox.Show("Seleccione el Concepto de la Entrada.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                tabControlAdmnIn.SelectedTab = tabPageAdmnHeader;
+                return;
+            }
+            OpenBarCodeForm();
+        }
+
+        private void btnDetAccept_Click(object sender, EventArgs e)
+        {
+            tabControlContent.Controls.Remove(tabPageDetail);
+            tabControlContent.SelectedTab = tabPageMaster;
+            watching = false;
+        }
+
+        private void btnDetPrint_Click(object sender, EventArgs e)
+        {
+            PrintDocument(detInId);
+        }
+
+        private void btnDetPrintLabels_Click(object sender, EventArgs e)
+        {
+            PrintLabels(detInId);
+        }
+
+        private void btnDetSendMail_Click(object sender, EventArgs e)
+        {
+            MailDocument(detInId);
+        }
+
+        private void cmbSchType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                inOut.DataHelper = DataHelper;
+                int sourceType = inOut.GetDestinationSourceType("source_type", "in_type", "in_type_id", Convert.ToInt32(cmbSchType.SelectedValue.ToString()));
+                bool warehouse = sourceType == 1 || sourceType == 2;
+                cmbSchSourceWarehouseID.Visible = warehouse;
+                lblSchSourceWarehouseID.Visible = warehouse;
+                mskTxtSchSourceID.Visible = !warehouse;
+                lblBtnSchSourceID.Visible = !warehouse;
+                lblBtnSchSourceID.DialogAssemblyClass = sourceType == 3 ? "CustomerSearchForm" : "SupplierSearchForm";
+            }
+            catch (Exception exc)
+            {
+                // Mientras el combo se llena no hay concepto elegido.
+                exc.ToString();
+            }
+        }
+
+        private void cmbSchDestinatedWarehouseID_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void cmbDetType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                inOut.DataHelper = DataHelper;
+                int sourceType = inOut.GetDestinationSourceType("source_type", "in_type", "in_type_id", Convert.ToInt32(cmbDetType.SelectedValue.ToString()));
+                bool warehouse = sourceType == 1 || sourceType == 2;
+                cmbDetSourceWarehouseID.Visible = warehouse;
+                lblDetSourceWarehouseID.Visible = warehouse;
+                mskTxtDetSourceID.Visible = !warehouse;
+                lblBtnDetSourceID.Visible = !warehouse;
+            }
+            catch (Exception exc)
+            {
+                exc.ToString();
+            }
+        }
+
+        private void cmbDetDestinatedWarehouseID_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void cmbAdmnType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ValidateAdmnInType();
+        }
+
+        private void cmbAdmnDestinatedWarehouseID_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // The code of an entry names its warehouse; a saved entry's code follows a change of it.
+            if (editing && mskTxtAdmnCode.Text.Length > 6 && cmbAdmnDestinatedWarehouseID.SelectedValue != null &&
+                cmbAdmnDestinatedWarehouseID.SelectedValue.ToString() != "-1")
+            {
+                try
+                {
+                    string inCode = mskTxtAdmnCode.Text;
+                    invOp.DataHelper = DataHelper;
+                    string wrhsCode = invOp.GetWarehouseCode(Convert.ToInt32(cmbAdmnDestinatedWarehouseID.SelectedValue.ToString()));
+                    string[] parts = inCode.Split('-');
+                    if (parts.Length == 3 && parts[1].Length >= 6)
+                    {
+                        mskTxtAdmnCode.Text = "IO-" + wrhsCode + parts[1].Substring(parts[1].Length - 6) + "-" + parts[2];
+                    }
+                }
+                catch (Exception exc)
+                {
+                    exc.ToString();
+                }
+            }
+        }
+
+        private void dgdAdmnProductListTemp_MouseDown(object sender, MouseEventArgs e)
+        {
+            ValidateDataGridWriteProperties(dgdAdmnProductListTemp);
+        }
+
+        private void dgdAdmnProductListTemp_CurrentCellChanged(object sender, EventArgs e)
+        {
+            ValidateDataGridWriteProperties(dgdAdmnProductListTemp);
+            // A quantity typed in the grid changes the line's cost and the totals.
+            foreach (DataRow line in DataTableLines.Rows)
+            {
+                if (line.RowState == DataRowState.Modified)
+                {
+                    line["extended_cost"] = Convert.ToDouble(line["qty_delivered"]) * Convert.ToDouble(line["unitary_cost"]);
+                    linesChange = true;
+                }
+            }
+            CalculateTotalLines();
+        }
+
+        private void dgdAdmnProductDetail_CurrentCellChanged(object sender, EventArgs e)
+        {
+            CalculateTotalLines();
+        }
+
+        private void dtpAdmnInvoiceDate_ValueChanged(object sender, EventArgs e)
+        {
+            // The exchange rate of the invoice's date, of the dollar (currency 2) to the base currency.
+            try
+            {
+                inOut.DataHelper = DataHelper;
+                mskTxtAdmnExchangeRate.Text = inOut.GetExchangeRate(dtpAdmnInvoiceDate.Value, "2").ToString();
+            }
+            catch (Exception exc)
+            {
+                exc.ToString();
+                mskTxtAdmnExchangeRate.Text = "1";
+            }
+        }
+
+        private void tabControlAdmnIn_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (tabControlAdmnIn.SelectedTab == tabPageAdmnProductDetail)
+            {
+                ShowAdmnLineFields(false);
+            }
+        }
+
+        private void lblBtnAdmnProductID_Click(object sender, EventArgs e)
+        {
+            Variables.Clear();
+        }
+
+        private void lblBtnAdmnSourceID_Click(object sender, EventArgs e)
+        {
+            Variables.Clear();
+            Variables.Add("bpartner_id", mskTxtAdmnSourceID.Text);
+        }
+
+        private void lblBtnAdmnSourceID_OpenToReturn(object sender, EventArgs e)
+        {
+            if (Variables.Contains("bpartner_id"))
+            {
+                mskTxtAdmnSourceID.Text = Variables["bpartner_id"].ToString();
+            }
+            Variables.Clear();
+        }
+
+        private void lblBtnSchSourceID_Click(object sender, EventArgs e)
+        {
+            Variables.Clear();
+            Variables.Add("bpartner_id", mskTxtSchSourceID.Text);
+        }
+
+        private void lblBtnSchSourceID_OpenToReturn(object sender, EventArgs e)
+        {
+            if (Variables.Contains("bpartner_id"))
+            {
+                mskTxtSchSourceID.Text = Variables["bpartner_id"].ToString();
+            }
+            Variables.Clear();
+        }
+
+        private void mskTxtAdmnSourceID_Leave(object sender, EventArgs e)
+        {
+            if (mskTxtAdmnSourceID.Text != "")
+            {
+                invOp.DataHelper = DataHelper;
+                if (!invOp.ValidateBpartnerId(mskTxtAdmnSourceID.Text))
+                {
+                    MessageBox.Show("El id de socio de negocio que proporcionó no existe", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    mskTxtAdmnSourceID.Focus();
+                }
+            }
+        }
+
+        /// <summary>
+        /// With the IEPS shown, the unit cost is the cost before the tax (mskUnitC) plus its IEPS
+        /// percentage (mskIEPS).
+        /// </summary>
+        private void mskUnitC_Leave(object sender, EventArgs e)
+        {
+            if (IEPS && mskUnitC.Text != "")
+            {
+                double ieps = mskIEPS.Text != "" ? Convert.ToDouble(mskIEPS.Text) : 0;
+                mskTxtAdmnUnitaryCost.Text = Math.Round(Convert.ToDouble(mskUnitC.Text) * (1 + ieps / 100), 4).ToString();
+            }
+        }
+
+        private void mskIEPS_Leave(object sender, EventArgs e)
+        {
+            mskUnitC_Leave(sender, e);
+        }
+
+        private void mskTxtSchProductID_Leave(object sender, EventArgs e)
+        {
+            if (mskTxtSchProductID.Text != "")
+            {
+                invOp.DataHelper = DataHelper;
+                object code = invOp.GetProductCode(Convert.ToInt32(mskTxtSchProductID.Text));
+                if (code != null)
+                {
+                    mskTxtSchProductCode.Text = code.ToString();
+                }
+                else
+                {
+                    MessageBox.Show("El Id de Producto que escribió no esta registrado como el Id de un producto en el Sistema Favor de Verificarlo.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    mskTxtSchProductID.Focus();
+                    mskTxtSchProductCode.Text = "";
+                }
+            }
+            else
+            {
+                mskTxtSchProductCode.Text = "";
+            }
+        }
+
+        private void mskTxtSchProductID_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                mskTxtSchProductID_Leave(null, null);
+            }
+        }
+
+        private void mskTxtSchProductCode_Leave(object sender, EventArgs e)
+        {
+            if (mskTxtSchProductCode.Text != "")
+            {
+                invOp.DataHelper = DataHelper;
+                object id = invOp.GetProductID(mskTxtSchProductCode.Text);
+                if (id != null)
+                {
+                    mskTxtSchProductID.Text = id.ToString();
+                }
+                else
+                {
+                    MessageBox.Show("El Código de Producto que escribió no esta registrado como el Código de un producto en el Sistema Favor de Verificarlo.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    mskTxtSchProductCode.Focus();
+                    mskTxtSchProductID.Text = "";
+                }
+            }
+            else
+            {
+                mskTxtSchProductID.Text = "";
+            }
+        }
+
+        private void mskTxtSchProductCode_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                mskTxtSchProductCode_Leave(null, null);
+            }
+        }
+
+        private void mskTxtAdmnProductID_Leave(object sender, EventArgs e)
+        {
+            if (mskTxtAdmnProductID.Text != "")
+            {
+                invOp.DataHelper = DataHelper;
+                object code = invOp.GetProductCode(Convert.ToInt32(mskTxtAdmnProductID.Text));
+                if (code != null)
+                {
+                    mskTxtAdmnProductCode.Text = code.ToString();
+                    // The cost of a new line starts at the product's last purchase cost.
+                    if (addingLine && mskTxtAdmnUnitaryCost.Text == "" && cmbAdmnDestinatedWarehouseID.SelectedValue != null)
+                    {
+                        mskTxtAdmnUnitaryCost.Text = invOp.GetLastPurchaseCost(cmbAdmnDestinatedWarehouseID.SelectedValue.ToString(), mskTxtAdmnProductID.Text).ToString();
+                    }
+                }
+                else
+                {
+                    MessageBox.Show("El Id de Producto que escribió no esta registrado como el Id de un producto en el Sistema Favor de Verificarlo.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    mskTxtAdmnProductID.Focus();
+                    mskTxtAdmnProductCode.Text = "";
+                }
+            }
+            else
+            {
+                mskTxtAdmnProductCode.Text = "";
+            }
+        }
+
+        private void mskTxtAdmnProductID_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+            {
+                mskTxtAdmnProductID_Leave(null, null);
+            }
+        }
+
+        private void mskTxtAdmnProductCode_Leave(object sender, EventArgs e)
+        {
+            if (mskTxtAdmnProductCode.Text != "")
+            {
+                invOp.DataHelper = DataHelper;
+                object id = invOp.GetProductID(mskTxtAdmnProductCode.Text);
+                if (id != null)
+                {
+                    mskTxtAdmnProductID.Text = id.ToString();
+                    mskTxtAdmnProductID_Leave(null, null);
+                }
+                else
+                {
+                    MessageBox.Show("El Código de Producto que escribió no esta registrado como el Código de un producto en el Sistema Favor de Verificarlo.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    mskTxtAdmnProductCode.Focus();
+                    mskTxtAdmnProductID.Text = "";
+                }
+            }
+            else
+            {
+                mskTxtAdmnProductID.Text = "";
+            }
         }
 
         #endregion

@@ -919,5 +919,51 @@ namespace Pritelor.Suite.Erp.Forms
         private PrintPreviewDialog printPreviewDialog;
         private Button btnAdmnPrintLabel;
         private Button btnDetPrintLabels;
+
+        // The entry being edited and its line; "" while none is loaded.
+        private string inId = "";
+        private string inLineId = "";
+        private string detInId = "";
+        private string lineSerialId = "";
+        private Pritelor.Suite.Core.Documents.InOut inOut;
+        private Pritelor.Suite.Core.Documents.InOutLine inOutLine;
+        private Pritelor.Suite.Core.Operations.InventoryOperation invOp;
+        private bool adding;
+        private bool editing;
+        private bool addingLine;
+        private bool watching;
+        private bool linesChange;
+        private bool pchOrderLoaded;
+        private string pchOrderCode = "";
+        private bool barCodeLoaded;
+        private bool barCode;
+        // The labels printed one per unit of each line, and the row PrintPage draws next.
+        private System.Data.DataTable labelDT;
+        private int printIndex;
+        private int totalQuantity;
+        private int wrhsID = -1;
+        private int terminalID;
+        private int drillDownId;
+        private string PriceList = "";
+        private bool ClothingPOS;
+        private bool IEPS;
+        private bool acceptQtyAsDecimal;
+        // Settings of the form's theme (Common/themes/Pritelor.Suite.Erp.Forms.AdvInStdForm.config).
+        private bool mailChkBoxChecked;
+        private bool mailChkBoxVisible;
+        private bool mailChkBoxEnabled;
+        private bool mailBtnVisible;
+        private bool mailBtnEnabled;
+        private bool mailDetBtnVisible;
+        private bool mailDetBtnEnabled;
+        private bool sourceWarehouseEnabled = true;
+        private bool destinationWarehouseEnabled = true;
+        private bool showDeleteInBtn;
+        private bool boxFieldsVisible;
+        private bool showInternalDocument;
+        private bool enableUnitaryCost = true;
+        private bool generatePOSAdjustment;
+        private bool checkFirstPosBackorders;
+        private bool printReportWithCosts;
     }
 }

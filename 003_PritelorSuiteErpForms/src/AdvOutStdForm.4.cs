@@ -661,5 +661,225 @@ namespace Pritelor.Suite.Erp.Forms
 			SetColumnNamesAndSizes(dgdDetProductListTotalsTemp, false);
 		}
 		#endregion
-	}
+
+		protected override void InitializeControls()
+		{
+			base.InitializeControls();
+			base.ShowButtonApply = false;
+			base.ShowButtonCancel = false;
+
+			// Las páginas de alta, edición y detalle se muestran solo mientras se usan.
+			tabControlContent.Controls.Remove(tabPageNewOut);
+			tabControlContent.Controls.Remove(tabPageEditOut);
+			tabControlContent.Controls.Remove(tabPageDetail);
+
+			this.AppSession = ParentForm.AppSession;
+			string allowedOut = AppSession.UserAppPermissions.CsvAllowedWrhsOut;
+			string allowedView = AppSession.UserAppPermissions.CsvAllowedWrhsView;
+
+			SqlHelper.ComboBox(cmbSchType, "out_type", "out_type_id", "name", null, "activated = '1' AND deleted != '1'", "ORDER BY \"order\"");
+			SqlHelper.ComboBox(cmbSchStatus, "inout_status", "inout_status_id", "name", null, "type = '1'", "ORDER BY inout_status_id");
+			SqlHelper.ComboBox(cmbSchTransportID, "transports", "trnprt_id", "name", null, "trnprt_id != '-1'", "ORDER BY name");
+			SqlHelper.ComboBox(cmbSchSourceWarehouseID, "warehouses", "wrhs_id", "name", null, "deleted != '1' AND wrhs_id IN (" + allowedOut + ")", "ORDER BY name");
+			SqlHelper.ComboBox(cmbSchDestinatedWarehouseID, "warehouses", "wrhs_id", "name", null, "deleted != '1' AND wrhs_id IN (" + allowedView + ")", "ORDER BY name");
+			SqlHelper.ComboBox(cmbSchProductConditionID, "product_condition_status", "prod_cond_status_id", "name", null, "activated = '1' AND deleted != '1'", "ORDER BY name");
+			SqlHelper.ComboBox(cmbSchProductStatusID, "product_status", "prod_status_id", "name", null, "activated = '1'", "ORDER BY prod_status_id");
+			SqlHelper.ComboBox(cmbSchLocationID, "wrhs_locations", "wrhs_loctn_id", "code", null, "deleted != '1' AND wrhs_id = '-1' AND wrhs_id != '-1'", "ORDER BY code");
+			SqlHelper.ComboBox(cmbSchSalesAgent, "employees", "bpartner_id", "name", null, "deleted != '1'", "ORDER BY name");
+			SqlHelper.ComboBox(cmbSchCustomer, "customers", "customer_id", "name", null, "deleted != '1'", "ORDER BY name");
+
+			SqlHelper.ComboBox(cmbAdmnType, "out_type", "out_type_id", "name", null, "activated = '1' AND deleted != '1'", "ORDER BY \"order\"");
+			SqlHelper.ComboBox(cmbAdmnStatus, "inout_status", "inout_status_id", "name", null, "type = '1'", "ORDER BY inout_status_id");
+			SqlHelper.ComboBox(cmbAdmnTransportID, "transports", "trnprt_id", "name", null, "trnprt_id != '-1'", "ORDER BY name");
+			SqlHelper.ComboBox(cmbAdmnProductStatusID, "product_status", "prod_status_id", "name", null, "activated = '1'", "ORDER BY prod_status_id");
+			SqlHelper.ComboBox(cmbAdmnSourceWarehouseID, "warehouses", "wrhs_id", "name", null, "deleted != '1' AND wrhs_id IN (" + allowedOut + ")", "ORDER BY name");
+			SqlHelper.ComboBox(cmbAdmnConditionID, "product_condition_status", "prod_cond_status_id", "name", null, "activated = '1' AND deleted != '1'", "ORDER BY name");
+			SqlHelper.ComboBox(cmbAdmnDestinatedWarehouseID, "warehouses", "wrhs_id", "name", null, "deleted != '1' AND wrhs_id IN (" + allowedView + ")", "ORDER BY name");
+			SqlHelper.ComboBox(cmbAdmnLocationID, "wrhs_locations", "wrhs_loctn_id", "code", null, "deleted != '1' AND wrhs_id = '-1' AND wrhs_id != '-1'", "ORDER BY code");
+			SqlHelper.ComboBox(cmbAdmnCurrencyID, "currency", "currency_id", "code", null, "deleted != '1' AND activated != '0'", null);
+			SqlHelper.ComboBox(cmbAdmnProjectID, "projects", "project_id", "name", null, "activated = '1' AND deleted != '1'", "ORDER BY name");
+			SqlHelper.ComboBox(cmbAdmnSalesAgent, "employees", "bpartner_id", "name", null, "deleted != '1'", "ORDER BY name");
+			SqlHelper.ComboBox(cmbAdmnCustomer, "customers", "customer_id", "name", null, "deleted != '1'", "ORDER BY name");
+
+			SqlHelper.ComboBox(cmbDetType, "out_type", "out_type_id", "name", null, "activated = '1' AND deleted != '1'", "ORDER BY \"order\"");
+			SqlHelper.ComboBox(cmbDetStatus, "inout_status", "inout_status_id", "name", null, "type = '1'", "ORDER BY inout_status_id");
+			SqlHelper.ComboBox(cmbDetTransportID, "transports", "trnprt_id", "name", null, "trnprt_id != '-1'", "ORDER BY name");
+			SqlHelper.ComboBox(cmbDetSourceWarehouseID, "warehouses", "wrhs_id", "name", null, "deleted != '1' AND wrhs_id IN (" + allowedView + ")", "ORDER BY name");
+			SqlHelper.ComboBox(cmbDetDestinatedWarehouseID, "warehouses", "wrhs_id", "name", null, "deleted != '1'", "ORDER BY name");
+			SqlHelper.ComboBox(cmbDetProjectID, "projects", "project_id", "name", null, "activated = '1' AND deleted != '1'", "ORDER BY name");
+			SqlHelper.ComboBox(cmbDetSalesAgent, "employees", "bpartner_id", "name", null, "deleted != '1'", "ORDER BY name");
+			SqlHelper.ComboBox(cmbDetCustomer, "customers", "customer_id", "name", null, "deleted != '1'", "ORDER BY name");
+
+			try
+			{
+				wrhsID = Convert.ToInt32(AppSession.EnvVariables["whrsID"].ToString());
+				terminalID = Convert.ToInt32(AppSession.EnvVariables["terminalID"].ToString());
+				cmbSchSourceWarehouseID.SelectedValue = wrhsID.ToString();
+
+				chkBoxAdmnSendMail.Checked = Convert.ToBoolean(ThemeConfig.GetValue("mailChkBoxChecked", typeof(string)));
+				chkBoxAdmnSendMail.Visible = Convert.ToBoolean(ThemeConfig.GetValue("mailChkBoxVisible", typeof(string)));
+				btnAdmnSendMail.Visible = Convert.ToBoolean(ThemeConfig.GetValue("mailBtnVisible", typeof(string)));
+				btnDetSendMail.Visible = Convert.ToBoolean(ThemeConfig.GetValue("mailDetBtnVisible", typeof(string)));
+				sourceWarehouseEnabled = Convert.ToBoolean(ThemeConfig.GetValue("sourceWarehouseEnabled", typeof(string)));
+				destinationWarehouseEnabled = Convert.ToBoolean(ThemeConfig.GetValue("destinationWarehouseEnabled", typeof(string)));
+				boxFieldsVisible = Convert.ToBoolean(ThemeConfig.GetValue("boxFieldsVisible", typeof(string)));
+				lblAdmnBoxCode.Visible = boxFieldsVisible;
+				mskTxtAdmnBoxCode.Visible = boxFieldsVisible;
+				basePrice = Convert.ToBoolean(ThemeConfig.GetValue("basePrice", typeof(string)));
+				askAddressToPrint = Convert.ToBoolean(ThemeConfig.GetValue("askAddressToPrint", typeof(string)));
+				printNoPricesCopy = Convert.ToBoolean(ThemeConfig.GetValue("printNoPricesCopy", typeof(string)));
+				buttonDelete.Visible = Convert.ToBoolean(ThemeConfig.GetValue("showDeleteOutBtn", typeof(string)));
+
+				if (AppSession.EnvVariables.Contains("acceptQtyAsDecimal"))
+				{
+					acceptQtyAsDecimal = Convert.ToBoolean(AppSession.EnvVariables["acceptQtyAsDecimal"].ToString());
+					mskTxtAdmnQtyOrdered.Masked = acceptQtyAsDecimal ? Pritelor.Next.Windows.Forms.Mask.Decimal : Pritelor.Next.Windows.Forms.Mask.Integer;
+					mskTxtAdmnQtyDelivered.Masked = acceptQtyAsDecimal ? Pritelor.Next.Windows.Forms.Mask.Decimal : Pritelor.Next.Windows.Forms.Mask.Integer;
+				}
+				CleanSchFields();
+			}
+			catch (Exception exc)
+			{
+				exc.ToString();
+				MessageBox.Show("Hubo problemas cargando algunas variables de configuración.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			}
+		}
+
+		/// <summary>
+		/// Opens the page of a new exit with its defaults and an empty list of lines.
+		/// </summary>
+		private void PrepareToAdd()
+		{
+			adding = true;
+			editing = false;
+			outId = "";
+			outLineId = "";
+			outStatusId = -1;
+
+			tabControlContent.Controls.Remove(tabPageEditOut);
+			tabPageNewOut.Controls.Add(panelAdmnMain);
+			if (!tabControlContent.Controls.Contains(tabPageNewOut))
+			{
+				tabControlContent.Controls.Add(tabPageNewOut);
+			}
+			tabControlContent.SelectedTab = tabPageNewOut;
+			tabControlAdmnOut.SelectedTab = tabPageAdmnHeader;
+
+			ResetAdmnFields();
+			ValidateOutStatusToAddLines();
+			chkBoxAdmnSendMail.Visible = true;
+			btnAdmnPrint.Enabled = false;
+			mskTxtAdmnIODocCode.Enabled = true;
+			btnAdmnLoadFromDocument.Enabled = true;
+			actualAdmnSourceWrhsID = cmbAdmnSourceWarehouseID.SelectedValue == null ? "" : cmbAdmnSourceWarehouseID.SelectedValue.ToString();
+
+			SearchLines();
+			ShowAdmnLineFields(false);
+		}
+
+		/// <summary>
+		/// Searches the exits that match the filter and shows them in the results.
+		/// </summary>
+		private void SearchOutOrders()
+		{
+			Hashtable parameters = new Hashtable();
+			if (cmbSchType.SelectedValue != null && cmbSchType.SelectedValue.ToString() != "-1")
+				parameters.Add("@inout_type@", cmbSchType.SelectedValue.ToString(), "True");
+			if (cmbSchStatus.SelectedValue != null && cmbSchStatus.SelectedValue.ToString() != "-1")
+				parameters.Add("@status@", cmbSchStatus.SelectedValue.ToString(), "True");
+			if (cmbSchSourceWarehouseID.SelectedValue != null && cmbSchSourceWarehouseID.SelectedValue.ToString() != "-1")
+				parameters.Add("@wrhs_id@", cmbSchSourceWarehouseID.SelectedValue.ToString(), "True");
+			if (cmbSchDestinatedWarehouseID.Visible && cmbSchDestinatedWarehouseID.SelectedValue != null && cmbSchDestinatedWarehouseID.SelectedValue.ToString() != "-1")
+				parameters.Add("@wrhs_to_id@", cmbSchDestinatedWarehouseID.SelectedValue.ToString(), "True");
+			if (mskTxtSchDestinationID.Visible && mskTxtSchDestinationID.Text != "")
+				parameters.Add("@bpartner_id@", mskTxtSchDestinationID.Text, "True");
+			if (cmbSchSalesAgent.Visible && cmbSchSalesAgent.SelectedValue != null && cmbSchSalesAgent.SelectedValue.ToString() != "-1")
+				parameters.Add("@bpartner_id@", cmbSchSalesAgent.SelectedValue.ToString(), "True");
+			if (cmbSchCustomer.SelectedValue != null && cmbSchCustomer.SelectedValue.ToString() != "-1")
+				parameters.Add("@customer_id@", cmbSchCustomer.SelectedValue.ToString(), "True");
+			if (cmbSchTransportID.SelectedValue != null && cmbSchTransportID.SelectedValue.ToString() != "-1")
+				parameters.Add("@trnprt_id@", cmbSchTransportID.SelectedValue.ToString(), "True");
+			if (mskTxtSchCode.Text != "")
+				parameters.Add("@code@", "%" + mskTxtSchCode.Text.ToUpper() + "%", "True");
+			if (mskTxtSchIODocCode.Text != "")
+				parameters.Add("@iodoc_code@", "%" + mskTxtSchIODocCode.Text.ToUpper() + "%", "True");
+			if (mskTxtSchInvoiceCode.Text != "")
+				parameters.Add("@invoice_code@", "%" + mskTxtSchInvoiceCode.Text.ToUpper() + "%", "True");
+			if (mskTxtSchTransportDocNumber.Text != "")
+				parameters.Add("@trnprt_doc_num@", "%" + mskTxtSchTransportDocNumber.Text.ToUpper() + "%", "True");
+			if (mskTxtSchProductID.Text != "")
+				parameters.Add("@product_id@", mskTxtSchProductID.Text, "True");
+			if (mskTxtSchSerialNumber.Text != "")
+				parameters.Add("@serial_number@", mskTxtSchSerialNumber.Text, "True");
+			if (dtpSchPromRecepDateMin.Checked)
+				parameters.Add("@prom_recep_date_min@", dtpSchPromRecepDateMin.Value.ToString("yyyy-MM-dd"), "True");
+			if (dtpSchPromRecepDateMax.Checked)
+				parameters.Add("@prom_recep_date_max@", dtpSchPromRecepDateMax.Value.ToString("yyyy-MM-dd"), "True");
+
+			invOp.DataHelper = base.DataHelper;
+			if (invOp.SearchOutOrders(parameters))
+			{
+				DataTable = base.DataHelper.DataTable;
+				dataGridResult.DataSource = DataTable;
+				dataGridResult.ColumnHashTable = base.DataHelper.ColumnHashTable;
+				dataGridResult.SetColumnNames();
+				dataGridResult.SetColumnSizes();
+				DbRecords = DataTable.Rows.Count;
+			}
+			else
+			{
+				MessageBox.Show(base.DataHelper.QueryCommand + "\n\n" + base.DataHelper.exception.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			}
+		}
+
+		private void CleanSchFields()
+		{
+			cmbSchType.SelectedValue = "-1";
+			cmbSchStatus.SelectedValue = "-1";
+			cmbSchTransportID.SelectedValue = "-1";
+			cmbSchSourceWarehouseID.SelectedValue = wrhsID.ToString();
+			cmbSchDestinatedWarehouseID.SelectedValue = "-1";
+			cmbSchProductConditionID.SelectedValue = "-1";
+			cmbSchProductStatusID.SelectedValue = "-1";
+			cmbSchSalesAgent.SelectedValue = "-1";
+			cmbSchCustomer.SelectedValue = "-1";
+			mskTxtSchCode.Text = "";
+			mskTxtSchIODocCode.Text = "";
+			mskTxtSchInvoiceCode.Text = "";
+			mskTxtSchTransportDocNumber.Text = "";
+			mskTxtSchDestinationID.Text = "";
+			mskTxtSchProductID.Text = "";
+			mskTxtSchProductCode.Text = "";
+			mskTxtSchSerialNumber.Text = "";
+			dtpSchPromRecepDateMin.Checked = false;
+			dtpSchPromRecepDateMax.Checked = false;
+			dtpSchExpirationDateMin.Checked = false;
+			dtpSchExpirationDateMax.Checked = false;
+		}
+
+		/// <summary>
+		/// Shows the destination filter the chosen exit type names: a warehouse (destination types
+		/// 1 and 2), a sales agent (6) or a business partner (any other).
+		/// </summary>
+		private void ValidateSchOutType()
+		{
+			try
+			{
+				inOut.DataHelper = base.DataHelper;
+				int destinationType = inOut.GetDestinationSourceType("destination_type", "out_type", "out_type_id", Convert.ToInt32(cmbSchType.SelectedValue.ToString()));
+				bool warehouse = destinationType == 1 || destinationType == 2;
+				cmbSchDestinatedWarehouseID.Visible = warehouse;
+				lblSchDestinatedWarehouseID.Visible = warehouse;
+				cmbSchSalesAgent.Visible = destinationType == 6;
+				mskTxtSchDestinationID.Visible = !warehouse && destinationType != 6;
+				lblBtnSchDestinationID.Visible = !warehouse && destinationType != 6;
+				lblBtnSchDestinationID.DialogAssemblyClass = destinationType == 4 ? "SupplierSearchForm" : "CustomerSearchForm";
+			}
+			catch (Exception exc)
+			{
+				// Mientras el combo se llena no hay tipo elegido.
+				exc.ToString();
+			}
+		}
+    }
 }

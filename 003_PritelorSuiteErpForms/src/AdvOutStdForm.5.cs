@@ -472,5 +472,56 @@ namespace Pritelor.Suite.Erp.Forms
 
 		#endregion
 
-	}
+		/// <summary>
+		/// Gives one unit of the line inoutlnID the serial serialID: a line of one unit keeps the
+		/// serial, a larger one gives a unit to a new line of its own.
+		/// </summary>
+		public bool AddSerialLine(string inoutlnID, string serialID)
+		{
+			DataRow line = null;
+			foreach (DataRow row in DataTableLines.Rows)
+			{
+				if (row.RowState != DataRowState.Deleted && row["inoutln_id"].ToString() == inoutlnID)
+				{
+					line = row;
+					break;
+				}
+			}
+			if (line == null || serialID == "" || Convert.ToDouble(line["qty_delivered"]) < 1)
+			{
+				return false;
+			}
+			invOp.DataHelper = DataHelper;
+			if (Convert.ToDouble(line["qty_delivered"]) == 1)
+			{
+				line["serial_id"] = Convert.ToInt32(serialID);
+				line["serial_number"] = invOp.GetSerialNumber(Convert.ToInt32(serialID));
+			}
+			else
+			{
+				SqlHelper.DataHelper = DataHelper;
+				DataRow serialLine = DataTableLines.NewRow();
+				serialLine.ItemArray = line.ItemArray;
+				serialLine["inoutln_id"] = SqlHelper.NextValue("sq_inout_lines");
+				serialLine["local_id"] = serialLine["inoutln_id"];
+				serialLine["line_index"] = SqlHelper.NextValue("sq_inout_lines_index");
+				serialLine["qty_ordered"] = 1;
+				serialLine["qty_delivered"] = 1;
+				serialLine["extended_cost"] = Convert.ToDouble(line["unitary_cost"]);
+				serialLine["serial_id"] = Convert.ToInt32(serialID);
+				serialLine["serial_number"] = invOp.GetSerialNumber(Convert.ToInt32(serialID));
+				DataTableLines.Rows.Add(serialLine);
+
+				line["qty_delivered"] = Convert.ToDouble(line["qty_delivered"]) - 1;
+				if (Convert.ToDouble(line["qty_ordered"]) >= 1)
+				{
+					line["qty_ordered"] = Convert.ToDouble(line["qty_ordered"]) - 1;
+				}
+				line["extended_cost"] = Convert.ToDouble(line["qty_delivered"]) * Convert.ToDouble(line["unitary_cost"]);
+			}
+			CalculateTotalLines();
+			linesChange = true;
+			return true;
+		}
+    }
 }

@@ -9,6 +9,7 @@ using Pritelor.Suite.Core.Reports;
 using Pritelor.Suite.Decissions;
 using Pritelor.Suite.Forms;
 using DataGrid = Pritelor.Next.Windows.Forms.DataGrid;
+using Report = Pritelor.Suite.Decissions.Report;
 
 namespace Pritelor.Suite.Erp.Forms
 {

@@ -2,6 +2,17 @@ namespace Pritelor.Suite.Erp.Forms
 {
     partial class AdvOutStdForm
     {
+        public AdvOutStdForm()
+        {
+            InitializeComponent();
+
+            inOut = new Pritelor.Suite.Core.Documents.InOut();
+            inOutLine = new Pritelor.Suite.Core.Documents.InOutLine();
+            invOp = new Pritelor.Suite.Core.Operations.InventoryOperation();
+            DataTableLines = new System.Data.DataTable();
+            DataTableTotalLines = new System.Data.DataTable();
+        }
+
         /// <summary>
         /// Creates all controls before InitializeComponentPart2 through Part6 configure them, so
         /// keep this order.

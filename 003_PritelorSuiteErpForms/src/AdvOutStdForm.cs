@@ -783,5 +783,31 @@ namespace Pritelor.Suite.Erp.Forms
         private DataGridTableStyle dataGridTableStyle483;
         private DataGridTableStyle dataGridTableStyle482;
         private DataGridTableStyle dataGridTableStyle481;
+
+        // The exit being edited, the one shown on the detail page and their line; "" while none is loaded.
+        private string outId = "";
+        private string outLineId = "";
+        private string detOutId = "";
+        private string lineSerialID = "-1";
+        private int outStatusId = -1;
+        private Pritelor.Suite.Core.Documents.InOutLine inOutLine;
+        private bool adding;
+        private bool editing;
+        private bool addingLine;
+        private bool watching;
+        private bool linesChange;
+        private bool selectSelected;
+        private string actualSchSourceWrhsID = "";
+        private string actualAdmnSourceWrhsID = "";
+        private int wrhsID = -1;
+        private int terminalID;
+        private bool acceptQtyAsDecimal;
+        // Settings of the form's theme (Common/themes/Pritelor.Suite.Erp.Forms.AdvOutStdForm.config).
+        private bool boxFieldsVisible;
+        private bool sourceWarehouseEnabled = true;
+        private bool destinationWarehouseEnabled = true;
+        private bool basePrice;
+        private bool askAddressToPrint;
+        private bool printNoPricesCopy;
     }
 }

@@ -11,6 +11,7 @@ using Pritelor.Suite.Forms;
 using Pritelor.Suite.Core.Documents;
 using Pritelor.Suite.Core.Reports;
 using Pritelor.Suite.Decissions;
+using Report = Pritelor.Suite.Decissions.Report;
 
 namespace Pritelor.Suite.Erp.Forms
 {

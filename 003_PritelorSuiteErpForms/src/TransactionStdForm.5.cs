@@ -25,6 +25,7 @@ using Pritelor.Next.Net;
 using Pritelor.Next;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Xml.Serialization;
+using Report = Pritelor.Suite.Decissions.Report;
 namespace Pritelor.Suite.Erp.Forms
 {
 	/// <summary>

@@ -318,7 +318,7 @@ namespace Pritelor.Suite.Core.Documents
 		/// <param name="checkFirstPosBackorders">If true the pos backorders will be chequed first</param>
 		/// <param name="adjustmentHash">Datos necesarios para generar el ajuste en caso de ser requerido</param>
 		/// <returns>True, if the values were changed</returns>
-		public bool BackupToStock(int inoutId, bool checkFirstPosBackorders, Hashtable adjustmentHash)
+		public bool BackupToStock(int inoutId, bool checkFirstPosBackorders, Hashtable adjustmentHash = null)
 		{
 			try
 			{
