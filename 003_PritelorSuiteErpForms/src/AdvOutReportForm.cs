@@ -7,7 +7,6 @@ using Pritelor.Suite.Core.Documents;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Notifiers;
-using NorvoVio.Utilerias;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -9,7 +9,6 @@ using System.Net.Mail;
 using Excel = Microsoft.Office.Interop.Excel;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Decissions;
-using NorvoVio.Utilerias;
 using Pritelor.Next;
 using Pritelor.Next.Collections;
 using Pritelor.Suite.Forms;

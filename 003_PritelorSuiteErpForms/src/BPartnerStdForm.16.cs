@@ -26,7 +26,6 @@ using Pritelor.Suite.Core;
 using Pritelor.Suite.Security;
 using Pritelor.Suite.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
-using NorvoVio.Utilerias;
 
 
 namespace Pritelor.Suite.Erp.Forms

@@ -30,10 +30,6 @@ namespace Pritelor.Suite.Erp.Forms
     using System.IO.Compression;
     using wnvhtmlconvert;
 
-    using RVSoft.CfdiClient;
-    using RVSoft.CfdiClient.Admin;
-    using RVSoft.CfdiClient.Core;
-    using RVSoft.CfdiClient.Globals;
 
     #endregion
 

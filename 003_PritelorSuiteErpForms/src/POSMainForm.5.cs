@@ -10,7 +10,6 @@ using System.ServiceModel;
 using DPFP;
 using DPFP.Capture;
 using DPFP.Verification;
-using NorvoVio.Utilerias;
 
 namespace Pritelor.Suite.Erp.Forms
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite.Forms;
 using Pritelor.Next;
-using Infragistics.Win.UltraWinGrid;
 
 namespace Pritelor.Suite.Erp.Forms {
 	/// <summary>Maintenance to products</summary>

@@ -15,7 +15,6 @@ using Pritelor.Suite.Forms;
 using Pritelor.Suite.Notifiers;
 using Pritelor.Suite.Security;
 using Infragistics.Win.UltraWinChart;
-using Infragistics.Win.UltraWinTree;
 
 namespace Pritelor.Suite.Erp.Forms
 {

@@ -3,8 +3,6 @@ using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Erp.Forms.Compras.Classes;
 using Pritelor.Suite.Forms;
-using Infragistics.Win.UltraWinDataSource;
-using Infragistics.Win.UltraWinMaskedEdit;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -12,7 +12,6 @@ using Pritelor.Suite.Forms;
 using Pritelor.Next;
 using Pritelor.Next.Windows.Forms;
 
-using NorvoVio.Utilerias;
 
 #endregion
 

@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Imaging;
-using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Microsoft.Win32;
 using Microsoft.Office.Interop.Excel;

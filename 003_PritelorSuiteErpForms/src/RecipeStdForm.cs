@@ -5,7 +5,6 @@ using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
 
-using Infragistics.Win.UltraWinGrid;
 using Pritelor.Suite.Forms;
 using Pritelor.Suite.Core;
 

@@ -20,8 +20,6 @@ using Pritelor.Api.Database;
 
 using Pritelor.Suite.Forms;
 
-using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinTabControl;
 using Winnovative.WnvHtmlConvert;		// For windows forms applications
 using Pritelor.Next.Net;
 using System.Xml;

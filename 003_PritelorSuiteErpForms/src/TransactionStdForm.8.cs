@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite;
 using Pritelor.Suite.Forms;
-using Infragistics.Win.UltraWinGrid;
 
 namespace Pritelor.Suite.Erp.Forms {
     public partial class TransactionStdForm : TemplateForm {
