@@ -7,6 +7,7 @@ using Pritelor.Next.Collections;
 using Pritelor.Suite.Erp.Forms;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.Operations;
+using Pritelor.Suite.Core.Catalogs;
 using Pritelor.Suite.Core.Reports;
 using Pritelor.Suite.Decissions;
 using Report = Pritelor.Suite.Decissions.Report;
@@ -1088,17 +1089,17 @@ namespace Pritelor.Suite.Erp.Forms
 
 					// Only the three known adjustment types run a search. Any other type id leaves
 					// result false and goes to the error branch.
-					if (Convert.ToInt32(cmbAdjustmentType.SelectedValue.ToString()) == (int) AdjustmentType.Quantity)
+					if (Convert.ToInt32(cmbAdjustmentType.SelectedValue.ToString()) == (int) AdjustmentTypeConstants.Quantity)
 					{
 						if (invOp.SearchAdjustmentReportByQuantity(parameters))
 							result = true;
 					}
-					else if (Convert.ToInt32(cmbAdjustmentType.SelectedValue.ToString()) == (int) AdjustmentType.LocationCondition)
+					else if (Convert.ToInt32(cmbAdjustmentType.SelectedValue.ToString()) == (int) AdjustmentTypeConstants.LocationOrCondition)
 					{
 						if (invOp.SearchAdjustmentReportByLocationOrCondition(parameters))
 							result = true;
 					}
-					else if (Convert.ToInt32(cmbAdjustmentType.SelectedValue.ToString()) == (int) AdjustmentType.ProductCost)
+					else if (Convert.ToInt32(cmbAdjustmentType.SelectedValue.ToString()) == (int) AdjustmentTypeConstants.ProductOrCost)
 					{
 						if (invOp.SearchAdjustmentReportByProductOrCost(parameters))
 							result = true;
@@ -1240,7 +1241,7 @@ namespace Pritelor.Suite.Erp.Forms
             // Convert.ToInt32 from throwing on a value that is not a number.
             if (cmbAdjustmentType.SelectedValue.ToString() != "System.Data.DataRowView" && cmbAdjustmentType.SelectedValue.ToString() != "-1")
             {
-                if (Convert.ToInt32(cmbAdjustmentType.SelectedValue.ToString()) == (int) AdjustmentType.LocationCondition)
+                if (Convert.ToInt32(cmbAdjustmentType.SelectedValue.ToString()) == (int) AdjustmentTypeConstants.LocationOrCondition)
                 {
                     panelLocationOrCondition.BringToFront();
                     panelPastLocationOrCondition.BringToFront();
@@ -1250,7 +1251,7 @@ namespace Pritelor.Suite.Erp.Forms
                     // that key from both cmbWarehouse and cmbWarehouses.
                     cmbWarehouse.SelectedValue = -1;
                 }
-                else if (Convert.ToInt32(cmbAdjustmentType.SelectedValue.ToString()) == (int) AdjustmentType.ProductCost)
+                else if (Convert.ToInt32(cmbAdjustmentType.SelectedValue.ToString()) == (int) AdjustmentTypeConstants.ProductOrCost)
                 {
                     panelProductOrCost.BringToFront();
                     panelPastProductOrCost.BringToFront();
@@ -1278,7 +1279,7 @@ namespace Pritelor.Suite.Erp.Forms
 		{
             // This runs with no "-1" or DataRowView guard. If the type combo still holds either
             // value when the warehouse changes, Convert.ToInt32 throws.
-            if (Convert.ToInt32(cmbAdjustmentType.SelectedValue.ToString()) == (int) AdjustmentType.LocationCondition)
+            if (Convert.ToInt32(cmbAdjustmentType.SelectedValue.ToString()) == (int) AdjustmentTypeConstants.LocationOrCondition)
             {
                 // This copies the general warehouse into the final-data warehouse. That setter
                 // fires cmbWarehouses_SelectedIndexChanged, which reloads cmbLocation.

@@ -7,6 +7,7 @@ using Pritelor.Suite.Erp.Forms;
 using Pritelor.Next.Collections;
 using Pritelor.Suite.Core.Reports;
 using Pritelor.Suite.Decissions;
+using Report = Pritelor.Suite.Decissions.Report;
 using Pritelor.Next.Net;
 
 namespace Pritelor.Suite.Erp.Forms

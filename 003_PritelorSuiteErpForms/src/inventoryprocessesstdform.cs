@@ -663,5 +663,177 @@ namespace Pritelor.Suite.Erp.Forms {
                 }
             }
         }
+
+        /// <summary>
+        /// Opens the page of a new process with empty fields and lists of products. The process's
+        /// id is reserved at once, so that its lines can point to it before it is saved.
+        /// </summary>
+        private void PrepareToAdd() {
+            adding = true;
+            editing = false;
+
+            SqlHelper.DataHelper = DataHelper;
+            procId = SqlHelper.NextValue("sq_inv_processes").ToString();
+
+            tabControlContent.Controls.Remove(tabPageEditProc);
+            tabPageNewProc.Controls.Add(panelAdmnMain);
+            if (!tabControlContent.Controls.Contains(tabPageNewProc)) {
+                tabControlContent.Controls.Add(tabPageNewProc);
+            }
+            tabControlContent.SelectedTab = tabPageNewProc;
+
+            cmbAdmnType.SelectedValue = "-1";
+            mskTxtAdmnCode.Text = "";
+            mskTxtAdmnName.Text = "";
+            mskTxtAdmnRemark.Text = "";
+            ResetProcessActionFields("IN");
+            ResetProcessActionFields("OUT");
+            ResetProcessActionFields("WASTE");
+            SearchLines();
+        }
+
+        /// <summary>
+        /// Saves a new process (code PR-id) with its input, output and waste products.
+        /// </summary>
+        private void AddProcess() {
+            string message = "";
+            Pritelor.Next.Collections.Hashtable htb = new Pritelor.Next.Collections.Hashtable();
+
+            invProc.DataHelper = DataHelper;
+            SqlHelper.DataHelper = DataHelper;
+
+            if (mskTxtAdmnCode.Text == "") {
+                mskTxtAdmnCode.Text = "PR-" + procId;
+            }
+            PrepareProcessParameters(htb);
+            htb.Add("@inv_process_id@", procId, "True");
+
+            if (invProc.AddInventoryProcess(htb)) {
+                dgdAdmnInProductDetail.DataHelper = DataHelper;
+                dgdAdmnInProductDetail.UpdateData();
+                dgdAdmnOutProductDetail.DataHelper = DataHelper;
+                dgdAdmnOutProductDetail.UpdateData();
+                if (cmbAdmnType.SelectedValue.ToString() != "0") {
+                    dgdAdmnWasteProductDetail.DataHelper = DataHelper;
+                    dgdAdmnWasteProductDetail.UpdateData();
+                }
+
+                message = "El registro ha sido guardado exitosamente con el Código '" + mskTxtAdmnCode.Text + "'";
+                MessageBox.Show(message, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
+
+                adding = false;
+                procId = "";
+                tabControlContent.Controls.Remove(tabPageNewProc);
+                tabControlContent.SelectedTab = tabPageMaster;
+                SearchProcesses();
+            }
+            else {
+                message = "Hubo problemas guardando el registro y es posible que no se haya guardado correctamente.";
+                message += "\n" + DataHelper.exception.ToString();
+                MessageBox.Show(message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// The header's values for insertInventoryProcess and updateInventoryProcess.
+        /// </summary>
+        private void PrepareProcessParameters(Pritelor.Next.Collections.Hashtable htb) {
+            htb.Add("@code@", mskTxtAdmnCode.Text, "True");
+            htb.Add("@name@", mskTxtAdmnName.Text, "True");
+            htb.Add("@type@", cmbAdmnType.SelectedValue.ToString(), "True");
+            htb.Add("@remark@", mskTxtAdmnRemark.Text, "True");
+            htb.Add("@activated@", "1", "True");
+            htb.Add("@wrhs_id@", wrhsID.ToString(), "True");
+            htb.Add("@created_by@", AppSession.UserId, "True");
+            htb.Add("@updated_by@", AppSession.UserId, "True");
+        }
+
+        private void LoadAdmnFieldsFromProcess() {
+            editing = true;
+            adding = false;
+            cmbAdmnType.SelectedValue = invProc.Type.ToString();
+            mskTxtAdmnCode.Text = invProc.Code;
+            mskTxtAdmnName.Text = invProc.Name;
+            mskTxtAdmnRemark.Text = invProc.Comments;
+            ResetProcessActionFields("IN");
+            ResetProcessActionFields("OUT");
+            ResetProcessActionFields("WASTE");
+        }
+
+        private void LoadDetFieldsFromProcess() {
+            cmbDetType.SelectedValue = invProc.Type.ToString();
+            mskTxtDetCode.Text = invProc.Code;
+            mskTxtDetName.Text = invProc.Name;
+            mskTxtDetRemark.Text = invProc.Comments;
+        }
+
+        /// <summary>
+        /// Clears the fields of a line of the given kind ("IN", "OUT" or "WASTE").
+        /// </summary>
+        private void ResetProcessActionFields(string var) {
+            if (var == "IN") {
+                mskTxtAdmnInProductID.Text = "";
+                mskTxtAdmnInProductCode.Text = "";
+                mskTxtAdmnInQuantity.Text = "";
+                mskTxtAdmnInProductID.Focus();
+            }
+            else if (var == "OUT") {
+                mskTxtAdmnOutProductID.Text = "";
+                mskTxtAdmnOutProductCode.Text = "";
+                mskTxtAdmnOutQuantity.Text = "";
+                mskTxtAdmnOutUnitaryCost.Text = "";
+                cmbAdmnOutCurrencyID.SelectedValue = "1";
+                mskTxtAdmnOutProductID.Focus();
+            }
+            else if (var == "WASTE") {
+                mskTxtAdmnWasteProductID.Text = "";
+                mskTxtAdmnWasteProductCode.Text = "";
+                mskTxtAdmnWasteQuantity.Text = "";
+                mskTxtAdmnWasteProductID.Focus();
+            }
+        }
+
+        private void ResetSchField() {
+            cmbSchType.SelectedValue = "-1";
+            mskTxtSchCode.Text = "";
+            mskTxtSchName.Text = "";
+            mskTxtSchInProductID.Text = "";
+            mskTxtSchInProductCode.Text = "";
+            mskTxtSchOutProductID.Text = "";
+            mskTxtSchOutProductCode.Text = "";
+            mskTxtSchWasteProductID.Text = "";
+            mskTxtSchWasteProductCode.Text = "";
+        }
+
+        /// <summary>
+        /// Searches the processes that match the filter and shows them in the results.
+        /// </summary>
+        private void SearchProcesses() {
+            Pritelor.Next.Collections.Hashtable parameters = new Pritelor.Next.Collections.Hashtable();
+            if (cmbSchType.SelectedValue != null && cmbSchType.SelectedValue.ToString() != "-1")
+                parameters.Add("@type@", cmbSchType.SelectedValue.ToString(), "True");
+            if (mskTxtSchCode.Text != "")
+                parameters.Add("@code@", mskTxtSchCode.Text, "True");
+            if (mskTxtSchName.Text != "")
+                parameters.Add("@name@", mskTxtSchName.Text, "True");
+            if (mskTxtSchInProductID.Text != "")
+                parameters.Add("@in_product_id@", mskTxtSchInProductID.Text, "True");
+            if (mskTxtSchOutProductID.Text != "")
+                parameters.Add("@out_product_id@", mskTxtSchOutProductID.Text, "True");
+            if (mskTxtSchWasteProductID.Text != "")
+                parameters.Add("@waste_product_id@", mskTxtSchWasteProductID.Text, "True");
+
+            invOp.DataHelper = DataHelper;
+            if (invOp.SearchInventoryProcess(parameters)) {
+                dataGridResult.DataSource = DataHelper.DataTable;
+                dataGridResult.ColumnHashTable = DataHelper.ColumnHashTable;
+                dataGridResult.SetColumnNames();
+                dataGridResult.SetColumnSizes();
+                DbRecords = DataHelper.DataTable.Rows.Count;
+            }
+            else {
+                MessageBox.Show(DataHelper.QueryCommand + "\n\n" + DataHelper.exception.ToString(), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
     }
 }

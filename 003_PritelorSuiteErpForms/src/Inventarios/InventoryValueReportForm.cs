@@ -6,6 +6,7 @@ using System.Data;
 using Pritelor.Next.Collections;
 using Pritelor.Suite.Core.Reports;
 using Pritelor.Suite.Decissions;
+using Report = Pritelor.Suite.Decissions.Report;
 
 namespace Pritelor.Suite.Erp.Forms.Inventarios
 {
