@@ -11,6 +11,16 @@ namespace Pritelor.Suite.Erp.Forms
 {
 	public partial class InventoryCountForm : TemplateForm
 	{   
+		public InventoryCountForm()
+		{
+			InitializeComponent();
+
+			invCountOp = new Pritelor.Suite.Core.Operations.InventoryCountOperation();
+			invOp = new Pritelor.Suite.Core.Operations.InventoryOperation();
+			inOut = new Pritelor.Suite.Core.Documents.InOut();
+			inOutLine = new Pritelor.Suite.Core.Documents.InOutLine();
+		}
+
 		#region Components
 
 		/// <summary>
@@ -3144,6 +3154,45 @@ namespace Pritelor.Suite.Erp.Forms
 		private Pritelor.Next.Windows.Forms.MaskedTextBox mskTxtAdmnComments;
 		private System.Windows.Forms.Label lblSchProductSerialNumber;
 		private Pritelor.Next.Windows.Forms.ComboBox cmbSchWarehouse;
+
+		// The count being edited or shown, its lines (dataTable) and the results found (dataTableSch).
+		private System.ComponentModel.IContainer components;
+		private string invDiffId = "";
+		private string warehouseId = "";
+		private System.Data.DataTable dataTable = new System.Data.DataTable();
+		private System.Data.DataTable dataTableSch;
+		private System.Data.DataTable dataTableExchangeRates = new System.Data.DataTable();
+		private Pritelor.Suite.Core.Operations.InventoryCountOperation invCountOp;
+		private Pritelor.Suite.Core.Operations.InventoryOperation invOp;
+		private Pritelor.Suite.Core.Documents.InOut inOut;
+		private Pritelor.Suite.Core.Documents.InOutLine inOutLine;
+		// The entry and exit orders that adjust the stock to the count.
+		private string inId = "";
+		private string inCode = "";
+		private string outId = "";
+		private string outCode = "";
+		private bool adding;
+		private bool detail;
+		private bool difRep;
+		private bool columnsAdded;
+		private bool firstSearch;
+		private double totalRealQty;
+		private int totalParts;
+		private double inventoryValue;
+		private int wrhsID = -1;
+		private int terminalID;
+		// Settings of the form's theme (Common/themes/Pritelor.Suite.Erp.Forms.InventoryCountForm.config).
+		private bool chkBoxSendMailChecked;
+		private bool chkBoxSendMailEnabled;
+		private bool chkBoxSendMailVisible;
+		private bool btnSendMail;
+		private int copiesCountReport = 1;
+		private bool showButtonAffectInventory;
+		private bool showButtonCompare;
+		private bool showButtonBarCode;
+		private bool allowRealQuantityModify;
+		private bool allowDecimalAsRealQuantity;
+		private bool showInformationMessageBoxes;
 
 		#endregion
 	}

@@ -670,5 +670,552 @@ namespace Pritelor.Suite.Erp.Forms
                 }
             }
         }
+
+        #region Exchange rates
+
+        private void SearchExchangeRates()
+        {
+            invCountOp.DataHelper = DataHelper;
+            if (invCountOp.SearchExchangeRates(new Pritelor.Next.Collections.Hashtable()))
+            {
+                dataTableExchangeRates = DataHelper.DataTable;
+                dgdExchangeRates.DataSource = dataTableExchangeRates;
+                dgdExchangeRates.ColumnHashTable = DataHelper.ColumnHashTable;
+                dgdExchangeRates.SetColumnNames();
+                dgdExchangeRates.SetColumnSizes();
+                dgdExchangeRates.VoidEdit = true;
+                dgdExchangeRates.AllowNewRow = false;
+                dgdExchangeRates.ReadOnly = true;
+            }
+        }
+
+        private void SearchInventoryExchangeRates(string id, Pritelor.Next.Windows.Forms.DataGrid dataGrid)
+        {
+            Pritelor.Next.Collections.Hashtable parameters = new Pritelor.Next.Collections.Hashtable();
+            parameters.Add("@inv_diff_id@", id, "True");
+            invCountOp.DataHelper = DataHelper;
+            if (invCountOp.SearchInventoryExchangeRates(parameters))
+            {
+                dataTableExchangeRates = DataHelper.DataTable;
+                dataGrid.DataSource = dataTableExchangeRates;
+                dataGrid.ColumnHashTable = DataHelper.ColumnHashTable;
+                dataGrid.SetColumnNames();
+                dataGrid.SetColumnSizes();
+                dataGrid.VoidEdit = true;
+                dataGrid.AllowNewRow = false;
+                dataGrid.ReadOnly = true;
+            }
+        }
+
+        /// <summary>
+        /// Each currency of the count needs a rate above 0.
+        /// </summary>
+        private bool ValidateExchangeRate()
+        {
+            foreach (DataRow row in dataTableExchangeRates.Rows)
+            {
+                if (row.RowState == DataRowState.Deleted) continue;
+                if (row["exchange_rate"] == DBNull.Value || row["exchange_rate"].ToString() == "")
+                {
+                    MessageBox.Show("Debe proporcionar el tipo de cambio para " + row["currency_name"].ToString(), "Advertencia", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return false;
+                }
+                if (Convert.ToDouble(row["exchange_rate"]) <= 0)
+                {
+                    MessageBox.Show("El tipo de cambio para " + row["currency_name"].ToString() + " debe ser mayor a 0", "Advertencia", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        private void UpdateExchangeRates()
+        {
+            dgdExchangeRates.InsertCommand = "UPDATE exchange_rates SET exchange_rate=@exchange_rate@ WHERE currency_id=@currency_id@";
+            dgdExchangeRates.UpdateCommand = "UPDATE exchange_rates SET exchange_rate=@exchange_rate@ WHERE currency_id=@currency_id@";
+            dgdExchangeRates.DataHelper = DataHelper;
+            dgdExchangeRates.UpdateData();
+        }
+
+        /// <summary>
+        /// Keeps the rates the count was valued at in its header (currency_id_n, exchange_rate_n).
+        /// </summary>
+        private void SaveExchangeRates(string invDiffId)
+        {
+            int k = 1;
+            foreach (DataRow row in dataTableExchangeRates.Rows)
+            {
+                if (row.RowState != DataRowState.Deleted)
+                {
+                    Pritelor.Next.Collections.Hashtable values = new Pritelor.Next.Collections.Hashtable();
+                    values.Add("@currency_id@", row["currency_id"].ToString(), "True");
+                    values.Add("@exchange_rate@", Convert.ToDouble(row["exchange_rate"]).ToString("R", System.Globalization.CultureInfo.InvariantCulture), "True");
+                    values.Add("@inv_diff_id@", invDiffId, "True");
+                    DataHelper.Update("UPDATE inventory_differences_op SET currency_id_" + k + " = @currency_id@, exchange_rate_" + k + " = @exchange_rate@ WHERE inv_diff_id = @inv_diff_id@", values);
+                }
+                k++;
+            }
+        }
+
+        #endregion
+
+        #region Settings and events
+
+        protected override void InitializeControls()
+        {
+            base.InitializeControls();
+            ShowButtonApply = false;
+            ShowButtonCancel = false;
+            AppSession = ParentForm.AppSession;
+            string allowed = AppSession.UserAppPermissions.CsvAllowedWrhsView;
+
+            try
+            {
+                wrhsID = Convert.ToInt32(AppSession.EnvVariables["whrsID"].ToString());
+                terminalID = Convert.ToInt32(AppSession.EnvVariables["terminalID"].ToString());
+                copiesCountReport = Convert.ToInt32(ThemeConfig.GetValue("copiesCountReport", typeof(string)));
+                chkBoxSendMail.Checked = Convert.ToBoolean(ThemeConfig.GetValue("chkBoxSendMailChecked", typeof(string)));
+                chkBoxSendMail.Visible = Convert.ToBoolean(ThemeConfig.GetValue("chkBoxSendMailVisible", typeof(string)));
+                btnDetSendMail.Visible = Convert.ToBoolean(ThemeConfig.GetValue("btnSendMail", typeof(string)));
+            }
+            catch (Exception ex)
+            {
+                ex.ToString();
+            }
+
+            SqlHelper.ComboBox(cmbSchWarehouse, "warehouses", "wrhs_id", "name", null, "deleted != '1' AND activated = '1' AND wrhs_id IN (" + allowed + ")", "ORDER BY name");
+            SqlHelper.ComboBox(cmbSchLocation, "wrhs_locations", "wrhs_loctn_id", "code", null, "deleted != '1' AND wrhs_id = '-1' AND wrhs_id != '-1'", "ORDER BY code");
+            SqlHelper.ComboBox(cmbSchCondition, "product_condition_status", "prod_cond_status_id", "name", null, null, "ORDER BY prod_cond_status_id");
+            SqlHelper.ComboBox(cmbSchReportStatus, "inventory_difference_status", "inv_diff_status_id", "name", null, "deleted != '1' AND activated = '1'", "ORDER BY inv_diff_status_id");
+            SqlHelper.ComboBox(cmbWarehouseID, "warehouses", "wrhs_id", "name", null, "deleted != '1' AND activated = '1' AND wrhs_id IN (" + allowed + ")", "ORDER BY name");
+            SqlHelper.ComboBox(cmbLocationID, "wrhs_locations", "wrhs_loctn_id", "code", null, null, "ORDER BY code");
+            SqlHelper.ComboBox(cmbProductConditionID, "product_condition_status", "prod_cond_status_id", "name", null, null, "ORDER BY prod_cond_status_id");
+            SqlHelper.ComboBox(cmbProductStatusID, "product_status", "prod_status_id", "name", null, null, "ORDER BY prod_status_id");
+            SqlHelper.ComboBox(cmbAdmnStatus, "inventory_difference_status", "inv_diff_status_id", "name", null, "deleted != '1' AND activated = '1'", "ORDER BY inv_diff_status_id");
+            SqlHelper.ComboBox(cmbAdmnBrandId, "brands", "brand_id", "name", null, "deleted != '1' AND activated = '1'", "ORDER BY name");
+            SqlHelper.ComboBox(cmbAdmnCategoryId, "categories", "category_id", "name", null, "deleted != '1' AND activated = '1'", "ORDER BY name");
+            SqlHelper.ComboBox(cmbDetWarehouseId, "warehouses", "wrhs_id", "name", null, "deleted != '1' AND activated = '1' AND wrhs_id IN (" + allowed + ")", "ORDER BY name");
+            SqlHelper.ComboBox(cmbDetLocationId, "wrhs_locations", "wrhs_loctn_id", "code", null, null, "ORDER BY code");
+            SqlHelper.ComboBox(cmbDetConditionId, "product_condition_status", "prod_cond_status_id", "name", null, null, "ORDER BY prod_cond_status_id");
+            SqlHelper.ComboBox(cmbDetStatusId, "inventory_difference_status", "inv_diff_status_id", "name", null, "deleted != '1' AND activated = '1'", "ORDER BY inv_diff_status_id");
+
+            // The count's pages show only while a count is made, edited or shown.
+            tabControlContent.Controls.Remove(tabPageDetail);
+            tabControlContent.Controls.Remove(tabPageDet);
+            cmbWarehouseID.SelectedValue = wrhsID.ToString();
+            ResetSchFields();
+            ResetAdmnFields();
+        }
+
+        private void InventoryCountForm_Load(object sender, EventArgs e)
+        {
+            tabControlContent.SelectedTab = tabPageMaster;
+        }
+
+        private void buttonSearch_Click(object sender, EventArgs e)
+        {
+            SearchInventoryDifference();
+        }
+
+        private void buttonRefresh_Click(object sender, EventArgs e)
+        {
+            if (firstSearch)
+            {
+                SearchInventoryDifference();
+            }
+        }
+
+        private void buttonClear_Click(object sender, EventArgs e)
+        {
+            ResetSchFields();
+        }
+
+        private void buttonAdd_Click(object sender, EventArgs e)
+        {
+            invDiffId = "";
+            PrepareToAdd();
+        }
+
+        private void buttonEdit_Click(object sender, EventArgs e)
+        {
+            invDiffId = "";
+            PrepareToEdit();
+        }
+
+        private void buttonDelete_Click(object sender, EventArgs e)
+        {
+            if (dataGridResult.CurrentRowIndex != -1)
+            {
+                DeleteInventoryDifference();
+            }
+        }
+
+        private void buttonDetail_Click(object sender, EventArgs e)
+        {
+            PrepareToDetail();
+        }
+
+        /// <summary>
+        /// Adds the product of the fields, with the quantity counted (mskQty), to the count: its
+        /// stock is searched and the count, compared against it, is saved.
+        /// </summary>
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            if (mskTxtProductID.Text == "")
+            {
+                MessageBox.Show("Proporcione el Código del Producto contado", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                mskProdCode.Focus();
+                return;
+            }
+            AddRow = true;
+            SearchStock();
+            AddRow = false;
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            if (adding)
+            {
+                AddInventoryDifference(true);
+            }
+            else
+            {
+                EditInventoryDifference();
+            }
+        }
+
+        private void btnCompareResults_Click(object sender, EventArgs e)
+        {
+            if (dataTable.Rows.Count > 0)
+            {
+                CompareResults(false);
+                warehouseId = cmbWarehouseID.SelectedValue.ToString();
+            }
+            else
+            {
+                MessageBox.Show("No hay información para comparar", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
+        private void btnAffectInventory_Click(object sender, EventArgs e)
+        {
+            warehouseId = cmbWarehouseID.SelectedValue.ToString();
+            AffectInventory();
+        }
+
+        /// <summary>
+        /// Counts again the lines of a count already started: their counted quantities go back to 0.
+        /// </summary>
+        private void btnRestartCounting_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show("Se reiniciarán las cantidades contadas del Listado.\n¿Desea continuar?", "Advertencia", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            {
+                Pritelor.Next.Collections.Hashtable values = new Pritelor.Next.Collections.Hashtable();
+                values.Add("@inv_diff_id@", invDiffId, "True");
+                DataHelper.Update("UPDATE inventory_differences_lines_op SET real_quantity = 0 WHERE inv_diff_id = @inv_diff_id@ AND adjusted = '0'", values);
+                LoadInventoryDifferenceLines(dgdAdmn);
+            }
+        }
+
+        /// <summary>
+        /// Takes the selected line, not yet adjusted, out of the count.
+        /// </summary>
+        private void btnDelLine_Click(object sender, EventArgs e)
+        {
+            if (dgdAdmn.CurrentRowIndex == -1) return;
+            DataRow row = dataTable.Rows[dgdAdmn.CurrentRowIndex];
+            if (row["adjusted"].ToString() == "1")
+            {
+                MessageBox.Show("La línea ya fue ajustada en el inventario y no puede ser borrada.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            if (MessageBox.Show("¿Desea borrar la línea del Listado?", "Advertencia", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            {
+                if (!adding && invDiffId != "" && dataTable.Columns.Contains("inv_diffln_id") && row["inv_diffln_id"] != DBNull.Value)
+                {
+                    Pritelor.Next.Collections.Hashtable values = new Pritelor.Next.Collections.Hashtable();
+                    values.Add("@inv_diffln_id@", row["inv_diffln_id"].ToString(), "True");
+                    DataHelper.Update("DELETE FROM inventory_differences_lines_op WHERE inv_diffln_id = @inv_diffln_id@", values);
+                }
+                row.Delete();
+                dataTable.AcceptChanges();
+                if (dataTable.Rows.Count > 0)
+                {
+                    CompareResults(false);
+                }
+            }
+        }
+
+        private void btnPrint_Click(object sender, EventArgs e)
+        {
+            if (Permissions.Print)
+            {
+                if (difRep)
+                    PrintInventoryDifference();
+                else
+                    PrintInventoryCount();
+            }
+            else
+            {
+                MessageBox.Show("El usuario " + AppSession.LoginName + " no tiene autorizada la impresión", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
+        private void btnAdmnPrintFinalInv_Click(object sender, EventArgs e)
+        {
+            PrintFinalInventory(invDiffId);
+        }
+
+        private void btnDetPrintFinalInv_Click(object sender, EventArgs e)
+        {
+            PrintFinalInventory(invDiffId);
+        }
+
+        /// <summary>
+        /// Prints the final inventory of the count (FinalInventoryRep.html).
+        /// </summary>
+        private void PrintFinalInventory(string id)
+        {
+            if (id == "") return;
+            if (!Permissions.Print)
+            {
+                MessageBox.Show("El usuario " + AppSession.LoginName + " no tiene autorizada la impresión", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            this.Cursor = Cursors.WaitCursor;
+            Pritelor.Suite.Core.Reports.FinalInventoryRep finalInventory = new Pritelor.Suite.Core.Reports.FinalInventoryRep();
+            finalInventory.DataHelper = DataHelper;
+            string user = DataHelper.QueryScalar("SELECT name FROM users WHERE usr_id = '" + AppSession.UserId.Replace("'", "''") + "'").ToString();
+            finalInventory.PrintFinalInventoryReport(user, id, "Op");
+            Pritelor.Suite.Decissions.Report report = new Pritelor.Suite.Decissions.Report();
+            report.LoadFile("FinalInventoryRep.html");
+            this.Cursor = Cursors.Default;
+            report.Print();
+        }
+
+        private void btnDetPrint_Click(object sender, EventArgs e)
+        {
+            if (!Permissions.Print)
+            {
+                MessageBox.Show("El usuario " + AppSession.LoginName + " no tiene autorizada la impresión", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            this.Cursor = Cursors.WaitCursor;
+            Pritelor.Suite.Core.Reports.InventoryDiffRep inventoryDiffRep = new Pritelor.Suite.Core.Reports.InventoryDiffRep();
+            inventoryDiffRep.DataHelper = DataHelper;
+            string user = DataHelper.QueryScalar("SELECT name FROM users WHERE usr_id = '" + AppSession.UserId.Replace("'", "''") + "'").ToString();
+            inventoryDiffRep.PrintDiffReport(user, dataTable.Copy(), cmbDetWarehouseId.SelectedValue.ToString(), mskTxtDetCode.Text, dataTableDetInvDiffTotals);
+            Pritelor.Suite.Decissions.Report report = new Pritelor.Suite.Decissions.Report();
+            report.LoadFile("InventoryDifferenceRep.html");
+            this.Cursor = Cursors.Default;
+            report.Print();
+        }
+
+        private void btnDetSendMail_Click(object sender, EventArgs e)
+        {
+            if (Convert.ToInt32(cmbDetStatusId.SelectedValue.ToString()) != (int)InventoryCountStatusOp.Closed)
+            {
+                MessageBox.Show("No puede mandar Correos Electrónicos de un Listado \nque tenga estatus diferente de Cerrado", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            try
+            {
+                this.Cursor = Cursors.WaitCursor;
+                Pritelor.Suite.Core.Reports.InventoryCountRep invCount = new Pritelor.Suite.Core.Reports.InventoryCountRep();
+                invCount.DataHelper = DataHelper;
+                string user = DataHelper.QueryScalar("SELECT name FROM users WHERE usr_id = '" + AppSession.UserId.Replace("'", "''") + "'").ToString();
+                invCount.MailDiferenceReport(user, PrepareSearchParameters(), ref dataTable, totalRealQty, totalParts, inventoryValue);
+                Pritelor.Next.Net.Mail mail = new Pritelor.Next.Net.Mail();
+                mail.Filename = "DiffMailDoc.config";
+                mail.Subject = "Listado de Diferencias y Resultados de Inventario General";
+                mail.Send();
+                this.Cursor = Cursors.Default;
+            }
+            catch (Exception exception)
+            {
+                exception.ToString();
+                this.Cursor = Cursors.Default;
+                MessageBox.Show("Hubo problemas Enviando el Correo Electrónico.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void btnDetAccept_Click(object sender, EventArgs e)
+        {
+            tabControlContent.SelectedTab = tabPageMaster;
+            tabControlContent.Controls.Remove(tabPageDet);
+            detail = false;
+        }
+
+        private void btnDetCancel_Click(object sender, EventArgs e)
+        {
+            btnDetAccept_Click(sender, e);
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            tabControlContent.SelectedTab = tabPageMaster;
+            tabControlContent.Controls.Remove(tabPageDetail);
+            columnsAdded = false;
+            adding = false;
+            invDiffId = "";
+            ResetAdmnFields();
+        }
+
+        private void btnClean_Click(object sender, EventArgs e)
+        {
+            ResetAdmnFields();
+        }
+
+        private void mskTxtProductID_Leave(object sender, EventArgs e)
+        {
+            if (mskTxtProductID.Text != "")
+            {
+                invOp.DataHelper = DataHelper;
+                object productCode = invOp.GetProductCode(Convert.ToInt32(mskTxtProductID.Text));
+                if (productCode != null)
+                {
+                    mskTxtProductCode.Text = productCode.ToString();
+                }
+                else
+                {
+                    MessageBox.Show("El Id de Producto que escribió no esta registrado como el Id de un producto en el Sistema Favor de Verificarlo.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    mskTxtProductID.Focus();
+                    mskTxtProductCode.Text = "";
+                }
+            }
+            else
+            {
+                mskTxtProductCode.Text = "";
+            }
+        }
+
+        private void mskTxtProductCode_Leave(object sender, EventArgs e)
+        {
+            if (mskTxtProductCode.Text != "")
+            {
+                invOp.DataHelper = DataHelper;
+                object productID = invOp.GetProductID(mskTxtProductCode.Text);
+                if (productID != null)
+                {
+                    mskTxtProductID.Text = productID.ToString();
+                }
+                else
+                {
+                    MessageBox.Show("El Código de Producto que escribió no esta registrado como el Código de un producto en el Sistema Favor de Verificarlo.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    mskTxtProductCode.Focus();
+                    mskTxtProductID.Text = "";
+                }
+            }
+            else
+            {
+                mskTxtProductID.Text = "";
+            }
+        }
+
+        /// <summary>
+        /// A code read (typed or scanned, ended by Enter) names the product counted; with the
+        /// quantity counted already typed, it is added to the count at once.
+        /// </summary>
+        private void mskProdCode_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Return || mskProdCode.Text.Trim() == "") return;
+            invOp.DataHelper = DataHelper;
+            object productID = invOp.GetProductID(mskProdCode.Text.Trim());
+            if (productID == null)
+            {
+                MessageBox.Show("No existe ningun Producto registrado con el Código proporcionado", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                mskProdCode.Text = "";
+                mskTxtProductID.Text = "";
+                mskProductName.Text = "";
+                return;
+            }
+            mskTxtProductID.Text = productID.ToString();
+            mskTxtProductCode.Text = mskProdCode.Text.Trim();
+            mskProductName.Text = invOp.GetProductName(Convert.ToInt32(productID));
+            double qty;
+            if (double.TryParse(mskQty.Text, out qty) && qty >= 0)
+            {
+                btnSearch_Click(sender, e);
+            }
+            else
+            {
+                mskQty.Focus();
+            }
+        }
+
+        private void cmbSchWarehouse_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cmbSchWarehouse.SelectedValue != null && cmbSchWarehouse.SelectedValue.ToString() != "System.Data.DataRowView")
+            {
+                SqlHelper.ComboBox(cmbSchLocation, "wrhs_locations", "wrhs_loctn_id", "code", null, "deleted != '1' AND wrhs_id = '" + EscapeSqlText(cmbSchWarehouse.SelectedValue.ToString()) + "'", "ORDER BY code");
+            }
+        }
+
+        private void cmbWarehouseID_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cmbWarehouseID.SelectedValue == null || cmbWarehouseID.SelectedValue.ToString() == "System.Data.DataRowView") return;
+            SqlHelper.ComboBox(cmbLocationID, "wrhs_locations", "wrhs_loctn_id", "code", null, "deleted != '1' AND wrhs_id = '" + EscapeSqlText(cmbWarehouseID.SelectedValue.ToString()) + "'", "ORDER BY code");
+            if (cmbWarehouseID.SelectedValue.ToString() != "-1")
+            {
+                invOp.DataHelper = DataHelper;
+                cmbLocationID.SelectedValue = invOp.GetWarehouseDefaultLocationId(cmbWarehouseID.SelectedValue.ToString());
+            }
+        }
+
+        private void cmbDetWarehouseId_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cmbDetWarehouseId.SelectedValue == null || cmbDetWarehouseId.SelectedValue.ToString() == "System.Data.DataRowView") return;
+            SqlHelper.ComboBox(cmbDetLocationId, "wrhs_locations", "wrhs_loctn_id", "code", null, "deleted != '1' AND wrhs_id = '" + EscapeSqlText(cmbDetWarehouseId.SelectedValue.ToString()) + "'", "ORDER BY code");
+        }
+
+        private void dgdAdmn_MouseDown(object sender, MouseEventArgs e)
+        {
+            ValidateDataGridWriteProperties();
+        }
+
+        private void dgdExchangeRates_MouseDown(object sender, MouseEventArgs e)
+        {
+            ValidateDataGridExWriteProperties();
+        }
+
+        private void dgdExchangeRates_CurrentCellChanged(object sender, EventArgs e)
+        {
+            ValidateDataGridExWriteProperties();
+        }
+
+        /// <summary>
+        /// While a count is made or edited, only the rate of the rates' grid can be typed.
+        /// </summary>
+        private bool ValidateDataGridExWriteProperties()
+        {
+            bool writable = !detail && dgdExchangeRates.TableStyles.Count > 0 &&
+                dgdExchangeRates.CurrentCell.ColumnNumber == dgdExchangeRates.TableStyles[0].GridColumnStyles.IndexOf(dgdExchangeRates.TableStyles[0].GridColumnStyles["exchange_rate"]);
+            dgdExchangeRates.ReadOnly = !writable;
+            dgdExchangeRates.AllowNewRow = false;
+            dgdExchangeRates.VoidEdit = !writable;
+            return writable;
+        }
+
+        private void rdbAdmnByProduct_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rdbAdmnByProduct.Checked && invDiffId != "") SearchFinalInventoryByProducts();
+        }
+
+        private void rdbAdmnByCategory_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rdbAdmnByCategory.Checked && invDiffId != "") SearchFinalInventoryByCategories();
+        }
+
+        private void rdbDetByProduct_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rdbDetByProduct.Checked && invDiffId != "") SearchDetFinalInventoryByProducts();
+        }
+
+        private void rdbDetByCategory_CheckedChanged(object sender, EventArgs e)
+        {
+            if (rdbDetByCategory.Checked && invDiffId != "") SearchDetFinalInventoryByCategories();
+        }
+
+        #endregion
     }
 }

@@ -1,5 +1,14 @@
 namespace Pritelor.Suite.Erp.Forms {
 	partial class InventoryCountOpForm {
+		public InventoryCountOpForm() {
+			InitializeComponent();
+
+			invCountOp = new Pritelor.Suite.Core.Operations.InventoryCountOperation();
+			invOp = new Pritelor.Suite.Core.Operations.InventoryOperation();
+			inOut = new Pritelor.Suite.Core.Documents.InOut();
+			inOutLine = new Pritelor.Suite.Core.Documents.InOutLine();
+		}
+
 		#region Windows Forms Designer generated code
 
 		/// <summary>

@@ -531,6 +531,49 @@ namespace Pritelor.Suite.Erp.Forms
         private DataGridTableStyle dataGridTableStyle305;
         private DataGridTableStyle dataGridTableStyle304;
         private MaskedTextBox mskQtyCont;
-        private Label label10; 
+        private Label label10;
+
+        // The count being edited or shown, its lines (dataTable) and the results found (dataTableSch).
+        private string invDiffId = "";
+        private string warehouseId = "";
+        private System.Data.DataTable dataTable = new System.Data.DataTable();
+        private System.Data.DataTable dataTableSch;
+        private System.Data.DataTable dataTableExchangeRates = new System.Data.DataTable();
+        private System.Data.DataTable dataTableInvDiffTotals = new System.Data.DataTable();
+        private System.Data.DataTable dataTableDetInvDiffTotals;
+        private System.Data.DataTable dataTableFinalInventory;
+        private System.Data.DataTable dataTableFinalInventoryTotals;
+        private System.Data.DataTable dataTableDetFinalInventory;
+        private System.Data.DataTable dataTableDetFinalInventoryTotals;
+        private Pritelor.Suite.Core.Operations.InventoryCountOperation invCountOp;
+        private Pritelor.Suite.Core.Operations.InventoryOperation invOp;
+        private Pritelor.Suite.Core.Documents.InOut inOut;
+        private Pritelor.Suite.Core.Documents.InOutLine inOutLine;
+        // The entry and exit orders that adjust the stock to the count.
+        private string inId = "";
+        private string inCode = "";
+        private string outId = "";
+        private string outCode = "";
+        private bool adding;
+        private bool detail;
+        private bool comparing;
+        private bool difRep;
+        private bool columnsAdded;
+        private bool firstSearch;
+        // A search added a line to the count (AddRow), and that line is new to it (insertRow).
+        private bool AddRow;
+        private bool insertRow;
+        private double totalRealQty;
+        private int totalParts;
+        private double inventoryValue;
+        private decimal totalSystemQty;
+        private decimal totalPlusQty;
+        private decimal totalLessQty;
+        private decimal totalPlusMoney;
+        private decimal totalLessMoney;
+        private int wrhsID = -1;
+        private int terminalID;
+        // Settings of the form's theme (Common/themes/Pritelor.Suite.Erp.Forms.InventoryCountOpForm.config).
+        private int copiesCountReport = 1;
     }
 }
