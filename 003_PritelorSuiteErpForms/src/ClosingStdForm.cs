@@ -363,6 +363,92 @@ namespace Pritelor.Suite.Erp.Forms
 		#endregion
 		#endregion
 		#region Methods
+		#region Windows Form Designer generated code
+		/// <summary>
+		/// The search of closings (filters above the result grid) and, on the detail tab, the closing
+		/// of a point of sale between two dates: its payments (the cash counted typed in), products
+		/// and totals, with the actions that run, save and print it.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			components = new System.ComponentModel.Container();
+			SuspendLayout();
+			lblID = PlainLayout.NewLabel("Corte:"); mskID = new Pritelor.Next.Windows.Forms.MaskedTextBox();
+			lblName = PlainLayout.NewLabel("Nombre:"); mskName = new Pritelor.Next.Windows.Forms.MaskedTextBox();
+			lblKeyWord = PlainLayout.NewLabel("Palabra:"); mskKeyWord = new Pritelor.Next.Windows.Forms.MaskedTextBox();
+			lblStore = PlainLayout.NewLabel("Tienda:"); cmbStore = PlainLayout.NewCombo();
+			lblPOS = PlainLayout.NewLabel("Caja:"); cmbPOS = PlainLayout.NewCombo();
+			lblTypeOfPayment = PlainLayout.NewLabel("Forma de pago:"); cmbTypeOfPayment = PlainLayout.NewCombo();
+			lblSupervisor = PlainLayout.NewLabel("Usuario:"); cmbUserSearch = PlainLayout.NewCombo();
+			lblInitDate = PlainLayout.NewLabel("Desde:"); dteInitDate = PlainLayout.NewDate(System.DateTime.Today);
+			lblToDate = PlainLayout.NewLabel("Hasta:"); dteToDate = PlainLayout.NewDate(System.DateTime.Today);
+			dteInitDate.CustomFormat = dteToDate.CustomFormat = "dd/MM/yyyy";
+			dteInitDate.ShowCheckBox = dteToDate.ShowCheckBox = false;
+			lblInitTotal = PlainLayout.NewLabel("Total de:"); mskInitTotal = new Pritelor.Next.Windows.Forms.MaskedTextBox();
+			lblToTotal = PlainLayout.NewLabel("a:"); mskToTotal = new Pritelor.Next.Windows.Forms.MaskedTextBox();
+			System.Windows.Forms.FlowLayoutPanel filters = new System.Windows.Forms.FlowLayoutPanel();
+			filters.Dock = System.Windows.Forms.DockStyle.Fill;
+			filters.AutoScroll = true;
+			filters.Controls.AddRange(new System.Windows.Forms.Control[] {
+				lblID, mskID, lblName, mskName, lblKeyWord, mskKeyWord, lblStore, cmbStore, lblPOS, cmbPOS,
+				lblTypeOfPayment, cmbTypeOfPayment, lblInitDate, dteInitDate, lblToDate, dteToDate,
+				lblInitTotal, mskInitTotal, lblToTotal, mskToTotal });
+			panelFilterGeneral.Controls.Add(filters);
+			HeightFilter = 130;
+
+			label2 = PlainLayout.NewLabel("Desde:"); dteFrom = PlainLayout.NewDate(System.DateTime.Today);
+			label1 = PlainLayout.NewLabel("Hasta:"); dteTo = PlainLayout.NewDate(System.DateTime.Today);
+			dteFrom.CustomFormat = dteTo.CustomFormat = "dd/MM/yyyy HH:mm:ss";
+			dteFrom.Checked = dteTo.Checked = true;
+			lblCut = PlainLayout.NewLabel("Caja:"); cmbPOSClosing = PlainLayout.NewCombo();
+			lblOptions = PlainLayout.NewLabel("Cajero:"); cmbUser = PlainLayout.NewCombo();
+			lblType = PlainLayout.NewLabel("Forma de pago:"); cmbPaymentType = PlainLayout.NewCombo();
+			btnClosing = PlainLayout.NewButton("Calcular corte", new System.EventHandler(btnClosing_Click));
+			label3 = PlainLayout.NewLabel("Primera venta:"); lblFirst = PlainLayout.NewLabel("");
+			label4 = PlainLayout.NewLabel("Última venta:"); lblLast = PlainLayout.NewLabel("");
+			label5 = PlainLayout.NewLabel("Ventas:"); lblTrans = PlainLayout.NewLabel("");
+			lblTotals = PlainLayout.NewLabel("Totales"); lblMessage = PlainLayout.NewLabel("");
+			lblMessage.ForeColor = System.Drawing.Color.Red;
+			lblCode = PlainLayout.NewLabel("Pagos (capture el efectivo contado)");
+			dgdPayments = PlainLayout.NewGrid(150); dgdProducts = PlainLayout.NewGrid(150);
+			dgdTotalPayments = PlainLayout.NewGrid(80); dgdTotalProducts = PlainLayout.NewGrid(80);
+			dgdPayments.ReadOnly = false;
+			dgdPayments.CurrentCellChanged += new System.EventHandler(dgdPayments_CurrentCellChanged);
+			dgdPayments.Leave += new System.EventHandler(dgdPayments_Leave);
+			label6 = PlainLayout.NewLabel("Comentarios:"); mskComments = new Pritelor.Next.Windows.Forms.MaskedTextBox();
+			mskComments.Width = 400;
+			label6.Visible = mskComments.Visible = false;
+			panelComments = PlainLayout.NewPanel(label6, mskComments);
+			btnSave = PlainLayout.NewButton("Guardar", new System.EventHandler(btnSave_Click));
+			btnPrint = PlainLayout.NewButton("Imprimir", new System.EventHandler(btnPrint_Click));
+			btnRefresh = PlainLayout.NewButton("Recalcular", new System.EventHandler(btnRefresh_Click));
+			btnCancel = PlainLayout.NewButton("Cerrar", new System.EventHandler(btnCancel_Click));
+			btnRestarOrderNum = PlainLayout.NewButton("Reiniciar número de orden", new System.EventHandler(btnRestarOrderNum_Click));
+			System.Windows.Forms.FlowLayoutPanel detail = new System.Windows.Forms.FlowLayoutPanel();
+			detail.Dock = System.Windows.Forms.DockStyle.Fill;
+			detail.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+			detail.WrapContents = false;
+			detail.AutoScroll = true;
+			detail.Controls.AddRange(new System.Windows.Forms.Control[] {
+				PlainLayout.NewPanel(label2, dteFrom, label1, dteTo, lblCut, cmbPOSClosing, lblOptions, cmbUser, lblType, cmbPaymentType, btnClosing),
+				PlainLayout.NewPanel(label3, lblFirst, label4, lblLast, label5, lblTrans, lblMessage),
+				lblCode, dgdPayments, dgdProducts, lblTotals, dgdTotalPayments, dgdTotalProducts, panelComments,
+				PlainLayout.NewPanel(btnSave, btnPrint, btnRefresh, btnRestarOrderNum, btnCancel) });
+			tabPageDetail.Controls.Add(detail);
+
+			buttonSearch.Click += new System.EventHandler(buttonSearch_Click);
+			buttonClear.Click += new System.EventHandler(buttonClear_Click);
+			buttonDetail.Click += new System.EventHandler(buttonDetail_Click);
+			dataGridResult.Click += new System.EventHandler(dataGridResult_Click);
+			cmbPOS.SelectedIndexChanged += new System.EventHandler(cmbPOS_SelectedIndexChanged);
+			Load += new System.EventHandler(ClosingStdForm_Load);
+			ClientSize = new System.Drawing.Size(900, 640);
+			Name = "ClosingStdForm";
+			Text = "Corte de caja";
+			ResumeLayout(false);
+		}
+		#endregion
+
 		#region Constructors
 		/// <summary>
 		/// This constructor reads no theme settings and never touches btnSave or btnPrint. The

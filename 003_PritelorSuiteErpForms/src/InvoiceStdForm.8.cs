@@ -951,5 +951,135 @@ namespace Pritelor.Suite.Erp.Forms
                 this.Cursor = System.Windows.Forms.Cursors.Default;
             }
         }
+
+        private string CleanString(string str)
+        {
+            return str.Replace("é", "e").Replace("á", "a").Replace("í", "i").Replace("ó", "o").Replace("ú", "u").
+                Replace("ñ", "n").Replace("É", "E").Replace("Á", "A").Replace("Í", "I").Replace("Ó", "O").Replace("Ú", "U").Replace("Ñ", "N")
+                .Replace("ü", "u").Replace("Ü", "U");
+        }
+
+        /// <summary>
+        /// CleanString, and the characters that break the CFD's attributes (#, °, quotes, &amp;, &lt;, &gt;) removed.
+        /// </summary>
+        private string CleanStringn(string str)
+        {
+            return System.Text.RegularExpressions.Regex.Replace(CleanString(str), "[#°\"'&<>]", "");
+        }
+
+        /// <summary>
+        /// Shows the count and the sum of the totals of the invoices in the grid (cancelled ones left
+        /// out) on the search tab.
+        /// </summary>
+        private void SumarizeGrid(Pritelor.Next.Windows.Forms.DataGridView dataGrid)
+        {
+            decimal total = 0;
+            int count = 0;
+            if (dataGrid.DataSource != null && dataGrid.Columns.Contains("grand_total") && dataGrid.Columns.Contains("statid"))
+            {
+                foreach (System.Windows.Forms.DataGridViewRow row in dataGrid.Rows)
+                {
+                    if (row.IsNewRow || Convert.ToString(row.Cells["statid"].Value) == "5") continue;
+                    if (row.Cells["grand_total"].Value != null && row.Cells["grand_total"].Value != DBNull.Value)
+                        total += Convert.ToDecimal(row.Cells["grand_total"].Value);
+                    count++;
+                }
+            }
+            tabSearchInvoices.Text = "Notas y Facturas (" + count + "): " + total.ToString("c");
+        }
+
+        private void UploadCFD()
+        {
+            System.Net.WebClient myWebClient = new System.Net.WebClient();
+            try
+            {
+                // Uploading happens only when the route, user and password are all set.
+                if (ftpRoute != "" & ftpUser != "" & ftpPassword != "")
+                {
+                    myWebClient.UploadFile("ftp://" + ftpUser + ":" + ftpPassword + "@" + ftpRoute + "/" + serie + "-" + mskTxtInvoiceId.Text + ".pdf",
+                        "../common/cfd/xml/" + serie + "-" + mskTxtInvoiceId.Text + ".pdf");
+                    try
+                    {
+                        myWebClient.UploadFile("ftp://" + ftpUser + ":" + ftpPassword + "@" + ftpRoute + "/" + serie + "-" + mskTxtInvoiceId.Text + ".xml",
+                            "../common/cfd/xml/" + serie + "-" + mskTxtInvoiceId.Text + ".xml");
+                    }
+                    catch (Exception e)
+                    {
+                        System.Windows.Forms.MessageBox.Show("No se pudo subir el xml, favor de subirlo mediante el botón Subir CFDi" + "\n" + e.Message);
+                    }
+                    System.Windows.Forms.MessageBox.Show("El CFDi fue subido al servidor.");
+                }
+            }
+            catch (Exception e)
+            {
+                System.Windows.Forms.MessageBox.Show("No se pudo subir el pdf, favor de subirlo mediante el botón Subir CFDi, es de suma importancia que el archivo se encuentre en el servidor" + "\n" + e.Message);
+            }
+        }
+
+        private void SendMail()
+        {
+            try
+            {
+                this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+                string body = "Estimado Cliente, se ha generado su CFDi \n\n";
+                body += "Folio:                 " + serie + "-" + mskTxtInvoiceId.Text + "\n";
+                body += "Cliente:               " + mskTxtName.Text + "\n";
+                body += "Monto:                 " + mskTxtTotal.Text + "\n";
+                Pritelor.Next.Net.Mail email = new Pritelor.Next.Net.Mail();
+                email.Filename = "EmployeeLoanMail.config";
+                email.To = mskEmail.Text;
+                email.Subject = "CFDi Folio " + serie + "-" + mskTxtInvoiceId.Text + " generado.";
+                email.Body = body;
+                email.Attachaments.Add(@"..\common\cfd\xml\" + serie + "-" + mskTxtInvoiceId.Text + ".pdf");
+                email.Attachaments.Add(@"..\common\cfd\xml\" + serie + "-" + mskTxtInvoiceId.Text + ".xml");
+                email.Send();
+                System.Windows.Forms.MessageBox.Show("Correo enviado");
+            }
+            catch (Exception e)
+            {
+                System.Windows.Forms.MessageBox.Show("No se pudo enviar el correo, motivo: " + e.Message);
+            }
+            finally
+            {
+                this.Cursor = System.Windows.Forms.Cursors.Default;
+            }
+        }
+
+        private void btnSendMail_Click(object sender, EventArgs e)
+        {
+            if (invID == 0)
+                System.Windows.Forms.MessageBox.Show("No hay una factura cargada para enviar por correo el CFDi");
+            else if (mskEmail.Text == "")
+                System.Windows.Forms.MessageBox.Show("Favor de ingresar el correo");
+            else if (!File.Exists("../common/cfd/xml/" + serie + "-" + mskTxtInvoiceId.Text + ".xml"))
+                System.Windows.Forms.MessageBox.Show("La factura no tiene CFDi generado en este equipo");
+            else
+                SendMail();
+        }
+
+        private void btnUploadCFD_Click(object sender, EventArgs e)
+        {
+            if (invID == 0)
+                System.Windows.Forms.MessageBox.Show("No hay una factura cargada para subir el CFDi");
+            else
+                UploadCFD();
+        }
+
+        /// <summary>
+        /// Generates the CFD of the loaded invoice again, as the CFD button does (an invoice already
+        /// sealed only opens its document).
+        /// </summary>
+        private void btnRegen_Click(object sender, EventArgs e)
+        {
+            btnCfd_Click(sender, e);
+        }
+
+        /// <summary>
+        /// Payroll receipts are not issued from the invoice screen.
+        /// </summary>
+        private void btnNomina_Click(object sender, EventArgs e)
+        {
+            System.Windows.Forms.MessageBox.Show("Los recibos de nómina no se generan desde la pantalla de facturas.");
+        }
     }
 }

@@ -7,6 +7,7 @@ using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Core.Reports;
 using Pritelor.Suite.Decissions;
 using Pritelor.Suite.Forms;
+using Report = Pritelor.Suite.Decissions.Report;
 
 namespace Pritelor.Suite.Erp.Forms
 {
@@ -211,6 +212,7 @@ namespace Pritelor.Suite.Erp.Forms
         {
 			base.InitializeControls();
             InitializeVariables();
+            FillFilterCombos();
 
             // Boton de Barra de Herramientas
             ShowButtonAdd = false;
@@ -334,5 +336,153 @@ namespace Pritelor.Suite.Erp.Forms
                 MessageBox.Show("No se pudo accesar las variables de ambiente. \n Favor de abrir nuevamente la forma para evitar futuros problemas.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); 
             }
         }
+
+        #region Handlers
+        /// <summary>
+        /// Fills the filters: stores, points of sale, sellers, cashiers and forms of payment from
+        /// their tables, the sale's status and type from the values the orders hold (-1: all). The
+        /// search starts at today's sales of this store.
+        /// </summary>
+        private void FillFilterCombos()
+        {
+            SqlHelper.DataHelper = DataHelper;
+            SqlHelper.ComboBox(cmbStore, "stores", "store_id", "name", null, null, "ORDER BY store_id");
+            SqlHelper.ComboBox(cmbPOS, "point_of_sales", "pos_id", "name", null, null, "ORDER BY pos_id");
+            SqlHelper.ComboBox(cmbSalesRep, "employees", "employee_id", "name", null, null, "ORDER BY name");
+            SqlHelper.ComboBox(cmbCashier, "users", "usr_id", "name", null, null, "ORDER BY usr_id");
+            SqlHelper.ComboBox(cmbTypeOfPayment, "payment_type", "payment_type_id", "name", null, null, "ORDER BY payment_type_id");
+            cmbStatus.DataSource = ValueTable(new object[] { -1, "Todos", 1, "Realizada", 0, "Cancelada", 2, "Anticipo" });
+            cmbType.DataSource = ValueTable(new object[] { -1, "Todos", 0, "Comer aquí", 1, "Para llevar" });
+            foreach (System.Windows.Forms.ComboBox combo in new System.Windows.Forms.ComboBox[] { cmbStatus, cmbType })
+            {
+                combo.DisplayMember = "key";
+                combo.ValueMember = "value";
+            }
+            if (!autoAdjustment && storeID > 0) cmbStore.SelectedValue = storeID.ToString();
+            dteInitDate.Value = DateTime.Today;
+            dteToDate.Value = DateTime.Today.AddDays(1).AddSeconds(-1);
+        }
+
+        private static DataTable ValueTable(object[] pairs)
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("value");
+            table.Columns.Add("key");
+            for (int i = 0; i < pairs.Length; i += 2) table.Rows.Add(pairs[i], pairs[i + 1]);
+            return table;
+        }
+
+        /// <summary>
+        /// Adds the column "selected" (0/1, a check box) to the grid's table, where the user marks
+        /// the sales to invoice.
+        /// </summary>
+        private void AddSelectedColumn(Pritelor.Next.Windows.Forms.DataGrid grid)
+        {
+            DataTable table = grid.DataSource as DataTable;
+            if (table == null) return;
+            if (!table.Columns.Contains("selected"))
+            {
+                table.Columns.Add("selected", typeof(string));
+                foreach (DataRow row in table.Rows) row["selected"] = "0";
+            }
+            if (grid.TableStyles.Count > 0 && !grid.TableStyles[0].GridColumnStyles.Contains("selected"))
+            {
+                DataGridBoolColumn column = new DataGridBoolColumn();
+                column.MappingName = "selected";
+                column.HeaderText = "Sel.";
+                column.TrueValue = "1";
+                column.FalseValue = "0";
+                column.AllowNull = false;
+                column.Width = 40;
+                grid.TableStyles[0].GridColumnStyles.Add(column);
+            }
+        }
+
+        private void buttonSearch_Click(object sender, EventArgs e)
+        {
+            SearchOrders();
+        }
+
+        private void buttonClear_Click(object sender, EventArgs e)
+        {
+            ResetSchFields();
+        }
+
+        private void btnDetail_Click(object sender, EventArgs e)
+        {
+            PrepareForDetail();
+        }
+
+        private void btnReturn_Click(object sender, EventArgs e)
+        {
+            tabControlContent.SelectedTab = tabPageMaster;
+        }
+
+        private void btnPrint_Click(object sender, EventArgs e)
+        {
+            Print();
+        }
+
+        private void btnPrintReport_Click(object sender, EventArgs e)
+        {
+            PrintReport();
+        }
+
+        private void btnCancelSale_Click(object sender, EventArgs e)
+        {
+            CancelOrder();
+        }
+
+        private void btnCreatedCreditNote_Click(object sender, EventArgs e)
+        {
+            if (dataGridResult.CurrentRowIndex != -1)
+                CreateCreditNoteForOrder();
+        }
+
+        private void btnDetCreateCreditNote_Click(object sender, EventArgs e)
+        {
+            if (orderID != "")
+                CreateCreditNoteForProduct();
+        }
+
+        private void dgdOrderLines_CurrentCellChanged(object sender, EventArgs e)
+        {
+            if (createCreditNotes && dgdOrderLines.DataSource != null && dgdOrderLines.TableStyles.Count > 0)
+                ValidateDataGridWriteProperties();
+        }
+
+        private void chkInvoice_CheckedChanged(object sender, EventArgs e)
+        {
+            if (!dataTable.Columns.Contains("selected")) return;
+            foreach (DataRow row in dataTable.Rows)
+                if (row.RowState != DataRowState.Deleted) row["selected"] = chkInvoice.Checked ? "1" : "0";
+        }
+
+        /// <summary>
+        /// Opens the invoice screen with the global invoice of the marked sales.
+        /// </summary>
+        private void btnInvoice_Click(object sender, EventArgs e)
+        {
+            BindingContext[dataTable].EndCurrentEdit();
+            if (!dataTable.Columns.Contains("selected") || dataTable.Select("selected = '1'").Length == 0)
+            {
+                MessageBox.Show("Seleccione las ventas a facturar", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+            DataTable orders = dataTable.Copy();
+            InvoiceStdForm invoice = new InvoiceStdForm();
+            invoice.InitializeForm(this);
+            invoice.BeginInvoke(new MethodInvoker(delegate { invoice.LoadGlobalInvoice(orders); }));
+        }
+
+        /// <summary>
+        /// The daily adjustment (and the removal and processing of products that go with it) is
+        /// not available.
+        /// </summary>
+        private void btnAdjustment_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show("La función no está disponible.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+        #endregion Handlers
 	}
 }

@@ -320,6 +320,107 @@ namespace Pritelor.Suite.Erp.Forms {
 
 		private Next.Collections.Hashtable backColumnHash = new Next.Collections.Hashtable();
 
+		#region Windows Form Designer generated code
+		/// <summary>
+		/// The search filters above the result grid; the detail tab holds the sale, its lines and its
+		/// payments with the actions on them (print, cancel, credit notes, invoice).
+		/// </summary>
+		private void InitializeComponent() {
+			components = new System.ComponentModel.Container();
+			SuspendLayout();
+			lblID = PlainLayout.NewLabel("Venta:"); mskID = new Pritelor.Next.Windows.Forms.MaskedTextBox();
+			lblCode = PlainLayout.NewLabel("Código:"); mskCode = new Pritelor.Next.Windows.Forms.MaskedTextBox();
+			lblName = PlainLayout.NewLabel("Nombre:"); mskName = new Pritelor.Next.Windows.Forms.MaskedTextBox();
+			lblKeyWord = PlainLayout.NewLabel("Folio:"); mskKeyWord = new Pritelor.Next.Windows.Forms.MaskedTextBox();
+			lblStore = PlainLayout.NewLabel("Tienda:"); cmbStore = PlainLayout.NewCombo();
+			lblPOS = PlainLayout.NewLabel("Caja:"); cmbPOS = PlainLayout.NewCombo();
+			lblStatus = PlainLayout.NewLabel("Estatus:"); cmbStatus = PlainLayout.NewCombo();
+			lblType = PlainLayout.NewLabel("Tipo:"); cmbType = PlainLayout.NewCombo();
+			lblSalesRep = PlainLayout.NewLabel("Vendedor:"); cmbSalesRep = PlainLayout.NewCombo();
+			lblCashier = PlainLayout.NewLabel("Cajero:"); cmbCashier = PlainLayout.NewCombo();
+			lblTypeOfPaymentDate = PlainLayout.NewLabel("Forma de pago:"); cmbTypeOfPayment = PlainLayout.NewCombo();
+			lblInitDate = PlainLayout.NewLabel("Desde:"); dteInitDate = PlainLayout.NewDate(DateTime.Today);
+			lblToDate = PlainLayout.NewLabel("Hasta:"); dteToDate = PlainLayout.NewDate(DateTime.Today.AddDays(1).AddMinutes(-1));
+			lblBtnCustomer = new Pritelor.Next.Windows.Forms.LabelButton(); lblBtnCustomer.Text = "Cliente:"; mskCustomer = new Pritelor.Next.Windows.Forms.MaskedTextBox();
+			lblBtnProduct = new Pritelor.Next.Windows.Forms.LabelButton(); lblBtnProduct.Text = "Producto:"; mskProduct = new Pritelor.Next.Windows.Forms.MaskedTextBox();
+			lblBtnSupplier = new Pritelor.Next.Windows.Forms.LabelButton(); lblBtnSupplier.Text = "Proveedor:"; mskSupplier = new Pritelor.Next.Windows.Forms.MaskedTextBox();
+			lblOptions = PlainLayout.NewLabel(""); lblOrder = PlainLayout.NewLabel(""); lblOptionsAdv = PlainLayout.NewLabel(""); lblOrderAdv = PlainLayout.NewLabel("");
+			lblDeliveryInitDate = PlainLayout.NewLabel(""); lblDeliveryToDate = PlainLayout.NewLabel(""); lblPromisedInitDate = PlainLayout.NewLabel(""); lblPromisedToDate = PlainLayout.NewLabel("");
+			dteDeliveryInitDate = PlainLayout.NewDate(DateTime.Today); dteDeliveryToDate = PlainLayout.NewDate(DateTime.Today);
+			dtePromisedInitDate = PlainLayout.NewDate(DateTime.Today); dtePromisedToDate = PlainLayout.NewDate(DateTime.Today);
+			lblToPay = PlainLayout.NewLabel("Por pagar:"); mskInitToPay = new Pritelor.Next.Windows.Forms.MaskedTextBox(); lblToToPay = PlainLayout.NewLabel("a"); mskToPay = new Pritelor.Next.Windows.Forms.MaskedTextBox();
+			lblTotalPayed = PlainLayout.NewLabel("Pagado:"); mskInitTotalPayed = new Pritelor.Next.Windows.Forms.MaskedTextBox(); lblToTotalPayed = PlainLayout.NewLabel("a"); mskToTotalPayed = new Pritelor.Next.Windows.Forms.MaskedTextBox();
+			lblTotalSale = PlainLayout.NewLabel("Total:"); mskInitTotalSale = new Pritelor.Next.Windows.Forms.MaskedTextBox(); lblToTotalSale = PlainLayout.NewLabel("a"); mskToTotalSale = new Pritelor.Next.Windows.Forms.MaskedTextBox();
+			lblDiscount = PlainLayout.NewLabel("Descuento:"); mskInitDiscount = new Pritelor.Next.Windows.Forms.MaskedTextBox(); lblToDiscount = PlainLayout.NewLabel("a"); mskToDiscount = new Pritelor.Next.Windows.Forms.MaskedTextBox();
+			FlowLayoutPanel filters = new FlowLayoutPanel();
+			filters.Dock = DockStyle.Fill;
+			filters.AutoScroll = true;
+			filters.Controls.AddRange(new Control[] {
+				lblID, mskID, lblKeyWord, mskKeyWord, lblStore, cmbStore, lblPOS, cmbPOS, lblStatus, cmbStatus,
+				lblType, cmbType, lblSalesRep, cmbSalesRep, lblInitDate, dteInitDate, lblToDate, dteToDate,
+				lblBtnCustomer, mskCustomer });
+			panelFilterGeneral.Controls.Add(filters);
+			HeightFilter = 150;
+
+			// The order, its lines and payments, and the actions on them
+			lblOrderDet = PlainLayout.NewLabel("Venta"); lblOrderLinesDet = PlainLayout.NewLabel("Productos"); lblPaymentLineDet = PlainLayout.NewLabel("Pagos");
+			dgdOrder = PlainLayout.NewGrid(70); dgdOrderLines = PlainLayout.NewGrid(200); dgdPayments = PlainLayout.NewGrid(100); dgdAdmnTotals = PlainLayout.NewGrid(70);
+			dgdOrderLines.ReadOnly = false;
+			dgdOrderLines.CurrentCellChanged += new EventHandler(dgdOrderLines_CurrentCellChanged);
+			btnPrint = PlainLayout.NewButton("Reimprimir", new EventHandler(btnPrint_Click));
+			btnCancelSale = PlainLayout.NewButton("Cancelar venta", new EventHandler(btnCancelSale_Click));
+			btnDetCreateCreditNote = PlainLayout.NewButton("N. crédito productos", new EventHandler(btnDetCreateCreditNote_Click));
+			btnCreatedCreditNote = PlainLayout.NewButton("N. crédito venta", new EventHandler(btnCreatedCreditNote_Click));
+			btnInvoice = PlainLayout.NewButton("Facturar", new EventHandler(btnInvoice_Click));
+			btnReturn = PlainLayout.NewButton("Regresar", new EventHandler(btnReturn_Click));
+			btnPrintReport = PlainLayout.NewButton("Imprimir reporte", new EventHandler(btnPrintReport_Click));
+			btnDetail = PlainLayout.NewButton("Detalle", new EventHandler(btnDetail_Click));
+			btnAdjustment = PlainLayout.NewButton("Ajuste", new EventHandler(btnAdjustment_Click));
+			btnDelProd = PlainLayout.NewButton("Quitar productos", new EventHandler(btnAdjustment_Click));
+			btnProcessCab = PlainLayout.NewButton("Procesar", new EventHandler(btnAdjustment_Click));
+			btnAsignSale = PlainLayout.NewButton("Asignar", null); btnDeAsignSale = PlainLayout.NewButton("Desasignar", null); btnHideReg = PlainLayout.NewButton("Ocultar", null);
+			mskAdjust = new Pritelor.Next.Windows.Forms.MaskedTextBox(); mskPw2 = new Pritelor.Next.Windows.Forms.MaskedTextBox();
+			chkInvoice = new CheckBox(); chkInvoice.Text = "Seleccionar todas"; chkInvoice.AutoSize = true;
+			chkInvoice.CheckedChanged += new EventHandler(chkInvoice_CheckedChanged);
+			chkTip = new CheckBox(); chkTip.Visible = false;
+			btnAdjustment.Visible = mskAdjust.Visible = btnDelProd.Visible = btnProcessCab.Visible = false;
+			btnAsignSale.Visible = btnDeAsignSale.Visible = btnHideReg.Visible = mskPw2.Visible = false;
+			panelCreditNote = PlainLayout.NewPanel(btnCreatedCreditNote);
+			panelPrintReport = PlainLayout.NewPanel(btnPrintReport);
+			panelInvoice = PlainLayout.NewPanel(chkInvoice, btnInvoice);
+			panel1 = PlainLayout.NewPanel(btnAsignSale); panel2 = PlainLayout.NewPanel(btnDeAsignSale); panel3 = PlainLayout.NewPanel(); panel4 = PlainLayout.NewPanel(mskAdjust, btnAdjustment, btnDelProd, btnProcessCab, mskPw2, btnHideReg);
+			panelSchButtons = PlainLayout.NewPanel(btnDetail);
+			panelCancelSale = PlainLayout.NewPanel(btnPrint, btnCancelSale, btnDetCreateCreditNote, btnReturn);
+			panelResultContentBottom.Controls.Add(panelSchButtons);
+			panelSchButtons.Dock = DockStyle.Right;
+			panelSchButtons.Width = 110;
+			FlowLayoutPanel resultActions = new FlowLayoutPanel();
+			resultActions.Dock = DockStyle.Fill;
+			resultActions.Controls.AddRange(new Control[] { panelCreditNote, panelPrintReport, panelInvoice, panel1, panel2, panel4 });
+			panelResultContentBottom.Controls.Add(resultActions);
+			resultActions.BringToFront();
+			panelResultContentBottom.Height = 36;
+			FlowLayoutPanel detail = new FlowLayoutPanel();
+			detail.Dock = DockStyle.Fill;
+			detail.FlowDirection = FlowDirection.TopDown;
+			detail.WrapContents = false;
+			detail.AutoScroll = true;
+			detail.Controls.AddRange(new Control[] { lblOrderDet, dgdOrder, lblOrderLinesDet, dgdOrderLines, lblPaymentLineDet, dgdPayments, dgdAdmnTotals, panelCancelSale });
+			tabPageDetail.Controls.Add(detail);
+			panelDetailContent.Controls.Add(dgdAdmnTotals);
+
+			buttonSearch.Click += new EventHandler(buttonSearch_Click);
+			buttonClear.Click += new EventHandler(buttonClear_Click);
+			buttonRefresh.Click += new EventHandler(buttonSearch_Click);
+			dataGridResult.DoubleClick += new EventHandler(btnDetail_Click);
+			ClientSize = new System.Drawing.Size(900, 600);
+			Name = "OrderSearchForm";
+			Text = "Búsqueda de ventas";
+			ResumeLayout(false);
+		}
+
+		#endregion
+
 		#region Constructor, destructor, initialization code
 		public OrderSearchForm() {
 			// This call is required by the Windows.Forms Designer.

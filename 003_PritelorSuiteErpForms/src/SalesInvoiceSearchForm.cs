@@ -264,11 +264,11 @@ namespace Pritelor.Suite.Erp.Forms
 			// this block.
 			this.SqlHelper.ComboBox( this.cmbSchWarehouseID, "warehouses", "wrhs_id", "name", null, "deleted != '1' AND activated = '1' AND wrhs_id IN (" + this.AppSession.UserAppPermissions.CsvAllowedWrhsView + ")", "ORDER BY name" );
 			this.SqlHelper.ComboBox( this.cmbSchStatus, "sale_invoice_status", "invoice_status_id", "name", null, null, "ORDER BY invoice_status_id" );
-			this.SqlHelper.ComboBox( this.cmbSchPackedByID, "employees a,employee_type_relation b", "a.employee_id", "a.name", null, "a.employee_id = b.employee_id AND b.employee_type_id = '" + ((int) Pritelor.Suite.Core.Types.EmployeeType.PackingEmployee) + "' ", "ORDER BY name" );
-			this.SqlHelper.ComboBox( this.cmbSchSeekedByID, "employees a,employee_type_relation b", "a.employee_id", "a.name", null, "a.employee_id = b.employee_id AND b.employee_type_id = '" + ((int) Pritelor.Suite.Core.Types.EmployeeType.SeekingEmployee) + "' ", "ORDER BY name" );
+			this.SqlHelper.ComboBox( this.cmbSchPackedByID, "employees a,employee_type_relation b", "a.employee_id", "a.name", null, "a.employee_id = b.employee_id AND b.employee_type_id = '" + ((int) Pritelor.Suite.Core.Catalogs.EmployeeTypeConstants.Packer) + "' ", "ORDER BY name" );
+			this.SqlHelper.ComboBox( this.cmbSchSeekedByID, "employees a,employee_type_relation b", "a.employee_id", "a.name", null, "a.employee_id = b.employee_id AND b.employee_type_id = '" + ((int) Pritelor.Suite.Core.Catalogs.EmployeeTypeConstants.Seeker) + "' ", "ORDER BY name" );
 
-			this.SqlHelper.ComboBox( this.cmbSchInvoicedByID, "employees a,employee_type_relation b", "a.employee_id", "a.name", null, "a.employee_id = b.employee_id AND b.employee_type_id = '" + ((int) Pritelor.Suite.Core.Types.EmployeeType.InvoicingEmployee) + "' ", "ORDER BY name" );
-			this.SqlHelper.ComboBox( this.cmbSchShippedByID, "employees a,employee_type_relation b", "a.employee_id", "a.name", null, "a.employee_id = b.employee_id AND b.employee_type_id = '" + ((int) Pritelor.Suite.Core.Types.EmployeeType.ShippingEmployee) + "' ", "ORDER BY name" );
+			this.SqlHelper.ComboBox( this.cmbSchInvoicedByID, "employees a,employee_type_relation b", "a.employee_id", "a.name", null, "a.employee_id = b.employee_id AND b.employee_type_id = '" + ((int) Pritelor.Suite.Core.Catalogs.EmployeeTypeConstants.Invoicer) + "' ", "ORDER BY name" );
+			this.SqlHelper.ComboBox( this.cmbSchShippedByID, "employees a,employee_type_relation b", "a.employee_id", "a.name", null, "a.employee_id = b.employee_id AND b.employee_type_id = '" + ((int) Pritelor.Suite.Core.Catalogs.EmployeeTypeConstants.Shipper) + "' ", "ORDER BY name" );
 
 
 			try
