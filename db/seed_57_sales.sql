@@ -1,0 +1,63 @@
+-- Sales screens: what a user needs to try them (SAT codes, the store's folios, two products with their
+-- price, a credit customer) and their nodes in the application tree, under the pane Ventas (106).
+
+INSERT INTO sat_catalog (code, name) VALUES
+  ('01010101', 'No existe en el catálogo'),
+  ('50202306', 'Refrescos'),
+  ('72151500', 'Servicios de instalación')
+  ON CONFLICT DO NOTHING;
+
+INSERT INTO invoice_sequence (store_id, invoice_id, note_id) VALUES (1, 1, 1) ON CONFLICT DO NOTHING;
+
+INSERT INTO payment_type (payment_type_id, code, name, description, currency_id, type, gives_change, is_pos_acceptable,
+                          is_multipayable, is_credit, is_credit_card, is_document, use_formula, activated, deleted)
+  VALUES (2, 'CR', 'Crédito', 'Crédito', 1, 0, 0, 1, 1, 1, 0, 0, false, 1, 0) ON CONFLICT DO NOTHING;
+INSERT INTO stores_payment_type (store_id, payment_type_id)
+  SELECT 1, 2 WHERE NOT EXISTS (SELECT 1 FROM stores_payment_type WHERE store_id = 1 AND payment_type_id = 2);
+
+INSERT INTO products (product_id, code, name, description, sat_code, tax_id, unit_id, base_unit_id, base_price, unitary_cost,
+                      type, inventariable, activated, deleted, created, updated)
+  VALUES (5701, 'VTA-001', 'Refresco 600 ml', 'Refresco 600 ml', '50202306', 1, 1, 1, 17.40, 9.00, 0, 1, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP),
+         (5702, 'VTA-002', 'Instalación', 'Servicio de instalación', '72151500', 1, 1, 1, 500.00, 0, 1, 0, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP)
+  ON CONFLICT DO NOTHING;
+INSERT INTO price_lists (price_list_id, product_id, store_id, currency_id, actual_price, price_amt, deleted)
+  SELECT 1, p.product_id, 1, 1, p.base_price, p.base_price, 0 FROM products p
+   WHERE p.product_id IN (5701, 5702)
+     AND NOT EXISTS (SELECT 1 FROM price_lists l WHERE l.price_list_id = 1 AND l.product_id = p.product_id);
+
+INSERT INTO business_partners (bpartner_id, code, name, legal_name, legal_code, address, emails, activated, deleted, created, updated)
+  VALUES (5701, 'C5701', 'Comercial del Norte', 'Comercial del Norte SA de CV', 'CNO010101AB1', 'Av. Juárez 100', 'compras@cliente.example',
+          1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP)
+  ON CONFLICT DO NOTHING;
+INSERT INTO customers (customer_id, bpartner_id, code, name, type, credit_days, store_id, activated, deleted, created, updated)
+  VALUES (5701, 5701, 'C5701', 'Comercial del Norte', 1, 30, 1, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP)
+  ON CONFLICT DO NOTHING;
+
+-- The screens, under the pane Ventas
+INSERT INTO access_tree_nodes (acc_tree_node_id, acc_tree_node_owner, priority, activated) VALUES
+  (1700, 106, 1, 1), (1701, 106, 2, 1), (1702, 106, 3, 1), (1703, 106, 4, 1), (1704, 106, 5, 1),
+  (1705, 106, 6, 1), (1706, 106, 7, 1), (1707, 106, 8, 1), (1708, 106, 9, 1), (1709, 106, 10, 1),
+  (1710, 106, 11, 1), (1711, 106, 12, 1), (1712, 106, 13, 1), (1713, 106, 14, 1), (1714, 106, 15, 1)
+  ON CONFLICT DO NOTHING;
+INSERT INTO menu_items (acc_tree_node_id, type, label, url, image) VALUES
+  ('1700', 2, 'Órdenes y cotizaciones', 'OpenForm|s:Pritelor.Suite.Erp.Forms.OrderStdForm', NULL),
+  ('1701', 2, 'Proceso de órdenes', 'OpenForm|s:Pritelor.Suite.Erp.Forms.OrderProcessStdForm', NULL),
+  ('1702', 2, 'Búsqueda de ventas', 'OpenForm|s:Pritelor.Suite.Erp.Forms.OrderSearchForm', NULL),
+  ('1703', 2, 'Facturas', 'OpenForm|s:Pritelor.Suite.Erp.Forms.InvoiceStdForm', NULL),
+  ('1704', 2, 'Búsqueda de facturas', 'OpenForm|s:Pritelor.Suite.Erp.Forms.SalesInvoiceSearchForm', NULL),
+  ('1705', 2, 'Cancelación de facturas', 'OpenForm|s:Pritelor.Suite.Erp.Forms.SaleInvoiceCancelMotive', NULL),
+  ('1706', 2, 'Cobranza', 'OpenForm|s:Pritelor.Suite.Erp.Forms.SalePaymentStdForm', NULL),
+  ('1707', 2, 'Conteo de efectivo', 'OpenForm|s:Pritelor.Suite.Erp.Forms.MoneyCounterForm', NULL),
+  ('1708', 2, 'Corte de caja', 'OpenForm|s:Pritelor.Suite.Erp.Forms.ClosingStdForm', NULL),
+  ('1709', 2, 'Corte de caja (v2)', 'OpenForm|s:Pritelor.Suite.Erp.Forms.Ventas.ClosingStdFormVer2', NULL),
+  ('1710', 2, 'Búsqueda de cortes', 'OpenForm|s:Pritelor.Suite.Erp.Forms.Ventas.ClosingSearchFormVer2', NULL),
+  ('1711', 2, 'Caja chica', 'OpenForm|s:Pritelor.Suite.Erp.Forms.Ventas.PettyCashForm', NULL),
+  ('1712', 2, 'Agregados', 'OpenForm|s:Pritelor.Suite.Erp.Forms.AddingStdForm', NULL),
+  ('1713', 2, 'Embarques', 'OpenForm|s:Pritelor.Suite.Erp.Forms.ShipmentStdForm', NULL),
+  ('1714', 2, 'Impresión de servicios', 'OpenForm|s:Pritelor.Suite.Erp.Forms.Ventas.Components.ServiceOptPrintForm', NULL)
+  ON CONFLICT DO NOTHING;
+INSERT INTO group_tree_nodes (acc_tree_node_id, ugroup_id, permissions, activated, deleted, created, updated)
+  SELECT n.acc_tree_node_id, g.ugroup_id, '255', 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP
+    FROM access_tree_nodes n, ugroups g
+   WHERE g.name = 'Administradores' AND n.acc_tree_node_id BETWEEN 1700 AND 1799
+     AND NOT EXISTS (SELECT 1 FROM group_tree_nodes t WHERE t.acc_tree_node_id = n.acc_tree_node_id AND t.ugroup_id = g.ugroup_id);
