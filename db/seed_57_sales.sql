@@ -36,7 +36,7 @@ INSERT INTO customers (customer_id, bpartner_id, code, name, type, credit_days, 
 -- The screens, under the pane Ventas
 INSERT INTO access_tree_nodes (acc_tree_node_id, acc_tree_node_owner, priority, activated) VALUES
   (1700, 106, 1, 1), (1701, 106, 2, 1), (1702, 106, 3, 1), (1703, 106, 4, 1), (1704, 106, 5, 1),
-  (1705, 106, 6, 1), (1706, 106, 7, 1), (1707, 106, 8, 1), (1708, 106, 9, 1), (1709, 106, 10, 1),
+  (1706, 106, 7, 1), (1707, 106, 8, 1), (1708, 106, 9, 1), (1709, 106, 10, 1),
   (1710, 106, 11, 1), (1711, 106, 12, 1), (1712, 106, 13, 1), (1713, 106, 14, 1), (1714, 106, 15, 1)
   ON CONFLICT DO NOTHING;
 INSERT INTO menu_items (acc_tree_node_id, type, label, url, image) VALUES
@@ -45,7 +45,6 @@ INSERT INTO menu_items (acc_tree_node_id, type, label, url, image) VALUES
   ('1702', 2, 'Búsqueda de ventas', 'OpenForm|s:Pritelor.Suite.Erp.Forms.OrderSearchForm', NULL),
   ('1703', 2, 'Facturas', 'OpenForm|s:Pritelor.Suite.Erp.Forms.InvoiceStdForm', NULL),
   ('1704', 2, 'Búsqueda de facturas', 'OpenForm|s:Pritelor.Suite.Erp.Forms.SalesInvoiceSearchForm', NULL),
-  ('1705', 2, 'Cancelación de facturas', 'OpenForm|s:Pritelor.Suite.Erp.Forms.SaleInvoiceCancelMotive', NULL),
   ('1706', 2, 'Cobranza', 'OpenForm|s:Pritelor.Suite.Erp.Forms.SalePaymentStdForm', NULL),
   ('1707', 2, 'Conteo de efectivo', 'OpenForm|s:Pritelor.Suite.Erp.Forms.MoneyCounterForm', NULL),
   ('1708', 2, 'Corte de caja', 'OpenForm|s:Pritelor.Suite.Erp.Forms.ClosingStdForm', NULL),

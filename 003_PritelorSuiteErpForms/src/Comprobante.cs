@@ -38,7 +38,7 @@ public class Comprobante
                 (TimbreFiscalDigital != null ? TimbreFiscalDigital.UUID : "") +
                 "&re=" + (Emisor != null ? Emisor.Rfc : "") + "&rr=" + (Receptor != null ? Receptor.Rfc : "") +
                 "&tt=" + Total + "&fe=" + (sello.Length > 8 ? sello.Substring(sello.Length - 8) : sello);
-            return "data:image/jpeg;base64," + Convert.ToBase64String(new GeneraCFD.GeneraCFD().ConvertirQrCode(texto));
+            return "data:image/jpeg;base64," + Convert.ToBase64String(new global::GeneraCFD.GeneraCFD().ConvertirQrCode(texto));
         }
     }
 }

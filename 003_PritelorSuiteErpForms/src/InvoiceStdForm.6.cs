@@ -175,7 +175,7 @@ namespace Pritelor.Suite.Erp.Forms
                                     // set to false.
                                     if (emitRFC == "LAN7008173R5")
                                         production = false;
-                                    cancel.enviarCancelacionArchivo(xmlFileInfo, timbradoUser, timbradoPassword, "https://generacfdi.com.mx/rvltimbrado/service1.asmx?WSDL", production);
+                                    cancel.enviarCancelacionArchivo(xmlFileInfo, timbradoUser, timbradoPassword, global::GeneraCFD.Properties.Settings.Default.GeneraCFD_ServiceTimbrado_Service, production);
 
                                     // The database is updated only when the service reports no
                                     // error, so a failed service cancel leaves the invoice active

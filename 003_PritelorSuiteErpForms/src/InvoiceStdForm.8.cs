@@ -689,10 +689,10 @@ namespace Pritelor.Suite.Erp.Forms
                 // emitter stamps in production.
                 if (emitRFC == "LAN7008173R5")
                     isProduction = false;
-                timb.TimbrarCfdiArchivo("../common/cfd/xml/" + folioSerie2 + ".xml", timbradoUser, timbradoPassword, "http://generacfdi.com.mx/rvltimbrado/service1.asmx?WSDL", "../common/cfd/xml/", folioSerie2 + ".xml", isProduction);
+                timb.TimbrarCfdiArchivo("../common/cfd/xml/" + folioSerie2 + ".xml", timbradoUser, timbradoPassword, global::GeneraCFD.Properties.Settings.Default.GeneraCFD_ServiceTimbrado_Service, "../common/cfd/xml/", folioSerie2 + ".xml", isProduction);
             }
             else
-                timb.TimbrarCfdiArchivo("../common/cfd/xml/" + folioSerie2 + ".xml", "TIMBRADO_USER", "TIMBRADO_PASSWORD", "http://generacfdi.com.mx/rvltimbrado/service1.asmx?WSDL", "../common/cfd/xml/", folioSerie2 + ".xml", true);
+                timb.TimbrarCfdiArchivo("../common/cfd/xml/" + folioSerie2 + ".xml", "TIMBRADO_USER", "TIMBRADO_PASSWORD", global::GeneraCFD.Properties.Settings.Default.GeneraCFD_ServiceTimbrado_Service, "../common/cfd/xml/", folioSerie2 + ".xml", true);
             
                 // A stamping error returns before the database update, so the invoice stays
                 // unstamped and can be retried. The signed XML stays on disk.

@@ -370,7 +370,7 @@ namespace Pritelor.Suite.Erp.Forms {
 
 					// The stamping call reads and writes in the same folder under the same file
 					// name. Its results are read back from the generar properties below.
-					generar.TimbrarCfdiArchivo(@"../common/cfd/xml/pagos/" + phyName + ".xml", timbradoUser, timbradoPassword, "http://generacfdi.com.mx/rvltimbrado/service1.asmx?WSDL", @"../common/cfd/xml/pagos/", phyName + ".xml",isProduction);
+					generar.TimbrarCfdiArchivo(@"../common/cfd/xml/pagos/" + phyName + ".xml", timbradoUser, timbradoPassword, global::GeneraCFD.Properties.Settings.Default.GeneraCFD_ServiceTimbrado_Service, @"../common/cfd/xml/pagos/", phyName + ".xml",isProduction);
 					// A non-empty MensajeError means stamping failed. Throwing rolls back the
 					// database work, but the unsigned and signed files stay on disk.
 					if (!(string.IsNullOrEmpty(generar.MensajeError))) {

@@ -249,7 +249,7 @@ namespace Pritelor.Suite.Erp.Forms
 								// targetPath by the previous call. A non-empty MensajeDeError
 								// stops the method before any database change, so the payment
 								// stays active whenever the stamping service refuses.
-								cancel.enviarCancelacionArchivo(targetPath, timbradoUser, timbradoPassword, "https://generacfdi.com.mx/rvltimbrado/service1.asmx?WSDL", test);
+								cancel.enviarCancelacionArchivo(targetPath, timbradoUser, timbradoPassword, global::GeneraCFD.Properties.Settings.Default.GeneraCFD_ServiceTimbrado_Service, test);
 								if (!string.IsNullOrEmpty(cancel.MensajeDeError))
 								{
 									MessageBox.Show("No se pudo cancelar. " + cancel.MensajeDeError, "Problema al Cancelar", MessageBoxButtons.OK, MessageBoxIcon.Stop);
