@@ -19,7 +19,21 @@ namespace Pritelor.Api.IO.Devices
 		LocalReceipt,
 		RemoteReceipt,
 		Ticket,
-		FileTicket
+		FileTicket,
+
+		// The names the screens give the ticket printer on the local port and the print server's.
+		LPT1 = kPrinterLocal, PrinterLPT2 = kPrinterLocal, COM1 = kPrinterLocal, Serial1Port = kPrinterLocal,
+		Printer = kPrinterLocal, Printer1 = kPrinterLocal, Printer2 = kPrinterLocal, Printer4 = kPrinterLocal,
+		Ticketera = kPrinterLocal, Slip = kPrinterLocal, CashDrawer = kPrinterLocal, EpsonTMT = kPrinterLocal,
+		StarDiligenceBA22 = kPrinterLocal,
+		Default = kPrinterPrintServer, Spooler = kPrinterPrintServer
+	}
+
+	/// <summary>How the lines added from then on print: normal, or twice as high.</summary>
+	public enum Style
+	{
+		Normal,
+		DoubleHeight
 	}
 
 	/// <summary>
@@ -28,6 +42,8 @@ namespace Pritelor.Api.IO.Devices
 	/// and Print sends it. A ticket for the local port goes as text, with the printer's commands
 	/// for the cut and the cash drawer (ESC/POS); a ticket for the print server is drawn with its
 	/// fonts on a page of the printer, whose driver feeds and cuts the paper at the job's end.
+	/// Style applies to the lines added after it, as the fonts do: on the local port through the
+	/// printer's double-height command, on a page with a font twice as large.
 	/// </summary>
 	public class ReceiptPrinter
 	{
@@ -36,6 +52,9 @@ namespace Pritelor.Api.IO.Devices
 		private static readonly byte[] StarDrawer = { 0x07 };
 		private static readonly byte[] EpsonDrawer = { 0x1B, 0x70, 0x00, 0x19, 0xFA };
 		private static readonly byte[] Cut = { 0x1D, 0x56, 0x01 };
+		private static readonly byte[] EpsonCut = { 0x1D, 0x56, 0x42, 0x00 };
+		private static readonly byte[] DoubleHeightOn = { 0x1B, 0x68, 0x01 };
+		private static readonly byte[] DoubleHeightOff = { 0x1B, 0x68, 0x00 };
 
 		/// <summary>The print server's printer that ChangeDefaultPrinter named, for every ticket.</summary>
 		private static string defaultPrinter;
@@ -44,6 +63,7 @@ namespace Pritelor.Api.IO.Devices
 		private Printer printer = Printer.kPrinterPrintServer;
 		private string fontName = "Courier New";
 		private float fontSize = 9;
+		private Style style = Style.Normal;
 		/// <summary>Font changes: [line of the buffer they start at, name, size].</summary>
 		private ArrayList fonts = new ArrayList();
 		/// <summary>The stored ticket: [text, font name, font size] per line.</summary>
@@ -77,16 +97,26 @@ namespace Pritelor.Api.IO.Devices
 			defaultPrinter = printerName;
 		}
 
+		public Style Style
+		{
+			get { return style; }
+			set
+			{
+				style = value;
+				fonts.Add(new object[] { buffer.Count, fontName, fontSize, style });
+			}
+		}
+
 		public void SetFontName(string name)
 		{
 			fontName = name;
-			fonts.Add(new object[] { buffer.Count, fontName, fontSize });
+			fonts.Add(new object[] { buffer.Count, fontName, fontSize, style });
 		}
 
 		public void SetFontSize(short size)
 		{
 			fontSize = size;
-			fonts.Add(new object[] { buffer.Count, fontName, fontSize });
+			fonts.Add(new object[] { buffer.Count, fontName, fontSize, style });
 		}
 
 		/// <summary>Takes the lines of the buffer, with their fonts, as the ticket to print.</summary>
@@ -95,6 +125,7 @@ namespace Pritelor.Api.IO.Devices
 			ticket.Clear();
 			string name = "Courier New";
 			float size = 9;
+			Style lineStyle = Style.Normal;
 			int change = 0;
 			for (int i = 0; i < buffer.Count; i++)
 			{
@@ -102,9 +133,10 @@ namespace Pritelor.Api.IO.Devices
 				{
 					name = (string)((object[])fonts[change])[1];
 					size = (float)((object[])fonts[change])[2];
+					lineStyle = (Style)((object[])fonts[change])[3];
 					change++;
 				}
-				ticket.Add(new object[] { buffer[i] == null ? "" : buffer[i].ToString(), name, size });
+				ticket.Add(new object[] { buffer[i] == null ? "" : buffer[i].ToString(), name, size, lineStyle });
 			}
 		}
 
@@ -113,10 +145,18 @@ namespace Pritelor.Api.IO.Devices
 		{
 			if (IsLocal)
 			{
-				StringBuilder text = new StringBuilder();
+				MemoryStream text = new MemoryStream();
 				foreach (object[] line in ticket)
-					text.Append((string)line[0]).Append("\r\n");
-				Send(Encoding.Default.GetBytes(text.ToString()));
+				{
+					bool tall = (Style)line[3] == Style.DoubleHeight;
+					if (tall)
+						text.Write(DoubleHeightOn, 0, DoubleHeightOn.Length);
+					byte[] bytes = Encoding.Default.GetBytes((string)line[0] + "\r\n");
+					text.Write(bytes, 0, bytes.Length);
+					if (tall)
+						text.Write(DoubleHeightOff, 0, DoubleHeightOff.Length);
+				}
+				Send(text.ToArray());
 				return;
 			}
 			PrintDocument document = new PrintDocument();
@@ -134,7 +174,7 @@ namespace Pritelor.Api.IO.Devices
 			while (printed < ticket.Count)
 			{
 				object[] line = (object[])ticket[printed];
-				using (Font font = new Font((string)line[1], (float)line[2]))
+				using (Font font = new Font((string)line[1], (float)line[2] * ((Style)line[3] == Style.DoubleHeight ? 2 : 1)))
 				{
 					float height = font.GetHeight(e.Graphics);
 					if (y + height > e.MarginBounds.Bottom && y > e.MarginBounds.Top)
@@ -155,6 +195,13 @@ namespace Pritelor.Api.IO.Devices
 		{
 			if (IsLocal)
 				Send(Cut);
+		}
+
+		/// <summary>Cuts the paper of an Epson printer, leaving a little uncut, after feeding it past the cutter.</summary>
+		public void EpsonPartialCut()
+		{
+			if (IsLocal)
+				Send(EpsonCut);
 		}
 
 		/// <summary>Opens the cash drawer of a Star printer.</summary>

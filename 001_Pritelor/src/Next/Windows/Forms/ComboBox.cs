@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 
 namespace Pritelor.Next.Windows.Forms
 {
@@ -9,6 +10,13 @@ namespace Pritelor.Next.Windows.Forms
 	{
 		public ComboBox()
 		{
+		}
+
+		/// <summary>The table row of the item selected, null when none is.</summary>
+		public DataRow GetSelectedDataRow()
+		{
+			DataRowView row = SelectedItem as DataRowView;
+			return row == null ? null : row.Row;
 		}
 	}
 }

@@ -3,6 +3,10 @@ using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Drawing.Printing;
+using System.Globalization;
+using System.IO;
+using System.Text;
 using System.Windows.Forms;
 using Pritelor.Api.Database;
 
@@ -14,7 +18,9 @@ namespace Pritelor.Next.Windows.Forms
 	/// width] or [caption, [width, format]]) gives the columns their captions, widths and
 	/// formats; a width of 0 hides a column. UpdateData writes the table's changes back through
 	/// DataHelper with InsertCommand, UpdateCommand and DeleteCommand, whose @column@
-	/// placeholders take the row's values.
+	/// placeholders take the row's values. AllowPrint, AllowExport and AllowImport give the grid a
+	/// context menu that prints its rows (PrintTemplate names the printout), saves them to a
+	/// comma-separated file (DefaultName is the file's suggested name) or loads one.
 	/// </summary>
 	public class DataGrid : System.Windows.Forms.DataGrid
 	{
@@ -31,9 +37,25 @@ namespace Pritelor.Next.Windows.Forms
 		private bool voidEdit;
 		private bool allowNewRow = true;
 		private bool useCheckBoxColumn;
+		private bool allowPrint;
+		private bool allowExport;
+		private bool allowImport;
+		private string defaultName;
+		private string printTemplate;
+		private string sqlCommand;
+		private int keyColumnIndex;
+		private MenuItem printItem;
+		private MenuItem exportItem;
+		private MenuItem importItem;
+		private int printedRows;
 
 		public DataGrid()
 		{
+		}
+
+		public DataGrid(IContainer container) : this()
+		{
+			container.Add(this);
 		}
 
 		#region Properties
@@ -153,6 +175,67 @@ namespace Pritelor.Next.Windows.Forms
 			}
 		}
 
+		/// <summary>The context menu offers to print the rows.</summary>
+		public bool AllowPrint
+		{
+			get { return allowPrint; }
+			set
+			{
+				allowPrint = value;
+				printItem = ContextMenuEntry(printItem, value, "Imprimir", new EventHandler(PrintRows));
+			}
+		}
+
+		/// <summary>The context menu offers to save the rows to a file.</summary>
+		public bool AllowExport
+		{
+			get { return allowExport; }
+			set
+			{
+				allowExport = value;
+				exportItem = ContextMenuEntry(exportItem, value, "Exportar", new EventHandler(ExportRows));
+			}
+		}
+
+		/// <summary>The context menu offers to load the rows from a file.</summary>
+		public bool AllowImport
+		{
+			get { return allowImport; }
+			set
+			{
+				allowImport = value;
+				importItem = ContextMenuEntry(importItem, value, "Importar", new EventHandler(ImportRows));
+			}
+		}
+
+		/// <summary>The name suggested for the file the rows are exported to.</summary>
+		public string DefaultName
+		{
+			get { return defaultName; }
+			set { defaultName = value; }
+		}
+
+		/// <summary>The name of the printout of the rows.</summary>
+		public string PrintTemplate
+		{
+			get { return printTemplate; }
+			set { printTemplate = value; }
+		}
+
+		/// <summary>The query whose rows the grid shows.</summary>
+		public string SqlCommand
+		{
+			get { return sqlCommand; }
+			set { sqlCommand = value; }
+		}
+
+		/// <summary>The column whose value GetCurrentRowId gives when no column is named.</summary>
+		public int KeyColumnIndex
+		{
+			get { return keyColumnIndex; }
+			set { keyColumnIndex = value; }
+		}
+
 		/// <summary>The selected rows (DataRow); the current row when no row is selected.</summary>
 		[Browsable(false)]
 		public ArrayList SelectedDataRows
@@ -171,6 +254,75 @@ namespace Pritelor.Next.Windows.Forms
 					rows.Add(view[CurrentRowIndex].Row);
 				return rows;
 			}
+		}
+
+		#endregion
+
+		#region Current row
+
+		/// <summary>The view row under the grid's current row, null when there is none.</summary>
+		private DataRowView CurrentRowView()
+		{
+			int index = CurrentRowIndex;
+			if (view != null)
+				return index >= 0 && index < view.Count ? view[index] : null;
+			if (base.DataSource == null || BindingContext == null || index < 0)
+				return null;
+			CurrencyManager manager = (CurrencyManager)BindingContext[base.DataSource, DataMember];
+			return index < manager.Count ? manager.List[index] as DataRowView : null;
+		}
+
+		/// <summary>The value of the column in the current row; DBNull when there is no current row.</summary>
+		public object GetCurrentCellValue(string column)
+		{
+			DataRowView row = CurrentRowView();
+			return row == null ? DBNull.Value : row[column];
+		}
+
+		public object GetCurrentCellValue(int column)
+		{
+			DataRowView row = CurrentRowView();
+			return row == null ? DBNull.Value : row[column];
+		}
+
+		/// <summary>
+		/// The id that the column holds in the current row (the column KeyColumnIndex when none is
+		/// named); -1 when there is no current row or its value is not a number.
+		/// </summary>
+		public int GetCurrentRowId(string column)
+		{
+			object value = column == null || column == "" ? GetCurrentCellValue(keyColumnIndex) : GetCurrentCellValue(column);
+			try
+			{
+				return value == DBNull.Value ? -1 : Convert.ToInt32(value, CultureInfo.InvariantCulture);
+			}
+			catch (FormatException)
+			{
+				return -1;
+			}
+			catch (InvalidCastException)
+			{
+				return -1;
+			}
+		}
+
+		/// <summary>Shows only the rows that the filter (a DataView row filter) takes.</summary>
+		public void Filter(string filter)
+		{
+			if (view != null)
+				view.RowFilter = filter;
+		}
+
+		public void Sort(string column)
+		{
+			Sort(column, true);
+		}
+
+		/// <summary>Orders the rows by the column.</summary>
+		public void Sort(string column, bool ascending)
+		{
+			if (view != null)
+				view.Sort = column + (ascending ? " ASC" : " DESC");
 		}
 
 		#endregion
@@ -245,8 +397,154 @@ namespace Pritelor.Next.Windows.Forms
 			}
 		}
 
+		/// <summary>Gives the columns the formats of ColumnHashTable and the rows every other one this back color.</summary>
+		public void SetColumnFormat(Color alternatingBackColor)
+		{
+			SetColumnFormat();
+			AlternatingBackColor = alternatingBackColor;
+		}
+
+		/// <summary>The style of the column shown, null when the grid shows no such column.</summary>
+		private DataGridColumnStyle ColumnStyle(string column)
+		{
+			DataGridTableStyle style = TableStyle();
+			if (style == null || !style.GridColumnStyles.Contains(column))
+				return null;
+			return style.GridColumnStyles[column];
+		}
+
+		public void SetColumnName(string column, string caption)
+		{
+			DataGridColumnStyle style = ColumnStyle(column);
+			if (style != null)
+				style.HeaderText = caption;
+		}
+
+		public void SetColumnSize(string column, int width)
+		{
+			DataGridColumnStyle style = ColumnStyle(column);
+			if (style != null)
+				style.Width = width;
+		}
+
+		/// <summary>Hides the column (its width becomes 0).</summary>
+		public void HideColumn(string column)
+		{
+			SetColumnSize(column, 0);
+		}
+
+		/// <summary>Lets the column be edited, or not; an editable column makes the grid editable.</summary>
+		public void SetColumnEditable(string column, bool editable)
+		{
+			DataGridColumnStyle style = ColumnStyle(column);
+			if (style == null)
+				return;
+			style.ReadOnly = !editable;
+			if (editable)
+			{
+				ReadOnly = false;
+				if (view != null)
+					view.AllowEdit = true;
+				DataGridTableStyle table = TableStyle();
+				table.ReadOnly = false;
+				if (voidEdit)
+				{
+					foreach (DataGridColumnStyle other in table.GridColumnStyles)
+						if (other != style && !other.ReadOnly && other is DataGridTextBoxColumn)
+							other.ReadOnly = true;
+				}
+			}
+		}
+
+		/// <summary>Puts the column style at the position given among the columns shown.</summary>
+		public void InsertColumnAt(DataGridColumnStyle column, int index)
+		{
+			DataGridTableStyle style = TableStyle();
+			if (style == null)
+			{
+				style = new DataGridTableStyle();
+				TableStyles.Add(style);
+			}
+			ArrayList columns = new ArrayList(style.GridColumnStyles);
+			columns.Remove(column);
+			columns.Insert(Math.Max(0, Math.Min(index, columns.Count)), column);
+			style.GridColumnStyles.Clear();
+			foreach (DataGridColumnStyle each in columns)
+				style.GridColumnStyles.Add(each);
+		}
+
+		/// <summary>Puts a column style in place of the column's own, at its position (at the end when it has none).</summary>
+		private void ReplaceColumn(string column, DataGridColumnStyle replacement)
+		{
+			DataGridTableStyle style = TableStyle();
+			if (style == null)
+				return;
+			replacement.MappingName = column;
+			int index = style.GridColumnStyles.Count;
+			if (style.GridColumnStyles.Contains(column))
+			{
+				DataGridColumnStyle old = style.GridColumnStyles[column];
+				index = style.GridColumnStyles.IndexOf(old);
+				replacement.Width = old.Width;
+				style.GridColumnStyles.Remove(old);
+			}
+			InsertColumnAt(replacement, index);
+		}
+
+		public void MappingBoolColumn(string column, string caption, object falseValue, object trueValue)
+		{
+			MappingBoolColumn(column, caption, falseValue, trueValue, false, DBNull.Value);
+		}
+
+		/// <summary>Shows the column as check boxes, ticked where it holds trueValue.</summary>
+		public void MappingBoolColumn(string column, string caption, object falseValue, object trueValue, bool readOnly, object nullValue)
+		{
+			DataGridBoolColumn boolColumn = new DataGridBoolColumn();
+			boolColumn.HeaderText = caption;
+			boolColumn.FalseValue = falseValue;
+			boolColumn.TrueValue = trueValue;
+			boolColumn.AllowNull = false;
+			boolColumn.NullValue = nullValue ?? DBNull.Value;
+			boolColumn.ReadOnly = readOnly;
+			ReplaceColumn(column, boolColumn);
+			if (!readOnly)
+				SetColumnEditable(column, true);
+		}
+
+		/// <summary>The same, with the check box column put at the position given.</summary>
+		public void MappingBoolColumn(string column, string caption, object falseValue, object trueValue, bool readOnly, object nullValue, int position)
+		{
+			MappingBoolColumn(column, caption, falseValue, trueValue, readOnly, nullValue);
+			DataGridColumnStyle style = ColumnStyle(column);
+			if (style != null)
+				InsertColumnAt(style, position);
+		}
+
+		/// <summary>Shows the column with the format given, and nullText where it holds nothing.</summary>
+		public void MappingTextBoxColumn(string column, string caption, string format, string nullText)
+		{
+			DataGridTextBoxColumn textColumn = new DataGridTextBoxColumn();
+			textColumn.HeaderText = caption;
+			textColumn.Format = format;
+			textColumn.NullText = nullText;
+			ReplaceColumn(column, textColumn);
+		}
+
+		/// <summary>Shows the column through a combo box of the table's rows (their display member).</summary>
+		public void MappingComboBoxColumn(string column, string caption, DataTable table, string displayMember, string valueMember)
+		{
+			ComboBoxColumn comboColumn = new ComboBoxColumn(table, displayMember, valueMember);
+			comboColumn.HeaderText = caption;
+			ReplaceColumn(column, comboColumn);
+		}
+
 		/// <summary>A column's width (0) or format (1) from ColumnHashTable, "" when it has none.</summary>
 		private string Setting(string column, int index)
+		{
+			return Setting(columnHashTable, column, index);
+		}
+
+		internal static string Setting(Pritelor.Next.Collections.Hashtable columnHashTable, string column, int index)
 		{
 			ArrayList entry = columnHashTable[column] as ArrayList;
 			if (entry == null || entry.Count < 2 || entry[1] == null)
@@ -315,7 +613,11 @@ namespace Pritelor.Next.Windows.Forms
 			if (view == null || dataHelper == null)
 				return false;
 			EndEdit(null, CurrentRowIndex, false);
-			DataTable table = view.Table;
+			return UpdateTable(view.Table, dataHelper, insertCommand, updateCommand, deleteCommand);
+		}
+
+		internal static bool UpdateTable(DataTable table, DataHelper dataHelper, string insertCommand, string updateCommand, string deleteCommand)
+		{
 			foreach (DataRow row in table.Rows)
 			{
 				string command = null;
@@ -347,6 +649,216 @@ namespace Pritelor.Next.Windows.Forms
 			}
 			table.AcceptChanges();
 			return true;
+		}
+
+		#endregion
+
+		#region Context menu
+
+		public void AddContextMenuItem(MenuItem item)
+		{
+			if (ContextMenu == null)
+				ContextMenu = new ContextMenu();
+			if (!ContextMenu.MenuItems.Contains(item))
+				ContextMenu.MenuItems.Add(item);
+		}
+
+		public void RemoveContextMenuItem(MenuItem item)
+		{
+			if (ContextMenu != null && ContextMenu.MenuItems.Contains(item))
+				ContextMenu.MenuItems.Remove(item);
+		}
+
+		/// <summary>Adds the menu entry when shown is true and removes it otherwise.</summary>
+		private MenuItem ContextMenuEntry(MenuItem item, bool shown, string text, EventHandler handler)
+		{
+			if (item == null)
+				item = new MenuItem(text, handler);
+			if (shown)
+				AddContextMenuItem(item);
+			else
+				RemoveContextMenuItem(item);
+			return item;
+		}
+
+		/// <summary>The columns shown (not hidden), in their order.</summary>
+		private ArrayList ShownColumns()
+		{
+			ArrayList columns = new ArrayList();
+			DataGridTableStyle style = TableStyle();
+			if (style != null)
+			{
+				foreach (DataGridColumnStyle column in style.GridColumnStyles)
+					if (column.Width != 0 && view.Table.Columns.Contains(column.MappingName))
+						columns.Add(column);
+			}
+			return columns;
+		}
+
+		private static string CsvField(object value)
+		{
+			string text = Convert.ToString(value, CultureInfo.InvariantCulture);
+			if (text.IndexOfAny(new char[] { ',', '"', '\n', '\r' }) >= 0)
+				text = "\"" + text.Replace("\"", "\"\"") + "\"";
+			return text;
+		}
+
+		/// <summary>Writes the captions and the rows shown to a comma-separated file.</summary>
+		private void ExportToFile(string fileName)
+		{
+			ArrayList columns = ShownColumns();
+			StringBuilder text = new StringBuilder();
+			for (int i = 0; i < columns.Count; i++)
+				text.Append(i > 0 ? "," : "").Append(CsvField(((DataGridColumnStyle)columns[i]).HeaderText));
+			text.AppendLine();
+			foreach (DataRowView row in view)
+			{
+				for (int i = 0; i < columns.Count; i++)
+					text.Append(i > 0 ? "," : "").Append(CsvField(row[((DataGridColumnStyle)columns[i]).MappingName]));
+				text.AppendLine();
+			}
+			File.WriteAllText(fileName, text.ToString(), Encoding.UTF8);
+		}
+
+		/// <summary>
+		/// Shows the rows of a separated-values file: its first line names the columns when
+		/// header is true (else they are Column1, Column2...); fields may be quoted.
+		/// </summary>
+		public void LoadFromFile(string fileName, char separator, bool header)
+		{
+			DataTable table = new DataTable(Path.GetFileNameWithoutExtension(fileName));
+			foreach (string line in File.ReadAllLines(fileName, Encoding.UTF8))
+			{
+				if (line.Trim() == "")
+					continue;
+				ArrayList fields = SplitFields(line, separator);
+				if (table.Columns.Count == 0)
+				{
+					for (int i = 0; i < fields.Count; i++)
+						table.Columns.Add(header ? (string)fields[i] : "Column" + (i + 1), typeof(string));
+					if (header)
+						continue;
+				}
+				DataRow row = table.NewRow();
+				for (int i = 0; i < fields.Count && i < table.Columns.Count; i++)
+					row[i] = fields[i];
+				table.Rows.Add(row);
+			}
+			DataSource = table;
+		}
+
+		private static ArrayList SplitFields(string line, char separator)
+		{
+			ArrayList fields = new ArrayList();
+			StringBuilder field = new StringBuilder();
+			bool quoted = false;
+			for (int i = 0; i < line.Length; i++)
+			{
+				char c = line[i];
+				if (quoted)
+				{
+					if (c == '"' && i + 1 < line.Length && line[i + 1] == '"')
+					{
+						field.Append('"');
+						i++;
+					}
+					else if (c == '"')
+						quoted = false;
+					else
+						field.Append(c);
+				}
+				else if (c == '"')
+					quoted = true;
+				else if (c == separator)
+				{
+					fields.Add(field.ToString());
+					field.Length = 0;
+				}
+				else
+					field.Append(c);
+			}
+			fields.Add(field.ToString());
+			return fields;
+		}
+
+		private void ExportRows(object sender, EventArgs e)
+		{
+			if (view == null)
+				return;
+			using (SaveFileDialog dialog = new SaveFileDialog())
+			{
+				dialog.Filter = "Archivos CSV (*.csv)|*.csv";
+				dialog.FileName = (defaultName == null || defaultName == "" ? view.Table.TableName : defaultName) + ".csv";
+				if (dialog.ShowDialog() == DialogResult.OK)
+					ExportToFile(dialog.FileName);
+			}
+		}
+
+		private void ImportRows(object sender, EventArgs e)
+		{
+			using (OpenFileDialog dialog = new OpenFileDialog())
+			{
+				dialog.Filter = "Archivos CSV (*.csv)|*.csv";
+				if (dialog.ShowDialog() == DialogResult.OK)
+					LoadFromFile(dialog.FileName, ',', true);
+			}
+		}
+
+		/// <summary>Prints the captions and rows shown, one line a row, on as many pages as they take.</summary>
+		private void PrintRows(object sender, EventArgs e)
+		{
+			if (view == null)
+				return;
+			PrintDocument document = new PrintDocument();
+			document.DocumentName = printTemplate == null || printTemplate == "" ? Name : printTemplate;
+			document.BeginPrint += delegate { printedRows = 0; };
+			document.PrintPage += new PrintPageEventHandler(PrintPage);
+			try
+			{
+				using (PrintDialog dialog = new PrintDialog())
+				{
+					dialog.Document = document;
+					if (dialog.ShowDialog() == DialogResult.OK)
+						document.Print();
+				}
+			}
+			catch (InvalidPrinterException)
+			{
+				MessageBox.Show("No hay una impresora instalada.", "Imprimir", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			}
+		}
+
+		private void PrintPage(object sender, PrintPageEventArgs e)
+		{
+			ArrayList columns = ShownColumns();
+			float x, y = e.MarginBounds.Top;
+			float height = Font.GetHeight(e.Graphics) + 4;
+			float scale = 0;
+			foreach (DataGridColumnStyle column in columns)
+				scale += column.Width;
+			scale = scale > e.MarginBounds.Width ? e.MarginBounds.Width / scale : 1;
+			using (Font bold = new Font(Font, FontStyle.Bold))
+			{
+				x = e.MarginBounds.Left;
+				foreach (DataGridColumnStyle column in columns)
+				{
+					e.Graphics.DrawString(column.HeaderText, bold, Brushes.Black, new RectangleF(x, y, column.Width * scale, height));
+					x += column.Width * scale;
+				}
+			}
+			y += height;
+			while (printedRows < view.Count && y + height <= e.MarginBounds.Bottom)
+			{
+				x = e.MarginBounds.Left;
+				foreach (DataGridColumnStyle column in columns)
+				{
+					e.Graphics.DrawString(Convert.ToString(view[printedRows][column.MappingName]), Font, Brushes.Black, new RectangleF(x, y, column.Width * scale, height));
+					x += column.Width * scale;
+				}
+				y += height;
+				printedRows++;
+			}
+			e.HasMorePages = printedRows < view.Count;
 		}
 
 		#endregion

@@ -1,13 +1,18 @@
 using System;
+using System.ComponentModel;
 using System.Globalization;
 using System.Text.RegularExpressions;
+using System.Windows.Forms;
 
 namespace Pritelor.Next.Windows.Forms
 {
 	/// <summary>
 	/// The program's text box, which knows whether its text is valid: not blank unless
-	/// AllowBlank, a number between Min and Max when RangeValidator is on, and matching Expression
-	/// (a regular expression, whole text) when one is given.
+	/// AllowBlank, of the kind Masked names, a number between Min and Max when RangeValidator is
+	/// on, matching Expression (a regular expression, whole text) when one is given, and without
+	/// quotes unless AllowQuotes. Keys the mask can't hold, and quotes, are refused as typed. With
+	/// ForceValidation the box can't be left holding an invalid text: it shows ExpErrorMessage
+	/// (or a message of its own) and keeps the focus.
 	/// </summary>
 	public class MaskedTextBox : System.Windows.Forms.TextBox
 	{
@@ -16,6 +21,10 @@ namespace Pritelor.Next.Windows.Forms
 		private double min;
 		private double max = double.MaxValue;
 		private string expression = "";
+		private Mask masked = Mask.None;
+		private bool allowQuotes;
+		private bool forceValidation;
+		private string expErrorMessage = "";
 
 		public MaskedTextBox()
 		{
@@ -51,6 +60,33 @@ namespace Pritelor.Next.Windows.Forms
 			set { expression = value ?? ""; }
 		}
 
+		public Mask Masked
+		{
+			get { return masked; }
+			set { masked = value; }
+		}
+
+		/// <summary>The box takes quotes (' and ").</summary>
+		public bool AllowQuotes
+		{
+			get { return allowQuotes; }
+			set { allowQuotes = value; }
+		}
+
+		/// <summary>The box can't be left while its text is not valid.</summary>
+		public bool ForceValidation
+		{
+			get { return forceValidation; }
+			set { forceValidation = value; }
+		}
+
+		/// <summary>The message shown when ForceValidation keeps the box for an invalid text.</summary>
+		public string ExpErrorMessage
+		{
+			get { return expErrorMessage; }
+			set { expErrorMessage = value ?? ""; }
+		}
+
 		public bool IsValid
 		{
 			get
@@ -58,6 +94,10 @@ namespace Pritelor.Next.Windows.Forms
 				string text = this.Text.Trim();
 				if (text == "")
 					return allowBlank;
+				if (!allowQuotes && (text.IndexOf('\'') >= 0 || text.IndexOf('"') >= 0))
+					return false;
+				if (!MatchesMask(text))
+					return false;
 				if (rangeValidator)
 				{
 					double number;
@@ -68,6 +108,127 @@ namespace Pritelor.Next.Windows.Forms
 				if (expression != "" && !Regex.IsMatch(this.Text, "^(?:" + expression + ")$"))
 					return false;
 				return true;
+			}
+		}
+
+		/// <summary>Whether the whole text is of the kind Masked names.</summary>
+		private bool MatchesMask(string text)
+		{
+			NumberStyles number = NumberStyles.Number | NumberStyles.AllowCurrencySymbol;
+			decimal value;
+			switch (masked)
+			{
+				case Mask.Integer:
+					return Regex.IsMatch(text, @"^-?\d+$");
+				case Mask.PositiveInteger:
+				case Mask.Digit:
+					return Regex.IsMatch(text, @"^\d+$");
+				case Mask.IntegerGreatThanZero:
+					return Regex.IsMatch(text, @"^\d+$") && text.TrimStart('0') != "";
+				case Mask.Decimal:
+					return decimal.TryParse(text, number, CultureInfo.CurrentCulture, out value);
+				case Mask.decimal_positive:
+					return decimal.TryParse(text, number, CultureInfo.CurrentCulture, out value) && value >= 0;
+				case Mask.DecimalGreatThanZero:
+					return decimal.TryParse(text, number, CultureInfo.CurrentCulture, out value) && value > 0;
+				case Mask.Percentage:
+					return decimal.TryParse(text.TrimEnd('%').Trim(), number, CultureInfo.CurrentCulture, out value) && value >= 0 && value <= 100;
+				case Mask.Alpha:
+					return Regex.IsMatch(text, @"^[\p{L} ]+$");
+				case Mask.Alphanumeric:
+					return Regex.IsMatch(text, @"^[\p{L}\d\s.,\-_/#()&:;+*@%]+$");
+				case Mask.Alphanumeric_Without_Accents:
+					return Regex.IsMatch(text, @"^[A-Za-z0-9 ]+$");
+				case Mask.UCaseNum:
+					return Regex.IsMatch(text, @"^[\p{Lu}\d ]+$");
+				case Mask.Date:
+				case Mask.ShortDate:
+				case Mask.LongDate:
+				case Mask.DateTime:
+				case Mask.Time:
+				case Mask.ShortTime:
+				case Mask.LongTime:
+					DateTime date;
+					return DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out date);
+				case Mask.ZipCode:
+					return Regex.IsMatch(text, @"^[0-9A-Za-z\- ]{3,10}$");
+				case Mask.PhoneNumber:
+					return Regex.IsMatch(text, @"^[0-9 ()+\-.]{7,20}$");
+				case Mask.Mail:
+					return Regex.IsMatch(text, @"^[^@\s]+@[^@\s]+\.[^@\s]+$");
+				case Mask.Url:
+					return Regex.IsMatch(text, @"^(https?://|www\.)\S+$", RegexOptions.IgnoreCase);
+			}
+			return true;
+		}
+
+		/// <summary>Refuses the keys the mask can't hold, and quotes unless AllowQuotes.</summary>
+		protected override void OnKeyPress(KeyPressEventArgs e)
+		{
+			char c = e.KeyChar;
+			if (!char.IsControl(c))
+			{
+				NumberFormatInfo format = NumberFormatInfo.CurrentInfo;
+				bool separator = c.ToString() == format.NumberDecimalSeparator || c.ToString() == format.NumberGroupSeparator;
+				bool take = true;
+				if (!allowQuotes && (c == '\'' || c == '"'))
+					take = false;
+				else
+				{
+					switch (masked)
+					{
+						case Mask.Integer:
+							take = char.IsDigit(c) || c == '-';
+							break;
+						case Mask.PositiveInteger:
+						case Mask.IntegerGreatThanZero:
+						case Mask.Digit:
+							take = char.IsDigit(c);
+							break;
+						case Mask.Decimal:
+							take = char.IsDigit(c) || separator || c == '-' || c.ToString() == format.CurrencySymbol;
+							break;
+						case Mask.decimal_positive:
+						case Mask.DecimalGreatThanZero:
+							take = char.IsDigit(c) || separator || c.ToString() == format.CurrencySymbol;
+							break;
+						case Mask.Percentage:
+							take = char.IsDigit(c) || separator || c == '%';
+							break;
+						case Mask.Alpha:
+							take = char.IsLetter(c) || c == ' ';
+							break;
+						case Mask.Alphanumeric_Without_Accents:
+							take = (c < 128 && char.IsLetterOrDigit(c)) || c == ' ';
+							break;
+						case Mask.UCaseNum:
+							take = char.IsLetterOrDigit(c) || c == ' ';
+							e.KeyChar = char.ToUpper(c);
+							break;
+						case Mask.UpperCase:
+							e.KeyChar = char.ToUpper(c);
+							break;
+					}
+				}
+				if (!take)
+				{
+					e.Handled = true;
+					return;
+				}
+			}
+			base.OnKeyPress(e);
+		}
+
+		protected override void OnValidating(CancelEventArgs e)
+		{
+			base.OnValidating(e);
+			if (forceValidation && !e.Cancel && !IsValid)
+			{
+				string message = expErrorMessage;
+				if (message == "")
+					message = this.Text.Trim() == "" ? "El campo es requerido." : "El valor capturado no es válido.";
+				MessageBox.Show(message, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				e.Cancel = true;
 			}
 		}
 	}

@@ -59,7 +59,9 @@ namespace Pritelor.Next.Windows.Forms
 		public enum MultiSelectorDatagrid
 		{
 			LeftDatagrid = 1,
-			RightDatagrid = 2
+			RightDatagrid = 2,
+			DataContainerLeft = LeftDatagrid,
+			DataContainerRight = RightDatagrid
 		}
 
 		#endregion

@@ -9,7 +9,9 @@ namespace Pritelor.Next.Windows.Forms
 	public enum MultiSelectorView
 	{
 		ListBoxStyle,
-		DatagridStyle
+		DatagridStyle,
+		Detail = DatagridStyle,
+		Grid = DatagridStyle
 	}
 
 	/// <summary>Where a MultiSelector puts its buttons: between the lists side by side, or under the top one.</summary>

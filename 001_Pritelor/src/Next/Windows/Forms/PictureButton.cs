@@ -7,12 +7,14 @@ using System.Windows.Forms;
 namespace Pritelor.Next.Windows.Forms
 {
 	/// <summary>
-	/// A button drawn with pictures (ImageDefault, ImageClick when selected) that can stand for a
-	/// data row: a PictureButtonHandler pages rows of a table through its buttons, each showing
-	/// one row's text and carrying its values. A click selects the button in its handler, or moves
-	/// the handler's page when the button is one of its page buttons.
+	/// A label drawn with pictures that acts as a button (ImageDefault, ImageClick when selected,
+	/// ImageOver under the mouse, ImageDisabled while disabled, ImageOn while on), and can stand
+	/// for a data row: a PictureButtonHandler pages rows of a table through its buttons, each
+	/// showing one row's text and carrying its values. A click selects the button in its handler,
+	/// or moves the handler's page when the button is one of its page buttons; a Toggle button
+	/// turns on and off with each click. An AutoHide button is hidden while disabled.
 	/// </summary>
-	public class PictureButton : System.Windows.Forms.Button
+	public class PictureButton : System.Windows.Forms.Label
 	{
 		private Image imageDefault;
 		private Image imageClick;
@@ -27,11 +29,99 @@ namespace Pritelor.Next.Windows.Forms
 		private DataRow row;
 		private long dataSetIndex;
 		private PictureButtonHandler pictureButtonHandler;
+		private Image imageOver;
+		private Image imageDisabled;
+		private Image imageOn;
+		private bool toggle;
+		private bool autoHide;
+		private Image imageUnderOver;
 
 		public PictureButton()
 		{
 			this.FlatStyle = FlatStyle.Flat;
-			this.FlatAppearance.BorderSize = 0;
+		}
+
+		/// <summary>The picture of the button while the mouse is over it.</summary>
+		public Image ImageOver
+		{
+			get { return imageOver; }
+			set { imageOver = value; }
+		}
+
+		/// <summary>The picture of the button while it is disabled.</summary>
+		public Image ImageDisabled
+		{
+			get { return imageDisabled; }
+			set
+			{
+				imageDisabled = value;
+				ShowStateImage();
+			}
+		}
+
+		/// <summary>The picture of the button while it is on.</summary>
+		public Image ImageOn
+		{
+			get { return imageOn; }
+			set { imageOn = value; }
+		}
+
+		/// <summary>Each click turns the button on or off.</summary>
+		public bool Toggle
+		{
+			get { return toggle; }
+			set { toggle = value; }
+		}
+
+		/// <summary>The button is hidden while it is disabled.</summary>
+		public bool AutoHide
+		{
+			get { return autoHide; }
+			set
+			{
+				autoHide = value;
+				if (value && !Enabled)
+					Visible = false;
+			}
+		}
+
+		/// <summary>Clicks the button from code.</summary>
+		public void ForceClick()
+		{
+			OnClick(EventArgs.Empty);
+		}
+
+		/// <summary>The picture of the button's state: disabled, on, or its default.</summary>
+		private void ShowStateImage()
+		{
+			Image image = !Enabled && imageDisabled != null ? imageDisabled : isOn && imageOn != null ? imageOn : imageDefault;
+			if (image != null)
+				this.Image = image;
+		}
+
+		protected override void OnEnabledChanged(EventArgs e)
+		{
+			base.OnEnabledChanged(e);
+			if (autoHide)
+				Visible = Enabled;
+			ShowStateImage();
+		}
+
+		protected override void OnMouseEnter(EventArgs e)
+		{
+			base.OnMouseEnter(e);
+			if (imageOver != null && Enabled)
+			{
+				imageUnderOver = this.Image;
+				this.Image = imageOver;
+			}
+		}
+
+		protected override void OnMouseLeave(EventArgs e)
+		{
+			base.OnMouseLeave(e);
+			if (imageOver != null && this.Image == imageOver)
+				this.Image = imageUnderOver;
 		}
 
 		/// <summary>The picture of the button when it is not selected.</summary>
@@ -124,6 +214,11 @@ namespace Pritelor.Next.Windows.Forms
 
 		protected override void OnClick(EventArgs e)
 		{
+			if (toggle)
+			{
+				isOn = !isOn;
+				ShowStateImage();
+			}
 			PictureButtonHandler handler = pictureButtonHandler;
 			if (handler != null)
 			{
