@@ -162,61 +162,66 @@ namespace Pritelor.Next.Windows.Forms
 			return true;
 		}
 
-		/// <summary>Refuses the keys the mask can't hold, and quotes unless AllowQuotes.</summary>
-		protected override void OnKeyPress(KeyPressEventArgs e)
+		/// <summary>
+		/// The box's key filter: marks handled (refused) the keys the mask can't hold, and quotes
+		/// unless AllowQuotes; turns letters to upper case for the upper-case kinds.
+		/// </summary>
+		public void OnKeyPress(object sender, KeyPressEventArgs e)
 		{
 			char c = e.KeyChar;
-			if (!char.IsControl(c))
+			if (char.IsControl(c))
+				return;
+			NumberFormatInfo format = NumberFormatInfo.CurrentInfo;
+			bool separator = c.ToString() == format.NumberDecimalSeparator || c.ToString() == format.NumberGroupSeparator;
+			bool take = true;
+			if (!allowQuotes && (c == '\'' || c == '"'))
+				take = false;
+			else
 			{
-				NumberFormatInfo format = NumberFormatInfo.CurrentInfo;
-				bool separator = c.ToString() == format.NumberDecimalSeparator || c.ToString() == format.NumberGroupSeparator;
-				bool take = true;
-				if (!allowQuotes && (c == '\'' || c == '"'))
-					take = false;
-				else
+				switch (masked)
 				{
-					switch (masked)
-					{
-						case Mask.Integer:
-							take = char.IsDigit(c) || c == '-';
-							break;
-						case Mask.PositiveInteger:
-						case Mask.IntegerGreatThanZero:
-						case Mask.Digit:
-							take = char.IsDigit(c);
-							break;
-						case Mask.Decimal:
-							take = char.IsDigit(c) || separator || c == '-' || c.ToString() == format.CurrencySymbol;
-							break;
-						case Mask.decimal_positive:
-						case Mask.DecimalGreatThanZero:
-							take = char.IsDigit(c) || separator || c.ToString() == format.CurrencySymbol;
-							break;
-						case Mask.Percentage:
-							take = char.IsDigit(c) || separator || c == '%';
-							break;
-						case Mask.Alpha:
-							take = char.IsLetter(c) || c == ' ';
-							break;
-						case Mask.Alphanumeric_Without_Accents:
-							take = (c < 128 && char.IsLetterOrDigit(c)) || c == ' ';
-							break;
-						case Mask.UCaseNum:
-							take = char.IsLetterOrDigit(c) || c == ' ';
-							e.KeyChar = char.ToUpper(c);
-							break;
-						case Mask.UpperCase:
-							e.KeyChar = char.ToUpper(c);
-							break;
-					}
-				}
-				if (!take)
-				{
-					e.Handled = true;
-					return;
+					case Mask.Integer:
+						take = char.IsDigit(c) || c == '-';
+						break;
+					case Mask.PositiveInteger:
+					case Mask.IntegerGreatThanZero:
+					case Mask.Digit:
+						take = char.IsDigit(c);
+						break;
+					case Mask.Decimal:
+						take = char.IsDigit(c) || separator || c == '-' || c.ToString() == format.CurrencySymbol;
+						break;
+					case Mask.decimal_positive:
+					case Mask.DecimalGreatThanZero:
+						take = char.IsDigit(c) || separator || c.ToString() == format.CurrencySymbol;
+						break;
+					case Mask.Percentage:
+						take = char.IsDigit(c) || separator || c == '%';
+						break;
+					case Mask.Alpha:
+						take = char.IsLetter(c) || c == ' ';
+						break;
+					case Mask.Alphanumeric_Without_Accents:
+						take = (c < 128 && char.IsLetterOrDigit(c)) || c == ' ';
+						break;
+					case Mask.UCaseNum:
+						take = char.IsLetterOrDigit(c) || c == ' ';
+						e.KeyChar = char.ToUpper(c);
+						break;
+					case Mask.UpperCase:
+						e.KeyChar = char.ToUpper(c);
+						break;
 				}
 			}
-			base.OnKeyPress(e);
+			if (!take)
+				e.Handled = true;
+		}
+
+		protected override void OnKeyPress(KeyPressEventArgs e)
+		{
+			OnKeyPress(this, e);
+			if (!e.Handled)
+				base.OnKeyPress(e);
 		}
 
 		protected override void OnValidating(CancelEventArgs e)

@@ -24,6 +24,13 @@ namespace Pritelor.Next.Windows.Forms
 			PanelInnerCell.Controls.Add(chkValue);
 		}
 
+		/// <summary>A click ticks or unticks the box.</summary>
+		public bool AutoChecked
+		{
+			get { return chkValue.AutoCheck; }
+			set { chkValue.AutoCheck = value; }
+		}
+
 		public bool Checked
 		{
 			get { return chkValue.Checked; }

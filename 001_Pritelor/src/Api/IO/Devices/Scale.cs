@@ -1,0 +1,94 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.IO.Ports;
+using System.Text.RegularExpressions;
+using System.Xml;
+
+namespace Pritelor.Api.IO.Devices
+{
+	/// <summary>
+	/// The weighing scale on a serial port of the workstation: the port is the "scaleCOM" key of
+	/// the workstation's settings (Common/config/envVariables.config), COM2 when it has none, at
+	/// 9600 bauds, 8 bits, no parity. GetWeight asks the scale for the weight ("P") and reads the
+	/// first number of its answer, in kilograms; with no scale connected (no such port, or no
+	/// answer) the weight is 0.
+	/// </summary>
+	public class Scale
+	{
+		private SerialPort port;
+
+		public Scale()
+		{
+			port = new SerialPort(PortSetting(), 9600, Parity.None, 8, StopBits.One);
+			port.ReadTimeout = 1000;
+			port.WriteTimeout = 1000;
+		}
+
+		private static string PortSetting()
+		{
+			try
+			{
+				XmlDocument settings = new XmlDocument();
+				settings.Load(AppDomain.CurrentDomain.BaseDirectory + "../Common/config/envVariables.config");
+				XmlElement key = (XmlElement)settings.SelectSingleNode("//add[@key='scaleCOM']");
+				if (key != null && key.GetAttribute("value") != "")
+					return key.GetAttribute("value");
+			}
+			catch (IOException)
+			{
+			}
+			catch (XmlException)
+			{
+			}
+			return "COM2";
+		}
+
+		/// <summary>Opens the port; a port the workstation lacks stays closed.</summary>
+		public void Connect()
+		{
+			try
+			{
+				if (!port.IsOpen)
+					port.Open();
+			}
+			catch (IOException)
+			{
+			}
+			catch (UnauthorizedAccessException)
+			{
+			}
+			catch (ArgumentException)
+			{
+			}
+		}
+
+		public void Disconnect()
+		{
+			if (port.IsOpen)
+				port.Close();
+		}
+
+		/// <summary>The weight on the scale, in kilograms; 0 when the scale doesn't answer.</summary>
+		public double GetWeight()
+		{
+			if (!port.IsOpen)
+				return 0;
+			try
+			{
+				port.DiscardInBuffer();
+				port.Write("P");
+				Match number = Regex.Match(port.ReadLine(), @"-?\d+(\.\d+)?");
+				return number.Success ? double.Parse(number.Value, CultureInfo.InvariantCulture) : 0;
+			}
+			catch (TimeoutException)
+			{
+				return 0;
+			}
+			catch (IOException)
+			{
+				return 0;
+			}
+		}
+	}
+}
