@@ -14,7 +14,6 @@ namespace Pritelor.Suite.Erp.Forms
 	/// </summary>
 	public class POSMessageBox : POSDialogForm
 	{
-		protected System.Windows.Forms.Panel panelContent;
 		private System.Windows.Forms.Label label;
 		private System.Windows.Forms.Button buttonYes;
 		private System.Windows.Forms.Button btnYes;
@@ -73,7 +72,6 @@ namespace Pritelor.Suite.Erp.Forms
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.panelContent = new System.Windows.Forms.Panel();
 			this.buttonYes = new System.Windows.Forms.Button();
 			this.label = new System.Windows.Forms.Label();
 			this.panelYesNo = new System.Windows.Forms.Panel();

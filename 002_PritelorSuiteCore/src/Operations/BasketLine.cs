@@ -22,6 +22,16 @@ namespace Pritelor.Suite.Core.Operations
     }
 
     /// <summary>
+    /// The modes of the lines that a point of sale's list leaves out: lines of a sale taken at
+    /// a remote point, to eat there or to take (beyond the modes 1, 2, 3, 9 and 10 of BasketLine).
+    /// </summary>
+    public enum Modes
+    {
+        RemoteEat = 11,
+        RemoteSale = 12
+    }
+
+    /// <summary>
     /// One line of a sale basket: the product, its quantity and prices, its tax and discount, the
     /// printers it goes to and, for a combo, the lines of its parts (BasketCombo). Type 1 is a
     /// product and 2, 3 and 4 the combos; Mode 1 is a line of its own, 2 and 3 a part of the combo
