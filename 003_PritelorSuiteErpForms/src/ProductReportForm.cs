@@ -65,7 +65,7 @@ namespace Pritelor.Suite.Erp.Forms
 
     #region InitializeComponent
     private void InitializeComponent() {
-      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ProductPurchaseReportForm));
+      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ProductReportForm));
       this.panel1 = new System.Windows.Forms.Panel();
       this.chkSuppliers = new System.Windows.Forms.CheckBox();
       this.cmbStore2 = new Pritelor.Next.Windows.Forms.ComboBox();
@@ -582,7 +582,7 @@ namespace Pritelor.Suite.Erp.Forms
         else {
           // The failure details go only to the event log; the user sees just a generic message.
           MessageBox.Show("Hubo un error al aplicar los cargos, contactar al administrador", "Aplicado", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
-          base.Log.WriteEntry("Error al aplicar cargos ex:" + DataHelper.exception.ToString(), System.Diagnostics.EventLogEntryType.Error, (int)LogEvents.QueryDatabase);
+          base.Log.WriteEntry("Error al aplicar cargos ex:" + DataHelper.exception.ToString(), System.Diagnostics.EventLogEntryType.Error, (int)Pritelor.Enums.EventIds.Database_Query_Error);
         }
       }
     }

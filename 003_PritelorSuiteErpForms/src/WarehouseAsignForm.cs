@@ -13,6 +13,7 @@ namespace Pritelor.Suite.Erp.Forms
     using Pritelor.Suite.Core.General;
     using Pritelor.Suite.Core;
     using Pritelor.Suite.Forms;
+    using ListView = System.Windows.Forms.ListView;
 
 
     #endregion

@@ -877,7 +877,7 @@ namespace Pritelor.Suite.Erp.Forms
 			try
 			{
 				string requestedFor = base.DataHelper.QueryScalar("SELECT name FROM users WHERE usr_id = '" + base.AppSession.UserId.ToString().Replace("'", "''") + "'").ToString();
-				Report report = new Report();
+				Pritelor.Suite.Decissions.Report report = new Pritelor.Suite.Decissions.Report();
 				treasuryRep = new TreasuryRep();
 				treasuryRep.DataHelper = base.DataHelper;
 				treasuryRep.PrintBankConciliation(printParams, dtConciliatedLines, dtERPNotConciliatedLines, dtBANKNotConciliatedLines, requestedFor);

@@ -411,7 +411,7 @@ namespace Pritelor.Suite.Erp.Forms
 			string userName = DataHelper.QueryScalar("SELECT name FROM users WHERE usr_id = '" +
 				Convert.ToString(AppSession.UserId).Replace("'", "''") + "'").ToString();
 
-			Pritelor.Suite.Decissions.Report report = new Report();
+			Pritelor.Suite.Decissions.Report report = new Pritelor.Suite.Decissions.Report();
 
 			// A new report object is created for each print, so nothing from an earlier print
 			// carries over.

@@ -404,7 +404,7 @@ namespace Pritelor.Suite.Erp.Forms
 		/// </summary>
 		private void Print() {
 			string userName = this.DataHelper.QueryScalar("SELECT name FROM users WHERE usr_id = '" + Convert.ToString(base.AppSession.UserId).Replace("'", "''") + "'").ToString();
-			Report rep = new Report();
+			Pritelor.Suite.Decissions.Report rep = new Pritelor.Suite.Decissions.Report();
 			this.treasuryRep = new TreasuryRep();
 			this.treasuryRep.DataHelper = this.DataHelper;
 			this.treasuryRep.PrintTransfer(this.GetPrintParameters(), userName);
