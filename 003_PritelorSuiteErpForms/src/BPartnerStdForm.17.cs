@@ -9,6 +9,8 @@ using DPFP;
 using Pritelor.Api.Database;
 using Pritelor.Suite.Forms;
 using Pritelor.Next.Windows.Forms;
+using CheckedListBox = Pritelor.Next.Windows.Forms.CheckedListBox;
+using DataGrid = Pritelor.Next.Windows.Forms.DataGrid;
 
 namespace Pritelor.Suite.Erp.Forms {
   public partial class BPartnerStdForm : TemplateForm {

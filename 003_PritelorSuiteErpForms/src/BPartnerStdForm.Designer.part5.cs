@@ -19,9 +19,9 @@ namespace Pritelor.Suite.Erp.Forms
       // dgdEPWrhsPermisions
       //
       ((System.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions)).ReadOnly = true;
-      ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions)).SingleSelect = false;
+      ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions)).SingleSelect = false;
       ((System.Windows.Forms.Control)(this.dgdEPWrhsPermisions)).Size = new System.Drawing.Size(490, 120);
-      ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions)).SqlCommand = null;
+      ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions)).SqlCommand = null;
       ((System.Windows.Forms.Control)(this.dgdEPWrhsPermisions)).TabIndex = 222;
       ((System.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions)).TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
                                                                                             this.dataGridTableStyle216,
@@ -81,293 +81,293 @@ namespace Pritelor.Suite.Erp.Forms
                                                                                             this.dataGridTableStyle34,
                                                                                             this.dataGridTableStyle30,
                                                                                             this.dataGridTableStyle8});
-      ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions)).UpdateCommand = null;
-      ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions)).UseCheckBoxColumn = false;
-      ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions)).VoidEdit = false;
+      ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions)).UpdateCommand = null;
+      ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions)).UseCheckBoxColumn = false;
+      ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions)).VoidEdit = false;
       // 
       // dataGridTableStyle216
       // 
-      this.dataGridTableStyle216.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle216.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle216.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle213
       // 
-      this.dataGridTableStyle213.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle213.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle213.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle210
       // 
-      this.dataGridTableStyle210.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle210.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle210.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle207
       // 
-      this.dataGridTableStyle207.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle207.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle207.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle204
       // 
-      this.dataGridTableStyle204.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle204.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle204.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle201
       // 
-      this.dataGridTableStyle201.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle201.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle201.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle197
       // 
-      this.dataGridTableStyle197.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle197.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle197.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle194
       // 
-      this.dataGridTableStyle194.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle194.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle194.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle191
       // 
-      this.dataGridTableStyle191.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle191.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle191.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle186
       // 
-      this.dataGridTableStyle186.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle186.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle186.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle183
       // 
-      this.dataGridTableStyle183.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle183.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle183.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle180
       // 
-      this.dataGridTableStyle180.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle180.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle180.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle177
       // 
-      this.dataGridTableStyle177.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle177.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle177.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle174
       // 
-      this.dataGridTableStyle174.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle174.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle174.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle171
       // 
-      this.dataGridTableStyle171.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle171.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle171.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle167
       // 
-      this.dataGridTableStyle167.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle167.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle167.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle164
       // 
-      this.dataGridTableStyle164.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle164.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle164.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle161
       // 
-      this.dataGridTableStyle161.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle161.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle161.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle38
       // 
-      this.dataGridTableStyle38.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle38.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle38.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle29
       // 
-      this.dataGridTableStyle29.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle29.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle29.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle25
       // 
-      this.dataGridTableStyle25.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle25.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle25.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle22
       // 
-      this.dataGridTableStyle22.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle22.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle22.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle159
       // 
-      this.dataGridTableStyle159.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle159.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle159.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle156
       // 
-      this.dataGridTableStyle156.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle156.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle156.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle153
       // 
-      this.dataGridTableStyle153.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle153.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle153.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle147
       // 
-      this.dataGridTableStyle147.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle147.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle147.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle144
       // 
-      this.dataGridTableStyle144.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle144.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle144.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle141
       // 
-      this.dataGridTableStyle141.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle141.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle141.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle138
       // 
-      this.dataGridTableStyle138.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle138.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle138.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle135
       // 
-      this.dataGridTableStyle135.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle135.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle135.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle130
       // 
-      this.dataGridTableStyle130.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle130.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle130.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle127
       // 
-      this.dataGridTableStyle127.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle127.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle127.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle124
       // 
-      this.dataGridTableStyle124.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle124.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle124.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle121
       // 
-      this.dataGridTableStyle121.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle121.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle121.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle118
       // 
-      this.dataGridTableStyle118.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle118.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle118.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle115
       // 
-      this.dataGridTableStyle115.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle115.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle115.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle112
       // 
-      this.dataGridTableStyle112.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle112.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle112.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle109
       // 
-      this.dataGridTableStyle109.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle109.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle109.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle106
       // 
-      this.dataGridTableStyle106.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle106.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle106.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle103
       // 
-      this.dataGridTableStyle103.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle103.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle103.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle100
       // 
-      this.dataGridTableStyle100.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle100.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle100.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle96
       // 
-      this.dataGridTableStyle96.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle96.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle96.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle93
       // 
-      this.dataGridTableStyle93.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle93.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle93.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle90
       // 
-      this.dataGridTableStyle90.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle90.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle90.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle86
       // 
-      this.dataGridTableStyle86.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle86.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle86.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle82
       // 
-      this.dataGridTableStyle82.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle82.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle82.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle78
       // 
-      this.dataGridTableStyle78.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle78.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle78.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle75
       // 
-      this.dataGridTableStyle75.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle75.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle75.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle71
       // 
-      this.dataGridTableStyle71.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle71.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle71.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle68
       // 
-      this.dataGridTableStyle68.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle68.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle68.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle64
       // 
-      this.dataGridTableStyle64.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle64.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle64.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle60
       // 
-      this.dataGridTableStyle60.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle60.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle60.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle54
       // 
-      this.dataGridTableStyle54.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle54.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle54.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle42
       // 
-      this.dataGridTableStyle42.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle42.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle42.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle34
       // 
-      this.dataGridTableStyle34.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle34.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle34.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle30
       // 
-      this.dataGridTableStyle30.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle30.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle30.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // dataGridTableStyle8
       // 
-      this.dataGridTableStyle8.DataGrid = ((Pritelor.Suite.Forms.DataGrid)(this.dgdEPWrhsPermisions));
+      this.dataGridTableStyle8.DataGrid = ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions));
       this.dataGridTableStyle8.HeaderForeColor = System.Drawing.SystemColors.ControlText;
       // 
       // label126
