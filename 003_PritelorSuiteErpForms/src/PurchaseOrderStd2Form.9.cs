@@ -138,7 +138,7 @@ namespace Pritelor.Suite.Erp.Forms
 				// The status is read from the grid row, so an order cancelled since the last
 				// search still passes this check until the grid is refreshed.
 				int status = Convert.ToInt32(this.dataGridResult.GetCurrentCellValue("status"));
-				if (status != (int)PoStatus.Cancel)
+				if (status != (int)Pritelor.Suite.Core.Catalogs.PurchaseOrderStatus.Cancel)
 				{
 					if(MessageBox.Show("¿Esta seguro que desea cancelar la Orden de Compra?",
 						"Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
@@ -215,7 +215,7 @@ namespace Pritelor.Suite.Erp.Forms
 
 		private void button1_Click(object sender, EventArgs e)
 		{
-			// Sets the status to 11 directly instead of using a PoStatus member, and saves it
+			// Sets the status to 11 directly instead of using a PurchaseOrderStatus member, and saves it
 			// through saveEdit rather than the status-only update used elsewhere.
 			this.purchaseOrder.POStatus = 11; //Autorizado y Confirmado
 			this.purchaseOrder.updatedBy = Convert.ToInt32(AppSession.BpartnerId);
@@ -240,7 +240,7 @@ namespace Pritelor.Suite.Erp.Forms
 			{
 				// Direct authorization skips the workflow. The order is saved already Authorized,
 				// and its approver is the current session partner.
-				this.purchaseOrder.POStatus = (int)PoStatus.Authorized;
+				this.purchaseOrder.POStatus = (int)Pritelor.Suite.Core.Catalogs.PurchaseOrderStatus.Autorized;
 				this.purchaseOrder.SyncDate = DateTime.Now; //Se le da una fecha SyncDate para que siempre posea una
 				// Unselected lines are removed before saving, so only the lines the user ticked
 				// are stored and counted in the monthly purchases.
@@ -268,7 +268,7 @@ namespace Pritelor.Suite.Erp.Forms
 						// The status becomes Sent only when MailPO reports success. If the mail
 						// fails, the order stays Authorized and can be mailed again from the
 						// detail view.
-						this.purchaseOrder.POStatus = (int)PoStatus.Sent;
+						this.purchaseOrder.POStatus = (int)Pritelor.Suite.Core.Catalogs.PurchaseOrderStatus.AuthorizedSent;
 						this.purchaseOrder.updatePurchaseOrderStatus();
 					}
 				}	
@@ -472,9 +472,9 @@ namespace Pritelor.Suite.Erp.Forms
 			{
 				// Only an Authorized order moves to Sent when mailed. Mailing an order in any
 				// other status leaves its status unchanged.
-				if (this.purchaseOrder.POStatus == (int)PoStatus.Authorized)
+				if (this.purchaseOrder.POStatus == (int)Pritelor.Suite.Core.Catalogs.PurchaseOrderStatus.Autorized)
 				{
-					this.purchaseOrder.POStatus = (int)PoStatus.Sent;
+					this.purchaseOrder.POStatus = (int)Pritelor.Suite.Core.Catalogs.PurchaseOrderStatus.AuthorizedSent;
 					this.purchaseOrder.updatedBy = Convert.ToInt32(AppSession.BpartnerId);
 					// The status is written with a direct update, and the timestamp comes from the
 					// database clock rather than the client's.

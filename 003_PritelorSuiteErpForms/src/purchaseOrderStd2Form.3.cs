@@ -200,7 +200,7 @@ namespace Pritelor.Suite.Erp.Forms
 		//Cancela una OrdenCompra
 		public bool CancelPchOrder(String poId, String projectId)
 		{
-			if (DataHelper.Query("UPDATE pch_orders SET status = '" + (int)POStatusType.Canceled + "' WHERE pch_order_id = '" + EscapeSqlText(poId) + "'"))
+			if (DataHelper.Query("UPDATE pch_orders SET status = '" + (int)Pritelor.Suite.Core.Catalogs.PurchaseOrderStatus.Cancel + "' WHERE pch_order_id = '" + EscapeSqlText(poId) + "'"))
 			{
 				return DataHelper.Query("UPDATE projects SET has_pch_orders = '0' WHERE project_id = '" + EscapeSqlText(projectId) + "'");
 			}
@@ -415,7 +415,7 @@ namespace Pritelor.Suite.Erp.Forms
 				{
 					poRepDoc.PrintPODoc(this.purchaseOrder.POID.ToString(), "", this.Variables["printingLanguage"].ToString());
 
-					report = new Report();
+					report = new Pritelor.Suite.Decissions.Report();
 					report.LoadFile("PODocComplete.html");
 
 					MessageBox.Show("El documento de impresion esta siendo generado", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -256,7 +256,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras
             {
                 // purchaseID is set in InitializeControls when the header row is found.
                 report2.PrintPODoc(purchaseID.ToString(), "", this.Variables["printingLanguage"].ToString());
-                report = new Report();
+                report = new Pritelor.Suite.Decissions.Report();
                 report.LoadFile("PODocComplete.html");
 
                 MessageBox.Show("El documento de impresion esta siendo generado", "Aviso",
