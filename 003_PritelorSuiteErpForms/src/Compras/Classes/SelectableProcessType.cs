@@ -8,7 +8,9 @@ namespace Pritelor.Suite.Erp.Forms
 	public enum SelectableProcessType
 	{
 		RequisitionAuthorization = 40,
-		POAuthorization = 42
+		PrePOAuthorization = 41,
+		POAuthorization = 42,
+		PurchaseClosing = 43
 	}
 
 	/// <summary>
