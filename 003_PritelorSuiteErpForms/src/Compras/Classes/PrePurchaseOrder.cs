@@ -363,8 +363,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Classes
             // The date goes in as text in yyyy/MM/dd form, so 5 March 2024 becomes "2024/03/05".
             if (dateOrdered != DateTime.MinValue)
             {
-                // This key has no trailing @, unlike every other key added here.
-                ht.Add("@date_ordered", dateOrdered.ToString("yyyy/MM/dd"), "True");
+                ht.Add("@date_ordered@", dateOrdered.ToString("yyyy/MM/dd"), "True");
             }
             if (createdBy != 0)
             {

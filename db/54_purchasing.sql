@@ -1,0 +1,8 @@
+-- Purchasing's screens: what their SQL reads and writes beyond db/44_purchasing.sql.
+
+-- Pre-orders made in their screen (PrePurchaseOrderStdForm): their ids, and the currency and the
+-- discounts of each line that the pre-order's authorisation (PrePOAuthForm) groups the orders by
+CREATE SEQUENCE IF NOT EXISTS sq_preporders;
+ALTER TABLE preporder_lines ADD COLUMN IF NOT EXISTS currency_id integer;
+ALTER TABLE preporder_lines ADD COLUMN IF NOT EXISTS line_discount numeric DEFAULT 0;
+ALTER TABLE preporder_lines ADD COLUMN IF NOT EXISTS po_discount_pct numeric DEFAULT 0;
