@@ -6,3 +6,10 @@ CREATE SEQUENCE IF NOT EXISTS sq_preporders;
 ALTER TABLE preporder_lines ADD COLUMN IF NOT EXISTS currency_id integer;
 ALTER TABLE preporder_lines ADD COLUMN IF NOT EXISTS line_discount numeric DEFAULT 0;
 ALTER TABLE preporder_lines ADD COLUMN IF NOT EXISTS po_discount_pct numeric DEFAULT 0;
+
+-- The brands each supplier sells (ReqSupBrands offers a brand's suppliers for its quotations)
+CREATE TABLE IF NOT EXISTS supplier_brands (
+  supplier_id integer,
+  brand_id integer,
+  created timestamp DEFAULT CURRENT_TIMESTAMP
+);
