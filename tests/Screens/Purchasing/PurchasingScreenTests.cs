@@ -1,0 +1,242 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using Pritelor.Api.Database;
+using Pritelor.Suite.Security;
+using Pritelor.Suite.Tests.Pritelor;
+using Pritelor.Suite.Tests.Security;
+using Pritelor.Suite.Tests.Shell;
+using Xunit;
+
+namespace Pritelor.Suite.Tests.Screens.Purchasing
+{
+    /// <summary>
+    /// The purchasing screens as the main form opens them (the type by its name, InitializeForm with
+    /// the logged-in main form as parent), their fields set and their handlers called, the result read
+    /// from the database; the authorisations go through the workflow of the notifications stand-in.
+    /// The screens join the build with the whole screens' project; until then these tests are skipped.
+    /// </summary>
+    [Collection("Session")]
+    public class PurchasingScreenTests
+    {
+        private const string NotBuilt = "the screens' project builds the purchasing screens once every slice compiles";
+
+        [Fact(Skip = NotBuilt)]
+        public void RequisitionIsMadeSentForAuthorisationAndAuthorised()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Requisition(true);
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact(Skip = NotBuilt)]
+        public void RejectedRequisitionMakesNoOrder()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Requisition(false);
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact(Skip = NotBuilt)]
+        public void RequisitionWithoutQuantityIsRefused()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().RequisitionWithoutQuantity();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact(Skip = NotBuilt)]
+        public void PreOrderTakesEachProductFromItsCheapestSupplier()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().PreOrder();
+            Assert.True(failure == "", failure);
+        }
+
+        public class ScreenProbe : MarshalByRefObject
+        {
+            private static string Run(Action body)
+            {
+                try
+                {
+                    body();
+                    return "";
+                }
+                catch (Exception ex)
+                {
+                    Exception inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
+                    return inner.GetType().Name + ": " + inner.Message + "\n" + inner.StackTrace;
+                }
+            }
+
+            private static global::Pritelor.Suite.Forms.SuiteForm Parent()
+            {
+                Session session = new Session();
+                session.DataHelper = SessionProbe.Connect();
+                Assert.True(session.LoginLocal("admin", "admin"));
+                Assert.True(session.LoadSessionLocal());
+                session.Variables.Add("FullVer", 0);
+                global::Pritelor.Suite.Forms.SuiteForm parent = new global::Pritelor.Suite.Forms.SuiteForm();
+                parent.DataHelper = session.DataHelper;
+                parent.AppSession = session;
+                return parent;
+            }
+
+            /// <summary>The screen of that type opened from the parent, as OpenForm does, once started.</summary>
+            private static Form Open(global::Pritelor.Suite.Forms.SuiteForm parent, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", Pritelor.Suite.Erp.Forms", true);
+                global::Pritelor.Suite.Forms.SuiteForm screen = (global::Pritelor.Suite.Forms.SuiteForm)Activator.CreateInstance(type);
+                screen.InitializeForm(parent);
+                for (int i = 0; i < 50 && screen.AppSession == null; i++)
+                    Application.DoEvents();
+                Assert.NotNull(screen.AppSession);
+                return screen;
+            }
+
+            private static object Field(object target, string name)
+            {
+                for (Type type = target.GetType(); type != null; type = type.BaseType)
+                {
+                    FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                    if (field != null)
+                        return field.GetValue(target);
+                }
+                throw new MissingFieldException(target.GetType().Name, name);
+            }
+
+            private static object Call(object target, string method, params object[] arguments)
+            {
+                for (Type type = target.GetType(); type != null; type = type.BaseType)
+                {
+                    MethodInfo found = type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                    if (found != null)
+                        return found.Invoke(target, found.GetParameters().Length == 0 ? null : (arguments.Length > 0 ? arguments : new object[] { null, EventArgs.Empty }));
+                }
+                throw new MissingMethodException(target.GetType().Name, method);
+            }
+
+            /// <summary>Answers every message box that opens with its first button, from a timer of their loop.</summary>
+            private static void AnswerMessages()
+            {
+                Timer timer = new Timer();
+                timer.Interval = 200;
+                timer.Tick += delegate
+                {
+                    foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                        if (form.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
+                            foreach (Control control in form.Controls)
+                                if (control is Button)
+                                {
+                                    ((Button)control).PerformClick();
+                                    break;
+                                }
+                };
+                timer.Start();
+            }
+
+            private static DataTable Table(object grid)
+            {
+                object source = grid.GetType().GetProperty("DataSource").GetValue(grid, null);
+                return source is DataView ? ((DataView)source).Table : (DataTable)source;
+            }
+
+            /// <summary>A requisition of 12 pieces of CMP-003 on the requisitions screen; returns the screen.</summary>
+            private static Form RequisitionOf(global::Pritelor.Suite.Forms.SuiteForm parent, int quantity)
+            {
+                Form screen = Open(parent, "Pritelor.Suite.Erp.Forms.Compras.RequisitionStdForm");
+                object search = Field(screen, "reqProdSelect");
+                ((Control)search.GetType().GetProperty("MskTxtProductName").GetValue(search, null)).Text = "Varilla";
+                Call(search, "SearchProducts");
+                DataTable products = (DataTable)Field(search, "dtProducts");
+                Assert.Equal(1, products.Rows.Count);
+                products.Rows[0]["select"] = "1";
+                Call(screen, "btnAdd_Click");
+                DataTable lines = (DataTable)Field(Field(screen, "reqDetail"), "dtReqProds");
+                Assert.Equal(1, lines.Rows.Count);
+                lines.Rows[0]["qty_required"] = quantity;
+                return screen;
+            }
+
+            public string Requisition(bool accept)
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages();
+                    using (ProgramRun.StartNotifier())
+                    {
+                        global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                        Form screen = RequisitionOf(parent, 12);
+                        Assert.True((bool)Call(screen, "RequestAuthorization"));
+                        string code = ((Control)Field(Field(screen, "reqHeader"), "mskTxtReqCode")).Text;
+                        string id = Convert.ToString(db.QueryScalar("SELECT requisition_id FROM requisitions WHERE code = '" + code + "'"));
+                        Assert.Equal("2", Convert.ToString(db.QueryScalar("SELECT status FROM requisitions WHERE requisition_id = " + id)));
+                        Assert.Equal("12", Convert.ToString(db.QueryScalar("SELECT qty_required::int FROM requisition_lines WHERE requisition_id = " + id)));
+                        string workFlow = Convert.ToString(db.QueryScalar("SELECT w.wrk_flw_id FROM workflows w JOIN workflow_parameters p ON p.wrk_flw_id = w.wrk_flw_id " +
+                            "WHERE w.process_id = 40 AND p.name = 'requisition_id' AND p.value = '" + id + "'"));
+                        Assert.NotEqual("", workFlow);
+                        screen.Close();
+
+                        // The task's form, as the main form opens it for the authoriser.
+                        Type authType = Type.GetType("Pritelor.Suite.Erp.Forms.Compras.RequisitionAuthForm, Pritelor.Suite.Erp.Forms", true);
+                        global::Pritelor.Suite.Forms.AuthForm auth = (global::Pritelor.Suite.Forms.AuthForm)Activator.CreateInstance(authType);
+                        auth.WorkFlowId = Convert.ToInt32(workFlow);
+                        auth.InitializeForm(parent);
+                        for (int i = 0; i < 50 && auth.AppSession == null; i++)
+                            Application.DoEvents();
+                        Call(auth, accept ? "btnAccept_Click" : "btnReject_Click");
+                        Assert.Equal(accept ? "4" : "5", Convert.ToString(db.QueryScalar("SELECT status FROM requisitions WHERE requisition_id = " + id)));
+                        string supplier = Convert.ToString(db.QueryScalar("SELECT max(bp.name) FROM pch_orders o JOIN pch_order_lines l ON l.pch_order_id = o.pch_order_id " +
+                            "JOIN business_partners bp ON bp.bpartner_id = o.bpartner_id JOIN products p ON p.product_id = l.product_id " +
+                            "WHERE p.code = 'CMP-003' AND o.created >= (SELECT created FROM requisitions WHERE requisition_id = " + id + ")"));
+                        Assert.Equal(accept ? "Aceros del Norte" : "", supplier);
+                    }
+                });
+            }
+
+            public string RequisitionWithoutQuantity()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages();
+                    Form screen = RequisitionOf(Parent(), 0);
+                    string code = ((Control)Field(Field(screen, "reqHeader"), "mskTxtReqCode")).Text;
+                    Assert.False((bool)Call(screen, "SaveRequisition"));
+                    Assert.Equal("0", Convert.ToString(db.QueryScalar("SELECT count(*) FROM requisitions WHERE code = '" + code + "'")));
+                    screen.Close();
+                });
+            }
+
+            public string PreOrder()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages();
+                    using (ProgramRun.StartNotifier())
+                    {
+                        Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.Compras.PrePurchaseOrderStdForm");
+                        Assert.False((bool)Call(screen, "SavePrePurchaseOrder"));
+                        Assert.True((bool)Call(screen, "AddProduct", "CMP-003", 4.0));
+                        Assert.True((bool)Call(screen, "AddProduct", "cmp-001", 100.0));
+                        Assert.False((bool)Call(screen, "AddProduct", "CMP-001", 0.0));
+                        Assert.True((bool)Call(screen, "SavePrePurchaseOrder"));
+                        string code = ((Control)Field(screen, "txtCode")).Text;
+                        DataTable lines = new DataTable();
+                        Assert.True(db.Query("SELECT l.code, bp.name, l.qty_ordered::int AS qty, l.price_actual, pp.status, pp.grand_total FROM preporder_lines l " +
+                            "JOIN preporders pp ON pp.preporder_id = l.preporder_id JOIN business_partners bp ON bp.bpartner_id = l.bpartner_id " +
+                            "WHERE pp.code = '" + code + "' ORDER BY l.code"));
+                        lines = db.DataTable;
+                        Assert.Equal(2, lines.Rows.Count);
+                        Assert.Equal("Tornillería Central", lines.Rows[0]["name"]);
+                        Assert.Equal("Aceros del Norte", lines.Rows[1]["name"]);
+                        Assert.Equal(2, Convert.ToInt32(lines.Rows[0]["status"]));
+                        Assert.Equal(100 * 1.40m + 4 * 92m, Convert.ToDecimal(lines.Rows[0]["grand_total"]));
+                        Assert.NotEqual("", Convert.ToString(db.QueryScalar("SELECT w.wrk_flw_id FROM workflows w JOIN workflow_parameters p ON p.wrk_flw_id = w.wrk_flw_id " +
+                            "WHERE w.process_id = 41 AND p.name = 'local_code' AND p.value = '" + code + "'")));
+                        screen.Close();
+                    }
+                });
+            }
+        }
+    }
+}
