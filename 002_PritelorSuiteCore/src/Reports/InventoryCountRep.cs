@@ -108,6 +108,64 @@ namespace Pritelor.Suite.Core.Reports
 			SaveToFile("DiffMailDoc.html");
 		}
 
+		/// <summary>
+		/// Writes CostingProductsRep.html: the products found with their stock and cost (the
+		/// warehouse, condition and status searched among parameters), valued in the base currency
+		/// at the rates of exchangeRates.
+		/// </summary>
+		public void PrintProductsCostingReport(string userPrinting, Pritelor.Next.Collections.Hashtable parameters, ref DataTable productsCosting, ref DataTable exchangeRates)
+		{
+			Hashtable prms = new Hashtable();
+			prms.Add("@user_printing@", userPrinting);
+			prms.Add("@printing_date@", DateTime.Now.ToString("yyyy/MM/dd HH:mm") + " hrs");
+			string warehouse = "Todos";
+			if (parameters != null && parameters.Contains("@wrhs_id@"))
+			{
+				Pritelor.Suite.Core.Operations.InventoryOperation io = new Pritelor.Suite.Core.Operations.InventoryOperation();
+				io.DataHelper = this.DataHelper;
+				warehouse = io.GetWarehouseName(Convert.ToInt32(parameters.GetValue("@wrhs_id@")));
+			}
+			prms.Add("@wrhs_name@", warehouse);
+			prms.Add("@condition@", parameters != null && parameters.Contains("@condition@") ? parameters.GetValue("@condition@").ToString() : "&nbsp;");
+			prms.Add("@status@", parameters != null && parameters.Contains("@status@") && parameters.GetValue("@status@").ToString() != "" ? parameters.GetValue("@status@").ToString() : "&nbsp;");
+			LoadTemplate("CostingProductsRepHeader.html", prms);
+
+			Hashtable rates = new Hashtable();
+			if (exchangeRates != null)
+			{
+				foreach (DataRow rate in exchangeRates.Rows)
+				{
+					if (rate.RowState != DataRowState.Deleted && rate["exchange_rate"] != DBNull.Value && rate["exchange_rate"].ToString() != "")
+						rates[rate["currency_id"].ToString()] = Convert.ToDecimal(rate["exchange_rate"]);
+				}
+			}
+			DataTable lines = new DataTable("productsCosting");
+			foreach (string column in new string[] { "line_order", "code", "name", "quantity", "unitary_cost", "currency_code", "total_cost" })
+			{
+				lines.Columns.Add(column);
+			}
+			decimal total = 0;
+			int count = 1;
+			foreach (DataRow row in productsCosting.Rows)
+			{
+				if (row.RowState == DataRowState.Deleted) continue;
+				decimal quantity = row["quantity"] == DBNull.Value ? 0 : Convert.ToDecimal(row["quantity"]);
+				decimal cost = row["unitary_cost"] == DBNull.Value ? 0 : Convert.ToDecimal(row["unitary_cost"]);
+				decimal rate = rates.Contains(row["currency_id"].ToString()) ? (decimal)rates[row["currency_id"].ToString()] : 1;
+				total += quantity * cost * rate;
+				lines.Rows.Add(new object[] { count.ToString(), Field(row, "code"), Field(row, "name"), quantity.ToString("###,###,##0.###"),
+					cost.ToString("c"), Field(row, "currency_code"), (quantity * cost * rate).ToString("c") });
+				count++;
+			}
+			DataSet data = new DataSet();
+			data.Tables.Add(lines);
+			LoadTemplate("CostingProductsRepBody.html", data);
+			prms.Clear();
+			prms.Add("@total_cost@", total.ToString("c"));
+			LoadTemplate("CostingProductsRepFooter.html", prms);
+			SaveToFile("CostingProductsRep.html");
+		}
+
 		private static string Field(DataRow row, string column)
 		{
 			return row.Table.Columns.Contains(column) && row[column] != DBNull.Value ? row[column].ToString() : "&nbsp;";

@@ -427,6 +427,14 @@ namespace Pritelor.Next.Windows.Forms
 				style.Width = width;
 		}
 
+		/// <summary>Sizes the column at the given place of the grid's columns.</summary>
+		public void SetColumnSize(int column, int width)
+		{
+			DataGridTableStyle style = TableStyle();
+			if (style != null && column >= 0 && column < style.GridColumnStyles.Count)
+				style.GridColumnStyles[column].Width = width;
+		}
+
 		/// <summary>Hides the column (its width becomes 0).</summary>
 		public void HideColumn(string column)
 		{
