@@ -692,7 +692,7 @@ namespace Pritelor.Suite.Erp.Forms {
 			this.dgdDetail.Size = new System.Drawing.Size(393, 217);
 			this.dgdDetail.SqlCommand = null;
 			this.dgdDetail.TabIndex = 62;
-			this.dgdDetail.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdDetail.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle15,
             this.dataGridTableStyle14,
             this.dataGridTableStyle13,

@@ -1127,7 +1127,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdDetProductDetail.Size = new System.Drawing.Size(758, 323);
             this.dgdDetProductDetail.SqlCommand = null;
             this.dgdDetProductDetail.TabIndex = 0;
-            this.dgdDetProductDetail.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdDetProductDetail.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle163,
             this.dataGridTableStyle158,
             this.dataGridTableStyle153,
@@ -1323,7 +1323,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdDetProductListTemp.Size = new System.Drawing.Size(748, 163);
             this.dgdDetProductListTemp.SqlCommand = null;
             this.dgdDetProductListTemp.TabIndex = 0;
-            this.dgdDetProductListTemp.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdDetProductListTemp.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle164,
             this.dataGridTableStyle160,
             this.dataGridTableStyle154,
@@ -1549,7 +1549,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdTotals.Size = new System.Drawing.Size(776, 58);
             this.dgdTotals.SqlCommand = null;
             this.dgdTotals.TabIndex = 127;
-            this.dgdTotals.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdTotals.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle165,
             this.dataGridTableStyle162,
             this.dataGridTableStyle156,
@@ -1986,7 +1986,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdDetProductTotal.Size = new System.Drawing.Size(758, 64);
             this.dgdDetProductTotal.SqlCommand = null;
             this.dgdDetProductTotal.TabIndex = 1;
-            this.dgdDetProductTotal.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdDetProductTotal.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle166,
             this.dataGridTableStyle159,
             this.dataGridTableStyle157,
@@ -2152,7 +2152,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdDetProductListTotalsTemp.Size = new System.Drawing.Size(748, 56);
             this.dgdDetProductListTotalsTemp.SqlCommand = null;
             this.dgdDetProductListTotalsTemp.TabIndex = 1;
-            this.dgdDetProductListTotalsTemp.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdDetProductListTotalsTemp.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle167,
             this.dataGridTableStyle161,
             this.dataGridTableStyle155,

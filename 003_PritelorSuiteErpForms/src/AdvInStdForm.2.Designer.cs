@@ -14,7 +14,7 @@ namespace Pritelor.Suite.Erp.Forms {
             // 
             // dgdAdmnProductListTemp
             // 
-            this.dgdAdmnProductListTemp.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdAdmnProductListTemp.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
 																												dataGridTableStyle630,
 																												dataGridTableStyle622,
 																												dataGridTableStyle614,

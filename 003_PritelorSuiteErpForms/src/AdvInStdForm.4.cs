@@ -951,11 +951,6 @@ namespace Pritelor.Suite.Erp.Forms
                 if (code != null)
                 {
                     mskTxtAdmnProductCode.Text = code.ToString();
-                    // The cost of a new line starts at the product's last purchase cost.
-                    if (addingLine && mskTxtAdmnUnitaryCost.Text == "" && cmbAdmnDestinatedWarehouseID.SelectedValue != null)
-                    {
-                        mskTxtAdmnUnitaryCost.Text = invOp.GetLastPurchaseCost(cmbAdmnDestinatedWarehouseID.SelectedValue.ToString(), mskTxtAdmnProductID.Text).ToString();
-                    }
                 }
                 else
                 {

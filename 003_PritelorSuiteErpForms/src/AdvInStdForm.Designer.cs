@@ -924,7 +924,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdDetProductDetail.Size = new System.Drawing.Size(758, 344);
 			this.dgdDetProductDetail.SqlCommand = null;
 			this.dgdDetProductDetail.TabIndex = 61;
-			this.dgdDetProductDetail.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdDetProductDetail.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle629,
             this.dataGridTableStyle625,
             this.dataGridTableStyle613,

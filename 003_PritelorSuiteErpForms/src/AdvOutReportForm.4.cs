@@ -1164,7 +1164,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdDetProductListTotalsTemp.Size = new System.Drawing.Size(754, 48);
             this.dgdDetProductListTotalsTemp.SqlCommand = null;
             this.dgdDetProductListTotalsTemp.TabIndex = 1;
-            this.dgdDetProductListTotalsTemp.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdDetProductListTotalsTemp.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle108,
             this.dataGridTableStyle102,
             this.dataGridTableStyle97,
@@ -1306,7 +1306,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdTotals.Size = new System.Drawing.Size(776, 56);
             this.dgdTotals.SqlCommand = null;
             this.dgdTotals.TabIndex = 0x7f;
-            this.dgdTotals.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdTotals.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle109,
             this.dataGridTableStyle106,
             this.dataGridTableStyle98,
@@ -1539,7 +1539,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdDetProductDetail.Size = new System.Drawing.Size(750, 332);
             this.dgdDetProductDetail.SqlCommand = null;
             this.dgdDetProductDetail.TabIndex = 0x3d;
-            this.dgdDetProductDetail.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdDetProductDetail.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle110,
             this.dataGridTableStyle105,
             this.dataGridTableStyle99,
@@ -1708,7 +1708,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdDetProductTotal.Size = new System.Drawing.Size(750, 64);
             this.dgdDetProductTotal.SqlCommand = null;
             this.dgdDetProductTotal.TabIndex = 0x7f;
-            this.dgdDetProductTotal.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdDetProductTotal.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle111,
             this.dataGridTableStyle104,
             this.dataGridTableStyle100,
@@ -1868,7 +1868,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdDetProductListTemp.Size = new System.Drawing.Size(754, 195);
             this.dgdDetProductListTemp.SqlCommand = null;
             this.dgdDetProductListTemp.TabIndex = 0;
-            this.dgdDetProductListTemp.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdDetProductListTemp.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle112,
             this.dataGridTableStyle103,
             this.dataGridTableStyle101,

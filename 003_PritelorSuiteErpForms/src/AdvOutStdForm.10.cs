@@ -8,7 +8,7 @@ namespace Pritelor.Suite.Erp.Forms {
         private void InitializeComponentPart3() {
             Pritelor.Api.Database.DataHelper dataHelper1 = new Pritelor.Api.Database.DataHelper();
             Pritelor.Api.Database.DataHelper dataHelper2 = new Pritelor.Api.Database.DataHelper();
-            this.dgdAdmnProductTotal.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdAdmnProductTotal.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle480,
             this.dataGridTableStyle475,
             this.dataGridTableStyle464,
@@ -275,7 +275,7 @@ namespace Pritelor.Suite.Erp.Forms {
             this.dgdDetProductTotal.Size = new System.Drawing.Size(748, 64);
             this.dgdDetProductTotal.SqlCommand = null;
             this.dgdDetProductTotal.TabIndex = 1;
-            this.dgdDetProductTotal.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdDetProductTotal.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle481,
             this.dataGridTableStyle478,
             this.dataGridTableStyle465,
@@ -702,7 +702,7 @@ namespace Pritelor.Suite.Erp.Forms {
             this.dgdDetProductDetail.Size = new System.Drawing.Size(748, 333);
             this.dgdDetProductDetail.SqlCommand = null;
             this.dgdDetProductDetail.TabIndex = 0;
-            this.dgdDetProductDetail.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdDetProductDetail.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle482,
             this.dataGridTableStyle477,
             this.dataGridTableStyle466,

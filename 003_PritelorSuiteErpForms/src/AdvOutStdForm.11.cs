@@ -890,7 +890,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdDetProductListTotalsTemp.Size = new System.Drawing.Size(744, 40);
             this.dgdDetProductListTotalsTemp.SqlCommand = null;
             this.dgdDetProductListTotalsTemp.TabIndex = 1;
-            this.dgdDetProductListTotalsTemp.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdDetProductListTotalsTemp.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
                 this.dataGridTableStyle485,
                 this.dataGridTableStyle472,
                 this.dataGridTableStyle469,

@@ -11,7 +11,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdDetProductListTemp.Size = new System.Drawing.Size(744, 204);
             this.dgdDetProductListTemp.SqlCommand = null;
             this.dgdDetProductListTemp.TabIndex = 0;
-            this.dgdDetProductListTemp.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdDetProductListTemp.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             ((System.Windows.Forms.DataGridTableStyle)(this.dataGridTableStyle486)),
             ((System.Windows.Forms.DataGridTableStyle)(this.dataGridTableStyle473)),
             ((System.Windows.Forms.DataGridTableStyle)(this.dataGridTableStyle470)),

@@ -904,7 +904,7 @@ namespace Pritelor.Suite.Erp.Forms {
 			this.dgdAdmnProductListTotalsTemp.Size = new System.Drawing.Size( 752, 58 );
 			this.dgdAdmnProductListTotalsTemp.SqlCommand = null;
 			this.dgdAdmnProductListTotalsTemp.TabIndex = 130;
-			this.dgdAdmnProductListTotalsTemp.TableStyles.AddRange( new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdAdmnProductListTotalsTemp.AddStyles( new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle479,
             this.dataGridTableStyle471,
             this.dataGridTableStyle463,

@@ -452,7 +452,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdAdmnProductDetail.Size = new System.Drawing.Size(746, 145);
 			this.dgdAdmnProductDetail.SqlCommand = null;
 			this.dgdAdmnProductDetail.TabIndex = 0;
-			this.dgdAdmnProductDetail.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdAdmnProductDetail.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
 				 this.dataGridTableStyle483,
 				 this.dataGridTableStyle476,
 				 this.dataGridTableStyle467,
@@ -980,7 +980,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdAdmnProductListTemp.Size = new System.Drawing.Size(752, 190);
 			this.dgdAdmnProductListTemp.SqlCommand = null;
 			this.dgdAdmnProductListTemp.TabIndex = 127;
-			this.dgdAdmnProductListTemp.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdAdmnProductListTemp.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
 				 this.dataGridTableStyle484,
 				 this.dataGridTableStyle474,
 				 this.dataGridTableStyle468,

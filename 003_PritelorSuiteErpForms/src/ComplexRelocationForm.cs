@@ -351,7 +351,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdDetail.Size = new System.Drawing.Size(400, 176);
 			this.dgdDetail.SqlCommand = null;
 			this.dgdDetail.TabIndex = 0;
-			this.dgdDetail.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdDetail.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle3,
             this.dataGridTableStyle2,
             this.dataGridTableStyle1});

@@ -563,7 +563,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdExchangeRates.Size = new System.Drawing.Size(252, 70);
 			this.dgdExchangeRates.SqlCommand = null;
 			this.dgdExchangeRates.TabIndex = 6;
-			this.dgdExchangeRates.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdExchangeRates.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle130,
             this.dataGridTableStyle126,
             this.dataGridTableStyle122,
@@ -769,7 +769,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdDetExchangeRates.Size = new System.Drawing.Size(248, 70);
 			this.dgdDetExchangeRates.SqlCommand = null;
 			this.dgdDetExchangeRates.TabIndex = 6;
-			this.dgdDetExchangeRates.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdDetExchangeRates.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle131,
             this.dataGridTableStyle127,
             this.dataGridTableStyle123,
@@ -1582,7 +1582,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdDet.Size = new System.Drawing.Size(760, 296);
 			this.dgdDet.SqlCommand = null;
 			this.dgdDet.TabIndex = 0;
-			this.dgdDet.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdDet.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle132,
             this.dataGridTableStyle128,
             this.dataGridTableStyle124,
@@ -2512,7 +2512,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdAdmn.Size = new System.Drawing.Size(760, 285);
 			this.dgdAdmn.SqlCommand = null;
 			this.dgdAdmn.TabIndex = 2;
-			this.dgdAdmn.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdAdmn.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle133,
             this.dataGridTableStyle129,
             this.dataGridTableStyle125,

@@ -87,7 +87,7 @@ namespace Pritelor.Suite.Erp.Forms
 			dataGridTableStylesRef1[60] = this.dataGridTableStyle113;
 			dataGridTableStylesRef1[61] = this.dataGridTableStyle117;
 			dataGridTableStylesRef1[62] = this.dataGridTableStyle118;
-			this.dgdDetFinalInventoryTotals.TableStyles.AddRange(dataGridTableStylesRef1);
+			this.dgdDetFinalInventoryTotals.AddStyles(dataGridTableStylesRef1);
 			this.dgdDetFinalInventoryTotals.UpdateCommand = null;
 			this.dgdDetFinalInventoryTotals.UseCheckBoxColumn = false;
 			this.dgdDetFinalInventoryTotals.VoidEdit = false;
@@ -288,7 +288,7 @@ namespace Pritelor.Suite.Erp.Forms
 			dataGridTableStylesRef2[43] = this.dataGridTableStyle53;
 			dataGridTableStylesRef2[44] = this.dataGridTableStyle54;
 			dataGridTableStylesRef2[45] = this.dataGridTableStyle56;
-			this.dgdAdmnFinalInventory.TableStyles.AddRange(dataGridTableStylesRef2);
+			this.dgdAdmnFinalInventory.AddStyles(dataGridTableStylesRef2);
 			this.dgdAdmnFinalInventory.UpdateCommand = null;
 			this.dgdAdmnFinalInventory.UseCheckBoxColumn = false;
 			this.dgdAdmnFinalInventory.VoidEdit = false;
@@ -475,7 +475,7 @@ namespace Pritelor.Suite.Erp.Forms
 			dataGridTableStylesRef3[44] = this.dataGridTableStyle53;
 			dataGridTableStylesRef3[45] = this.dataGridTableStyle54;
 			dataGridTableStylesRef3[46] = this.dataGridTableStyle56;
-			this.dgdDetFinalInventory.TableStyles.AddRange(dataGridTableStylesRef3);
+			this.dgdDetFinalInventory.AddStyles(dataGridTableStylesRef3);
 			this.dgdDetFinalInventory.UpdateCommand = null;
 			this.dgdDetFinalInventory.UseCheckBoxColumn = false;
 			this.dgdDetFinalInventory.VoidEdit = false;
@@ -666,7 +666,7 @@ namespace Pritelor.Suite.Erp.Forms
 			dataGridTableStylesRef4[36] = this.dataGridTableStyle64;
 			dataGridTableStylesRef4[37] = this.dataGridTableStyle60;
 			dataGridTableStylesRef4[38] = this.dataGridTableStyle61;
-			this.dgdDetExchangeRates.TableStyles.AddRange(dataGridTableStylesRef4);
+			this.dgdDetExchangeRates.AddStyles(dataGridTableStylesRef4);
 			this.dgdDetExchangeRates.UpdateCommand = null;
 			this.dgdDetExchangeRates.UseCheckBoxColumn = false;
 			this.dgdDetExchangeRates.VoidEdit = false;
@@ -906,7 +906,7 @@ namespace Pritelor.Suite.Erp.Forms
 			dataGridTableStylesRef5[32] = this.dataGridTableStyle92;
 			dataGridTableStylesRef5[33] = this.dataGridTableStyle87;
 			dataGridTableStylesRef5[34] = this.dataGridTableStyle35;
-			this.dgdDet.TableStyles.AddRange(dataGridTableStylesRef5);
+			this.dgdDet.AddStyles(dataGridTableStylesRef5);
 			this.dgdDet.UpdateCommand = null;
 			this.dgdDet.UseCheckBoxColumn = false;
 			this.dgdDet.VoidEdit = false;
@@ -1153,7 +1153,7 @@ namespace Pritelor.Suite.Erp.Forms
 			dataGridTableStylesRef6[59] = this.dataGridTableStyle113;
 			dataGridTableStylesRef6[60] = this.dataGridTableStyle117;
 			dataGridTableStylesRef6[61] = this.dataGridTableStyle118;
-			this.dgdDetTotals.TableStyles.AddRange(dataGridTableStylesRef6);
+			this.dgdDetTotals.AddStyles(dataGridTableStylesRef6);
 			this.dgdDetTotals.UpdateCommand = null;
 			this.dgdDetTotals.UseCheckBoxColumn = false;
 			this.dgdDetTotals.VoidEdit = false;

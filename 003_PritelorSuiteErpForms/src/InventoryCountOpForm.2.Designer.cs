@@ -86,7 +86,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdAdmn.Size = new System.Drawing.Size(956, 198);
             this.dgdAdmn.SqlCommand = null;
             this.dgdAdmn.TabIndex = 1;
-            this.dgdAdmn.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdAdmn.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle306,
             this.dataGridTableStyle303,
             this.dataGridTableStyle292,
@@ -1039,7 +1039,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdAdmnFinalInventoryTotals.Size = new System.Drawing.Size(950, 58);
             this.dgdAdmnFinalInventoryTotals.SqlCommand = null;
             this.dgdAdmnFinalInventoryTotals.TabIndex = 1238;
-            this.dgdAdmnFinalInventoryTotals.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdAdmnFinalInventoryTotals.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle307,
             this.dataGridTableStyle295,
             this.dataGridTableStyle291,
@@ -1078,7 +1078,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dataGridTableStyle57,
             this.dataGridTableStyle58,
             this.dataGridTableStyle60});
-            this.dgdAdmnFinalInventoryTotals.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdAdmnFinalInventoryTotals.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle61,
             this.dataGridTableStyle62,
             this.dataGridTableStyle64,

@@ -739,7 +739,7 @@ namespace Pritelor.Suite.Erp.Forms {
             this.dgdExchangeRates.Size = new System.Drawing.Size(248, 70);
             this.dgdExchangeRates.SqlCommand = null;
             this.dgdExchangeRates.TabIndex = 6;
-            this.dgdExchangeRates.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdExchangeRates.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle304,
             this.dataGridTableStyle294,
             this.dataGridTableStyle284,
@@ -953,7 +953,7 @@ namespace Pritelor.Suite.Erp.Forms {
             this.dgdAdmnTotals.Size = new System.Drawing.Size(956, 58);
             this.dgdAdmnTotals.SqlCommand = null;
             this.dgdAdmnTotals.TabIndex = 1238;
-            this.dgdAdmnTotals.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdAdmnTotals.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle305,
             this.dataGridTableStyle302,
             this.dataGridTableStyle290,

@@ -788,7 +788,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdAdmnInProductDetail.Size = new System.Drawing.Size(752, 200);
 			this.dgdAdmnInProductDetail.SqlCommand = null;
 			this.dgdAdmnInProductDetail.TabIndex = 7;
-			this.dgdAdmnInProductDetail.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdAdmnInProductDetail.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle96,
             this.dataGridTableStyle84,
             this.dataGridTableStyle60,
@@ -1038,7 +1038,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdAdmnOutProductDetail.Size = new System.Drawing.Size(752, 184);
 			this.dgdAdmnOutProductDetail.SqlCommand = null;
 			this.dgdAdmnOutProductDetail.TabIndex = 1287;
-			this.dgdAdmnOutProductDetail.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdAdmnOutProductDetail.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle98,
             this.dataGridTableStyle86,
             this.dataGridTableStyle62,
@@ -1138,7 +1138,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdDetInProductDetail.Size = new System.Drawing.Size(752, 280);
 			this.dgdDetInProductDetail.SqlCommand = null;
 			this.dgdDetInProductDetail.TabIndex = 0;
-			this.dgdDetInProductDetail.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdDetInProductDetail.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle100,
             this.dataGridTableStyle90,
             this.dataGridTableStyle64,
@@ -1417,7 +1417,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdAdmnWasteProductDetail.Size = new System.Drawing.Size(752, 200);
 			this.dgdAdmnWasteProductDetail.SqlCommand = null;
 			this.dgdAdmnWasteProductDetail.TabIndex = 1296;
-			this.dgdAdmnWasteProductDetail.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdAdmnWasteProductDetail.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle101,
             this.dataGridTableStyle88,
             this.dataGridTableStyle66,
@@ -2088,7 +2088,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdDetOutProductDetail.Size = new System.Drawing.Size(752, 280);
 			this.dgdDetOutProductDetail.SqlCommand = null;
 			this.dgdDetOutProductDetail.TabIndex = 1287;
-			this.dgdDetOutProductDetail.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdDetOutProductDetail.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle102,
             this.dataGridTableStyle92,
             this.dataGridTableStyle68,
@@ -2196,7 +2196,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdDetWasteProductDetail.Size = new System.Drawing.Size(752, 280);
 			this.dgdDetWasteProductDetail.SqlCommand = null;
 			this.dgdDetWasteProductDetail.TabIndex = 1296;
-			this.dgdDetWasteProductDetail.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdDetWasteProductDetail.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle104,
             this.dataGridTableStyle94,
             this.dataGridTableStyle70,

@@ -293,7 +293,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdDetProductListTotalsTemp.Size = new System.Drawing.Size(758, 58);
             this.dgdDetProductListTotalsTemp.SqlCommand = ((string)(null));
             this.dgdDetProductListTotalsTemp.TabIndex = 124;
-            this.dgdDetProductListTotalsTemp.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdDetProductListTotalsTemp.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle631,
             this.dataGridTableStyle619,
             this.dataGridTableStyle615,
@@ -713,7 +713,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdDetProductTotal.Size = new System.Drawing.Size(758, 64);
             this.dgdDetProductTotal.SqlCommand = ((string)(null));
             this.dgdDetProductTotal.TabIndex = 121;
-            this.dgdDetProductTotal.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdDetProductTotal.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle632,
             this.dataGridTableStyle620,
             this.dataGridTableStyle616,
@@ -1138,7 +1138,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdDetProductListTemp.Size = new System.Drawing.Size(758, 161);
             this.dgdDetProductListTemp.SqlCommand = ((string)(null));
             this.dgdDetProductListTemp.TabIndex = 65;
-            this.dgdDetProductListTemp.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdDetProductListTemp.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle633,
             this.dataGridTableStyle621,
             this.dataGridTableStyle617,

@@ -453,7 +453,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdProductPriceList.Size = new System.Drawing.Size(468, 382);
             this.dgdProductPriceList.SqlCommand = null;
             this.dgdProductPriceList.TabIndex = 159;
-            this.dgdProductPriceList.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdProductPriceList.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle126,
             this.dataGridTableStyle120,
             this.dataGridTableStyle114,
@@ -679,7 +679,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdProductSuppliers.Size = new System.Drawing.Size(400, 283);
             this.dgdProductSuppliers.SqlCommand = null;
             this.dgdProductSuppliers.TabIndex = 166;
-            this.dgdProductSuppliers.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdProductSuppliers.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle127,
             this.dataGridTableStyle121,
             this.dataGridTableStyle115,
@@ -895,7 +895,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdLastPurchase.Size = new System.Drawing.Size(400, 56);
             this.dgdLastPurchase.SqlCommand = null;
             this.dgdLastPurchase.TabIndex = 167;
-            this.dgdLastPurchase.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdLastPurchase.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle128,
             this.dataGridTableStyle122,
             this.dataGridTableStyle116,
@@ -1670,7 +1670,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdWPMovements.Size = new System.Drawing.Size(884, 339);
             this.dgdWPMovements.SqlCommand = null;
             this.dgdWPMovements.TabIndex = 171;
-            this.dgdWPMovements.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdWPMovements.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle129,
             this.dataGridTableStyle123,
             this.dataGridTableStyle117,
@@ -1893,7 +1893,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdWPStock.Size = new System.Drawing.Size(884, 112);
             this.dgdWPStock.SqlCommand = null;
             this.dgdWPStock.TabIndex = 168;
-            this.dgdWPStock.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdWPStock.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle130,
             this.dataGridTableStyle124,
             this.dataGridTableStyle118,
@@ -2223,7 +2223,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdHPPendingPurchases.Size = new System.Drawing.Size(884, 259);
             this.dgdHPPendingPurchases.SqlCommand = null;
             this.dgdHPPendingPurchases.TabIndex = 167;
-            this.dgdHPPendingPurchases.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdHPPendingPurchases.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle131,
             this.dataGridTableStyle125,
             this.dataGridTableStyle119,

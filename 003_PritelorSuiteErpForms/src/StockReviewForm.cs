@@ -481,7 +481,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdAdmnProductDetail.Size = new System.Drawing.Size(576, 296);
 			this.dgdAdmnProductDetail.SqlCommand = null;
 			this.dgdAdmnProductDetail.TabIndex = 114;
-			this.dgdAdmnProductDetail.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdAdmnProductDetail.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle6,
             this.dataGridTableStyle5,
             this.dataGridTableStyle4,

@@ -911,7 +911,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dataGridTotals.Size = new System.Drawing.Size(418, 40);
             this.dataGridTotals.SqlCommand = null;
             this.dataGridTotals.TabIndex = 21;
-            this.dataGridTotals.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dataGridTotals.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle33,
             this.dataGridTableStyle32,
             this.dataGridTableStyle26,

@@ -6,7 +6,7 @@ namespace Pritelor.Suite.Erp.Forms
     {
 		void InitializeComponentPart4()
 		{
-			this.dgdAdmnProductDetail.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdAdmnProductDetail.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
 																							this.dataGridTableStyle292,
 																							this.dataGridTableStyle286,
 																							this.dataGridTableStyle276,
@@ -194,7 +194,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdDetProductListTotalsTemp.Size = new System.Drawing.Size(751, 47);
 			this.dgdDetProductListTotalsTemp.SqlCommand = null;
 			this.dgdDetProductListTotalsTemp.TabIndex = 1;
-			this.dgdDetProductListTotalsTemp.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdDetProductListTotalsTemp.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
 																							this.dataGridTableStyle293,
 																							this.dataGridTableStyle281,
 																							this.dataGridTableStyle277,
@@ -351,7 +351,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdDetProductListTemp.Size = new System.Drawing.Size(751, 206);
 			this.dgdDetProductListTemp.SqlCommand = null;
 			this.dgdDetProductListTemp.TabIndex = 0;
-			this.dgdDetProductListTemp.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdDetProductListTemp.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
 																						this.dataGridTableStyle294,
 																						this.dataGridTableStyle282,
 																						this.dataGridTableStyle278,
@@ -507,7 +507,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdDetProductTotal.Size = new System.Drawing.Size(750, 64);
 			this.dgdDetProductTotal.SqlCommand = null;
 			this.dgdDetProductTotal.TabIndex = 127;
-			this.dgdDetProductTotal.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdDetProductTotal.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
 																						this.dataGridTableStyle295,
 																						this.dataGridTableStyle283,
 																						this.dataGridTableStyle279,

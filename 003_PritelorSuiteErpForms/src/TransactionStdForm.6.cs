@@ -294,7 +294,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdAdmnProductListTotalsTemp.Size = new System.Drawing.Size(752, 40);
 			this.dgdAdmnProductListTotalsTemp.SqlCommand = null;
 			this.dgdAdmnProductListTotalsTemp.TabIndex = 1;
-			this.dgdAdmnProductListTotalsTemp.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdAdmnProductListTotalsTemp.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
 																																					   this.dataGridTableStyle288,
 																																					   this.dataGridTableStyle280,
 																																					   this.dataGridTableStyle272,
@@ -525,7 +525,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdAdmnProductListTemp.Size = new System.Drawing.Size(752, 174);
 			this.dgdAdmnProductListTemp.SqlCommand = null;
 			this.dgdAdmnProductListTemp.TabIndex = 0;
-			this.dgdAdmnProductListTemp.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdAdmnProductListTemp.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
 																																				this.dataGridTableStyle289,
 																																				this.dataGridTableStyle284,
 																																				this.dataGridTableStyle273,
@@ -750,7 +750,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdDetProductDetail.Size = new System.Drawing.Size(750, 308);
 			this.dgdDetProductDetail.SqlCommand = null;
 			this.dgdDetProductDetail.TabIndex = 61;
-			this.dgdDetProductDetail.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdDetProductDetail.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
 																																				this.dataGridTableStyle290,
 																																				this.dataGridTableStyle287,
 																																				this.dataGridTableStyle274,

@@ -547,7 +547,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdAdmnProductTotal.Size = new System.Drawing.Size(744, 62);
 			this.dgdAdmnProductTotal.SqlCommand = null;
 			this.dgdAdmnProductTotal.TabIndex = 1;
-			this.dgdAdmnProductTotal.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdAdmnProductTotal.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
 																											dataGridTableStyle291,
 																											dataGridTableStyle285,
 																											dataGridTableStyle275,

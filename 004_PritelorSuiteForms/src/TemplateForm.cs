@@ -68,7 +68,7 @@ namespace Pritelor.Suite.Forms
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			this.tabControlContent = new System.Windows.Forms.TabControl();
+			this.tabControlContent = new ContentTabControl();
 			this.tabPageMaster = new System.Windows.Forms.TabPage();
 			this.tabPageDetail = new System.Windows.Forms.TabPage();
 			this.panelTop = new System.Windows.Forms.Panel();
@@ -379,6 +379,36 @@ namespace Pritelor.Suite.Forms
 			this.ResumeLayout(false);
 		}
 		#endregion
+
+		/// <summary>
+		/// The tab control of the master and detail pages. The screens take their pages out of it
+		/// while one of them is selected; the selection moves to the master page first, as Mono's
+		/// tab control keeps the index of a page already gone when a control of it had the focus.
+		/// </summary>
+		private class ContentTabControl : System.Windows.Forms.TabControl
+		{
+			protected override Control.ControlCollection CreateControlsInstance()
+			{
+				return new PageCollection(this);
+			}
+
+			private class PageCollection : System.Windows.Forms.TabControl.ControlCollection
+			{
+				private readonly System.Windows.Forms.TabControl owner;
+
+				public PageCollection(System.Windows.Forms.TabControl owner) : base(owner)
+				{
+					this.owner = owner;
+				}
+
+				public override void Remove(Control value)
+				{
+					if (value != null && value == owner.SelectedTab && owner.TabCount > 1)
+						owner.SelectedIndex = owner.TabPages.IndexOf((TabPage)value) == 0 ? 1 : 0;
+					base.Remove(value);
+				}
+			}
+		}
 
 		#region Public Properties
 

@@ -649,7 +649,7 @@ namespace Pritelor.Suite.Erp.Forms.Inventarios
             this.dgdProductConditionRecost.Size = new System.Drawing.Size(200, 120);
             this.dgdProductConditionRecost.SqlCommand = null;
             this.dgdProductConditionRecost.TabIndex = 1241;
-            this.dgdProductConditionRecost.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdProductConditionRecost.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle24,
             this.dataGridTableStyle15});
             this.dgdProductConditionRecost.UpdateCommand = null;
@@ -715,7 +715,7 @@ namespace Pritelor.Suite.Erp.Forms.Inventarios
             this.dgdProductConditionNotRecost.Size = new System.Drawing.Size(200, 120);
             this.dgdProductConditionNotRecost.SqlCommand = null;
             this.dgdProductConditionNotRecost.TabIndex = 1244;
-            this.dgdProductConditionNotRecost.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdProductConditionNotRecost.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle25,
             this.dataGridTableStyle16});
             this.dgdProductConditionNotRecost.UpdateCommand = null;
@@ -803,7 +803,7 @@ namespace Pritelor.Suite.Erp.Forms.Inventarios
             this.dgdProductStatusNotRecost.Size = new System.Drawing.Size(200, 120);
             this.dgdProductStatusNotRecost.SqlCommand = null;
             this.dgdProductStatusNotRecost.TabIndex = 1250;
-            this.dgdProductStatusNotRecost.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdProductStatusNotRecost.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle26,
             this.dataGridTableStyle17,
             this.dataGridTableStyle13});
@@ -875,7 +875,7 @@ namespace Pritelor.Suite.Erp.Forms.Inventarios
             this.dgdProductStatusRecost.Size = new System.Drawing.Size(200, 120);
             this.dgdProductStatusRecost.SqlCommand = null;
             this.dgdProductStatusRecost.TabIndex = 1247;
-            this.dgdProductStatusRecost.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdProductStatusRecost.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle27,
             this.dataGridTableStyle18,
             this.dataGridTableStyle14});

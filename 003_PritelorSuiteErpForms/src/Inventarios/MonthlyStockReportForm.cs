@@ -445,7 +445,7 @@ namespace Pritelor.Suite.Erp.Forms.Inventarios
             this.dgdResult.SingleSelect = false;
             this.dgdResult.Size = new System.Drawing.Size(760, 288);
             this.dgdResult.SqlCommand = null;
-            this.dgdResult.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdResult.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle9,
             this.dataGridTableStyle7,
             this.dataGridTableStyle5,
@@ -506,7 +506,7 @@ namespace Pritelor.Suite.Erp.Forms.Inventarios
             this.dgdTotals.SingleSelect = false;
             this.dgdTotals.Size = new System.Drawing.Size(760, 56);
             this.dgdTotals.SqlCommand = null;
-            this.dgdTotals.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdTotals.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle10,
             this.dataGridTableStyle8,
             this.dataGridTableStyle6,

@@ -446,7 +446,7 @@ namespace Pritelor.Suite.Erp.Forms.Inventarios
 			this.dataGridExchangeRates.Size = new System.Drawing.Size(496, 70);
 			this.dataGridExchangeRates.SqlCommand = null;
 			this.dataGridExchangeRates.TabIndex = 3;
-			this.dataGridExchangeRates.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dataGridExchangeRates.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle20,
             this.dataGridTableStyle19,
             this.dataGridTableStyle13});

@@ -586,7 +586,7 @@ namespace Pritelor.Suite.Erp.Forms.Inventarios
             this.dgdWarehouseTotals.Size = new System.Drawing.Size(728, 244);
             this.dgdWarehouseTotals.SqlCommand = null;
             this.dgdWarehouseTotals.TabIndex = 1185;
-            this.dgdWarehouseTotals.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdWarehouseTotals.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle6,
             this.dataGridTableStyle2,
             this.dataGridTableStyle3,
@@ -641,7 +641,7 @@ namespace Pritelor.Suite.Erp.Forms.Inventarios
             this.dgdFinalTotals.Size = new System.Drawing.Size(728, 44);
             this.dgdFinalTotals.SqlCommand = null;
             this.dgdFinalTotals.TabIndex = 1190;
-            this.dgdFinalTotals.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdFinalTotals.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle7,
             this.dataGridTableStyle1,
             this.dataGridTableStyle2,

@@ -632,7 +632,7 @@ namespace Pritelor.Suite.Erp.Forms.Reportes
             this.dgdDetail.Size = new System.Drawing.Size(672, 332);
             this.dgdDetail.SqlCommand = null;
             this.dgdDetail.TabIndex = 1;
-            this.dgdDetail.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdDetail.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle20,
             this.dataGridTableStyle18,
             this.dataGridTableStyle16,
@@ -684,7 +684,7 @@ namespace Pritelor.Suite.Erp.Forms.Reportes
             this.dgdPercent.Size = new System.Drawing.Size(672, 332);
             this.dgdPercent.SqlCommand = null;
             this.dgdPercent.TabIndex = 2;
-            this.dgdPercent.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdPercent.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle21,
             this.dataGridTableStyle19,
             this.dataGridTableStyle17,

@@ -72,7 +72,7 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
                     db.Fact("qty_delivered", Convert.ToDecimal(line["qty_delivered"]).ToString("0.##"));
                     db.Fact("currency_code", line["currency_code"]);
                     db.Fact("subinventory", line["subinventory"]);
-                    db.Fact("attended_before", line["attended"]);
+                    db.Fact("attended_before", line["activated"]);
 
                     db.Require(inventory.SearchTotalLines(outId.ToString()), "searchTotalLines");
                     DataRow total = db.Helper.DataTable.Rows[0];
@@ -85,7 +85,7 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
                     db.Fact("stock_after", db.Quantity(1, product).ToString("0.##"));
                     Stock(db, inventory, product, "stock_screen");
                     db.Require(inventory.SearchOutLines(outId.ToString()), "searchOutLines");
-                    db.Fact("attended_after", db.Helper.DataTable.Rows[0]["attended"]);
+                    db.Fact("attended_after", db.Helper.DataTable.Rows[0]["activated"]);
                     return db.Result();
                 }
             }
@@ -112,7 +112,7 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
                     db.Fact("pending_after", db.Helper.DataTable.Rows.Count);
                     Stock(db, inventory, product, "stock_screen");
                     db.Require(inventory.SearchInLines(inId.ToString(), false), "searchInLines");
-                    db.Fact("attended", db.Helper.DataTable.Rows[0]["attended"]);
+                    db.Fact("attended", db.Helper.DataTable.Rows[0]["activated"]);
                     return db.Result();
                 }
             }

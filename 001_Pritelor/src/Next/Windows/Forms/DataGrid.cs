@@ -620,7 +620,10 @@ namespace Pritelor.Next.Windows.Forms
 		{
 			if (view == null || dataHelper == null)
 				return false;
-			EndEdit(null, CurrentRowIndex, false);
+			// The cell being typed is kept before the rows are written (Mono's EndEdit needs its column).
+			DataGridTableStyle style = TableStyle();
+			if (style != null && CurrentRowIndex >= 0 && CurrentCell.ColumnNumber >= 0 && CurrentCell.ColumnNumber < style.GridColumnStyles.Count)
+				EndEdit(style.GridColumnStyles[CurrentCell.ColumnNumber], CurrentRowIndex, false);
 			return UpdateTable(view.Table, dataHelper, insertCommand, updateCommand, deleteCommand);
 		}
 
