@@ -565,9 +565,9 @@ namespace Pritelor.Suite.Erp.Forms
             dgdDetProductTotal.SetColumnSizes();
             // The Contains check keeps the removal from failing when the query result doesn't have
             // these columns.
-            if (dgdDetProductTotal.TableStyles[0].GridColumnStyles.Contains(dgdDetProductTotal.TableStyles[0].GridColumnStyles["currency_id"]))
+            if (dgdDetProductTotal.TableStyles[0].GridColumnStyles.Contains("currency_id"))
                 dgdDetProductTotal.TableStyles[0].GridColumnStyles.Remove(dgdDetProductTotal.TableStyles[0].GridColumnStyles["currency_id"]);
-            if (dgdDetProductTotal.TableStyles[0].GridColumnStyles.Contains(dgdDetProductTotal.TableStyles[0].GridColumnStyles["total_cost_show"]))
+            if (dgdDetProductTotal.TableStyles[0].GridColumnStyles.Contains("total_cost_show"))
                 dgdDetProductTotal.TableStyles[0].GridColumnStyles.Remove(dgdDetProductTotal.TableStyles[0].GridColumnStyles["total_cost_show"]);
             if (!boxFieldsVisible) dgdDetProductTotal.TableStyles[0].GridColumnStyles.Remove(dgdDetProductTotal.TableStyles[0].GridColumnStyles["boxes_number"]);
             //Suma por moneda

@@ -234,7 +234,7 @@ namespace Pritelor.Suite.Erp.Forms
 
 				// inout_id stays in the DataTable so that totals and detail opening can read it,
 				// but its column style is hidden from the grid.
-				if (this.dataGridResult.TableStyles[0].GridColumnStyles.Contains(this.dataGridResult.TableStyles[0].GridColumnStyles["inout_id"]))
+				if (this.dataGridResult.TableStyles[0].GridColumnStyles.Contains("inout_id"))
 					this.dataGridResult.TableStyles[0].GridColumnStyles.Remove(this.dataGridResult.TableStyles[0].GridColumnStyles["inout_id"]);
 
 				this.dataGridResult.SetColumnFormat();
@@ -537,59 +537,59 @@ namespace Pritelor.Suite.Erp.Forms
 			dataGridBoolColumn.TrueValue = "1";
 			dataGridBoolColumn.NullValue = DBNull.Value;
 
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["activated"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("activated"))
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["activated"]);
 
 			dataGrid.TableStyles[0].GridColumnStyles.Add(dataGridBoolColumn);
 
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["selected"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("selected"))
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["selected"]);
 
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["sale_orderln_id"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("sale_orderln_id"))
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["sale_orderln_id"]);
 
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["inoutln_id"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("inoutln_id"))
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["inoutln_id"]);
 
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["inout_id"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("inout_id"))
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["inout_id"]);
 
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["line_index"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("line_index"))
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["line_index"]);
 
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["condition_id"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("condition_id"))
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["condition_id"]);
 
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["prod_status_id"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("prod_status_id"))
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["prod_status_id"]);
 
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["loctn_id"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("loctn_id"))
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["loctn_id"]);
 
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["currency_id"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("currency_id"))
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["currency_id"]);
 
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["status"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("status"))
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["status"]);
 
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["iodocln"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("iodocln"))
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["iodocln"]);
 
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["local_id"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("local_id"))
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["local_id"]);
 
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["terminal_id"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("terminal_id"))
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["terminal_id"]);
 
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["sync_date"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("sync_date"))
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["sync_date"]);
 
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["serial_id"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("serial_id"))
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["serial_id"]);
 			
 			if (!this.boxFieldsVisible)
 			{
-				if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["box_code"]))
+				if (dataGrid.TableStyles[0].GridColumnStyles.Contains("box_code"))
 					dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["box_code"]);
 			}
 		}

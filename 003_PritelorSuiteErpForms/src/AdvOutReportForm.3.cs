@@ -47,8 +47,8 @@ namespace Pritelor.Suite.Erp.Forms {
 
             // The contains check guards the removal, so a column style that was already taken out
             // is not removed twice.
-            if (dgdDetProductTotal.TableStyles[0].GridColumnStyles.Contains(dgdDetProductTotal.TableStyles[0].GridColumnStyles["currency_id"])) dgdDetProductTotal.TableStyles[0].GridColumnStyles.Remove(dgdDetProductTotal.TableStyles[0].GridColumnStyles["currency_id"]);
-            if (dgdDetProductTotal.TableStyles[0].GridColumnStyles.Contains(dgdDetProductTotal.TableStyles[0].GridColumnStyles["total_cost"])) dgdDetProductTotal.TableStyles[0].GridColumnStyles.Remove(dgdDetProductTotal.TableStyles[0].GridColumnStyles["total_cost_show"]);
+            if (dgdDetProductTotal.TableStyles[0].GridColumnStyles.Contains("currency_id")) dgdDetProductTotal.TableStyles[0].GridColumnStyles.Remove(dgdDetProductTotal.TableStyles[0].GridColumnStyles["currency_id"]);
+            if (dgdDetProductTotal.TableStyles[0].GridColumnStyles.Contains("total_cost")) dgdDetProductTotal.TableStyles[0].GridColumnStyles.Remove(dgdDetProductTotal.TableStyles[0].GridColumnStyles["total_cost_show"]);
 
             // The boxes column is shown only when the theme setting enables box fields.
             if (!boxFieldsVisible) dgdDetProductTotal.TableStyles[0].GridColumnStyles.Remove(dgdDetProductTotal.TableStyles[0].GridColumnStyles["boxes_number"]);

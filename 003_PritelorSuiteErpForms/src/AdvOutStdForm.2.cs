@@ -49,7 +49,7 @@ namespace Pritelor.Suite.Erp.Forms
                 }
             }
             
-            if (dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Contains(dgdAdmnProductDetail.TableStyles[0].GridColumnStyles["selected"]))
+            if (dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Contains("selected"))
             {
                 int x = 0;
                 foreach (DataRow r in DataTableLines.Rows)
@@ -457,11 +457,11 @@ namespace Pritelor.Suite.Erp.Forms
             dgdAdmnProductTotal.SetColumnNames();
             dgdAdmnProductTotal.SetColumnSizes();
 
-            if (dgdAdmnProductTotal.TableStyles[0].GridColumnStyles.Contains(dgdAdmnProductTotal.TableStyles[0].GridColumnStyles["currency_id"]))
+            if (dgdAdmnProductTotal.TableStyles[0].GridColumnStyles.Contains("currency_id"))
             {
                 dgdAdmnProductTotal.TableStyles[0].GridColumnStyles.Remove(dgdAdmnProductTotal.TableStyles[0].GridColumnStyles["currency_id"]);
             }
-            if (dgdAdmnProductTotal.TableStyles[0].GridColumnStyles.Contains(dgdAdmnProductTotal.TableStyles[0].GridColumnStyles["total_cost_show"]))
+            if (dgdAdmnProductTotal.TableStyles[0].GridColumnStyles.Contains("total_cost_show"))
             {
                 dgdAdmnProductTotal.TableStyles[0].GridColumnStyles.Remove(dgdAdmnProductTotal.TableStyles[0].GridColumnStyles["total_cost_show"]);
             }

@@ -555,11 +555,11 @@ namespace Pritelor.Suite.Erp.Forms
 
 			// currency_id and total_cost_show stay in the table for later use but are hidden in
 			// the grid.
-			if (dgdDetProductTotal.TableStyles[0].GridColumnStyles.Contains(dgdDetProductTotal.TableStyles[0].GridColumnStyles["currency_id"]))
+			if (dgdDetProductTotal.TableStyles[0].GridColumnStyles.Contains("currency_id"))
 			{
 				dgdDetProductTotal.TableStyles[0].GridColumnStyles.Remove(dgdDetProductTotal.TableStyles[0].GridColumnStyles["currency_id"]);
 			}
-			if (dgdDetProductTotal.TableStyles[0].GridColumnStyles.Contains(dgdDetProductTotal.TableStyles[0].GridColumnStyles["total_cost_show"]))
+			if (dgdDetProductTotal.TableStyles[0].GridColumnStyles.Contains("total_cost_show"))
 			{
 				dgdDetProductTotal.TableStyles[0].GridColumnStyles.Remove(dgdDetProductTotal.TableStyles[0].GridColumnStyles["total_cost_show"]);
 			}
@@ -751,7 +751,8 @@ namespace Pritelor.Suite.Erp.Forms
 		{
 			adding = true;
 			editing = false;
-			outId = "";
+			// A new exit's lines wait under no order (-1) until it is saved.
+			outId = "-1";
 			outLineId = "";
 			outStatusId = -1;
 

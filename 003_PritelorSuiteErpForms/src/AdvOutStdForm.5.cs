@@ -29,7 +29,7 @@ namespace Pritelor.Suite.Erp.Forms
 			// Contains is given the result of the name indexer, so this test is true only when a
 			// column style with that mapping name is present. The same test guards every removal
 			// below.
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["activated"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("activated"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["activated"]);
 				// The new column is added at the end of the table style, so "Reflejada" moves to
@@ -50,7 +50,7 @@ namespace Pritelor.Suite.Erp.Forms
 				bColumn.AllowNull = false;
 				bColumn.ReadOnly = false;
 
-				if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["selected"]))
+				if (dataGrid.TableStyles[0].GridColumnStyles.Contains("selected"))
 				{
 					dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["selected"]);
 				}
@@ -58,7 +58,7 @@ namespace Pritelor.Suite.Erp.Forms
 			}
 			else
 			{
-				if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["selected"]))
+				if (dataGrid.TableStyles[0].GridColumnStyles.Contains("selected"))
 				{
 					dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["selected"]);
 				}
@@ -66,59 +66,59 @@ namespace Pritelor.Suite.Erp.Forms
 			// Id and internal columns are taken out of the visible style. Their data stays in the
 			// bound table, so code that reads these fields by name, such as "inout_id", still
 			// works.
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["sale_orderln_id"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("sale_orderln_id"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["sale_orderln_id"]);
 			}
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["inoutln_id"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("inoutln_id"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["inoutln_id"]);
 			}
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["inout_id"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("inout_id"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["inout_id"]);
 			}
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["line_index"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("line_index"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["line_index"]);
 			}
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["condition_id"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("condition_id"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["condition_id"]);
 			}
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["prod_status_id"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("prod_status_id"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["prod_status_id"]);
 			}
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["loctn_id"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("loctn_id"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["loctn_id"]);
 			}
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["currency_id"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("currency_id"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["currency_id"]);
 			}
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["status"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("status"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["status"]);
 			}
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["iodocln"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("iodocln"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["iodocln"]);
 			}
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["local_id"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("local_id"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["local_id"]);
 			}
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["terminal_id"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("terminal_id"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["terminal_id"]);
 			}
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["sync_date"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("sync_date"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["sync_date"]);
 			}
-			if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["serial_id"]))
+			if (dataGrid.TableStyles[0].GridColumnStyles.Contains("serial_id"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["serial_id"]);
 			}
@@ -126,7 +126,7 @@ namespace Pritelor.Suite.Erp.Forms
 			// reads the same flag to decide whether to title it.
 			if (!boxFieldsVisible)
 			{
-				if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["box_code"]))
+				if (dataGrid.TableStyles[0].GridColumnStyles.Contains("box_code"))
 				{
 					dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["box_code"]);
 				}
@@ -182,11 +182,11 @@ namespace Pritelor.Suite.Erp.Forms
 
 				// The "activated" and "selected" titles are set only when those columns survived
 				// SetLinesDataGridTableStyle.
-				if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["activated"]))
+				if (dataGrid.TableStyles[0].GridColumnStyles.Contains("activated"))
 				{
 					dataGrid.SetColumnName("activated", "Reflejada");
 				}
-				if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["selected"]))
+				if (dataGrid.TableStyles[0].GridColumnStyles.Contains("selected"))
 				{
 					dataGrid.SetColumnName("selected", "Seleccionar");
 				}

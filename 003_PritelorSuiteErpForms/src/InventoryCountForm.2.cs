@@ -202,7 +202,7 @@ namespace Pritelor.Suite.Erp.Forms {
 				Cursor = Cursors.WaitCursor;
 				// CompareResults runs only when the grid has no column style keyed by an empty
 				// name.
-				if(!dgdAdmn.TableStyles[0].GridColumnStyles.Contains(dgdAdmn.TableStyles[0].GridColumnStyles[""]))
+				if(!dgdAdmn.TableStyles[0].GridColumnStyles.Contains(""))
 				{
 					CompareResults();
 				}

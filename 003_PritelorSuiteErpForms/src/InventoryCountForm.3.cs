@@ -29,11 +29,11 @@ namespace Pritelor.Suite.Erp.Forms
             dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["unit_id"]);
             dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["line_order"]);
             dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["unitary_cost_show"]);
-            if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["qty"])) { dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["qty"]); }
-            if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["prod_status_id"])) { dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["prod_status_id"]); }            
-            if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["serial_id"])) { dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["serial_id"]); }
-            if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["loctn_code"])) { dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["loctn_code"]); }
-            if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["condition_name"])) { dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["condition_name"]); }
+            if (dataGrid.TableStyles[0].GridColumnStyles.Contains("qty")) { dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["qty"]); }
+            if (dataGrid.TableStyles[0].GridColumnStyles.Contains("prod_status_id")) { dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["prod_status_id"]); }            
+            if (dataGrid.TableStyles[0].GridColumnStyles.Contains("serial_id")) { dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["serial_id"]); }
+            if (dataGrid.TableStyles[0].GridColumnStyles.Contains("loctn_code")) { dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["loctn_code"]); }
+            if (dataGrid.TableStyles[0].GridColumnStyles.Contains("condition_name")) { dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["condition_name"]); }
             // System quantity stays visible only in detail mode, so staff otherwise count without
             // seeing the expected figure.
             if (!detail) { dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["system_quantity"]); }

@@ -277,10 +277,10 @@ namespace Pritelor.Suite.Erp.Forms
             dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["line_order"]);
             dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["unitary_cost_show"]);
 
-            if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["qty"]))
+            if (dataGrid.TableStyles[0].GridColumnStyles.Contains("qty"))
                 dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["qty"]);
 
-            if (dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["prod_status_id"]))
+            if (dataGrid.TableStyles[0].GridColumnStyles.Contains("prod_status_id"))
                 dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["prod_status_id"]);
 
             // Replaces the plain "adjusted" column with a checkbox that stores "1" and "0" and

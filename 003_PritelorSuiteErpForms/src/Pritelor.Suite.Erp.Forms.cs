@@ -192,7 +192,7 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                 
-                if (!dgdAdmn.TableStyles[0].GridColumnStyles.Contains(dgdAdmn.TableStyles[0].GridColumnStyles[""]))
+                if (!dgdAdmn.TableStyles[0].GridColumnStyles.Contains(""))
                 {
                     CompareResults(true);
                 }

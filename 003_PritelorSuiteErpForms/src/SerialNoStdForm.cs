@@ -425,31 +425,31 @@ namespace Pritelor.Suite.Erp.Forms
 					dataGridResult.SetColumnName("incoming_date","Entrada");
 					dataGridResult.SetColumnName("expiration_date","Caducidad");
                     
-                    if (dataGridResult.TableStyles[0].GridColumnStyles.Contains(dataGridResult.TableStyles[0].GridColumnStyles["wrhs_id"]))
+                    if (dataGridResult.TableStyles[0].GridColumnStyles.Contains("wrhs_id"))
                     { dataGridResult.TableStyles[0].GridColumnStyles.Remove(dataGridResult.TableStyles[0].GridColumnStyles["wrhs_id"]); }
 
-                    if (dataGridResult.TableStyles[0].GridColumnStyles.Contains(dataGridResult.TableStyles[0].GridColumnStyles["stockln_id"]))
+                    if (dataGridResult.TableStyles[0].GridColumnStyles.Contains("stockln_id"))
                     { dataGridResult.TableStyles[0].GridColumnStyles.Remove(dataGridResult.TableStyles[0].GridColumnStyles["stockln_id"]); }
 
-                    if (dataGridResult.TableStyles[0].GridColumnStyles.Contains(dataGridResult.TableStyles[0].GridColumnStyles["prod_status_id"]))
+                    if (dataGridResult.TableStyles[0].GridColumnStyles.Contains("prod_status_id"))
                     { dataGridResult.TableStyles[0].GridColumnStyles.Remove(dataGridResult.TableStyles[0].GridColumnStyles["prod_status_id"]); }
 
-                    if (dataGridResult.TableStyles[0].GridColumnStyles.Contains(dataGridResult.TableStyles[0].GridColumnStyles["loctn_id"]))
+                    if (dataGridResult.TableStyles[0].GridColumnStyles.Contains("loctn_id"))
                     { dataGridResult.TableStyles[0].GridColumnStyles.Remove(dataGridResult.TableStyles[0].GridColumnStyles["loctn_id"]); }
 
-                    if (dataGridResult.TableStyles[0].GridColumnStyles.Contains(dataGridResult.TableStyles[0].GridColumnStyles["condition_id"]))
+                    if (dataGridResult.TableStyles[0].GridColumnStyles.Contains("condition_id"))
                     { dataGridResult.TableStyles[0].GridColumnStyles.Remove(dataGridResult.TableStyles[0].GridColumnStyles["condition_id"]); }
 
-                    if (dataGridResult.TableStyles[0].GridColumnStyles.Contains(dataGridResult.TableStyles[0].GridColumnStyles["serial_id"]))
+                    if (dataGridResult.TableStyles[0].GridColumnStyles.Contains("serial_id"))
                     { dataGridResult.TableStyles[0].GridColumnStyles.Remove(dataGridResult.TableStyles[0].GridColumnStyles["serial_id"]); }
 
-                    if (dataGridResult.TableStyles[0].GridColumnStyles.Contains(dataGridResult.TableStyles[0].GridColumnStyles["currency_id"]))
+                    if (dataGridResult.TableStyles[0].GridColumnStyles.Contains("currency_id"))
                     { dataGridResult.TableStyles[0].GridColumnStyles.Remove(dataGridResult.TableStyles[0].GridColumnStyles["currency_id"]); }
 
-                    if (dataGridResult.TableStyles[0].GridColumnStyles.Contains(dataGridResult.TableStyles[0].GridColumnStyles["brand_name"]))
+                    if (dataGridResult.TableStyles[0].GridColumnStyles.Contains("brand_name"))
                     { dataGridResult.TableStyles[0].GridColumnStyles.Remove(dataGridResult.TableStyles[0].GridColumnStyles["brand_name"]); }
 
-                    if (dataGridResult.TableStyles[0].GridColumnStyles.Contains(dataGridResult.TableStyles[0].GridColumnStyles["category_name"]))
+                    if (dataGridResult.TableStyles[0].GridColumnStyles.Contains("category_name"))
                     { dataGridResult.TableStyles[0].GridColumnStyles.Remove(dataGridResult.TableStyles[0].GridColumnStyles["category_name"]); }
 
 					this.Cursor = Cursors.Default;

@@ -316,42 +316,42 @@ namespace Pritelor.Suite.Erp.Forms
             
 			// The ID columns are still needed in the DataTable for LineSelected, so only their
 			// grid column styles are removed; they are hidden, not dropped from the query.
-			if (this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Contains(this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles["condition_id"]))
+			if (this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Contains("condition_id"))
 			{
 				this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Remove(this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles["condition_id"]);
             }
 
-            if (this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Contains(this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles["prod_status_id"]))
+            if (this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Contains("prod_status_id"))
             {
                 this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Remove(this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles["prod_status_id"]);
             }
 
-            if (this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Contains(this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles["loctn_id"]))
+            if (this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Contains("loctn_id"))
             {
                 this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Remove(this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles["loctn_id"]);
             }
 
-            if (this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Contains(this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles["currency_id"]))
+            if (this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Contains("currency_id"))
             {
                 this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Remove(this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles["currency_id"]);
             }
 
-            if (this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Contains(this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles["invoice_code"]))
+            if (this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Contains("invoice_code"))
             {
                 this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Remove(this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles["invoice_code"]);
             }
 
-            if (this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Contains(this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles["import_doc_code"]))
+            if (this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Contains("import_doc_code"))
             {
                 this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Remove(this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles["import_doc_code"]);
             }
 
-            if (this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Contains(this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles["import_duty_code"]))
+            if (this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Contains("import_duty_code"))
             {
                 this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Remove(this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles["import_duty_code"]);
             }
 
-			if (this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Contains(this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles["serial_id"]))
+			if (this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Contains("serial_id"))
             {
 				this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Remove(this.dgdAdmnProductDetail.TableStyles[0].GridColumnStyles["serial_id"]);
 			}

@@ -184,14 +184,14 @@ namespace Pritelor.Suite.Erp.Forms
                 this.dataGridResult.VoidEdit = true;
                 this.dataGridResult.AllowNewRow = false;
                 // Verificar para essconder controles si es preciso
-                if (this.dataGridResult.TableStyles[0].GridColumnStyles.Contains(this.dataGridResult.TableStyles[0].GridColumnStyles["currency_id"]))
+                if (this.dataGridResult.TableStyles[0].GridColumnStyles.Contains("currency_id"))
                 {
                     this.dataGridResult.TableStyles[0].GridColumnStyles.Remove(this.dataGridResult.TableStyles[0].GridColumnStyles["currency_id"]);
                 }
                 // Verificar para essconder controles si es preciso
                 if (!this.showOutCode)
                 {
-                    if (this.dataGridResult.TableStyles[0].GridColumnStyles.Contains(this.dataGridResult.TableStyles[0].GridColumnStyles["out_code"]))
+                    if (this.dataGridResult.TableStyles[0].GridColumnStyles.Contains("out_code"))
                     {
                         this.dataGridResult.TableStyles[0].GridColumnStyles.Remove(this.dataGridResult.TableStyles[0].GridColumnStyles["out_code"]);
                     }
@@ -199,7 +199,7 @@ namespace Pritelor.Suite.Erp.Forms
                 // Verificar para essconder controles si es preciso
                 if (!this.showTransactionCode)
                 {
-                    if (this.dataGridResult.TableStyles[0].GridColumnStyles.Contains(this.dataGridResult.TableStyles[0].GridColumnStyles["transaction_code"]))
+                    if (this.dataGridResult.TableStyles[0].GridColumnStyles.Contains("transaction_code"))
                     {
                         this.dataGridResult.TableStyles[0].GridColumnStyles.Remove(this.dataGridResult.TableStyles[0].GridColumnStyles["transaction_code"]);
                     }

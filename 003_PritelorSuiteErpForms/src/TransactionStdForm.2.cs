@@ -284,8 +284,7 @@ namespace Pritelor.Suite.Erp.Forms
             int colIndex = dataGridResult.TableStyles[0].GridColumnStyles.IndexOf(
                 dataGridResult.TableStyles[0].GridColumnStyles["processed"]);
 
-            if (dataGridResult.TableStyles[0].GridColumnStyles.Contains(
-                dataGridResult.TableStyles[0].GridColumnStyles["processed"]))
+            if (dataGridResult.TableStyles[0].GridColumnStyles.Contains("processed"))
             {
                 dataGridResult.TableStyles[0].GridColumnStyles.Remove(
                     dataGridResult.TableStyles[0].GridColumnStyles["processed"]);
@@ -641,15 +640,13 @@ namespace Pritelor.Suite.Erp.Forms
             dgdAdmnProductTotal.SetColumnNames();
             dgdAdmnProductTotal.SetColumnSizes();
 
-            if (dgdAdmnProductTotal.TableStyles[0].GridColumnStyles.Contains(
-                       dgdAdmnProductTotal.TableStyles[0].GridColumnStyles["currency_id"]))
+            if (dgdAdmnProductTotal.TableStyles[0].GridColumnStyles.Contains("currency_id"))
             {
                 dgdAdmnProductTotal.TableStyles[0].GridColumnStyles.Remove(
                     dgdAdmnProductTotal.TableStyles[0].GridColumnStyles["currency_id"]);
             }
 
-            if (dgdAdmnProductTotal.TableStyles[0].GridColumnStyles.Contains(
-                       dgdAdmnProductTotal.TableStyles[0].GridColumnStyles["total_cost_show"]))
+            if (dgdAdmnProductTotal.TableStyles[0].GridColumnStyles.Contains("total_cost_show"))
             {
                 dgdAdmnProductTotal.TableStyles[0].GridColumnStyles.Remove(
                     dgdAdmnProductTotal.TableStyles[0].GridColumnStyles["total_cost_show"]);
@@ -657,8 +654,7 @@ namespace Pritelor.Suite.Erp.Forms
 
             if (!boxFieldsVisible)
             {
-                if (dgdAdmnProductTotal.TableStyles[0].GridColumnStyles.Contains(
-                           dgdAdmnProductTotal.TableStyles[0].GridColumnStyles["boxes_number"]))
+                if (dgdAdmnProductTotal.TableStyles[0].GridColumnStyles.Contains("boxes_number"))
                 {
                     dgdAdmnProductTotal.TableStyles[0].GridColumnStyles.Remove(
                         dgdAdmnProductTotal.TableStyles[0].GridColumnStyles["boxes_number"]);
@@ -718,15 +714,13 @@ namespace Pritelor.Suite.Erp.Forms
             // DataGrid Temporal para Imprimir
             dgdAdmnProductListTotalsTemp.DataSource = DataTableTotalLines;
 
-            if (dgdAdmnProductListTotalsTemp.TableStyles[0].GridColumnStyles.Contains(
-                       dgdAdmnProductListTotalsTemp.TableStyles[0].GridColumnStyles["currency_id"]))
+            if (dgdAdmnProductListTotalsTemp.TableStyles[0].GridColumnStyles.Contains("currency_id"))
             {
                 dgdAdmnProductListTotalsTemp.TableStyles[0].GridColumnStyles.Remove(
                     dgdAdmnProductListTotalsTemp.TableStyles[0].GridColumnStyles["currency_id"]);
             }
 
-            if (dgdAdmnProductListTotalsTemp.TableStyles[0].GridColumnStyles.Contains(
-                       dgdAdmnProductListTotalsTemp.TableStyles[0].GridColumnStyles["total_cost_show"]))
+            if (dgdAdmnProductListTotalsTemp.TableStyles[0].GridColumnStyles.Contains("total_cost_show"))
             {
                 dgdAdmnProductListTotalsTemp.TableStyles[0].GridColumnStyles.Remove(
                     dgdAdmnProductListTotalsTemp.TableStyles[0].GridColumnStyles["total_cost_show"]);
@@ -734,8 +728,7 @@ namespace Pritelor.Suite.Erp.Forms
 
             if (!boxFieldsVisible)
             {
-                if (dgdAdmnProductListTotalsTemp.TableStyles[0].GridColumnStyles.Contains(
-                           dgdAdmnProductListTotalsTemp.TableStyles[0].GridColumnStyles["boxes_number"]))
+                if (dgdAdmnProductListTotalsTemp.TableStyles[0].GridColumnStyles.Contains("boxes_number"))
                 {
                     dgdAdmnProductListTotalsTemp.TableStyles[0].GridColumnStyles.Remove(
                         dgdAdmnProductListTotalsTemp.TableStyles[0].GridColumnStyles["boxes_number"]);

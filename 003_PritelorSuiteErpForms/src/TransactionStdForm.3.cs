@@ -357,7 +357,7 @@ namespace Pritelor.Suite.Erp.Forms
 				// The GridColumnStyles indexer returns null for an unknown name, and
 				// Contains(null) is false. This makes each removal a no-op when the column is
 				// already gone, so the method can run again on the same grid.
-				if(dgdDetProductListTotalsTemp.TableStyles[0].GridColumnStyles.Contains(this.dgdDetProductListTotalsTemp.TableStyles[0].GridColumnStyles["boxes_number"]))
+				if(dgdDetProductListTotalsTemp.TableStyles[0].GridColumnStyles.Contains("boxes_number"))
 				{
 					dgdDetProductListTotalsTemp.TableStyles[0].GridColumnStyles.Remove(this.dgdDetProductListTotalsTemp.TableStyles[0].GridColumnStyles["boxes_number"]);
 				}
@@ -382,17 +382,17 @@ namespace Pritelor.Suite.Erp.Forms
 			dgdDetProductTotal.ColumnHashTable=this.DataHelper.ColumnHashTable;
 			dgdDetProductTotal.SetColumnNames();
 			dgdDetProductTotal.SetColumnSizes();
-			if(dgdDetProductTotal.TableStyles[0].GridColumnStyles.Contains(this.dgdDetProductTotal.TableStyles[0].GridColumnStyles["currency_id"]))
+			if(dgdDetProductTotal.TableStyles[0].GridColumnStyles.Contains("currency_id"))
 			{
 				dgdDetProductTotal.TableStyles[0].GridColumnStyles.Remove(this.dgdDetProductTotal.TableStyles[0].GridColumnStyles["currency_id"]);
 			}
-			if(dgdDetProductTotal.TableStyles[0].GridColumnStyles.Contains(this.dgdDetProductTotal.TableStyles[0].GridColumnStyles["total_cost_show"]))
+			if(dgdDetProductTotal.TableStyles[0].GridColumnStyles.Contains("total_cost_show"))
 			{
 				dgdDetProductTotal.TableStyles[0].GridColumnStyles.Remove(this.dgdDetProductTotal.TableStyles[0].GridColumnStyles["total_cost_show"]);
 			}
 			if(this.boxFieldsVisible==false)
 			{
-				if(dgdDetProductTotal.TableStyles[0].GridColumnStyles.Contains(this.dgdDetProductTotal.TableStyles[0].GridColumnStyles["boxes_number"]))
+				if(dgdDetProductTotal.TableStyles[0].GridColumnStyles.Contains("boxes_number"))
 				{
 					dgdDetProductTotal.TableStyles[0].GridColumnStyles.Remove(this.dgdDetProductTotal.TableStyles[0].GridColumnStyles["boxes_number"]);
 				}
@@ -446,11 +446,11 @@ namespace Pritelor.Suite.Erp.Forms
 			}
 			dgdDetProductListTotalsTemp.DataSource=DataTableDetTotalLines;
 
-			if(dgdDetProductListTotalsTemp.TableStyles[0].GridColumnStyles.Contains(this.dgdDetProductListTotalsTemp.TableStyles[0].GridColumnStyles["currency_id"]))
+			if(dgdDetProductListTotalsTemp.TableStyles[0].GridColumnStyles.Contains("currency_id"))
 			{
 				dgdDetProductListTotalsTemp.TableStyles[0].GridColumnStyles.Remove(this.dgdDetProductListTotalsTemp.TableStyles[0].GridColumnStyles["currency_id"]);
 			}
-			if(dgdDetProductListTotalsTemp.TableStyles[0].GridColumnStyles.Contains(this.dgdDetProductListTotalsTemp.TableStyles[0].GridColumnStyles["total_cost_show"]))
+			if(dgdDetProductListTotalsTemp.TableStyles[0].GridColumnStyles.Contains("total_cost_show"))
 			{
 				dgdDetProductListTotalsTemp.TableStyles[0].GridColumnStyles.Remove(this.dgdDetProductListTotalsTemp.TableStyles[0].GridColumnStyles["total_cost_show"]);
 			}
@@ -464,57 +464,57 @@ namespace Pritelor.Suite.Erp.Forms
 		/// </summary>
 		private void SetLinesDataGridTableStyle(Next.Windows.Forms.DataGrid dataGrid)
 		{
-			if(dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["transacln_id"]))
+			if(dataGrid.TableStyles[0].GridColumnStyles.Contains("transacln_id"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["transacln_id"]);
 			}
-			if(dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["transac_id"]))
+			if(dataGrid.TableStyles[0].GridColumnStyles.Contains("transac_id"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["transac_id"]);
 			}
-			if(dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["line_index"]))
+			if(dataGrid.TableStyles[0].GridColumnStyles.Contains("line_index"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["line_index"]);
 			}
-			if(dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["condition_id"]))
+			if(dataGrid.TableStyles[0].GridColumnStyles.Contains("condition_id"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["condition_id"]);
 			}
-			if(dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["prod_status_id"]))
+			if(dataGrid.TableStyles[0].GridColumnStyles.Contains("prod_status_id"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["prod_status_id"]);
 			}
-			if(dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["currency_id"]))
+			if(dataGrid.TableStyles[0].GridColumnStyles.Contains("currency_id"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["currency_id"]);
 			}
-			if(dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["loctn_id"]))
+			if(dataGrid.TableStyles[0].GridColumnStyles.Contains("loctn_id"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["loctn_id"]);
 			}
-			if(dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["status"]))
+			if(dataGrid.TableStyles[0].GridColumnStyles.Contains("status"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["status"]);
 			}
-			if(dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["iodocln"]))
+			if(dataGrid.TableStyles[0].GridColumnStyles.Contains("iodocln"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["iodocln"]);
 			}
-			if(dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["local_id"]))
+			if(dataGrid.TableStyles[0].GridColumnStyles.Contains("local_id"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["local_id"]);
 			}
-			if(dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["terminal_id"]))
+			if(dataGrid.TableStyles[0].GridColumnStyles.Contains("terminal_id"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["terminal_id"]);
 			}
-			if(dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["sync_date"]))
+			if(dataGrid.TableStyles[0].GridColumnStyles.Contains("sync_date"))
 			{
 				dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["sync_date"]);
 			}
 			if(boxFieldsVisible==false)
 			{
-				if(dataGrid.TableStyles[0].GridColumnStyles.Contains(dataGrid.TableStyles[0].GridColumnStyles["box_code"]))
+				if(dataGrid.TableStyles[0].GridColumnStyles.Contains("box_code"))
 				{
 					dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["box_code"]);
 				}

@@ -99,8 +99,8 @@ namespace Pritelor.Suite.Erp.Forms.Inventarios
 				this.dataGridResult.AllowNewRow = false;
 				// Cost and currency columns come back from the query but are taken out of the grid
 				// view; Contains is checked first because not every result set has them.
-				if (this.dataGridResult.TableStyles[0].GridColumnStyles.Contains(dataGridResult.TableStyles[0].GridColumnStyles["total_cost"])) { this.dataGridResult.TableStyles[0].GridColumnStyles.Remove(dataGridResult.TableStyles[0].GridColumnStyles["total_cost"]); }
-				if (this.dataGridResult.TableStyles[0].GridColumnStyles.Contains(dataGridResult.TableStyles[0].GridColumnStyles["currency_id"])) { this.dataGridResult.TableStyles[0].GridColumnStyles.Remove(dataGridResult.TableStyles[0].GridColumnStyles["currency_id"]); }
+				if (this.dataGridResult.TableStyles[0].GridColumnStyles.Contains("total_cost")) { this.dataGridResult.TableStyles[0].GridColumnStyles.Remove(dataGridResult.TableStyles[0].GridColumnStyles["total_cost"]); }
+				if (this.dataGridResult.TableStyles[0].GridColumnStyles.Contains("currency_id")) { this.dataGridResult.TableStyles[0].GridColumnStyles.Remove(dataGridResult.TableStyles[0].GridColumnStyles["currency_id"]); }
 				Cursor = Cursors.Default;
 			}
 			else

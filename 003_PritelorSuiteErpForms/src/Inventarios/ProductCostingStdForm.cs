@@ -123,23 +123,23 @@ namespace Pritelor.Suite.Erp.Forms.Inventarios
 					dataGridResult.ReadOnly = true;
 					// Helper columns are taken out of the visible style only; they stay in the
 					// DataTable that PrintReport passes to the report.
-					if (dataGridResult.TableStyles[0].GridColumnStyles.Contains(dataGridResult.TableStyles[0].GridColumnStyles["line_order"]))
+					if (dataGridResult.TableStyles[0].GridColumnStyles.Contains("line_order"))
 					{
 						dataGridResult.TableStyles[0].GridColumnStyles.Remove(dataGridResult.TableStyles[0].GridColumnStyles["line_order"]);
 					}
-					if (dataGridResult.TableStyles[0].GridColumnStyles.Contains(dataGridResult.TableStyles[0].GridColumnStyles["product_count"]))
+					if (dataGridResult.TableStyles[0].GridColumnStyles.Contains("product_count"))
 					{
 						dataGridResult.TableStyles[0].GridColumnStyles.Remove(dataGridResult.TableStyles[0].GridColumnStyles["product_count"]);
 					}
-					if (dataGridResult.TableStyles[0].GridColumnStyles.Contains(dataGridResult.TableStyles[0].GridColumnStyles["unitary_cost_show"]))
+					if (dataGridResult.TableStyles[0].GridColumnStyles.Contains("unitary_cost_show"))
 					{
 						dataGridResult.TableStyles[0].GridColumnStyles.Remove(dataGridResult.TableStyles[0].GridColumnStyles["unitary_cost_show"]);
 					}
-					if (dataGridResult.TableStyles[0].GridColumnStyles.Contains(dataGridResult.TableStyles[0].GridColumnStyles["extended_cost"]))
+					if (dataGridResult.TableStyles[0].GridColumnStyles.Contains("extended_cost"))
 					{
 						dataGridResult.TableStyles[0].GridColumnStyles.Remove(dataGridResult.TableStyles[0].GridColumnStyles["extended_cost"]);
 					}
-					if (dataGridResult.TableStyles[0].GridColumnStyles.Contains(dataGridResult.TableStyles[0].GridColumnStyles["currency_id"]))
+					if (dataGridResult.TableStyles[0].GridColumnStyles.Contains("currency_id"))
 					{
 						dataGridResult.TableStyles[0].GridColumnStyles.Remove(dataGridResult.TableStyles[0].GridColumnStyles["currency_id"]);
 					}

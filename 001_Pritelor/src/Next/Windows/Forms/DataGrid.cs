@@ -85,6 +85,10 @@ namespace Pritelor.Next.Windows.Forms
 					ApplyViewRules();
 					base.DataSource = value;
 				}
+				// Each table shown gets a new style with all its columns, the grid's first, as the
+				// screens read it and take columns out of it.
+				TableStyles.Clear();
+				TableStyle();
 			}
 		}
 
