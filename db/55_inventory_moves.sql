@@ -22,3 +22,8 @@ ALTER TABLE inout_totals ADD COLUMN IF NOT EXISTS total_base_currency numeric;
 
 -- The statuses of a serial number (0 in stock, 1 free)
 CREATE TABLE IF NOT EXISTS serial_number_status (serialnum_status_id integer PRIMARY KEY, name varchar);
+
+-- A transfer's lines keep the terminal that made them
+ALTER TABLE transaction_lines ADD COLUMN IF NOT EXISTS local_id integer;
+ALTER TABLE transaction_lines ADD COLUMN IF NOT EXISTS terminal_id integer;
+ALTER TABLE transaction_lines ADD COLUMN IF NOT EXISTS sync_date timestamp;

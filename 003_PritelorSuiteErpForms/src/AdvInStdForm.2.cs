@@ -716,11 +716,11 @@ namespace Pritelor.Suite.Erp.Forms
             }
             // Una entrada (type 0) al almacén destino.
             inoutInfo.Add("@type@", "0", "True");
-            inoutInfo.Add("@inout_type@", cmbAdmnType.SelectedValue.ToString(), "True");
-            inoutInfo.Add("@status@", cmbAdmnStatus.SelectedValue.ToString(), "True");
-            inoutInfo.Add("@wrhs_id@", cmbAdmnDestinatedWarehouseID.SelectedValue.ToString(), "True");
-            if ( cmbAdmnSourceWarehouseID.Visible && cmbAdmnSourceWarehouseID.SelectedValue.ToString() != "-1" ) {
-                inoutInfo.Add("@wrhs_from_id@", cmbAdmnSourceWarehouseID.SelectedValue.ToString(), "True");
+            inoutInfo.Add("@inout_type@", Selected(cmbAdmnType), "True");
+            inoutInfo.Add("@status@", Selected(cmbAdmnStatus), "True");
+            inoutInfo.Add("@wrhs_id@", Selected(cmbAdmnDestinatedWarehouseID), "True");
+            if ( cmbAdmnSourceWarehouseID.Visible && Selected(cmbAdmnSourceWarehouseID) != "-1" ) {
+                inoutInfo.Add("@wrhs_from_id@", Selected(cmbAdmnSourceWarehouseID), "True");
                 inoutInfo.Add("@bpartner_id@", "null", "False");
             } else if ( mskTxtAdmnSourceID.Visible && mskTxtAdmnSourceID.Text != "" ) {
                 inoutInfo.Add("@wrhs_from_id@", "null", "False");
@@ -734,9 +734,9 @@ namespace Pritelor.Suite.Erp.Forms
             inoutInfo.Add("@internal_document@", mskTxtAdmnInternalDoc.Text, "True");
             inoutInfo.Add("@international_invoice@", mskTxtAdmnPedimento.Text, "True");
             inoutInfo.Add("@remark@", mskTxtAdmnRemark.Text, "True");
-            inoutInfo.Add("@trnprt_id@", cmbAdmnTransportID.SelectedValue.ToString(), "True");
-            inoutInfo.Add("@in_port_id@", cmbAdmnIncomingPortID.SelectedValue.ToString(), "True");
-            inoutInfo.Add("@project_id@", cmbAdmnProjectID.SelectedValue.ToString(), "True");
+            inoutInfo.Add("@trnprt_id@", Selected(cmbAdmnTransportID), "True");
+            inoutInfo.Add("@in_port_id@", Selected(cmbAdmnIncomingPortID), "True");
+            inoutInfo.Add("@project_id@", Selected(cmbAdmnProjectID), "True");
             inoutInfo.Add("@exchange_rate@", mskTxtAdmnExchangeRate.Text != "" ? mskTxtAdmnExchangeRate.Text : "1", "True");
             inoutInfo.Add("@invoice_date@", dtpAdmnInvoiceDate.Value.ToString("yyyy/MM/dd"), "True");
             inoutInfo.Add("@prom_recep_date@", dtpAdmnPromissedReceptionDate.Value.ToString("yyyy/MM/dd"), "True");
@@ -745,6 +745,14 @@ namespace Pritelor.Suite.Erp.Forms
             inoutInfo.Add("@created_by@", AppSession.UserId.ToString(), "True");
             inoutInfo.Add("@updated_by@", AppSession.UserId.ToString(), "True");
             inoutInfo.Add("@deleted@", "0", "True");
+        }
+
+        /// <summary>
+        /// The value chosen in the combo, "-1" when it shows none.
+        /// </summary>
+        private static string Selected(System.Windows.Forms.ComboBox combo)
+        {
+            return combo.SelectedValue == null ? "-1" : combo.SelectedValue.ToString();
         }
 
         /// <summary>

@@ -40,12 +40,26 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
             Assert.True(failure == "", failure);
         }
 
+        [Fact(Skip = NotBuilt)]
+        public void TransferMovesTheStockBetweenWarehousesAndIsReported()
+        {
+            string failure = ProgramDomain.Create<Probe>().Transfer();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact(Skip = NotBuilt)]
+        public void TransferExitIsInTransitUntilItsEntryIsReceived()
+        {
+            string failure = ProgramDomain.Create<Probe>().Transit();
+            Assert.True(failure == "", failure);
+        }
+
         public class Probe : MarshalByRefObject
         {
             private static decimal Stock(DataHelper db, int warehouse, string product)
             {
                 return Convert.ToDecimal(db.QueryScalar("SELECT COALESCE(sum(s.quantity), 0) FROM stock_lines s JOIN products p ON p.product_id = s.product_id " +
-                    "WHERE s.wrhs_id = " + warehouse + " AND p.code = '" + product + "'"));
+                    "WHERE s.wrhs_id = " + warehouse + " AND p.code = '" + product + "' AND COALESCE(s.deleted, 0) = 0"));
             }
 
             /// <summary>An exit of qty pieces of CMP-001 out of warehouse 1 (a definitive exit).</summary>
@@ -55,6 +69,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                 {
                     DataHelper db = SessionProbe.Connect();
                     ArrayList messages = AnswerMessages();
+                    PutStock(db, "CMP-001", 10, 2);
                     decimal before = Stock(db, 1, "CMP-001");
                     Form screen = Open(Parent(), "AdvOutStdForm");
                     Call(screen, "buttonAdd_Click");
@@ -76,6 +91,112 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                     if (!taken)
                         Assert.Contains("no corresponde con la que hay disponible", joined);
                     screen.Close();
+                });
+            }
+
+            private static string TransitState(DataHelper db, string outCode)
+            {
+                return Scalar(db, "SELECT string_agg(t.received || ':' || t.qty_delivered::int || ':' || t.qty_received::int, ',') FROM transit_products t " +
+                    "JOIN inouts o ON o.inout_id = t.inout_id WHERE o.code = '" + outCode + "'");
+            }
+
+            /// <summary>A transfer of 5 pieces of CMP-003 from warehouse 1 to 2, saved and executed, found and reported.</summary>
+            public string Transfer()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    ArrayList messages = AnswerMessages();
+                    PutStock(db, "CMP-003", 5, 10);
+                    decimal from = Stock(db, 1, "CMP-003"), to = Stock(db, 2, "CMP-003");
+                    global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                    Form screen = Open(parent, "TransactionStdForm");
+                    Call(screen, "buttonAdd_Click");
+                    Select(screen, "cmbAdmnSourceWarehouseID", 1);
+                    Select(screen, "cmbAdmnDestinatedWarehouseID", 2);
+                    Select(screen, "cmbAdmnStatus", 4);
+                    Call(screen, "btnAdmnAddLine_Click");
+                    Text(screen, "mskTxtAdmnProductCode", "CMP-003");
+                    Call(screen, "mskTxtAdmnProductCode_Leave");
+                    Select(screen, "cmbAdmnLocationID", 1);
+                    Select(screen, "cmbAdmnConditionID", 0);
+                    Select(screen, "cmbAdmnProductStatusID", 0);
+                    Select(screen, "cmbAdmnCurrencyID", 1);
+                    Text(screen, "mskTxtAdmnQtyOrdered", "5");
+                    Text(screen, "mskTxtAdmnUnitaryCost", "10");
+                    Call(screen, "btnAdmnSaveLine_Click");
+                    Call(screen, "btnAdmnSaveAndExecute_Click");
+                    string joined = string.Join(" | ", messages.ToArray());
+                    string code = Scalar(db, "SELECT code FROM transactions ORDER BY transac_id DESC LIMIT 1");
+                    Assert.True(from - 5 == Stock(db, 1, "CMP-003") && to + 5 == Stock(db, 2, "CMP-003"), joined);
+                    Assert.Equal("1", Scalar(db, "SELECT processed FROM transactions WHERE code = '" + code + "'"));
+                    // Executing it made the exit of warehouse 1 and the entry of warehouse 2.
+                    Assert.Equal("1", Scalar(db, "SELECT count(*) FROM inouts WHERE iodoc_code = '" + code + "' AND type = 1 AND wrhs_id = 1"));
+                    Assert.Equal("1", Scalar(db, "SELECT count(*) FROM inouts WHERE iodoc_code = '" + code + "' AND type = 0 AND wrhs_id = 2"));
+                    screen.Close();
+
+                    Form transit = Open(parent, "TransitProductSearchForm");
+                    Select(transit, "cmbWarehouseFrom", 1);
+                    Call(transit, "buttonSearch_Click");
+                    Assert.True(Table(Field(transit, "dataGridResult")).Rows.Count > 0);
+                    transit.Close();
+
+                    Form report = Open(parent, "TransactionReportForm");
+                    Text(report, "mskTxtTransactionCode", code);
+                    Call(report, "buttonSearch_Click");
+                    DataTable found = Table(Field(report, "dataGridResult"));
+                    Assert.Equal(1, found.Rows.Count);
+                    Assert.Equal("CMP-003", found.Rows[0]["product_code"]);
+                    Call(report, "buttonApply_Click");
+                    Assert.True(System.IO.File.Exists(SessionProbe.Common + "reports/source/html/TransactionReport.html"));
+                    report.Close();
+                });
+            }
+
+            /// <summary>
+            /// An exit of 4 pieces of CMP-004 by transfer to warehouse 2 leaves them in transit, and the
+            /// entry it made, received on the entries screen, puts them into warehouse 2.
+            /// </summary>
+            public string Transit()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    ArrayList messages = AnswerMessages();
+                    PutStock(db, "CMP-004", 4, 3);
+                    decimal from = Stock(db, 1, "CMP-004"), to = Stock(db, 2, "CMP-004");
+                    global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                    Form exit = Open(parent, "AdvOutStdForm");
+                    Call(exit, "buttonAdd_Click");
+                    Select(exit, "cmbAdmnType", 1);
+                    Select(exit, "cmbAdmnSourceWarehouseID", 1);
+                    Select(exit, "cmbAdmnDestinatedWarehouseID", 2);
+                    Call(exit, "btnAdmnAddLine_Click");
+                    Text(exit, "mskTxtAdmnProductCode", "CMP-004");
+                    Call(exit, "mskTxtAdmnProductCode_Leave");
+                    Select(exit, "cmbAdmnLocationID", 1);
+                    Select(exit, "cmbAdmnCurrencyID", 1);
+                    Text(exit, "mskTxtAdmnQtyDelivered", "4");
+                    Text(exit, "mskTxtAdmnUnitaryCost", "3");
+                    Call(exit, "btnAdmnSaveLine_Click");
+                    Call(exit, "btnAdmnSave_Click");
+                    string outCode = Scalar(db, "SELECT code FROM inouts WHERE type = 1 ORDER BY inout_id DESC LIMIT 1");
+                    string joined = string.Join(" | ", messages.ToArray());
+                    Assert.True(from - 4 == Stock(db, 1, "CMP-004") && to == Stock(db, 2, "CMP-004"), joined);
+                    Assert.Equal("0:4:0", TransitState(db, outCode));
+                    exit.Close();
+
+                    Form entry = Open(parent, "AdvInStdForm");
+                    Call(entry, "buttonAdd_Click");
+                    Text(entry, "mskTxtAdmnIODocCode", outCode);
+                    Call(entry, "btnAdmnLoadFromDocument_Click");
+                    Assert.Equal(1, ((DataTable)Field(entry, "DataTableLines")).Rows.Count);
+                    Select(entry, "cmbAdmnStatus", 2);
+                    Call(entry, "btnAdmnSave_Click");
+                    joined = string.Join(" | ", messages.ToArray());
+                    Assert.True(to + 4 == Stock(db, 2, "CMP-004"), joined);
+                    Assert.Equal("1:4:4", TransitState(db, outCode));
+                    entry.Close();
                 });
             }
 

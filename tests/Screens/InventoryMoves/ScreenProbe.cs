@@ -135,6 +135,15 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
             return texts;
         }
 
+        /// <summary>Puts quantity pieces of the product at cost into place 1 of warehouse 1, as a stock line.</summary>
+        public static void PutStock(DataHelper db, string product, decimal quantity, decimal cost)
+        {
+            string q = quantity.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            Assert.True(db.Update("INSERT INTO stock_lines (stockln_id, wrhs_id, product_id, quantity, initial_quantity, unitary_cost, currency_id, condition_id, prod_status_id, loctn_id, serial_id, in_port_id, incoming_date, deleted) " +
+                "SELECT nextval('sq_stock_lines'), 1, product_id, " + q + ", " + q + ", " + cost.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+                ", 1, 0, 0, 1, -1, -1, CURRENT_TIMESTAMP, 0 FROM products WHERE code = '" + product + "'"), db.exception.Message);
+        }
+
         public static string Scalar(DataHelper db, string sql)
         {
             return Convert.ToString(db.QueryScalar(sql));

@@ -92,6 +92,14 @@ namespace Pritelor.Next.Windows.Forms
 			}
 		}
 
+		/// <summary>The row of the current cell; -1 when the grid shows no rows.</summary>
+		[Browsable(false)]
+		public new int CurrentRowIndex
+		{
+			get { return view != null && view.Count == 0 ? -1 : base.CurrentRowIndex; }
+			set { base.CurrentRowIndex = value; }
+		}
+
 		/// <summary>The view that the grid shows.</summary>
 		[Browsable(false)]
 		public DataView View
