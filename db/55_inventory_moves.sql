@@ -6,6 +6,7 @@
 ALTER TABLE in_type ADD COLUMN IF NOT EXISTS activated smallint DEFAULT 1;
 ALTER TABLE in_type ADD COLUMN IF NOT EXISTS deleted smallint DEFAULT 0;
 ALTER TABLE in_type ADD COLUMN IF NOT EXISTS "order" integer;
+ALTER TABLE in_type ADD COLUMN IF NOT EXISTS source_equal_destination smallint DEFAULT 0;
 ALTER TABLE out_type ADD COLUMN IF NOT EXISTS activated smallint DEFAULT 1;
 ALTER TABLE out_type ADD COLUMN IF NOT EXISTS deleted smallint DEFAULT 0;
 ALTER TABLE out_type ADD COLUMN IF NOT EXISTS "order" integer;

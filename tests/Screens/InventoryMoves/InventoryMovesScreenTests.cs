@@ -54,6 +54,20 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
             Assert.True(failure == "", failure);
         }
 
+        [Fact(Skip = NotBuilt)]
+        public void SerialGivenToAStockLineIsFoundBySerial()
+        {
+            string failure = ProgramDomain.Create<Probe>().Serial();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact(Skip = NotBuilt)]
+        public void EntriesAndExitsOfAWarehouseAreReported()
+        {
+            string failure = ProgramDomain.Create<Probe>().Reports();
+            Assert.True(failure == "", failure);
+        }
+
         public class Probe : MarshalByRefObject
         {
             private static decimal Stock(DataHelper db, int warehouse, string product)
@@ -197,6 +211,72 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                     Assert.True(to + 4 == Stock(db, 2, "CMP-004"), joined);
                     Assert.Equal("1:4:4", TransitState(db, outCode));
                     entry.Close();
+                });
+            }
+
+            /// <summary>
+            /// A serial number given to one piece of a stock line of CMP-002 on the serials screen,
+            /// which takes it into a line of its own; the screen then finds the line by the serial.
+            /// </summary>
+            public string Serial()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    ArrayList messages = AnswerMessages();
+                    PutStock(db, "CMP-002", 3, 1.5m);
+                    string serial = "SN-" + DateTime.Now.Ticks;
+                    Form screen = Open(Parent(), "SerialNoStdForm");
+                    Text(screen, "mskTxtProductCode", "CMP-002");
+                    Call(screen, "mskTxtProductCode_Leave");
+                    Call(screen, "buttonSearch_Click");
+                    global::Pritelor.Next.Windows.Forms.DataGrid grid = (global::Pritelor.Next.Windows.Forms.DataGrid)Field(screen, "dataGridResult");
+                    DataTable found = Table(grid);
+                    int row = -1;
+                    for (int i = 0; i < found.Rows.Count && row == -1; i++)
+                        if (found.Rows[i]["serial_id"].ToString() == "-1" && Convert.ToDecimal(found.Rows[i]["quantity"]) >= 1)
+                            row = i;
+                    Assert.True(row >= 0, "no line without serial");
+                    grid.CurrentRowIndex = row;
+                    Call(screen, "buttonAdd_Click");
+                    Text(screen, "mskTxtAdmnSerialNumber", serial);
+                    Call(screen, "btnAdmnOK_Click");
+                    Assert.True("1" == Scalar(db, "SELECT s.quantity::int FROM stock_lines s JOIN serial_numbers n ON n.serial_id = s.serial_id WHERE n.serial_number = '" + serial + "'"),
+                        string.Join(" | ", messages.ToArray()));
+
+                    Text(screen, "mskTxtSerialNumber", serial);
+                    Call(screen, "buttonSearch_Click");
+                    found = Table(grid);
+                    Assert.Equal(1, found.Rows.Count);
+                    Assert.Equal(serial, found.Rows[0]["serial_number"]);
+                    screen.Close();
+                });
+            }
+
+            /// <summary>The entries and exits of warehouse 1 found on their report screens, and their lists printed.</summary>
+            public string Reports()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    ArrayList messages = AnswerMessages();
+                    global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                    string[,] screens = { { "AdvInReportForm", "cmbSchDestinatedWarehouseID", "0", "InRepList" }, { "AdvOutReportForm", "cmbSchSourceWarehouseID", "1", "OutRepList" } };
+                    for (int i = 0; i < 2; i++)
+                    {
+                        string list = SessionProbe.Common + "reports/source/html/" + screens[i, 3] + ".html";
+                        if (System.IO.File.Exists(list))
+                            System.IO.File.Delete(list);
+                        Form screen = Open(parent, screens[i, 0]);
+                        Select(screen, screens[i, 1], 1);
+                        Call(screen, "buttonSearch_Click");
+                        DataTable found = Table(Field(screen, "dataGridResult"));
+                        string expected = Scalar(db, "SELECT count(*) FROM inouts WHERE type = " + screens[i, 2] + " AND wrhs_id = 1 AND COALESCE(deleted, 0) = 0");
+                        Assert.True(expected == found.Rows.Count.ToString(), string.Join(" | ", messages.ToArray()));
+                        Call(screen, "buttonAdd_Click");
+                        Assert.True(System.IO.File.Exists(list), list);
+                        screen.Close();
+                    }
                 });
             }
 
