@@ -228,6 +228,7 @@ namespace Pritelor.Suite.Forms
 			this.panelResultContent.Controls.Add(this.labelResult);
 			this.panelResultContent.Controls.Add(this.panelResultContentBottom);
 			this.panelResultContent.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.panelResultContent.Padding = new System.Windows.Forms.Padding(8, 24, 8, 0);
 			this.panelResultContent.Location = new System.Drawing.Point(0, 130);
 			this.panelResultContent.Name = "panelResultContent";
 			this.panelResultContent.Size = new System.Drawing.Size(786, 359);
@@ -253,9 +254,7 @@ namespace Pritelor.Suite.Forms
 			// 
 			// dataGridResult
 			// 
-			this.dataGridResult.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-				| System.Windows.Forms.AnchorStyles.Left)
-				| System.Windows.Forms.AnchorStyles.Right)));
+			this.dataGridResult.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.dataGridResult.DataMember = "";
 			this.dataGridResult.HeaderForeColor = System.Drawing.SystemColors.ControlText;
 			this.dataGridResult.Location = new System.Drawing.Point(8, 24);
