@@ -15,17 +15,8 @@ DO $$ BEGIN
   END IF;
 END $$;
 
--- The groups' search folds accents with to_ascii, which PostgreSQL's own only does for single-byte
--- encodings: public's, found first, folds the Spanish accents of a UTF-8 text.
-CREATE OR REPLACE FUNCTION public.to_ascii(text) RETURNS text
-  LANGUAGE sql IMMUTABLE AS $$ SELECT translate($1, 'áéíóúÁÉÍÓÚäëïöüÄËÏÖÜàèìòùÀÈÌÒÙñÑçÇ', 'aeiouAEIOUaeiouAEIOUaeiouAEIOUnNcC') $$;
-DO $$ BEGIN
-  EXECUTE format('ALTER DATABASE %I SET search_path = "$user", public, pg_catalog', current_database());
-END $$;
-SET search_path = "$user", public, pg_catalog;
-
 -- Users and permissions: the forms catalogue (FormsAdministrator), groups' nodes taken by users,
--- employees' entry and exit (AccessControl, AccessReport) and their fingerprints.
+-- employees' entry and exit (AccessControl, AccessReport; their fingerprints are db/52's).
 CREATE TABLE IF NOT EXISTS bussines_models (bns_mdl_id integer PRIMARY KEY, name varchar);
 CREATE TABLE IF NOT EXISTS form_groups (frm_group_id integer PRIMARY KEY, name varchar);
 CREATE SEQUENCE IF NOT EXISTS sq_forms;
@@ -46,7 +37,6 @@ ALTER TABLE employee_access ADD COLUMN IF NOT EXISTS updated timestamp;
 ALTER TABLE employee_access ADD COLUMN IF NOT EXISTS created_by integer;
 ALTER TABLE employee_access ADD COLUMN IF NOT EXISTS updated_by integer;
 ALTER TABLE employee_access ADD COLUMN IF NOT EXISTS activated smallint;
-CREATE TABLE IF NOT EXISTS bpartner_fingerprints (bpartner_id integer, customer_id integer, fingerprint bytea);
 
 -- Organisation: companies and their franchises, stores' catalogues.
 ALTER TABLE companies ADD COLUMN IF NOT EXISTS code varchar;
@@ -66,13 +56,9 @@ CREATE TABLE IF NOT EXISTS company_franchise (
   created_by integer, updated_by integer, deleted smallint DEFAULT 0);
 CREATE TABLE IF NOT EXISTS store_status (store_status_id integer PRIMARY KEY, name varchar, deleted smallint DEFAULT 0);
 CREATE TABLE IF NOT EXISTS store_type (store_type_id integer PRIMARY KEY, name varchar, deleted smallint DEFAULT 0);
-CREATE TABLE IF NOT EXISTS invoice_concept (
-  invoice_concept_id integer PRIMARY KEY, name varchar, activated smallint DEFAULT 1, deleted smallint DEFAULT 0);
 
--- Summary reports: the kinds of order, the cards and kinds of customer account of the charges,
+-- Summary reports (the kinds of order and the cards are db/52's and db/57's): the kinds of customer account of the charges,
 -- and the policy number that applying the pending charges stamps on them.
-CREATE TABLE IF NOT EXISTS order_type (order_type_id integer PRIMARY KEY, name varchar);
-CREATE TABLE IF NOT EXISTS cards (code varchar, name varchar, payment_type_id integer);
 CREATE TABLE IF NOT EXISTS customer_account_type (cacc_type_id integer PRIMARY KEY, name varchar);
 CREATE SEQUENCE IF NOT EXISTS sq_charges_applied;
 ALTER TABLE charges ADD COLUMN IF NOT EXISTS applied_date timestamp;

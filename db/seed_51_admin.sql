@@ -12,11 +12,8 @@ INSERT INTO forms (form_id, frm_nemonic, bns_mdl_id, description, documentation_
 
 INSERT INTO store_status (store_status_id, name) VALUES (1, 'Activa'), (2, 'Inactiva') ON CONFLICT DO NOTHING;
 INSERT INTO store_type (store_type_id, name) VALUES (1, 'Tienda'), (2, 'Restaurante'), (3, 'Almacén') ON CONFLICT DO NOTHING;
-INSERT INTO order_type (order_type_id, name) VALUES (1, 'Mostrador'), (2, 'Domicilio'), (3, 'Para llevar') ON CONFLICT DO NOTHING;
 INSERT INTO customer_account_type (cacc_type_id, name) VALUES (1, 'Crédito'), (2, 'Subsidio') ON CONFLICT DO NOTHING;
 INSERT INTO service_type (service_type_id, name) VALUES (1, 'Entrega'), (2, 'Instalación') ON CONFLICT DO NOTHING;
-INSERT INTO invoice_concept (invoice_concept_id, name, activated, deleted)
-  SELECT 1, 'Mercancía', 1, 0 WHERE NOT EXISTS (SELECT 1 FROM invoice_concept WHERE invoice_concept_id = 1);
 INSERT INTO tbl_efevo (id, amount) VALUES (1, 0) ON CONFLICT DO NOTHING;
 
 -- The screens of the slice in the navigation pane
