@@ -401,27 +401,27 @@ namespace Pritelor.Suite.Erp.Forms
             this.mskQtyValue = new Pritelor.Next.Windows.Forms.MaskedTextBox();
             this.lblSaldoValue = new System.Windows.Forms.Label();
             this.lblSaldo = new System.Windows.Forms.Label();
-            this.panel.SuspendLayout();
+            this.panelContent.SuspendLayout();
             this.panelTop.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox)).BeginInit();
             this.SuspendLayout();
             // 
             // panel
             // 
-            this.panel.Controls.Add(this.lblSaldoValue);
-            this.panel.Controls.Add(this.lblSaldo);
-            this.panel.Controls.Add(this.mskQtyValue);
-            this.panel.Controls.Add(this.cmbPayment);
-            this.panel.Controls.Add(this.txtMatValue);
-            this.panel.Controls.Add(this.butAccept);
-            this.panel.Controls.Add(this.butCancel);
-            this.panel.Controls.Add(this.lblQty);
-            this.panel.Controls.Add(this.lblAccountValue);
-            this.panel.Controls.Add(this.lblAccountLab);
-            this.panel.Controls.Add(this.lblCustomerLab);
-            this.panel.Controls.Add(this.lblCustomer);
-            this.panel.Controls.Add(this.lblMat);
-            this.panel.Controls.Add(this.lblPayType);
+            this.panelContent.Controls.Add(this.lblSaldoValue);
+            this.panelContent.Controls.Add(this.lblSaldo);
+            this.panelContent.Controls.Add(this.mskQtyValue);
+            this.panelContent.Controls.Add(this.cmbPayment);
+            this.panelContent.Controls.Add(this.txtMatValue);
+            this.panelContent.Controls.Add(this.butAccept);
+            this.panelContent.Controls.Add(this.butCancel);
+            this.panelContent.Controls.Add(this.lblQty);
+            this.panelContent.Controls.Add(this.lblAccountValue);
+            this.panelContent.Controls.Add(this.lblAccountLab);
+            this.panelContent.Controls.Add(this.lblCustomerLab);
+            this.panelContent.Controls.Add(this.lblCustomer);
+            this.panelContent.Controls.Add(this.lblMat);
+            this.panelContent.Controls.Add(this.lblPayType);
             // 
             // lblPayType
             // 
@@ -585,8 +585,8 @@ namespace Pritelor.Suite.Erp.Forms
             this.ClientSize = new System.Drawing.Size(584, 360);
             this.Name = "RechargeCreditForm";
             this.Text = "RechargeCreditForm";
-            this.panel.ResumeLayout(false);
-            this.panel.PerformLayout();
+            this.panelContent.ResumeLayout(false);
+            this.panelContent.PerformLayout();
             this.panelTop.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox)).EndInit();
             this.ResumeLayout(false);
