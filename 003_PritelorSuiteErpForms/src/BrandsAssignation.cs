@@ -626,4 +626,11 @@ namespace Pritelor.Suite.Erp.Forms
         public System.Data.DataTable DataTableZones { get { return this.dataTableZone; } set { this.dataTableZone = value; } }
         #endregion
     }
+
+    /// <summary>
+    /// The brands and zones assignment laid out vertically: the same assignment as BrandsAssignation.
+    /// </summary>
+    public class BrandsAssignationVertical : BrandsAssignation
+    {
+    }
 }

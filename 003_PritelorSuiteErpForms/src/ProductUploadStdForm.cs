@@ -207,6 +207,7 @@ namespace Pritelor.Suite.Erp.Forms {
         /// initializers only make the starting state visible here.
         /// </summary>
         private bool is_sharis = false;
+        private bool is_allatro = false;
         /// <summary>
         /// Starts as an empty string rather than null, so text can be appended to it without a null
         /// check.

@@ -5,6 +5,8 @@ using Pritelor.Next.Collections;
 using System.Data;
 using Pritelor.Next.Windows.Forms;
 using System.Collections.Generic;
+using ComboBox = Pritelor.Next.Windows.Forms.ComboBox;
+using MaskedTextBox = Pritelor.Next.Windows.Forms.MaskedTextBox;
 
 namespace Pritelor.Suite.Erp.Forms
 {

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 
 using Pritelor.Suite.Forms;
@@ -94,6 +95,82 @@ namespace Pritelor.Suite.Erp.Forms
 		
 		private void chkNetContent_CheckedChanged(object sender, EventArgs e)
 		{
+		}
+
+		/// <summary>Shows the edit page of the recipe.</summary>
+		private void newMode()
+		{
+			if (!tabControlContent.Controls.Contains(tabPageEditRecipe))
+				tabControlContent.Controls.Add(tabPageEditRecipe);
+			tabControlContent.SelectedTab = tabPageEditRecipe;
+		}
+
+		/// <summary>Back to the search: the edit page leaves the tabs.</summary>
+		private void fullMode()
+		{
+			isAdding = false;
+			tabControlContent.SelectedTab = tabPageMaster;
+			tabControlContent.Controls.Remove(tabPageEditRecipe);
+		}
+
+		private void detailMode()
+		{
+			tabControlContent.Controls.Remove(tabPageEditRecipe);
+			tabControlContent.SelectedTab = tabPageDetail;
+		}
+
+		/// <summary>
+		/// The cost of one portion from the ingredients' list: each ingredient costs its quantity
+		/// in product units (qty_product; a line with none counts its quantity as typed) times its
+		/// purchase price. The suggested price is the cost plus the margin.
+		/// </summary>
+		private void CalculateCost()
+		{
+			decimal cost = 0;
+			foreach (DataRow row in dt1.Rows)
+			{
+				if (row.RowState == DataRowState.Deleted)
+					continue;
+				decimal qty = ToDecimal(row["qty_product"]);
+				if (qty == 0)
+					qty = ToDecimal(row["qty"]);
+				cost += qty * ToDecimal(row["purchase_base_price"]);
+			}
+			decimal portions = ToDecimal(mskPortionN.Text);
+			if (portions > 0)
+				cost = cost / portions;
+			mskCostN.Text = Math.Round(cost, 4).ToString();
+			decimal margin = ToDecimal(mskMargenN.Text);
+			bool updating = Sugprice;
+			Sugprice = true;
+			mskSugPrice.Text = Math.Round(cost * (1 + margin / 100), 2).ToString();
+			Sugprice = updating;
+		}
+
+		private static decimal ToDecimal(object value)
+		{
+			decimal result;
+			return decimal.TryParse(Convert.ToString(value), out result) ? result : 0;
+		}
+
+		/// <summary>The recipe needs a name, a category, a unit and a price to be saved.</summary>
+		private bool ValidateNewFields()
+		{
+			string missing = "";
+			if (mskNameN.Text.Trim() == "")
+				missing += "\n- Nombre";
+			if (cmbCategoryN.SelectedValue == null || cmbCategoryN.SelectedValue.ToString() == "-1")
+				missing += "\n- Categoría";
+			if (cmbUnitN.SelectedValue == null || cmbUnitN.SelectedValue.ToString() == "-1")
+				missing += "\n- Unidad";
+			if (mskTxtPriceN.Text.Trim() == "")
+				missing += "\n- Precio";
+			if (missing != "")
+			{
+				MessageBox.Show("Faltan los campos requeridos:" + missing, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return false;
+			}
+			return true;
 		}
 	}
 }

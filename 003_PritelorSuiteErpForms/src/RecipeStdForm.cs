@@ -24,6 +24,8 @@ namespace Pritelor.Suite.Erp.Forms
 			SqlHelper.ComboBox( cmbCategory, "categories", "category_id", "name", null, null, "ORDER BY category_id" );
 			SqlHelper.ComboBox( cmbGroupN, "groups", "group_id", "name", null, null, "ORDER BY group_id" );
 			SqlHelper.ComboBox( cmbUnitN, "units", "unit_id", "name", null, null, "ORDER BY unit_id" );
+			SqlHelper.ComboBox( cmbUnit, "units", "unit_id", "name", null, null, "ORDER BY unit_id" );
+			SqlHelper.ComboBox( cmbCategoryDet, "categories", "category_id", "name", null, null, "ORDER BY category_id" );
 			SqlHelper.ComboBox( cmbTypeN, "product_type", "prod_type_id", "name", "2", null, "ORDER BY prod_type_id" );
 			SqlHelper.ComboBox( cmbType, "product_type", "prod_type_id", "name", "2", null, "ORDER BY prod_type_id" );
 
