@@ -3,6 +3,7 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Data;
 using Pritelor.Suite.Core;
+using Pritelor.Suite.Core.Catalogs;
 using Pritelor.Suite.Core.General;
 using Pritelor.Suite.Core.Operations;
 using Pritelor.Suite.Core.Reports;

@@ -1011,6 +1011,233 @@ namespace Pritelor.Suite.Erp.Forms
 			StockStd.InitializeDialogForm();
 		}
 
+		// Options 11 to 16: the money count, advance payments, and the point of sale's invoice,
+		// cashier administration, status and dispatch screens.
+		private void bulletOption11_Click(object sender, EventArgs e)
+		{
+			OpenMoneyCounter();
+		}
+
+		private void lblOption11_Click(object sender, EventArgs e)
+		{
+			OpenMoneyCounter();
+		}
+
+		private void bulletOption12_Click(object sender, EventArgs e)
+		{
+			ToggleAdvancePayment();
+		}
+
+		private void lblOption12_Click(object sender, EventArgs e)
+		{
+			ToggleAdvancePayment();
+		}
+
+		private void ToggleAdvancePayment()
+		{
+			if (advancePaymentMode)
+				DisableAdvancePayment();
+			else
+				btnAdvancePaymentsDisabled_Click(null, null);
+		}
+
+		private void bulletOption13_Click(object sender, EventArgs e)
+		{
+			OpenPOSScreen(new POSInvoiceStdForm());
+		}
+
+		private void lblOption13_Click(object sender, EventArgs e)
+		{
+			OpenPOSScreen(new POSInvoiceStdForm());
+		}
+
+		private void bulletOption14_Click(object sender, EventArgs e)
+		{
+			OpenPOSScreen(new POSCashierAdmin());
+		}
+
+		private void lblOption14_Click(object sender, EventArgs e)
+		{
+			OpenPOSScreen(new POSCashierAdmin());
+		}
+
+		private void bulletOption15_Click(object sender, EventArgs e)
+		{
+			OpenPOSScreen(new POSStatusForm());
+		}
+
+		private void lblOption15_Click(object sender, EventArgs e)
+		{
+			OpenPOSScreen(new POSStatusForm());
+		}
+
+		private void bulletOption16_Click(object sender, EventArgs e)
+		{
+			OpenPOSScreen(new POSDispatchForm());
+		}
+
+		private void lblOption16_Click(object sender, EventArgs e)
+		{
+			OpenPOSScreen(new POSDispatchForm());
+		}
+
+		private void OpenPOSScreen(SuiteForm form)
+		{
+			form.DataHelper = DataHelper;
+			form.ParentForm = this;
+			form.InitializeDialogForm();
+		}
+
+		/// <summary>
+		/// Advance payment mode: the sale is saved as an advance (order status 2) for a customer.
+		/// The button shown tells the mode; in it, the payment may be below the total.
+		/// </summary>
+		private void btnAdvancePaymentsDisabled_Click(object sender, EventArgs e)
+		{
+			advancePaymentMode = true;
+			btnAdvancePaymentsDisabled.Visible = false;
+			btnAdvancePaymentEnabled.Visible = true;
+		}
+
+		private void btnAdvancePaymentEnabled_Click(object sender, EventArgs e)
+		{
+			DisableAdvancePayment();
+		}
+
+		private void DisableAdvancePayment()
+		{
+			bool shown = btnAdvancePaymentEnabled.Visible || btnAdvancePaymentsDisabled.Visible;
+			advancePaymentMode = false;
+			btnAdvancePaymentEnabled.Visible = false;
+			btnAdvancePaymentsDisabled.Visible = shown;
+		}
+
+		/// <summary>
+		/// Asks for the sale's customer (the customer search, Ctrl+L) and puts it on the basket; the
+		/// customer's counter price list, when it has one, prices what is added next.
+		/// </summary>
+		public void AssignCustomer()
+		{
+			foreach (string key in new string[] { "customer_id", "customer_name", "cust_pl_id" })
+			{
+				if (!Variables.ContainsKey(key))
+					Variables.Add(key, key == "customer_name" ? (object)"" : 0);
+			}
+			CustomerSearchForm form = new CustomerSearchForm();
+			form.DataHelper = DataHelper;
+			form.ParentForm = this;
+			form.InitializeDialogForm();
+
+			int customer = 0;
+			try { customer = Convert.ToInt32(Variables["customer_id"]); }
+			catch { }
+			if (customer > 0)
+			{
+				pos.Basket.CustomerID = customer;
+				customerID = customer;
+				lblCustomer.Text = "Cliente: " + Variables["customer_name"];
+			}
+			FocusBarCodeReader();
+		}
+
+		/// <summary>
+		/// The customer of an advance payment: the sale goes to payment only once one is chosen.
+		/// </summary>
+		private void CustomerForm(bool advancePayment)
+		{
+			AssignCustomer();
+			if (pos.Basket.CustomerID <= 0)
+			{
+				posMessageBox.Show("Favor de asignar un cliente");
+				return;
+			}
+			if (advancePayment)
+			{
+				if (Variables.ContainsKey("customerId"))
+					Variables["customerId"] = pos.Basket.CustomerID;
+				else
+					Variables.Add("customerId", pos.Basket.CustomerID);
+			}
+			PaymentMode();
+		}
+
+		/// <summary>
+		/// Discount on the selected line of the basket, as a percentage or as an amount per unit,
+		/// up to the store's maxPercDiscLineAllowed.
+		/// </summary>
+		private void btnDiscPercLine_Click(object sender, EventArgs e)
+		{
+			double percent;
+			if (!double.TryParse(mskTxtDiscPercLine.Text, out percent) || percent <= 0)
+			{
+				posMessageBox.Show("Capture el porcentaje de descuento");
+				return;
+			}
+			DiscountLine(percent / 100, 0);
+			mskTxtDiscPercLine.Text = "";
+		}
+
+		private void btnDiscAmtLine_Click(object sender, EventArgs e)
+		{
+			double amount;
+			if (!double.TryParse(mskTxtDiscAmtLine.Text, out amount) || amount <= 0)
+			{
+				posMessageBox.Show("Capture el monto de descuento");
+				return;
+			}
+			DiscountLine(0, amount);
+			mskTxtDiscAmtLine.Text = "";
+		}
+
+		private void DiscountLine(double percent, double amount)
+		{
+			if (posListViewBasket.SelectedIndex < 0 || posListViewBasket.SelectedIndex >= pos.Basket.Count)
+			{
+				posMessageBox.Show("Seleccione el producto a descontar");
+				return;
+			}
+			BasketLine line = (BasketLine)pos.Basket[posListViewBasket.SelectedIndex];
+			double price = line.UnitaryCost * (1 + line.TaxPercent);
+			if (percent > maxPercDiscLineAllowed || (price > 0 && amount / price > maxPercDiscLineAllowed))
+			{
+				posMessageBox.Show("El descuento excede el máximo permitido de " + (maxPercDiscLineAllowed * 100).ToString() + "%");
+				return;
+			}
+			if (!pos.Basket.SetBasketLineDiscount(line, percent, amount, Convert.ToInt32(AppSession.UserId)))
+				posMessageBox.Show("No se pudo aplicar el descuento al producto seleccionado");
+			UpdateListViewProducts();
+			UpdateLabels();
+			FocusBarCodeReader();
+		}
+
+		// The customer's pole display, on the serial port the sale opened (pos.COM).
+		private void ClearPoleDisplay()
+		{
+			pos.ClearPoleDisplay();
+		}
+
+		private void WriteToPoleDisplay(string text)
+		{
+			pos.WriteToPoleDisplay(text);
+		}
+
+		private void NextLinePoleDisplay()
+		{
+			pos.NextLinePoleDisplay();
+		}
+
+		private void GoToStartLinePoleDisplay()
+		{
+			pos.GoToStartLinePoleDisplay();
+		}
+
+		/// <summary>The ticket's total in words (1: upper case), in pesos.</summary>
+		private string convertirNumero(double number, int upperCase)
+		{
+			string words = new global::GeneraCFD.GeneraCFD().Numero_a_Letras(number, 1);
+			return upperCase == 1 ? words : words.ToLower();
+		}
+
 	}
 
 

@@ -52,16 +52,16 @@ namespace Pritelor.Suite.Erp.Forms
             this.lblTitle = new System.Windows.Forms.Label();
             this.butAccept = new System.Windows.Forms.Button();
             this.cmbSeller = new Pritelor.Next.Windows.Forms.ComboBox();
-            this.panel1.SuspendLayout();
+            this.panelContent.SuspendLayout();
             this.panelTop.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox)).BeginInit();
             this.SuspendLayout();
             // 
-            // panel1
+            // panelContent
             // 
-            this.panel1.Controls.Add(this.cmbSeller);
-            this.panel1.Controls.Add(this.butAccept);
-            this.panel1.Controls.Add(this.lblTitle);
+            this.panelContent.Controls.Add(this.cmbSeller);
+            this.panelContent.Controls.Add(this.butAccept);
+            this.panelContent.Controls.Add(this.lblTitle);
             // 
             // lblTitle
             // 
@@ -104,7 +104,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.Name = "POSSellerForm";
             this.Share = true;
             this.Load += new System.EventHandler(this.POSSellerForm_Load);
-            this.panel1.ResumeLayout(false);
+            this.panelContent.ResumeLayout(false);
             this.panelTop.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox)).EndInit();
             this.ResumeLayout(false);

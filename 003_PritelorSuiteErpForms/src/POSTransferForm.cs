@@ -89,29 +89,29 @@ namespace Pritelor.Suite.Erp.Forms
             this.butAcceptProd = new System.Windows.Forms.Button();
             this.mskQuantity = new System.Windows.Forms.MaskedTextBox();
             this.label5 = new System.Windows.Forms.Label();
-            this.o.SuspendLayout();
+            this.panelContent.SuspendLayout();
             this.panelTop.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox)).BeginInit();
             this.SuspendLayout();
             // 
-            // o
+            // panelContent
             // 
-            this.o.Controls.Add(this.mskQuantity);
-            this.o.Controls.Add(this.label5);
-            this.o.Controls.Add(this.butAcceptProd);
-            this.o.Controls.Add(this.butCancel);
-            this.o.Controls.Add(this.lblQuantity);
-            this.o.Controls.Add(this.label6);
-            this.o.Controls.Add(this.lblProduct);
-            this.o.Controls.Add(this.label4);
-            this.o.Controls.Add(this.mskProdCode);
-            this.o.Controls.Add(this.label3);
-            this.o.Controls.Add(this.label2);
-            this.o.Controls.Add(this.cmbWrhsDest);
-            this.o.Controls.Add(this.label1);
-            this.o.Controls.Add(this.cmbWrhsOrig);
-            this.o.Controls.Add(this.butAccept);
-            this.o.Controls.Add(this.lblTitle);
+            this.panelContent.Controls.Add(this.mskQuantity);
+            this.panelContent.Controls.Add(this.label5);
+            this.panelContent.Controls.Add(this.butAcceptProd);
+            this.panelContent.Controls.Add(this.butCancel);
+            this.panelContent.Controls.Add(this.lblQuantity);
+            this.panelContent.Controls.Add(this.label6);
+            this.panelContent.Controls.Add(this.lblProduct);
+            this.panelContent.Controls.Add(this.label4);
+            this.panelContent.Controls.Add(this.mskProdCode);
+            this.panelContent.Controls.Add(this.label3);
+            this.panelContent.Controls.Add(this.label2);
+            this.panelContent.Controls.Add(this.cmbWrhsDest);
+            this.panelContent.Controls.Add(this.label1);
+            this.panelContent.Controls.Add(this.cmbWrhsOrig);
+            this.panelContent.Controls.Add(this.butAccept);
+            this.panelContent.Controls.Add(this.lblTitle);
             // 
             // butCloseUp
             // 
@@ -284,8 +284,8 @@ namespace Pritelor.Suite.Erp.Forms
             this.Name = "POSTransferForm";
             this.Share = true;
             this.Load += new System.EventHandler(this.POSSellerForm_Load);
-            this.o.ResumeLayout(false);
-            this.o.PerformLayout();
+            this.panelContent.ResumeLayout(false);
+            this.panelContent.PerformLayout();
             this.panelTop.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox)).EndInit();
             this.ResumeLayout(false);

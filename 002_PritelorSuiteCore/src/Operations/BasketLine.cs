@@ -22,6 +22,14 @@ namespace Pritelor.Suite.Core.Operations
     }
 
     /// <summary>
+    /// What a basket line is, by its Mode: Product, a line of its own.
+    /// </summary>
+    public enum BasketTypeID
+    {
+        Product = 1
+    }
+
+    /// <summary>
     /// One line of a sale basket: the product, its quantity and prices, its tax and discount, the
     /// printers it goes to and, for a combo, the lines of its parts (BasketCombo). Type 1 is a
     /// product and 2, 3 and 4 the combos; Mode 1 is a line of its own, 2 and 3 a part of the combo

@@ -13,6 +13,12 @@ namespace Pritelor.Suite.Core.Operations
     /// </summary>
     public class HoldedOrderOperation : BaseEntity
     {
+        /// <summary>The account a sale put on hold is saved under (SaveOrder's userID).</summary>
+        public enum StatusOrder
+        {
+            hold = 1
+        }
+
         #region constructor
         public HoldedOrderOperation() { }
         #endregion constructor

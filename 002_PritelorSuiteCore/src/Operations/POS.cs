@@ -24,6 +24,12 @@ namespace Pritelor.Suite.Core.Operations
 			Combo = 3
 		};
 
+		/// <summary>The status of a sale's order (orders.status): 2 an advance payment.</summary>
+		public enum OrderStatus
+		{
+			Advance_Payment = 2
+		}
+
 		public BasketLine chngLine;
 		private Basket posBasket = new Basket();							// Cuerpo de la venta
 		private Payment payment=new Payment();								// Pago de la venta
