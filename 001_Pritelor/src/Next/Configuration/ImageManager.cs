@@ -6,9 +6,9 @@ namespace Pritelor.Next.Configuration
 {
 	/// <summary>
 	/// Reads the images file (Common/config/images.config):
-	/// &lt;images&gt;&lt;image name="POS" path="../images/pos.png" /&gt;&lt;/images&gt;.
-	/// A relative path is taken from the file's folder; names are matched in any casing and a
-	/// name the file lacks gives an empty text.
+	/// &lt;images&gt;&lt;image name="POS" path="../Common/images/pos.png" /&gt;&lt;/images&gt;.
+	/// A path is relative to the program's folder; names are matched in any casing; a name the
+	/// file lacks gives an empty text.
 	/// </summary>
 	public class ImageManager
 	{
@@ -27,7 +27,7 @@ namespace Pritelor.Next.Configuration
 			foreach (XmlElement image in document.GetElementsByTagName("image"))
 			{
 				if (string.Equals(image.GetAttribute("name"), name, StringComparison.OrdinalIgnoreCase))
-					return Path.Combine(Path.GetDirectoryName(Path.GetFullPath(filename)), image.GetAttribute("path"));
+					return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, image.GetAttribute("path"));
 			}
 			return string.Empty;
 		}

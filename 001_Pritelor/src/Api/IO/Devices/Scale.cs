@@ -1,73 +1,93 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.IO.Ports;
 using System.Text.RegularExpressions;
+using System.Xml;
 
 namespace Pritelor.Api.IO.Devices
 {
 	/// <summary>
-	/// The weighing scale on a serial port (PortName, 9600 8N1). Connect opens the port; a port
-	/// that can't be opened leaves the scale unconnected. GetWeight asks for the weight (the "P"
-	/// command) and reads the first number of the scale's answer, in kilograms; with no scale
-	/// connected or no answer in time it throws.
+	/// The weighing scale on a serial port of the workstation: the port is the "scaleCOM" key of
+	/// the workstation's settings (Common/config/envVariables.config), COM2 when it has none, at
+	/// 9600 bauds, 8 bits, no parity. GetWeight asks the scale for the weight ("P") and reads the
+	/// first number of its answer, in kilograms; with no scale connected (no such port, or no
+	/// answer) the weight is 0.
 	/// </summary>
 	public class Scale
 	{
-		private static readonly Regex weight = new Regex(@"[-+]?\d+(\.\d+)?");
 		private SerialPort port;
 
 		public Scale()
 		{
-			PortName = "COM2";
-			Timeout = 1000;
+			port = new SerialPort(PortSetting(), 9600, Parity.None, 8, StopBits.One);
+			port.ReadTimeout = 1000;
+			port.WriteTimeout = 1000;
 		}
 
-		public string PortName { get; set; }
-
-		/// <summary>How long GetWeight waits for the answer, in milliseconds.</summary>
-		public int Timeout { get; set; }
-
-		public bool Connected
+		private static string PortSetting()
 		{
-			get { return port != null && port.IsOpen; }
-		}
-
-		public void Connect()
-		{
-			Disconnect();
 			try
 			{
-				port = new SerialPort(PortName, 9600, Parity.None, 8, StopBits.One);
-				port.ReadTimeout = Timeout;
-				port.WriteTimeout = Timeout;
-				port.Open();
+				XmlDocument settings = new XmlDocument();
+				settings.Load(AppDomain.CurrentDomain.BaseDirectory + "../Common/config/envVariables.config");
+				XmlElement key = (XmlElement)settings.SelectSingleNode("//add[@key='scaleCOM']");
+				if (key != null && key.GetAttribute("value") != "")
+					return key.GetAttribute("value");
 			}
-			catch (Exception)
+			catch (IOException)
 			{
-				port = null;
 			}
+			catch (XmlException)
+			{
+			}
+			return "COM2";
 		}
 
-		public double GetWeight()
+		/// <summary>Opens the port; a port the workstation lacks stays closed.</summary>
+		public void Connect()
 		{
-			if (!Connected)
-				throw new InvalidOperationException("La báscula no está conectada en " + PortName);
-			port.DiscardInBuffer();
-			port.Write("P");
-			Match match = weight.Match(port.ReadLine());
-			if (!match.Success)
-				throw new FormatException("La báscula no envió un peso");
-			return double.Parse(match.Value, CultureInfo.InvariantCulture);
+			try
+			{
+				if (!port.IsOpen)
+					port.Open();
+			}
+			catch (IOException)
+			{
+			}
+			catch (UnauthorizedAccessException)
+			{
+			}
+			catch (ArgumentException)
+			{
+			}
 		}
 
 		public void Disconnect()
 		{
-			if (port != null)
+			if (port.IsOpen)
+				port.Close();
+		}
+
+		/// <summary>The weight on the scale, in kilograms; 0 when the scale doesn't answer.</summary>
+		public double GetWeight()
+		{
+			if (!port.IsOpen)
+				return 0;
+			try
 			{
-				if (port.IsOpen)
-					port.Close();
-				port.Dispose();
-				port = null;
+				port.DiscardInBuffer();
+				port.Write("P");
+				Match number = Regex.Match(port.ReadLine(), @"-?\d+(\.\d+)?");
+				return number.Success ? double.Parse(number.Value, CultureInfo.InvariantCulture) : 0;
+			}
+			catch (TimeoutException)
+			{
+				return 0;
+			}
+			catch (IOException)
+			{
+				return 0;
 			}
 		}
 	}
