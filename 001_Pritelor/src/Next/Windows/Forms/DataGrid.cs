@@ -890,5 +890,85 @@ namespace Pritelor.Next.Windows.Forms
 				Select(CurrentRowIndex);
 			}
 		}
+
+		/// <summary>
+		/// The grid's table styles. Mono refuses a second style of a mapping name already there even
+		/// when the name is empty, as the designer leaves the styles that a screen never names; such a
+		/// second unnamed style joins under a name of its own, so the first unnamed one maps as before.
+		/// </summary>
+		public new TableStyleCollection TableStyles
+		{
+			get { return new TableStyleCollection(base.TableStyles); }
+		}
+
+		/// <summary>The grid's table styles, as GridTableStylesCollection gives them.</summary>
+		public class TableStyleCollection : IEnumerable
+		{
+			private static int unnamed;
+			private readonly GridTableStylesCollection styles;
+
+			internal TableStyleCollection(GridTableStylesCollection styles)
+			{
+				this.styles = styles;
+			}
+
+			public DataGridTableStyle this[int index]
+			{
+				get { return styles[index]; }
+			}
+
+			public DataGridTableStyle this[string mappingName]
+			{
+				get { return styles[mappingName]; }
+			}
+
+			public int Count
+			{
+				get { return styles.Count; }
+			}
+
+			public int Add(DataGridTableStyle style)
+			{
+				if (String.IsNullOrEmpty(style.MappingName) && styles.Contains(""))
+					style.MappingName = "(sin nombre " + (++unnamed) + ")";
+				return styles.Add(style);
+			}
+
+			public void AddRange(DataGridTableStyle[] tables)
+			{
+				foreach (DataGridTableStyle style in tables)
+					Add(style);
+			}
+
+			public void Clear()
+			{
+				styles.Clear();
+			}
+
+			public bool Contains(string name)
+			{
+				return styles.Contains(name);
+			}
+
+			public bool Contains(DataGridTableStyle style)
+			{
+				return styles.Contains(style);
+			}
+
+			public void Remove(DataGridTableStyle style)
+			{
+				styles.Remove(style);
+			}
+
+			public IEnumerator GetEnumerator()
+			{
+				return styles.GetEnumerator();
+			}
+
+			public static implicit operator GridTableStylesCollection(TableStyleCollection collection)
+			{
+				return collection.styles;
+			}
+		}
 	}
 }
