@@ -21,9 +21,10 @@ namespace Pritelor.Next.Windows.Forms
 		}
 
 		/// <summary>
-		/// The value of the item selected. A number selects the item whose value is its text when the
-		/// values are texts, as SqlHelper's are (the framework on Windows finds it so; Mono compares
-		/// the values as they are, finds none and leaves no item selected).
+		/// The value of the item selected. A value of another type than the items' values selects the
+		/// item whose value it converts to (a number that of its text when the values are texts, as
+		/// SqlHelper's are, a text that of its number): the framework on Windows finds it so; Mono
+		/// compares the values as they are, finds none and leaves no item selected.
 		/// </summary>
 		public new object SelectedValue
 		{
@@ -31,9 +32,18 @@ namespace Pritelor.Next.Windows.Forms
 			set
 			{
 				DataTable table = DataSource is DataView ? ((DataView)DataSource).Table : DataSource as DataTable;
-				if (value != null && !(value is string) && table != null && table.Columns.Contains(ValueMember)
-					&& table.Columns[ValueMember].DataType == typeof(string))
-					value = Convert.ToString(value, CultureInfo.InvariantCulture);
+				if (value != null && value != DBNull.Value && table != null && table.Columns.Contains(ValueMember)
+					&& table.Columns[ValueMember].DataType != value.GetType())
+				{
+					try
+					{
+						value = Convert.ChangeType(value, table.Columns[ValueMember].DataType, CultureInfo.InvariantCulture);
+					}
+					catch (Exception)
+					{
+						// A value that doesn't convert selects nothing, as it would unconverted.
+					}
+				}
 				base.SelectedValue = value;
 			}
 		}

@@ -1,0 +1,261 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using Pritelor.Api.Database;
+using Pritelor.Suite.Security;
+using Pritelor.Suite.Tests.Pritelor;
+using Pritelor.Suite.Tests.Security;
+using Xunit;
+
+namespace Pritelor.Suite.Tests.Screens.Admin
+{
+    /// <summary>
+    /// The screens of users and permissions, organisation, summary reports and treasury as the main
+    /// form opens them (the type by its name, InitializeForm with the logged-in main form as parent),
+    /// their fields set and their buttons' handlers called, the result read from the database. The
+    /// screens join the build with the whole screens' project; until then these tests are skipped.
+    /// </summary>
+    [Collection("Session")]
+    public class AdminScreenTests
+    {
+        private const string NotBuilt = "the screens' project builds the admin screens once every slice compiles";
+
+        [Fact(Skip = NotBuilt)]
+        public void UserChangesItsPassword()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Password();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact(Skip = NotBuilt)]
+        public void WrongCurrentPasswordOrUnconfirmedNewOneIsRefused()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().PasswordRefused();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact(Skip = NotBuilt)]
+        public void RegisteredIncomeRaisesTheAccountsBalance()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Income();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact(Skip = NotBuilt)]
+        public void IncomeWithoutAmountOrCustomerIsRefused()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().IncomeRefused();
+            Assert.True(failure == "", failure);
+        }
+
+        public class ScreenProbe : MarshalByRefObject
+        {
+            private DataHelper db;
+
+            private string Run(Action body)
+            {
+                try
+                {
+                    db = SessionProbe.Connect();
+                    AnswerMessages();
+                    body();
+                    return "";
+                }
+                catch (Exception ex)
+                {
+                    Exception inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
+                    return inner.GetType().Name + ": " + inner.Message + "\n" + inner.StackTrace;
+                }
+            }
+
+            private static global::Pritelor.Suite.Forms.SuiteForm Parent()
+            {
+                Session session = new Session();
+                session.DataHelper = SessionProbe.Connect();
+                Assert.True(session.LoginLocal("admin", "admin"));
+                Assert.True(session.LoadSessionLocal());
+                session.Variables.Add("FullVer", 0);
+                global::Pritelor.Suite.Forms.SuiteForm parent = new global::Pritelor.Suite.Forms.SuiteForm();
+                parent.DataHelper = session.DataHelper;
+                parent.AppSession = session;
+                return parent;
+            }
+
+            /// <summary>The screen of that type opened from a logged-in parent, as OpenForm does, once started.</summary>
+            private static Form Open(string typeName)
+            {
+                Type type = Type.GetType("Pritelor.Suite.Erp.Forms." + typeName + ", Pritelor.Suite.Erp.Forms", true);
+                global::Pritelor.Suite.Forms.SuiteForm screen = (global::Pritelor.Suite.Forms.SuiteForm)Activator.CreateInstance(type);
+                screen.InitializeForm(Parent());
+                for (int i = 0; i < 50 && screen.AppSession == null; i++)
+                    Application.DoEvents();
+                Assert.NotNull(screen.AppSession);
+                return screen;
+            }
+
+            private static FieldInfo FieldOf(object target, string name)
+            {
+                for (Type type = target.GetType(); type != null; type = type.BaseType)
+                {
+                    FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                    if (field != null)
+                        return field;
+                }
+                throw new MissingFieldException(target.GetType().Name, name);
+            }
+
+            private static object Field(object target, string name)
+            {
+                return FieldOf(target, name).GetValue(target);
+            }
+
+            private static void Set(object target, string name, string text)
+            {
+                ((Control)Field(target, name)).Text = text;
+            }
+
+            private static void Select(object target, string name, object value)
+            {
+                object combo = Field(target, name);
+                (combo.GetType().GetProperty("SelectedValue", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
+                    ?? typeof(ComboBox).GetProperty("SelectedValue")).SetValue(combo, value, null);
+                Application.DoEvents();
+            }
+
+            private static object Call(object target, string method, params object[] arguments)
+            {
+                for (Type type = target.GetType(); type != null; type = type.BaseType)
+                {
+                    MethodInfo found = type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                    if (found != null)
+                        return found.Invoke(target, found.GetParameters().Length == 0 ? null : (arguments.Length > 0 ? arguments : new object[] { null, EventArgs.Empty }));
+                }
+                throw new MissingMethodException(target.GetType().Name, method);
+            }
+
+            private static string Messages = "";
+
+            /// <summary>Answers every message box with its first button, noting its text.</summary>
+            private static void AnswerMessages()
+            {
+                Timer timer = new Timer();
+                timer.Interval = 200;
+                timer.Tick += delegate
+                {
+                    foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                        if (form.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
+                        {
+                            foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
+                                if (field.FieldType == typeof(string))
+                                    Messages += field.GetValue(form) + "\n";
+                            foreach (Control control in form.Controls)
+                                if (control is Button)
+                                {
+                                    ((Button)control).PerformClick();
+                                    break;
+                                }
+                        }
+                };
+                timer.Start();
+            }
+
+            private string Scalar(string sql)
+            {
+                return Convert.ToString(db.QueryScalar(sql));
+            }
+
+            public string Password()
+            {
+                return Run(delegate
+                {
+                    try
+                    {
+                        Form screen = Open("UserPasswordUpdateForm");
+                        Set(screen, "mskTxtPasswordCurrent", "admin");
+                        Set(screen, "mskTxtPasswordNew", "n3wClave");
+                        Set(screen, "mskTxtPasswordNewConfirmation", "n3wClave");
+                        Call(screen, "btnSave_Click");
+                        Assert.Equal("n3wClave", Scalar("SELECT password FROM users WHERE login_name = 'admin'"));
+                        Session session = new Session();
+                        session.DataHelper = SessionProbe.Connect();
+                        Assert.False(session.LoginLocal("admin", "admin"));
+                        Assert.True(session.LoginLocal("admin", "n3wClave"));
+                    }
+                    finally
+                    {
+                        db.Update("UPDATE users SET password = 'admin' WHERE login_name = 'admin'");
+                    }
+                });
+            }
+
+            public string PasswordRefused()
+            {
+                return Run(delegate
+                {
+                    Form screen = Open("UserPasswordUpdateForm");
+                    Set(screen, "mskTxtPasswordCurrent", "otra");
+                    Set(screen, "mskTxtPasswordNew", "n3wClave");
+                    Set(screen, "mskTxtPasswordNewConfirmation", "n3wClave");
+                    Call(screen, "btnSave_Click");
+                    Set(screen, "mskTxtPasswordCurrent", "admin");
+                    Set(screen, "mskTxtPasswordNewConfirmation", "n3wClavf");
+                    Call(screen, "btnSave_Click");
+                    Assert.Equal("admin", Scalar("SELECT password FROM users WHERE login_name = 'admin'"));
+                    Assert.Contains("no corresponde", Messages);
+                    Assert.Contains("no coinciden", Messages);
+                });
+            }
+
+            /// <summary>The income screen with an income of that amount for the customer, on bank account 1.</summary>
+            private static Form IncomeOf(string amount, string customer)
+            {
+                Form screen = Open("IncomeStdForm");
+                Select(screen, "cmbEnterprise", 1);
+                Select(screen, "cmbBankAcc", 1);
+                Select(screen, "cmbPayType", 9);
+                Select(screen, "cmbCurrency", 1);
+                Select(screen, "cmbConcept", 1);
+                Set(screen, "mskTxtIncomeAmt", amount);
+                Set(screen, "mskTxtReference", "DEP-001");
+                Set(screen, "mskTxtCustomers", customer);
+                return screen;
+            }
+
+            private string Available(int account)
+            {
+                return Scalar("SELECT COALESCE(sum(available_amt), 0)::numeric(12,2) FROM treasury_movements WHERE bank_account_id = " + account);
+            }
+
+            public string Income()
+            {
+                return Run(delegate
+                {
+                    decimal before = Convert.ToDecimal(Available(1));
+                    Form screen = IncomeOf("1250.50", "Cliente de mostrador");
+                    Call(screen, "btnRegistry_Click");
+                    Assert.Equal(before + 1250.50m, Convert.ToDecimal(Available(1)));
+                    Assert.Equal("1", Scalar("SELECT treasury_income_status_id FROM treasury_incomes WHERE reference = 'DEP-001' ORDER BY treasury_incomes_id DESC LIMIT 1"));
+                    screen.Close();
+                });
+            }
+
+            public string IncomeRefused()
+            {
+                return Run(delegate
+                {
+                    string count = Scalar("SELECT count(*) FROM treasury_incomes");
+                    Form screen = IncomeOf("", "Cliente de mostrador");
+                    Call(screen, "btnRegistry_Click");
+                    Set(screen, "mskTxtIncomeAmt", "100");
+                    Set(screen, "mskTxtCustomers", "");
+                    Call(screen, "btnRegistry_Click");
+                    Assert.Equal(count, Scalar("SELECT count(*) FROM treasury_incomes"));
+                    Assert.Contains("cantidad del ingreso", Messages);
+                    Assert.Contains("elegir al cliente", Messages);
+                    screen.Close();
+                });
+            }
+        }
+    }
+}
