@@ -39,6 +39,8 @@ ALTER TABLE employee_access ADD COLUMN IF NOT EXISTS updated_by integer;
 ALTER TABLE employee_access ADD COLUMN IF NOT EXISTS activated smallint;
 
 -- Organisation: companies and their franchises, stores' catalogues.
+CREATE SEQUENCE IF NOT EXISTS sq_companies;
+CREATE SEQUENCE IF NOT EXISTS sq_franchises;
 ALTER TABLE companies ADD COLUMN IF NOT EXISTS code varchar;
 ALTER TABLE companies ADD COLUMN IF NOT EXISTS description varchar;
 ALTER TABLE companies ADD COLUMN IF NOT EXISTS created timestamp;

@@ -14,6 +14,8 @@ INSERT INTO store_status (store_status_id, name) VALUES (1, 'Activa'), (2, 'Inac
 INSERT INTO store_type (store_type_id, name) VALUES (1, 'Tienda'), (2, 'Restaurante'), (3, 'Almacén') ON CONFLICT DO NOTHING;
 INSERT INTO customer_account_type (cacc_type_id, name) VALUES (1, 'Crédito'), (2, 'Subsidio') ON CONFLICT DO NOTHING;
 INSERT INTO service_type (service_type_id, name) VALUES (1, 'Entrega'), (2, 'Instalación') ON CONFLICT DO NOTHING;
+SELECT setval('sq_companies', (SELECT COALESCE(max(company_id), 0) + 1 FROM companies), false);
+SELECT setval('sq_franchises', (SELECT COALESCE(max(franchise_id), 0) + 1 FROM franchises), false);
 INSERT INTO tbl_efevo (id, amount) VALUES (1, 0) ON CONFLICT DO NOTHING;
 
 -- The screens of the slice in the navigation pane
@@ -59,3 +61,12 @@ INSERT INTO group_tree_nodes (acc_tree_node_id, ugroup_id, permissions, activate
   SELECT n.acc_tree_node_id, g.ugroup_id, '255', 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP
   FROM access_tree_nodes n, ugroups g
   WHERE g.name = 'Administradores' AND n.acc_tree_node_id BETWEEN 1100 AND 1199;
+
+-- A second bank account of the company, for transfers between accounts
+INSERT INTO bank_accounts (bank_account_id, bank_id, company_id, currency_id, account, description, activated, deleted)
+  SELECT 2, 1, 1, 1, '0002', 'Cuenta de inversión', 1, 0 WHERE NOT EXISTS (SELECT 1 FROM bank_accounts WHERE bank_account_id = 2);
+
+-- The authorisation of treasury outcomes and transfers (SelectableProcessType 10)
+INSERT INTO workflow_processes (process_id, name, form_name, ugroup_id)
+  SELECT 10, 'Autorización de egreso', 'Pritelor.Suite.Erp.Forms.OutcomeAuthorizationStdForm', ugroup_id
+  FROM ugroups WHERE name = 'Administradores' AND NOT EXISTS (SELECT 1 FROM workflow_processes WHERE process_id = 10);

@@ -49,6 +49,20 @@ namespace Pritelor.Suite.Tests.Screens.Admin
             Assert.True(failure == "", failure);
         }
 
+        [Fact(Skip = NotBuilt)]
+        public void AuthorisedTransferMovesTheBalanceBetweenTwoAccounts()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Transfer();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact(Skip = NotBuilt)]
+        public void CompanyIsAddedWithItsFranchise()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Company();
+            Assert.True(failure == "", failure);
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             private DataHelper db;
@@ -253,6 +267,64 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                     Assert.Equal(count, Scalar("SELECT count(*) FROM treasury_incomes"));
                     Assert.Contains("cantidad del ingreso", Messages);
                     Assert.Contains("elegir al cliente", Messages);
+                    screen.Close();
+                });
+            }
+            public string Transfer()
+            {
+                return Run(delegate
+                {
+                    using (global::Pritelor.Suite.Tests.Shell.ProgramRun.StartNotifier())
+                    {
+                        decimal origin = Convert.ToDecimal(Available(1)), destination = Convert.ToDecimal(Available(2));
+                        Form screen = Open("TransferBtwnBankingAccountsStdForm");
+                        Select(screen, "cmbEnterprise", 1);
+                        Select(screen, "cmbOriginBankAcc", 1);
+                        Select(screen, "cmbDestBankAcc", 2);
+                        Select(screen, "cmbOriginCurrency", 1);
+                        Select(screen, "cmbDestCurrency", 1);
+                        Select(screen, "cmbOriginConcept", 1);
+                        Select(screen, "cmbDestConcept", 2);
+                        Set(screen, "mskTxtOriginAmt", "300");
+                        Set(screen, "mskTxtDestAmt", "300");
+                        Call(screen, "btnRegistry_Click");
+                        string outcome = Scalar("SELECT max(treasury_outcomes_id) FROM treasury_outcomes WHERE bank_account_id = 1 AND amount = 300");
+                        Assert.Equal("2", Scalar("SELECT treasury_outcome_status_id FROM treasury_outcomes WHERE treasury_outcomes_id = " + outcome));
+                        Assert.Equal(origin, Convert.ToDecimal(Available(1)));
+                        string workFlow = Scalar("SELECT max(w.wrk_flw_id) FROM workflows w JOIN workflow_parameters p ON p.wrk_flw_id = w.wrk_flw_id " +
+                            "WHERE w.process_id = 10 AND p.name = 'treasury_outcomes_id' AND p.value = '" + outcome + "'");
+                        Assert.NotEqual("", workFlow);
+                        screen.Close();
+
+                        // The task's form, as the main form opens it for the authoriser.
+                        Type authType = Type.GetType("Pritelor.Suite.Erp.Forms.OutcomeAuthorizationStdForm, Pritelor.Suite.Erp.Forms", true);
+                        global::Pritelor.Suite.Forms.AuthForm auth = (global::Pritelor.Suite.Forms.AuthForm)Activator.CreateInstance(authType);
+                        auth.WorkFlowId = Convert.ToInt32(workFlow);
+                        auth.InitializeForm(Parent());
+                        for (int i = 0; i < 50 && auth.AppSession == null; i++)
+                            Application.DoEvents();
+                        Call(auth, "btnAccept_Click");
+                        Assert.Equal("3", Scalar("SELECT treasury_outcome_status_id FROM treasury_outcomes WHERE treasury_outcomes_id = " + outcome));
+                        Assert.Equal(origin - 300, Convert.ToDecimal(Available(1)));
+                        Assert.Equal(destination + 300, Convert.ToDecimal(Available(2)));
+                    }
+                });
+            }
+
+            public string Company()
+            {
+                return Run(delegate
+                {
+                    Form screen = Open("CompanyStdForm");
+                    Call(screen, "buttonAdd_Click");
+                    Set(screen, "mskCodeNew", "EMP2");
+                    Set(screen, "mskNameNew", "Comercial del Norte");
+                    Set(screen, "mskDescriptionNew", "Segunda empresa");
+                    ((ListBox)Field(screen, "lbxFranquiciasNew")).SetSelected(0, true);
+                    Call(screen, "btnSave_Click");
+                    string company = Scalar("SELECT company_id FROM companies WHERE code = 'EMP2' AND name = 'Comercial del Norte'");
+                    Assert.NotEqual("", company);
+                    Assert.Equal("1", Scalar("SELECT count(*) FROM company_franchise WHERE company_id = " + company));
                     screen.Close();
                 });
             }
