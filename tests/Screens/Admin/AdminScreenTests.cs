@@ -63,6 +63,20 @@ namespace Pritelor.Suite.Tests.Screens.Admin
             Assert.True(failure == "", failure);
         }
 
+        [Fact(Skip = NotBuilt)]
+        public void CategoryReportSumsTheSalesOfTheDatesChosen()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().CategoryReport();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact(Skip = NotBuilt)]
+        public void EmployeesExitIsRegisteredByHand()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Access();
+            Assert.True(failure == "", failure);
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             private DataHelper db;
@@ -327,6 +341,73 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                     Assert.Equal("1", Scalar("SELECT count(*) FROM company_franchise WHERE company_id = " + company));
                     screen.Close();
                 });
+            }
+            /// <summary>A sale of store 1 on that date: 3 pieces of product 1 for 45.00 and 2 of product 2 for 10.00.</summary>
+            private void Sale(string created)
+            {
+                global::Pritelor.Next.Collections.Hashtable values = new global::Pritelor.Next.Collections.Hashtable();
+                values.Add("@created@", created, true);
+                Assert.True(db.Update("INSERT INTO orders (order_id, store_id, status, takeout, created, local_code, grand_total) " +
+                    "VALUES (nextval('sq_orders'), 1, 1, 0, @created@::timestamp, 'ADM-TEST', 55)", values), db.exception.Message);
+                Assert.True(db.Update("INSERT INTO order_lines (order_line_id, order_id, product_id, qty_ordered, total_line, created) " +
+                    "SELECT nextval('sq_order_lines'), currval('sq_orders'), p.id, p.qty, p.total, @created@::timestamp " +
+                    "FROM (VALUES (1, 3, 45.00), (2, 2, 10.00)) AS p (id, qty, total)", values), db.exception.Message);
+            }
+
+            private void RemoveSales()
+            {
+                db.Update("DELETE FROM order_lines WHERE order_id IN (SELECT order_id FROM orders WHERE local_code = 'ADM-TEST')");
+                db.Update("DELETE FROM orders WHERE local_code = 'ADM-TEST'");
+            }
+
+            public string CategoryReport()
+            {
+                return Run(delegate
+                {
+                    try
+                    {
+                        Sale("2001-03-10 12:00:00");
+                        Sale("2001-04-02 12:00:00");
+                        Form screen = Open("CategoryReportForm");
+                        DateTimePicker from = (DateTimePicker)Field(screen, "dtpSchCreatedDateMin"), to = (DateTimePicker)Field(screen, "dtpSchCreatedDateMax");
+                        from.Checked = true;
+                        from.Value = new DateTime(2001, 3, 1);
+                        to.Checked = true;
+                        to.Value = new DateTime(2001, 3, 31);
+                        Call(screen, "buttonSearch_Click");
+                        DataTable totals = Table(Field(screen, "dgdAdmnTotals"));
+                        Assert.Equal(5m, Convert.ToDecimal(totals.Rows[0]["qty"]));
+                        Assert.Equal(55m, Convert.ToDecimal(totals.Rows[0]["total"]));
+                        Assert.Equal(1, Table(Field(screen, "dataGridResult")).Rows.Count);
+                        screen.Close();
+                    }
+                    finally
+                    {
+                        RemoveSales();
+                    }
+                });
+            }
+
+            public string Access()
+            {
+                return Run(delegate
+                {
+                    Form screen = Open("AccessControl");
+                    FieldOf(screen, "employeeID").SetValue(screen, "1");
+                    Set(screen, "txtID", "2");
+                    ((ComboBox)Field(screen, "cmbType")).SelectedIndex = 1;
+                    ((DateTimePicker)Field(screen, "dteDate")).Value = new DateTime(2001, 3, 10, 18, 30, 0);
+                    Call(screen, "btnInsert_Click");
+                    Assert.Equal("2", Scalar("SELECT type FROM employee_access WHERE employee_id = 1 AND bpartner_id = 2 AND access_date = '2001-03-10 18:30:00'"));
+                    db.Update("DELETE FROM employee_access WHERE access_date = '2001-03-10 18:30:00'");
+                    screen.Close();
+                });
+            }
+
+            private static DataTable Table(object grid)
+            {
+                object source = grid.GetType().GetProperty("DataSource").GetValue(grid, null);
+                return source is DataView ? ((DataView)source).Table : (DataTable)source;
             }
         }
     }
