@@ -77,6 +77,13 @@ namespace Pritelor.Suite.Tests.Screens.Admin
             Assert.True(failure == "", failure);
         }
 
+        [Fact(Skip = NotBuilt)]
+        public void NewGroupsMenuIsWhatItsUserReachesAfterLoggingIn()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Group();
+            Assert.True(failure == "", failure);
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             private DataHelper db;
@@ -401,6 +408,46 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                     Assert.Equal("2", Scalar("SELECT type FROM employee_access WHERE employee_id = 1 AND bpartner_id = 2 AND access_date = '2001-03-10 18:30:00'"));
                     db.Update("DELETE FROM employee_access WHERE access_date = '2001-03-10 18:30:00'");
                     screen.Close();
+                });
+            }
+
+            public string Group()
+            {
+                return Run(delegate
+                {
+                    try
+                    {
+                        Form screen = Open("UserProfilesAdministrator");
+                        Call(screen, "buttonAdd_Click");
+                        string group = ((Control)Field(screen, "mskTxtNPProfileId")).Text;
+                        Set(screen, "mskTxtNPName", "Tesoreros");
+                        TreeView menu = (TreeView)Field(screen, "tvwNPMenu");
+                        menu.SelectedNode = menu.Nodes[0];
+                        Call(screen, "btnNPAddAll_Click");
+                        Call(screen, "btnNPSave_Click");
+                        Assert.Equal("Tesoreros", Scalar("SELECT name FROM ugroups WHERE ugroup_id = " + group));
+                        Assert.Equal(Scalar("SELECT count(*) FROM access_tree_nodes WHERE activated = 1"),
+                            Scalar("SELECT count(*) FROM group_tree_nodes WHERE ugroup_id = " + group));
+                        screen.Close();
+
+                        // A user of only that group reaches, after logging in, the panes of the whole menu.
+                        Assert.True(db.Update("INSERT INTO users (usr_id, bpartner_id, login_name, name, password, corp_admin, activated, deleted) " +
+                            "SELECT nextval('sq_users'), bpartner_id, 'tesorero', 'Tesorero', 'clave', 0, 1, 0 FROM users WHERE login_name = 'admin'"));
+                        Assert.True(db.Update("INSERT INTO user_groups (ugroup_id, usr_id, status, created, updated) " +
+                            "SELECT " + group + ", usr_id, 1, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP FROM users WHERE login_name = 'tesorero'"));
+                        Session session = new Session();
+                        session.DataHelper = SessionProbe.Connect();
+                        Assert.True(session.LoginLocal("tesorero", "clave"));
+                        Assert.True(session.LoadSessionLocal());
+                        Assert.NotNull(session.XmlNavigationPane.SelectSingleNode("//Pane[@Label='Tesorería']/Items/Item[@Label='Traspasos entre cuentas']"));
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM user_groups WHERE usr_id IN (SELECT usr_id FROM users WHERE login_name = 'tesorero')");
+                        db.Update("DELETE FROM users WHERE login_name = 'tesorero'");
+                        db.Update("DELETE FROM group_tree_nodes WHERE ugroup_id IN (SELECT ugroup_id FROM ugroups WHERE name = 'Tesoreros')");
+                        db.Update("DELETE FROM ugroups WHERE name = 'Tesoreros'");
+                    }
                 });
             }
 
