@@ -47,6 +47,8 @@ INSERT INTO district (district_id, name, city_id, state_id, activated, deleted, 
   VALUES (1, 'Centro', 980, 18, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP) ON CONFLICT DO NOTHING;
 INSERT INTO district_sector_store (district_sector_store_id, district_id, delivery_sector_id, store_id, activated, created, updated)
   VALUES (1, 1, 1, 1, 1, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP) ON CONFLICT DO NOTHING;
+SELECT setval('sq_district', (SELECT max(district_id) FROM district));
+SELECT setval('sq_district_sector_store', (SELECT max(district_sector_store_id) FROM district_sector_store));
 
 INSERT INTO payment_type (payment_type_id, currency_id, name, code, activated, deleted, is_credit, is_pos_acceptable)
   VALUES (6, 1, 'Tarjeta de crédito de cliente', 'TCC', 1, 0, 1, 1) ON CONFLICT DO NOTHING;

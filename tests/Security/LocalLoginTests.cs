@@ -82,7 +82,7 @@ namespace Pritelor.Suite.Tests.Security
             Assert.Equal("1", session["CsvAllowedWrhsIn"]);
             Assert.Equal("1", session["CsvAllowedWrhsOut"]);
             Assert.Equal("1", session["CsvAllowedCompanies"]);
-            Assert.Equal("Alertas,Tareas,Memos,Reportes,Servicios,Paneles y Monitores", session["Panes"]);
+            Assert.Equal("Alertas,Tareas,Memos,Reportes,Servicios,Paneles y Monitores,Catálogos,Administración,Socios de negocio,Productos,Compras,Inventarios,Ventas,Punto de venta,Restaurante,Tesorería,Informes", session["Panes"]);
             Assert.Equal("Pendientes,Historial", session["Alertas"]);
             Assert.Equal("Archivo,Notificaciones", session["Menu"]);
             Assert.Equal("LogOff,OpenForm|s:Pritelor.Suite.Forms.ErpInfo", session["Archivo"]);
@@ -95,7 +95,8 @@ namespace Pritelor.Suite.Tests.Security
 
             // The bar lists the panes in reverse order of the document.
             Assert.Equal(new[] {
-                "Paneles y Monitores", "Servicios", "Reportes", "Memos", "Tareas", "Alertas",
+                "Informes", "Tesorería", "Restaurante", "Punto de venta", "Ventas", "Inventarios", "Compras", "Productos",
+                "Socios de negocio", "Administración", "Catálogos", "Paneles y Monitores", "Servicios", "Reportes", "Memos", "Tareas", "Alertas",
                 "OpenNotifications:Pendientes", "OpenNotifications:Pendientes", "OpenNotifications:Pendientes", "OpenNotifications:Pendientes" }, navigation);
         }
 
@@ -153,7 +154,7 @@ namespace Pritelor.Suite.Tests.Security
                 "INSERT INTO access_tree_nodes (acc_tree_node_id, acc_tree_node_owner, priority, activated) VALUES (900, 13, 3, 1), (901, 13, 4, 1)",
                 "INSERT INTO menu_items (acc_tree_node_id, type, label, url) VALUES ('900', 2, 'Propias', 'OpenNotifications'), ('901', 2, 'Ajenas', 'OpenNotifications')",
                 "INSERT INTO user_tree_nodes (acc_tree_node_id, usr_id, permissions) VALUES (900, {user}, '1')" }));
-            Assert.Equal("Tareas,Memos,Reportes,Servicios,Paneles y Monitores", session["Panes"]);
+            Assert.Equal("Tareas,Memos,Reportes,Servicios,Paneles y Monitores,Catálogos,Administración,Socios de negocio,Productos,Compras,Inventarios,Ventas,Punto de venta,Restaurante,Tesorería,Informes", session["Panes"]);
             Assert.Equal("", session["Alertas"]);
             Assert.Equal("Pendientes,Historial,Propias", session["Tareas"]);
 
@@ -163,7 +164,7 @@ namespace Pritelor.Suite.Tests.Security
                 "INSERT INTO ugroups (ugroup_id, name, activated, deleted) VALUES (900, 'Inactivo', 0, 0)",
                 "INSERT INTO user_groups (ugroup_id, usr_id) VALUES (900, {user})",
                 "UPDATE group_tree_nodes SET ugroup_id = 900 WHERE acc_tree_node_id IN (3, 4, 5, 6, 7)" }));
-            Assert.Equal("Alertas,Tareas,Memos,Reportes,Paneles y Monitores", session["Panes"]);
+            Assert.Equal("Alertas,Tareas,Memos,Reportes,Paneles y Monitores,Catálogos,Administración,Socios de negocio,Productos,Compras,Inventarios,Ventas,Punto de venta,Restaurante,Tesorería,Informes", session["Panes"]);
             Assert.Equal("Archivo", session["Menu"]);
         }
     }

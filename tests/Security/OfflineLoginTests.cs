@@ -55,7 +55,7 @@ namespace Pritelor.Suite.Tests.Security
             Assert.Equal("1", session["CsvAllowedCompanies"]);
             Assert.Equal("1", session["companyId"]);
             Assert.Equal("es-MX", session["language"]);
-            Assert.Equal("Alertas,Tareas,Memos,Reportes,Servicios,Paneles y Monitores", session["Panes"]);
+            Assert.Equal("Alertas,Tareas,Memos,Reportes,Servicios,Paneles y Monitores,Catálogos,Administración,Socios de negocio,Productos,Compras,Inventarios,Ventas,Punto de venta,Restaurante,Tesorería,Informes", session["Panes"]);
             Assert.Equal("Archivo,Notificaciones", session["Menu"]);
         }
     }

@@ -58,6 +58,12 @@ namespace Pritelor.Next.Windows.Forms
 			container.Add(this);
 		}
 
+		/// <summary>The grid's table styles (see DataGridTableStyles).</summary>
+		public new DataGridTableStyles TableStyles
+		{
+			get { return new DataGridTableStyles(base.TableStyles); }
+		}
+
 		#region Properties
 
 		/// <summary>A DataTable set here is shown through a new DataView, which the getter returns.</summary>
