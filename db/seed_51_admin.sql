@@ -22,7 +22,7 @@ INSERT INTO tbl_efevo (id, amount) VALUES (1, 0) ON CONFLICT DO NOTHING;
 INSERT INTO access_tree_nodes (acc_tree_node_id, acc_tree_node_owner, priority, activated) VALUES
   (1100, 101, 1, 1), (1101, 101, 2, 1), (1103, 101, 4, 1), (1104, 101, 5, 1),
   (1105, 101, 6, 1), (1106, 101, 7, 1), (1107, 101, 8, 1), (1108, 101, 9, 1), (1109, 101, 10, 1),
-  (1110, 101, 11, 1), (1111, 101, 12, 1), (1112, 101, 13, 1), (1113, 101, 14, 1), (1114, 101, 15, 1),
+  (1110, 101, 11, 1), (1111, 101, 12, 1), (1112, 101, 13, 1), (1113, 101, 14, 1),
   (1115, 101, 16, 1), (1116, 101, 17, 1),
   (1120, 110, 1, 1), (1121, 110, 2, 1), (1122, 110, 3, 1), (1123, 110, 4, 1), (1124, 110, 5, 1),
   (1130, 109, 1, 1), (1131, 109, 2, 1), (1132, 109, 3, 1), (1133, 109, 4, 1), (1134, 109, 5, 1),
@@ -41,7 +41,6 @@ INSERT INTO menu_items (acc_tree_node_id, type, label, url, image) VALUES
   ('1111', 2, 'Almacenes', 'OpenForm|s:Pritelor.Suite.Erp.Forms.WarehouseStdForm', NULL),
   ('1112', 2, 'Ubicaciones de almacén', 'OpenForm|s:Pritelor.Suite.Erp.Forms.WarehouseLocationStdForm', NULL),
   ('1113', 2, 'Indicadores', 'OpenForm|s:Pritelor.Suite.Erp.Forms.ScoreCardStdForm', NULL),
-  ('1114', 2, 'Ticket', 'OpenForm|s:Pritelor.Suite.Erp.Forms.TicketConfigStdForm', NULL),
   ('1115', 2, 'Tipos de cambio', 'OpenForm|s:Pritelor.Suite.Erp.Forms.ExchangeRateForm', NULL),
   ('1116', 2, 'Actualización rápida', 'OpenForm|s:Pritelor.Suite.Erp.Forms.QuickUpdate', NULL),
   ('1120', 2, 'Ventas por categoría', 'OpenForm|s:Pritelor.Suite.Erp.Forms.CategoryReportForm', NULL),
