@@ -13,71 +13,68 @@ namespace Pritelor.Suite.Tests.Screens.Admin
     /// <summary>
     /// The screens of users and permissions, organisation, summary reports and treasury as the main
     /// form opens them (the type by its name, InitializeForm with the logged-in main form as parent),
-    /// their fields set and their buttons' handlers called, the result read from the database. The
-    /// screens join the build with the whole screens' project; until then these tests are skipped.
+    /// their fields set and their buttons' handlers called, the result read from the database.
     /// </summary>
     [Collection("Session")]
     public class AdminScreenTests
     {
-        private const string NotBuilt = "the screens' project builds the admin screens once every slice compiles";
-
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void UserChangesItsPassword()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Password();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void WrongCurrentPasswordOrUnconfirmedNewOneIsRefused()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().PasswordRefused();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void RegisteredIncomeRaisesTheAccountsBalance()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Income();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void IncomeWithoutAmountOrCustomerIsRefused()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().IncomeRefused();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void AuthorisedTransferMovesTheBalanceBetweenTwoAccounts()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Transfer();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void CompanyIsAddedWithItsFranchise()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Company();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void CategoryReportSumsTheSalesOfTheDatesChosen()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().CategoryReport();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void EmployeesExitIsRegisteredByHand()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Access();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void NewGroupsMenuIsWhatItsUserReachesAfterLoggingIn()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Group();
