@@ -1,9 +1,13 @@
+using System;
+
 namespace Pritelor.Enums
 {
-	/// <summary>The ids of the entries the program writes to its event log.</summary>
+	/// <summary>
+	/// The event ids the screens write their errors to the event log with.
+	/// </summary>
 	public enum EventIds
 	{
-		/// <summary>A query or command to the database failed.</summary>
-		Database_Query_Error = 1001
+		/// <summary>A query or update on the database failed (the id the business objects log their errors with).</summary>
+		Database_Query_Error = 2
 	}
 }

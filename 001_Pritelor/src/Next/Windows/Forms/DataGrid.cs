@@ -58,6 +58,12 @@ namespace Pritelor.Next.Windows.Forms
 			container.Add(this);
 		}
 
+		/// <summary>The grid's table styles (see DataGridTableStyles).</summary>
+		public new DataGridTableStyles TableStyles
+		{
+			get { return new DataGridTableStyles(base.TableStyles); }
+		}
+
 		#region Properties
 
 		/// <summary>A DataTable set here is shown through a new DataView, which the getter returns.</summary>
@@ -425,6 +431,14 @@ namespace Pritelor.Next.Windows.Forms
 			DataGridColumnStyle style = ColumnStyle(column);
 			if (style != null)
 				style.Width = width;
+		}
+
+		/// <summary>Sizes the column at the given place of the grid's columns.</summary>
+		public void SetColumnSize(int column, int width)
+		{
+			DataGridTableStyle style = TableStyle();
+			if (style != null && column >= 0 && column < style.GridColumnStyles.Count)
+				style.GridColumnStyles[column].Width = width;
 		}
 
 		/// <summary>Hides the column (its width becomes 0).</summary>
