@@ -953,7 +953,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdNPWrhsPermisions.Size = new System.Drawing.Size(490, 120);
             this.dgdNPWrhsPermisions.SqlCommand = null;
             this.dgdNPWrhsPermisions.TabIndex = 226;
-            this.dgdNPWrhsPermisions.TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdNPWrhsPermisions.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle215,
             this.dataGridTableStyle212,
             this.dataGridTableStyle209,
@@ -1010,7 +1010,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dataGridTableStyle40,
             this.dataGridTableStyle33,
             this.dataGridTableStyle28,
-            this.dataGridTableStyle9}));
+            this.dataGridTableStyle9});
             this.dgdNPWrhsPermisions.UpdateCommand = null;
             this.dgdNPWrhsPermisions.UseCheckBoxColumn = false;
             this.dgdNPWrhsPermisions.VoidEdit = false;

@@ -23,7 +23,7 @@ namespace Pritelor.Suite.Erp.Forms
       ((System.Windows.Forms.Control)(this.dgdEPWrhsPermisions)).Size = new System.Drawing.Size(490, 120);
       ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions)).SqlCommand = null;
       ((System.Windows.Forms.Control)(this.dgdEPWrhsPermisions)).TabIndex = 222;
-      ((System.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions)).TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+      ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions)).TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
                                                                                             this.dataGridTableStyle216,
                                                                                             this.dataGridTableStyle213,
                                                                                             this.dataGridTableStyle210,
@@ -80,7 +80,7 @@ namespace Pritelor.Suite.Erp.Forms
                                                                                             this.dataGridTableStyle42,
                                                                                             this.dataGridTableStyle34,
                                                                                             this.dataGridTableStyle30,
-                                                                                            this.dataGridTableStyle8}));
+                                                                                            this.dataGridTableStyle8});
       ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions)).UpdateCommand = null;
       ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions)).UseCheckBoxColumn = false;
       ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions)).VoidEdit = false;

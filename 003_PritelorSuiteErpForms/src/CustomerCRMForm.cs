@@ -925,7 +925,7 @@ namespace Pritelor.Suite.Erp.Forms {
 			this.dgdAdmnTotals.Size = new System.Drawing.Size(558, 45);
 			this.dgdAdmnTotals.SqlCommand = null;
 			this.dgdAdmnTotals.TabIndex = 70;
-			this.dgdAdmnTotals.TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdAdmnTotals.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle13,
             this.dataGridTableStyle12,
             this.dataGridTableStyle11,
@@ -951,7 +951,7 @@ namespace Pritelor.Suite.Erp.Forms {
             this.dataGridTableStyle19,
             this.dataGridTableStyle18,
             this.dataGridTableStyle17,
-            this.dataGridTableStyle4}));
+            this.dataGridTableStyle4});
 			this.dgdAdmnTotals.UpdateCommand = null;
 			this.dgdAdmnTotals.UseCheckBoxColumn = false;
 			this.dgdAdmnTotals.VoidEdit = false;

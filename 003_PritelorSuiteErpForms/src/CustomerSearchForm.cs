@@ -1126,7 +1126,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.datagridPAccounts.Size = new System.Drawing.Size(744, 176);
             this.datagridPAccounts.SqlCommand = null;
             this.datagridPAccounts.TabIndex = 0;
-            this.datagridPAccounts.TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+            this.datagridPAccounts.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle67,
             this.dataGridTableStyle64,
             this.dataGridTableStyle62,
@@ -1151,7 +1151,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dataGridTableStyle14,
             this.dataGridTableStyle12,
             this.dataGridTableStyle15,
-            this.dataGridTableStyle10}));
+            this.dataGridTableStyle10});
             this.datagridPAccounts.UpdateCommand = null;
             this.datagridPAccounts.UseCheckBoxColumn = false;
             this.datagridPAccounts.VoidEdit = false;
@@ -1332,7 +1332,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dataGridPpAccounts.Size = new System.Drawing.Size(744, 176);
             this.dataGridPpAccounts.SqlCommand = null;
             this.dataGridPpAccounts.TabIndex = 0;
-            this.dataGridPpAccounts.TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dataGridPpAccounts.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle68,
             this.dataGridTableStyle65,
             this.dataGridTableStyle63,
@@ -1357,7 +1357,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dataGridTableStyle17,
             this.dataGridTableStyle13,
             this.dataGridTableStyle16,
-            this.dataGridTableStyle11}));
+            this.dataGridTableStyle11});
             this.dataGridPpAccounts.UpdateCommand = null;
             this.dataGridPpAccounts.UseCheckBoxColumn = false;
             this.dataGridPpAccounts.VoidEdit = false;

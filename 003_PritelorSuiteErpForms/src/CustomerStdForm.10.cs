@@ -152,7 +152,7 @@ private void InitializeComponentPart6()
             tableStyleArray2[ 31] = this.dataGridTableStyle47;
             tableStyleArray2[ 32] = this.dataGridTableStyle20;
             tableStyleArray2[ 33] = this.dataGridTableStyle24;
-            gridTableStylesCollection42.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(tableStyleArray2));
+            new Pritelor.Next.Windows.Forms.DataGridTableStyles(gridTableStylesCollection42).AddRange(tableStyleArray2);
             this.dgdDetInvoiceEMail.UpdateCommand = null;
             this.dgdDetInvoiceEMail.UseCheckBoxColumn = false;
             this.dgdDetInvoiceEMail.VoidEdit = false;
@@ -472,7 +472,7 @@ private void InitializeComponentPart6()
             tableStyleArray2[ 31] = this.dataGridTableStyle56;
             tableStyleArray2[ 32] = this.dataGridTableStyle33;
             tableStyleArray2[ 33] = this.dataGridTableStyle17;
-            gridTableStylesCollection43.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(tableStyleArray2));
+            new Pritelor.Next.Windows.Forms.DataGridTableStyles(gridTableStylesCollection43).AddRange(tableStyleArray2);
             this.dgdEditInvoiceTelephones.UpdateCommand = null;
             this.dgdEditInvoiceTelephones.UseCheckBoxColumn = false;
             this.dgdEditInvoiceTelephones.VoidEdit = false;
@@ -609,7 +609,7 @@ private void InitializeComponentPart6()
             tableStyleArray2[ 30] = this.dataGridTableStyle69;
             tableStyleArray2[ 31] = this.dataGridTableStyle60;
             tableStyleArray2[ 32] = this.dataGridTableStyle22;
-            gridTableStylesCollection44.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(tableStyleArray2));
+            new Pritelor.Next.Windows.Forms.DataGridTableStyles(gridTableStylesCollection44).AddRange(tableStyleArray2);
             this.dgdEditInvoiceEMail.UpdateCommand = null;
             this.dgdEditInvoiceEMail.UseCheckBoxColumn = false;
             this.dgdEditInvoiceEMail.VoidEdit = false;
@@ -745,7 +745,7 @@ private void InitializeComponentPart6()
             tableStyleArray2[ 31] = this.dataGridTableStyle53;
             tableStyleArray2[ 32] = this.dataGridTableStyle30;
             tableStyleArray2[ 33] = this.dataGridTableStyle13;
-            gridTableStylesCollection45.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(tableStyleArray2));
+            new Pritelor.Next.Windows.Forms.DataGridTableStyles(gridTableStylesCollection45).AddRange(tableStyleArray2);
             this.dgdEditInvoiceFaxes.UpdateCommand = null;
             this.dgdEditInvoiceFaxes.UseCheckBoxColumn = false;
             this.dgdEditInvoiceFaxes.VoidEdit = false;

@@ -50,7 +50,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdEditFiscalFaxes.Size = new System.Drawing.Size(232, 302);
             this.dgdEditFiscalFaxes.SqlCommand = null;
             this.dgdEditFiscalFaxes.TabIndex = 8;
-            this.dgdEditFiscalFaxes.TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdEditFiscalFaxes.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
                         dataGridTableStyle690,
                         dataGridTableStyle672,
                         dataGridTableStyle645,
@@ -82,7 +82,7 @@ namespace Pritelor.Suite.Erp.Forms
                         dataGridTableStyle119,
                         dataGridTableStyle98,
                         dataGridTableStyle75,
-                        dataGridTableStyle52}));
+                        dataGridTableStyle52});
             this.dgdEditFiscalFaxes.UpdateCommand = null;
             this.dgdEditFiscalFaxes.UseCheckBoxColumn = false;
             this.dgdEditFiscalFaxes.VoidEdit = false;

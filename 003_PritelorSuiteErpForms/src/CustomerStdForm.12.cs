@@ -232,7 +232,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdEditFiscalEMail.Size = new System.Drawing.Size(232, 302);
             this.dgdEditFiscalEMail.SqlCommand = null;
             this.dgdEditFiscalEMail.TabIndex = 9;
-            this.dgdEditFiscalEMail.TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdEditFiscalEMail.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle691,
             this.dataGridTableStyle673,
             this.dataGridTableStyle646,
@@ -264,7 +264,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dataGridTableStyle120,
             this.dataGridTableStyle100,
             this.dataGridTableStyle78,
-            this.dataGridTableStyle57}));
+            this.dataGridTableStyle57});
             this.dgdEditFiscalEMail.UpdateCommand = null;
             this.dgdEditFiscalEMail.UseCheckBoxColumn = false;
             this.dgdEditFiscalEMail.VoidEdit = false;
@@ -690,10 +690,10 @@ namespace Pritelor.Suite.Erp.Forms
             this.dataGridEditDeliveryAddresses.Size = new System.Drawing.Size(748, 80);
             this.dataGridEditDeliveryAddresses.SqlCommand = null;
             this.dataGridEditDeliveryAddresses.TabIndex = 234;
-            this.dataGridEditDeliveryAddresses.TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dataGridEditDeliveryAddresses.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle692,
             this.dataGridTableStyle674,
-            this.dataGridTableStyle647}));
+            this.dataGridTableStyle647});
             this.dataGridEditDeliveryAddresses.UpdateCommand = null;
             this.dataGridEditDeliveryAddresses.UseCheckBoxColumn = false;
             this.dataGridEditDeliveryAddresses.VoidEdit = false;
@@ -764,7 +764,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdEditDevEmails.Size = new System.Drawing.Size(244, 47);
             this.dgdEditDevEmails.SqlCommand = null;
             this.dgdEditDevEmails.TabIndex = 236;
-            this.dgdEditDevEmails.TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdEditDevEmails.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle693,
             this.dataGridTableStyle658,
             this.dataGridTableStyle648,
@@ -800,7 +800,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dataGridTableStyle58,
             this.dataGridTableStyle29,
             this.dataGridTableStyle38,
-            this.dataGridTableStyle40}));
+            this.dataGridTableStyle40});
             this.dgdEditDevEmails.UpdateCommand = null;
             this.dgdEditDevEmails.UseCheckBoxColumn = false;
             this.dgdEditDevEmails.VoidEdit = false;
@@ -1070,7 +1070,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdEditDevFax.Size = new System.Drawing.Size(240, 47);
             this.dgdEditDevFax.SqlCommand = null;
             this.dgdEditDevFax.TabIndex = 235;
-            this.dgdEditDevFax.TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdEditDevFax.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle694,
             this.dataGridTableStyle659,
             this.dataGridTableStyle649,
@@ -1105,7 +1105,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dataGridTableStyle80,
             this.dataGridTableStyle59,
             this.dataGridTableStyle38,
-            this.dataGridTableStyle40}));
+            this.dataGridTableStyle40});
             this.dgdEditDevFax.UpdateCommand = null;
             this.dgdEditDevFax.UseCheckBoxColumn = false;
             this.dgdEditDevFax.VoidEdit = false;

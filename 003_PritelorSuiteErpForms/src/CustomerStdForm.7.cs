@@ -592,7 +592,7 @@ namespace Pritelor.Suite.Erp.Forms {
       this.dgdDetContacts.Size = new System.Drawing.Size(744, 112);
       this.dgdDetContacts.SqlCommand = null;
       this.dgdDetContacts.TabIndex = 11;
-      this.dgdDetContacts.TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+      this.dgdDetContacts.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle675,
             this.dataGridTableStyle651,
             this.dataGridTableStyle627,
@@ -626,7 +626,7 @@ namespace Pritelor.Suite.Erp.Forms {
             this.dataGridTableStyle61,
             this.dataGridTableStyle41,
             this.dataGridTableStyle26,
-            this.dataGridTableStyle19}));
+            this.dataGridTableStyle19});
       this.dgdDetContacts.UpdateCommand = null;
       this.dgdDetContacts.UseCheckBoxColumn = false;
       this.dgdDetContacts.VoidEdit = false;
@@ -833,7 +833,7 @@ namespace Pritelor.Suite.Erp.Forms {
       this.dgdEditContacts.Size = new System.Drawing.Size(744, 106);
       this.dgdEditContacts.SqlCommand = null;
       this.dgdEditContacts.TabIndex = 13;
-      this.dgdEditContacts.TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+      this.dgdEditContacts.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle676,
             this.dataGridTableStyle663,
             this.dataGridTableStyle628,
@@ -868,7 +868,7 @@ namespace Pritelor.Suite.Erp.Forms {
             this.dataGridTableStyle51,
             this.dataGridTableStyle27,
             this.dataGridTableStyle18,
-            this.dataGridTableStyle19}));
+            this.dataGridTableStyle19});
       this.dgdEditContacts.UpdateCommand = null;
       this.dgdEditContacts.UseCheckBoxColumn = false;
       this.dgdEditContacts.VoidEdit = false;

@@ -135,7 +135,7 @@ namespace Pritelor.Suite.Erp.Forms
             dataGridTableStyleArray2[29] = dataGridTableStyle82;
             dataGridTableStyleArray2[30] = dataGridTableStyle63;
             dataGridTableStyleArray2[31] = dataGridTableStyle42;
-            dgdDetFiscalEmailStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(dataGridTableStyleArray2));
+            new Pritelor.Next.Windows.Forms.DataGridTableStyles(dgdDetFiscalEmailStyles).AddRange(dataGridTableStyleArray2);
             this.dgdDetFiscalEmail.UpdateCommand = null;
             this.dgdDetFiscalEmail.UseCheckBoxColumn = false;
             this.dgdDetFiscalEmail.VoidEdit = false;
@@ -341,7 +341,7 @@ namespace Pritelor.Suite.Erp.Forms
             dataGridTableStyleArray2[30] = dataGridTableStyle64;
             dataGridTableStyleArray2[31] = dataGridTableStyle43;
             dataGridTableStyleArray2[32] = dataGridTableStyle28;
-            dgdDetFiscalFaxesStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(dataGridTableStyleArray2));
+            new Pritelor.Next.Windows.Forms.DataGridTableStyles(dgdDetFiscalFaxesStyles).AddRange(dataGridTableStyleArray2);
             this.dgdDetFiscalFaxes.UpdateCommand = null;
             this.dgdDetFiscalFaxes.UseCheckBoxColumn = false;
             this.dgdDetFiscalFaxes.VoidEdit = false;
@@ -477,7 +477,7 @@ namespace Pritelor.Suite.Erp.Forms
             dataGridTableStyleArray2[31] = dataGridTableStyle44;
             dataGridTableStyleArray2[32] = dataGridTableStyle31;
             dataGridTableStyleArray2[33] = dataGridTableStyle21;
-            dgdDetFiscalTelephonesStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(dataGridTableStyleArray2));
+            new Pritelor.Next.Windows.Forms.DataGridTableStyles(dgdDetFiscalTelephonesStyles).AddRange(dataGridTableStyleArray2);
             this.dgdDetFiscalTelephones.UpdateCommand = null;
             this.dgdDetFiscalTelephones.UseCheckBoxColumn = false;
             this.dgdDetFiscalTelephones.VoidEdit = false;
@@ -618,7 +618,7 @@ namespace Pritelor.Suite.Erp.Forms
             dataGridTableStyleArray2[31] = dataGridTableStyle54;
             dataGridTableStyleArray2[32] = dataGridTableStyle32;
             dataGridTableStyleArray2[33] = dataGridTableStyle21;
-            dgdEditFiscalTelephonesStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(dataGridTableStyleArray2));
+            new Pritelor.Next.Windows.Forms.DataGridTableStyles(dgdEditFiscalTelephonesStyles).AddRange(dataGridTableStyleArray2);
             this.dgdEditFiscalTelephones.UpdateCommand = null;
             this.dgdEditFiscalTelephones.UseCheckBoxColumn = false;
             this.dgdEditFiscalTelephones.VoidEdit = false;

@@ -39,7 +39,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdDetDeliveryEMail.Size = new System.Drawing.Size(232, 112);
             this.dgdDetDeliveryEMail.SqlCommand = null;
             this.dgdDetDeliveryEMail.TabIndex = 10;
-            this.dgdDetDeliveryEMail.TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdDetDeliveryEMail.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle681,
             this.dataGridTableStyle656,
             this.dataGridTableStyle634,
@@ -72,7 +72,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dataGridTableStyle86,
             this.dataGridTableStyle68,
             this.dataGridTableStyle46,
-            this.dataGridTableStyle24}));
+            this.dataGridTableStyle24});
             this.dgdDetDeliveryEMail.UpdateCommand = null;
             this.dgdDetDeliveryEMail.UseCheckBoxColumn = false;
             this.dgdDetDeliveryEMail.VoidEdit = false;
@@ -377,7 +377,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdDetDeliveryFaxes.Size = new System.Drawing.Size(232, 112);
             this.dgdDetDeliveryFaxes.SqlCommand = null;
             this.dgdDetDeliveryFaxes.TabIndex = 9;
-            this.dgdDetDeliveryFaxes.TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdDetDeliveryFaxes.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle682,
             this.dataGridTableStyle660,
             this.dataGridTableStyle637,
@@ -412,7 +412,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dataGridTableStyle48,
             this.dataGridTableStyle34,
             this.dataGridTableStyle15,
-            this.dataGridTableStyle16}));
+            this.dataGridTableStyle16});
             this.dgdDetDeliveryFaxes.UpdateCommand = null;
             this.dgdDetDeliveryFaxes.UseCheckBoxColumn = false;
             this.dgdDetDeliveryFaxes.VoidEdit = false;
@@ -619,7 +619,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdDetInvoiceFaxes.Size = new System.Drawing.Size(232, 112);
             this.dgdDetInvoiceFaxes.SqlCommand = null;
             this.dgdDetInvoiceFaxes.TabIndex = 232;
-            this.dgdDetInvoiceFaxes.TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdDetInvoiceFaxes.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle683,
             this.dataGridTableStyle661,
             this.dataGridTableStyle638,
@@ -655,7 +655,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dataGridTableStyle35,
             this.dataGridTableStyle12,
             this.dataGridTableStyle15,
-            this.dataGridTableStyle16}));
+            this.dataGridTableStyle16});
             this.dgdDetInvoiceFaxes.UpdateCommand = null;
             this.dgdDetInvoiceFaxes.UseCheckBoxColumn = false;
             this.dgdDetInvoiceFaxes.VoidEdit = false;
@@ -867,7 +867,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdDetInvoiceTelephones.Size = new System.Drawing.Size(232, 112);
             this.dgdDetInvoiceTelephones.SqlCommand = null;
             this.dgdDetInvoiceTelephones.TabIndex = 231;
-            this.dgdDetInvoiceTelephones.TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdDetInvoiceTelephones.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle684,
             this.dataGridTableStyle662,
             this.dataGridTableStyle639,
@@ -903,7 +903,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dataGridTableStyle36,
             this.dataGridTableStyle14,
             this.dataGridTableStyle16,
-            this.dataGridTableStyle21}));
+            this.dataGridTableStyle21});
             this.dgdDetInvoiceTelephones.UpdateCommand = null;
             this.dgdDetInvoiceTelephones.UseCheckBoxColumn = false;
             this.dgdDetInvoiceTelephones.VoidEdit = false;
@@ -1110,7 +1110,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdDetDeliveryTelephones.Size = new System.Drawing.Size(232, 112);
             this.dgdDetDeliveryTelephones.SqlCommand = null;
             this.dgdDetDeliveryTelephones.TabIndex = 8;
-            this.dgdDetDeliveryTelephones.TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdDetDeliveryTelephones.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle685,
             this.dataGridTableStyle655,
             this.dataGridTableStyle640,
@@ -1145,7 +1145,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dataGridTableStyle45,
             this.dataGridTableStyle37,
             this.dataGridTableStyle16,
-            this.dataGridTableStyle21}));
+            this.dataGridTableStyle21});
             this.dgdDetDeliveryTelephones.UpdateCommand = null;
             this.dgdDetDeliveryTelephones.UseCheckBoxColumn = false;
             this.dgdDetDeliveryTelephones.VoidEdit = false;

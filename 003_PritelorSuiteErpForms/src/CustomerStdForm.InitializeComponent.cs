@@ -32,7 +32,7 @@ namespace Pritelor.Suite.Erp.Forms {
             this.dgdEditDevPhones.Size = new System.Drawing.Size(240, 47);
             this.dgdEditDevPhones.SqlCommand = null;
             this.dgdEditDevPhones.TabIndex = 234;
-            this.dgdEditDevPhones.TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdEditDevPhones.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle695,
             this.dataGridTableStyle665,
             this.dataGridTableStyle650,
@@ -68,7 +68,7 @@ namespace Pritelor.Suite.Erp.Forms {
             this.dataGridTableStyle55,
             this.dataGridTableStyle39,
             this.dataGridTableStyle23,
-            this.dataGridTableStyle25}));
+            this.dataGridTableStyle25});
             this.dgdEditDevPhones.UpdateCommand = null;
             this.dgdEditDevPhones.UseCheckBoxColumn = false;
             this.dgdEditDevPhones.VoidEdit = false;
@@ -400,9 +400,9 @@ namespace Pritelor.Suite.Erp.Forms {
             this.dgdEditDeliveryEmail.Size = new System.Drawing.Size(244, 53);
             this.dgdEditDeliveryEmail.SqlCommand = null;
             this.dgdEditDeliveryEmail.TabIndex = 10;
-            this.dgdEditDeliveryEmail.TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdEditDeliveryEmail.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle696,
-            this.dataGridTableStyle669}));
+            this.dataGridTableStyle669});
             this.dgdEditDeliveryEmail.UpdateCommand = null;
             this.dgdEditDeliveryEmail.UseCheckBoxColumn = false;
             this.dgdEditDeliveryEmail.VoidEdit = false;
@@ -573,9 +573,9 @@ namespace Pritelor.Suite.Erp.Forms {
             this.dgdEditDeliveryFaxes.Size = new System.Drawing.Size(240, 53);
             this.dgdEditDeliveryFaxes.SqlCommand = null;
             this.dgdEditDeliveryFaxes.TabIndex = 9;
-            this.dgdEditDeliveryFaxes.TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdEditDeliveryFaxes.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle697,
-            this.dataGridTableStyle670}));
+            this.dataGridTableStyle670});
             this.dgdEditDeliveryFaxes.UpdateCommand = null;
             this.dgdEditDeliveryFaxes.UseCheckBoxColumn = false;
             this.dgdEditDeliveryFaxes.VoidEdit = false;
@@ -623,9 +623,9 @@ namespace Pritelor.Suite.Erp.Forms {
             this.dgdEditDeliveryTelephones.Size = new System.Drawing.Size(240, 53);
             this.dgdEditDeliveryTelephones.SqlCommand = null;
             this.dgdEditDeliveryTelephones.TabIndex = 8;
-            this.dgdEditDeliveryTelephones.TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdEditDeliveryTelephones.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle698,
-            this.dataGridTableStyle671}));
+            this.dataGridTableStyle671});
             this.dgdEditDeliveryTelephones.UpdateCommand = null;
             this.dgdEditDeliveryTelephones.UseCheckBoxColumn = false;
             this.dgdEditDeliveryTelephones.VoidEdit = false;

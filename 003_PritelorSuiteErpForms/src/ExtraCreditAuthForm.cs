@@ -1034,7 +1034,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdDelayedPayment.Size = new System.Drawing.Size(560, 242);
 			this.dgdDelayedPayment.SqlCommand = null;
 			this.dgdDelayedPayment.TabIndex = 113;
-			this.dgdDelayedPayment.TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdDelayedPayment.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
 																											this.dataGridTableStyle25,
 																											this.dataGridTableStyle23,
 																											this.dataGridTableStyle21,
@@ -1047,7 +1047,7 @@ namespace Pritelor.Suite.Erp.Forms
 																											this.dataGridTableStyle7,
 																											this.dataGridTableStyle5,
 																											this.dataGridTableStyle3,
-																											this.dataGridTableStyle2}));
+																											this.dataGridTableStyle2});
 			this.dgdDelayedPayment.UpdateCommand = null;
 			this.dgdDelayedPayment.UseCheckBoxColumn = false;
 			this.dgdDelayedPayment.VoidEdit = false;
@@ -1199,7 +1199,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdDueInvoice.Size = new System.Drawing.Size(560, 144);
 			this.dgdDueInvoice.SqlCommand = null;
 			this.dgdDueInvoice.TabIndex = 1;
-			this.dgdDueInvoice.TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdDueInvoice.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
 																									   this.dataGridTableStyle26,
 																									   this.dataGridTableStyle24,
 																									   this.dataGridTableStyle22,
@@ -1212,7 +1212,7 @@ namespace Pritelor.Suite.Erp.Forms
 																									   this.dataGridTableStyle8,
 																									   this.dataGridTableStyle6,
 																									   this.dataGridTableStyle4,
-																									   this.dataGridTableStyle1}));
+																									   this.dataGridTableStyle1});
 			this.dgdDueInvoice.UpdateCommand = null;
 			this.dgdDueInvoice.UseCheckBoxColumn = false;
 			this.dgdDueInvoice.VoidEdit = false;

@@ -636,7 +636,7 @@ namespace Pritelor.Suite.Erp.Forms
             tableStyles[54] = this.dataGridTableStyle36;
             tableStyles[55] = this.dataGridTableStyle31;
             tableStyles[56] = this.dataGridTableStyle5;
-            tableStylesCollection.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(tableStyles));
+            new Pritelor.Next.Windows.Forms.DataGridTableStyles(tableStylesCollection).AddRange(tableStyles);
             this.dgdDPWrhsPermisions.UpdateCommand = null;
             this.dgdDPWrhsPermisions.UseCheckBoxColumn = false;
             this.dgdDPWrhsPermisions.VoidEdit = false;

@@ -1266,11 +1266,11 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dataGridTotalResult.Size = new System.Drawing.Size(976, 75);
 			this.dataGridTotalResult.SqlCommand = null;
 			this.dataGridTotalResult.TabIndex = 70;
-			this.dataGridTotalResult.TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dataGridTotalResult.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle21,
             this.dataGridTableStyle20,
             this.dataGridTableStyle19,
-            this.dataGridTableStyle18}));
+            this.dataGridTableStyle18});
 			this.dataGridTotalResult.UpdateCommand = null;
 			this.dataGridTotalResult.UseCheckBoxColumn = false;
 			this.dataGridTotalResult.VoidEdit = false;

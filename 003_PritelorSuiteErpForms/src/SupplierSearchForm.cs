@@ -517,7 +517,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdDP.Size = new System.Drawing.Size(768, 302);
             this.dgdDP.SqlCommand = null;
             this.dgdDP.TabIndex = 0;
-            this.dgdDP.TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdDP.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
 																							  this.dataGridTableStyle50,
 																							  this.dataGridTableStyle47,
 																							  this.dataGridTableStyle87,
@@ -548,7 +548,7 @@ namespace Pritelor.Suite.Erp.Forms
 																							  this.dataGridTableStyle71,
 																							  this.dataGridTableStyle68,
 																							  this.dataGridTableStyle65,
-																							  this.dataGridTableStyle62}));
+																							  this.dataGridTableStyle62});
             this.dgdDP.UpdateCommand = null;
             this.dgdDP.UseCheckBoxColumn = false;
             this.dgdDP.VoidEdit = false;

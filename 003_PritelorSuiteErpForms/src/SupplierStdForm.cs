@@ -1652,13 +1652,13 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdEP.Size = new System.Drawing.Size(766, 228);
             this.dgdEP.SqlCommand = null;
             this.dgdEP.TabIndex = 0;
-            this.dgdEP.TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdEP.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle53,
             this.dataGridTableStyle47,
             this.dataGridTableStyle105,
             this.dataGridTableStyle100,
             this.dataGridTableStyle78,
-            this.dataGridTableStyle66}));
+            this.dataGridTableStyle66});
             this.dgdEP.UpdateCommand = null;
             this.dgdEP.UseCheckBoxColumn = false;
             this.dgdEP.VoidEdit = false;
@@ -2116,7 +2116,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdDP.Size = new System.Drawing.Size(768, 308);
             this.dgdDP.SqlCommand = null;
             this.dgdDP.TabIndex = 0;
-            this.dgdDP.TableStyles.AddRange(Pritelor.Next.Windows.Forms.DataGrid.DistinctStyles(new System.Windows.Forms.DataGridTableStyle[] {
+            this.dgdDP.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle56,
             this.dataGridTableStyle50,
             this.dataGridTableStyle106,
@@ -2156,7 +2156,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dataGridTableStyle71,
             this.dataGridTableStyle68,
             this.dataGridTableStyle65,
-            this.dataGridTableStyle62}));
+            this.dataGridTableStyle62});
             this.dgdDP.UpdateCommand = null;
             this.dgdDP.UseCheckBoxColumn = false;
             this.dgdDP.VoidEdit = false;

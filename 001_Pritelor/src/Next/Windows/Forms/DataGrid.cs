@@ -896,24 +896,5 @@ namespace Pritelor.Next.Windows.Forms
 				Select(CurrentRowIndex);
 			}
 		}
-
-		/// <summary>
-		/// The table styles with the first of each mapping name. The screens' layouts give a grid
-		/// several styles without a mapping name, which the grid's table styles refuse as repeated
-		/// under Mono; a style maps the table of its name only, so the first stands for the others.
-		/// </summary>
-		public static DataGridTableStyle[] DistinctStyles(DataGridTableStyle[] styles)
-		{
-			ArrayList distinct = new ArrayList();
-			Hashtable names = new Hashtable(StringComparer.OrdinalIgnoreCase);
-			foreach (DataGridTableStyle style in styles)
-			{
-				if (names.ContainsKey(style.MappingName))
-					continue;
-				names.Add(style.MappingName, style);
-				distinct.Add(style);
-			}
-			return (DataGridTableStyle[])distinct.ToArray(typeof(DataGridTableStyle));
-		}
 	}
 }
