@@ -41,7 +41,8 @@ namespace Pritelor.Api.IO.Devices
 	/// apply to the lines added after them), StoreBuffer takes the buffer as the ticket to print
 	/// and Print sends it. A ticket for the local port goes as text, with the printer's commands
 	/// for the cut and the cash drawer (ESC/POS); a ticket for the print server is drawn with its
-	/// fonts on a page of the printer, whose driver feeds and cuts the paper at the job's end.
+	/// fonts on a page of the printer, whose driver feeds and cuts the paper at the job's end (with no
+	/// printer installed, on page images: PageImages).
 	/// Style applies to the lines added after it, as the fonts do: on the local port through the
 	/// printer's double-height command, on a page with a font twice as large.
 	/// </summary>
@@ -165,7 +166,7 @@ namespace Pritelor.Api.IO.Devices
 			document.DocumentName = "Ticket";
 			printed = 0;
 			document.PrintPage += new PrintPageEventHandler(PrintPage);
-			document.Print();
+			PageImages.Print(document, new PrintPageEventHandler(PrintPage));
 		}
 
 		private void PrintPage(object sender, PrintPageEventArgs e)
