@@ -59,6 +59,15 @@ namespace Pritelor.Suite.Erp.Forms
         {
             base.InitializeControls();
             SqlHelper.ComboBox(cmbPayment, "payment_type", "payment_type_id", "name", "1", "payment_type_id >= 1", null);
+            // Opened from the navigation pane, no point of sale hands on its store and point of sale:
+            // the workstation's are taken (env variables), with their names.
+            if (this.Variables["store_id"] == null)
+            {
+                this.Variables["store_id"] = AppSession.EnvVariables["storeID"];
+                this.Variables["pos_id"] = AppSession.EnvVariables["posID"];
+                this.Variables["storeName"] = DataHelper.QueryScalar("SELECT name FROM stores WHERE store_id = " + System.Convert.ToInt32(this.Variables["store_id"]));
+                this.Variables["posName"] = DataHelper.QueryScalar("SELECT name FROM point_of_sales WHERE pos_id = " + System.Convert.ToInt32(this.Variables["pos_id"]));
+            }
             storeID = System.Convert.ToInt32(this.Variables["store_id"]);
             posID = System.Convert.ToInt32(this.Variables["pos_id"]);
             storeName = this.Variables["storeName"].ToString();
@@ -271,7 +280,7 @@ namespace Pritelor.Suite.Erp.Forms
                 if (dh.exception.Message != "No Exception") throw new Exception(dh.exception.Message, dh.exception);
                 
                 sql = "update customer_accounts set available_credit=" + newCredit;
-                sql += "where customer_account_id='" + this.account_id + "'";
+                sql += " where customer_account_id='" + this.account_id + "'";
                 this.DataHelper.Update(sql);
                 if(this.DataHelper.exception.Message != "No Exception") throw new Exception(this.DataHelper.exception.Message,this.DataHelper.exception);
 

@@ -178,7 +178,7 @@ namespace Pritelor.Suite.Tests.Core.Treasury
 
             // RechargeCreditReport: the recharges of one account from a date
             Assert.True(dh.Update("INSERT INTO customer_accounts (customer_account_id, customer_id, code, name, activated, deleted) VALUES (" + key + ", 1, 'CA" + key + "', 'Monedero', 1, 0)"));
-            Assert.True(dh.Update("INSERT INTO charges (customer_account_id, store_id, payment_type_id, payment_amt, created) VALUES (" + key + ", 1, 1, 300, CURRENT_TIMESTAMP), (" + key + ", 1, 1, 200, CURRENT_TIMESTAMP - interval '40 days')"));
+            Assert.True(dh.Update("INSERT INTO recharge_cards_pv (pos_id, payment_type_id, code, amount, created) VALUES (1, 1, 'CA" + key + "', 300, CURRENT_TIMESTAMP), (1, 1, 'CA" + key + "', 200, CURRENT_TIMESTAMP - interval '40 days')"));
             Hashtable context = new Hashtable();
             context.Add("@customer_account_id@", key.ToString(), "False");
             context.Add("@min_date@", DateTime.Today.AddDays(-7).ToString("yyyy/MM/dd"), "True");
