@@ -1,0 +1,188 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using Pritelor.Api.Database;
+using Pritelor.Suite.Security;
+using Pritelor.Suite.Tests.Pritelor;
+using Pritelor.Suite.Tests.Security;
+using Xunit;
+
+namespace Pritelor.Suite.Tests.Screens.Partners
+{
+    /// <summary>
+    /// The credit screens as the main form opens them (OpenForm: the type by its name, InitializeForm
+    /// with the logged-in main form as parent), their fields set and their buttons' handlers called,
+    /// the result read from the database. The screens join the build with the whole screens' project;
+    /// until then these tests are skipped.
+    /// </summary>
+    [Collection("Session")]
+    public class CreditScreenTests
+    {
+        private const string NotBuilt = "the screens' project builds the partners screens once every slice compiles";
+
+        [Fact(Skip = NotBuilt)]
+        public void ARechargeRaisesWhatTheCustomerMaySpend()
+        {
+            string failure = ProgramDomain.Create<Probe>().Recharge();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact(Skip = NotBuilt)]
+        public void ARechargeWithoutPaymentTypeOrOfAnUnknownAccountIsRefused()
+        {
+            string failure = ProgramDomain.Create<Probe>().RechargeRefused();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact(Skip = NotBuilt)]
+        public void TheRechargeReportListsTheAccountsRecharges()
+        {
+            string failure = ProgramDomain.Create<Probe>().RechargeReport();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact(Skip = NotBuilt)]
+        public void TheCreditScreenAddsToTheAvailableCreditAndRecordsTheChange()
+        {
+            string failure = ProgramDomain.Create<Probe>().Credit();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact(Skip = NotBuilt)]
+        public void TheReceivableAccountsOfACustomerAreItsOpenInvoices()
+        {
+            string failure = ProgramDomain.Create<Probe>().ReceivableAccounts();
+            Assert.True(failure == "", failure);
+        }
+
+        public class Probe : MarshalByRefObject
+        {
+            public string Recharge()
+            {
+                return Screens.Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    string code = Screens.Account(db, 100m);
+                    Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.RechargeCreditForm");
+                    ((Control)Screens.Field(screen, "txtMatValue")).Text = code;
+                    Screens.Call(screen, "txtMatValue_Leave");
+                    Assert.Equal("100", ((Control)Screens.Field(screen, "lblSaldoValue")).Text.Split('.')[0]);
+                    ((Control)Screens.Field(screen, "mskQtyValue")).Text = "250";
+                    ((ComboBox)Screens.Field(screen, "cmbPayment")).SelectedValue = "1";
+                    ArrayList texts = Screens.Answer("Yes");
+                    Screens.Call(screen, "butAccept_Click");
+                    Assert.Contains("El registro ha sido guardado exitosamente", texts.ToArray());
+                    Assert.Equal(350m, Convert.ToDecimal(db.QueryScalar("SELECT available_credit FROM customer_accounts WHERE code = '" + code + "'")));
+                    Assert.True(db.Query("SELECT credit_before, credit_after, amount, type FROM credit_history WHERE code = '" + code + "'"));
+                    Assert.True(db.Next());
+                    Assert.Equal(new object[] { 100m, 350m, 250m, 4 }, new object[] { Convert.ToDecimal(db.FieldValue("credit_before")),
+                        Convert.ToDecimal(db.FieldValue("credit_after")), Convert.ToDecimal(db.FieldValue("amount")), Convert.ToInt32(db.FieldValue("type")) });
+                    Assert.Equal(250m, Convert.ToDecimal(db.QueryScalar("SELECT amount FROM recharge_cards_pv WHERE code = '" + code + "' AND payment_type_id = 1 AND pos_id = 1")));
+                    screen.Dispose();
+                });
+            }
+
+            public string RechargeRefused()
+            {
+                return Screens.Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    string code = Screens.Account(db, 100m);
+                    Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.RechargeCreditForm");
+                    ((Control)Screens.Field(screen, "txtMatValue")).Text = code + "X";
+                    Screens.Call(screen, "txtMatValue_Leave");
+                    Assert.Equal("NO SE ENCONTRO EL CLIENTE.", ((Control)Screens.Field(screen, "lblCustomer")).Text);
+                    Assert.False(((Control)Screens.Field(screen, "butAccept")).Enabled);
+
+                    ((Control)Screens.Field(screen, "txtMatValue")).Text = code;
+                    Screens.Call(screen, "txtMatValue_Leave");
+                    ((Control)Screens.Field(screen, "mskQtyValue")).Text = "250";
+                    ((ComboBox)Screens.Field(screen, "cmbPayment")).SelectedValue = "-1";
+                    ArrayList texts = Screens.Answer("OK");
+                    Screens.Call(screen, "butAccept_Click");
+                    Assert.Contains("Favor de seleccionar un tipo de pago.", texts.ToArray());
+                    Assert.Equal(100m, Convert.ToDecimal(db.QueryScalar("SELECT available_credit FROM customer_accounts WHERE code = '" + code + "'")));
+                    Assert.Equal(0L, Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM credit_history WHERE code = '" + code + "'")));
+                    screen.Dispose();
+                });
+            }
+
+            public string RechargeReport()
+            {
+                return Screens.Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    string code = Screens.Account(db, 0m);
+                    Assert.True(db.Update("INSERT INTO recharge_cards_pv (pos_id, payment_type_id, currency_id, code, name, amount, created_by, created) VALUES " +
+                        "(1, 1, 1, '" + code + "', 'Recarga de Credito', 120, 1, CURRENT_TIMESTAMP), (1, 9, 1, '" + code + "', 'Recarga de Credito', 80, 1, CURRENT_TIMESTAMP - interval '40 days')"), db.exception.Message);
+                    Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.RechargeCreditReport");
+                    ((Control)Screens.Field(screen, "mskTxtCode")).Text = code;
+                    ((DateTimePicker)Screens.Field(screen, "dteInitDate")).Value = DateTime.Today.AddDays(-7);
+                    ((DateTimePicker)Screens.Field(screen, "dteInitDate")).Checked = true;
+                    Screens.Call(screen, "buttonSearch_Click");
+                    DataTable found = Screens.Table(Screens.Field(screen, "dataGridResult"));
+                    Assert.Single(found.Rows);
+                    Assert.Equal(120m, Convert.ToDecimal(found.Rows[0]["payment_amt"]));
+                    Assert.Equal("Efectivo", found.Rows[0]["payment_type"]);
+                    screen.Close();
+                });
+            }
+
+            public string Credit()
+            {
+                return Screens.Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    string code = Screens.Account(db, 100m);
+                    Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.CreditStdForm");
+                    ((Control)Screens.Field(screen, "mskCode")).Text = code;
+                    Screens.Call(screen, "buttonSearch_Click");
+                    Assert.Single(Screens.Table(Screens.Field(screen, "dataGridResult")).Rows);
+                    Screens.Call(screen, "buttonEdit_Click");
+                    Assert.Equal(code, ((Control)Screens.Field(screen, "mskCodeNew")).Text);
+                    ((Control)Screens.Field(screen, "mskAmount")).Text = "50";
+                    Assert.Equal("150", ((Control)Screens.Field(screen, "mskAvailableCredit")).Text.Split('.')[0]);
+                    ArrayList texts = Screens.Answer("OK");
+                    Screens.Call(screen, "btnSave_Click");
+                    Assert.Contains("El registro ha sido guardado exitosamente", texts.ToArray());
+                    Assert.Equal(150m, Convert.ToDecimal(db.QueryScalar("SELECT available_credit FROM customer_accounts WHERE code = '" + code + "'")));
+                    Assert.Equal(150m, Convert.ToDecimal(db.QueryScalar("SELECT credit_after - credit_before + 100 FROM credit_history WHERE code = '" + code + "'")));
+                    Assert.Equal(1L, Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM cards WHERE code = '" + code + "' AND payment_type_id = 6")));
+                    screen.Close();
+                });
+            }
+
+            public string ReceivableAccounts()
+            {
+                return Screens.Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    string code = Screens.Account(db, 0m);
+                    string customer = Convert.ToString(db.QueryScalar("SELECT customer_id FROM customer_accounts WHERE code = '" + code + "'"));
+                    Assert.True(db.Update("INSERT INTO sale_invoices (sale_invoice_id, code, customer_id, store_id, currency_id, status, credit_days, grand_total, paid_amt, date_invoiced, created) VALUES " +
+                        "(nextval('sq_sale_invoices'), 'F" + code + "', " + customer + ", 1, 1, 1, 30, 580, 80, CURRENT_DATE, CURRENT_TIMESTAMP), " +
+                        "(nextval('sq_sale_invoices'), 'G" + code + "', " + customer + ", 1, 1, 1, 30, 100, 100, CURRENT_DATE, CURRENT_TIMESTAMP)"), db.exception.Message);
+                    try
+                    {
+                        Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.ReceivableAccountsSearchForm");
+                        ((Control)Screens.Field(screen, "mskTxtCustomerID")).Text = customer;
+                        ((DateTimePicker)Screens.Field(screen, "dtpCreatedMinDate")).Value = DateTime.Today;
+                        ((DateTimePicker)Screens.Field(screen, "dtpCreatedMinDate")).Checked = true;
+                        Screens.Call(screen, "buttonSearch_Click");
+                        DataTable found = Screens.Table(Screens.Field(screen, "dataGridResult"));
+                        Assert.Single(found.Rows);
+                        Assert.Equal("F" + code, found.Rows[0]["code"]);
+                        Assert.Equal(500m, Convert.ToDecimal(found.Rows[0]["balance"]));
+                        screen.Close();
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM sale_invoices WHERE customer_id = " + customer);
+                    }
+                });
+            }
+        }
+    }
+}

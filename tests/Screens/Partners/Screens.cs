@@ -1,0 +1,113 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using Pritelor.Api.Database;
+using Pritelor.Suite.Security;
+using Pritelor.Suite.Tests.Security;
+using Xunit;
+
+namespace Pritelor.Suite.Tests.Screens.Partners
+{
+    /// <summary>The partners screens opened as OpenForm opens them, and what the tests set and read on them.</summary>
+    internal static class Screens
+    {
+        /// <summary>Runs the body; its failure comes back as text (empty when it passed).</summary>
+        public static string Run(Action body)
+        {
+            try
+            {
+                body();
+                return "";
+            }
+            catch (Exception ex)
+            {
+                Exception inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
+                return inner.GetType().Name + ": " + inner.Message + "\n" + inner.StackTrace;
+            }
+        }
+
+        /// <summary>The screen of that type opened from a logged-in parent, as OpenForm does, once started.</summary>
+        public static Form Open(string typeName)
+        {
+            Session session = new Session();
+            session.DataHelper = SessionProbe.Connect();
+            Assert.True(session.LoginLocal("admin", "admin"));
+            Assert.True(session.LoadSessionLocal());
+            global::Pritelor.Suite.Forms.SuiteForm parent = new global::Pritelor.Suite.Forms.SuiteForm();
+            parent.DataHelper = session.DataHelper;
+            parent.AppSession = session;
+            Type type = Type.GetType(typeName + ", Pritelor.Suite.Erp.Forms", true);
+            global::Pritelor.Suite.Forms.SuiteForm screen = (global::Pritelor.Suite.Forms.SuiteForm)Activator.CreateInstance(type);
+            screen.InitializeForm(parent);
+            for (int i = 0; i < 50 && screen.AppSession == null; i++)
+                Application.DoEvents();
+            Assert.NotNull(screen.AppSession);
+            return screen;
+        }
+
+        public static object Field(object target, string name)
+        {
+            for (Type type = target.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (field != null)
+                    return field.GetValue(target);
+            }
+            throw new MissingFieldException(target.GetType().Name, name);
+        }
+
+        public static void Call(object target, string handler)
+        {
+            MethodInfo method = target.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            method.Invoke(target, method.GetParameters().Length == 0 ? null : new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>Answers the next message boxes with that button, from a timer of their loop; returns their texts.</summary>
+        public static ArrayList Answer(string button)
+        {
+            ArrayList texts = new ArrayList();
+            Timer timer = new Timer();
+            timer.Interval = 200;
+            timer.Tick += delegate
+            {
+                foreach (Form form in new ArrayList(Application.OpenForms))
+                    if (form.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
+                    {
+                        FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        if (text != null && !texts.Contains(text.GetValue(form)))
+                            texts.Add(text.GetValue(form));
+                        foreach (Control control in form.Controls)
+                            if (control is Button && (control.Text == button || form.Controls.Count <= 2))
+                            {
+                                ((Button)control).PerformClick();
+                                break;
+                            }
+                    }
+            };
+            timer.Start();
+            return texts;
+        }
+
+        public static DataTable Table(object grid)
+        {
+            object source = ((Control)grid).GetType().GetProperty("DataSource").GetValue(grid, null);
+            return source is DataView ? ((DataView)source).Table : (DataTable)source;
+        }
+
+        /// <summary>A new customer with a credit account of that available credit (no balance); returns the account's code.</summary>
+        public static string Account(DataHelper db, decimal credit)
+        {
+            int partner = Convert.ToInt32(db.QueryScalar("SELECT nextval('sq_business_partners')"));
+            string code = "CTA" + partner;
+            Assert.True(db.Update("INSERT INTO business_partners (bpartner_id, code, name, activated, deleted, created, updated) VALUES (" +
+                partner + ", '" + code + "', 'Cliente " + code + "', 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP)"), db.exception.Message);
+            Assert.True(db.Update("INSERT INTO customers (customer_id, bpartner_id, code, name, type, activated, deleted, created, updated) VALUES (nextval('sq_customers'), " +
+                partner + ", '" + code + "', 'Cliente " + code + "', 1, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP)"), db.exception.Message);
+            Assert.True(db.Update("INSERT INTO customer_accounts (customer_account_id, customer_id, code, name, type, credit_limit, available_credit, balance, activated, deleted, created, updated) " +
+                "VALUES (nextval('sq_customer_accounts'), currval('sq_customers'), '" + code + "', 'Cliente " + code + "', 2, " + credit + ", " + credit + ", 0, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP)"), db.exception.Message);
+            return code;
+        }
+    }
+}
