@@ -48,6 +48,7 @@ namespace Pritelor.Next.Windows.Forms
 		private MenuItem exportItem;
 		private MenuItem importItem;
 		private int printedRows;
+		private DataGridTableStyle generatedStyle;
 
 		public DataGrid()
 		{
@@ -58,6 +59,63 @@ namespace Pritelor.Next.Windows.Forms
 			container.Add(this);
 		}
 
+		/// <summary>
+		/// The grid's table styles. A style is added once for each mapping name: the screens'
+		/// layouts add many styles without one (each meant for no table), which the framework's
+		/// collection takes under Windows and refuses under Mono; those are left out.
+		/// </summary>
+		public new TableStyleCollection TableStyles
+		{
+			get { return new TableStyleCollection(base.TableStyles); }
+		}
+
+		/// <summary>The grid's GridTableStylesCollection, adding each mapping name once.</summary>
+		public class TableStyleCollection : IEnumerable
+		{
+			private readonly GridTableStylesCollection styles;
+
+			internal TableStyleCollection(GridTableStylesCollection styles)
+			{
+				this.styles = styles;
+			}
+
+			public DataGridTableStyle this[int index] { get { return styles[index]; } }
+			public DataGridTableStyle this[string mappingName] { get { return styles[mappingName]; } }
+			public int Count { get { return styles.Count; } }
+
+			public int Add(DataGridTableStyle style)
+			{
+				int index = IndexOf(style.MappingName);
+				return index >= 0 ? index : styles.Add(style);
+			}
+
+			public void AddRange(DataGridTableStyle[] tables)
+			{
+				foreach (DataGridTableStyle style in tables)
+					Add(style);
+			}
+
+			public void Clear() { styles.Clear(); }
+			public bool Contains(string mappingName) { return styles.Contains(mappingName); }
+			public bool Contains(DataGridTableStyle style) { return styles.Contains(style); }
+			public void Remove(DataGridTableStyle style) { styles.Remove(style); }
+			public void RemoveAt(int index) { styles.RemoveAt(index); }
+			public IEnumerator GetEnumerator() { return styles.GetEnumerator(); }
+
+			private int IndexOf(string mappingName)
+			{
+				for (int i = 0; i < styles.Count; i++)
+					if (styles[i].MappingName == mappingName)
+						return i;
+				return -1;
+			}
+
+			public static implicit operator GridTableStylesCollection(TableStyleCollection collection)
+			{
+				return collection.styles;
+			}
+		}
+
 		#region Properties
 
 		/// <summary>A DataTable set here is shown through a new DataView, which the getter returns.</summary>
@@ -66,6 +124,10 @@ namespace Pritelor.Next.Windows.Forms
 			get { return base.DataSource; }
 			set
 			{
+				// The columns made for the last source give way to those of the new one.
+				if (generatedStyle != null && base.TableStyles.Contains(generatedStyle))
+					base.TableStyles.Remove(generatedStyle);
+				generatedStyle = null;
 				if (value is DataTable)
 				{
 					DataTable table = (DataTable)value;
@@ -463,7 +525,7 @@ namespace Pritelor.Next.Windows.Forms
 			if (style == null)
 			{
 				style = new DataGridTableStyle();
-				TableStyles.Add(style);
+				base.TableStyles.Add(style);
 			}
 			ArrayList columns = new ArrayList(style.GridColumnStyles);
 			columns.Remove(column);
@@ -564,8 +626,8 @@ namespace Pritelor.Next.Windows.Forms
 			if (view == null)
 				return null;
 			string mappingName = view.Table.TableName;
-			if (TableStyles.Contains(mappingName))
-				return TableStyles[mappingName];
+			if (base.TableStyles.Contains(mappingName))
+				return base.TableStyles[mappingName];
 
 			DataGridTableStyle style = new DataGridTableStyle();
 			style.MappingName = mappingName;
@@ -576,8 +638,9 @@ namespace Pritelor.Next.Windows.Forms
 				if (column.ColumnName != CHECKBOX_COLUMN)
 					style.GridColumnStyles.Add(ColumnStyle(column));
 			}
-			TableStyles.Clear();
-			TableStyles.Add(style);
+			base.TableStyles.Clear();
+			base.TableStyles.Add(style);
+			generatedStyle = style;
 			return style;
 		}
 
@@ -612,7 +675,11 @@ namespace Pritelor.Next.Windows.Forms
 		{
 			if (view == null || dataHelper == null)
 				return false;
-			EndEdit(null, CurrentRowIndex, false);
+			// The cell being edited (if any) keeps its value; Mono's EndEdit takes no null column.
+			GridTableStylesCollection styles = base.TableStyles;
+			if (styles.Contains(view.Table.TableName) && CurrentCell.ColumnNumber >= 0
+				&& CurrentCell.ColumnNumber < styles[view.Table.TableName].GridColumnStyles.Count)
+				EndEdit(styles[view.Table.TableName].GridColumnStyles[CurrentCell.ColumnNumber], CurrentRowIndex, false);
 			return UpdateTable(view.Table, dataHelper, insertCommand, updateCommand, deleteCommand);
 		}
 
