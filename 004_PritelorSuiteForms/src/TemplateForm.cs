@@ -50,6 +50,7 @@ namespace Pritelor.Suite.Forms
 		public TemplateForm()
 		{
 			InitializeComponent();
+			ShowMultipleContent = showMultipleContent;
 		}
 
 		protected override void Dispose(bool disposing)
@@ -415,8 +416,8 @@ namespace Pritelor.Suite.Forms
 		}
 
 		/// <summary>
-		/// True shows the detail page (tabPageDetail) beside the master page; false leaves the
-		/// master page alone, with the detail panel under the results.
+		/// True shows the detail page (tabPageDetail), which the detail panel fills, beside the
+		/// master page; false leaves the master page alone, with the detail panel under the results.
 		/// </summary>
 		[Category("Template")]
 		public bool ShowMultipleContent
@@ -429,10 +430,15 @@ namespace Pritelor.Suite.Forms
 				{
 					if (!tabControlContent.TabPages.Contains(tabPageDetail))
 						tabControlContent.TabPages.Add(tabPageDetail);
+					tabPageDetail.Controls.Add(panelDetailContent);
+					panelDetailContent.Dock = DockStyle.Fill;
 				}
 				else
 				{
 					tabControlContent.TabPages.Remove(tabPageDetail);
+					tabPageMaster.Controls.Add(panelDetailContent);
+					tabPageMaster.Controls.SetChildIndex(panelDetailContent, 1);
+					panelDetailContent.Dock = DockStyle.Bottom;
 				}
 			}
 		}
