@@ -903,7 +903,17 @@ namespace Pritelor.Suite.Erp.Forms {
 			LoadRelatedProducts();
 		}
 
+		/// <summary>A list's price is the suggested price it is saved with (SavePriceLists), until the list has one.</summary>
+		private void TakeSuggestedPrices() {
+			if (DataTablePriceLists == null)
+				return;
+			foreach (DataRow row in DataTablePriceLists.Rows)
+				if (row.RowState != DataRowState.Deleted && row["price_amt"].ToString() == "" && row["suggested_price"].ToString() != "")
+					row["price_amt"] = row["suggested_price"];
+		}
+
 		private void AddProduct() {
+			TakeSuggestedPrices();
 			if (!ValidateProductFields() || !ValidatePriceLists())
 				return;
 			SqlHelper.DataHelper = DataHelper;
@@ -928,6 +938,7 @@ namespace Pritelor.Suite.Erp.Forms {
 		}
 
 		private void EditProduct() {
+			TakeSuggestedPrices();
 			if (!ValidateProductFields())
 				return;
 			int id = Convert.ToInt32(mskTxtAdmnProductID.Text);

@@ -275,35 +275,35 @@ namespace Pritelor.Suite.Erp.Forms
 			AddGrid(this.panelIngredient, this.dgdRecipe, 8, 212, 764, 50);
 			AddGrid(this.panelIngredient, this.dgdIngredient2, 8, 268, 764, 146);
 			// 
-			// tabPageDetail: the recipe for other portions
+			// the detail page: the recipe for other portions
 			// 
-			this.tabPageDetail.AutoScroll = true;
+			this.panelDetailContent.AutoScroll = true;
 			foreach (Control control in new Control[] { this.mskIDDet, this.mskBarCodeDet, this.mskNameDet, this.mskDescriptionDet,
 				this.mskPriceDet, this.mskSourceDet, this.mskCreatedDet, this.mskRevisionDet, this.mskApprovedDet, this.mskCostDet,
 				this.mskCostoInv, this.mskCostoPorcion })
 				((TextBox)control).ReadOnly = true;
 			this.cmbCategoryDet.Enabled = false;
 			this.dteEmitionDateDet.Enabled = false;
-			AddField(this.tabPageDetail, "ID", this.mskIDDet, 8, 8, 80);
-			AddField(this.tabPageDetail, "Código", this.mskBarCodeDet, 8, 34, 120);
-			AddField(this.tabPageDetail, "Nombre", this.mskNameDet, 8, 60, 220);
-			AddField(this.tabPageDetail, "Descripción", this.mskDescriptionDet, 8, 86, 220);
-			AddField(this.tabPageDetail, "Categoría", this.cmbCategoryDet, 8, 112, 160);
-			AddField(this.tabPageDetail, "Precio", this.mskPriceDet, 8, 138, 90);
-			AddField(this.tabPageDetail, "Porciones", this.mskPortionDet, 340, 8, 90);
-			AddField(this.tabPageDetail, "Fuente", this.mskSourceDet, 340, 34, 160);
-			AddField(this.tabPageDetail, "Emisión", this.dteEmitionDateDet, 340, 60, 160);
-			AddField(this.tabPageDetail, "Elaboró", this.mskCreatedDet, 340, 86, 160);
-			AddField(this.tabPageDetail, "Revisó", this.mskRevisionDet, 340, 112, 160);
-			AddField(this.tabPageDetail, "Aprobó", this.mskApprovedDet, 340, 138, 160);
-			AddField(this.tabPageDetail, "Costo porción", this.mskCostDet, 620, 8, 90);
-			AddField(this.tabPageDetail, "Costo total", this.mskCostoPorcion, 620, 34, 90);
-			AddField(this.tabPageDetail, "Costo inventario", this.mskCostoInv, 620, 60, 90);
-			AddButton(this.tabPageDetail, this.btnRecalc, "Recalcular", 520, 86, 80, new EventHandler(this.btnRecalc_Click));
-			AddButton(this.tabPageDetail, this.btnNutInfoDet, "Información nutricional", 606, 86, 170, new EventHandler(this.btnNutInfoDet_Click));
-			AddButton(this.tabPageDetail, this.btnPrint, "Imprimir", 520, 112, 80, new EventHandler(this.btnPrint_Click));
-			AddButton(this.tabPageDetail, this.button18, "Regresar", 606, 112, 80, new EventHandler(this.button18_Click));
-			AddGrid(this.tabPageDetail, this.dgdIngredient, 8, 168, 764, 300);
+			AddField(this.panelDetailContent, "ID", this.mskIDDet, 8, 8, 80);
+			AddField(this.panelDetailContent, "Código", this.mskBarCodeDet, 8, 34, 120);
+			AddField(this.panelDetailContent, "Nombre", this.mskNameDet, 8, 60, 220);
+			AddField(this.panelDetailContent, "Descripción", this.mskDescriptionDet, 8, 86, 220);
+			AddField(this.panelDetailContent, "Categoría", this.cmbCategoryDet, 8, 112, 160);
+			AddField(this.panelDetailContent, "Precio", this.mskPriceDet, 8, 138, 90);
+			AddField(this.panelDetailContent, "Porciones", this.mskPortionDet, 340, 8, 90);
+			AddField(this.panelDetailContent, "Fuente", this.mskSourceDet, 340, 34, 160);
+			AddField(this.panelDetailContent, "Emisión", this.dteEmitionDateDet, 340, 60, 160);
+			AddField(this.panelDetailContent, "Elaboró", this.mskCreatedDet, 340, 86, 160);
+			AddField(this.panelDetailContent, "Revisó", this.mskRevisionDet, 340, 112, 160);
+			AddField(this.panelDetailContent, "Aprobó", this.mskApprovedDet, 340, 138, 160);
+			AddField(this.panelDetailContent, "Costo porción", this.mskCostDet, 620, 8, 90);
+			AddField(this.panelDetailContent, "Costo total", this.mskCostoPorcion, 620, 34, 90);
+			AddField(this.panelDetailContent, "Costo inventario", this.mskCostoInv, 620, 60, 90);
+			AddButton(this.panelDetailContent, this.btnRecalc, "Recalcular", 520, 86, 80, new EventHandler(this.btnRecalc_Click));
+			AddButton(this.panelDetailContent, this.btnNutInfoDet, "Información nutricional", 606, 86, 170, new EventHandler(this.btnNutInfoDet_Click));
+			AddButton(this.panelDetailContent, this.btnPrint, "Imprimir", 520, 112, 80, new EventHandler(this.btnPrint_Click));
+			AddButton(this.panelDetailContent, this.button18, "Regresar", 606, 112, 80, new EventHandler(this.button18_Click));
+			AddGrid(this.panelDetailContent, this.dgdIngredient, 8, 168, 764, 300);
 			// 
 			// buttons of the master page
 			// 
@@ -321,11 +321,9 @@ namespace Pritelor.Suite.Erp.Forms
 			this.tabControlContent.Controls.Add(this.tabPageEditRecipe);
 			this.ClientSize = new System.Drawing.Size(800, 600);
 			this.HeightFilter = 120;
-			this.HeightDetail = 0;
 			this.Name = "RecipeStdForm";
 			this.ShowButtonDelete = false;
 			this.ShowButtonApply = false;
-			this.ShowMultipleContent = false;
 			this.ShowMultipleFilter = false;
 			this.Text = "Recetas";
 			this.Load += new EventHandler(this.RecipeStdForm_Load);

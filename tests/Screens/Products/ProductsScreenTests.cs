@@ -1,0 +1,288 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Pritelor.Api.Database;
+using Pritelor.Suite.Security;
+using Pritelor.Suite.Tests.Pritelor;
+using Pritelor.Suite.Tests.Security;
+using Xunit;
+
+namespace Pritelor.Suite.Tests.Screens.Products
+{
+    /// <summary>
+    /// The products screens as the main form opens them (the type by its name, InitializeForm with
+    /// the logged-in main form as parent), their fields set and their handlers called, the result read
+    /// from the database or the document. The screens join the build with the whole screens'
+    /// project; until then these tests are skipped.
+    /// </summary>
+    [Collection("Session")]
+    public class ProductsScreenTests
+    {
+        private const string NotBuilt = "the screens' project builds the products screens once every slice compiles";
+
+        [Fact(Skip = NotBuilt)]
+        public void ProductIsAddedFoundEditedAndDeleted()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Product();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact(Skip = NotBuilt)]
+        public void ProductWithoutNameOrCategoryIsRefused()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().ProductWithoutRequiredFields();
+            Assert.True(failure == "", failure);
+        }
+
+        public class ScreenProbe : MarshalByRefObject
+        {
+            private static readonly System.Collections.ArrayList messages = new System.Collections.ArrayList();
+            private static readonly System.Collections.ArrayList screens = new System.Collections.ArrayList();
+
+            /// <summary>Runs the steps; a failure comes back with the messages the screens showed. The screens opened are closed.</summary>
+            private static string Run(Action body)
+            {
+                try
+                {
+                    body();
+                    return "";
+                }
+                catch (Exception ex)
+                {
+                    Exception inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
+                    return inner.GetType().Name + ": " + inner.Message + "\nMessages: " + string.Join(" | ", (string[])messages.ToArray(typeof(string))) + "\n" + inner.StackTrace;
+                }
+                finally
+                {
+                    foreach (Form screen in screens)
+                        screen.Dispose();
+                    screens.Clear();
+                }
+            }
+
+            private static global::Pritelor.Suite.Forms.SuiteForm Parent()
+            {
+                Session session = new Session();
+                session.DataHelper = SessionProbe.Connect();
+                Assert.True(session.LoginLocal("admin", "admin"));
+                Assert.True(session.LoadSessionLocal());
+                global::Pritelor.Suite.Forms.SuiteForm parent = new global::Pritelor.Suite.Forms.SuiteForm();
+                parent.DataHelper = session.DataHelper;
+                parent.AppSession = session;
+                return parent;
+            }
+
+            /// <summary>The screen of that type opened from the parent, as OpenForm does, once started.</summary>
+            private static Form Open(global::Pritelor.Suite.Forms.SuiteForm parent, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", Pritelor.Suite.Erp.Forms", true);
+                global::Pritelor.Suite.Forms.SuiteForm screen = (global::Pritelor.Suite.Forms.SuiteForm)Activator.CreateInstance(type);
+                screen.InitializeForm(parent);
+                for (int i = 0; i < 50 && screen.AppSession == null; i++)
+                    Application.DoEvents();
+                Assert.NotNull(screen.AppSession);
+                screens.Add(screen);
+                return screen;
+            }
+
+            private static FieldInfo FindField(Type type, string name)
+            {
+                for (; type != null; type = type.BaseType)
+                {
+                    FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                    if (field != null)
+                        return field;
+                }
+                throw new MissingFieldException(name);
+            }
+
+            private static object Field(object target, string name)
+            {
+                return FindField(target.GetType(), name).GetValue(target);
+            }
+
+            private static void SetField(object target, string name, object value)
+            {
+                FindField(target.GetType(), name).SetValue(target, value);
+            }
+
+            private static Control Control(object target, string name)
+            {
+                return (Control)Field(target, name);
+            }
+
+            private static void Text(object target, string name, string text)
+            {
+                Control(target, name).Text = text;
+            }
+
+            private static void Select(object target, string name, object value)
+            {
+                ((ComboBox)Field(target, name)).SelectedValue = value.ToString();
+            }
+
+            private static object Call(object target, string method, params object[] arguments)
+            {
+                for (Type type = target.GetType(); type != null; type = type.BaseType)
+                {
+                    MethodInfo found = type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                    if (found != null)
+                        return found.Invoke(target, found.GetParameters().Length == 0 ? null : (arguments.Length > 0 ? arguments : new object[] { null, EventArgs.Empty }));
+                }
+                throw new MissingMethodException(target.GetType().Name, method);
+            }
+
+            /// <summary>Answers every message box that opens with its first button, from a timer of their loop.</summary>
+            private static Timer AnswerMessages()
+            {
+                Timer timer = new Timer();
+                timer.Interval = 200;
+                timer.Tick += delegate
+                {
+                    foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                        if (form.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
+                        {
+                            messages.Add(MessageText(form));
+                            foreach (Control control in form.Controls)
+                                if (control is Button)
+                                {
+                                    ((Button)control).PerformClick();
+                                    break;
+                                }
+                        }
+                };
+                timer.Start();
+                return timer;
+            }
+
+            /// <summary>The text a message box shows (Mono draws it: it is the form's msgbox_text field).</summary>
+            private static string MessageText(Form box)
+            {
+                FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                return text == null ? box.Text : Convert.ToString(text.GetValue(box));
+            }
+
+            private static DataTable Table(object grid)
+            {
+                object source = grid.GetType().GetProperty("DataSource").GetValue(grid, null);
+                return source is DataView ? ((DataView)source).Table : (DataTable)source;
+            }
+
+            /// <summary>Makes the grid's row with that value in the column its current row.</summary>
+            private static void CurrentRow(object grid, string column, object value)
+            {
+                DataTable table = Table(grid);
+                for (int i = 0; i < table.Rows.Count; i++)
+                    if (table.Rows[i][column].ToString() == value.ToString())
+                    {
+                        ((System.Windows.Forms.DataGrid)grid).CurrentRowIndex = i;
+                        return;
+                    }
+                throw new InvalidOperationException(value + " is not in the grid's column " + column);
+            }
+
+            private static string Scalar(DataHelper db, string sql)
+            {
+                return Convert.ToString(db.QueryScalar(sql));
+            }
+
+            private static string Unique(string prefix)
+            {
+                return prefix + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
+            }
+
+            public string Product()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages();
+                    Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.ProductStdForm");
+                    string code = Unique("PRD");
+                    string category = Scalar(db, "SELECT category_id FROM categories WHERE code = 'BEB'");
+                    string brand = Scalar(db, "SELECT brand_id FROM brands WHERE code = 'CASA'");
+                    string group = Scalar(db, "SELECT group_id FROM groups WHERE code = 'GEN'");
+
+                    Call(screen, "buttonAdd_Click");
+                    Text(screen, "mskTxtAdmnCode", code);
+                    Text(screen, "mskTxtAdmnName", "Agua de jamaica " + code);
+                    Text(screen, "mskTxtAdmnDescription", "Agua fresca");
+                    Select(screen, "cmbAdmnCategoryID", category);
+                    Select(screen, "cmbAdmnBrandID", brand);
+                    Select(screen, "cmbAdmnUnitID", 1);
+                    Select(screen, "cmbAdmnTaxType", 1);
+                    Select(screen, "cmbAdmnCurrencyId", 1);
+                    Text(screen, "mskTxtAdmnUnitaryCostExample", "10");
+                    DataTable prices = (DataTable)Field(screen, "DataTablePriceLists");
+                    Assert.Equal(Convert.ToInt32(Scalar(db, "SELECT count(*) FROM prices WHERE COALESCE(deleted, 0) <> 1")), prices.Rows.Count);
+                    foreach (DataRow row in prices.Rows)
+                        row["suggested_price"] = 18.5m;
+                    Call(screen, "btnAdmnSave_Click");
+
+                    string id = Scalar(db, "SELECT product_id FROM products WHERE code = '" + code + "'");
+                    Assert.NotEqual("", id);
+                    Assert.Equal(id, Control(screen, "mskTxtAdmnProductID").Text);
+                    Assert.Equal(category, Scalar(db, "SELECT category_id FROM products WHERE product_id = " + id));
+                    Assert.Equal(18.5m, Convert.ToDecimal(db.QueryScalar("SELECT base_price FROM products WHERE product_id = " + id)));
+                    Assert.Equal("10", Scalar(db, "SELECT purchase_base_price::int FROM products WHERE product_id = " + id));
+                    Assert.Equal(prices.Rows.Count.ToString(), Scalar(db, "SELECT count(*) FROM price_lists WHERE price_amt = 18.50 AND product_id = " + id));
+
+                    // Saved, its sale data take a group.
+                    ((TabControl)Field(screen, "tabAdmnControl")).SelectedTab = (TabPage)Field(screen, "tabPagePOS");
+                    Application.DoEvents();
+                    CurrentRow(Field(screen, "dgdExistentGroups"), "group_id", group);
+                    Call(screen, "btnDetAddProductGroup_Click");
+                    Call(screen, "btnAdmnSave_Click");
+                    Assert.Equal(group, Scalar(db, "SELECT group_id FROM groups_products WHERE product_id = " + id));
+
+                    // Found by its name, opened and changed.
+                    Call(screen, "btnAdmnCancel_Click");
+                    Text(screen, "mskTxtName", "jamaica " + code.ToLower());
+                    Call(screen, "buttonSearch_Click");
+                    DataTable found = Table(Field(screen, "dataGridResult"));
+                    Assert.Equal(1, found.Rows.Count);
+                    Assert.Equal(code, found.Rows[0]["product_code"]);
+                    CurrentRow(Field(screen, "dataGridResult"), "product_id", id);
+                    Call(screen, "buttonEdit_Click");
+                    Assert.Equal("Agua de jamaica " + code, Control(screen, "mskTxtAdmnName").Text);
+                    Text(screen, "mskTxtAdmnName", "Agua de horchata " + code);
+                    Call(screen, "btnAdmnSave_Click");
+                    Assert.Equal("Agua de horchata " + code, Scalar(db, "SELECT name FROM products WHERE product_id = " + id));
+
+                    // Deleted: it leaves the searches.
+                    Call(screen, "btnAdmnCancel_Click");
+                    Text(screen, "mskTxtName", "");
+                    Text(screen, "mskTxtCode", code);
+                    Call(screen, "buttonSearch_Click");
+                    CurrentRow(Field(screen, "dataGridResult"), "product_id", id);
+                    Call(screen, "buttonDelete_Click");
+                    Assert.Equal("1", Scalar(db, "SELECT deleted FROM products WHERE product_id = " + id));
+                    Assert.Equal(0, Table(Field(screen, "dataGridResult")).Rows.Count);
+                    screen.Close();
+                });
+            }
+
+            public string ProductWithoutRequiredFields()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages();
+                    Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.ProductStdForm");
+                    string code = Unique("PRD");
+                    Call(screen, "buttonAdd_Click");
+                    Text(screen, "mskTxtAdmnCode", code);
+                    Select(screen, "cmbAdmnUnitID", 1);
+                    Select(screen, "cmbAdmnTaxType", 1);
+                    Select(screen, "cmbAdmnCurrencyId", 1);
+                    Call(screen, "btnAdmnSave_Click");
+                    Assert.Equal("0", Scalar(db, "SELECT count(*) FROM products WHERE code = '" + code + "'"));
+                    Assert.Equal("", Control(screen, "mskTxtAdmnProductID").Text);
+                    screen.Close();
+                });
+            }
+        }
+    }
+}
