@@ -36,6 +36,13 @@ namespace Pritelor.Suite.Tests.Screens.Products
             Assert.True(failure == "", failure);
         }
 
+        [Fact(Skip = NotBuilt)]
+        public void RecipeIsMadeOfItsIngredientsCostedAndPrinted()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Recipe();
+            Assert.True(failure == "", failure);
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             private static readonly System.Collections.ArrayList messages = new System.Collections.ArrayList();
@@ -191,6 +198,64 @@ namespace Pritelor.Suite.Tests.Screens.Products
             private static string Unique(string prefix)
             {
                 return prefix + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
+            }
+
+            /// <summary>The ingredient found by its name becomes a line of the recipe, in grams or millilitres of its content.</summary>
+            private static void Ingredient(Form screen, string name, string quantity, string unitId)
+            {
+                Text(screen, "txtNameIng", name);
+                Call(screen, "btnSearch_Click");
+                ((System.Windows.Forms.DataGrid)Field(screen, "dataGrid1")).CurrentRowIndex = 0;
+                Text(screen, "txtQty", quantity);
+                Select(screen, "cmbUnit", unitId);
+                ((CheckBox)Field(screen, "chkNetContent")).Checked = true;
+                Call(screen, "btnSel_Click");
+            }
+
+            public string Recipe()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages();
+                    Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.RecipeStdForm");
+                    string code = Unique("REC");
+                    Call(screen, "buttonAdd_Click");
+                    string id = Control(screen, "mskIDN").Text;
+                    Assert.NotEqual("", id);
+                    Text(screen, "mskBarCodeN", code);
+                    Text(screen, "mskNameN", "Crepas " + code);
+                    Text(screen, "mskDescriptionN", "Crepas dulces");
+                    Select(screen, "cmbCategoryN", Scalar(db, "SELECT category_id FROM categories WHERE code = 'ALI'"));
+                    Text(screen, "mskTxtPriceN", "40");
+                    Text(screen, "mskPortionN", "2");
+                    Ingredient(screen, "HARINA", "250", Scalar(db, "SELECT unit_id FROM units WHERE code = 'GR'"));
+                    Ingredient(screen, "LECHE", "300", Scalar(db, "SELECT unit_id FROM units WHERE code = 'ML'"));
+                    Assert.Equal(2, ((DataTable)Field(screen, "dt1")).Rows.Count);
+                    Call(screen, "buttonNPSave_Click");
+
+                    // The recipe's product, its two ingredients and the cost of a portion: (0.25 kg x 20 + 0.3 l x 24) / 2.
+                    Assert.Equal("Crepas " + code, Scalar(db, "SELECT name FROM products WHERE product_id = " + id));
+                    Assert.Equal("2", Scalar(db, "SELECT count(*) FROM complex_products WHERE deleted = 0 AND product_id = " + id));
+                    Assert.Equal(6.1m, Convert.ToDecimal(db.QueryScalar("SELECT purchase_base_price FROM products WHERE product_id = " + id)));
+
+                    // Found, shown for four portions and printed.
+                    Text(screen, "mskTxtName", code);
+                    Call(screen, "buttonSearch_Click");
+                    CurrentRow(Field(screen, "dataGridResult"), "product_id", id);
+                    Call(screen, "buttonDetail_Click");
+                    Assert.Equal(6.1m, Convert.ToDecimal(Control(screen, "mskCostDet").Text));
+                    Text(screen, "mskPortionDet", "4");
+                    Call(screen, "btnRecalc_Click");
+                    Assert.Equal(24.4m, Convert.ToDecimal(Control(screen, "mskCostoPorcion").Text));
+                    string document = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../Common/reports/source/html/RecipeDoc.html");
+                    File.Delete(document);
+                    Call(screen, "btnPrint_Click");
+                    string printed = File.ReadAllText(document, System.Text.Encoding.GetEncoding("ISO-8859-1"));
+                    Assert.Contains("Crepas " + code, printed);
+                    Assert.Contains("Harina de trigo", printed);
+                    Assert.Contains("Leche entera", printed);
+                });
             }
 
             public string Product()
