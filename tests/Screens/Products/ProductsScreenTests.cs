@@ -43,6 +43,13 @@ namespace Pritelor.Suite.Tests.Screens.Products
             Assert.True(failure == "", failure);
         }
 
+        [Fact(Skip = NotBuilt)]
+        public void PriceListIsMadeAndChangedPricesHistoryAndLastPurchaseCost()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Prices();
+            Assert.True(failure == "", failure);
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             private static readonly System.Collections.ArrayList messages = new System.Collections.ArrayList();
@@ -125,9 +132,17 @@ namespace Pritelor.Suite.Tests.Screens.Products
                 Control(target, name).Text = text;
             }
 
+            /// <summary>Picks the combo's item whose value is that, as the user does.</summary>
             private static void Select(object target, string name, object value)
             {
-                ((ComboBox)Field(target, name)).SelectedValue = value.ToString();
+                ComboBox combo = (ComboBox)Field(target, name);
+                for (int i = 0; i < combo.Items.Count; i++)
+                {
+                    combo.SelectedIndex = i;
+                    if (Convert.ToString(combo.SelectedValue) == value.ToString())
+                        return;
+                }
+                throw new InvalidOperationException(value + " is not among the values of " + name);
             }
 
             private static object Call(object target, string method, params object[] arguments)
@@ -255,6 +270,70 @@ namespace Pritelor.Suite.Tests.Screens.Products
                     Assert.Contains("Crepas " + code, printed);
                     Assert.Contains("Harina de trigo", printed);
                     Assert.Contains("Leche entera", printed);
+                });
+            }
+
+            public string Prices()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages();
+                    global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                    string name = Unique("Lista ");
+                    string product = Scalar(db, "SELECT product_id FROM products WHERE code = 'ING-001'");
+
+                    // A list made from the base list's prices, then renamed.
+                    Form lists = Open(parent, "Pritelor.Suite.Erp.Forms.Ventas.PriceListsStdForm");
+                    Call(lists, "buttonAdd_Click");
+                    Text(lists, "mskTxtAdmnPriceListName", name);
+                    Select(lists, "cmbAdmnPriceLists", Scalar(db, "SELECT price_list_id FROM prices WHERE is_base_price_list = 1"));
+                    Select(lists, "cmbNPPriceListType", 1);
+                    Select(lists, "cmbCurrency", 1);
+                    Call(lists, "btnSave_Click");
+                    string list = Scalar(db, "SELECT price_list_id FROM prices WHERE name = '" + name + "'");
+                    Assert.NotEqual("", list);
+                    Assert.Equal(Scalar(db, "SELECT price_amt FROM price_lists WHERE deleted = 0 AND price_list_id = 1 AND product_id = " + product),
+                        Scalar(db, "SELECT price_amt FROM price_lists WHERE price_list_id = " + list + " AND product_id = " + product));
+                    Text(lists, "mskTxtSchPriceListName", name);
+                    Call(lists, "buttonSearch_Click");
+                    CurrentRow(Field(lists, "dataGridResult"), "price_list_id", list);
+                    Call(lists, "buttonEdit_Click");
+                    Text(lists, "mskTxtAdmnPriceListName", name + " B");
+                    Call(lists, "btnSave_Click");
+                    Assert.Equal(name + " B", Scalar(db, "SELECT name FROM prices WHERE price_list_id = " + list));
+
+                    // The product's price in the new list, changed in the prices of every list.
+                    Form prices = Open(parent, "Pritelor.Suite.Erp.Forms.PriceListStdForm");
+                    Text(prices, "mskCode", "ING-001");
+                    Call(prices, "buttonSearch_Click");
+                    DataTable table = Table(Field(prices, "dataGridResult"));
+                    Assert.Equal(1, table.Rows.Count);
+                    table.Rows[0]["price" + list] = 31.5;
+                    Call(prices, "buttonEdit_Click");
+                    Assert.Equal(31.5m, Convert.ToDecimal(db.QueryScalar("SELECT price_amt FROM price_lists WHERE price_list_id = " + list + " AND product_id = " + product)));
+
+                    // The supplier's price history of the product: 20 then 22.
+                    string supplier = Scalar(db, "SELECT supplier_id FROM suppliers ORDER BY supplier_id LIMIT 1");
+                    Assert.True(db.Update("INSERT INTO supplier_product_price_history (product_id, supplier_id, current_price, price_difference, accum_difference, date_changed) VALUES ("
+                        + product + ", " + supplier + ", 20, 0, 0, CURRENT_TIMESTAMP - interval '2 days'), (" + product + ", " + supplier + ", 22, 10, 10, CURRENT_TIMESTAMP - interval '1 day')"));
+                    Form history = Open(parent, "Pritelor.Suite.Erp.Forms.PriceHistoryStdForm");
+                    Text(history, "mskTxtProductID", product);
+                    Call(history, "buttonSearch_Click");
+                    CurrentRow(Field(history, "dataGridResult"), "supplier_id", supplier);
+                    Call(history, "buttonDetail_Click");
+                    Assert.Equal(20m, Convert.ToDecimal(Control(history, "mskTxtBasePrice").Text));
+                    Assert.Equal(22m, Convert.ToDecimal(Control(history, "mskTxtCurrentPrice").Text));
+                    Assert.Equal(2, Table(Field(history, "dgProductHistory")).Rows.Count);
+
+                    // The last purchase's price becomes the product's cost.
+                    string order = Scalar(db, "SELECT nextval('sq_pch_orders')");
+                    Assert.True(db.Update("INSERT INTO pch_orders (pch_order_id, code, status, created, updated) VALUES (" + order + ", 'OC-" + order + "', 9, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP)"));
+                    Assert.True(db.Update("INSERT INTO pch_order_lines (pch_order_line_id, pch_order_id, product_id, qty_ordered, price_actual, created, updated) VALUES (nextval('sq_pch_order_lines'), "
+                        + order + ", " + product + ", 10, 23.75, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP + interval '1 minute')"));
+                    Form cost = Open(parent, "Pritelor.Suite.Erp.Forms.Ventas.SetLastPurchaseCostForm");
+                    Call(cost, "btnUpdate_Click");
+                    Assert.Equal(23.75m, Convert.ToDecimal(db.QueryScalar("SELECT purchase_base_price FROM products WHERE product_id = " + product)));
                 });
             }
 
