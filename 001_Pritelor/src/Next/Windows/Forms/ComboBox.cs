@@ -42,33 +42,5 @@ namespace Pritelor.Next.Windows.Forms
 			DataRowView row = SelectedItem as DataRowView;
 			return row == null ? null : row.Row;
 		}
-
-		/// <summary>
-		/// The value of the item selected. A value of another type than the items' values selects the
-		/// item whose value it converts to (a number that of its text when the values are texts, as
-		/// SqlHelper's are, a text that of its number): the framework on Windows finds it so; Mono
-		/// compares the values as they are, finds none and leaves no item selected.
-		/// </summary>
-		public new object SelectedValue
-		{
-			get { return base.SelectedValue; }
-			set
-			{
-				DataTable table = DataSource is DataView ? ((DataView)DataSource).Table : DataSource as DataTable;
-				if (value != null && value != DBNull.Value && table != null && table.Columns.Contains(ValueMember)
-					&& table.Columns[ValueMember].DataType != value.GetType())
-				{
-					try
-					{
-						value = Convert.ChangeType(value, table.Columns[ValueMember].DataType, CultureInfo.InvariantCulture);
-					}
-					catch (Exception)
-					{
-						// A value that doesn't convert selects nothing, as it would unconverted.
-					}
-				}
-				base.SelectedValue = value;
-			}
-		}
 	}
 }
