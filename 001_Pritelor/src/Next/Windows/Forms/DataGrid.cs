@@ -96,7 +96,19 @@ namespace Pritelor.Next.Windows.Forms
 					ApplyViewRules();
 					base.DataSource = value;
 				}
+				// Each table shown gets a new style with all its columns, the grid's first, as the
+				// screens read it and take columns out of it.
+				TableStyles.Clear();
+				TableStyle();
 			}
+		}
+
+		/// <summary>The row of the current cell; -1 when the grid shows no rows.</summary>
+		[Browsable(false)]
+		public new int CurrentRowIndex
+		{
+			get { return view != null && view.Count == 0 ? -1 : base.CurrentRowIndex; }
+			set { base.CurrentRowIndex = value; }
 		}
 
 		/// <summary>The view that the grid shows.</summary>
