@@ -468,7 +468,7 @@ namespace Pritelor.Suite.Erp.Forms
 				// The center combo is shown only while the client account combo is visible.
 				if (cmbClientAcc.Visible) {
 					cmbClientCenter.Visible = true;
-					SqlHelper.ComboBox(cmbClientCenter, "accounting_centers", "name", "center_id", null, "deleted = '0' AND type = 2", "center_id");
+					SqlHelper.ComboBox(cmbClientCenter, "accounting_centers", "center_id", "name", null, "deleted = '0' AND type = 2", " ORDER BY center_id");
 				}
 			}
 			else {
