@@ -25,20 +25,21 @@ INSERT INTO group_tree_nodes (acc_tree_node_id, ugroup_id, permissions, activate
 
 -- A group of products sold at the store, with a product sold by the piece, one sold by weight, one
 -- with serial numbers and a combo whose drink can change; their price in list 1 and their stock in
--- warehouse 1 (the serials one line each, as the serials take them)
+-- warehouse 1, at the location the point of sale sells from (-2: -(warehouse + 1)); the serials one line each
 INSERT INTO groups (group_id, code, name, description, activated, deleted, created) VALUES
   (5801, 'PV', 'Mostrador', 'Productos del punto de venta', 1, 0, CURRENT_TIMESTAMP) ON CONFLICT DO NOTHING;
 INSERT INTO stores_groups (group_id, store_id, group_order)
   SELECT 5801, 1, 1 WHERE NOT EXISTS (SELECT 1 FROM stores_groups WHERE group_id = 5801 AND store_id = 1);
 INSERT INTO products (product_id, code, name, description, sat_code, tax_id, unit_id, base_unit_id, base_price, unitary_cost,
                       type, inventariable, isweightable, allow_discount, allow_discount_with_credit, remote_print, bar_enabled,
+                      stock_manage_id, purchase_base_price,
                       content, waste_percent, recost_percent, activated, deleted, created, updated)
-  VALUES (5801, 'PV-001', 'Café americano', 'Café americano 350 ml', '01010101', 1, 1, 1, 25.00, 8.00, 1, 1, 0, 1, 1, 0, 0, 1, 0, 0, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP),
-         (5802, 'PV-002', 'Queso fresco kg', 'Queso fresco a granel', '01010101', 1, 1, 1, 120.00, 70.00, 1, 1, 1, 1, 1, 0, 0, 1, 0, 0, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP),
-         (5803, 'PV-003', 'Teléfono celular', 'Teléfono celular con número de serie', '01010101', 1, 1, 1, 2320.00, 1500.00, 1, 1, 0, 1, 1, 0, 0, 1, 0, 0, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP),
-         (5804, 'PV-004', 'Paquete desayuno', 'Café y pan dulce', '01010101', 1, 1, 1, 45.00, 15.00, 3, 0, 0, 1, 1, 0, 0, 1, 0, 0, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP),
-         (5805, 'PV-005', 'Pan dulce', 'Pieza de pan dulce', '01010101', 1, 1, 1, 12.00, 4.00, 1, 1, 0, 1, 1, 0, 0, 1, 0, 0, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP),
-         (5806, 'PV-006', 'Té verde', 'Té verde 350 ml', '01010101', 1, 1, 1, 25.00, 6.00, 1, 1, 0, 1, 1, 0, 0, 1, 0, 0, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP)
+  VALUES (5801, 'PV-001', 'Café americano', 'Café americano 350 ml', '01010101', 1, 1, 1, 25.00, 8.00, 1, 1, 0, 1, 1, 0, 0, 1, 8.00, 1, 0, 0, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP),
+         (5802, 'PV-002', 'Queso fresco kg', 'Queso fresco a granel', '01010101', 1, 1, 1, 120.00, 70.00, 1, 1, 1, 1, 1, 0, 0, 1, 70.00, 1, 0, 0, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP),
+         (5803, 'PV-003', 'Teléfono celular', 'Teléfono celular con número de serie', '01010101', 1, 1, 1, 2320.00, 1500.00, 1, 1, 0, 1, 1, 0, 0, 1, 1500.00, 1, 0, 0, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP),
+         (5804, 'PV-004', 'Paquete desayuno', 'Café y pan dulce', '01010101', 1, 1, 1, 45.00, 15.00, 3, 0, 0, 1, 1, 0, 0, 1, 15.00, 1, 0, 0, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP),
+         (5805, 'PV-005', 'Pan dulce', 'Pieza de pan dulce', '01010101', 1, 1, 1, 12.00, 4.00, 1, 1, 0, 1, 1, 0, 0, 1, 4.00, 1, 0, 0, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP),
+         (5806, 'PV-006', 'Té verde', 'Té verde 350 ml', '01010101', 1, 1, 1, 25.00, 6.00, 1, 1, 0, 1, 1, 0, 0, 1, 6.00, 1, 0, 0, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP)
   ON CONFLICT DO NOTHING;
 INSERT INTO groups_products (group_id, product_id)
   SELECT 5801, p.product_id FROM products p WHERE p.product_id BETWEEN 5801 AND 5806
@@ -48,9 +49,9 @@ INSERT INTO price_lists (price_list_id, product_id, store_id, currency_id, actua
   SELECT 1, p.product_id, 1, 1, p.base_price, p.base_price, 0 FROM products p
    WHERE p.product_id BETWEEN 5801 AND 5806
      AND NOT EXISTS (SELECT 1 FROM price_lists l WHERE l.price_list_id = 1 AND l.product_id = p.product_id);
-INSERT INTO stock_lines (product_id, wrhs_id, quantity, initial_quantity, unitary_cost, condition_id, prod_status_id, serial_id,
+INSERT INTO stock_lines (product_id, wrhs_id, quantity, initial_quantity, unitary_cost, currency_id, condition_id, prod_status_id, serial_id,
                          loctn_id, status, deleted, created)
-  SELECT p.product_id, 1, q.qty, q.qty, p.unitary_cost, 0, 0, -1, 1, 1, 0, CURRENT_TIMESTAMP
+  SELECT p.product_id, 1, q.qty, q.qty, p.unitary_cost, 1, 0, 0, -1, -2, 1, 0, CURRENT_TIMESTAMP
     FROM products p, (VALUES (5801, 100), (5802, 25.5), (5805, 200), (5806, 50)) q(id, qty)
    WHERE p.product_id = q.id
      AND NOT EXISTS (SELECT 1 FROM stock_lines s WHERE s.product_id = p.product_id AND s.wrhs_id = 1);
@@ -58,9 +59,9 @@ INSERT INTO serial_numbers (serial_id, product_id, serial_number, serialnum_stat
   (5801, 5803, 'IMEI-358001', 0, 0, CURRENT_TIMESTAMP), (5802, 5803, 'IMEI-358002', 0, 0, CURRENT_TIMESTAMP),
   (5803, 5803, 'IMEI-358003', 0, 0, CURRENT_TIMESTAMP)
   ON CONFLICT DO NOTHING;
-INSERT INTO stock_lines (product_id, wrhs_id, quantity, initial_quantity, unitary_cost, condition_id, prod_status_id, serial_id,
+INSERT INTO stock_lines (product_id, wrhs_id, quantity, initial_quantity, unitary_cost, currency_id, condition_id, prod_status_id, serial_id,
                          loctn_id, status, deleted, created)
-  SELECT 5803, 1, 1, 1, 1500.00, 0, 0, s.serial_id, 1, 1, 0, CURRENT_TIMESTAMP FROM serial_numbers s
+  SELECT 5803, 1, 1, 1, 1500.00, 1, 0, 0, s.serial_id, -2, 1, 0, CURRENT_TIMESTAMP FROM serial_numbers s
    WHERE s.product_id = 5803 AND NOT EXISTS (SELECT 1 FROM stock_lines l WHERE l.serial_id = s.serial_id);
 -- The combo: element 1 the coffee (changes to the tea), element 2 the bread
 INSERT INTO combos (combo_id, element_id, product_default_id, product_id, change_product_id, activated, deleted, created) VALUES
@@ -89,3 +90,10 @@ INSERT INTO employee_type_relation (employee_id, employee_type_id, created)
 INSERT INTO dispatch_order_lines (dispatch_order_line_id, pos_id, code, name, qty, isweightable, processed) VALUES
   (5801, 1, 'PV-002', 'Queso fresco kg', 1.5, 1, 0), (5802, 1, 'PV-005', 'Pan dulce', 6, 0, 0) ON CONFLICT DO NOTHING;
 INSERT INTO discount_codes (discount_code_id, discount_code, used) VALUES (5801, '1015', '0') ON CONFLICT DO NOTHING;
+
+-- The ticket of store 1: three lines of heading, then each amount printed (rows 9 to 18)
+INSERT INTO ticket (ticket_id, row_id, store_id, name, description, activated, deleted)
+  SELECT 5800 + r, r, 1, CASE r WHEN 1 THEN 'Tienda' WHEN 2 THEN 'Av. Juárez 100, Centro' WHEN 3 THEN 'RFC EMP010101AAA'
+                                 WHEN 4 THEN '-' ELSE CASE WHEN r >= 9 THEN 'True' ELSE '' END END, NULL, 1, 0
+    FROM generate_series(1, 18) r
+   WHERE NOT EXISTS (SELECT 1 FROM ticket WHERE store_id = 1);
