@@ -40,7 +40,7 @@ namespace Pritelor.Suite.Erp.Forms
 		/// Hash that stores all the query parameters
 		/// </summary>
 		private Pritelor.Next.Collections.Hashtable parameters = new Pritelor.Next.Collections.Hashtable();
-		private POSPendentAccounts pendentAccounts = new POSPendentAccounts();
+		private Pritelor.Suite.Core.Operations.POSPendentAccounts pendentAccounts = new Pritelor.Suite.Core.Operations.POSPendentAccounts();
 		private Payment accPayments = new Payment();
 
 		private System.Windows.Forms.Label lblChange;

@@ -77,6 +77,17 @@ namespace Pritelor.Suite.Erp.Forms
         private int customerID = -1;
 
         private OrderOperation orderOp = new OrderOperation();
+
+        /// <summary>The step of the file's load, shown over the results.</summary>
+        private string Message
+        {
+            set
+            {
+                labelResult.Text = value;
+                labelResult.AutoSize = true;
+                labelResult.Refresh();
+            }
+        }
         private System.ComponentModel.Container components = null;
 
         public bool adding = true;

@@ -982,5 +982,229 @@ namespace Pritelor.Suite.Erp.Forms
             SetKeyboardPosition(true);
             FillDaySuggestions();
         }
+            /// <summary>
+        /// Opens the table panel: the waiter's tables, every active table for a cashier (checked
+        /// first as an employee of the cashiers' type), or the free tables to join to the current
+        /// one. When none can be shown, a waiter goes back to the start panel and a join back to
+        /// the command panel.
+        /// </summary>
+        private void ShowFormAsigTable(bool joinTables)
+        {
+            bool loaded;
+            if (joinTables)
+                loaded = InitializeJoinTablesHandlers();
+            else
+            {
+                flagJoinTable = false;
+                if (formCashier)
+                {
+                    loaded = ValidateCashier(cashierId);
+                    if (!loaded)
+                        posMessageBox.Show("El usuario no está registrado como cajero de la sucursal.");
+                    else
+                        loaded = InitializeTablesCashierHandlers();
+                }
+                else
+                    loaded = InitializeTablesHandlers();
+            }
+
+            if (!loaded)
+            {
+                if (joinTables)
+                {
+                    flagJoinTable = false;
+                    ShowFormComanda();
+                    return;
+                }
+                if (!formCashier)
+                {
+                    ShowFormInitialWaiter();
+                    return;
+                }
+            }
+
+            if (objEmployee.EmployeeName != null)
+                FillHeaderInfo(false);
+            pmTxtAsigMMesaCode.Text = "";
+            panelFrmAsignarMesa.BringToFront();
+            AssignTextField(pmTxtAsigMMesaCode);
+            SetKeyboardPosition(false);
+        }
+
+        /// <summary>
+        /// Opens the configuration of the selected table: its guests and chairs.
+        /// </summary>
+        private void ShowFormConfigTable()
+        {
+            SetTableInfo();
+            FillHeaderInfo(false);
+            panelFrmConfigMesa.BringToFront();
+            AssignTextField(pmTxtConfMesaPersonas);
+            SetKeyboardPosition(false);
+        }
+
+        /// <summary>
+        /// Opens the command panel of the selected table: its account's lines, time, guests and
+        /// total, and the box for the number of the command slip.
+        /// </summary>
+        private void ShowFormComanda()
+        {
+            flagJoinTable = false;
+            LoadCmdTicketInfo();
+            FillTableInfo();
+            FillHeaderInfo(false);
+            pmTxtComandaNueva.Text = "";
+            panelFrmComanda.BringToFront();
+            AssignTextField(pmTxtComandaNueva);
+            SetKeyboardPosition(false);
+        }
+
+        /// <summary>
+        /// Opens the supervisor's login that closing the window asks for.
+        /// </summary>
+        private void ShowFormLogin()
+        {
+            HideHeaderInfo();
+            pmTxtloginUser.MaskedTextBox.Text = "";
+            pmTxtloginPass.MaskedTextBox.Text = "";
+            panelFormLogin.BringToFront();
+            AssignTextField(pmTxtloginUser);
+            SetKeyboardPosition(true);
+        }
+
+        /// <summary>
+        /// Adds to the tables to join the free table whose number was typed.
+        /// </summary>
+        private void ObtainAllJoinedTables(string tableCode)
+        {
+            System.Data.DataTable dt = (System.Data.DataTable)pbhJoinTables.DataSource;
+            foreach (DataRow dr in dt.Rows)
+            {
+                if (dr["table_number"].ToString() == tableCode.Trim() && dr["table_id"].ToString() != objTable.TableId.ToString()
+                    && !arrJoinTables.Contains(dr))
+                {
+                    if (dr["selected"].ToString() != "1")
+                        arrJoinTables.Add(dr);
+                    else
+                        posMessageBox.Show("La mesa ya está ocupada. \n Favor de seleccionar otra mesa.");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Saves the guests and chairs typed for the selected table, now in use by the account.
+        /// </summary>
+        private void UpdateConfigTable()
+        {
+            int persons = 0;
+            int chairs = 0;
+            int.TryParse(pmTxtConfMesaPersonas.Text.Trim(), out persons);
+            int.TryParse(pmTxtConfMesaSillas.Text.Trim(), out chairs);
+
+            posWaiter.DataHelper = DataHelper;
+            posParams = new Hashtable();
+            posParams.Add("@table_id@", objTable.TableId, "False");
+            posParams.Add("@persons_quantity@", persons, "False");
+            posParams.Add("@chair_number@", chairs, "False");
+            posParams.Add("@selected@", "1", "False");
+            if (!posWaiter.UpdateTableInfo(posParams))
+            {
+                posMessageBox.Show("No se pudo guardar la información de las mesas.");
+                return;
+            }
+            posParams = new Hashtable();
+            posParams.Add("@table_id@", objTable.TableId, "False");
+            if (posWaiter.SelectTables(posParams) && DataHelper.DataTable.Rows.Count > 0)
+                objTable.LoadTableInfo(DataHelper.DataTable.Rows[0]);
+        }
+
+        /// <summary>
+        /// Joins the chosen tables to the selected one (they take its account and waiter) and
+        /// saves the selected table's guests and chairs.
+        /// </summary>
+        private void UpdateConfigJoinTables()
+        {
+            posWaiter.DataHelper = DataHelper;
+            foreach (DataRow dr in arrJoinTables)
+            {
+                posParams = new Hashtable();
+                posParams.Add("@joined_table_id@", objTable.TableId, "False");
+                posParams.Add("@table_id@", dr["table_id"].ToString(), "False");
+                posParams.Add("@usr_id@", objTable.UsrId, "False");
+                if (!posWaiter.InsertJoinTables(posParams))
+                {
+                    posMessageBox.Show("No se pudieron juntar las mesas seleccionadas.");
+                    break;
+                }
+            }
+            arrJoinTables = new System.Collections.ArrayList();
+            UpdateConfigTable();
+        }
+
+        /// <summary>
+        /// Sends the command: its products are added to the account's held order (to the home
+        /// delivery order's basket when the form takes one), the slip is recorded as used on the
+        /// account and the account's totals are worked out again. When nothing is saved, the
+        /// kitchen ticket is not printed (contPrint).
+        /// </summary>
+        private void UpdateCommandInfo()
+        {
+            if (posBasket.Count == 0)
+            {
+                posMessageBox.Show("No hay productos en la comanda.");
+                contPrint = false;
+                return;
+            }
+
+            if (formHomeDel)
+            {
+                foreach (BasketLine line in posBasket)
+                    basketHomeDel.AddNewLine(line);
+                return;
+            }
+
+            try
+            {
+                Basket accBasket = new Basket(DataHelper, AppSession);
+                objHOrder.DataHelper = DataHelper;
+                if (!objHOrder.GetHoldedOrder(accBasket, new Payment(), null, objAcc.AccountId.ToString(), null))
+                    throw new Exception();
+                accBasket.AccountID = objAcc.AccountId;
+                accBasket.OrderNumber = objAcc.AccountNum;
+                foreach (BasketLine line in posBasket)
+                    accBasket.AddNewLine(line);
+
+                int usrId = formCashier ? objTable.UsrId : objEmployee.UsrId;
+                objHOrder.CleanOrder(null, objAcc.AccountId.ToString(), null);
+                if (!objHOrder.SaveOrder(accBasket, new Payment(), storeID, posID, usrId, 0))
+                    throw new Exception();
+                holdedOrderID = accBasket.HoldedOrderID;
+
+                // The generic slip "1" is not linked to the account (AssignCommandValues).
+                if (objCmd.Status == "U" && objCmd.AccountId == objAcc.AccountId)
+                {
+                    posWaiter.DataHelper = DataHelper;
+                    posParams = new Hashtable();
+                    posParams.Add("@command_id@", objCmd.CommandId, "False");
+                    posParams.Add("@account_id@", objAcc.AccountId, "False");
+                    posParams.Add("@status@", objCmd.Status, "True");
+                    posParams.Add("@usr_id@", usrId, "False");
+                    posParams.Add("@command_date@", "CURRENT_TIMESTAMP", "False");
+                    posParams.Add("@pos_id@", posID, "False");
+                    posParams.Add("@store_id@", storeID, "False");
+                    if (!posWaiter.InsertCommand(posParams))
+                        throw new Exception();
+                }
+
+                objCashier.DataHelper = DataHelper;
+                objCashier.CalculateAccountTotals(objAcc.AccountId);
+            }
+            catch (Exception exc)
+            {
+                exc.ToString();
+                posMessageBox.Show("No se pudo guardar la comanda en la cuenta de la mesa.");
+                contPrint = false;
+            }
+        }
     }
 }

@@ -519,7 +519,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.lvTicket.ShowOnlyDescription = false;
             this.lvTicket.Size = new System.Drawing.Size(283, 619);
             this.lvTicket.TabIndex = 57;
-            this.lvTicket.ItemClick += new Pritelor.Suite.Erp.Restaurant.Controls.POSListView.itemclick(this.lvTicket_ItemClick);
+            this.lvTicket.ItemClick += new POSListView.itemclick(this.lvTicket_ItemClick);
             // 
             // panelLvSelectProd
             // 

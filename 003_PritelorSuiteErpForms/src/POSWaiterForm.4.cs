@@ -847,7 +847,7 @@ namespace Pritelor.Suite.Erp.Forms
 
         private void pBtnSProdCancel_Click(object sender, EventArgs e)
         {
-            posMessageBox.DialogButtons = Pritelor.Next.Windows.Forms.DialogButtons.ACCEPT_CANCEL;
+            posMessageBox.DialogButtons = Pritelor.Suite.Erp.Forms.DialogButtons.ACCEPT_CANCEL;
             // The dialog is switched to Accept/Cancel only for this question and is set back to OK
             // afterwards on every path. Otherwise later messages would show two buttons.
             if (posMessageBox.ShowDialog("Está seguro de querer cancelar la comanda.?") == DialogResult.Yes)
@@ -882,7 +882,7 @@ namespace Pritelor.Suite.Erp.Forms
                     }
                 }
             }
-            posMessageBox.DialogButtons = Pritelor.Next.Windows.Forms.DialogButtons.OK;
+            posMessageBox.DialogButtons = Pritelor.Suite.Erp.Forms.DialogButtons.OK;
         }
 
 

@@ -4,6 +4,662 @@ namespace Pritelor.Suite.Erp.Forms
     {
         #region Designer generated code
 
+		/// <summary>
+		/// Makes the controls and lays out the header, the keyboard and the entry, exit and supervisor
+		/// login panels; the other panels are laid out by the parts that follow.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.panelForma = new System.Windows.Forms.Panel();
+			this.panelTopHeader = new System.Windows.Forms.Panel();
+			this.pBtnTopHeader = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.panelKeyboard = new System.Windows.Forms.Panel();
+			this.panelFrmMeseroInicial = new System.Windows.Forms.Panel();
+			this.panelAvisos = new System.Windows.Forms.Panel();
+			this.panelFrmRegEntrada = new System.Windows.Forms.Panel();
+			this.pBtnBtnRegMRegresar = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBtnRegMAceptar = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnLblRegMMesero = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnLblRegMPass = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnLblMesIniMesero = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBtnMesIniAceptar = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBtnMesIniRegSalida = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBtnMesIniRegEntrada = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.panelFrmRegSalida = new System.Windows.Forms.Panel();
+			this.pBtnLblRegMSPass = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnLblRegMSMesero = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBtnRegMSAceptar = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBtnRegMSRegresar = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.panelFrmAsignarMesa = new System.Windows.Forms.Panel();
+			this.pBtnBtnAsigMRegresar = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBtnAsigMWayUp = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBtnAsigMUp = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBtnAsigMDown = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBtnAsigMWayDown = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBtnAsigMAceptar = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.panelFrmConfigMesa = new System.Windows.Forms.Panel();
+			this.pBtnBtnConfigMRegresar = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.butCloseUp = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.butMinUp = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pmTxtAsigMMesaCode = new Pritelor.Next.Windows.Forms.PictureMaskedTextBox();
+			this.pmTxtMesIniCampoMesero = new Pritelor.Next.Windows.Forms.PictureMaskedTextBox();
+			this.pmTxtRegMSMesero = new Pritelor.Next.Windows.Forms.PictureMaskedTextBox();
+			this.pmTxtRegMSPass = new Pritelor.Next.Windows.Forms.PictureMaskedTextBox();
+			this.pmTxtRegMMesero = new Pritelor.Next.Windows.Forms.PictureMaskedTextBox();
+			this.pmTxtRegMPass = new Pritelor.Next.Windows.Forms.PictureMaskedTextBox();
+			this.panelFrmSelectProducts = new System.Windows.Forms.Panel();
+			this.pBtnSProdComWayUp = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSProdComUp = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSProdComWayDown = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSProdComDown = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSProdProsComanda = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSProdCancel = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSProdTabHead1 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSProdTabHead2 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSProdTabHead3 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.panelContainTables = new System.Windows.Forms.Panel();
+			this.pBtnBtnAsigMMesa11 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBtnAsigMMesa10 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBtnAsigMMesa9 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBtnAsigMMesa5 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBtnAsigMMesa6 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBtnAsigMMesa7 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBtnAsigMMesa12 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBtnAsigMMesa8 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBtnAsigMMesa4 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBtnAsigMMesa3 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBtnAsigMMesa2 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBtnAsigMMesa1 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pmTxtConfMesaPersonas = new Pritelor.Next.Windows.Forms.PictureMaskedTextBox();
+			this.pmTxtConfMesaSillas = new Pritelor.Next.Windows.Forms.PictureMaskedTextBox();
+			this.pBtnConfigMesaAceptar = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.panelFrmComanda = new System.Windows.Forms.Panel();
+			this.pBtnComandaAceptar = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnComandaRegresar = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnComandaConfigura = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnComandaJunta = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pmTxtComandaNueva = new Pritelor.Next.Windows.Forms.PictureMaskedTextBox();
+			this.pbComandaLblConfig = new System.Windows.Forms.PictureBox();
+			this.panelBuscar = new System.Windows.Forms.Panel();
+			this.pBtnComandaWayUp = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnComandaUp = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnComandaDown = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnComandaWayDown = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pmTxtBuscarTexto = new Pritelor.Next.Windows.Forms.PictureMaskedTextBox();
+			this.pBtnBuscarProd1 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBuscarProd3 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBuscarProd2 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBuscarWayUp = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBuscarProd4 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBuscarUp = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBuscarDown = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnBuscarWayDown = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.panelCodigo = new System.Windows.Forms.Panel();
+			this.pmTxtCodigoCant = new Pritelor.Next.Windows.Forms.PictureMaskedTextBox();
+			this.pmTxtCodigoCode = new Pritelor.Next.Windows.Forms.PictureMaskedTextBox();
+			this.pBtnCodigoAceptar = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.panelSelProd = new System.Windows.Forms.Panel();
+			this.pBtnSProdRigth = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSProdLeft = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSProdTab4 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSProdTab3 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSProdTab2 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSProdTab1 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.panelContainProds = new System.Windows.Forms.Panel();
+			this.pBtnSelectProd20 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSelectProd19 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSelectProd18 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSelectProd17 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSelectProd16 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSelectProd15 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSelectProd14 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSelectProd13 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSelectProd12 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSelectProd11 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSelectProd10 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSelectProd9 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSelectProd8 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSelectProd7 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSelectProd6 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSelectProd5 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSelectProd4 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSelectProd3 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSelectProd2 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSelectProd1 = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSProdWayDown = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSProdDown = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSProdUp = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSProdWayUp = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnHeaderCmd = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.lblMeseroNom = new System.Windows.Forms.Label();
+			this.lblDolar = new System.Windows.Forms.Label();
+			this.lblFecha = new System.Windows.Forms.Label();
+			this.lblHora = new System.Windows.Forms.Label();
+			this.lblH1 = new System.Windows.Forms.Label();
+			this.lblH2 = new System.Windows.Forms.Label();
+			this.lblH3 = new System.Windows.Forms.Label();
+			this.lblH4 = new System.Windows.Forms.Label();
+			this.lblH5 = new System.Windows.Forms.Label();
+			this.mTxtAvisos = new Pritelor.Next.Windows.Forms.MaskedTextBox();
+			this.lblMesaNum = new System.Windows.Forms.Label();
+			this.lblComandaNumMesa = new System.Windows.Forms.Label();
+			this.lblComandaHora = new System.Windows.Forms.Label();
+			this.lblComandaPersonas = new System.Windows.Forms.Label();
+			this.lblComandaSillas = new System.Windows.Forms.Label();
+			this.lblComandaCuenta = new System.Windows.Forms.Label();
+			this.lvComanda = new Pritelor.Suite.Erp.Forms.POSListView();
+			this.panelLvSelectProd = new System.Windows.Forms.Panel();
+			this.panellvComandas = new System.Windows.Forms.Panel();
+			this.posKeyboard = new Pritelor.Suite.Erp.Forms.POSKeyboard();
+			this.pBtnSProdComensal = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSProdConfigComanda = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnSProdElimSeleccion = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.panelFormLogin = new System.Windows.Forms.Panel();
+			this.pBtnLoginUser = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pBtnLoginAceptar = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pmTxtloginUser = new Pritelor.Next.Windows.Forms.PictureMaskedTextBox();
+			this.pBtnLoginCancelar = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.pmTxtloginPass = new Pritelor.Next.Windows.Forms.PictureMaskedTextBox();
+			this.pBtnLoginPass = new Pritelor.Next.Windows.Forms.PictureButton();
+			this.lvTicket = new Pritelor.Suite.Erp.Forms.POSListView();
+			this.panelForma.SuspendLayout();
+			this.panelKeyboard.SuspendLayout();
+			this.panelTopHeader.SuspendLayout();
+			this.panelFormLogin.SuspendLayout();
+			this.panelFrmRegSalida.SuspendLayout();
+			this.panelFrmRegEntrada.SuspendLayout();
+			this.panelFrmComanda.SuspendLayout();
+			this.panelFrmMeseroInicial.SuspendLayout();
+			this.panelAvisos.SuspendLayout();
+			this.panelFrmAsignarMesa.SuspendLayout();
+			this.panelContainTables.SuspendLayout();
+			this.panelFrmConfigMesa.SuspendLayout();
+			this.panelFrmSelectProducts.SuspendLayout();
+			this.panelCodigo.SuspendLayout();
+			this.panelSelProd.SuspendLayout();
+			this.panelContainProds.SuspendLayout();
+			this.panelBuscar.SuspendLayout();
+			this.SuspendLayout();
+			//
+			// panelForma
+			//
+			this.panelForma.Controls.Add(this.panelKeyboard);
+			this.panelForma.Controls.Add(this.panelTopHeader);
+			this.panelForma.Controls.Add(this.panelFormLogin);
+			this.panelForma.Controls.Add(this.panelFrmRegSalida);
+			this.panelForma.Controls.Add(this.panelFrmRegEntrada);
+			this.panelForma.Controls.Add(this.panelFrmComanda);
+			this.panelForma.Controls.Add(this.panelFrmMeseroInicial);
+			this.panelForma.Controls.Add(this.panelFrmAsignarMesa);
+			this.panelForma.Controls.Add(this.panelFrmConfigMesa);
+			this.panelForma.Controls.Add(this.panelFrmSelectProducts);
+			this.panelForma.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.panelForma.Location = new System.Drawing.Point(0, 0);
+			this.panelForma.Name = "panelForma";
+			this.panelForma.Size = new System.Drawing.Size(1024, 768);
+			this.panelForma.TabIndex = 0;
+			//
+			// panelKeyboard
+			//
+			this.panelKeyboard.Controls.Add(this.posKeyboard);
+			this.panelKeyboard.Location = new System.Drawing.Point(195, 492);
+			this.panelKeyboard.Name = "panelKeyboard";
+			this.panelKeyboard.Size = new System.Drawing.Size(633, 276);
+			this.panelKeyboard.TabIndex = 1;
+			//
+			// posKeyboard
+			//
+			this.posKeyboard.AsignMskTextBox = null;
+			this.posKeyboard.AsignPicMskTextBox = null;
+			this.posKeyboard.DefaultNumeric = false;
+			this.posKeyboard.Location = new System.Drawing.Point(0, 0);
+			this.posKeyboard.Name = "posKeyboard";
+			this.posKeyboard.Size = new System.Drawing.Size(633, 276);
+			this.posKeyboard.TabIndex = 0;
+			this.posKeyboard.UsePictureMskTxt = true;
+			//
+			// panelTopHeader
+			//
+			this.panelTopHeader.BackColor = System.Drawing.Color.FromArgb(10, 35, 66);
+			this.panelTopHeader.Controls.Add(this.lblH1);
+			this.panelTopHeader.Controls.Add(this.lblMeseroNom);
+			this.panelTopHeader.Controls.Add(this.lblH2);
+			this.panelTopHeader.Controls.Add(this.lblMesaNum);
+			this.panelTopHeader.Controls.Add(this.lblH3);
+			this.panelTopHeader.Controls.Add(this.lblDolar);
+			this.panelTopHeader.Controls.Add(this.lblH4);
+			this.panelTopHeader.Controls.Add(this.lblFecha);
+			this.panelTopHeader.Controls.Add(this.lblH5);
+			this.panelTopHeader.Controls.Add(this.lblHora);
+			this.panelTopHeader.Controls.Add(this.pBtnHeaderCmd);
+			this.panelTopHeader.Controls.Add(this.butMinUp);
+			this.panelTopHeader.Controls.Add(this.butCloseUp);
+			this.panelTopHeader.Controls.Add(this.pBtnTopHeader);
+			this.panelTopHeader.Location = new System.Drawing.Point(0, 0);
+			this.panelTopHeader.Name = "panelTopHeader";
+			this.panelTopHeader.Size = new System.Drawing.Size(1024, 41);
+			this.panelTopHeader.TabIndex = 2;
+			//
+			// pBtnTopHeader
+			//
+			this.pBtnTopHeader.BackColor = System.Drawing.Color.Transparent;
+			this.pBtnTopHeader.Location = new System.Drawing.Point(0, 0);
+			this.pBtnTopHeader.Name = "pBtnTopHeader";
+			this.pBtnTopHeader.Size = new System.Drawing.Size(1024, 41);
+			this.pBtnTopHeader.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pBtnTopHeader_MouseDown);
+			this.pBtnTopHeader.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pBtnTopHeader_MouseMove);
+			this.pBtnTopHeader.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pBtnTopHeader_MouseUp);
+			//
+			// lblH1
+			//
+			this.lblH1.BackColor = System.Drawing.Color.Transparent;
+			this.lblH1.ForeColor = System.Drawing.Color.White;
+			this.lblH1.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblH1.Location = new System.Drawing.Point(8, 10);
+			this.lblH1.Name = "lblH1";
+			this.lblH1.Size = new System.Drawing.Size(64, 21);
+			this.lblH1.Text = "Mesero:";
+			this.lblH1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			//
+			// lblMeseroNom
+			//
+			this.lblMeseroNom.BackColor = System.Drawing.Color.Transparent;
+			this.lblMeseroNom.ForeColor = System.Drawing.Color.White;
+			this.lblMeseroNom.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblMeseroNom.Location = new System.Drawing.Point(76, 10);
+			this.lblMeseroNom.Name = "lblMeseroNom";
+			this.lblMeseroNom.Size = new System.Drawing.Size(170, 21);
+			this.lblMeseroNom.Text = "";
+			this.lblMeseroNom.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			//
+			// lblH2
+			//
+			this.lblH2.BackColor = System.Drawing.Color.Transparent;
+			this.lblH2.ForeColor = System.Drawing.Color.White;
+			this.lblH2.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblH2.Location = new System.Drawing.Point(250, 10);
+			this.lblH2.Name = "lblH2";
+			this.lblH2.Size = new System.Drawing.Size(48, 21);
+			this.lblH2.Text = "Mesa:";
+			this.lblH2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			//
+			// lblMesaNum
+			//
+			this.lblMesaNum.BackColor = System.Drawing.Color.Transparent;
+			this.lblMesaNum.ForeColor = System.Drawing.Color.White;
+			this.lblMesaNum.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblMesaNum.Location = new System.Drawing.Point(302, 10);
+			this.lblMesaNum.Name = "lblMesaNum";
+			this.lblMesaNum.Size = new System.Drawing.Size(48, 21);
+			this.lblMesaNum.Text = "";
+			this.lblMesaNum.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			//
+			// lblH3
+			//
+			this.lblH3.BackColor = System.Drawing.Color.Transparent;
+			this.lblH3.ForeColor = System.Drawing.Color.White;
+			this.lblH3.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblH3.Location = new System.Drawing.Point(354, 10);
+			this.lblH3.Name = "lblH3";
+			this.lblH3.Size = new System.Drawing.Size(52, 21);
+			this.lblH3.Text = "Dólar:";
+			this.lblH3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			//
+			// lblDolar
+			//
+			this.lblDolar.BackColor = System.Drawing.Color.Transparent;
+			this.lblDolar.ForeColor = System.Drawing.Color.White;
+			this.lblDolar.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblDolar.Location = new System.Drawing.Point(410, 10);
+			this.lblDolar.Name = "lblDolar";
+			this.lblDolar.Size = new System.Drawing.Size(64, 21);
+			this.lblDolar.Text = "";
+			this.lblDolar.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			//
+			// lblH4
+			//
+			this.lblH4.BackColor = System.Drawing.Color.Transparent;
+			this.lblH4.ForeColor = System.Drawing.Color.White;
+			this.lblH4.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblH4.Location = new System.Drawing.Point(478, 10);
+			this.lblH4.Name = "lblH4";
+			this.lblH4.Size = new System.Drawing.Size(56, 21);
+			this.lblH4.Text = "Fecha:";
+			this.lblH4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			//
+			// lblFecha
+			//
+			this.lblFecha.BackColor = System.Drawing.Color.Transparent;
+			this.lblFecha.ForeColor = System.Drawing.Color.White;
+			this.lblFecha.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblFecha.Location = new System.Drawing.Point(538, 10);
+			this.lblFecha.Name = "lblFecha";
+			this.lblFecha.Size = new System.Drawing.Size(96, 21);
+			this.lblFecha.Text = "";
+			this.lblFecha.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			//
+			// lblH5
+			//
+			this.lblH5.BackColor = System.Drawing.Color.Transparent;
+			this.lblH5.ForeColor = System.Drawing.Color.White;
+			this.lblH5.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblH5.Location = new System.Drawing.Point(638, 10);
+			this.lblH5.Name = "lblH5";
+			this.lblH5.Size = new System.Drawing.Size(48, 21);
+			this.lblH5.Text = "Hora:";
+			this.lblH5.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			//
+			// lblHora
+			//
+			this.lblHora.BackColor = System.Drawing.Color.Transparent;
+			this.lblHora.ForeColor = System.Drawing.Color.White;
+			this.lblHora.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblHora.Location = new System.Drawing.Point(690, 10);
+			this.lblHora.Name = "lblHora";
+			this.lblHora.Size = new System.Drawing.Size(80, 21);
+			this.lblHora.Text = "";
+			this.lblHora.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			//
+			// pBtnHeaderCmd
+			//
+			this.pBtnHeaderCmd.AutoHide = false;
+			this.pBtnHeaderCmd.BackColor = System.Drawing.Color.FromArgb(10, 35, 66);
+			this.pBtnHeaderCmd.ForeColor = System.Drawing.Color.White;
+			this.pBtnHeaderCmd.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.pBtnHeaderCmd.Location = new System.Drawing.Point(782, 0);
+			this.pBtnHeaderCmd.Name = "pBtnHeaderCmd";
+			this.pBtnHeaderCmd.Size = new System.Drawing.Size(120, 41);
+			this.pBtnHeaderCmd.TabIndex = 0;
+			this.pBtnHeaderCmd.Text = "";
+			this.pBtnHeaderCmd.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			//
+			// butMinUp
+			//
+			this.butMinUp.AutoHide = false;
+			this.butMinUp.BackColor = System.Drawing.Color.FromArgb(10, 35, 66);
+			this.butMinUp.ForeColor = System.Drawing.Color.White;
+			this.butMinUp.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.butMinUp.Location = new System.Drawing.Point(952, 0);
+			this.butMinUp.Name = "butMinUp";
+			this.butMinUp.Size = new System.Drawing.Size(32, 36);
+			this.butMinUp.TabIndex = 0;
+			this.butMinUp.Text = "_";
+			this.butMinUp.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.butMinUp.Click += new System.EventHandler(this.butMinUp_Click);
+			//
+			// butCloseUp
+			//
+			this.butCloseUp.AutoHide = false;
+			this.butCloseUp.BackColor = System.Drawing.Color.FromArgb(10, 35, 66);
+			this.butCloseUp.ForeColor = System.Drawing.Color.White;
+			this.butCloseUp.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.butCloseUp.Location = new System.Drawing.Point(992, 0);
+			this.butCloseUp.Name = "butCloseUp";
+			this.butCloseUp.Size = new System.Drawing.Size(32, 36);
+			this.butCloseUp.TabIndex = 0;
+			this.butCloseUp.Text = "X";
+			this.butCloseUp.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.butCloseUp.Click += new System.EventHandler(this.butCloseUp_Click);
+			//
+			// panelFrmRegEntrada
+			//
+			this.panelFrmRegEntrada.BackColor = System.Drawing.Color.FromArgb(214, 223, 236);
+			this.panelFrmRegEntrada.Controls.Add(this.pBtnBtnRegMRegresar);
+			this.panelFrmRegEntrada.Controls.Add(this.pBtnBtnRegMAceptar);
+			this.panelFrmRegEntrada.Controls.Add(this.pBtnLblRegMMesero);
+			this.panelFrmRegEntrada.Controls.Add(this.pBtnLblRegMPass);
+			this.panelFrmRegEntrada.Controls.Add(this.pmTxtRegMMesero);
+			this.panelFrmRegEntrada.Controls.Add(this.pmTxtRegMPass);
+			this.panelFrmRegEntrada.Location = new System.Drawing.Point(0, 41);
+			this.panelFrmRegEntrada.Name = "panelFrmRegEntrada";
+			this.panelFrmRegEntrada.Size = new System.Drawing.Size(1024, 727);
+			this.panelFrmRegEntrada.TabIndex = 3;
+			this.pBtnBtnRegMRegresar.Text = "Regresar";
+			//
+			// pBtnBtnRegMAceptar
+			//
+			this.pBtnBtnRegMAceptar.AutoHide = false;
+			this.pBtnBtnRegMAceptar.BackColor = System.Drawing.Color.FromArgb(10, 35, 66);
+			this.pBtnBtnRegMAceptar.ForeColor = System.Drawing.Color.White;
+			this.pBtnBtnRegMAceptar.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.pBtnBtnRegMAceptar.Location = new System.Drawing.Point(880, 16);
+			this.pBtnBtnRegMAceptar.Name = "pBtnBtnRegMAceptar";
+			this.pBtnBtnRegMAceptar.Size = new System.Drawing.Size(124, 58);
+			this.pBtnBtnRegMAceptar.TabIndex = 3;
+			this.pBtnBtnRegMAceptar.Text = "Aceptar";
+			this.pBtnBtnRegMAceptar.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			//
+			// pBtnLblRegMMesero
+			//
+			this.pBtnLblRegMMesero.AutoHide = false;
+			this.pBtnLblRegMMesero.BackColor = System.Drawing.Color.FromArgb(10, 35, 66);
+			this.pBtnLblRegMMesero.ForeColor = System.Drawing.Color.White;
+			this.pBtnLblRegMMesero.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.pBtnLblRegMMesero.Location = new System.Drawing.Point(200, 152);
+			this.pBtnLblRegMMesero.Name = "pBtnLblRegMMesero";
+			this.pBtnLblRegMMesero.Size = new System.Drawing.Size(260, 61);
+			this.pBtnLblRegMMesero.TabIndex = 0;
+			this.pBtnLblRegMMesero.Text = "Mesero";
+			this.pBtnLblRegMMesero.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			//
+			// pBtnLblRegMPass
+			//
+			this.pBtnLblRegMPass.AutoHide = false;
+			this.pBtnLblRegMPass.BackColor = System.Drawing.Color.FromArgb(10, 35, 66);
+			this.pBtnLblRegMPass.ForeColor = System.Drawing.Color.White;
+			this.pBtnLblRegMPass.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.pBtnLblRegMPass.Location = new System.Drawing.Point(200, 224);
+			this.pBtnLblRegMPass.Name = "pBtnLblRegMPass";
+			this.pBtnLblRegMPass.Size = new System.Drawing.Size(260, 61);
+			this.pBtnLblRegMPass.TabIndex = 0;
+			this.pBtnLblRegMPass.Text = "Contraseña";
+			this.pBtnLblRegMPass.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			//
+			// panelFrmRegSalida
+			//
+			this.panelFrmRegSalida.BackColor = System.Drawing.Color.FromArgb(214, 223, 236);
+			this.panelFrmRegSalida.Controls.Add(this.pBtnBtnRegMSRegresar);
+			this.panelFrmRegSalida.Controls.Add(this.pBtnBtnRegMSAceptar);
+			this.panelFrmRegSalida.Controls.Add(this.pBtnLblRegMSMesero);
+			this.panelFrmRegSalida.Controls.Add(this.pBtnLblRegMSPass);
+			this.panelFrmRegSalida.Controls.Add(this.pmTxtRegMSMesero);
+			this.panelFrmRegSalida.Controls.Add(this.pmTxtRegMSPass);
+			this.panelFrmRegSalida.Location = new System.Drawing.Point(0, 41);
+			this.panelFrmRegSalida.Name = "panelFrmRegSalida";
+			this.panelFrmRegSalida.Size = new System.Drawing.Size(1024, 727);
+			this.panelFrmRegSalida.TabIndex = 3;
+			//
+			// pBtnBtnRegMSRegresar
+			//
+			this.pBtnBtnRegMSRegresar.AutoHide = false;
+			this.pBtnBtnRegMSRegresar.BackColor = System.Drawing.Color.FromArgb(10, 35, 66);
+			this.pBtnBtnRegMSRegresar.ForeColor = System.Drawing.Color.White;
+			this.pBtnBtnRegMSRegresar.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.pBtnBtnRegMSRegresar.Location = new System.Drawing.Point(16, 16);
+			this.pBtnBtnRegMSRegresar.Name = "pBtnBtnRegMSRegresar";
+			this.pBtnBtnRegMSRegresar.Size = new System.Drawing.Size(124, 58);
+			this.pBtnBtnRegMSRegresar.TabIndex = 0;
+			this.pBtnBtnRegMSRegresar.Text = "Regresar";
+			this.pBtnBtnRegMSRegresar.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.pBtnBtnRegMSRegresar.Click += new System.EventHandler(this.pBtnBtnRegMSRegresar_Click);
+			//
+			// pmTxtRegMSMesero
+			//
+			this.pmTxtRegMSMesero.BackColor = System.Drawing.Color.FromArgb(10, 35, 66);
+			this.pmTxtRegMSMesero.Location = new System.Drawing.Point(472, 152);
+			this.pmTxtRegMSMesero.Name = "pmTxtRegMSMesero";
+			this.pmTxtRegMSMesero.Size = new System.Drawing.Size(551, 61);
+			this.pmTxtRegMSMesero.TabIndex = 1;
+			this.pmTxtRegMSMesero.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+			this.pmTxtRegMSMesero.TextAreaBackColor = System.Drawing.SystemColors.Window;
+			this.pmTxtRegMSMesero.TextAreaBorderStyle = System.Windows.Forms.BorderStyle.None;
+			this.pmTxtRegMSMesero.TextAreaFont = new System.Drawing.Font("Verdana", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.pmTxtRegMSMesero.TextAreaForeColor = System.Drawing.SystemColors.WindowText;
+			this.pmTxtRegMSMesero.TextAreaLocation = new System.Drawing.Point(5, 16);
+			this.pmTxtRegMSMesero.TextAreaMultiline = false;
+			this.pmTxtRegMSMesero.TextAreaSize = new System.Drawing.Size(300, 24);
+			//
+			// pmTxtRegMSPass
+			//
+			this.pmTxtRegMSPass.BackColor = System.Drawing.Color.FromArgb(10, 35, 66);
+			this.pmTxtRegMSPass.Location = new System.Drawing.Point(472, 224);
+			this.pmTxtRegMSPass.Name = "pmTxtRegMSPass";
+			this.pmTxtRegMSPass.Size = new System.Drawing.Size(551, 61);
+			this.pmTxtRegMSPass.TabIndex = 2;
+			this.pmTxtRegMSPass.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+			this.pmTxtRegMSPass.TextAreaBackColor = System.Drawing.SystemColors.Window;
+			this.pmTxtRegMSPass.TextAreaBorderStyle = System.Windows.Forms.BorderStyle.None;
+			this.pmTxtRegMSPass.TextAreaFont = new System.Drawing.Font("Verdana", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.pmTxtRegMSPass.TextAreaForeColor = System.Drawing.SystemColors.WindowText;
+			this.pmTxtRegMSPass.TextAreaLocation = new System.Drawing.Point(5, 16);
+			this.pmTxtRegMSPass.TextAreaMultiline = false;
+			this.pmTxtRegMSPass.TextAreaSize = new System.Drawing.Size(300, 24);
+			//
+			// pBtnBtnRegMSAceptar
+			//
+			this.pBtnBtnRegMSAceptar.AutoHide = false;
+			this.pBtnBtnRegMSAceptar.BackColor = System.Drawing.Color.FromArgb(10, 35, 66);
+			this.pBtnBtnRegMSAceptar.ForeColor = System.Drawing.Color.White;
+			this.pBtnBtnRegMSAceptar.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.pBtnBtnRegMSAceptar.Location = new System.Drawing.Point(880, 16);
+			this.pBtnBtnRegMSAceptar.Name = "pBtnBtnRegMSAceptar";
+			this.pBtnBtnRegMSAceptar.Size = new System.Drawing.Size(124, 58);
+			this.pBtnBtnRegMSAceptar.TabIndex = 3;
+			this.pBtnBtnRegMSAceptar.Text = "Aceptar";
+			this.pBtnBtnRegMSAceptar.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.pBtnBtnRegMSAceptar.Click += new System.EventHandler(this.pBtnBtnRegMSAceptar_Click);
+			//
+			// pBtnLblRegMSMesero
+			//
+			this.pBtnLblRegMSMesero.AutoHide = false;
+			this.pBtnLblRegMSMesero.BackColor = System.Drawing.Color.FromArgb(10, 35, 66);
+			this.pBtnLblRegMSMesero.ForeColor = System.Drawing.Color.White;
+			this.pBtnLblRegMSMesero.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.pBtnLblRegMSMesero.Location = new System.Drawing.Point(200, 152);
+			this.pBtnLblRegMSMesero.Name = "pBtnLblRegMSMesero";
+			this.pBtnLblRegMSMesero.Size = new System.Drawing.Size(260, 61);
+			this.pBtnLblRegMSMesero.TabIndex = 0;
+			this.pBtnLblRegMSMesero.Text = "Mesero";
+			this.pBtnLblRegMSMesero.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			//
+			// pBtnLblRegMSPass
+			//
+			this.pBtnLblRegMSPass.AutoHide = false;
+			this.pBtnLblRegMSPass.BackColor = System.Drawing.Color.FromArgb(10, 35, 66);
+			this.pBtnLblRegMSPass.ForeColor = System.Drawing.Color.White;
+			this.pBtnLblRegMSPass.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.pBtnLblRegMSPass.Location = new System.Drawing.Point(200, 224);
+			this.pBtnLblRegMSPass.Name = "pBtnLblRegMSPass";
+			this.pBtnLblRegMSPass.Size = new System.Drawing.Size(260, 61);
+			this.pBtnLblRegMSPass.TabIndex = 0;
+			this.pBtnLblRegMSPass.Text = "Contraseña";
+			this.pBtnLblRegMSPass.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			//
+			// panelFormLogin
+			//
+			this.panelFormLogin.BackColor = System.Drawing.Color.FromArgb(214, 223, 236);
+			this.panelFormLogin.Controls.Add(this.pBtnLoginCancelar);
+			this.panelFormLogin.Controls.Add(this.pBtnLoginAceptar);
+			this.panelFormLogin.Controls.Add(this.pBtnLoginUser);
+			this.panelFormLogin.Controls.Add(this.pBtnLoginPass);
+			this.panelFormLogin.Controls.Add(this.pmTxtloginUser);
+			this.panelFormLogin.Controls.Add(this.pmTxtloginPass);
+			this.panelFormLogin.Location = new System.Drawing.Point(0, 41);
+			this.panelFormLogin.Name = "panelFormLogin";
+			this.panelFormLogin.Size = new System.Drawing.Size(1024, 727);
+			this.panelFormLogin.TabIndex = 3;
+			//
+			// pBtnLoginCancelar
+			//
+			this.pBtnLoginCancelar.AutoHide = false;
+			this.pBtnLoginCancelar.BackColor = System.Drawing.Color.FromArgb(10, 35, 66);
+			this.pBtnLoginCancelar.ForeColor = System.Drawing.Color.White;
+			this.pBtnLoginCancelar.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.pBtnLoginCancelar.Location = new System.Drawing.Point(16, 16);
+			this.pBtnLoginCancelar.Name = "pBtnLoginCancelar";
+			this.pBtnLoginCancelar.Size = new System.Drawing.Size(124, 58);
+			this.pBtnLoginCancelar.TabIndex = 0;
+			this.pBtnLoginCancelar.Text = "Regresar";
+			this.pBtnLoginCancelar.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.pBtnLoginCancelar.Click += new System.EventHandler(this.pBtnLoginCancelar_Click);
+			//
+			// pmTxtloginUser
+			//
+			this.pmTxtloginUser.BackColor = System.Drawing.Color.FromArgb(10, 35, 66);
+			this.pmTxtloginUser.Location = new System.Drawing.Point(472, 152);
+			this.pmTxtloginUser.Name = "pmTxtloginUser";
+			this.pmTxtloginUser.Size = new System.Drawing.Size(551, 61);
+			this.pmTxtloginUser.TabIndex = 1;
+			this.pmTxtloginUser.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+			this.pmTxtloginUser.TextAreaBackColor = System.Drawing.SystemColors.Window;
+			this.pmTxtloginUser.TextAreaBorderStyle = System.Windows.Forms.BorderStyle.None;
+			this.pmTxtloginUser.TextAreaFont = new System.Drawing.Font("Verdana", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.pmTxtloginUser.TextAreaForeColor = System.Drawing.SystemColors.WindowText;
+			this.pmTxtloginUser.TextAreaLocation = new System.Drawing.Point(5, 16);
+			this.pmTxtloginUser.TextAreaMultiline = false;
+			this.pmTxtloginUser.TextAreaSize = new System.Drawing.Size(300, 24);
+			//
+			// pmTxtloginPass
+			//
+			this.pmTxtloginPass.BackColor = System.Drawing.Color.FromArgb(10, 35, 66);
+			this.pmTxtloginPass.Location = new System.Drawing.Point(472, 224);
+			this.pmTxtloginPass.Name = "pmTxtloginPass";
+			this.pmTxtloginPass.Size = new System.Drawing.Size(551, 61);
+			this.pmTxtloginPass.TabIndex = 2;
+			this.pmTxtloginPass.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
+			this.pmTxtloginPass.TextAreaBackColor = System.Drawing.SystemColors.Window;
+			this.pmTxtloginPass.TextAreaBorderStyle = System.Windows.Forms.BorderStyle.None;
+			this.pmTxtloginPass.TextAreaFont = new System.Drawing.Font("Verdana", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.pmTxtloginPass.TextAreaForeColor = System.Drawing.SystemColors.WindowText;
+			this.pmTxtloginPass.TextAreaLocation = new System.Drawing.Point(5, 16);
+			this.pmTxtloginPass.TextAreaMultiline = false;
+			this.pmTxtloginPass.TextAreaSize = new System.Drawing.Size(300, 24);
+			//
+			// pBtnLoginAceptar
+			//
+			this.pBtnLoginAceptar.AutoHide = false;
+			this.pBtnLoginAceptar.BackColor = System.Drawing.Color.FromArgb(10, 35, 66);
+			this.pBtnLoginAceptar.ForeColor = System.Drawing.Color.White;
+			this.pBtnLoginAceptar.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.pBtnLoginAceptar.Location = new System.Drawing.Point(880, 16);
+			this.pBtnLoginAceptar.Name = "pBtnLoginAceptar";
+			this.pBtnLoginAceptar.Size = new System.Drawing.Size(124, 58);
+			this.pBtnLoginAceptar.TabIndex = 3;
+			this.pBtnLoginAceptar.Text = "Aceptar";
+			this.pBtnLoginAceptar.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.pBtnLoginAceptar.Click += new System.EventHandler(this.pBtnLoginAceptar_Click);
+			//
+			// pBtnLoginUser
+			//
+			this.pBtnLoginUser.AutoHide = false;
+			this.pBtnLoginUser.BackColor = System.Drawing.Color.FromArgb(10, 35, 66);
+			this.pBtnLoginUser.ForeColor = System.Drawing.Color.White;
+			this.pBtnLoginUser.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.pBtnLoginUser.Location = new System.Drawing.Point(200, 152);
+			this.pBtnLoginUser.Name = "pBtnLoginUser";
+			this.pBtnLoginUser.Size = new System.Drawing.Size(260, 61);
+			this.pBtnLoginUser.TabIndex = 0;
+			this.pBtnLoginUser.Text = "Supervisor";
+			this.pBtnLoginUser.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			//
+			// pBtnLoginPass
+			//
+			this.pBtnLoginPass.AutoHide = false;
+			this.pBtnLoginPass.BackColor = System.Drawing.Color.FromArgb(10, 35, 66);
+			this.pBtnLoginPass.ForeColor = System.Drawing.Color.White;
+			this.pBtnLoginPass.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.pBtnLoginPass.Location = new System.Drawing.Point(200, 224);
+			this.pBtnLoginPass.Name = "pBtnLoginPass";
+			this.pBtnLoginPass.Size = new System.Drawing.Size(260, 61);
+			this.pBtnLoginPass.TabIndex = 0;
+			this.pBtnLoginPass.Text = "Contraseña";
+			this.pBtnLoginPass.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			InitializeComponentPart2();
+			InitializeComponentPart3();
+			InitializeComponentPart4();
+			InitializeComponentPart5();
+		}
+
         private void InitializeComponentPart2()
         {
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(POSWaiterForm));

@@ -108,6 +108,11 @@ namespace Pritelor.Api.Database
 			return this.DataHelper.QueryScalar(sqlQuery);
 		}
 		
+		public void ComboBox(ComboBox comboBox,string table,string key,string value)
+		{
+			ComboBox(comboBox,table,key,value,null,null,null);
+		}
+		
 		public void ComboBox(ComboBox comboBox,string table,string key,string value,string defaultKey,string customCondition,string order)
 		{
 			string sqlQuery = "";

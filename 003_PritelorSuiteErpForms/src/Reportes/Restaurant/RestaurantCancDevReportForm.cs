@@ -7,6 +7,7 @@ using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite.Core;
 using Pritelor.Suite.Core.Reports;
 using Pritelor.Suite.Decissions;
+using Report = Pritelor.Suite.Decissions.Report;
 using Pritelor.Suite.Forms;
 
 namespace Pritelor.Suite.Erp.Forms.Reportes.Restaurant

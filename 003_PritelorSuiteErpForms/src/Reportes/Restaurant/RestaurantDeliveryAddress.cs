@@ -6,6 +6,7 @@ using Pritelor.Next.Collections;
 using System.Collections;
 using Pritelor.Suite.Core.Reports;
 using Pritelor.Suite.Decissions;
+using Report = Pritelor.Suite.Decissions.Report;
 
 namespace Pritelor.Suite.Erp.Forms.Reportes.Restaurant
 {

@@ -12,6 +12,7 @@ using Pritelor.Next.Collections;
 
 using Pritelor.Suite.Core.Reports;
 using Pritelor.Suite.Decissions;
+using Report = Pritelor.Suite.Decissions.Report;
 
 namespace Pritelor.Suite.Erp.Forms.Reportes.Restaurant 
 {

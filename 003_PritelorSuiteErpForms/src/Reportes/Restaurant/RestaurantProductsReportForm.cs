@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Pritelor.Next.Collections;
 using Pritelor.Suite.Core.Reports;
 using Pritelor.Suite.Decissions;
+using Report = Pritelor.Suite.Decissions.Report;
 using Pritelor.Suite.Forms;
 
 namespace Pritelor.Suite.Erp.Forms.Reportes.Restaurant
