@@ -1019,6 +1019,13 @@ namespace Pritelor.Suite.Erp.Forms
 			}
 		}
 
+		/// <summary>The dialog's caption.</summary>
+		public string Label
+		{
+			get { return this.Text; }
+			set { this.Text = value; }
+		}
+
 		public string ProductCode
 		{
 			get
