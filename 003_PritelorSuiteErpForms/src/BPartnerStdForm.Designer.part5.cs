@@ -23,7 +23,7 @@ namespace Pritelor.Suite.Erp.Forms
       ((System.Windows.Forms.Control)(this.dgdEPWrhsPermisions)).Size = new System.Drawing.Size(490, 120);
       ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions)).SqlCommand = null;
       ((System.Windows.Forms.Control)(this.dgdEPWrhsPermisions)).TabIndex = 222;
-      ((System.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions)).TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+      ((Pritelor.Next.Windows.Forms.DataGrid)(this.dgdEPWrhsPermisions)).TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
                                                                                             this.dataGridTableStyle216,
                                                                                             this.dataGridTableStyle213,
                                                                                             this.dataGridTableStyle210,

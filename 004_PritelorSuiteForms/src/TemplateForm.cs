@@ -50,6 +50,7 @@ namespace Pritelor.Suite.Forms
 		public TemplateForm()
 		{
 			InitializeComponent();
+			ShowMultipleContent = showMultipleContent;
 		}
 
 		protected override void Dispose(bool disposing)
@@ -228,6 +229,7 @@ namespace Pritelor.Suite.Forms
 			this.panelResultContent.Controls.Add(this.labelResult);
 			this.panelResultContent.Controls.Add(this.panelResultContentBottom);
 			this.panelResultContent.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.panelResultContent.Padding = new System.Windows.Forms.Padding(8, 24, 8, 0);
 			this.panelResultContent.Location = new System.Drawing.Point(0, 130);
 			this.panelResultContent.Name = "panelResultContent";
 			this.panelResultContent.Size = new System.Drawing.Size(786, 359);
@@ -253,9 +255,7 @@ namespace Pritelor.Suite.Forms
 			// 
 			// dataGridResult
 			// 
-			this.dataGridResult.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-				| System.Windows.Forms.AnchorStyles.Left)
-				| System.Windows.Forms.AnchorStyles.Right)));
+			this.dataGridResult.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.dataGridResult.DataMember = "";
 			this.dataGridResult.HeaderForeColor = System.Drawing.SystemColors.ControlText;
 			this.dataGridResult.Location = new System.Drawing.Point(8, 24);
@@ -445,8 +445,8 @@ namespace Pritelor.Suite.Forms
 		}
 
 		/// <summary>
-		/// True shows the detail page (tabPageDetail) beside the master page; false leaves the
-		/// master page alone, with the detail panel under the results.
+		/// True shows the detail page (tabPageDetail), which the detail panel fills, beside the
+		/// master page; false leaves the master page alone, with the detail panel under the results.
 		/// </summary>
 		[Category("Template")]
 		public bool ShowMultipleContent
@@ -459,10 +459,15 @@ namespace Pritelor.Suite.Forms
 				{
 					if (!tabControlContent.TabPages.Contains(tabPageDetail))
 						tabControlContent.TabPages.Add(tabPageDetail);
+					tabPageDetail.Controls.Add(panelDetailContent);
+					panelDetailContent.Dock = DockStyle.Fill;
 				}
 				else
 				{
 					tabControlContent.TabPages.Remove(tabPageDetail);
+					tabPageMaster.Controls.Add(panelDetailContent);
+					tabPageMaster.Controls.SetChildIndex(panelDetailContent, 1);
+					panelDetailContent.Dock = DockStyle.Bottom;
 				}
 			}
 		}

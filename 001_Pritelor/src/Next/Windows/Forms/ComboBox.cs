@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 
 namespace Pritelor.Next.Windows.Forms
 {
@@ -13,8 +14,9 @@ namespace Pritelor.Next.Windows.Forms
 		}
 
 		/// <summary>
-		/// The value of the item selected. A value set selects the item whose value is equal to it or,
-		/// failing that, whose value reads the same (a number set on the text values SqlHelper lists).
+		/// The value of the item selected. A value of another type than the list's values (an
+		/// integer, where SqlHelper fills the values as text) selects the item whose value has the
+		/// same text, as the framework's data views find it; Mono's list compares the types too.
 		/// </summary>
 		public new object SelectedValue
 		{
@@ -22,16 +24,15 @@ namespace Pritelor.Next.Windows.Forms
 			set
 			{
 				base.SelectedValue = value;
-				if (value == null || SelectedIndex != -1 || ValueMember == "")
+				if (value == null || value.Equals(base.SelectedValue))
 					return;
+				string text = Convert.ToString(value, CultureInfo.InvariantCulture);
 				for (int i = 0; i < Items.Count; i++)
-				{
-					if (Convert.ToString(FilterItemOnProperty(Items[i], ValueMember)) == Convert.ToString(value))
+					if (Convert.ToString(FilterItemOnProperty(Items[i], ValueMember), CultureInfo.InvariantCulture) == text)
 					{
 						SelectedIndex = i;
 						return;
 					}
-				}
 			}
 		}
 

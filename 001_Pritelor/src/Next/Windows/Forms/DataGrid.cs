@@ -48,6 +48,7 @@ namespace Pritelor.Next.Windows.Forms
 		private MenuItem exportItem;
 		private MenuItem importItem;
 		private int printedRows;
+		private DataGridTableStyle generatedStyle;
 
 		public DataGrid()
 		{
@@ -58,6 +59,12 @@ namespace Pritelor.Next.Windows.Forms
 			container.Add(this);
 		}
 
+		/// <summary>The grid's table styles (see DataGridTableStyles).</summary>
+		public new DataGridTableStyles TableStyles
+		{
+			get { return new DataGridTableStyles(base.TableStyles); }
+		}
+
 		#region Properties
 
 		/// <summary>A DataTable set here is shown through a new DataView, which the getter returns.</summary>
@@ -66,6 +73,10 @@ namespace Pritelor.Next.Windows.Forms
 			get { return base.DataSource; }
 			set
 			{
+				// The columns made for the last source give way to those of the new one.
+				if (generatedStyle != null && base.TableStyles.Contains(generatedStyle))
+					base.TableStyles.Remove(generatedStyle);
+				generatedStyle = null;
 				if (value is DataTable)
 				{
 					DataTable table = (DataTable)value;
@@ -483,7 +494,7 @@ namespace Pritelor.Next.Windows.Forms
 			if (style == null)
 			{
 				style = new DataGridTableStyle();
-				TableStyles.Add(style);
+				base.TableStyles.Add(style);
 			}
 			ArrayList columns = new ArrayList(style.GridColumnStyles);
 			columns.Remove(column);
@@ -584,8 +595,8 @@ namespace Pritelor.Next.Windows.Forms
 			if (view == null)
 				return null;
 			string mappingName = view.Table.TableName;
-			if (TableStyles.Contains(mappingName))
-				return TableStyles[mappingName];
+			if (base.TableStyles.Contains(mappingName))
+				return base.TableStyles[mappingName];
 
 			DataGridTableStyle style = new DataGridTableStyle();
 			style.MappingName = mappingName;
@@ -596,8 +607,9 @@ namespace Pritelor.Next.Windows.Forms
 				if (column.ColumnName != CHECKBOX_COLUMN)
 					style.GridColumnStyles.Add(ColumnStyle(column));
 			}
-			TableStyles.Clear();
-			TableStyles.Add(style);
+			base.TableStyles.Clear();
+			base.TableStyles.Add(style);
+			generatedStyle = style;
 			return style;
 		}
 
@@ -632,10 +644,11 @@ namespace Pritelor.Next.Windows.Forms
 		{
 			if (view == null || dataHelper == null)
 				return false;
-			// The cell being typed is kept before the rows are written (Mono's EndEdit needs its column).
-			DataGridTableStyle style = TableStyle();
-			if (style != null && CurrentRowIndex >= 0 && CurrentCell.ColumnNumber >= 0 && CurrentCell.ColumnNumber < style.GridColumnStyles.Count)
-				EndEdit(style.GridColumnStyles[CurrentCell.ColumnNumber], CurrentRowIndex, false);
+			// The cell being edited (if any) keeps its value; Mono's EndEdit takes no null column.
+			GridTableStylesCollection styles = base.TableStyles;
+			if (styles.Contains(view.Table.TableName) && CurrentCell.ColumnNumber >= 0
+				&& CurrentCell.ColumnNumber < styles[view.Table.TableName].GridColumnStyles.Count)
+				EndEdit(styles[view.Table.TableName].GridColumnStyles[CurrentCell.ColumnNumber], CurrentRowIndex, false);
 			return UpdateTable(view.Table, dataHelper, insertCommand, updateCommand, deleteCommand);
 		}
 
