@@ -21,3 +21,6 @@ END $$;
 
 -- The kinds of inventory process: without waste (0) or with waste products (1)
 CREATE TABLE IF NOT EXISTS inv_process_type (inv_process_type_id integer PRIMARY KEY, name varchar);
+
+-- The adjustments' locations list only the active ones of a warehouse
+ALTER TABLE wrhs_locations ADD COLUMN IF NOT EXISTS activated smallint DEFAULT 1;

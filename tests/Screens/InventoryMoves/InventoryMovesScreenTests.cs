@@ -17,51 +17,50 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
     [Collection("Session")]
     public class InventoryMovesScreenTests
     {
-        public const string NotBuilt = "the screens' project builds the inventory screens once every slice compiles";
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void EntryOfAPurchaseRaisesTheStock()
         {
             string failure = ProgramDomain.Create<Probe>().Entry();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void ExitTakesItsLinesOutOfTheStock()
         {
             string failure = ProgramDomain.Create<Probe>().Exit(5, true);
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void ExitOfMoreThanTheStockIsRefused()
         {
             string failure = ProgramDomain.Create<Probe>().Exit(100000, false);
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void TransferMovesTheStockBetweenWarehousesAndIsReported()
         {
             string failure = ProgramDomain.Create<Probe>().Transfer();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void TransferExitIsInTransitUntilItsEntryIsReceived()
         {
             string failure = ProgramDomain.Create<Probe>().Transit();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void SerialGivenToAStockLineIsFoundBySerial()
         {
             string failure = ProgramDomain.Create<Probe>().Serial();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void EntriesAndExitsOfAWarehouseAreReported()
         {
             string failure = ProgramDomain.Create<Probe>().Reports();
