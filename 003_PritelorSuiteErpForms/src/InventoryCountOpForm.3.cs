@@ -440,43 +440,33 @@ namespace Pritelor.Suite.Erp.Forms
         private void CompareResults(bool savingAndAdding)
         {
                 // The three computed columns and their grid styles are added only the first time,
-                // guarded by columnsAdded.
+                // guarded by columnsAdded. The lists read back from the database already hold the
+                // columns (and the grid a plain style of them): those are kept and only their
+                // styles are replaced by the captioned ones.
                 if (!columnsAdded)
                 {
-                    dataTable.Columns.Add("difference", System.Type.GetType("System.Decimal"));
-                    dataTable.Columns.Add("plus_money", System.Type.GetType("System.Decimal"));
-                    dataTable.Columns.Add("less_money", System.Type.GetType("System.Decimal"));
+                    string[] names = { "difference", "plus_money", "less_money" };
+                    string[] captions = { "Diferencia", "Dinero a Favor", "Dinero Perdido" };
+                    for (int c = 0; c < names.Length; c++)
+                    {
+                        if (!dataTable.Columns.Contains(names[c]))
+                            dataTable.Columns.Add(names[c], System.Type.GetType("System.Decimal"));
+
+                        if (dgdAdmn.TableStyles[0].GridColumnStyles.Contains(names[c]))
+                            dgdAdmn.TableStyles[0].GridColumnStyles.Remove(dgdAdmn.TableStyles[0].GridColumnStyles[names[c]]);
+
+                        DataGridTextBoxColumn textBoxColumn = new DataGridTextBoxColumn();
+                        textBoxColumn.Width = -1;
+                        textBoxColumn.MappingName = names[c];
+                        textBoxColumn.NullText = "0";
+                        textBoxColumn.HeaderText = captions[c];
+                        // The money columns use currency format "c".
+                        if (c > 0)
+                            textBoxColumn.Format = "c";
+                        dgdAdmn.TableStyles[0].GridColumnStyles.Add(textBoxColumn);
+                    }
 
                     columnsAdded = true;
-
-                    DataGridTextBoxColumn textBoxColumn = new DataGridTextBoxColumn();
-                    textBoxColumn.Width = -1;
-                    textBoxColumn.HeaderText = "Diferencia";
-                    textBoxColumn.MappingName = "difference";
-                    textBoxColumn.NullText = "0";
-                    dgdAdmn.TableStyles[0].GridColumnStyles.Add(textBoxColumn);
-
-                    DataGridTextBoxColumn textBoxColumn2 = new DataGridTextBoxColumn();
-
-                    textBoxColumn2.Width = -1;
-                    textBoxColumn2.HeaderText = "plus_money";
-                    textBoxColumn2.MappingName = "plus_money";
-                    textBoxColumn2.NullText = "0";
-                    textBoxColumn2.HeaderText = "Dinero a Favor";
-                    // The money columns use currency format "c". The header text set just before
-                    // is overwritten by the Spanish caption.
-                    textBoxColumn2.Format = "c";
-                    dgdAdmn.TableStyles[0].GridColumnStyles.Add(textBoxColumn2);
-
-                    DataGridTextBoxColumn textBoxColumn3 = new DataGridTextBoxColumn();
-                    textBoxColumn3.Width = -1;
-                    textBoxColumn3.HeaderText = "less_money";
-                    textBoxColumn3.MappingName = "less_money";
-                    textBoxColumn3.NullText = "0";
-                    textBoxColumn3.HeaderText = "Dinero Perdido";
-                    textBoxColumn3.Format = "c";
-                    dgdAdmn.TableStyles[0].GridColumnStyles.Add(textBoxColumn3);
-
                 }
 
                 // Fills blank counted quantities with 0 before any arithmetic.

@@ -889,6 +889,8 @@ namespace Pritelor.Suite.Erp.Forms
             if (dataTable.Rows.Count > 0)
             {
                 CompareResults(false);
+                // Once compared, the differences can be taken into the inventory.
+                comparing = true;
                 warehouseId = cmbWarehouseID.SelectedValue.ToString();
             }
             else

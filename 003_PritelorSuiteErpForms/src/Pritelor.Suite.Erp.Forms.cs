@@ -254,6 +254,8 @@ namespace Pritelor.Suite.Erp.Forms
                     UpdateExchangeRates();
                     if (AddInventoryDifferenceLines())
                     {
+                        if (cmbAdmnStatus.SelectedValue.ToString() == ((int)InventoryCountStatusOp.Closed).ToString())
+                            CloseIntoFinalInventory();
                         if (reset)
                         {
                             adding = false;
@@ -528,6 +530,8 @@ namespace Pritelor.Suite.Erp.Forms
                 {
                     SaveExchangeRates(invDiffId);
                     UpdateExchangeRates();
+                    if (cmbAdmnStatus.SelectedValue.ToString() == ((int)InventoryCountStatusOp.Closed).ToString())
+                        CloseIntoFinalInventory();
 
                     if (AddInventoryDifferenceLines())
                     {
@@ -569,6 +573,24 @@ namespace Pritelor.Suite.Erp.Forms
                 }
                 this.Cursor = System.Windows.Forms.Cursors.Default;
             }
+        }
+
+        /// <summary>
+        /// A count saved as closed leaves its counted quantities as the final inventory of its place
+        /// (inv_diff_final_lines_op), shown on its page by product or by category.
+        /// </summary>
+        private void CloseIntoFinalInventory()
+        {
+            invCountOp.DataHelper = this.DataHelper;
+            if (!invCountOp.InsertFinalInvLinesOp(invDiffId))
+            {
+                MessageBox.Show("No se pudo generar el Inventario Final del Listado.\n" + DataHelper.exception.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (rdbAdmnByCategory.Checked)
+                SearchFinalInventoryByCategories();
+            else
+                SearchFinalInventoryByProducts();
         }
     }
 }

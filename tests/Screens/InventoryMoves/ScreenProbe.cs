@@ -144,6 +144,21 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                 ", 1, 0, 0, 1, -1, -1, CURRENT_TIMESTAMP, 0 FROM products WHERE code = '" + product + "'"), db.exception.Message);
         }
 
+        /// <summary>The text of a document the reports saved for printing, as Decissions.Report reads it.</summary>
+        public static string Printed(string fileName)
+        {
+            string path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../Common/reports/source/html/" + fileName);
+            return System.IO.File.Exists(path) ? System.IO.File.ReadAllText(path, System.Text.Encoding.GetEncoding("ISO-8859-1")) : "";
+        }
+
+        /// <summary>Takes away a document printed before, so that a test reads only its own.</summary>
+        public static void Unprint(string fileName)
+        {
+            string path = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../Common/reports/source/html/" + fileName);
+            if (System.IO.File.Exists(path))
+                System.IO.File.Delete(path);
+        }
+
         public static string Scalar(DataHelper db, string sql)
         {
             return Convert.ToString(db.QueryScalar(sql));

@@ -25,12 +25,65 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void CountOfLessThanTheStockTakesTheDifferenceOut()
+        {
+            string failure = ProgramDomain.Create<Probe>().Count();
+            Assert.True(failure == "", failure);
+        }
+
         public class Probe : MarshalByRefObject
         {
             private static decimal Stock(DataHelper db, string product, string cost)
             {
                 return Convert.ToDecimal(db.QueryScalar("SELECT COALESCE(sum(s.quantity), 0) FROM stock_lines s JOIN products p ON p.product_id = s.product_id " +
                     "WHERE s.wrhs_id = 1 AND s.loctn_id = 1 AND p.code = '" + product + "' AND s.unitary_cost = " + cost + " AND COALESCE(s.deleted, 0) = 0"));
+            }
+
+            /// <summary>
+            /// A count of warehouse 1 started, 3 pieces counted of CMP-002 whose stock holds 5, compared
+            /// and taken into the inventory: an exit of 2 leaves 3; the count closed gives the final inventory of 3.
+            /// </summary>
+            public string Count()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    ArrayList messages = AnswerMessages();
+                    db.Update("UPDATE stock_lines SET quantity = 0 WHERE wrhs_id = 1 AND product_id = (SELECT product_id FROM products WHERE code = 'CMP-002')");
+                    PutStock(db, "CMP-002", 5, 6.5m);
+                    global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                    Form screen = Open(parent, "InventoryCountOpForm");
+                    Call(screen, "buttonAdd_Click");
+                    Select(screen, "cmbWarehouseID", 1);
+                    Call(screen, "cmbWarehouseID_SelectedIndexChanged", null, EventArgs.Empty);
+                    Select(screen, "cmbLocationID", 1);
+                    Select(screen, "cmbProductConditionID", 0);
+                    Select(screen, "cmbAdmnStatus", 1);
+                    Text(screen, "mskQty", "3");
+                    Text(screen, "mskProdCode", "CMP-002");
+                    Call(screen, "mskProdCode_KeyUp", null, new KeyEventArgs(Keys.Return));
+                    string all = string.Join(" | ", messages.ToArray());
+                    Assert.True(3 == Stock(db, "CMP-002", "6.5"), all);
+                    Unprint("InventoryDifferenceRep.html");
+                    Call(screen, "btnCompareResults_Click");
+                    Call(screen, "btnPrint_Click");
+                    string printed = Printed("InventoryDifferenceRep.html");
+                    Assert.Contains("CMP-002", printed);
+                    Assert.DoesNotContain("@less_qty@", printed);
+                    Assert.Equal("1", Scalar(db, "SELECT l.adjusted FROM inventory_differences_lines_op l JOIN products p ON p.product_id = l.product_id " +
+                        "WHERE p.code = 'CMP-002' ORDER BY l.inv_diffln_id DESC LIMIT 1"));
+
+                    Select(screen, "cmbAdmnStatus", 2);
+                    Call(screen, "btnSave_Click");
+                    all = string.Join(" | ", messages.ToArray());
+                    Assert.Equal("2", Scalar(db, "SELECT d.status FROM inventory_differences_op d JOIN inventory_differences_lines_op l ON l.inv_diff_id = d.inv_diff_id " +
+                        "JOIN products p ON p.product_id = l.product_id WHERE p.code = 'CMP-002' ORDER BY d.inv_diff_id DESC LIMIT 1"));
+                    DataTable final = Table(Field(screen, "dgdAdmnFinalInventory"));
+                    Assert.True(final != null && final.Rows.Count == 1, all);
+                    Assert.Equal("3", Convert.ToDecimal(final.Rows[0]["quantity"]).ToString("0.##"));
+                    screen.Close();
+                });
             }
 
             /// <summary>A quantity adjustment of the 5 pieces of CMP-002 at 7.25 to 9, saved and executed, and its report.</summary>
