@@ -144,6 +144,37 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                 ", 1, 0, 0, 1, -1, -1, CURRENT_TIMESTAMP, 0 FROM products WHERE code = '" + product + "'"), db.exception.Message);
         }
 
+        /// <summary>
+        /// Does the job given on each form of the type named that opens (a dialog of the screen), from
+        /// a timer of its loop, and closes it; the texts of what failed in the job are kept.
+        /// </summary>
+        public static System.Collections.ArrayList OnShown(string typeName, Action<Form> job)
+        {
+            System.Collections.ArrayList failures = new System.Collections.ArrayList();
+            System.Collections.ArrayList done = new System.Collections.ArrayList();
+            Timer timer = new Timer();
+            timer.Interval = 200;
+            timer.Tick += delegate
+            {
+                foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                    if (form.GetType().Name == typeName && form.Visible && !done.Contains(form))
+                    {
+                        done.Add(form);
+                        try
+                        {
+                            job(form);
+                        }
+                        catch (Exception exception)
+                        {
+                            failures.Add(exception.ToString());
+                        }
+                        form.Close();
+                    }
+            };
+            timer.Start();
+            return failures;
+        }
+
         /// <summary>The text of a document the reports saved for printing, as Decissions.Report reads it.</summary>
         public static string Printed(string fileName)
         {

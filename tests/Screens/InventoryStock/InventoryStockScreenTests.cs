@@ -32,6 +32,13 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void StockOfAProductIsFoundTotalledPerMonthAndValued()
+        {
+            string failure = ProgramDomain.Create<Probe>().Stock();
+            Assert.True(failure == "", failure);
+        }
+
         public class Probe : MarshalByRefObject
         {
             private static decimal Stock(DataHelper db, string product, string cost)
@@ -83,6 +90,84 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     Assert.True(final != null && final.Rows.Count == 1, all);
                     Assert.Equal("3", Convert.ToDecimal(final.Rows[0]["quantity"]).ToString("0.##"));
                     screen.Close();
+                });
+            }
+
+            private static decimal Sum(DataTable table, string column)
+            {
+                decimal sum = 0;
+                foreach (DataRow row in table.Rows)
+                    sum += Convert.ToDecimal(row[column]);
+                return sum;
+            }
+
+            /// <summary>
+            /// The stock of CMP-002 in warehouse 1 found and printed; the totals of the warehouse saved
+            /// as the month's stock, which the monthly report shows; the inventory valued.
+            /// </summary>
+            public string Stock()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    ArrayList messages = AnswerMessages();
+                    db.Update("UPDATE stock_lines SET quantity = 0 WHERE wrhs_id = 1 AND product_id = (SELECT product_id FROM products WHERE code = 'CMP-002')");
+                    PutStock(db, "CMP-002", 5, 6.5m);
+                    PutStock(db, "CMP-002", 2, 7m);
+                    global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                    Form screen = Open(parent, "StockStdForm");
+                    Text(screen, "mskTxtProductCode", "CMP-002");
+                    Call(screen, "mskTxtProductCode_Leave");
+                    Select(screen, "cmbWarehouseID", 1);
+                    Call(screen, "buttonSearch_Click");
+                    string all = string.Join(" | ", messages.ToArray());
+                    DataTable found = Table(Field(screen, "dataGridResult"));
+                    Assert.True(found != null && found.Rows.Count > 0, all);
+                    Assert.Equal("7", Sum(found, "quantity").ToString("0.##"));
+
+                    Unprint("StockRepDoc.html");
+                    Call(screen, "buttonPrint_Click");
+                    Assert.Contains("CMP-002", Printed("StockRepDoc.html"));
+
+                    // The month's totals take no product, condition nor status filter.
+                    Text(screen, "mskTxtProductCode", "");
+                    Call(screen, "mskTxtProductCode_Leave");
+                    Select(screen, "cmbProductConditionID", -1);
+                    Select(screen, "cmbProductStatusID", -1);
+                    db.Update("DELETE FROM monthly_stock_lines WHERE monthly_stock_id IN (SELECT monthly_stock_id FROM monthly_stock WHERE wrhs_id = 1)");
+                    db.Update("DELETE FROM monthly_stock WHERE wrhs_id = 1");
+                    int totals = -1;
+                    ArrayList failures = OnShown("StockTotalsForm", delegate(Form dialog)
+                    {
+                        totals = Table(Field(dialog, "dgdWarehouseTotals")).Rows.Count;
+                        Call(dialog, "btnSave_Click");
+                    });
+                    Call(screen, "buttonAdd_Click");
+                    all = string.Join(" | ", messages.ToArray()) + string.Join(" | ", failures.ToArray());
+                    Assert.True(totals > 0, all);
+                    Assert.True("1" == Scalar(db, "SELECT count(*) FROM monthly_stock WHERE wrhs_id = 1 AND year_month = to_char(current_date, 'YYYY/MM')"), all);
+                    screen.Close();
+
+                    Form monthly = Open(parent, "Inventarios.MonthlyStockReportForm");
+                    Select(monthly, "cmbWarehouse", 1);
+                    Call(monthly, "btnSearch_Click");
+                    DataTable months = Table(Field(monthly, "dgdResult"));
+                    Assert.True(months != null && months.Rows.Count == 1, string.Join(" | ", messages.ToArray()));
+                    monthly.Close();
+
+                    // The value of the day that each move of the stock keeps.
+                    global::Pritelor.Suite.Core.General.StockLine line = new global::Pritelor.Suite.Core.General.StockLine();
+                    line.DataHelper = db;
+                    Assert.True(line.UpdateDailyStockValue("1", "1", parent.AppSession.UserId));
+                    Form value = Open(parent, "Inventarios.InventoryValueReportForm");
+                    Select(value, "cmbWarehouse", 1);
+                    Call(value, "buttonSearch_Click");
+                    DataTable values = Table(Field(value, "dataGridResult"));
+                    Assert.True(values != null && values.Rows.Count > 0, string.Join(" | ", messages.ToArray()));
+                    Unprint("InventoryValueReport.html");
+                    Call(value, "buttonApply_Click");
+                    Assert.Contains(DateTime.Today.ToString("dd/MM/yyyy"), Printed("InventoryValueReport.html"));
+                    value.Close();
                 });
             }
 
