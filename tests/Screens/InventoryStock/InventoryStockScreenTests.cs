@@ -39,6 +39,13 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void KardexShowsTheMovesOfAProductWithTheStockTheyLeft()
+        {
+            string failure = ProgramDomain.Create<Probe>().Kardex();
+            Assert.True(failure == "", failure);
+        }
+
         public class Probe : MarshalByRefObject
         {
             private static decimal Stock(DataHelper db, string product, string cost)
@@ -171,6 +178,70 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                 });
             }
 
+            /// <summary>
+            /// A quantity adjustment through its screen of the pieces of the product at the cost given
+            /// in place 1 of warehouse 1, which hold available, to the final quantity, saved and executed.
+            /// </summary>
+            private static void AdjustQuantity(global::Pritelor.Suite.Forms.SuiteForm parent, string product, string cost, string available, string final)
+            {
+                Form screen = Open(parent, "AdjustmentStdForm");
+                Call(screen, "buttonAdd_Click");
+                Select(screen, "cmbAdmnType", 0);
+                Call(screen, "cmbAdmnType_SelectedIndexChanged");
+                Select(screen, "cmbAdmnMotiveID", 1);
+                Select(screen, "cmbAdmnWarehouseID", 1);
+                Call(screen, "cmbAdmnWarehouseID_SelectedIndexChanged");
+                Text(screen, "mskTxtAdmnProductCode", product);
+                Call(screen, "mskTxtAdmnProductCode_Leave");
+                Select(screen, "cmbAdmnConditionID", 0);
+                Select(screen, "cmbAdmnProductStatusID", 0);
+                Select(screen, "cmbAdmnLocationID", 1);
+                Text(screen, "mskTxtAdmnUnitaryCost", cost);
+                Select(screen, "cmbAdmnCurrencyID", 1);
+                Call(screen, "GetAvailableStock");
+                Assert.Equal(available, Convert.ToDecimal(((Control)Field(screen, "mskTxtAdmnQuantityAvailable")).Text).ToString("0.##"));
+                Text(screen, "mskTxtAdmnFinalQuantity", final);
+                Call(screen, "btnAdmnSaveAndExecute_Click");
+                screen.Close();
+            }
+
+            /// <summary>
+            /// An adjustment of CMP-001 from 4 to 6 pieces, then its kardex in warehouse 1: its stock, and
+            /// its last move, the adjustment of +2, which leaves 2 more than the move before it.
+            /// </summary>
+            public string Kardex()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    ArrayList messages = AnswerMessages();
+                    db.Update("UPDATE stock_lines SET quantity = 0 WHERE unitary_cost = 3.75");
+                    PutStock(db, "CMP-001", 4, 3.75m);
+                    global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                    AdjustQuantity(parent, "CMP-001", "3.75", "4", "6");
+                    string code = Scalar(db, "SELECT code FROM adjustments ORDER BY adjmnt_id DESC LIMIT 1");
+
+                    Form screen = Open(parent, "ProductkardexForm");
+                    Text(screen, "mskTxtMPTPFCode", "CMP-001");
+                    Call(screen, "mskTxtMPTPFCode_Leave");
+                    Call(screen, "btnMPTPFSearch_Click");
+                    Select(screen, "cmbWPWarehouse", 1);
+                    Call(screen, "btnWPRefresh_Click");
+                    string all = string.Join(" | ", messages.ToArray());
+                    DataTable stock = Table(Field(screen, "dgdWPStock"));
+                    Assert.True(stock != null && stock.Select("quantity = 6 AND unitary_cost = 3.75").Length == 1, all);
+                    DataTable moves = Table(Field(screen, "dgdWPMovements"));
+                    Assert.True(moves != null && moves.Rows.Count > 0, all);
+                    DataRow last = moves.Rows[moves.Rows.Count - 1];
+                    Assert.Equal(code, last["document"].ToString());
+                    Assert.Equal("Ajuste", last["movement"].ToString());
+                    Assert.Equal(2m, Convert.ToDecimal(last["quantity"]));
+                    decimal before = moves.Rows.Count > 1 ? Convert.ToDecimal(moves.Rows[moves.Rows.Count - 2]["stock"]) : 0;
+                    Assert.Equal(before + 2, Convert.ToDecimal(last["stock"]));
+                    screen.Close();
+                });
+            }
+
             /// <summary>A quantity adjustment of the 5 pieces of CMP-002 at 7.25 to 9, saved and executed, and its report.</summary>
             public string Adjustment()
             {
@@ -181,26 +252,8 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     db.Update("UPDATE stock_lines SET quantity = 0 WHERE unitary_cost = 7.25");
                     PutStock(db, "CMP-002", 5, 7.25m);
                     global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
-                    Form screen = Open(parent, "AdjustmentStdForm");
-                    Call(screen, "buttonAdd_Click");
-                    Select(screen, "cmbAdmnType", 0);
-                    Call(screen, "cmbAdmnType_SelectedIndexChanged");
-                    Select(screen, "cmbAdmnMotiveID", 1);
-                    Select(screen, "cmbAdmnWarehouseID", 1);
-                    Call(screen, "cmbAdmnWarehouseID_SelectedIndexChanged");
-                    Text(screen, "mskTxtAdmnProductCode", "CMP-002");
-                    Call(screen, "mskTxtAdmnProductCode_Leave");
-                    Select(screen, "cmbAdmnConditionID", 0);
-                    Select(screen, "cmbAdmnProductStatusID", 0);
-                    Select(screen, "cmbAdmnLocationID", 1);
-                    Text(screen, "mskTxtAdmnUnitaryCost", "7.25");
-                    Select(screen, "cmbAdmnCurrencyID", 1);
-                    Call(screen, "GetAvailableStock");
-                    Assert.Equal("5", Convert.ToDecimal(((Control)Field(screen, "mskTxtAdmnQuantityAvailable")).Text).ToString("0.##"));
-                    Text(screen, "mskTxtAdmnFinalQuantity", "9");
-                    Call(screen, "btnAdmnSaveAndExecute_Click");
+                    AdjustQuantity(parent, "CMP-002", "7.25", "5", "9");
                     Assert.True(9 == Stock(db, "CMP-002", "7.25"), string.Join(" | ", messages.ToArray()));
-                    screen.Close();
 
                     Form report = Open(parent, "AdjustmentReportForm");
                     Select(report, "cmbAdjustmentType", 0);
