@@ -654,7 +654,7 @@ namespace Pritelor.Suite.Erp.Forms {
 									return;
                                 }
 							}
-							if (Convert.ToDouble(this.mskQty.Text) < Convert.ToDouble( dgdOrigProd.Rows[jRow].Cells["quantity"].Value)) {
+							if (Convert.ToDouble(this.mskQty.Text) <= Convert.ToDouble( dgdOrigProd.Rows[jRow].Cells["quantity"].Value)) {
 								double qty = Convert.ToDouble(mskQty.Text);
 								obj[0] = dgdOrigProd.Rows[jRow].Cells["product_id"].Value;
 								obj[1] = dgdOrigProd.Rows[jRow].Cells["product_name"].Value;
@@ -748,10 +748,15 @@ namespace Pritelor.Suite.Erp.Forms {
 				wrhsCode			= invOp.GetWarehouseCode(Convert.ToInt32(cmbWarehouseDest.SelectedValue.ToString()));
 				code				= "IO-" + wrhsCode + today + "-" + this.inId;
 				
+				// The product made enters the destination warehouse, received.
 				session.Remove("@code@");
 				session.Remove("@inout_id@");
 				session.Remove("@type@");
 				session.Remove("@inout_type@");
+				session.Remove("@wrhs_id@");
+				session.Remove("@status@");
+				session.Add("@wrhs_id@", cmbWarehouseDest.SelectedValue.ToString(), "True");
+				session.Add("@status@", "2", "True");
 				session.Add("@code@", code, "True");
 				session.Add("@inout_id@", inId, "True");
 				session.Add("@type@", "0", "True");
@@ -779,7 +784,10 @@ namespace Pritelor.Suite.Erp.Forms {
 				DataHelper.Update("INSERT INTO inout_totals (inout_id,inout_total_id,currency_id,total_cost,total_qty,total_boxes,total_lines) VALUES('"+outId+"',NEXTVAL('sq_inout_totals'),1,"+ totCost +","+sumQtyDel+",0,"+sumLines+")");
 				DataHelper.Update("INSERT INTO inout_totals (inout_id,inout_total_id,currency_id,total_cost,total_qty,total_boxes,total_lines) VALUES('"+inId+"',NEXTVAL('sq_inout_totals'),1,"+ totCost +","+sumQty+",0,1)" );
 								
+				// The supplies leave the default place of the origin warehouse and the product enters
+				// the default place of the destination.
 				int	negVal	= (Convert.ToInt32(cmbWarehouseID.SelectedValue) + 1) * -1;
+				int	destVal	= (Convert.ToInt32(cmbWarehouseDest.SelectedValue) + 1) * -1;
 				string userId	= this.AppSession.UserId.ToString();
 				//inout_lines_
 				this.dgdProducts.InsertCommand	=	"INSERT INTO inout_lines (inoutln_id,inout_id,product_id,qty_ordered,qty_delivered,line_index,prod_status_id,condition_id,unitary_cost,currency_id,loctn_id,serial_id,expiration_date,box_code,extended_cost,status,activated,created,created_by,updated,updated_by) VALUES(NEXTVAL('sq_inout_lines'),'"
@@ -794,7 +802,7 @@ namespace Pritelor.Suite.Erp.Forms {
 				//INSERTAMOS LA PRODUCCIÓN
 				DataHelper.Update("INSERT INTO inout_lines (inoutln_id,inout_id,product_id,qty_ordered,qty_delivered,line_index,prod_status_id,condition_id,unitary_cost,currency_id,loctn_id,serial_id,expiration_date,box_code,extended_cost,status,activated,created,created_by,updated,updated_by) VALUES(NEXTVAL('sq_inout_lines'),'" 
 					+ inId + "'," 
-					+ this.cmbProduct.SelectedValue +  "," + qtyProd + "," + qtyProd + ",1,0,0," + sumUnitCost + ",1," + negVal.ToString() +  ",-1,null,null," + totCost + ",1,'0',CURRENT_TIMESTAMP," 
+					+ this.cmbProduct.SelectedValue +  "," + qtyProd + "," + qtyProd + ",1,0,0," + sumUnitCost + ",1," + destVal.ToString() +  ",-1,null,null," + totCost + ",1,'0',CURRENT_TIMESTAMP," 
 					+ userId + ",CURRENT_TIMESTAMP," + userId + ")" );
 				Pritelor.Next.Collections.Hashtable logSession	=	new Pritelor.Next.Collections.Hashtable();
 				inOutLine.UpdateStockFromLines(Convert.ToInt32( this.outId),logSession);

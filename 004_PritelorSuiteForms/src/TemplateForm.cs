@@ -403,8 +403,11 @@ namespace Pritelor.Suite.Forms
 
 				public override void Remove(Control value)
 				{
-					if (value != null && value == owner.SelectedTab && owner.TabCount > 1)
-						owner.SelectedIndex = owner.TabPages.IndexOf((TabPage)value) == 0 ? 1 : 0;
+					// The selected page is compared by its index: Mono's SelectedTab throws while the
+					// selected index is left past the pages.
+					int index = IndexOf(value);
+					if (index >= 0 && index == owner.SelectedIndex && Count > 1)
+						owner.SelectedIndex = index == 0 ? 1 : 0;
 					base.Remove(value);
 				}
 			}

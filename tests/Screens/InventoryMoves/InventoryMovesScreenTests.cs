@@ -80,7 +80,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Connect();
                     ArrayList messages = AnswerMessages();
                     PutStock(db, "CMP-001", 10, 2);
                     decimal before = Stock(db, 1, "CMP-001");
@@ -118,7 +118,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Connect();
                     ArrayList messages = AnswerMessages();
                     PutStock(db, "CMP-003", 5, 10);
                     decimal from = Stock(db, 1, "CMP-003"), to = Stock(db, 2, "CMP-003");
@@ -174,7 +174,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Connect();
                     ArrayList messages = AnswerMessages();
                     PutStock(db, "CMP-004", 4, 3);
                     decimal from = Stock(db, 1, "CMP-004"), to = Stock(db, 2, "CMP-004");
@@ -221,11 +221,12 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Connect();
                     ArrayList messages = AnswerMessages();
                     PutStock(db, "CMP-002", 3, 1.5m);
                     string serial = "SN-" + DateTime.Now.Ticks;
-                    Form screen = Open(Parent(), "SerialNoStdForm");
+                    global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                    Form screen = Open(parent, "SerialNoStdForm");
                     Text(screen, "mskTxtProductCode", "CMP-002");
                     Call(screen, "mskTxtProductCode_Leave");
                     Call(screen, "buttonSearch_Click");
@@ -236,6 +237,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                         if (found.Rows[i]["serial_id"].ToString() == "-1" && Convert.ToDecimal(found.Rows[i]["quantity"]) >= 1)
                             row = i;
                     Assert.True(row >= 0, "no line without serial");
+                    IntPtr handle = grid.Handle; // a grid takes its current row once it has its window
                     grid.CurrentRowIndex = row;
                     Call(screen, "buttonAdd_Click");
                     Text(screen, "mskTxtAdmnSerialNumber", serial);
@@ -257,7 +259,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Connect();
                     ArrayList messages = AnswerMessages();
                     global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
                     string[,] screens = { { "AdvInReportForm", "cmbSchDestinatedWarehouseID", "0", "InRepList" }, { "AdvOutReportForm", "cmbSchSourceWarehouseID", "1", "OutRepList" } };
@@ -283,7 +285,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Connect();
                     ArrayList messages = AnswerMessages();
                     decimal before = Stock(db, 1, "CMP-002");
                     Form screen = Open(Parent(), "AdvInStdForm");

@@ -15,12 +15,84 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
     /// </summary>
     public class InventoryScreens : MarshalByRefObject
     {
+        private static readonly System.Collections.Generic.List<DataHelper> helpers = new System.Collections.Generic.List<DataHelper>();
+        private static readonly System.Collections.Generic.List<global::Pritelor.Suite.Forms.SuiteForm> opened = new System.Collections.Generic.List<global::Pritelor.Suite.Forms.SuiteForm>();
+
+        /// <summary>A connection of the test's own, closed when the test ends.</summary>
+        public static DataHelper Connect()
+        {
+            DataHelper helper = SessionProbe.Connect();
+            helpers.Add(helper);
+            return helper;
+        }
+
+        /// <summary>
+        /// Closes the connections the test and its screens opened: the test's domain stays loaded,
+        /// and what it leaves open counts against the database's clients.
+        /// </summary>
+        private static void Disconnect()
+        {
+            foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                if (form is global::Pritelor.Suite.Forms.SuiteForm && !opened.Contains((global::Pritelor.Suite.Forms.SuiteForm)form))
+                    opened.Add((global::Pritelor.Suite.Forms.SuiteForm)form);
+            foreach (global::Pritelor.Suite.Forms.SuiteForm form in opened)
+            {
+                if (form.DataHelper != null && !helpers.Contains(form.DataHelper))
+                    helpers.Add(form.DataHelper);
+                if (!form.IsDisposed)
+                    form.Dispose();
+            }
+            foreach (DataHelper helper in helpers)
+                helper.Disconnect();
+            opened.Clear();
+            helpers.Clear();
+            Npgsql.NpgsqlConnection.ClearAllPools();
+        }
+
+        /// <summary>The tables the inventory screens write, kept before a test and put back after it.</summary>
+        private static readonly string[] Written = { "adjustments", "daily_stock_value", "inout_lines", "inout_totals", "inouts",
+            "inv_diff_exchange_rates", "inv_diff_final_lines_op", "inv_process_lines", "inv_processes", "inventory_differences_lines_op",
+            "inventory_differences_op", "monthly_stock", "monthly_stock_lines", "replenish_alerts", "serial_numbers", "stock_lines",
+            "sync_stock_lines", "transaction_lines", "transactions", "transit_products" };
+
+        /// <summary>
+        /// Runs the test's body and gives what failed in it, or "". The moves, stock and documents the
+        /// screens leave are taken back afterwards, so that the other tests find the data as seeded.
+        /// </summary>
         public static string Run(Action body)
         {
+            DataHelper keeper = Connect();
+            foreach (string table in Written)
+            {
+                keeper.Update("DROP TABLE IF EXISTS zz_kept_" + table);
+                Assert.True(keeper.Update("CREATE TABLE zz_kept_" + table + " AS SELECT * FROM " + table), keeper.exception.Message);
+            }
+            try
+            {
+                return RunKept(body);
+            }
+            finally
+            {
+                foreach (string table in Written)
+                {
+                    keeper.Update("DELETE FROM " + table);
+                    keeper.Update("INSERT INTO " + table + " SELECT * FROM zz_kept_" + table);
+                    keeper.Update("DROP TABLE zz_kept_" + table);
+                }
+                Disconnect();
+            }
+        }
+
+        private static string RunKept(Action body)
+        {
+            // What a handler of the window's messages throws is kept as the program's handler of
+            // them would show it, and fails the test, instead of ending the loop's forms.
+            System.Collections.ArrayList thrown = new System.Collections.ArrayList();
+            Application.ThreadException += delegate(object sender, System.Threading.ThreadExceptionEventArgs e) { thrown.Add(e.Exception.ToString()); };
             try
             {
                 body();
-                return "";
+                return thrown.Count == 0 ? "" : "thrown in the loop: " + string.Join("\n", (string[])thrown.ToArray(typeof(string)));
             }
             catch (Exception ex)
             {
@@ -32,7 +104,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
         public static global::Pritelor.Suite.Forms.SuiteForm Parent()
         {
             Session session = new Session();
-            session.DataHelper = SessionProbe.Connect();
+            session.DataHelper = Connect();
             Assert.True(session.LoginLocal("admin", "admin"));
             Assert.True(session.LoadSessionLocal());
             session.Variables.Add("FullVer", 0);
@@ -47,6 +119,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
         {
             Type type = Type.GetType("Pritelor.Suite.Erp.Forms." + typeName + ", Pritelor.Suite.Erp.Forms", true);
             global::Pritelor.Suite.Forms.SuiteForm screen = (global::Pritelor.Suite.Forms.SuiteForm)Activator.CreateInstance(type);
+            opened.Add(screen);
             screen.InitializeForm(parent);
             for (int i = 0; i < 50 && screen.AppSession == null; i++)
                 Application.DoEvents();
@@ -86,7 +159,13 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
             {
                 MethodInfo found = type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
                 if (found != null)
-                    return found.Invoke(target, found.GetParameters().Length == 0 ? null : (arguments.Length > 0 ? arguments : new object[] { null, EventArgs.Empty }));
+                {
+                    object result = found.Invoke(target, found.GetParameters().Length == 0 ? null : (arguments.Length > 0 ? arguments : new object[] { null, EventArgs.Empty }));
+                    // What the call left in the queue is handled as the program's loop would, before
+                    // the next thing is done (else a message box opened next can take it and close).
+                    Application.DoEvents();
+                    return result;
+                }
             }
             throw new MissingMethodException(target.GetType().Name, method);
         }
@@ -138,10 +217,16 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
         /// <summary>Puts quantity pieces of the product at cost into place 1 of warehouse 1, as a stock line.</summary>
         public static void PutStock(DataHelper db, string product, decimal quantity, decimal cost)
         {
+            PutStock(db, product, quantity, cost, 1);
+        }
+
+        /// <summary>Puts quantity pieces of the product at cost into the place given of warehouse 1.</summary>
+        public static void PutStock(DataHelper db, string product, decimal quantity, decimal cost, int place)
+        {
             string q = quantity.ToString(System.Globalization.CultureInfo.InvariantCulture);
             Assert.True(db.Update("INSERT INTO stock_lines (stockln_id, wrhs_id, product_id, quantity, initial_quantity, unitary_cost, currency_id, condition_id, prod_status_id, loctn_id, serial_id, in_port_id, incoming_date, deleted) " +
                 "SELECT nextval('sq_stock_lines'), 1, product_id, " + q + ", " + q + ", " + cost.ToString(System.Globalization.CultureInfo.InvariantCulture) +
-                ", 1, 0, 0, 1, -1, -1, CURRENT_TIMESTAMP, 0 FROM products WHERE code = '" + product + "'"), db.exception.Message);
+                ", 1, 0, 0, " + place + ", -1, -1, CURRENT_TIMESTAMP, 0 FROM products WHERE code = '" + product + "'"), db.exception.Message);
         }
 
         /// <summary>

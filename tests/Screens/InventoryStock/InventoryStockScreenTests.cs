@@ -46,6 +46,20 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void ProcessTurnsItsSuppliesIntoItsProduct()
+        {
+            string failure = ProgramDomain.Create<Probe>().Process();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void ProcessIsDefinedWithItsProductsAndRefusedWithoutThem()
+        {
+            string failure = ProgramDomain.Create<Probe>().ProcessDefinition();
+            Assert.True(failure == "", failure);
+        }
+
         public class Probe : MarshalByRefObject
         {
             private static decimal Stock(DataHelper db, string product, string cost)
@@ -62,7 +76,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Connect();
                     ArrayList messages = AnswerMessages();
                     db.Update("UPDATE stock_lines SET quantity = 0 WHERE wrhs_id = 1 AND product_id = (SELECT product_id FROM products WHERE code = 'CMP-002')");
                     PutStock(db, "CMP-002", 5, 6.5m);
@@ -116,7 +130,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Connect();
                     ArrayList messages = AnswerMessages();
                     db.Update("UPDATE stock_lines SET quantity = 0 WHERE wrhs_id = 1 AND product_id = (SELECT product_id FROM products WHERE code = 'CMP-002')");
                     PutStock(db, "CMP-002", 5, 6.5m);
@@ -213,7 +227,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Connect();
                     ArrayList messages = AnswerMessages();
                     db.Update("UPDATE stock_lines SET quantity = 0 WHERE unitary_cost = 3.75");
                     PutStock(db, "CMP-001", 4, 3.75m);
@@ -242,12 +256,95 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                 });
             }
 
+            private static decimal StockOf(DataHelper db, string product, int warehouse)
+            {
+                return Convert.ToDecimal(db.QueryScalar("SELECT COALESCE(sum(s.quantity), 0) FROM stock_lines s JOIN products p ON p.product_id = s.product_id " +
+                    "WHERE s.wrhs_id = " + warehouse + " AND p.code = '" + product + "' AND COALESCE(s.deleted, 0) = 0"));
+            }
+
+            /// <summary>
+            /// A process that takes 4 of the 10 rods (CMP-003) of warehouse 1 and makes 2 kilos of wire
+            /// (CMP-004) in warehouse 2: the rods leave warehouse 1 and the wire enters warehouse 2.
+            /// </summary>
+            public string Process()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    ArrayList messages = AnswerMessages();
+                    db.Update("UPDATE stock_lines SET quantity = 0 WHERE wrhs_id = 1 AND product_id = (SELECT product_id FROM products WHERE code = 'CMP-003')");
+                    // The processes take their supplies from the warehouse's default place (-2).
+                    PutStock(db, "CMP-003", 10, 2m, -2);
+                    decimal wire = StockOf(db, "CMP-004", 2);
+                    global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                    Form screen = Open(parent, "ProcessStdForm");
+                    Select(screen, "cmbWarehouseID", 1);
+                    Text(screen, "mskTxtProductCode", "CMP-003");
+                    Call(screen, "mskTxtProductCode_Leave");
+                    Call(screen, "btnSearch_Click");
+                    DataTable supplies = (DataTable)Field(screen, "dtOrig");
+                    Assert.True(supplies.Rows.Count == 1, string.Join(" | ", messages.ToArray()));
+                    supplies.Rows[0]["selected"] = true;
+                    Select(screen, "cmbWarehouseDest", 2);
+                    Select(screen, "cmbProduct", Scalar(db, "SELECT product_id FROM products WHERE code = 'CMP-004'"));
+                    Text(screen, "mskQty", "4");
+                    Call(screen, "btnAdd_Click");
+                    Assert.True(((DataTable)Field(screen, "dtProd")).Rows.Count == 1, string.Join(" | ", messages.ToArray()));
+                    Text(screen, "mskQtyProd", "2");
+                    Call(screen, "btnSave_Click");
+                    string all = string.Join(" | ", messages.ToArray());
+                    Assert.True(6 == StockOf(db, "CMP-003", 1), all);
+                    Assert.True(wire + 2 == StockOf(db, "CMP-004", 2), all);
+                    screen.Close();
+                });
+            }
+
+            /// <summary>
+            /// A process without waste, refused while it has no product going in, saved with 2 rods
+            /// (CMP-003) in and 1 kilo of wire (CMP-004) out.
+            /// </summary>
+            public string ProcessDefinition()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    ArrayList messages = AnswerMessages();
+                    global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                    Form screen = Open(parent, "InventoryProcessesStdForm");
+                    Call(screen, "buttonAdd_Click");
+                    string id = (string)Field(screen, "procId");
+                    Select(screen, "cmbAdmnType", 0);
+                    Text(screen, "mskTxtAdmnName", "Varilla a alambre");
+                    Call(screen, "btnAdmnSave_Click");
+                    Assert.Contains("Tiene que definir al menos un producto en la lista de productos de entrada del proceso.", messages.ToArray());
+                    Assert.Equal("0", Scalar(db, "SELECT count(*) FROM inv_processes WHERE inv_process_id = " + id));
+
+                    Text(screen, "mskTxtAdmnInProductID", Scalar(db, "SELECT product_id FROM products WHERE code = 'CMP-003'"));
+                    Call(screen, "mskTxtAdmnInProductID_Leave");
+                    Text(screen, "mskTxtAdmnInQuantity", "2");
+                    Call(screen, "btnAdmnInAddLine_Click");
+                    Text(screen, "mskTxtAdmnOutProductID", Scalar(db, "SELECT product_id FROM products WHERE code = 'CMP-004'"));
+                    Call(screen, "mskTxtAdmnOutProductID_Leave");
+                    Text(screen, "mskTxtAdmnOutQuantity", "1");
+                    Text(screen, "mskTxtAdmnOutUnitaryCost", "5");
+                    Select(screen, "cmbAdmnOutCurrencyID", 1);
+                    Call(screen, "btnAdmnOutAddLine_Click");
+                    Call(screen, "btnAdmnSave_Click");
+                    string all = string.Join(" | ", messages.ToArray());
+                    Assert.True("Varilla a alambre" == Scalar(db, "SELECT name FROM inv_processes WHERE inv_process_id = " + id), all);
+                    Assert.Equal("2", Scalar(db, "SELECT count(*) FROM inv_process_lines WHERE inv_process_id = " + id));
+                    DataTable found = Table(Field(screen, "dataGridResult"));
+                    Assert.True(found != null && found.Select("inv_process_id = " + id).Length == 1, all);
+                    screen.Close();
+                });
+            }
+
             /// <summary>A quantity adjustment of the 5 pieces of CMP-002 at 7.25 to 9, saved and executed, and its report.</summary>
             public string Adjustment()
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Connect();
                     ArrayList messages = AnswerMessages();
                     db.Update("UPDATE stock_lines SET quantity = 0 WHERE unitary_cost = 7.25");
                     PutStock(db, "CMP-002", 5, 7.25m);

@@ -648,7 +648,17 @@ namespace Pritelor.Next.Windows.Forms
 			GridTableStylesCollection styles = base.TableStyles;
 			if (styles.Contains(view.Table.TableName) && CurrentCell.ColumnNumber >= 0
 				&& CurrentCell.ColumnNumber < styles[view.Table.TableName].GridColumnStyles.Count)
-				EndEdit(styles[view.Table.TableName].GridColumnStyles[CurrentCell.ColumnNumber], CurrentRowIndex, false);
+			{
+				try
+				{
+					EndEdit(styles[view.Table.TableName].GridColumnStyles[CurrentCell.ColumnNumber], CurrentRowIndex, false);
+				}
+				catch (IndexOutOfRangeException)
+				{
+					// Mono repaints the row's header after keeping the cell, from rows it has not
+					// laid out yet when they came while the grid was hidden: the cell is kept.
+				}
+			}
 			return UpdateTable(view.Table, dataHelper, insertCommand, updateCommand, deleteCommand);
 		}
 
@@ -920,6 +930,24 @@ namespace Pritelor.Next.Windows.Forms
 			}
 			catch (IndexOutOfRangeException)
 			{
+			}
+		}
+
+		/// <summary>
+		/// Screens take columns out of a grid's style after it is bound. Mono lays the columns out
+		/// when the grid or its styles are set and paints the ones it laid out: when those are more
+		/// than the style holds, the grid is laid out again and painted.
+		/// </summary>
+		protected override void OnPaint(PaintEventArgs pe)
+		{
+			try
+			{
+				base.OnPaint(pe);
+			}
+			catch (ArgumentOutOfRangeException)
+			{
+				OnLayout(new LayoutEventArgs(this, null));
+				base.OnPaint(pe);
 			}
 		}
 
