@@ -31,3 +31,21 @@ INSERT INTO inventory_difference_status (inv_diff_status_id, name) VALUES (0, 'A
 ON CONFLICT DO NOTHING;
 INSERT INTO inv_process_type (inv_process_type_id, name) VALUES (0, 'Transformación'), (1, 'Transformación con merma')
 ON CONFLICT DO NOTHING;
+
+-- The recosting's first configuration (Manejo de inventario): per warehouse, without products of
+-- cost zero, and no condition nor status recosted yet (-1), so that moves keep their costs until the
+-- user chooses what to recost at the average cost
+INSERT INTO inventory_configuration (inv_config_id, global_recosting, allow_cost_zero, product_condition_ids, product_status_ids, created, created_by)
+  SELECT 1, '0', '0', '-1', '-1', CURRENT_TIMESTAMP, 1 WHERE NOT EXISTS (SELECT 1 FROM inventory_configuration);
+
+-- The hardware of the purchases' seed (CMP-...) as products of their own category, so that the
+-- kardex and the stock screens load them whole (a product loads its type and category)
+DO $$
+DECLARE admin integer := (SELECT usr_id FROM users WHERE login_name = 'admin');
+BEGIN
+  INSERT INTO categories (category_id, code, name, description, activated, deleted, created, created_by, updated, updated_by)
+    SELECT nextval('sq_categories'), 'FER', 'Ferretería', 'Ferretería', 1, 0, CURRENT_TIMESTAMP, admin, CURRENT_TIMESTAMP, admin
+    WHERE NOT EXISTS (SELECT 1 FROM categories WHERE code = 'FER');
+  UPDATE products SET type = COALESCE(type, 0), category_id = COALESCE(category_id, (SELECT category_id FROM categories WHERE code = 'FER'))
+    WHERE code LIKE 'CMP-%';
+END $$;

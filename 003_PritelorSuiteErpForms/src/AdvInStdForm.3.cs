@@ -1036,7 +1036,10 @@ namespace Pritelor.Suite.Erp.Forms
         {
             try
             {
-                int inTypeId = Convert.ToInt32(cmbAdmnType.SelectedValue.ToString());
+                // While the combo is being filled its value is the row, not yet a concept's id.
+                int inTypeId;
+                if (cmbAdmnType.SelectedValue == null || !int.TryParse(cmbAdmnType.SelectedValue.ToString(), out inTypeId))
+                    return;
                 inOut.DataHelper = DataHelper;
                 int sourceType = inOut.GetDestinationSourceType("source_type", "in_type", "in_type_id", inTypeId);
                 bool supplierOrCustomer = sourceType == 3 || sourceType == 4;

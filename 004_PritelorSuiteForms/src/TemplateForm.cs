@@ -53,6 +53,23 @@ namespace Pritelor.Suite.Forms
 			ShowMultipleContent = showMultipleContent;
 		}
 
+		/// <summary>
+		/// A screen places the filter's Search button for its own width before the form takes that
+		/// width, which with the button's right anchor leaves it past the panel's edge: Search and
+		/// Clear are brought back to the panel's right end, where the anchor then keeps them.
+		/// </summary>
+		protected override void OnLoad(EventArgs e)
+		{
+			base.OnLoad(e);
+			int right = panelFilterBottom.ClientSize.Width - 8;
+			if (buttonSearch.Right > right)
+			{
+				buttonSearch.Left = right - buttonSearch.Width;
+				if (buttonClear.Right > buttonSearch.Left - 8)
+					buttonClear.Left = buttonSearch.Left - 8 - buttonClear.Width;
+			}
+		}
+
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)

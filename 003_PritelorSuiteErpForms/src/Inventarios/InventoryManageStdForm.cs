@@ -137,7 +137,7 @@ namespace Pritelor.Suite.Erp.Forms.Inventarios
         private void LoadCurrentConfiguration()
         {
             invOp.DataHelper = DataHelper;
-            if (invOp.SearchCurrentConfiguration())
+            if (invOp.SearchCurrentConfiguration() && DataHelper.DataTable.Rows.Count > 0)
             {
                 // Only the first row of the result is used.
                 globalRecosting = DataHelper.DataTable.Rows[0]["global_recosting"].ToString();

@@ -238,7 +238,9 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     Form screen = Open(parent, "ProductkardexForm");
                     Text(screen, "mskTxtMPTPFCode", "CMP-001");
                     Call(screen, "mskTxtMPTPFCode_Leave");
+                    int shown = messages.Count;
                     Call(screen, "btnMPTPFSearch_Click");
+                    Assert.True(messages.Count == shown, "the product was not loaded: " + string.Join(" | ", messages.ToArray()));
                     Select(screen, "cmbWPWarehouse", 1);
                     Call(screen, "btnWPRefresh_Click");
                     string all = string.Join(" | ", messages.ToArray());
