@@ -147,6 +147,9 @@ namespace Pritelor.Next.Windows.Forms
 					ApplyViewRules();
 					base.DataSource = value;
 				}
+				// The table's columns stand at once as the first table style, which the screens
+				// read and change (TableStyles[0].GridColumnStyles) right after binding.
+				TableStyle();
 			}
 		}
 
@@ -319,6 +322,21 @@ namespace Pritelor.Next.Windows.Forms
 		}
 
 		#endregion
+
+		/// <summary>
+		/// Entering the grid starts editing its current cell. Mono's grid then reaches for a row
+		/// that a grid with nothing to show yet lacks; there is no cell to edit then.
+		/// </summary>
+		protected override void OnEnter(EventArgs e)
+		{
+			try
+			{
+				base.OnEnter(e);
+			}
+			catch (IndexOutOfRangeException)
+			{
+			}
+		}
 
 		#region Current row
 

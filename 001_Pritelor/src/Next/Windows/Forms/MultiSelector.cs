@@ -159,9 +159,9 @@ namespace Pritelor.Next.Windows.Forms
 		}
 		~MultiSelector()
 		{
-			// The finalizer calls Dispose, which runs the disposing path and touches child
-			// controls from the finalizer thread.
-			Dispose();
+			// From the finalizer thread the child controls are not touched (under Mono that fails
+			// and ends the program): only the disposing path releases them.
+			Dispose(false);
 		}
 		#endregion
 		
