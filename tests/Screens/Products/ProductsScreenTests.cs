@@ -281,7 +281,12 @@ namespace Pritelor.Suite.Tests.Screens.Products
                     AnswerMessages();
                     global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
                     string name = Unique("Lista ");
-                    string product = Scalar(db, "SELECT product_id FROM products WHERE code = 'ING-001'");
+                    string code = Unique("PRC");
+                    string product = Scalar(db, "SELECT nextval('sq_products')");
+                    Assert.True(db.Update("INSERT INTO products (product_id, code, name, type, tax_id, unit_id, currency_id, purchase_base_price, base_price, activated, deleted, created) VALUES ("
+                        + product + ", '" + code + "', 'Café molido " + code + "', 1, 1, 1, 1, 80, 120, 1, 0, CURRENT_TIMESTAMP)"));
+                    Assert.True(db.Update("INSERT INTO price_lists (id, product_id, price_list_id, price_category_id, price_amt, actual_price, suggested_price, currency_id, deleted, updated) "
+                        + "SELECT nextval('sq_plst_id'), " + product + ", price_list_id, 1, 120, 120, 120, 1, 0, CURRENT_TIMESTAMP FROM prices WHERE COALESCE(deleted, 0) <> 1"));
 
                     // A list made from the base list's prices, then renamed.
                     Form lists = Open(parent, "Pritelor.Suite.Erp.Forms.Ventas.PriceListsStdForm");
@@ -305,7 +310,7 @@ namespace Pritelor.Suite.Tests.Screens.Products
 
                     // The product's price in the new list, changed in the prices of every list.
                     Form prices = Open(parent, "Pritelor.Suite.Erp.Forms.PriceListStdForm");
-                    Text(prices, "mskCode", "ING-001");
+                    Text(prices, "mskCode", code);
                     Call(prices, "buttonSearch_Click");
                     DataTable table = Table(Field(prices, "dataGridResult"));
                     Assert.Equal(1, table.Rows.Count);
