@@ -11,6 +11,16 @@ namespace Pritelor.Suite.Erp.Forms
 {
 	public partial class InventoryCountForm : TemplateForm
 	{   
+		public InventoryCountForm()
+		{
+			InitializeComponent();
+
+			invCountOp = new Pritelor.Suite.Core.Operations.InventoryCountOperation();
+			invOp = new Pritelor.Suite.Core.Operations.InventoryOperation();
+			inOut = new Pritelor.Suite.Core.Documents.InOut();
+			inOutLine = new Pritelor.Suite.Core.Documents.InOutLine();
+		}
+
 		#region Components
 
 		/// <summary>
@@ -553,7 +563,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdExchangeRates.Size = new System.Drawing.Size(252, 70);
 			this.dgdExchangeRates.SqlCommand = null;
 			this.dgdExchangeRates.TabIndex = 6;
-			this.dgdExchangeRates.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdExchangeRates.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle130,
             this.dataGridTableStyle126,
             this.dataGridTableStyle122,
@@ -759,7 +769,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdDetExchangeRates.Size = new System.Drawing.Size(248, 70);
 			this.dgdDetExchangeRates.SqlCommand = null;
 			this.dgdDetExchangeRates.TabIndex = 6;
-			this.dgdDetExchangeRates.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdDetExchangeRates.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle131,
             this.dataGridTableStyle127,
             this.dataGridTableStyle123,
@@ -1572,7 +1582,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdDet.Size = new System.Drawing.Size(760, 296);
 			this.dgdDet.SqlCommand = null;
 			this.dgdDet.TabIndex = 0;
-			this.dgdDet.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdDet.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle132,
             this.dataGridTableStyle128,
             this.dataGridTableStyle124,
@@ -2502,7 +2512,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.dgdAdmn.Size = new System.Drawing.Size(760, 285);
 			this.dgdAdmn.SqlCommand = null;
 			this.dgdAdmn.TabIndex = 2;
-			this.dgdAdmn.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[] {
+			this.dgdAdmn.AddStyles(new System.Windows.Forms.DataGridTableStyle[] {
             this.dataGridTableStyle133,
             this.dataGridTableStyle129,
             this.dataGridTableStyle125,
@@ -3144,6 +3154,45 @@ namespace Pritelor.Suite.Erp.Forms
 		private Pritelor.Next.Windows.Forms.MaskedTextBox mskTxtAdmnComments;
 		private System.Windows.Forms.Label lblSchProductSerialNumber;
 		private Pritelor.Next.Windows.Forms.ComboBox cmbSchWarehouse;
+
+		// The count being edited or shown, its lines (dataTable) and the results found (dataTableSch).
+		private System.ComponentModel.IContainer components;
+		private string invDiffId = "";
+		private string warehouseId = "";
+		private System.Data.DataTable dataTable = new System.Data.DataTable();
+		private System.Data.DataTable dataTableSch;
+		private System.Data.DataTable dataTableExchangeRates = new System.Data.DataTable();
+		private Pritelor.Suite.Core.Operations.InventoryCountOperation invCountOp;
+		private Pritelor.Suite.Core.Operations.InventoryOperation invOp;
+		private Pritelor.Suite.Core.Documents.InOut inOut;
+		private Pritelor.Suite.Core.Documents.InOutLine inOutLine;
+		// The entry and exit orders that adjust the stock to the count.
+		private string inId = "";
+		private string inCode = "";
+		private string outId = "";
+		private string outCode = "";
+		private bool adding;
+		private bool detail;
+		private bool difRep;
+		private bool columnsAdded;
+		private bool firstSearch;
+		private double totalRealQty;
+		private int totalParts;
+		private double inventoryValue;
+		private int wrhsID = -1;
+		private int terminalID;
+		// Settings of the form's theme (Common/themes/Pritelor.Suite.Erp.Forms.InventoryCountForm.config).
+		private bool chkBoxSendMailChecked;
+		private bool chkBoxSendMailEnabled;
+		private bool chkBoxSendMailVisible;
+		private bool btnSendMail;
+		private int copiesCountReport = 1;
+		private bool showButtonAffectInventory;
+		private bool showButtonCompare;
+		private bool showButtonBarCode;
+		private bool allowRealQuantityModify;
+		private bool allowDecimalAsRealQuantity;
+		private bool showInformationMessageBoxes;
 
 		#endregion
 	}

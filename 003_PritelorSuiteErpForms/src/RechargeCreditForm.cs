@@ -59,6 +59,15 @@ namespace Pritelor.Suite.Erp.Forms
         {
             base.InitializeControls();
             SqlHelper.ComboBox(cmbPayment, "payment_type", "payment_type_id", "name", "1", "payment_type_id >= 1", null);
+            // Opened from the navigation pane, no point of sale hands on its store and point of sale:
+            // the workstation's are taken (env variables), with their names.
+            if (this.Variables["store_id"] == null)
+            {
+                this.Variables["store_id"] = AppSession.EnvVariables["storeID"];
+                this.Variables["pos_id"] = AppSession.EnvVariables["posID"];
+                this.Variables["storeName"] = DataHelper.QueryScalar("SELECT name FROM stores WHERE store_id = " + System.Convert.ToInt32(this.Variables["store_id"]));
+                this.Variables["posName"] = DataHelper.QueryScalar("SELECT name FROM point_of_sales WHERE pos_id = " + System.Convert.ToInt32(this.Variables["pos_id"]));
+            }
             storeID = System.Convert.ToInt32(this.Variables["store_id"]);
             posID = System.Convert.ToInt32(this.Variables["pos_id"]);
             storeName = this.Variables["storeName"].ToString();
@@ -271,7 +280,7 @@ namespace Pritelor.Suite.Erp.Forms
                 if (dh.exception.Message != "No Exception") throw new Exception(dh.exception.Message, dh.exception);
                 
                 sql = "update customer_accounts set available_credit=" + newCredit;
-                sql += "where customer_account_id='" + this.account_id + "'";
+                sql += " where customer_account_id='" + this.account_id + "'";
                 this.DataHelper.Update(sql);
                 if(this.DataHelper.exception.Message != "No Exception") throw new Exception(this.DataHelper.exception.Message,this.DataHelper.exception);
 
@@ -401,27 +410,27 @@ namespace Pritelor.Suite.Erp.Forms
             this.mskQtyValue = new Pritelor.Next.Windows.Forms.MaskedTextBox();
             this.lblSaldoValue = new System.Windows.Forms.Label();
             this.lblSaldo = new System.Windows.Forms.Label();
-            this.panel.SuspendLayout();
+            this.panelContent.SuspendLayout();
             this.panelTop.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox)).BeginInit();
             this.SuspendLayout();
             // 
             // panel
             // 
-            this.panel.Controls.Add(this.lblSaldoValue);
-            this.panel.Controls.Add(this.lblSaldo);
-            this.panel.Controls.Add(this.mskQtyValue);
-            this.panel.Controls.Add(this.cmbPayment);
-            this.panel.Controls.Add(this.txtMatValue);
-            this.panel.Controls.Add(this.butAccept);
-            this.panel.Controls.Add(this.butCancel);
-            this.panel.Controls.Add(this.lblQty);
-            this.panel.Controls.Add(this.lblAccountValue);
-            this.panel.Controls.Add(this.lblAccountLab);
-            this.panel.Controls.Add(this.lblCustomerLab);
-            this.panel.Controls.Add(this.lblCustomer);
-            this.panel.Controls.Add(this.lblMat);
-            this.panel.Controls.Add(this.lblPayType);
+            this.panelContent.Controls.Add(this.lblSaldoValue);
+            this.panelContent.Controls.Add(this.lblSaldo);
+            this.panelContent.Controls.Add(this.mskQtyValue);
+            this.panelContent.Controls.Add(this.cmbPayment);
+            this.panelContent.Controls.Add(this.txtMatValue);
+            this.panelContent.Controls.Add(this.butAccept);
+            this.panelContent.Controls.Add(this.butCancel);
+            this.panelContent.Controls.Add(this.lblQty);
+            this.panelContent.Controls.Add(this.lblAccountValue);
+            this.panelContent.Controls.Add(this.lblAccountLab);
+            this.panelContent.Controls.Add(this.lblCustomerLab);
+            this.panelContent.Controls.Add(this.lblCustomer);
+            this.panelContent.Controls.Add(this.lblMat);
+            this.panelContent.Controls.Add(this.lblPayType);
             // 
             // lblPayType
             // 
@@ -585,8 +594,8 @@ namespace Pritelor.Suite.Erp.Forms
             this.ClientSize = new System.Drawing.Size(584, 360);
             this.Name = "RechargeCreditForm";
             this.Text = "RechargeCreditForm";
-            this.panel.ResumeLayout(false);
-            this.panel.PerformLayout();
+            this.panelContent.ResumeLayout(false);
+            this.panelContent.PerformLayout();
             this.panelTop.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox)).EndInit();
             this.ResumeLayout(false);

@@ -22,6 +22,14 @@ namespace Pritelor.Suite.Core.Operations
     }
 
     /// <summary>
+    /// What a basket line is, by its Mode: Product, a line of its own.
+    /// </summary>
+    public enum BasketTypeID
+    {
+        Product = 1
+    }
+
+    /// <summary>
     /// The modes of the lines that a point of sale's list leaves out: lines of a sale taken at
     /// a remote point, to eat there or to take (beyond the modes 1, 2, 3, 9 and 10 of BasketLine).
     /// </summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 
 namespace Pritelor.Next.Windows.Forms
 {
@@ -13,10 +14,9 @@ namespace Pritelor.Next.Windows.Forms
 		}
 
 		/// <summary>
-		/// The value of the item selected. A value given is found among the items' values by its
-		/// text as well (SqlHelper's items hold their ids as text, the screens give them as numbers),
-		/// as the framework's combo finds it converting the value; Mono's compares the two as they
-		/// are, and finds none.
+		/// The value of the item selected. A value of another type than the list's values (an
+		/// integer, where SqlHelper fills the values as text) selects the item whose value has the
+		/// same text, as the framework's data views find it; Mono's list compares the types too.
 		/// </summary>
 		public new object SelectedValue
 		{
@@ -24,16 +24,15 @@ namespace Pritelor.Next.Windows.Forms
 			set
 			{
 				base.SelectedValue = value;
-				if (value == null || base.SelectedValue != null || DataSource == null || ValueMember == "")
+				if (value == null || value.Equals(base.SelectedValue))
 					return;
+				string text = Convert.ToString(value, CultureInfo.InvariantCulture);
 				for (int i = 0; i < Items.Count; i++)
-				{
-					if (Convert.ToString(FilterItemOnProperty(Items[i], ValueMember)) == Convert.ToString(value))
+					if (Convert.ToString(FilterItemOnProperty(Items[i], ValueMember), CultureInfo.InvariantCulture) == text)
 					{
 						SelectedIndex = i;
 						return;
 					}
-				}
 			}
 		}
 

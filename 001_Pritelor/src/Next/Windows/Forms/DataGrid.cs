@@ -48,7 +48,6 @@ namespace Pritelor.Next.Windows.Forms
 		private MenuItem exportItem;
 		private MenuItem importItem;
 		private int printedRows;
-		private DataGridTableStyle generatedStyle;
 
 		public DataGrid()
 		{
@@ -59,61 +58,10 @@ namespace Pritelor.Next.Windows.Forms
 			container.Add(this);
 		}
 
-		/// <summary>
-		/// The grid's table styles. A style is added once for each mapping name: the screens'
-		/// layouts add many styles without one (each meant for no table), which the framework's
-		/// collection takes under Windows and refuses under Mono; those are left out.
-		/// </summary>
-		public new TableStyleCollection TableStyles
+		/// <summary>The grid's table styles (see DataGridTableStyles).</summary>
+		public new DataGridTableStyles TableStyles
 		{
-			get { return new TableStyleCollection(base.TableStyles); }
-		}
-
-		/// <summary>The grid's GridTableStylesCollection, adding each mapping name once.</summary>
-		public class TableStyleCollection : IEnumerable
-		{
-			private readonly GridTableStylesCollection styles;
-
-			internal TableStyleCollection(GridTableStylesCollection styles)
-			{
-				this.styles = styles;
-			}
-
-			public DataGridTableStyle this[int index] { get { return styles[index]; } }
-			public DataGridTableStyle this[string mappingName] { get { return styles[mappingName]; } }
-			public int Count { get { return styles.Count; } }
-
-			public int Add(DataGridTableStyle style)
-			{
-				int index = IndexOf(style.MappingName);
-				return index >= 0 ? index : styles.Add(style);
-			}
-
-			public void AddRange(DataGridTableStyle[] tables)
-			{
-				foreach (DataGridTableStyle style in tables)
-					Add(style);
-			}
-
-			public void Clear() { styles.Clear(); }
-			public bool Contains(string mappingName) { return styles.Contains(mappingName); }
-			public bool Contains(DataGridTableStyle style) { return styles.Contains(style); }
-			public void Remove(DataGridTableStyle style) { styles.Remove(style); }
-			public void RemoveAt(int index) { styles.RemoveAt(index); }
-			public IEnumerator GetEnumerator() { return styles.GetEnumerator(); }
-
-			private int IndexOf(string mappingName)
-			{
-				for (int i = 0; i < styles.Count; i++)
-					if (styles[i].MappingName == mappingName)
-						return i;
-				return -1;
-			}
-
-			public static implicit operator GridTableStylesCollection(TableStyleCollection collection)
-			{
-				return collection.styles;
-			}
+			get { return new DataGridTableStyles(base.TableStyles); }
 		}
 
 		#region Properties
@@ -124,10 +72,6 @@ namespace Pritelor.Next.Windows.Forms
 			get { return base.DataSource; }
 			set
 			{
-				// The columns made for the last source give way to those of the new one.
-				if (generatedStyle != null && base.TableStyles.Contains(generatedStyle))
-					base.TableStyles.Remove(generatedStyle);
-				generatedStyle = null;
 				if (value is DataTable)
 				{
 					DataTable table = (DataTable)value;
@@ -147,10 +91,19 @@ namespace Pritelor.Next.Windows.Forms
 					ApplyViewRules();
 					base.DataSource = value;
 				}
-				// The table's columns stand at once as the first table style, which the screens
-				// read and change (TableStyles[0].GridColumnStyles) right after binding.
+				// Each table shown gets a new style with all its columns, the grid's first, as the
+				// screens read it and take columns out of it.
+				TableStyles.Clear();
 				TableStyle();
 			}
+		}
+
+		/// <summary>The row of the current cell; -1 when the grid shows no rows.</summary>
+		[Browsable(false)]
+		public new int CurrentRowIndex
+		{
+			get { return view != null && view.Count == 0 ? -1 : base.CurrentRowIndex; }
+			set { base.CurrentRowIndex = value; }
 		}
 
 		/// <summary>The view that the grid shows.</summary>
@@ -507,6 +460,14 @@ namespace Pritelor.Next.Windows.Forms
 				style.Width = width;
 		}
 
+		/// <summary>Sizes the column at the given place of the grid's columns.</summary>
+		public void SetColumnSize(int column, int width)
+		{
+			DataGridTableStyle style = TableStyle();
+			if (style != null && column >= 0 && column < style.GridColumnStyles.Count)
+				style.GridColumnStyles[column].Width = width;
+		}
+
 		/// <summary>Hides the column (its width becomes 0).</summary>
 		public void HideColumn(string column)
 		{
@@ -658,7 +619,6 @@ namespace Pritelor.Next.Windows.Forms
 			}
 			base.TableStyles.Clear();
 			base.TableStyles.Add(style);
-			generatedStyle = style;
 			return style;
 		}
 
