@@ -277,14 +277,25 @@ namespace Pritelor.Next.Windows.Forms
 		#endregion
 
 		/// <summary>
-		/// Entering the grid starts editing its current cell. Mono's grid then reaches for a row
-		/// that a grid with nothing to show yet lacks; there is no cell to edit then.
+		/// Entering the grid starts editing its current cell, leaving it ends the edit. Mono's grid
+		/// then reaches for a row that a grid with nothing to show lacks; there is no cell to edit.
 		/// </summary>
 		protected override void OnEnter(EventArgs e)
 		{
 			try
 			{
 				base.OnEnter(e);
+			}
+			catch (IndexOutOfRangeException)
+			{
+			}
+		}
+
+		protected override void OnLeave(EventArgs e)
+		{
+			try
+			{
+				base.OnLeave(e);
 			}
 			catch (IndexOutOfRangeException)
 			{
