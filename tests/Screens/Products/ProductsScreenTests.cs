@@ -50,6 +50,13 @@ namespace Pritelor.Suite.Tests.Screens.Products
             Assert.True(failure == "", failure);
         }
 
+        [Fact(Skip = NotBuilt)]
+        public void ComboHoldsItsProductsAndAnElementItsInterchangeables()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Combo();
+            Assert.True(failure == "", failure);
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             private static readonly System.Collections.ArrayList messages = new System.Collections.ArrayList();
@@ -339,6 +346,71 @@ namespace Pritelor.Suite.Tests.Screens.Products
                     Form cost = Open(parent, "Pritelor.Suite.Erp.Forms.Ventas.SetLastPurchaseCostForm");
                     Call(cost, "btnUpdate_Click");
                     Assert.Equal(23.75m, Convert.ToDecimal(db.QueryScalar("SELECT purchase_base_price FROM products WHERE product_id = " + product)));
+                });
+            }
+
+            /// <summary>A product of the test, with its price in every list.</summary>
+            private static string NewProduct(DataHelper db, string code, string name, decimal price)
+            {
+                string id = Scalar(db, "SELECT nextval('sq_products')");
+                Assert.True(db.Update("INSERT INTO products (product_id, code, name, type, tax_id, unit_id, currency_id, purchase_base_price, base_price, activated, deleted, created) VALUES ("
+                    + id + ", '" + code + "', '" + name + "', 1, 1, 1, 1, " + (price / 2) + ", " + price + ", 1, 0, CURRENT_TIMESTAMP)"));
+                Assert.True(db.Update("INSERT INTO price_lists (id, product_id, price_list_id, price_category_id, price_amt, actual_price, suggested_price, currency_id, deleted, updated) "
+                    + "SELECT nextval('sq_plst_id'), " + id + ", price_list_id, 1, " + price + ", " + price + ", " + price + ", 1, 0, CURRENT_TIMESTAMP FROM prices WHERE COALESCE(deleted, 0) <> 1"));
+                return id;
+            }
+
+            /// <summary>Searches the selector for the text and checks the products with those ids only.</summary>
+            private static void Pick(object selector, string text, params string[] ids)
+            {
+                Text(selector, "mskTxtName", text);
+                Call(selector, "SearchProducts");
+                DataTable found = (DataTable)Field(selector, "dtProducts");
+                foreach (DataRow row in found.Rows)
+                    row["select"] = Array.IndexOf(ids, row["product_id"].ToString()) >= 0 ? "1" : "0";
+            }
+
+            public string Combo()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages();
+                    global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                    string code = Unique("CMB");
+                    string combo = NewProduct(db, code + "0", "Paquete " + code, 99);
+                    string burger = NewProduct(db, code + "1", "Hamburguesa " + code, 60);
+                    string soda = NewProduct(db, code + "2", "Refresco " + code, 25);
+                    string water = NewProduct(db, code + "3", "Agua " + code, 20);
+
+                    // The product becomes a combo and takes the burger and the soda as its elements.
+                    Form screen = Open(parent, "Pritelor.Suite.Erp.Forms.ComboStdForm");
+                    object selector = Field(screen, "selectedProducts");
+                    Pick(selector, code, combo);
+                    Call(screen, "btnNewCombo_Click");
+                    Assert.Equal("3", Scalar(db, "SELECT type FROM products WHERE product_id = " + combo));
+                    Assert.Equal(combo, Convert.ToString(((ComboBox)Field(screen, "cmbProduct")).SelectedValue));
+                    Pick(selector, code, burger, soda);
+                    Call(screen, "btnAdd_Click");
+                    Call(screen, "btnSave_Click");
+                    Assert.Equal("2", Scalar(db, "SELECT count(*) FROM combos WHERE deleted = 0 AND product_id = " + combo));
+                    Assert.Equal("1", Scalar(db, "SELECT count(*) FROM combos WHERE deleted = 0 AND product_id = " + combo + " AND product_default_id = " + soda));
+
+                    // The soda can be changed for the water at 3 more.
+                    global::Pritelor.Suite.Forms.SuiteForm change = (global::Pritelor.Suite.Forms.SuiteForm)Activator.CreateInstance(
+                        Type.GetType("Pritelor.Suite.Erp.Forms.ComboChangeStdForm, Pritelor.Suite.Erp.Forms", true));
+                    change.GetType().GetProperty("ProductID").SetValue(change, Convert.ToInt32(soda), null);
+                    change.InitializeForm(parent);
+                    for (int i = 0; i < 50 && change.AppSession == null; i++)
+                        Application.DoEvents();
+                    screens.Add(change);
+                    string group = Scalar(db, "SELECT change_product_id FROM changes WHERE deleted = 0 AND product_id = " + soda);
+                    Assert.NotEqual("", group);
+                    Pick(Field(change, "selectedProducts"), code, water);
+                    Text(change, "txtExtraCost", "3");
+                    Call(change, "btnAdd_Click");
+                    Call(change, "btnSave_Click");
+                    Assert.Equal(3m, Convert.ToDecimal(db.QueryScalar("SELECT extra_cost FROM changes WHERE deleted = 0 AND product_id = " + water + " AND change_product_id = " + group)));
                 });
             }
 
