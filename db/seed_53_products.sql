@@ -119,3 +119,8 @@ INSERT INTO restaurant_promotion_type (promotion_type_id, name, deleted, multipl
   (3, 'Producto gratis', 0, 0, 0, 0, 0, 1, 1, 1, 0, 0, 0, 1, 0, '0', '1', '2', '3', ' ', '4', ' '),
   (4, 'Precio especial', 0, 1, 0, 0, 0, 1, 1, 1, 0, 0, 0, 1, 0, '0', ' ', ' ', '1', ' ', ' ', '2')
   ON CONFLICT DO NOTHING;
+
+-- A zone with the store, to reach the store through it (promotions assigned to zones)
+INSERT INTO zones (zone_id, name, activated, deleted, created, updated)
+  SELECT nextval('sq_zones'), 'Centro', 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP WHERE NOT EXISTS (SELECT 1 FROM zones WHERE name = 'Centro');
+UPDATE stores SET zone_id = (SELECT min(zone_id) FROM zones WHERE name = 'Centro') WHERE store_id = 1 AND zone_id IS NULL;

@@ -27,7 +27,7 @@ namespace Pritelor.Suite.Erp.Forms
 
 			// Any earlier "select" column style is removed first so repeated searches never stack
 			// a second checkbox column in front of the grid.
-			if(dg.TableStyles[0].GridColumnStyles.Contains(dg.TableStyles[0].GridColumnStyles["select"]) )
+			if(dg.TableStyles[0].GridColumnStyles.Contains("select"))
 				dg.TableStyles[0].GridColumnStyles.Remove(dg.TableStyles[0].GridColumnStyles["select"]);
 
 			dg.InsertColumnAt((DataGridColumnStyle)bcl, 0);

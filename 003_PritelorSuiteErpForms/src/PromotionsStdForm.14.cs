@@ -108,6 +108,7 @@ namespace Pritelor.Suite.Erp.Forms {
         /// </summary>
         private void buttonAdd_Click(object sender, System.EventArgs e) {
             tabControlContent.TabPages.Add(tbnewPromotion);
+            tabControlContent.SelectedTab = tbnewPromotion;
             tabControlContent.TabPages.Remove(tabPageMaster);
         }
 

@@ -1350,6 +1350,115 @@ namespace Pritelor.Suite.Erp.Forms
             this.dataGridTableStyle803 = new System.Windows.Forms.DataGridTableStyle();
             this.dataGridTableStyle810 = new System.Windows.Forms.DataGridTableStyle();
             this.dataGridTableStyle817 = new System.Windows.Forms.DataGridTableStyle();
+            // 
+            // tabControlContent: the new promotion, the new promotion type and the assignment to stores
+            // 
+            this.tabControlContent.Controls.Add(this.tbnewPromotion);
+            this.tabControlContent.Controls.Add(this.tbPnewPromType);
+            this.tabControlContent.Controls.Add(this.tbPromAssign);
+            this.tabControlContent.SelectedIndexChanged += new System.EventHandler(this.tabControlContent_SelectedIndexChanged);
+            this.buttonSearch.Click += new System.EventHandler(this.buttonSearch_Click);
+            this.buttonAdd.Click += new System.EventHandler(this.buttonAdd_Click);
+            this.buttonDetail.Click += new System.EventHandler(this.buttonDetail_Click);
+            this.buttonDelete.Click += new System.EventHandler(this.buttonDelete_Click);
+            this.dataGridResult.DoubleClick += new System.EventHandler(this.dataGridResult_DoubleClick);
+            // 
+            // the search's filter
+            // 
+            this.panelFilterGeneral.Controls.AddRange(new System.Windows.Forms.Control[] {
+                this.lblPromSearchType, this.cmbSPromoType, this.lblIdPromSearch, this.mskTxtSIdPromotion,
+                this.lblPromSearchName, this.mskTxtSName, this.lblStartDateSearch, this.dpStartDate,
+                this.lblEndDateSearch, this.dpEndDate, this.lblStartHourSearch, this.dpStartHour,
+                this.lblEndHourSearch, this.dpEndHour});
+            // 
+            // tbnewPromotion: the pages of a new promotion, walked with Regresar and Siguiente
+            // 
+            this.tbnewPromotion.Controls.Add(this.tbpNew);
+            this.tbnewPromotion.Controls.Add(this.buttonBack);
+            this.tbnewPromotion.Controls.Add(this.buttonNext);
+            this.tbnewPromotion.Controls.Add(this.buttonNPCancel);
+            this.tbnewPromotion.Controls.Add(this.buttonNPSave);
+            this.tbnewPromotion.Name = "tbnewPromotion";
+            this.tbnewPromotion.Text = "Nueva Promoción";
+            this.tbpNew.Controls.Add(this.newPromotion);
+            this.tbpNew.Controls.Add(this.tbpAssingProdtoProm);
+            this.tbpNew.Controls.Add(this.tbpConfProm);
+            this.tbpNew.Controls.Add(this.tbpAssignBrands);
+            this.tbpNew.Controls.Add(this.tbpProductChange);
+            this.tbpNew.Controls.Add(this.tbpFreeProduct);
+            this.tbpNew.Controls.Add(this.tbpSpecialPrice);
+            this.tbpNew.Location = new System.Drawing.Point(8, 0);
+            this.tbpNew.Name = "tbpNew";
+            this.tbpNew.Size = new System.Drawing.Size(980, 563);
+            this.tbpNew.SelectedIndexChanged += new System.EventHandler(this.tbpNew_SelectedIndexChanged);
+            this.buttonBack.Location = new System.Drawing.Point(308, 569);
+            this.buttonBack.Name = "buttonBack";
+            this.buttonBack.Size = new System.Drawing.Size(80, 24);
+            this.buttonBack.Text = "Regresar";
+            this.buttonBack.Visible = false;
+            this.buttonBack.Click += new System.EventHandler(this.buttonBack_Click);
+            // 
+            // tbpFreeProduct: the free products of the promotion
+            // 
+            this.tbpFreeProduct.Controls.Add(this.groupBox19);
+            this.tbpFreeProduct.Controls.Add(this.groupBox20);
+            this.tbpFreeProduct.Controls.Add(this.groupBox21);
+            this.tbpFreeProduct.Name = "tbpFreeProduct";
+            this.tbpFreeProduct.Text = "Producto Gratis";
+            this.groupBox21.Controls.AddRange(new System.Windows.Forms.Control[] {
+                this.lblButtonFreeProduct, this.mskTxtFreeProdId, this.lblProductCodeFreeProduct, this.mskTxtProductCode,
+                this.lblProductNameFreeProduct, this.mskTxtFreeProdName, this.lblAmountFreeProduct, this.mskTxtFreeProductAmount,
+                this.lblPrecfreeProd, this.mskPercFreeProd, this.buttonAddFreeProduct});
+            this.groupBox21.Location = new System.Drawing.Point(12, 344);
+            this.groupBox21.Name = "groupBox21";
+            this.groupBox21.Size = new System.Drawing.Size(756, 96);
+            this.groupBox21.TabStop = false;
+            this.lblButtonFreeProduct.Control = this.mskTxtFreeProdId;
+            this.lblButtonFreeProduct.DialogAssemblyClass = "ProductSearchForm";
+            this.lblButtonFreeProduct.DialogAssemblyFile = "Pritelor.Suite.Erp.Forms.dll";
+            this.lblButtonFreeProduct.DialogAssemblyMethod = "OpenToReturn";
+            this.lblButtonFreeProduct.ParentForm = this;
+            this.lblButtonFreeProduct.Location = new System.Drawing.Point(8, 22);
+            this.lblButtonFreeProduct.Size = new System.Drawing.Size(104, 24);
+            this.lblButtonFreeProduct.Text = "Id de Producto";
+            this.mskTxtFreeProdId.Location = new System.Drawing.Point(136, 24);
+            this.mskTxtFreeProdId.Size = new System.Drawing.Size(160, 20);
+            this.mskTxtFreeProdId.TextChanged += new System.EventHandler(this.mskTxtFreeProdId_TextChanged);
+            this.lblProductCodeFreeProduct.Location = new System.Drawing.Point(16, 60);
+            this.lblProductCodeFreeProduct.Size = new System.Drawing.Size(100, 13);
+            this.lblProductCodeFreeProduct.Text = "Código Producto:";
+            this.mskTxtProductCode.Location = new System.Drawing.Point(136, 56);
+            this.mskTxtProductCode.ReadOnly = true;
+            this.mskTxtProductCode.Size = new System.Drawing.Size(160, 20);
+            this.lblProductNameFreeProduct.Location = new System.Drawing.Point(320, 28);
+            this.lblProductNameFreeProduct.Size = new System.Drawing.Size(60, 13);
+            this.lblProductNameFreeProduct.Text = "Nombre:";
+            this.mskTxtFreeProdName.Location = new System.Drawing.Point(384, 24);
+            this.mskTxtFreeProdName.ReadOnly = true;
+            this.mskTxtFreeProdName.Size = new System.Drawing.Size(220, 20);
+            this.lblAmountFreeProduct.Location = new System.Drawing.Point(320, 60);
+            this.lblAmountFreeProduct.Size = new System.Drawing.Size(60, 13);
+            this.lblAmountFreeProduct.Text = "Cantidad:";
+            this.mskTxtFreeProductAmount.Location = new System.Drawing.Point(384, 56);
+            this.mskTxtFreeProductAmount.Size = new System.Drawing.Size(60, 20);
+            this.lblPrecfreeProd.Location = new System.Drawing.Point(456, 60);
+            this.lblPrecfreeProd.Size = new System.Drawing.Size(70, 13);
+            this.lblPrecfreeProd.Text = "Precio (%):";
+            this.mskPercFreeProd.Location = new System.Drawing.Point(544, 56);
+            this.mskPercFreeProd.Size = new System.Drawing.Size(60, 20);
+            this.buttonAddFreeProduct.Location = new System.Drawing.Point(656, 56);
+            this.buttonAddFreeProduct.Size = new System.Drawing.Size(80, 24);
+            this.buttonAddFreeProduct.Text = "Agregar";
+            this.buttonAddFreeProduct.Click += new System.EventHandler(this.buttonAddFreeProduct_Click);
+            // 
+            // the detail page: the promotion's pages and its buttons
+            // 
+            this.panelDetailContent.Controls.Add(this.tbpDetail);
+            this.panelDetailContent.Controls.Add(this.btnBackDetail);
+            this.panelDetailContent.Controls.Add(this.btnNextDetail);
+            this.panelDetailContent.Controls.Add(this.buttonEditDetails);
+            this.panelDetailContent.Controls.Add(this.buttonCancelDetails);
+            this.panelDetailContent.Controls.Add(this.buttonDetailsAccept);
 		}
 		#endregion
     }

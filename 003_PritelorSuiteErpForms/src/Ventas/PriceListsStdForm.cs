@@ -185,7 +185,7 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
                 // The base-list column arrives as a plain column. It is swapped for a checkbox
                 // column that maps the stored "0"/"1" strings. If the result has no such column,
                 // the grid is left as built.
-                if (this.dataGridResult.TableStyles[0].GridColumnStyles.Contains(this.dataGridResult.TableStyles[0].GridColumnStyles["is_base_price_list"]))
+                if (this.dataGridResult.TableStyles[0].GridColumnStyles.Contains("is_base_price_list"))
                 {
                     DataGridBoolColumn dbcol = new DataGridBoolColumn();
                     dbcol.MappingName = "is_base_price_list";

@@ -57,6 +57,13 @@ namespace Pritelor.Suite.Tests.Screens.Products
             Assert.True(failure == "", failure);
         }
 
+        [Fact(Skip = NotBuilt)]
+        public void PromotionIsMadeFoundChangedAndMatchesAnAccount()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Promotion();
+            Assert.True(failure == "", failure);
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             private static readonly System.Collections.ArrayList messages = new System.Collections.ArrayList();
@@ -411,6 +418,107 @@ namespace Pritelor.Suite.Tests.Screens.Products
                     Call(change, "btnAdd_Click");
                     Call(change, "btnSave_Click");
                     Assert.Equal(3m, Convert.ToDecimal(db.QueryScalar("SELECT extra_cost FROM changes WHERE deleted = 0 AND product_id = " + water + " AND change_product_id = " + group)));
+                });
+            }
+
+            /// <summary>Lets the screen show what its last step put on it.</summary>
+            private static void Show()
+            {
+                for (int i = 0; i < 10; i++)
+                    Application.DoEvents();
+            }
+
+            /// <summary>The items of the list of the promotion's panel with that id go to its chosen list, asking for that many.</summary>
+            private static void Choose(object panel, string id, string quantity)
+            {
+                ListView candidates = (ListView)panel.GetType().GetProperty("Listright").GetValue(panel, null);
+                Assert.NotEmpty(candidates.Items);
+                foreach (ListViewItem item in candidates.Items)
+                    item.Selected = item.Text == id;
+                Text(panel, "txtQuantity", quantity);
+                Call(panel, "btnAdd_Click");
+            }
+
+            public string Promotion()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages();
+                    global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                    string code = Unique("PRM");
+                    string category = Scalar(db, "SELECT nextval('sq_categories')");
+                    Assert.True(db.Update("INSERT INTO categories (category_id, code, name, activated, deleted) VALUES (" + category + ", '" + code + "', 'Postres " + code + "', 1, 0)"));
+                    string cake = NewProduct(db, code + "1", "Pastel " + code, 50);
+                    Assert.True(db.Update("UPDATE products SET category_id = " + category + " WHERE product_id = " + cake));
+
+                    // A discount on the category's products, every day, in the zone of store 1.
+                    Form screen = Open(parent, "Pritelor.Suite.Erp.Forms.PromotionsStdForm");
+                    Call(screen, "buttonAdd_Click");
+                    Show();
+                    Text(screen, "mskTxtBNPromotionId", code);
+                    Text(screen, "mskTxtBNName", "Postres al 10% " + code);
+                    Text(screen, "mskTxtBNDescription", "Diez por ciento en postres");
+                    Select(screen, "cmbBNPromoType", 1);
+                    Text(screen, "mskTxtBNPercentageDisccount", "10");
+                    Text(screen, "mskTxtCashDisscount", "0");
+                    Text(screen, "mskTxtBAPromAvailable", "100");
+                    Text(screen, "mskTxtBAPromAvailableperDay", "10");
+                    Text(screen, "mskTxtBNAPerAccount", "1");
+                    ((DateTimePicker)Field(screen, "dPickerStartDate")).Value = DateTime.Today;
+                    ((DateTimePicker)Field(screen, "dPickerEndDate")).Value = DateTime.Today.AddDays(30);
+                    ((DateTimePicker)Field(screen, "dBNStartHour")).Value = DateTime.Today;
+                    ((DateTimePicker)Field(screen, "dBNEndHour")).Value = DateTime.Today.AddHours(23).AddMinutes(59);
+                    ((CheckBox)Field(screen, "chkAll")).Checked = true;
+                    Call(screen, "buttonNext_Click");
+                    Show();
+                    object search = Field(screen, "productCatBranchSearch1");
+                    Select(search, "cmbCategory", category);
+                    Call(search, "buttonAddCat_Click");
+                    Call(screen, "buttonNext_Click");
+                    Show();
+                    Choose(Field(screen, "promotionCreatorCategories"), category, "2");
+                    Call(screen, "buttonAddConfiguration_Click");
+                    Call(screen, "buttonNext_Click");
+                    Show();
+                    object stores = Field(screen, "brandsAssignation");
+                    Select(stores, "cmbZone", Scalar(db, "SELECT zone_id FROM stores WHERE store_id = 1"));
+                    Call(stores, "buttonAddZone_Click");
+                    Call(screen, "buttonNPSave_Click");
+
+                    Assert.Equal("Postres al 10% " + code, Scalar(db, "SELECT name FROM restaurant_promotions WHERE promotion_id = '" + code + "'"));
+                    Assert.Equal("10", Scalar(db, "SELECT percentage_discount::int FROM restaurant_promotions WHERE promotion_id = '" + code + "'"));
+                    Assert.Equal("1", Scalar(db, "SELECT count(*) FROM restaurant_promotion_stores WHERE store_id = 1 AND promotion_id = '" + code + "'"));
+                    Assert.Equal("2", Scalar(db, "SELECT cp.quantity FROM restaurant_category_promotions cp JOIN restaurant_promotion_configurations c "
+                        + "ON c.promotion_configuration_id = cp.promotion_configuration_id JOIN restaurant_category_groups_promotions g ON g.category_group_id = cp.category_group_id "
+                        + "WHERE c.promotion_id = '" + code + "' AND g.category_id = " + category));
+
+                    // Found and renamed in its detail.
+                    Text(screen, "mskTxtSIdPromotion", code);
+                    Call(screen, "buttonSearch_Click");
+                    CurrentRow(Field(screen, "dataGridResult"), "promotion_id", code);
+                    Call(screen, "dataGridResult_DoubleClick");
+                    Assert.Equal("Postres al 10% " + code, Control(screen, "mskTxtPromoNameDet").Text);
+                    Call(screen, "buttonEditDetails_Click");
+                    Text(screen, "mskTxtPromoNameDet", "Postres con descuento " + code);
+                    Call(screen, "buttonDetailsAccept_Click");
+                    Assert.Equal("Postres con descuento " + code, Scalar(db, "SELECT name FROM restaurant_promotions WHERE promotion_id = '" + code + "'"));
+
+                    // An account of store 1 with two cakes gets it; with one, not yet.
+                    string account = Scalar(db, "SELECT nextval('sq_holded_orders')");
+                    Assert.True(db.Update("INSERT INTO holded_orders (holded_order_id, account_id, store_id, grand_total, activated, deleted, created) VALUES (" + account + ", -1, 1, 100, 1, 0, CURRENT_TIMESTAMP)"));
+                    Assert.True(db.Update("INSERT INTO holded_order_lines (holded_order_line_id, holded_order_id, product_id, qty_ordered, activated, deleted) VALUES (nextval('sq_holded_order_lines'), " + account + ", " + cake + ", 1, 1, 0)"));
+                    global::Pritelor.Suite.Core.General.Promotions promotions = new global::Pritelor.Suite.Core.General.Promotions();
+                    promotions.DataHelper = db;
+                    global::Pritelor.Next.Collections.Hashtable values = new global::Pritelor.Next.Collections.Hashtable();
+                    values.Add("@holded_order_id@", account, "False");
+                    values.Add("@account_id@", "-1", "False");
+                    values.Add("@store_id@", "1", "False");
+                    Assert.True(promotions.AutomaticSearch(values), db.exception.Message);
+                    Assert.Empty(db.DataTable.Select("promotion_id = '" + code + "'"));
+                    Assert.True(db.Update("UPDATE holded_order_lines SET qty_ordered = 2 WHERE holded_order_id = " + account));
+                    Assert.True(promotions.AutomaticSearch(values), db.exception.Message);
+                    Assert.Single(db.DataTable.Select("promotion_id = '" + code + "'"));
                 });
             }
 
