@@ -86,6 +86,8 @@ ALTER TABLE product_listbox_values ADD COLUMN IF NOT EXISTS updated timestamp;
 ALTER TABLE supplier_product_price ADD COLUMN IF NOT EXISTS updated timestamp;
 ALTER TABLE recipes ADD COLUMN IF NOT EXISTS activated smallint DEFAULT 1;
 ALTER TABLE recipes ADD COLUMN IF NOT EXISTS deleted smallint DEFAULT 0;
+-- it adds products without their deleted flag, then finds them by deleted <> '1'
+ALTER TABLE products ALTER COLUMN deleted SET DEFAULT 0;
 
 -- How a product's stock leaves the warehouse (ProductStdForm's inventory management), the product
 -- types' activation, and the statuses' id under the name the ingredients' screen reads

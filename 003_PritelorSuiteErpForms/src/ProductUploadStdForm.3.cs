@@ -644,7 +644,7 @@ namespace Pritelor.Suite.Erp.Forms
             try
             {
                 // The configuration path is resolved relative to the executable's location.
-                string fileName = Application.ExecutablePath + "\\..\\..\\common\\config\\ProductUploadStdForm.config";
+                string fileName = Application.ExecutablePath + "\\..\\..\\Common\\config\\ProductUploadStdForm.config";
                 xmlFile.Load( fileName );
             }
             catch ( Exception ex2 )

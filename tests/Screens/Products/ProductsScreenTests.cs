@@ -64,6 +64,13 @@ namespace Pritelor.Suite.Tests.Screens.Products
             Assert.True(failure == "", failure);
         }
 
+        [Fact(Skip = NotBuilt)]
+        public void UploadAddsAndUpdatesProductsAndSetsAsideTheRowsThatFail()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Upload();
+            Assert.True(failure == "", failure);
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             private static readonly System.Collections.ArrayList messages = new System.Collections.ArrayList();
@@ -589,6 +596,81 @@ namespace Pritelor.Suite.Tests.Screens.Products
                     Call(screen, "buttonDelete_Click");
                     Assert.Equal("1", Scalar(db, "SELECT deleted FROM products WHERE product_id = " + id));
                     Assert.Equal(0, Table(Field(screen, "dataGridResult")).Rows.Count);
+                    screen.Close();
+                });
+            }
+
+            /// <summary>
+            /// A file of three products, as the screen's export writes it: two are added (the taxed
+            /// one's price without its tax, a new category, group, brand and supplier made for them), the
+            /// third, with no discount flag, fails and is set aside; a second file changes the first one.
+            /// </summary>
+            public string Upload()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages();
+                    Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.ProductUploadStdForm");
+                    string tag = Unique("UP");
+                    string header = "Codigo,Nombre,Descripcion,Precio Venta,Marca,Unidad,Permite Descuento,Inventariable,Impresión En Cocina,Costo Compra,Contenido Neto,Unidad del Contenido,Impresión en Bar,Impuesto,Categoria,Grupo,Proveedor\n";
+                    string file = Path.Combine(Path.GetTempPath(), tag + ".csv");
+                    File.WriteAllText(file, header
+                        + tag + "-1,Jugo de naranja " + tag + ",Jugo natural,116,Marca " + tag + ",Pieza,1,1,0,40,1,Pieza,0,1,Bebidas,General,Proveedor " + tag + "\n"
+                        + tag + "-2,Jugo de uva " + tag + ",Jugo natural,58,Marca " + tag + ",Pieza,1,1,0,20,1,Pieza,0,0,Jugos " + tag + ",Jugos " + tag + ",Proveedor " + tag + "\n"
+                        + tag + "-3,Jugo de mango " + tag + ",Jugo natural,30,Marca " + tag + ",Pieza,,1,0,10,1,Pieza,0,0,Bebidas,General,Proveedor " + tag + "\n");
+                    try
+                    {
+                        Call(Field(screen, "totalRecordsDataGrid"), "LoadFromFile", file, ',', true);
+                        Assert.Equal(3, Table(Field(screen, "totalRecordsDataGrid")).Rows.Count);
+                        Call(screen, "ClasifyButton_Click");
+                        Assert.Equal(3, Table(Field(screen, "insertRecordsDataGrid")).Rows.Count);
+                        Assert.Equal(0, Table(Field(screen, "updateRecordsDataGrid")).Rows.Count);
+                        Call(screen, "SaveButton_Click");
+
+                        DataTable failed = Table(Field(screen, "failRecordsDataGrid"));
+                        Assert.Equal(1, failed.Rows.Count);
+                        Assert.Equal(tag + "-3", failed.Rows[0][1]);
+                        Assert.Equal("0", Scalar(db, "SELECT count(*) FROM products WHERE code = '" + tag + "-3'"));
+                        Assert.Contains("Hubo registros fallidos, desea ver el Log?", messages.ToArray());
+
+                        string orange = Scalar(db, "SELECT product_id FROM products WHERE code = '" + tag + "-1'");
+                        string grape = Scalar(db, "SELECT product_id FROM products WHERE code = '" + tag + "-2'");
+                        Assert.NotEqual("", orange);
+                        Assert.NotEqual("", grape);
+                        Assert.Equal(100m, Convert.ToDecimal(db.QueryScalar("SELECT base_price FROM products WHERE product_id = " + orange)));
+                        Assert.Equal("1", Scalar(db, "SELECT tax_id FROM products WHERE product_id = " + orange));
+                        Assert.Equal(58m, Convert.ToDecimal(db.QueryScalar("SELECT base_price FROM products WHERE product_id = " + grape)));
+                        Assert.Equal("0", Scalar(db, "SELECT tax_id FROM products WHERE product_id = " + grape));
+                        Assert.Equal("Bebidas", Scalar(db, "SELECT c.name FROM products p JOIN categories c ON c.category_id = p.category_id WHERE p.product_id = " + orange));
+                        Assert.Equal("Jugos " + tag, Scalar(db, "SELECT c.name FROM products p JOIN categories c ON c.category_id = p.category_id WHERE p.product_id = " + grape));
+                        Assert.Equal("Jugos " + tag, Scalar(db, "SELECT g.name FROM groups_products gp JOIN groups g ON g.group_id = gp.group_id WHERE gp.product_id = " + grape));
+                        Assert.Equal("Marca " + tag, Scalar(db, "SELECT b.name FROM products p JOIN brands b ON b.brand_id = p.branch_id WHERE p.product_id = " + grape));
+                        Assert.Equal("1", Scalar(db, "SELECT count(*) FROM brands WHERE name = 'Marca " + tag + "'"));
+                        Assert.Equal("40", Scalar(db, "SELECT sp.price::int FROM supplier_product_price sp JOIN suppliers s ON s.supplier_id = sp.supplier_id WHERE s.name = 'Proveedor " + tag + "' AND sp.product_id = " + orange));
+                        Assert.Equal("1", Scalar(db, "SELECT count(*) FROM suppliers WHERE name = 'Proveedor " + tag + "'"));
+                        string lists = Scalar(db, "SELECT count(*) FROM prices WHERE COALESCE(deleted, 0) <> 1");
+                        Assert.Equal(lists, Scalar(db, "SELECT count(*) FROM price_lists WHERE price_amt = 100 AND product_id = " + orange));
+
+                        // The same code again: the product is changed, not added.
+                        File.WriteAllText(file, header
+                            + tag + "-1,Jugo de naranja grande " + tag + ",Jugo natural,232,Marca " + tag + ",Pieza,1,1,0,80,1,Pieza,0,1,Bebidas,General,Proveedor " + tag + "\n");
+                        Call(Field(screen, "totalRecordsDataGrid"), "LoadFromFile", file, ',', true);
+                        Call(screen, "ClasifyButton_Click");
+                        Assert.Equal(0, Table(Field(screen, "insertRecordsDataGrid")).Rows.Count);
+                        Assert.Equal(1, Table(Field(screen, "updateRecordsDataGrid")).Rows.Count);
+                        Call(screen, "SaveButton_Click");
+                        Assert.Equal(0, Table(Field(screen, "failRecordsDataGrid")).Rows.Count);
+                        Assert.Equal("1", Scalar(db, "SELECT count(*) FROM products WHERE code = '" + tag + "-1'"));
+                        Assert.Equal("Jugo de naranja grande " + tag, Scalar(db, "SELECT name FROM products WHERE product_id = " + orange));
+                        Assert.Equal(200m, Convert.ToDecimal(db.QueryScalar("SELECT base_price FROM products WHERE product_id = " + orange)));
+                        Assert.Equal("80", Scalar(db, "SELECT sp.price::int FROM supplier_product_price sp JOIN suppliers s ON s.supplier_id = sp.supplier_id WHERE s.name = 'Proveedor " + tag + "' AND sp.product_id = " + orange));
+                        Assert.Equal(lists, Scalar(db, "SELECT count(*) FROM price_lists WHERE price_amt = 200 AND product_id = " + orange));
+                    }
+                    finally
+                    {
+                        File.Delete(file);
+                    }
                     screen.Close();
                 });
             }
