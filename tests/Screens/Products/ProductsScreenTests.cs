@@ -71,6 +71,13 @@ namespace Pritelor.Suite.Tests.Screens.Products
             Assert.True(failure == "", failure);
         }
 
+        [Fact(Skip = NotBuilt)]
+        public void StoresAreFoundAndAssignedToAPromotion()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().PromotionStores();
+            Assert.True(failure == "", failure);
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             private static readonly System.Collections.ArrayList messages = new System.Collections.ArrayList();
@@ -671,6 +678,82 @@ namespace Pritelor.Suite.Tests.Screens.Products
                     {
                         File.Delete(file);
                     }
+                    screen.Close();
+                });
+            }
+
+            /// <summary>
+            /// The promotions' assignment page: with no promotion, or no store or zone, it is refused; a
+            /// store found by its name in the stores' search is assigned to the promotion found.
+            /// </summary>
+            public string PromotionStores()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages();
+                    string code = Unique("PRM");
+                    Assert.True(db.Update("INSERT INTO restaurant_promotions (promotion_id, name, description, promotion_type_id, starting_date, end_date, activated, deleted) "
+                        + "VALUES ('" + code + "', 'Dos por uno " + code + "', 'Dos por uno', 1, CURRENT_DATE, CURRENT_DATE + 30, 1, 0)"));
+                    Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.PromotionsStdForm");
+                    object promotions = Field(screen, "promotionsSearch");
+                    object stores = Field(screen, "brandsAssignationVertical");
+
+                    Call(screen, "buttonAssign_Click");
+                    Assert.Contains("No hay promociones seleccionadas", messages.ToArray());
+
+                    Text(promotions, "mskTxtName", code);
+                    Call(promotions, "Search");
+                    DataTable found = (DataTable)Field(promotions, "dtPromotions");
+                    Assert.Equal(1, found.Rows.Count);
+                    Assert.Equal(code, found.Rows[0]["promotion_id"]);
+                    found.Rows[0]["select"] = "1";
+                    Call(screen, "buttonAssign_Click");
+                    Assert.Contains("No hay Sucursales o Zonas a quienes asignar la promoción", messages.ToArray());
+
+                    // The stores' search opens as a dialog: a name no store has finds none, "tienda"
+                    // finds store 1, which is ticked and added.
+                    string dialogFailure = "the stores' search did not open";
+                    int unmatched = -1;
+                    Timer dialog = new Timer();
+                    dialog.Interval = 200;
+                    dialog.Tick += delegate
+                    {
+                        foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                            if (form.GetType().Name == "BrandsSearch" && form.Visible)
+                            {
+                                dialog.Stop();
+                                try
+                                {
+                                    Text(form, "mskTxtStoreName", "ninguna " + code);
+                                    Call(form, "buttonSearch_Click");
+                                    unmatched = ((DataTable)Field(form, "dataTableSelected")).Rows.Count;
+                                    Text(form, "mskTxtStoreName", "tienda");
+                                    Call(form, "buttonSearch_Click");
+                                    ((DataTable)Field(form, "dataTableSelected")).Select("store_id = 1")[0]["select"] = "1";
+                                    dialogFailure = "";
+                                }
+                                catch (Exception ex)
+                                {
+                                    dialogFailure = ex.ToString();
+                                }
+                                Call(form, "buttonCancel_Click");
+                            }
+                    };
+                    dialog.Start();
+                    Call(stores, "buttonBrandSearch_Click");
+                    dialog.Stop();
+                    Assert.True(dialogFailure == "", dialogFailure);
+                    Assert.Equal(0, unmatched);
+                    DataTable chosen = (DataTable)stores.GetType().GetProperty("DataTableBrands").GetValue(stores, null);
+                    Assert.Equal(1, chosen.Rows.Count);
+                    Assert.Equal("1", chosen.Rows[0]["store_id"].ToString());
+
+                    Call(screen, "buttonAssign_Click");
+                    Assert.Contains("Se realizó correctamente la asignación de las Promociones.", messages.ToArray());
+                    Assert.Equal("1", Scalar(db, "SELECT count(*) FROM restaurant_promotion_stores WHERE store_id = 1 AND promotion_id = '" + code + "'"));
+                    Assert.Equal(Scalar(db, "SELECT zone_id FROM stores WHERE store_id = 1"), Scalar(db, "SELECT group_id FROM restaurant_promotion_stores WHERE promotion_id = '" + code + "'"));
+                    Assert.Equal(0, chosen.Rows.Count);
                     screen.Close();
                 });
             }
