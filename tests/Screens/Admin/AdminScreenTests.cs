@@ -85,11 +85,17 @@ namespace Pritelor.Suite.Tests.Screens.Admin
         {
             private DataHelper db;
 
+            /// <summary>Runs the job; the companies, incomes, outcomes and workflows it made are removed after it.</summary>
             private string Run(Action body)
             {
+                string[] last = new string[0];
                 try
                 {
                     db = SessionProbe.Connect();
+                    last = new string[] { Scalar("SELECT COALESCE(max(company_id), 0) FROM companies"),
+                        Scalar("SELECT COALESCE(max(treasury_incomes_id), 0) FROM treasury_incomes"),
+                        Scalar("SELECT COALESCE(max(treasury_outcomes_id), 0) FROM treasury_outcomes"),
+                        Scalar("SELECT COALESCE(max(wrk_flw_id), 0) FROM workflows") };
                     AnswerMessages();
                     body();
                     return "";
@@ -98,6 +104,18 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                 {
                     Exception inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
                     return inner.GetType().Name + ": " + inner.Message + "\n" + inner.StackTrace;
+                }
+                finally
+                {
+                    if (last.Length > 0)
+                    {
+                        db.Update("DELETE FROM company_franchise WHERE company_id > " + last[0]);
+                        db.Update("DELETE FROM companies WHERE company_id > " + last[0]);
+                        db.Update("DELETE FROM treasury_incomes WHERE treasury_incomes_id > " + last[1]);
+                        db.Update("DELETE FROM treasury_outcomes WHERE treasury_outcomes_id > " + last[2]);
+                        foreach (string table in new string[] { "notifications", "workflow_parameters", "workflow_history", "workflows" })
+                            db.Update("DELETE FROM " + table + " WHERE wrk_flw_id > " + last[3]);
+                    }
                 }
             }
 
