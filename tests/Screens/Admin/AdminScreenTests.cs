@@ -54,7 +54,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
         }
 
         [Fact]
-        public void CompanyIsAddedWithItsFranchise()
+        public void CompanyIsAddedWithItsFranchiseListedAndDeleted()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Company();
             Assert.True(failure == "", failure);
@@ -361,6 +361,15 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                     string company = Scalar("SELECT company_id FROM companies WHERE code = 'EMP2' AND name = 'Comercial del Norte'");
                     Assert.NotEqual("", company);
                     Assert.Equal("1", Scalar("SELECT count(*) FROM company_franchise WHERE company_id = " + company));
+
+                    // The list the save searched again holds it; deleted from there.
+                    System.Windows.Forms.DataGrid grid = (System.Windows.Forms.DataGrid)Field(screen, "dataGridResult");
+                    int row = Table(grid).Rows.IndexOf(Table(grid).Select("company_id = " + company)[0]);
+                    grid.CurrentRowIndex = row;
+                    grid.Select(row);
+                    Call(screen, "buttonDelete_Click");
+                    Assert.Equal("1", Scalar("SELECT deleted FROM companies WHERE company_id = " + company));
+                    Assert.Equal("0", Scalar("SELECT count(*) FROM company_franchise WHERE company_id = " + company));
                     screen.Close();
                 });
             }
