@@ -81,6 +81,13 @@ namespace Pritelor.Suite.Tests.Screens.Admin
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void ConciliationMarksTheMovementsTheBankStatementMatches()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Conciliation();
+            Assert.True(failure == "", failure);
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             private DataHelper db;
@@ -471,6 +478,73 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         db.Update("DELETE FROM users WHERE login_name = 'tesorero'");
                         db.Update("DELETE FROM group_tree_nodes WHERE ugroup_id IN (SELECT ugroup_id FROM ugroups WHERE name = 'Tesoreros')");
                         db.Update("DELETE FROM ugroups WHERE name = 'Tesoreros'");
+                    }
+                });
+            }
+
+            /// <summary>Picks the file in the open file dialog of the screen once it shows.</summary>
+            private static void AnswerFileDialog(Form screen, string file)
+            {
+                FileDialog dialog = (FileDialog)Field(screen, "openFileDialog");
+                Timer timer = new Timer();
+                timer.Interval = 300;
+                timer.Tick += delegate
+                {
+                    Form form = (Form)Field(dialog, "form");
+                    if (form != null && form.Visible)
+                    {
+                        timer.Stop();
+                        ((Control)Field(dialog, "fileNameComboBox")).Text = file;
+                        ((Button)Field(dialog, "openSaveButton")).PerformClick();
+                    }
+                };
+                timer.Start();
+            }
+
+            public string Conciliation()
+            {
+                return Run(delegate
+                {
+                    string conciliations = Scalar("SELECT COALESCE(max(banking_conciliation_id), 0) FROM banking_conciliations");
+                    try
+                    {
+                        Form income = IncomeOf("500", "Cliente de mostrador");
+                        ((DateTimePicker)Field(income, "dtPickerIncomeDate")).Value = new DateTime(2001, 5, 10);
+                        Call(income, "btnRegistry_Click");
+                        income.Close();
+                        string id = Scalar("SELECT max(treasury_incomes_id) FROM treasury_incomes WHERE amount = 500");
+
+                        // The bank's statement: the same deposit.
+                        string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "estado-" + id + ".csv");
+                        System.IO.File.WriteAllText(file, "Fecha,Tipo,Monto,Moneda,Banco,Cuenta Bancaria,Id Moneda\n2001-05-10,Ingreso,500,MXN," +
+                            Scalar("SELECT name FROM banks WHERE bank_id = 1") + ",0001,1\n");
+
+                        Form screen = Open("BankingConciliationStdForm");
+                        Select(screen, "cmbEnterprise", 1);
+                        Select(screen, "cmbBanksAcc", 1);
+                        DateTimePicker from = (DateTimePicker)Field(screen, "dtPickerInitialContaDate"), to = (DateTimePicker)Field(screen, "dtPickerEndContaDate");
+                        from.Checked = true;
+                        from.Value = new DateTime(2001, 5, 1);
+                        to.Checked = true;
+                        to.Value = new DateTime(2001, 5, 31);
+                        Call(screen, "btnSearchBankConciliation_Click");
+                        Assert.Equal(1, Table(Field(screen, "dgdBanksMovs")).Rows.Count);
+                        AnswerFileDialog(screen, file);
+                        Call(screen, "btnLoadBanksAccFile_Click");
+                        Assert.Equal(1, Table(Field(screen, "dgdBankAcc")).Rows.Count);
+                        Call(screen, "btnAutoConciliate_Click");
+                        Call(screen, "btnNext_Click");
+                        Call(screen, "btnSave_Click");
+                        Assert.Equal("1", Scalar("SELECT is_conciliated FROM treasury_incomes WHERE treasury_incomes_id = " + id));
+                        Assert.Equal("1", Scalar("SELECT count(*) FROM banking_conciliated_lines l JOIN banking_conciliations c ON c.banking_conciliation_id = l.banking_conciliation_id WHERE c.banking_conciliation_id > " + conciliations));
+                        screen.Close();
+                        System.IO.File.Delete(file);
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM banking_conciliated_lines WHERE banking_conciliation_id > " + conciliations);
+                        db.Update("DELETE FROM banking_not_conciliated_lines WHERE banking_conciliation_id > " + conciliations);
+                        db.Update("DELETE FROM banking_conciliations WHERE banking_conciliation_id > " + conciliations);
                     }
                 });
             }
