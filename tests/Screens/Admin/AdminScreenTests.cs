@@ -88,6 +88,13 @@ namespace Pritelor.Suite.Tests.Screens.Admin
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void StoreIsAddedWithItsWarehouse()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Store();
+            Assert.True(failure == "", failure);
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             private DataHelper db;
@@ -545,6 +552,33 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         db.Update("DELETE FROM banking_conciliated_lines WHERE banking_conciliation_id > " + conciliations);
                         db.Update("DELETE FROM banking_not_conciliated_lines WHERE banking_conciliation_id > " + conciliations);
                         db.Update("DELETE FROM banking_conciliations WHERE banking_conciliation_id > " + conciliations);
+                    }
+                });
+            }
+
+            public string Store()
+            {
+                return Run(delegate
+                {
+                    try
+                    {
+                        Form screen = Open("StoreStdForm");
+                        Call(screen, "buttonAdd_Click");
+                        string store = ((Control)Field(screen, "mskIDNew")).Text;
+                        Set(screen, "mskNameNew", "Sucursal Centro");
+                        Set(screen, "mskCodeNew", "SUC-C");
+                        Set(screen, "mskDescriptionNew", "Tienda del centro");
+                        Select(screen, "cmbWhsNew", 1);
+                        Select(screen, "cmbPriceNew", 1);
+                        Call(screen, "btnSave_Click");
+                        Assert.Equal("Sucursal Centro|SUC-C|1", Scalar("SELECT name || '|' || code || '|' || COALESCE(price_list_id, 0) FROM stores WHERE store_id = " + store));
+                        Assert.Equal("1", Scalar("SELECT wrhs_id FROM stores_warehouses WHERE store_id = " + store));
+                        screen.Close();
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM stores_warehouses WHERE store_id IN (SELECT store_id FROM stores WHERE code = 'SUC-C')");
+                        db.Update("DELETE FROM stores WHERE code = 'SUC-C'");
                     }
                 });
             }
