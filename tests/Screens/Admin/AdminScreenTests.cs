@@ -95,6 +95,13 @@ namespace Pritelor.Suite.Tests.Screens.Admin
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void ExchangeRateIsAddedAndOneBetweenTheSameCurrencyRefused()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().ExchangeRate();
+            Assert.True(failure == "", failure);
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             private DataHelper db;
@@ -579,6 +586,31 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                     {
                         db.Update("DELETE FROM stores_warehouses WHERE store_id IN (SELECT store_id FROM stores WHERE code = 'SUC-C')");
                         db.Update("DELETE FROM stores WHERE code = 'SUC-C'");
+                    }
+                });
+            }
+
+            public string ExchangeRate()
+            {
+                return Run(delegate
+                {
+                    try
+                    {
+                        Form screen = Open("ExchangeRateForm");
+                        Call(screen, "buttonAdd_Click");
+                        Select(screen, "cmbAdmnSourceCurrency", 2);
+                        Select(screen, "cmbAdmnDestCurrencyId", 2);
+                        Set(screen, "mskTxtAdmnExchangeRate", "17.25");
+                        Call(screen, "btnAdmnSave_Click");
+                        Assert.Equal("0", Scalar("SELECT count(*) FROM exchange_rates WHERE exchange_rate = 17.25"));
+                        Select(screen, "cmbAdmnDestCurrencyId", 1);
+                        Call(screen, "btnAdmnSave_Click");
+                        Assert.Equal("2|1", Scalar("SELECT source_currency_id || '|' || currency_id FROM exchange_rates WHERE exchange_rate = 17.25"));
+                        screen.Close();
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM exchange_rates WHERE exchange_rate = 17.25");
                     }
                 });
             }
