@@ -102,6 +102,13 @@ namespace Pritelor.Suite.Tests.Screens.Admin
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void StoresTicketHeaderIsSaved()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Ticket();
+            Assert.True(failure == "", failure);
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             private DataHelper db;
@@ -611,6 +618,38 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                     finally
                     {
                         db.Update("DELETE FROM exchange_rates WHERE exchange_rate = 17.25");
+                    }
+                });
+            }
+
+            public string Ticket()
+            {
+                return Run(delegate
+                {
+                    try
+                    {
+                        Form stores = Open("StoreStdForm");
+                        Call(stores, "buttonSearch_Click");
+                        System.Windows.Forms.DataGrid grid = (System.Windows.Forms.DataGrid)Field(stores, "dataGridResult");
+                        grid.CurrentRowIndex = Table(grid).Rows.IndexOf(Table(grid).Select("store_id = 1")[0]);
+                        Call(stores, "buttonEdit_Click");
+                        Call(stores, "lblBtnTicket_Click");
+
+                        // The label button opens the ticket's settings over the store.
+                        Type type = Type.GetType("Pritelor.Suite.Erp.Forms.TicketConfigStdForm, Pritelor.Suite.Erp.Forms", true);
+                        global::Pritelor.Suite.Forms.SuiteForm screen = (global::Pritelor.Suite.Forms.SuiteForm)Activator.CreateInstance(type);
+                        screen.InitializeForm((global::Pritelor.Suite.Forms.SuiteForm)stores);
+                        for (int i = 0; i < 50 && screen.AppSession == null; i++)
+                            Application.DoEvents();
+                        Set(screen, "mskTxtLine1", "FERRETERIA EL CENTRO");
+                        Set(screen, "mskTxtLine2", "RFC XAXX010101000");
+                        Call(screen, "btnAcept_Click");
+                        Assert.Equal("FERRETERIA EL CENTRO|RFC XAXX010101000", Scalar("SELECT string_agg(name, '|' ORDER BY row_id) FROM ticket WHERE store_id = 1 AND row_id IN (1, 2)"));
+                        stores.Close();
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM ticket WHERE store_id = 1");
                     }
                 });
             }
