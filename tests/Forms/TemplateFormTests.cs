@@ -22,7 +22,7 @@ namespace Pritelor.Suite.Tests.Forms
             public string Layout()
             {
                 return "filter in " + panelFilterGeneral.Parent.Name + (tabControlFilter.Visible ? " with tabs" : "") +
-                    "; pages " + tabControlContent.TabPages.Count + "; detail " + panelDetailContent.Height +
+                    "; pages " + tabControlContent.TabPages.Count + "; detail " + panelDetailContent.Height + " in " + panelDetailContent.Parent.Name +
                     "; apply " + buttonApply.Visible + "; search " + buttonSearch.Visible;
             }
 
@@ -49,9 +49,9 @@ namespace Pritelor.Suite.Tests.Forms
             using (SearchScreen screen = new SearchScreen())
             {
                 screen.Show();
-                Assert.Equal("filter in panelFilterTop; pages 1; detail 140; apply False; search True", screen.Layout());
+                Assert.Equal("filter in panelFilterTop; pages 1; detail 140 in tabPageMaster; apply False; search True", screen.Layout());
                 screen.Multiple();
-                Assert.Equal("filter in tabPageFilterGeneral with tabs; pages 2; detail 0; apply False; search True", screen.Layout());
+                Assert.Equal("filter in tabPageFilterGeneral with tabs; pages 2; detail 490 in tabPageDetail; apply False; search True", screen.Layout());
             }
             using (GridScreen screen = new GridScreen())
                 Assert.Equal("Pritelor.Next.Windows.Forms.DataGridView in panelResultContentCenter in panelResultContent", screen.Grid());

@@ -78,9 +78,9 @@ namespace Pritelor.Suite.Tests.Security
             Assert.Equal("es-MX", session["language"]);
             Assert.Equal(session["BpartnerId"] + ":Int32", session["business partner"]);
             Assert.Equal("True:Boolean", session["AllowSeeMerchandiseCost"]);
-            Assert.Equal("1", session["CsvAllowedWrhsView"]);
-            Assert.Equal("1", session["CsvAllowedWrhsIn"]);
-            Assert.Equal("1", session["CsvAllowedWrhsOut"]);
+            Assert.Equal("1,2", session["CsvAllowedWrhsView"]);
+            Assert.Equal("1,2", session["CsvAllowedWrhsIn"]);
+            Assert.Equal("1,2", session["CsvAllowedWrhsOut"]);
             Assert.Equal("1", session["CsvAllowedCompanies"]);
             Assert.Equal("Alertas,Tareas,Memos,Reportes,Servicios,Paneles y Monitores,Catálogos,Administración,Socios de negocio,Productos,Compras,Inventarios,Ventas,Punto de venta,Restaurante,Tesorería,Informes", session["Panes"]);
             Assert.Equal("Pendientes,Historial", session["Alertas"]);
@@ -124,6 +124,7 @@ namespace Pritelor.Suite.Tests.Security
         {
             Facts session = new Facts(ProgramDomain.Create<SessionProbe>().LoginLocal("admin", "admin", new[] {
                 "UPDATE users SET corp_admin = 0 WHERE usr_id = {user}",
+                "DELETE FROM user_warehouses WHERE usr_id = {user} AND wrhs_id <> 1",
                 "INSERT INTO companies (company_id, name, deleted) VALUES (2, 'Sucursal', 0), (3, 'Otra', 0)",
                 "INSERT INTO user_companies (usr_id, company_id) VALUES ({user}, 2)",
                 "INSERT INTO user_warehouses (usr_id, wrhs_id, wrhs_view, wrhs_in, wrhs_out) VALUES ({user}, 2, 1, 0, 1), ({user}, 3, 1, 0, 0)",

@@ -51,7 +51,7 @@ namespace Pritelor.Suite.Tests.Security
             Assert.NotEqual("", session["UserId"]);
             Assert.Equal(session["BpartnerId"] + ":Int32", session["business partner"]);
             Assert.Equal("True:Boolean", session["AllowSeeMerchandiseCost"]);
-            Assert.Equal("1", session["CsvAllowedWrhsView"]);
+            Assert.Equal("1,2", session["CsvAllowedWrhsView"]);
             Assert.Equal("1", session["CsvAllowedCompanies"]);
             Assert.Equal("1", session["companyId"]);
             Assert.Equal("es-MX", session["language"]);

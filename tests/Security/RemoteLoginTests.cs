@@ -110,7 +110,7 @@ namespace Pritelor.Suite.Tests.Security
             Assert.NotEqual("", session["UserId"]);
             Assert.Equal(session["BpartnerId"] + ":Int32", session["business partner"]);
             Assert.Equal("True:Boolean", session["AllowSeeMerchandiseCost"]);
-            Assert.Equal("1", session["CsvAllowedWrhsView"]);
+            Assert.Equal("1,2", session["CsvAllowedWrhsView"]);
             Assert.Equal("1", session["CsvAllowedCompanies"]);
             Assert.Equal("es-MX", session["language"]);
             Assert.Equal("Alertas,Tareas,Memos,Reportes,Servicios,Paneles y Monitores,Catálogos,Administración,Socios de negocio,Productos,Compras,Inventarios,Ventas,Punto de venta,Restaurante,Tesorería,Informes", session["Panes"]);
