@@ -34,6 +34,12 @@ namespace Pritelor.Suite.Tests.Core.Products
 
         public class TestRunner : MarshalByRefObject
         {
+            /// <summary>The runner lives as long as the tests do (the default lease ends after minutes unused).</summary>
+            public override object InitializeLifetimeService()
+            {
+                return null;
+            }
+
             public string Run(string type, string method)
             {
                 try
