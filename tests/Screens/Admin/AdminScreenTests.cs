@@ -344,6 +344,8 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                     Assert.NotEqual("", company);
                     Assert.Equal("1", Scalar("SELECT count(*) FROM company_franchise WHERE company_id = " + company));
                     screen.Close();
+                    db.Update("DELETE FROM company_franchise WHERE company_id = " + company);
+                    db.Update("DELETE FROM companies WHERE company_id = " + company);
                 });
             }
             /// <summary>A sale of store 1 on that date: 3 pieces of product 1 for 45.00 and 2 of product 2 for 10.00.</summary>
