@@ -28,8 +28,9 @@ namespace Pritelor.Suite.Tests.Core.Products
                 Hashtable table = new Hashtable();
                 table.Add("@product_id@", added.ID.ToString(), "True");
                 table.Add("@utility_or_fixed_amt@", "a.utility::float", "False");
+                int lists = Convert.ToInt32(helper.QueryScalar("SELECT count(*) FROM prices WHERE deleted = 0"));
                 Assert.True(op.SearchPriceLists(table), helper.exception.Message);
-                Assert.Equal(2, helper.DataTable.Rows.Count);
+                Assert.Equal(lists, helper.DataTable.Rows.Count);
                 foreach (DataRow row in helper.DataTable.Rows)
                 {
                     Assert.Equal(100m, Convert.ToDecimal(row["price_amt"]));
