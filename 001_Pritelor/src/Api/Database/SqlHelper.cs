@@ -121,7 +121,7 @@ namespace Pritelor.Api.Database
 				sqlQuery=sqlQuery+" and "+customCondition;
 				
 			if(order!=null)
-				sqlQuery+=order;
+				sqlQuery+=" "+order;
 				
 			if(this.DataHelper!=null)
 				this.DataHelper.Query(sqlQuery);
