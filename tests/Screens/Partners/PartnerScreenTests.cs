@@ -1,0 +1,99 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Windows.Forms;
+using Pritelor.Api.Database;
+using Pritelor.Suite.Tests.Pritelor;
+using Pritelor.Suite.Tests.Security;
+using Xunit;
+
+namespace Pritelor.Suite.Tests.Screens.Partners
+{
+    /// <summary>
+    /// The business partners screen as the main form opens it, its fields set and its buttons'
+    /// handlers called, the result read from the database. Skipped until the screens' project builds
+    /// the partners screens.
+    /// </summary>
+    [Collection("Session")]
+    public class PartnerScreenTests
+    {
+        private const string NotBuilt = "the screens' project builds the partners screens once every slice compiles";
+
+        [Fact(Skip = NotBuilt)]
+        public void APartnerIsCreatedAsACustomerWithItsAddressFoundAndDeleted()
+        {
+            string failure = ProgramDomain.Create<Probe>().Partner();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact(Skip = NotBuilt)]
+        public void APartnerWithoutNameOrACustomerWithoutCustomerNameIsRefused()
+        {
+            string failure = ProgramDomain.Create<Probe>().PartnerRefused();
+            Assert.True(failure == "", failure);
+        }
+
+        public class Probe : MarshalByRefObject
+        {
+            /// <summary>The screen in the new partner's mode, named (it starts in the seed's country, state and city).</summary>
+            private static Form NewPartner(string name)
+            {
+                Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.BPartnerStdForm");
+                Screens.Call(screen, "buttonAdd_Click");
+                ((Control)Screens.Field(screen, "mskTxtNPName")).Text = name;
+                ((Control)Screens.Field(screen, "mskTxtNPCode")).Text = name.Replace(" ", "");
+                ((Control)Screens.Field(screen, "mskTxtNPAddress")).Text = "Av. México 120";
+                return screen;
+            }
+
+            public string Partner()
+            {
+                return Screens.Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    string name = "Socio " + db.QueryScalar("SELECT nextval('sq_business_partners')");
+                    ArrayList texts = Screens.Answer("OK");
+                    Form screen = NewPartner(name);
+                    ((CheckBox)Screens.Field(screen, "chkNPCustomer")).Checked = true;
+                    ((Control)Screens.Field(screen, "mskTxtNCName")).Text = name;
+                    Screens.Call(screen, "buttonNPSave_Click");
+                    string partner = Convert.ToString(db.QueryScalar("SELECT bpartner_id FROM business_partners WHERE name = '" + name + "' AND deleted = 0"));
+                    Assert.True(partner != "", "not saved: " + string.Join(" | ", (string[])texts.ToArray(typeof(string))));
+                    Assert.Equal("Av. México 120", db.QueryScalar("SELECT address1 FROM bpartner_addresses WHERE bpartner_id = " + partner));
+                    Assert.Equal(name, db.QueryScalar("SELECT name FROM customers WHERE bpartner_id = " + partner));
+
+                    ((Control)Screens.Field(screen, "mskTxtBFName")).Text = name;
+                    Screens.Call(screen, "buttonSearch_Click");
+                    DataTable found = Screens.Table(Screens.Field(screen, "dataGridResult"));
+                    Assert.True(found.Rows.Count == 1, found.Rows.Count + " " + ((global::Pritelor.Suite.Forms.SuiteForm)screen).DataHelper.QueryCommand + " " + string.Join(" | ", (string[])texts.ToArray(typeof(string))));
+                    Assert.Equal(partner, Convert.ToString(found.Rows[0]["bpartner_id"]));
+
+                    Screens.Answer("Yes");
+                    Screens.Call(screen, "buttonDelete_Click");
+                    Assert.Equal("1", Convert.ToString(db.QueryScalar("SELECT deleted FROM business_partners WHERE bpartner_id = " + partner)));
+                    Assert.Equal("1", Convert.ToString(db.QueryScalar("SELECT deleted FROM customers WHERE bpartner_id = " + partner)));
+                    screen.Close();
+                });
+            }
+
+            public string PartnerRefused()
+            {
+                return Screens.Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    long partners = Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM business_partners"));
+                    ArrayList texts = Screens.Answer("OK");
+                    Form screen = NewPartner("");
+                    Screens.Call(screen, "buttonNPSave_Click");
+                    ((Control)Screens.Field(screen, "mskTxtNPName")).Text = "Socio sin cliente";
+                    ((CheckBox)Screens.Field(screen, "chkNPCustomer")).Checked = true;
+                    ((Control)Screens.Field(screen, "mskTxtNCName")).Text = "";
+                    Screens.Call(screen, "buttonNPSave_Click");
+                    Assert.Equal(new object[] { "Escriba un Nombre por favor", "Proporcione un nombre de Cliente a la Persona por favor" }, texts.ToArray());
+                    Assert.Equal(partners, Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM business_partners")));
+                    screen.Close();
+                });
+            }
+        }
+    }
+}
