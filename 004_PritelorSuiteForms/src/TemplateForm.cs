@@ -50,6 +50,7 @@ namespace Pritelor.Suite.Forms
 		public TemplateForm()
 		{
 			InitializeComponent();
+			ShowMultipleContent = showMultipleContent;
 		}
 
 		protected override void Dispose(bool disposing)
@@ -68,7 +69,7 @@ namespace Pritelor.Suite.Forms
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			this.tabControlContent = new System.Windows.Forms.TabControl();
+			this.tabControlContent = new ContentTabControl();
 			this.tabPageMaster = new System.Windows.Forms.TabPage();
 			this.tabPageDetail = new System.Windows.Forms.TabPage();
 			this.panelTop = new System.Windows.Forms.Panel();
@@ -379,6 +380,36 @@ namespace Pritelor.Suite.Forms
 		}
 		#endregion
 
+		/// <summary>
+		/// The tab control of the master and detail pages. The screens take their pages out of it
+		/// while one of them is selected; the selection moves to the master page first, as Mono's
+		/// tab control keeps the index of a page already gone when a control of it had the focus.
+		/// </summary>
+		private class ContentTabControl : System.Windows.Forms.TabControl
+		{
+			protected override Control.ControlCollection CreateControlsInstance()
+			{
+				return new PageCollection(this);
+			}
+
+			private class PageCollection : System.Windows.Forms.TabControl.ControlCollection
+			{
+				private readonly System.Windows.Forms.TabControl owner;
+
+				public PageCollection(System.Windows.Forms.TabControl owner) : base(owner)
+				{
+					this.owner = owner;
+				}
+
+				public override void Remove(Control value)
+				{
+					if (value != null && value == owner.SelectedTab && owner.TabCount > 1)
+						owner.SelectedIndex = owner.TabPages.IndexOf((TabPage)value) == 0 ? 1 : 0;
+					base.Remove(value);
+				}
+			}
+		}
+
 		#region Public Properties
 
 		/// <summary>Shows the filter: panelFilterTop with the Clear and Search buttons.</summary>
@@ -414,8 +445,8 @@ namespace Pritelor.Suite.Forms
 		}
 
 		/// <summary>
-		/// True shows the detail page (tabPageDetail) beside the master page; false leaves the
-		/// master page alone, with the detail panel under the results.
+		/// True shows the detail page (tabPageDetail), which the detail panel fills, beside the
+		/// master page; false leaves the master page alone, with the detail panel under the results.
 		/// </summary>
 		[Category("Template")]
 		public bool ShowMultipleContent
@@ -428,10 +459,15 @@ namespace Pritelor.Suite.Forms
 				{
 					if (!tabControlContent.TabPages.Contains(tabPageDetail))
 						tabControlContent.TabPages.Add(tabPageDetail);
+					tabPageDetail.Controls.Add(panelDetailContent);
+					panelDetailContent.Dock = DockStyle.Fill;
 				}
 				else
 				{
 					tabControlContent.TabPages.Remove(tabPageDetail);
+					tabPageMaster.Controls.Add(panelDetailContent);
+					tabPageMaster.Controls.SetChildIndex(panelDetailContent, 1);
+					panelDetailContent.Dock = DockStyle.Bottom;
 				}
 			}
 		}

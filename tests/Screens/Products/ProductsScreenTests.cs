@@ -1,0 +1,432 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Pritelor.Api.Database;
+using Pritelor.Suite.Security;
+using Pritelor.Suite.Tests.Pritelor;
+using Pritelor.Suite.Tests.Security;
+using Xunit;
+
+namespace Pritelor.Suite.Tests.Screens.Products
+{
+    /// <summary>
+    /// The products screens as the main form opens them (the type by its name, InitializeForm with
+    /// the logged-in main form as parent), their fields set and their handlers called, the result read
+    /// from the database or the document. The screens join the build with the whole screens'
+    /// project; until then these tests are skipped.
+    /// </summary>
+    [Collection("Session")]
+    public class ProductsScreenTests
+    {
+        private const string NotBuilt = "the screens' project builds the products screens once every slice compiles";
+
+        [Fact(Skip = NotBuilt)]
+        public void ProductIsAddedFoundEditedAndDeleted()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Product();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact(Skip = NotBuilt)]
+        public void ProductWithoutNameOrCategoryIsRefused()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().ProductWithoutRequiredFields();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact(Skip = NotBuilt)]
+        public void RecipeIsMadeOfItsIngredientsCostedAndPrinted()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Recipe();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact(Skip = NotBuilt)]
+        public void PriceListIsMadeAndChangedPricesHistoryAndLastPurchaseCost()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Prices();
+            Assert.True(failure == "", failure);
+        }
+
+        public class ScreenProbe : MarshalByRefObject
+        {
+            private static readonly System.Collections.ArrayList messages = new System.Collections.ArrayList();
+            private static readonly System.Collections.ArrayList screens = new System.Collections.ArrayList();
+
+            /// <summary>Runs the steps; a failure comes back with the messages the screens showed. The screens opened are closed.</summary>
+            private static string Run(Action body)
+            {
+                try
+                {
+                    body();
+                    return "";
+                }
+                catch (Exception ex)
+                {
+                    Exception inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
+                    return inner.GetType().Name + ": " + inner.Message + "\nMessages: " + string.Join(" | ", (string[])messages.ToArray(typeof(string))) + "\n" + inner.StackTrace;
+                }
+                finally
+                {
+                    foreach (Form screen in screens)
+                        screen.Dispose();
+                    screens.Clear();
+                }
+            }
+
+            private static global::Pritelor.Suite.Forms.SuiteForm Parent()
+            {
+                Session session = new Session();
+                session.DataHelper = SessionProbe.Connect();
+                Assert.True(session.LoginLocal("admin", "admin"));
+                Assert.True(session.LoadSessionLocal());
+                global::Pritelor.Suite.Forms.SuiteForm parent = new global::Pritelor.Suite.Forms.SuiteForm();
+                parent.DataHelper = session.DataHelper;
+                parent.AppSession = session;
+                return parent;
+            }
+
+            /// <summary>The screen of that type opened from the parent, as OpenForm does, once started.</summary>
+            private static Form Open(global::Pritelor.Suite.Forms.SuiteForm parent, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", Pritelor.Suite.Erp.Forms", true);
+                global::Pritelor.Suite.Forms.SuiteForm screen = (global::Pritelor.Suite.Forms.SuiteForm)Activator.CreateInstance(type);
+                screen.InitializeForm(parent);
+                for (int i = 0; i < 50 && screen.AppSession == null; i++)
+                    Application.DoEvents();
+                Assert.NotNull(screen.AppSession);
+                screens.Add(screen);
+                return screen;
+            }
+
+            private static FieldInfo FindField(Type type, string name)
+            {
+                for (; type != null; type = type.BaseType)
+                {
+                    FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                    if (field != null)
+                        return field;
+                }
+                throw new MissingFieldException(name);
+            }
+
+            private static object Field(object target, string name)
+            {
+                return FindField(target.GetType(), name).GetValue(target);
+            }
+
+            private static void SetField(object target, string name, object value)
+            {
+                FindField(target.GetType(), name).SetValue(target, value);
+            }
+
+            private static Control Control(object target, string name)
+            {
+                return (Control)Field(target, name);
+            }
+
+            private static void Text(object target, string name, string text)
+            {
+                Control(target, name).Text = text;
+            }
+
+            /// <summary>Picks the combo's item whose value is that, as the user does.</summary>
+            private static void Select(object target, string name, object value)
+            {
+                ComboBox combo = (ComboBox)Field(target, name);
+                for (int i = 0; i < combo.Items.Count; i++)
+                {
+                    combo.SelectedIndex = i;
+                    if (Convert.ToString(combo.SelectedValue) == value.ToString())
+                        return;
+                }
+                throw new InvalidOperationException(value + " is not among the values of " + name);
+            }
+
+            private static object Call(object target, string method, params object[] arguments)
+            {
+                for (Type type = target.GetType(); type != null; type = type.BaseType)
+                {
+                    MethodInfo found = type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                    if (found != null)
+                        return found.Invoke(target, found.GetParameters().Length == 0 ? null : (arguments.Length > 0 ? arguments : new object[] { null, EventArgs.Empty }));
+                }
+                throw new MissingMethodException(target.GetType().Name, method);
+            }
+
+            /// <summary>Answers every message box that opens with its first button, from a timer of their loop.</summary>
+            private static Timer AnswerMessages()
+            {
+                Timer timer = new Timer();
+                timer.Interval = 200;
+                timer.Tick += delegate
+                {
+                    foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                        if (form.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
+                        {
+                            messages.Add(MessageText(form));
+                            foreach (Control control in form.Controls)
+                                if (control is Button)
+                                {
+                                    ((Button)control).PerformClick();
+                                    break;
+                                }
+                        }
+                };
+                timer.Start();
+                return timer;
+            }
+
+            /// <summary>The text a message box shows (Mono draws it: it is the form's msgbox_text field).</summary>
+            private static string MessageText(Form box)
+            {
+                FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                return text == null ? box.Text : Convert.ToString(text.GetValue(box));
+            }
+
+            private static DataTable Table(object grid)
+            {
+                object source = grid.GetType().GetProperty("DataSource").GetValue(grid, null);
+                return source is DataView ? ((DataView)source).Table : (DataTable)source;
+            }
+
+            /// <summary>Makes the grid's row with that value in the column its current row.</summary>
+            private static void CurrentRow(object grid, string column, object value)
+            {
+                DataTable table = Table(grid);
+                for (int i = 0; i < table.Rows.Count; i++)
+                    if (table.Rows[i][column].ToString() == value.ToString())
+                    {
+                        ((System.Windows.Forms.DataGrid)grid).CurrentRowIndex = i;
+                        return;
+                    }
+                throw new InvalidOperationException(value + " is not in the grid's column " + column);
+            }
+
+            private static string Scalar(DataHelper db, string sql)
+            {
+                return Convert.ToString(db.QueryScalar(sql));
+            }
+
+            private static string Unique(string prefix)
+            {
+                return prefix + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpper();
+            }
+
+            /// <summary>The ingredient found by its name becomes a line of the recipe, in grams or millilitres of its content.</summary>
+            private static void Ingredient(Form screen, string name, string quantity, string unitId)
+            {
+                Text(screen, "txtNameIng", name);
+                Call(screen, "btnSearch_Click");
+                ((System.Windows.Forms.DataGrid)Field(screen, "dataGrid1")).CurrentRowIndex = 0;
+                Text(screen, "txtQty", quantity);
+                Select(screen, "cmbUnit", unitId);
+                ((CheckBox)Field(screen, "chkNetContent")).Checked = true;
+                Call(screen, "btnSel_Click");
+            }
+
+            public string Recipe()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages();
+                    Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.RecipeStdForm");
+                    string code = Unique("REC");
+                    Call(screen, "buttonAdd_Click");
+                    string id = Control(screen, "mskIDN").Text;
+                    Assert.NotEqual("", id);
+                    Text(screen, "mskBarCodeN", code);
+                    Text(screen, "mskNameN", "Crepas " + code);
+                    Text(screen, "mskDescriptionN", "Crepas dulces");
+                    Select(screen, "cmbCategoryN", Scalar(db, "SELECT category_id FROM categories WHERE code = 'ALI'"));
+                    Text(screen, "mskTxtPriceN", "40");
+                    Text(screen, "mskPortionN", "2");
+                    Ingredient(screen, "HARINA", "250", Scalar(db, "SELECT unit_id FROM units WHERE code = 'GR'"));
+                    Ingredient(screen, "LECHE", "300", Scalar(db, "SELECT unit_id FROM units WHERE code = 'ML'"));
+                    Assert.Equal(2, ((DataTable)Field(screen, "dt1")).Rows.Count);
+                    Call(screen, "buttonNPSave_Click");
+
+                    // The recipe's product, its two ingredients and the cost of a portion: (0.25 kg x 20 + 0.3 l x 24) / 2.
+                    Assert.Equal("Crepas " + code, Scalar(db, "SELECT name FROM products WHERE product_id = " + id));
+                    Assert.Equal("2", Scalar(db, "SELECT count(*) FROM complex_products WHERE deleted = 0 AND product_id = " + id));
+                    Assert.Equal(6.1m, Convert.ToDecimal(db.QueryScalar("SELECT purchase_base_price FROM products WHERE product_id = " + id)));
+
+                    // Found, shown for four portions and printed.
+                    Text(screen, "mskTxtName", code);
+                    Call(screen, "buttonSearch_Click");
+                    CurrentRow(Field(screen, "dataGridResult"), "product_id", id);
+                    Call(screen, "buttonDetail_Click");
+                    Assert.Equal(6.1m, Convert.ToDecimal(Control(screen, "mskCostDet").Text));
+                    Text(screen, "mskPortionDet", "4");
+                    Call(screen, "btnRecalc_Click");
+                    Assert.Equal(24.4m, Convert.ToDecimal(Control(screen, "mskCostoPorcion").Text));
+                    string document = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../Common/reports/source/html/RecipeDoc.html");
+                    File.Delete(document);
+                    Call(screen, "btnPrint_Click");
+                    string printed = File.ReadAllText(document, System.Text.Encoding.GetEncoding("ISO-8859-1"));
+                    Assert.Contains("Crepas " + code, printed);
+                    Assert.Contains("Harina de trigo", printed);
+                    Assert.Contains("Leche entera", printed);
+                });
+            }
+
+            public string Prices()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages();
+                    global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                    string name = Unique("Lista ");
+                    string product = Scalar(db, "SELECT product_id FROM products WHERE code = 'ING-001'");
+
+                    // A list made from the base list's prices, then renamed.
+                    Form lists = Open(parent, "Pritelor.Suite.Erp.Forms.Ventas.PriceListsStdForm");
+                    Call(lists, "buttonAdd_Click");
+                    Text(lists, "mskTxtAdmnPriceListName", name);
+                    Select(lists, "cmbAdmnPriceLists", Scalar(db, "SELECT price_list_id FROM prices WHERE is_base_price_list = 1"));
+                    Select(lists, "cmbNPPriceListType", 1);
+                    Select(lists, "cmbCurrency", 1);
+                    Call(lists, "btnSave_Click");
+                    string list = Scalar(db, "SELECT price_list_id FROM prices WHERE name = '" + name + "'");
+                    Assert.NotEqual("", list);
+                    Assert.Equal(Scalar(db, "SELECT price_amt FROM price_lists WHERE deleted = 0 AND price_list_id = 1 AND product_id = " + product),
+                        Scalar(db, "SELECT price_amt FROM price_lists WHERE price_list_id = " + list + " AND product_id = " + product));
+                    Text(lists, "mskTxtSchPriceListName", name);
+                    Call(lists, "buttonSearch_Click");
+                    CurrentRow(Field(lists, "dataGridResult"), "price_list_id", list);
+                    Call(lists, "buttonEdit_Click");
+                    Text(lists, "mskTxtAdmnPriceListName", name + " B");
+                    Call(lists, "btnSave_Click");
+                    Assert.Equal(name + " B", Scalar(db, "SELECT name FROM prices WHERE price_list_id = " + list));
+
+                    // The product's price in the new list, changed in the prices of every list.
+                    Form prices = Open(parent, "Pritelor.Suite.Erp.Forms.PriceListStdForm");
+                    Text(prices, "mskCode", "ING-001");
+                    Call(prices, "buttonSearch_Click");
+                    DataTable table = Table(Field(prices, "dataGridResult"));
+                    Assert.Equal(1, table.Rows.Count);
+                    table.Rows[0]["price" + list] = 31.5;
+                    Call(prices, "buttonEdit_Click");
+                    Assert.Equal(31.5m, Convert.ToDecimal(db.QueryScalar("SELECT price_amt FROM price_lists WHERE price_list_id = " + list + " AND product_id = " + product)));
+
+                    // The supplier's price history of the product: 20 then 22.
+                    string supplier = Scalar(db, "SELECT supplier_id FROM suppliers ORDER BY supplier_id LIMIT 1");
+                    Assert.True(db.Update("INSERT INTO supplier_product_price_history (product_id, supplier_id, current_price, price_difference, accum_difference, date_changed) VALUES ("
+                        + product + ", " + supplier + ", 20, 0, 0, CURRENT_TIMESTAMP - interval '2 days'), (" + product + ", " + supplier + ", 22, 10, 10, CURRENT_TIMESTAMP - interval '1 day')"));
+                    Form history = Open(parent, "Pritelor.Suite.Erp.Forms.PriceHistoryStdForm");
+                    Text(history, "mskTxtProductID", product);
+                    Call(history, "buttonSearch_Click");
+                    CurrentRow(Field(history, "dataGridResult"), "supplier_id", supplier);
+                    Call(history, "buttonDetail_Click");
+                    Assert.Equal(20m, Convert.ToDecimal(Control(history, "mskTxtBasePrice").Text));
+                    Assert.Equal(22m, Convert.ToDecimal(Control(history, "mskTxtCurrentPrice").Text));
+                    Assert.Equal(2, Table(Field(history, "dgProductHistory")).Rows.Count);
+
+                    // The last purchase's price becomes the product's cost.
+                    string order = Scalar(db, "SELECT nextval('sq_pch_orders')");
+                    Assert.True(db.Update("INSERT INTO pch_orders (pch_order_id, code, status, created, updated) VALUES (" + order + ", 'OC-" + order + "', 9, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP)"));
+                    Assert.True(db.Update("INSERT INTO pch_order_lines (pch_order_line_id, pch_order_id, product_id, qty_ordered, price_actual, created, updated) VALUES (nextval('sq_pch_order_lines'), "
+                        + order + ", " + product + ", 10, 23.75, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP + interval '1 minute')"));
+                    Form cost = Open(parent, "Pritelor.Suite.Erp.Forms.Ventas.SetLastPurchaseCostForm");
+                    Call(cost, "btnUpdate_Click");
+                    Assert.Equal(23.75m, Convert.ToDecimal(db.QueryScalar("SELECT purchase_base_price FROM products WHERE product_id = " + product)));
+                });
+            }
+
+            public string Product()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages();
+                    Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.ProductStdForm");
+                    string code = Unique("PRD");
+                    string category = Scalar(db, "SELECT category_id FROM categories WHERE code = 'BEB'");
+                    string brand = Scalar(db, "SELECT brand_id FROM brands WHERE code = 'CASA'");
+                    string group = Scalar(db, "SELECT group_id FROM groups WHERE code = 'GEN'");
+
+                    Call(screen, "buttonAdd_Click");
+                    Text(screen, "mskTxtAdmnCode", code);
+                    Text(screen, "mskTxtAdmnName", "Agua de jamaica " + code);
+                    Text(screen, "mskTxtAdmnDescription", "Agua fresca");
+                    Select(screen, "cmbAdmnCategoryID", category);
+                    Select(screen, "cmbAdmnBrandID", brand);
+                    Select(screen, "cmbAdmnUnitID", 1);
+                    Select(screen, "cmbAdmnTaxType", 1);
+                    Select(screen, "cmbAdmnCurrencyId", 1);
+                    Text(screen, "mskTxtAdmnUnitaryCostExample", "10");
+                    DataTable prices = (DataTable)Field(screen, "DataTablePriceLists");
+                    Assert.Equal(Convert.ToInt32(Scalar(db, "SELECT count(*) FROM prices WHERE COALESCE(deleted, 0) <> 1")), prices.Rows.Count);
+                    foreach (DataRow row in prices.Rows)
+                        row["suggested_price"] = 18.5m;
+                    Call(screen, "btnAdmnSave_Click");
+
+                    string id = Scalar(db, "SELECT product_id FROM products WHERE code = '" + code + "'");
+                    Assert.NotEqual("", id);
+                    Assert.Equal(id, Control(screen, "mskTxtAdmnProductID").Text);
+                    Assert.Equal(category, Scalar(db, "SELECT category_id FROM products WHERE product_id = " + id));
+                    Assert.Equal(18.5m, Convert.ToDecimal(db.QueryScalar("SELECT base_price FROM products WHERE product_id = " + id)));
+                    Assert.Equal("10", Scalar(db, "SELECT purchase_base_price::int FROM products WHERE product_id = " + id));
+                    Assert.Equal(prices.Rows.Count.ToString(), Scalar(db, "SELECT count(*) FROM price_lists WHERE price_amt = 18.50 AND product_id = " + id));
+
+                    // Saved, its sale data take a group.
+                    ((TabControl)Field(screen, "tabAdmnControl")).SelectedTab = (TabPage)Field(screen, "tabPagePOS");
+                    Application.DoEvents();
+                    CurrentRow(Field(screen, "dgdExistentGroups"), "group_id", group);
+                    Call(screen, "btnDetAddProductGroup_Click");
+                    Call(screen, "btnAdmnSave_Click");
+                    Assert.Equal(group, Scalar(db, "SELECT group_id FROM groups_products WHERE product_id = " + id));
+
+                    // Found by its name, opened and changed.
+                    Call(screen, "btnAdmnCancel_Click");
+                    Text(screen, "mskTxtName", "jamaica " + code.ToLower());
+                    Call(screen, "buttonSearch_Click");
+                    DataTable found = Table(Field(screen, "dataGridResult"));
+                    Assert.Equal(1, found.Rows.Count);
+                    Assert.Equal(code, found.Rows[0]["product_code"]);
+                    CurrentRow(Field(screen, "dataGridResult"), "product_id", id);
+                    Call(screen, "buttonEdit_Click");
+                    Assert.Equal("Agua de jamaica " + code, Control(screen, "mskTxtAdmnName").Text);
+                    Text(screen, "mskTxtAdmnName", "Agua de horchata " + code);
+                    Call(screen, "btnAdmnSave_Click");
+                    Assert.Equal("Agua de horchata " + code, Scalar(db, "SELECT name FROM products WHERE product_id = " + id));
+
+                    // Deleted: it leaves the searches.
+                    Call(screen, "btnAdmnCancel_Click");
+                    Text(screen, "mskTxtName", "");
+                    Text(screen, "mskTxtCode", code);
+                    Call(screen, "buttonSearch_Click");
+                    CurrentRow(Field(screen, "dataGridResult"), "product_id", id);
+                    Call(screen, "buttonDelete_Click");
+                    Assert.Equal("1", Scalar(db, "SELECT deleted FROM products WHERE product_id = " + id));
+                    Assert.Equal(0, Table(Field(screen, "dataGridResult")).Rows.Count);
+                    screen.Close();
+                });
+            }
+
+            public string ProductWithoutRequiredFields()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages();
+                    Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.ProductStdForm");
+                    string code = Unique("PRD");
+                    Call(screen, "buttonAdd_Click");
+                    Text(screen, "mskTxtAdmnCode", code);
+                    Select(screen, "cmbAdmnUnitID", 1);
+                    Select(screen, "cmbAdmnTaxType", 1);
+                    Select(screen, "cmbAdmnCurrencyId", 1);
+                    Call(screen, "btnAdmnSave_Click");
+                    Assert.Equal("0", Scalar(db, "SELECT count(*) FROM products WHERE code = '" + code + "'"));
+                    Assert.Equal("", Control(screen, "mskTxtAdmnProductID").Text);
+                    screen.Close();
+                });
+            }
+        }
+    }
+}
