@@ -1,0 +1,74 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Windows.Forms;
+using Pritelor.Api.Database;
+using Pritelor.Suite.Tests.Pritelor;
+using Pritelor.Suite.Tests.Security;
+using Xunit;
+
+namespace Pritelor.Suite.Tests.Screens.Partners
+{
+    /// <summary>
+    /// The suppliers screen as the main form opens it: a supplier found and its products and prices
+    /// edited, read from the database. Skipped until the screens' project builds the partners screens.
+    /// </summary>
+    [Collection("Session")]
+    public class SupplierScreenTests
+    {
+        private const string NotBuilt = "the screens' project builds the partners screens once every slice compiles";
+
+        /// <summary>
+        /// Saving the prices goes through DataGrid.UpdateData, whose EndEdit of the current cell raises
+        /// IndexOutOfRangeException under Mono when the grid's rows were added after it was bound (Mono's
+        /// grid has not laid them out): the prices are not saved until the grid handles that.
+        /// </summary>
+        [Fact(Skip = NotBuilt + "; the grid's UpdateData fails under Mono on rows added after binding")]
+        public void ASupplierIsFoundAndGivenAProductWithItsPrice()
+        {
+            string failure = ProgramDomain.Create<Probe>().Supplier();
+            Assert.True(failure == "", failure);
+        }
+
+        public class Probe : MarshalByRefObject
+        {
+            public string Supplier()
+            {
+                return Screens.Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    int partner = Convert.ToInt32(db.QueryScalar("SELECT nextval('sq_business_partners')"));
+                    string name = "Proveedor " + partner;
+                    Assert.True(db.Update("INSERT INTO business_partners (bpartner_id, code, name, activated, deleted, created, updated) VALUES (" +
+                        partner + ", 'P" + partner + "', '" + name + "', 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP)"), db.exception.Message);
+                    Assert.True(db.Update("INSERT INTO suppliers (supplier_id, bpartner_id, code, name, activated, deleted, created, updated) VALUES (nextval('sq_suppliers'), " +
+                        partner + ", 'P" + partner + "', '" + name + "', 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP)"), db.exception.Message);
+                    string supplier = Convert.ToString(db.QueryScalar("SELECT currval('sq_suppliers')"));
+
+                    ArrayList texts = Screens.Answer("OK");
+                    Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.SupplierStdForm");
+                    ((Control)Screens.Field(screen, "mskTxtBFName")).Text = name;
+                    Screens.Call(screen, "buttonSearch_Click");
+                    DataTable found = Screens.Table(Screens.Field(screen, "dataGridResult"));
+                    Assert.Single(found.Rows);
+                    Assert.Equal(supplier, Convert.ToString(found.Rows[0]["supplier_id"]));
+
+                    Screens.Call(screen, "buttonEdit_Click");
+                    Screens.Call(screen, "buttonELPAdd_Click");
+                    ((Control)Screens.Field(screen, "mskTxtEPProductID")).Text = "1";
+                    Screens.Call(screen, "mskTxtEPProductID_Leave");
+                    ((Control)Screens.Field(screen, "mskTxtEPPrice")).Text = "12.50";
+                    ((ComboBox)Screens.Field(screen, "cmbEPCurrency")).SelectedIndex = 1;
+                    Screens.Call(screen, "buttonELPApply_Click");
+                    Assert.Single(((DataTable)Screens.Field(screen, "dtEPProducts")).Rows);
+                    Screens.Call(screen, "buttonEPSave_Click");
+                    Assert.True(db.Query("SELECT price, currency_id, deleted FROM supplier_product_price WHERE supplier_id = " + supplier + " AND product_id = 1"),
+                        db.exception.Message);
+                    Assert.True(db.Next(), "no price saved: " + string.Join(" | ", (string[])texts.ToArray(typeof(string))));
+                    Assert.Equal(12.50m, Convert.ToDecimal(db.FieldValue("price")));
+                    screen.Close();
+                });
+            }
+        }
+    }
+}
