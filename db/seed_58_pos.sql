@@ -79,6 +79,9 @@ INSERT INTO payment_type (payment_type_id, code, name, description, currency_id,
 INSERT INTO stores_payment_type (store_id, payment_type_id)
   SELECT 1, 3 WHERE NOT EXISTS (SELECT 1 FROM stores_payment_type WHERE store_id = 1 AND payment_type_id = 3);
 
+-- Credit is paid with the code of the customer's account as its reference
+UPDATE payment_type SET has_reference = 1 WHERE payment_type_id = 2 AND has_reference IS NULL;
+
 -- A customer's credit account, paid with by its code (CTA-5801), and a seller
 INSERT INTO customer_accounts (customer_account_id, customer_id, code, name, type, credit_limit, available_credit, balance,
                                check_online, activated, deleted, created)

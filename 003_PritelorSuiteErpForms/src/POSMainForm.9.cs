@@ -198,8 +198,8 @@ namespace Pritelor.Suite.Erp.Forms
             // attempt leaves nothing behind.
             this.coasterID = "-1";
             this.toGoValue = "";
-            // A negative basket total is refused here. A total of zero still passes this check.
-            if (this.pos.Basket.Total >= 0)
+            // A sale with no products, or a negative total, is refused here.
+            if (this.pos.Basket.Count > 0 && this.pos.Basket.Total >= 0)
             {
                 double addition = 0;
                 try
