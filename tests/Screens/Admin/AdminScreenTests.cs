@@ -1,0 +1,460 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using Pritelor.Api.Database;
+using Pritelor.Suite.Security;
+using Pritelor.Suite.Tests.Pritelor;
+using Pritelor.Suite.Tests.Security;
+using Xunit;
+
+namespace Pritelor.Suite.Tests.Screens.Admin
+{
+    /// <summary>
+    /// The screens of users and permissions, organisation, summary reports and treasury as the main
+    /// form opens them (the type by its name, InitializeForm with the logged-in main form as parent),
+    /// their fields set and their buttons' handlers called, the result read from the database.
+    /// </summary>
+    [Collection("Session")]
+    public class AdminScreenTests
+    {
+        [Fact]
+        public void UserChangesItsPassword()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Password();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void WrongCurrentPasswordOrUnconfirmedNewOneIsRefused()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().PasswordRefused();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void RegisteredIncomeRaisesTheAccountsBalance()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Income();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void IncomeWithoutAmountOrCustomerIsRefused()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().IncomeRefused();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void AuthorisedTransferMovesTheBalanceBetweenTwoAccounts()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Transfer();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void CompanyIsAddedWithItsFranchise()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Company();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void CategoryReportSumsTheSalesOfTheDatesChosen()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().CategoryReport();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void EmployeesExitIsRegisteredByHand()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Access();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void NewGroupsMenuIsWhatItsUserReachesAfterLoggingIn()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Group();
+            Assert.True(failure == "", failure);
+        }
+
+        public class ScreenProbe : MarshalByRefObject
+        {
+            private DataHelper db;
+
+            private string Run(Action body)
+            {
+                try
+                {
+                    db = SessionProbe.Connect();
+                    AnswerMessages();
+                    body();
+                    return "";
+                }
+                catch (Exception ex)
+                {
+                    Exception inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
+                    return inner.GetType().Name + ": " + inner.Message + "\n" + inner.StackTrace;
+                }
+            }
+
+            private static global::Pritelor.Suite.Forms.SuiteForm Parent()
+            {
+                Session session = new Session();
+                session.DataHelper = SessionProbe.Connect();
+                Assert.True(session.LoginLocal("admin", "admin"));
+                Assert.True(session.LoadSessionLocal());
+                session.Variables.Add("FullVer", 0);
+                global::Pritelor.Suite.Forms.SuiteForm parent = new global::Pritelor.Suite.Forms.SuiteForm();
+                parent.DataHelper = session.DataHelper;
+                parent.AppSession = session;
+                return parent;
+            }
+
+            /// <summary>The screen of that type opened from a logged-in parent, as OpenForm does, once started.</summary>
+            private static Form Open(string typeName)
+            {
+                Type type = Type.GetType("Pritelor.Suite.Erp.Forms." + typeName + ", Pritelor.Suite.Erp.Forms", true);
+                global::Pritelor.Suite.Forms.SuiteForm screen = (global::Pritelor.Suite.Forms.SuiteForm)Activator.CreateInstance(type);
+                screen.InitializeForm(Parent());
+                for (int i = 0; i < 50 && screen.AppSession == null; i++)
+                    Application.DoEvents();
+                Assert.NotNull(screen.AppSession);
+                return screen;
+            }
+
+            private static FieldInfo FieldOf(object target, string name)
+            {
+                for (Type type = target.GetType(); type != null; type = type.BaseType)
+                {
+                    FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                    if (field != null)
+                        return field;
+                }
+                throw new MissingFieldException(target.GetType().Name, name);
+            }
+
+            private static object Field(object target, string name)
+            {
+                return FieldOf(target, name).GetValue(target);
+            }
+
+            private static void Set(object target, string name, string text)
+            {
+                ((Control)Field(target, name)).Text = text;
+            }
+
+            private static void Select(object target, string name, object value)
+            {
+                object combo = Field(target, name);
+                (combo.GetType().GetProperty("SelectedValue", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
+                    ?? typeof(ComboBox).GetProperty("SelectedValue")).SetValue(combo, value, null);
+                Application.DoEvents();
+            }
+
+            private static object Call(object target, string method, params object[] arguments)
+            {
+                for (Type type = target.GetType(); type != null; type = type.BaseType)
+                {
+                    MethodInfo found = type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                    if (found != null)
+                        return found.Invoke(target, found.GetParameters().Length == 0 ? null : (arguments.Length > 0 ? arguments : new object[] { null, EventArgs.Empty }));
+                }
+                throw new MissingMethodException(target.GetType().Name, method);
+            }
+
+            private static string Messages = "";
+
+            /// <summary>Answers every message box with its first button, noting its text.</summary>
+            private static void AnswerMessages()
+            {
+                Timer timer = new Timer();
+                timer.Interval = 200;
+                timer.Tick += delegate
+                {
+                    foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                        if (form.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
+                        {
+                            foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
+                                if (field.FieldType == typeof(string))
+                                    Messages += field.GetValue(form) + "\n";
+                            foreach (Control control in form.Controls)
+                                if (control is Button)
+                                {
+                                    ((Button)control).PerformClick();
+                                    break;
+                                }
+                        }
+                };
+                timer.Start();
+            }
+
+            private string Scalar(string sql)
+            {
+                return Convert.ToString(db.QueryScalar(sql));
+            }
+
+            public string Password()
+            {
+                return Run(delegate
+                {
+                    try
+                    {
+                        Form screen = Open("UserPasswordUpdateForm");
+                        Set(screen, "mskTxtPasswordCurrent", "admin");
+                        Set(screen, "mskTxtPasswordNew", "n3wClave");
+                        Set(screen, "mskTxtPasswordNewConfirmation", "n3wClave");
+                        Call(screen, "btnSave_Click");
+                        Assert.Equal("n3wClave", Scalar("SELECT password FROM users WHERE login_name = 'admin'"));
+                        Session session = new Session();
+                        session.DataHelper = SessionProbe.Connect();
+                        Assert.False(session.LoginLocal("admin", "admin"));
+                        Assert.True(session.LoginLocal("admin", "n3wClave"));
+                    }
+                    finally
+                    {
+                        db.Update("UPDATE users SET password = 'admin' WHERE login_name = 'admin'");
+                    }
+                });
+            }
+
+            public string PasswordRefused()
+            {
+                return Run(delegate
+                {
+                    Form screen = Open("UserPasswordUpdateForm");
+                    Set(screen, "mskTxtPasswordCurrent", "otra");
+                    Set(screen, "mskTxtPasswordNew", "n3wClave");
+                    Set(screen, "mskTxtPasswordNewConfirmation", "n3wClave");
+                    Call(screen, "btnSave_Click");
+                    Set(screen, "mskTxtPasswordCurrent", "admin");
+                    Set(screen, "mskTxtPasswordNewConfirmation", "n3wClavf");
+                    Call(screen, "btnSave_Click");
+                    Assert.Equal("admin", Scalar("SELECT password FROM users WHERE login_name = 'admin'"));
+                    Assert.Contains("no corresponde", Messages);
+                    Assert.Contains("no coinciden", Messages);
+                });
+            }
+
+            /// <summary>The income screen with an income of that amount for the customer, on bank account 1.</summary>
+            private static Form IncomeOf(string amount, string customer)
+            {
+                Form screen = Open("IncomeStdForm");
+                Select(screen, "cmbEnterprise", 1);
+                Select(screen, "cmbBankAcc", 1);
+                Select(screen, "cmbPayType", 9);
+                Select(screen, "cmbCurrency", 1);
+                Select(screen, "cmbConcept", 1);
+                Set(screen, "mskTxtIncomeAmt", amount);
+                Set(screen, "mskTxtReference", "DEP-001");
+                Set(screen, "mskTxtCustomers", customer);
+                return screen;
+            }
+
+            private string Available(int account)
+            {
+                return Scalar("SELECT COALESCE(sum(available_amt), 0)::numeric(12,2) FROM treasury_movements WHERE bank_account_id = " + account);
+            }
+
+            public string Income()
+            {
+                return Run(delegate
+                {
+                    decimal before = Convert.ToDecimal(Available(1));
+                    Form screen = IncomeOf("1250.50", "Cliente de mostrador");
+                    Call(screen, "btnRegistry_Click");
+                    Assert.Equal(before + 1250.50m, Convert.ToDecimal(Available(1)));
+                    Assert.Equal("1", Scalar("SELECT treasury_income_status_id FROM treasury_incomes WHERE reference = 'DEP-001' ORDER BY treasury_incomes_id DESC LIMIT 1"));
+                    screen.Close();
+                });
+            }
+
+            public string IncomeRefused()
+            {
+                return Run(delegate
+                {
+                    string count = Scalar("SELECT count(*) FROM treasury_incomes");
+                    Form screen = IncomeOf("", "Cliente de mostrador");
+                    Call(screen, "btnRegistry_Click");
+                    Set(screen, "mskTxtIncomeAmt", "100");
+                    Set(screen, "mskTxtCustomers", "");
+                    Call(screen, "btnRegistry_Click");
+                    Assert.Equal(count, Scalar("SELECT count(*) FROM treasury_incomes"));
+                    Assert.Contains("cantidad del ingreso", Messages);
+                    Assert.Contains("elegir al cliente", Messages);
+                    screen.Close();
+                });
+            }
+            public string Transfer()
+            {
+                return Run(delegate
+                {
+                    using (global::Pritelor.Suite.Tests.Shell.ProgramRun.StartNotifier())
+                    {
+                        decimal origin = Convert.ToDecimal(Available(1)), destination = Convert.ToDecimal(Available(2));
+                        Form screen = Open("TransferBtwnBankingAccountsStdForm");
+                        Select(screen, "cmbEnterprise", 1);
+                        Select(screen, "cmbOriginBankAcc", 1);
+                        Select(screen, "cmbDestBankAcc", 2);
+                        Select(screen, "cmbOriginCurrency", 1);
+                        Select(screen, "cmbDestCurrency", 1);
+                        Select(screen, "cmbOriginConcept", 1);
+                        Select(screen, "cmbDestConcept", 2);
+                        Set(screen, "mskTxtOriginAmt", "300");
+                        Set(screen, "mskTxtDestAmt", "300");
+                        Call(screen, "btnRegistry_Click");
+                        string outcome = Scalar("SELECT max(treasury_outcomes_id) FROM treasury_outcomes WHERE bank_account_id = 1 AND amount = 300");
+                        Assert.Equal("2", Scalar("SELECT treasury_outcome_status_id FROM treasury_outcomes WHERE treasury_outcomes_id = " + outcome));
+                        Assert.Equal(origin, Convert.ToDecimal(Available(1)));
+                        string workFlow = Scalar("SELECT max(w.wrk_flw_id) FROM workflows w JOIN workflow_parameters p ON p.wrk_flw_id = w.wrk_flw_id " +
+                            "WHERE w.process_id = 10 AND p.name = 'treasury_outcomes_id' AND p.value = '" + outcome + "'");
+                        Assert.NotEqual("", workFlow);
+                        screen.Close();
+
+                        // The task's form, as the main form opens it for the authoriser.
+                        Type authType = Type.GetType("Pritelor.Suite.Erp.Forms.OutcomeAuthorizationStdForm, Pritelor.Suite.Erp.Forms", true);
+                        global::Pritelor.Suite.Forms.AuthForm auth = (global::Pritelor.Suite.Forms.AuthForm)Activator.CreateInstance(authType);
+                        auth.WorkFlowId = Convert.ToInt32(workFlow);
+                        auth.InitializeForm(Parent());
+                        for (int i = 0; i < 50 && auth.AppSession == null; i++)
+                            Application.DoEvents();
+                        Call(auth, "btnAccept_Click");
+                        Assert.Equal("3", Scalar("SELECT treasury_outcome_status_id FROM treasury_outcomes WHERE treasury_outcomes_id = " + outcome));
+                        Assert.Equal(origin - 300, Convert.ToDecimal(Available(1)));
+                        Assert.Equal(destination + 300, Convert.ToDecimal(Available(2)));
+                    }
+                });
+            }
+
+            public string Company()
+            {
+                return Run(delegate
+                {
+                    Form screen = Open("CompanyStdForm");
+                    Call(screen, "buttonAdd_Click");
+                    Set(screen, "mskCodeNew", "EMP2");
+                    Set(screen, "mskNameNew", "Comercial del Norte");
+                    Set(screen, "mskDescriptionNew", "Segunda empresa");
+                    ((ListBox)Field(screen, "lbxFranquiciasNew")).SetSelected(0, true);
+                    Call(screen, "btnSave_Click");
+                    string company = Scalar("SELECT company_id FROM companies WHERE code = 'EMP2' AND name = 'Comercial del Norte'");
+                    Assert.NotEqual("", company);
+                    Assert.Equal("1", Scalar("SELECT count(*) FROM company_franchise WHERE company_id = " + company));
+                    screen.Close();
+                    db.Update("DELETE FROM company_franchise WHERE company_id = " + company);
+                    db.Update("DELETE FROM companies WHERE company_id = " + company);
+                });
+            }
+            /// <summary>A sale of store 1 on that date: 3 pieces of product 1 for 45.00 and 2 of product 2 for 10.00.</summary>
+            private void Sale(string created)
+            {
+                global::Pritelor.Next.Collections.Hashtable values = new global::Pritelor.Next.Collections.Hashtable();
+                values.Add("@created@", created, true);
+                Assert.True(db.Update("INSERT INTO orders (order_id, store_id, status, takeout, created, local_code, grand_total) " +
+                    "VALUES (nextval('sq_orders'), 1, 1, 0, @created@::timestamp, 'ADM-TEST', 55)", values), db.exception.Message);
+                Assert.True(db.Update("INSERT INTO order_lines (order_line_id, order_id, product_id, qty_ordered, total_line, created) " +
+                    "SELECT nextval('sq_order_lines'), currval('sq_orders'), p.id, p.qty, p.total, @created@::timestamp " +
+                    "FROM (VALUES (1, 3, 45.00), (2, 2, 10.00)) AS p (id, qty, total)", values), db.exception.Message);
+            }
+
+            private void RemoveSales()
+            {
+                db.Update("DELETE FROM order_lines WHERE order_id IN (SELECT order_id FROM orders WHERE local_code = 'ADM-TEST')");
+                db.Update("DELETE FROM orders WHERE local_code = 'ADM-TEST'");
+            }
+
+            public string CategoryReport()
+            {
+                return Run(delegate
+                {
+                    try
+                    {
+                        Sale("2001-03-10 12:00:00");
+                        Sale("2001-04-02 12:00:00");
+                        Form screen = Open("CategoryReportForm");
+                        DateTimePicker from = (DateTimePicker)Field(screen, "dtpSchCreatedDateMin"), to = (DateTimePicker)Field(screen, "dtpSchCreatedDateMax");
+                        from.Checked = true;
+                        from.Value = new DateTime(2001, 3, 1);
+                        to.Checked = true;
+                        to.Value = new DateTime(2001, 3, 31);
+                        Call(screen, "buttonSearch_Click");
+                        DataTable totals = Table(Field(screen, "dgdAdmnTotals"));
+                        Assert.Equal(5m, Convert.ToDecimal(totals.Rows[0]["qty"]));
+                        Assert.Equal(55m, Convert.ToDecimal(totals.Rows[0]["total"]));
+                        Assert.Equal(1, Table(Field(screen, "dataGridResult")).Rows.Count);
+                        screen.Close();
+                    }
+                    finally
+                    {
+                        RemoveSales();
+                    }
+                });
+            }
+
+            public string Access()
+            {
+                return Run(delegate
+                {
+                    Form screen = Open("AccessControl");
+                    FieldOf(screen, "employeeID").SetValue(screen, "1");
+                    Set(screen, "txtID", "2");
+                    ((ComboBox)Field(screen, "cmbType")).SelectedIndex = 1;
+                    ((DateTimePicker)Field(screen, "dteDate")).Value = new DateTime(2001, 3, 10, 18, 30, 0);
+                    Call(screen, "btnInsert_Click");
+                    Assert.Equal("2", Scalar("SELECT type FROM employee_access WHERE employee_id = 1 AND bpartner_id = 2 AND access_date = '2001-03-10 18:30:00'"));
+                    db.Update("DELETE FROM employee_access WHERE access_date = '2001-03-10 18:30:00'");
+                    screen.Close();
+                });
+            }
+
+            public string Group()
+            {
+                return Run(delegate
+                {
+                    try
+                    {
+                        Form screen = Open("UserProfilesAdministrator");
+                        Call(screen, "buttonAdd_Click");
+                        string group = ((Control)Field(screen, "mskTxtNPProfileId")).Text;
+                        Set(screen, "mskTxtNPName", "Tesoreros");
+                        TreeView menu = (TreeView)Field(screen, "tvwNPMenu");
+                        menu.SelectedNode = menu.Nodes[0];
+                        Call(screen, "btnNPAddAll_Click");
+                        Call(screen, "btnNPSave_Click");
+                        Assert.Equal("Tesoreros", Scalar("SELECT name FROM ugroups WHERE ugroup_id = " + group));
+                        Assert.Equal(Scalar("SELECT count(*) FROM access_tree_nodes WHERE activated = 1"),
+                            Scalar("SELECT count(*) FROM group_tree_nodes WHERE ugroup_id = " + group));
+                        screen.Close();
+
+                        // A user of only that group reaches, after logging in, the panes of the whole menu.
+                        Assert.True(db.Update("INSERT INTO users (usr_id, bpartner_id, login_name, name, password, corp_admin, activated, deleted) " +
+                            "SELECT nextval('sq_users'), bpartner_id, 'tesorero', 'Tesorero', 'clave', 0, 1, 0 FROM users WHERE login_name = 'admin'"));
+                        Assert.True(db.Update("INSERT INTO user_groups (ugroup_id, usr_id, status, created, updated) " +
+                            "SELECT " + group + ", usr_id, 1, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP FROM users WHERE login_name = 'tesorero'"));
+                        Session session = new Session();
+                        session.DataHelper = SessionProbe.Connect();
+                        Assert.True(session.LoginLocal("tesorero", "clave"));
+                        Assert.True(session.LoadSessionLocal());
+                        Assert.NotNull(session.XmlNavigationPane.SelectSingleNode("//Pane[@Label='Tesorería']/Items/Item[@Label='Traspasos entre cuentas']"));
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM user_groups WHERE usr_id IN (SELECT usr_id FROM users WHERE login_name = 'tesorero')");
+                        db.Update("DELETE FROM users WHERE login_name = 'tesorero'");
+                        db.Update("DELETE FROM group_tree_nodes WHERE ugroup_id IN (SELECT ugroup_id FROM ugroups WHERE name = 'Tesoreros')");
+                        db.Update("DELETE FROM ugroups WHERE name = 'Tesoreros'");
+                    }
+                });
+            }
+
+            private static DataTable Table(object grid)
+            {
+                object source = grid.GetType().GetProperty("DataSource").GetValue(grid, null);
+                return source is DataView ? ((DataView)source).Table : (DataTable)source;
+            }
+        }
+    }
+}
