@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 
 namespace Pritelor.Next.Windows.Forms
 {
@@ -10,6 +11,29 @@ namespace Pritelor.Next.Windows.Forms
 	{
 		public ComboBox()
 		{
+		}
+
+		/// <summary>
+		/// The value of the item selected. A value of another type than the list's values (an
+		/// integer, where SqlHelper fills the values as text) selects the item whose value has the
+		/// same text, as the framework's data views find it; Mono's list compares the types too.
+		/// </summary>
+		public new object SelectedValue
+		{
+			get { return base.SelectedValue; }
+			set
+			{
+				base.SelectedValue = value;
+				if (value == null || value.Equals(base.SelectedValue))
+					return;
+				string text = Convert.ToString(value, CultureInfo.InvariantCulture);
+				for (int i = 0; i < Items.Count; i++)
+					if (Convert.ToString(FilterItemOnProperty(Items[i], ValueMember), CultureInfo.InvariantCulture) == text)
+					{
+						SelectedIndex = i;
+						return;
+					}
+			}
 		}
 
 		/// <summary>The table row of the item selected, null when none is.</summary>
