@@ -42,3 +42,6 @@ CREATE TABLE IF NOT EXISTS product_subsidy (product_id integer, code varchar, na
 
 -- The sale orders each shipment carries
 CREATE TABLE IF NOT EXISTS shipment_sale_orders (shipment_id integer, sale_order_id integer);
+
+-- Statuses of the orders screen's orders (1 a sale made, 2 a quotation, 3 a sale delivered)
+CREATE TABLE IF NOT EXISTS order_status (order_status_id integer PRIMARY KEY, name varchar, deleted smallint DEFAULT 0);

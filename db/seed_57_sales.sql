@@ -7,6 +7,16 @@ INSERT INTO sat_catalog (code, name) VALUES
   ('72151500', 'Servicios de instalación')
   ON CONFLICT DO NOTHING;
 
+INSERT INTO order_status (order_status_id, name) VALUES (1, 'Venta realizada'), (2, 'Cotización'), (3, 'Entregada')
+  ON CONFLICT DO NOTHING;
+
+-- The orders screen saves its orders at point of sale 3 and prices them from list 12 by default
+INSERT INTO point_of_sales (pos_id, store_id, name, activated, deleted) VALUES (3, 1, 'Órdenes y eventos', 1, 0) ON CONFLICT DO NOTHING;
+UPDATE point_of_sales SET activated = 1 WHERE pos_id = 1 AND activated IS NULL;
+SELECT setval('sq_point_of_sales', GREATEST(3, (SELECT last_value FROM sq_point_of_sales)));
+INSERT INTO prices (price_list_id, name, price_list_type_id, is_base_price_list, deleted) VALUES (12, 'Lista de órdenes', 1, 0, 0)
+  ON CONFLICT DO NOTHING;
+
 INSERT INTO invoice_sequence (store_id, invoice_id, note_id) VALUES (1, 1, 1) ON CONFLICT DO NOTHING;
 
 INSERT INTO payment_type (payment_type_id, code, name, description, currency_id, type, gives_change, is_pos_acceptable,
@@ -21,9 +31,9 @@ INSERT INTO products (product_id, code, name, description, sat_code, tax_id, uni
          (5702, 'VTA-002', 'Instalación', 'Servicio de instalación', '72151500', 1, 1, 1, 500.00, 0, 1, 0, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP)
   ON CONFLICT DO NOTHING;
 INSERT INTO price_lists (price_list_id, product_id, store_id, currency_id, actual_price, price_amt, deleted)
-  SELECT 1, p.product_id, 1, 1, p.base_price, p.base_price, 0 FROM products p
+  SELECT l.id, p.product_id, 1, 1, p.base_price, p.base_price, 0 FROM products p, (VALUES (1), (12)) l(id)
    WHERE p.product_id IN (5701, 5702)
-     AND NOT EXISTS (SELECT 1 FROM price_lists l WHERE l.price_list_id = 1 AND l.product_id = p.product_id);
+     AND NOT EXISTS (SELECT 1 FROM price_lists x WHERE x.price_list_id = l.id AND x.product_id = p.product_id);
 
 INSERT INTO business_partners (bpartner_id, code, name, legal_name, legal_code, address, emails, activated, deleted, created, updated)
   VALUES (5701, 'C5701', 'Comercial del Norte', 'Comercial del Norte SA de CV', 'CNO010101AB1', 'Av. Juárez 100', 'compras@cliente.example',

@@ -187,7 +187,13 @@ namespace Pritelor.Api.Database
 					return true;
 				Disconnect();
 				if (IsOleDb)
+				{
+					// Mono has no OLE DB: its OleDbConnection throws from the constructor and again
+					// from its finalizer, which ends the program; no such connection is made there.
+					if (Type.GetType("Mono.Runtime") != null)
+						throw new NotSupportedException("OLE DB is not available on this runtime.");
 					connection = new OleDbConnection(connectionUrl);
+				}
 				else if (IsOdbc)
 					connection = new OdbcConnection(connectionUrl);
 				else
