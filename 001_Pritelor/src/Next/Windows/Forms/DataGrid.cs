@@ -927,22 +927,6 @@ namespace Pritelor.Next.Windows.Forms
 			view.AllowEdit = !voidEdit;
 		}
 
-		/// <summary>
-		/// Entering the grid starts editing its current cell. Under Mono a grid whose list got its
-		/// rows while the grid was hidden has not laid them out yet, and the cell's bounds are out
-		/// of range: the grid is then entered without editing (the Enter event has been raised).
-		/// </summary>
-		protected override void OnEnter(EventArgs e)
-		{
-			try
-			{
-				base.OnEnter(e);
-			}
-			catch (IndexOutOfRangeException)
-			{
-			}
-		}
-
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
 			base.OnMouseUp(e);
