@@ -16,36 +16,33 @@ namespace Pritelor.Suite.Tests.Screens.Pos
     /// with the logged-in main form as parent): products read by code, the payment captured, the sale
     /// processed through its buttons' handlers, the dialogs it opens answered as a cashier would; the
     /// result read from the database and the ticket written to the ticket printer's port (the file LPT1
-    /// of the current folder). The screens join the build with the whole screens' project; until then
-    /// these tests are skipped.
+    /// of the current folder).
     /// </summary>
     [Collection("Session")]
     public class PosScreenTests
     {
-        private const string NotBuilt = "the screens' project builds the point of sale once every slice compiles";
-
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void ASaleByCodePaidInCashGivesChangeTakesTheStockAndPrintsTheTicket()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().CashSale();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void AnEmptySaleAndAPaymentBelowTheTotalAreRefused()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Refusals();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void ACreditSaleWithinTheAvailableCreditChargesTheAccountAndOneBeyondItIsRefused()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().CreditSale();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void TheSellerIsChosenAmongTheEmployeesThatSell()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Seller();
