@@ -643,8 +643,8 @@ namespace Pritelor.Suite.Erp.Forms
             xmlFile = new XmlDocument();
             try
             {
-                // The configuration path is resolved relative to the executable's location.
-                string fileName = Application.ExecutablePath + "\\..\\..\\Common\\config\\ProductUploadStdForm.config";
+                // The configuration is in Common/config beside the program's folder.
+                string fileName = AppDomain.CurrentDomain.BaseDirectory + "../Common/config/ProductUploadStdForm.config";
                 xmlFile.Load( fileName );
             }
             catch ( Exception ex2 )

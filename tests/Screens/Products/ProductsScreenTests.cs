@@ -14,64 +14,61 @@ namespace Pritelor.Suite.Tests.Screens.Products
     /// <summary>
     /// The products screens as the main form opens them (the type by its name, InitializeForm with
     /// the logged-in main form as parent), their fields set and their handlers called, the result read
-    /// from the database or the document. The screens join the build with the whole screens'
-    /// project; until then these tests are skipped.
+    /// from the database or the document.
     /// </summary>
     [Collection("Session")]
     public class ProductsScreenTests
     {
-        private const string NotBuilt = "the screens' project builds the products screens once every slice compiles";
-
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void ProductIsAddedFoundEditedAndDeleted()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Product();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void ProductWithoutNameOrCategoryIsRefused()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().ProductWithoutRequiredFields();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void RecipeIsMadeOfItsIngredientsCostedAndPrinted()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Recipe();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void PriceListIsMadeAndChangedPricesHistoryAndLastPurchaseCost()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Prices();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void ComboHoldsItsProductsAndAnElementItsInterchangeables()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Combo();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void PromotionIsMadeFoundChangedAndMatchesAnAccount()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Promotion();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void UploadAddsAndUpdatesProductsAndSetsAsideTheRowsThatFail()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Upload();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void StoresAreFoundAndAssignedToAPromotion()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().PromotionStores();
@@ -82,6 +79,7 @@ namespace Pritelor.Suite.Tests.Screens.Products
         {
             private static readonly System.Collections.ArrayList messages = new System.Collections.ArrayList();
             private static readonly System.Collections.ArrayList screens = new System.Collections.ArrayList();
+            private static readonly System.Collections.ArrayList helpers = new System.Collections.ArrayList();
 
             /// <summary>Runs the steps; a failure comes back with the messages the screens showed. The screens opened are closed.</summary>
             private static string Run(Action body)
@@ -98,16 +96,34 @@ namespace Pritelor.Suite.Tests.Screens.Products
                 }
                 finally
                 {
+                    // The screens, their connections and the probe's are closed, and the pool
+                    // emptied: the domain stays loaded, and would keep them open.
                     foreach (Form screen in screens)
+                    {
+                        DataHelper own = ((global::Pritelor.Suite.Forms.SuiteForm)screen).DataHelper;
+                        if (own != null)
+                            own.Disconnect();
                         screen.Dispose();
+                    }
                     screens.Clear();
+                    foreach (DataHelper helper in helpers)
+                        helper.Disconnect();
+                    helpers.Clear();
+                    Type.GetType("Npgsql.NpgsqlConnection, Npgsql", true).GetMethod("ClearAllPools").Invoke(null, null);
                 }
+            }
+
+            private static DataHelper Database()
+            {
+                DataHelper helper = SessionProbe.Connect();
+                helpers.Add(helper);
+                return helper;
             }
 
             private static global::Pritelor.Suite.Forms.SuiteForm Parent()
             {
                 Session session = new Session();
-                session.DataHelper = SessionProbe.Connect();
+                session.DataHelper = Database();
                 Assert.True(session.LoginLocal("admin", "admin"));
                 Assert.True(session.LoadSessionLocal());
                 global::Pritelor.Suite.Forms.SuiteForm parent = new global::Pritelor.Suite.Forms.SuiteForm();
@@ -259,7 +275,7 @@ namespace Pritelor.Suite.Tests.Screens.Products
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Database();
                     AnswerMessages();
                     Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.RecipeStdForm");
                     string code = Unique("REC");
@@ -305,7 +321,7 @@ namespace Pritelor.Suite.Tests.Screens.Products
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Database();
                     AnswerMessages();
                     global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
                     string name = Unique("Lista ");
@@ -395,7 +411,7 @@ namespace Pritelor.Suite.Tests.Screens.Products
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Database();
                     AnswerMessages();
                     global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
                     string code = Unique("CMB");
@@ -457,7 +473,7 @@ namespace Pritelor.Suite.Tests.Screens.Products
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Database();
                     AnswerMessages();
                     global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
                     string code = Unique("PRM");
@@ -540,7 +556,7 @@ namespace Pritelor.Suite.Tests.Screens.Products
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Database();
                     AnswerMessages();
                     Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.ProductStdForm");
                     string code = Unique("PRD");
@@ -616,7 +632,7 @@ namespace Pritelor.Suite.Tests.Screens.Products
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Database();
                     AnswerMessages();
                     Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.ProductUploadStdForm");
                     string tag = Unique("UP");
@@ -690,7 +706,7 @@ namespace Pritelor.Suite.Tests.Screens.Products
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Database();
                     AnswerMessages();
                     string code = Unique("PRM");
                     Assert.True(db.Update("INSERT INTO restaurant_promotions (promotion_id, name, description, promotion_type_id, starting_date, end_date, activated, deleted) "
@@ -762,7 +778,7 @@ namespace Pritelor.Suite.Tests.Screens.Products
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Database();
                     AnswerMessages();
                     Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.ProductStdForm");
                     string code = Unique("PRD");
