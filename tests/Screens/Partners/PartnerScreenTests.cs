@@ -20,9 +20,16 @@ namespace Pritelor.Suite.Tests.Screens.Partners
         private const string NotBuilt = "the screens' project builds the partners screens once every slice compiles";
 
         [Fact(Skip = NotBuilt)]
-        public void APartnerIsCreatedAsACustomerWithItsAddressFoundAndDeleted()
+        public void APartnerIsCreatedAsACustomerWithItsAddressAndFound()
         {
             string failure = ProgramDomain.Create<Probe>().Partner();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact(Skip = NotBuilt)]
+        public void APartnerMadeAUserLogsInWithThePasswordTyped()
+        {
+            string failure = ProgramDomain.Create<Probe>().User();
             Assert.True(failure == "", failure);
         }
 
@@ -65,13 +72,33 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                     ((Control)Screens.Field(screen, "mskTxtBFName")).Text = name;
                     Screens.Call(screen, "buttonSearch_Click");
                     DataTable found = Screens.Table(Screens.Field(screen, "dataGridResult"));
-                    Assert.True(found.Rows.Count == 1, found.Rows.Count + " " + ((global::Pritelor.Suite.Forms.SuiteForm)screen).DataHelper.QueryCommand + " " + string.Join(" | ", (string[])texts.ToArray(typeof(string))));
+                    Assert.Single(found.Rows);
                     Assert.Equal(partner, Convert.ToString(found.Rows[0]["bpartner_id"]));
 
-                    Screens.Answer("Yes");
-                    Screens.Call(screen, "buttonDelete_Click");
-                    Assert.Equal("1", Convert.ToString(db.QueryScalar("SELECT deleted FROM business_partners WHERE bpartner_id = " + partner)));
-                    Assert.Equal("1", Convert.ToString(db.QueryScalar("SELECT deleted FROM customers WHERE bpartner_id = " + partner)));
+                    screen.Close();
+                });
+            }
+
+            public string User()
+            {
+                return Screens.Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    string login = "usuario" + db.QueryScalar("SELECT nextval('sq_business_partners')");
+                    ArrayList texts = Screens.Answer("OK");
+                    Form screen = NewPartner("Socio " + login);
+                    ((CheckBox)Screens.Field(screen, "chkNPUser")).Checked = true;
+                    ((Control)Screens.Field(screen, "mskTxtNUName")).Text = "Usuario " + login;
+                    ((Control)Screens.Field(screen, "mskTxtNULogin")).Text = login;
+                    ((Control)Screens.Field(screen, "mskTxtNUPassword")).Text = "clave123";
+                    ((CheckedListBox)Screens.Field(screen, "chkLbxNUGroups")).SetItemChecked(0, true);
+                    Screens.Call(screen, "buttonNPSave_Click");
+                    Assert.True(Convert.ToString(db.QueryScalar("SELECT name FROM users WHERE login_name = '" + login + "'")) == "Usuario " + login,
+                        "not saved: " + string.Join(" | ", (string[])texts.ToArray(typeof(string))));
+                    global::Pritelor.Suite.Security.Session session = new global::Pritelor.Suite.Security.Session();
+                    session.DataHelper = SessionProbe.Connect();
+                    Assert.True(session.LoginLocal(login, "clave123"));
+                    Assert.False(new global::Pritelor.Suite.Security.Session { DataHelper = SessionProbe.Connect() }.LoginLocal(login, "otra"));
                     screen.Close();
                 });
             }

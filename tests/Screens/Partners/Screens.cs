@@ -64,11 +64,15 @@ namespace Pritelor.Suite.Tests.Screens.Partners
             method.Invoke(target, method.GetParameters().Length == 0 ? null : new object[] { null, EventArgs.Empty });
         }
 
-        /// <summary>Answers the next message boxes with that button, from a timer of their loop; returns their texts.</summary>
+        private static Timer answering;
+
+        /// <summary>Answers the next message boxes with that button (instead of the button answered before), from a timer of their loop; returns their texts.</summary>
         public static ArrayList Answer(string button)
         {
             ArrayList texts = new ArrayList();
-            Timer timer = new Timer();
+            if (answering != null)
+                answering.Stop();
+            Timer timer = answering = new Timer();
             timer.Interval = 200;
             timer.Tick += delegate
             {
@@ -79,7 +83,7 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         if (text != null && !texts.Contains(text.GetValue(form)))
                             texts.Add(text.GetValue(form));
                         foreach (Control control in form.Controls)
-                            if (control is Button && (control.Text == button || form.Controls.Count <= 2))
+                            if (control is Button && (control.Text == button || form.Controls.Count == 1))
                             {
                                 ((Button)control).PerformClick();
                                 break;
