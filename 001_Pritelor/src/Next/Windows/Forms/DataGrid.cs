@@ -48,7 +48,6 @@ namespace Pritelor.Next.Windows.Forms
 		private MenuItem exportItem;
 		private MenuItem importItem;
 		private int printedRows;
-		private DataGridTableStyle generatedStyle;
 
 		public DataGrid()
 		{
@@ -73,10 +72,6 @@ namespace Pritelor.Next.Windows.Forms
 			get { return base.DataSource; }
 			set
 			{
-				// The columns made for the last source give way to those of the new one.
-				if (generatedStyle != null && base.TableStyles.Contains(generatedStyle))
-					base.TableStyles.Remove(generatedStyle);
-				generatedStyle = null;
 				if (value is DataTable)
 				{
 					DataTable table = (DataTable)value;
@@ -280,6 +275,32 @@ namespace Pritelor.Next.Windows.Forms
 		}
 
 		#endregion
+
+		/// <summary>
+		/// Entering the grid starts editing its current cell, leaving it ends the edit. Mono's grid
+		/// then reaches for a row that a grid with nothing to show lacks; there is no cell to edit.
+		/// </summary>
+		protected override void OnEnter(EventArgs e)
+		{
+			try
+			{
+				base.OnEnter(e);
+			}
+			catch (IndexOutOfRangeException)
+			{
+			}
+		}
+
+		protected override void OnLeave(EventArgs e)
+		{
+			try
+			{
+				base.OnLeave(e);
+			}
+			catch (IndexOutOfRangeException)
+			{
+			}
+		}
 
 		#region Current row
 
@@ -609,7 +630,6 @@ namespace Pritelor.Next.Windows.Forms
 			}
 			base.TableStyles.Clear();
 			base.TableStyles.Add(style);
-			generatedStyle = style;
 			return style;
 		}
 
@@ -905,6 +925,22 @@ namespace Pritelor.Next.Windows.Forms
 				return;
 			view.AllowNew = allowNewRow && !voidEdit;
 			view.AllowEdit = !voidEdit;
+		}
+
+		/// <summary>
+		/// Entering the grid starts editing its current cell. Under Mono a grid whose list got its
+		/// rows while the grid was hidden has not laid them out yet, and the cell's bounds are out
+		/// of range: the grid is then entered without editing (the Enter event has been raised).
+		/// </summary>
+		protected override void OnEnter(EventArgs e)
+		{
+			try
+			{
+				base.OnEnter(e);
+			}
+			catch (IndexOutOfRangeException)
+			{
+			}
 		}
 
 		protected override void OnMouseUp(MouseEventArgs e)
