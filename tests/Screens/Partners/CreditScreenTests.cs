@@ -14,43 +14,40 @@ namespace Pritelor.Suite.Tests.Screens.Partners
     /// <summary>
     /// The credit screens as the main form opens them (OpenForm: the type by its name, InitializeForm
     /// with the logged-in main form as parent), their fields set and their buttons' handlers called,
-    /// the result read from the database. The screens join the build with the whole screens' project;
-    /// until then these tests are skipped.
+    /// the result read from the database.
     /// </summary>
     [Collection("Session")]
     public class CreditScreenTests
     {
-        private const string NotBuilt = "the screens' project builds the partners screens once every slice compiles";
-
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void ARechargeRaisesWhatTheCustomerMaySpend()
         {
             string failure = ProgramDomain.Create<Probe>().Recharge();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void ARechargeWithoutPaymentTypeOrOfAnUnknownAccountIsRefused()
         {
             string failure = ProgramDomain.Create<Probe>().RechargeRefused();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void TheRechargeReportListsTheAccountsRecharges()
         {
             string failure = ProgramDomain.Create<Probe>().RechargeReport();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void TheCreditScreenAddsToTheAvailableCreditAndRecordsTheChange()
         {
             string failure = ProgramDomain.Create<Probe>().Credit();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void TheReceivableAccountsOfACustomerAreItsOpenInvoices()
         {
             string failure = ProgramDomain.Create<Probe>().ReceivableAccounts();

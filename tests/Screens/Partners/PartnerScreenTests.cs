@@ -11,29 +11,26 @@ namespace Pritelor.Suite.Tests.Screens.Partners
 {
     /// <summary>
     /// The business partners screen as the main form opens it, its fields set and its buttons'
-    /// handlers called, the result read from the database. Skipped until the screens' project builds
-    /// the partners screens.
+    /// handlers called, the result read from the database.
     /// </summary>
     [Collection("Session")]
     public class PartnerScreenTests
     {
-        private const string NotBuilt = "the screens' project builds the partners screens once every slice compiles";
-
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void APartnerIsCreatedAsACustomerWithItsAddressAndFound()
         {
             string failure = ProgramDomain.Create<Probe>().Partner();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void APartnerMadeAUserLogsInWithThePasswordTyped()
         {
             string failure = ProgramDomain.Create<Probe>().User();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void APartnerWithoutNameOrACustomerWithoutCustomerNameIsRefused()
         {
             string failure = ProgramDomain.Create<Probe>().PartnerRefused();

@@ -28,7 +28,7 @@ namespace Pritelor.Suite.Tests.Screens.Partners
             }
         }
 
-        /// <summary>The screen of that type opened from a logged-in parent, as OpenForm does, once started.</summary>
+        /// <summary>The screen of that type opened from a logged-in parent that shares its connection (as the main form does), as OpenForm does, once started.</summary>
         public static Form Open(string typeName)
         {
             Session session = new Session();
@@ -38,6 +38,7 @@ namespace Pritelor.Suite.Tests.Screens.Partners
             global::Pritelor.Suite.Forms.SuiteForm parent = new global::Pritelor.Suite.Forms.SuiteForm();
             parent.DataHelper = session.DataHelper;
             parent.AppSession = session;
+            parent.Share = true;
             Type type = Type.GetType(typeName + ", Pritelor.Suite.Erp.Forms", true);
             global::Pritelor.Suite.Forms.SuiteForm screen = (global::Pritelor.Suite.Forms.SuiteForm)Activator.CreateInstance(type);
             screen.InitializeForm(parent);

@@ -11,19 +11,17 @@ namespace Pritelor.Suite.Tests.Screens.Partners
 {
     /// <summary>
     /// The suppliers screen as the main form opens it: a supplier found and its products and prices
-    /// edited, read from the database. Skipped until the screens' project builds the partners screens.
+    /// edited, read from the database.
     /// </summary>
     [Collection("Session")]
     public class SupplierScreenTests
     {
-        private const string NotBuilt = "the screens' project builds the partners screens once every slice compiles";
-
         /// <summary>
         /// Saving the prices goes through DataGrid.UpdateData, whose EndEdit of the current cell raises
         /// IndexOutOfRangeException under Mono when the grid's rows were added after it was bound (Mono's
         /// grid has not laid them out): the prices are not saved until the grid handles that.
         /// </summary>
-        [Fact(Skip = NotBuilt + "; the grid's UpdateData fails under Mono on rows added after binding")]
+        [Fact(Skip = "the grid's UpdateData fails under Mono on rows added after binding")]
         public void ASupplierIsFoundAndGivenAProductWithItsPrice()
         {
             string failure = ProgramDomain.Create<Probe>().Supplier();
