@@ -17,22 +17,25 @@ namespace Pritelor.Next.Windows.Forms
 		/// The value of the item selected. A value of another type than the list's values (an
 		/// integer, where SqlHelper fills the values as text) selects the item whose value has the
 		/// same text, as the framework's data views find it; Mono's list compares the types too.
+		/// The item is found first, so the selection never passes through none on the way (the
+		/// screens' handlers of the change read the value).
 		/// </summary>
 		public new object SelectedValue
 		{
 			get { return base.SelectedValue; }
 			set
 			{
+				if (value != null && ValueMember != "")
+				{
+					string text = Convert.ToString(value, CultureInfo.InvariantCulture);
+					for (int i = 0; i < Items.Count; i++)
+						if (Convert.ToString(FilterItemOnProperty(Items[i], ValueMember), CultureInfo.InvariantCulture) == text)
+						{
+							SelectedIndex = i;
+							return;
+						}
+				}
 				base.SelectedValue = value;
-				if (value == null || value.Equals(base.SelectedValue))
-					return;
-				string text = Convert.ToString(value, CultureInfo.InvariantCulture);
-				for (int i = 0; i < Items.Count; i++)
-					if (Convert.ToString(FilterItemOnProperty(Items[i], ValueMember), CultureInfo.InvariantCulture) == text)
-					{
-						SelectedIndex = i;
-						return;
-					}
 			}
 		}
 
