@@ -112,6 +112,14 @@ namespace Pritelor.Suite.Tests.Screens.Admin
         public class ScreenProbe : MarshalByRefObject
         {
             private DataHelper db;
+            private static readonly System.Collections.ArrayList helpers = new System.Collections.ArrayList();
+
+            private static DataHelper Connect()
+            {
+                DataHelper helper = SessionProbe.Connect();
+                helpers.Add(helper);
+                return helper;
+            }
 
             /// <summary>Runs the job; the companies, incomes, outcomes and workflows it made are removed after it.</summary>
             private string Run(Action body)
@@ -135,6 +143,16 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                 }
                 finally
                 {
+                    // The screens, their parents and the sessions let go of their connections.
+                    foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                    {
+                        global::Pritelor.Suite.Forms.SuiteForm suite = form as global::Pritelor.Suite.Forms.SuiteForm;
+                        if (suite != null && suite.DataHelper != null)
+                            suite.DataHelper.Disconnect();
+                        form.Dispose();
+                    }
+                    foreach (DataHelper helper in helpers)
+                        helper.Disconnect();
                     if (last.Length > 0)
                     {
                         db.Update("DELETE FROM company_franchise WHERE company_id > " + last[0]);
@@ -144,13 +162,16 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         foreach (string table in new string[] { "notifications", "workflow_parameters", "workflow_history", "workflows" })
                             db.Update("DELETE FROM " + table + " WHERE wrk_flw_id > " + last[3]);
                     }
+                    if (db != null)
+                        db.Disconnect();
+                    Npgsql.NpgsqlConnection.ClearAllPools();
                 }
             }
 
             private static global::Pritelor.Suite.Forms.SuiteForm Parent()
             {
                 Session session = new Session();
-                session.DataHelper = SessionProbe.Connect();
+                session.DataHelper = Connect();
                 Assert.True(session.LoginLocal("admin", "admin"));
                 Assert.True(session.LoadSessionLocal());
                 session.Variables.Add("FullVer", 0);
@@ -170,6 +191,16 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                     Application.DoEvents();
                 Assert.NotNull(screen.AppSession);
                 return screen;
+            }
+
+            /// <summary>Closes the screen once it lets go of its connection.</summary>
+            private static void Done(Form screen)
+            {
+                global::Pritelor.Suite.Forms.SuiteForm suite = screen as global::Pritelor.Suite.Forms.SuiteForm;
+                if (suite != null && suite.DataHelper != null)
+                    suite.DataHelper.Disconnect();
+                if (!screen.IsDisposed)
+                    screen.Close();
             }
 
             private static FieldInfo FieldOf(object target, string name)
@@ -256,7 +287,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         Call(screen, "btnSave_Click");
                         Assert.Equal("n3wClave", Scalar("SELECT password FROM users WHERE login_name = 'admin'"));
                         Session session = new Session();
-                        session.DataHelper = SessionProbe.Connect();
+                        session.DataHelper = Connect();
                         Assert.False(session.LoginLocal("admin", "admin"));
                         Assert.True(session.LoginLocal("admin", "n3wClave"));
                     }
@@ -314,7 +345,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                     Call(screen, "btnRegistry_Click");
                     Assert.Equal(before + 1250.50m, Convert.ToDecimal(Available(1)));
                     Assert.Equal("1", Scalar("SELECT treasury_income_status_id FROM treasury_incomes WHERE reference = 'DEP-001' ORDER BY treasury_incomes_id DESC LIMIT 1"));
-                    screen.Close();
+                    Done(screen);
                 });
             }
 
@@ -331,7 +362,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                     Assert.Equal(count, Scalar("SELECT count(*) FROM treasury_incomes"));
                     Assert.Contains("cantidad del ingreso", Messages);
                     Assert.Contains("elegir al cliente", Messages);
-                    screen.Close();
+                    Done(screen);
                 });
             }
             public string Transfer()
@@ -358,7 +389,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         string workFlow = Scalar("SELECT max(w.wrk_flw_id) FROM workflows w JOIN workflow_parameters p ON p.wrk_flw_id = w.wrk_flw_id " +
                             "WHERE w.process_id = 10 AND p.name = 'treasury_outcomes_id' AND p.value = '" + outcome + "'");
                         Assert.NotEqual("", workFlow);
-                        screen.Close();
+                        Done(screen);
 
                         // The task's form, as the main form opens it for the authoriser.
                         Type authType = Type.GetType("Pritelor.Suite.Erp.Forms.OutcomeAuthorizationStdForm, Pritelor.Suite.Erp.Forms", true);
@@ -371,6 +402,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         Assert.Equal("3", Scalar("SELECT treasury_outcome_status_id FROM treasury_outcomes WHERE treasury_outcomes_id = " + outcome));
                         Assert.Equal(origin - 300, Convert.ToDecimal(Available(1)));
                         Assert.Equal(destination + 300, Convert.ToDecimal(Available(2)));
+                        Done(auth);
                     }
                 });
             }
@@ -398,7 +430,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                     Call(screen, "buttonDelete_Click");
                     Assert.Equal("1", Scalar("SELECT deleted FROM companies WHERE company_id = " + company));
                     Assert.Equal("0", Scalar("SELECT count(*) FROM company_franchise WHERE company_id = " + company));
-                    screen.Close();
+                    Done(screen);
                     db.Update("DELETE FROM company_franchise WHERE company_id = " + company);
                     db.Update("DELETE FROM companies WHERE company_id = " + company);
                 });
@@ -440,7 +472,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         Assert.Equal(5m, Convert.ToDecimal(totals.Rows[0]["qty"]));
                         Assert.Equal(55m, Convert.ToDecimal(totals.Rows[0]["total"]));
                         Assert.Equal(1, Table(Field(screen, "dataGridResult")).Rows.Count);
-                        screen.Close();
+                        Done(screen);
                     }
                     finally
                     {
@@ -461,7 +493,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                     Call(screen, "btnInsert_Click");
                     Assert.Equal("2", Scalar("SELECT type FROM employee_access WHERE employee_id = 1 AND bpartner_id = 2 AND access_date = '2001-03-10 18:30:00'"));
                     db.Update("DELETE FROM employee_access WHERE access_date = '2001-03-10 18:30:00'");
-                    screen.Close();
+                    Done(screen);
                 });
             }
 
@@ -482,7 +514,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         Assert.Equal("Tesoreros", Scalar("SELECT name FROM ugroups WHERE ugroup_id = " + group));
                         Assert.Equal(Scalar("SELECT count(*) FROM access_tree_nodes WHERE activated = 1"),
                             Scalar("SELECT count(*) FROM group_tree_nodes WHERE ugroup_id = " + group));
-                        screen.Close();
+                        Done(screen);
 
                         // A user of only that group reaches, after logging in, the panes of the whole menu.
                         Assert.True(db.Update("INSERT INTO users (usr_id, bpartner_id, login_name, name, password, corp_admin, activated, deleted) " +
@@ -490,7 +522,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         Assert.True(db.Update("INSERT INTO user_groups (ugroup_id, usr_id, status, created, updated) " +
                             "SELECT " + group + ", usr_id, 1, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP FROM users WHERE login_name = 'tesorero'"));
                         Session session = new Session();
-                        session.DataHelper = SessionProbe.Connect();
+                        session.DataHelper = Connect();
                         Assert.True(session.LoginLocal("tesorero", "clave"));
                         Assert.True(session.LoadSessionLocal());
                         Assert.NotNull(session.XmlNavigationPane.SelectSingleNode("//Pane[@Label='Tesorería']/Items/Item[@Label='Traspasos entre cuentas']"));
@@ -534,7 +566,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         Form income = IncomeOf("500", "Cliente de mostrador");
                         ((DateTimePicker)Field(income, "dtPickerIncomeDate")).Value = new DateTime(2001, 5, 10);
                         Call(income, "btnRegistry_Click");
-                        income.Close();
+                        Done(income);
                         string id = Scalar("SELECT max(treasury_incomes_id) FROM treasury_incomes WHERE amount = 500");
 
                         // The bank's statement: the same deposit.
@@ -560,7 +592,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         Call(screen, "btnSave_Click");
                         Assert.Equal("1", Scalar("SELECT is_conciliated FROM treasury_incomes WHERE treasury_incomes_id = " + id));
                         Assert.Equal("1", Scalar("SELECT count(*) FROM banking_conciliated_lines l JOIN banking_conciliations c ON c.banking_conciliation_id = l.banking_conciliation_id WHERE c.banking_conciliation_id > " + conciliations));
-                        screen.Close();
+                        Done(screen);
                         System.IO.File.Delete(file);
                     }
                     finally
@@ -589,7 +621,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         Call(screen, "btnSave_Click");
                         Assert.Equal("Sucursal Centro|SUC-C|1", Scalar("SELECT name || '|' || code || '|' || COALESCE(price_list_id, 0) FROM stores WHERE store_id = " + store));
                         Assert.Equal("1", Scalar("SELECT wrhs_id FROM stores_warehouses WHERE store_id = " + store));
-                        screen.Close();
+                        Done(screen);
                     }
                     finally
                     {
@@ -615,7 +647,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         Select(screen, "cmbAdmnDestCurrencyId", 1);
                         Call(screen, "btnAdmnSave_Click");
                         Assert.Equal("2|1", Scalar("SELECT source_currency_id || '|' || currency_id FROM exchange_rates WHERE exchange_rate = 17.25"));
-                        screen.Close();
+                        Done(screen);
                     }
                     finally
                     {
@@ -647,7 +679,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         Set(screen, "mskTxtLine2", "RFC XAXX010101000");
                         Call(screen, "btnAcept_Click");
                         Assert.Equal("FERRETERIA EL CENTRO|RFC XAXX010101000", Scalar("SELECT string_agg(name, '|' ORDER BY row_id) FROM ticket WHERE store_id = 1 AND row_id IN (1, 2)"));
-                        stores.Close();
+                        Done(stores);
                     }
                     finally
                     {
