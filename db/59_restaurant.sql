@@ -33,3 +33,14 @@ BEGIN
 END $$;
 CREATE TABLE IF NOT EXISTS customer_extra_config_dhl (code varchar PRIMARY KEY, price numeric);
 CREATE TABLE IF NOT EXISTS customer_extra_config_estafeta (code varchar PRIMARY KEY, price numeric);
+
+-- The kinds of table are a standard catalogue (code, name, description, active, who made and
+-- changed each row), numbered from their sequence
+CREATE SEQUENCE IF NOT EXISTS sq_restaurant_table_type;
+ALTER TABLE restaurant_table_type ADD COLUMN IF NOT EXISTS code varchar;
+ALTER TABLE restaurant_table_type ADD COLUMN IF NOT EXISTS description varchar;
+ALTER TABLE restaurant_table_type ADD COLUMN IF NOT EXISTS activated smallint DEFAULT 1;
+ALTER TABLE restaurant_table_type ADD COLUMN IF NOT EXISTS created timestamp;
+ALTER TABLE restaurant_table_type ADD COLUMN IF NOT EXISTS created_by integer;
+ALTER TABLE restaurant_table_type ADD COLUMN IF NOT EXISTS updated timestamp;
+ALTER TABLE restaurant_table_type ADD COLUMN IF NOT EXISTS updated_by integer;

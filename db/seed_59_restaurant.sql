@@ -34,6 +34,13 @@ INSERT INTO group_tree_nodes (acc_tree_node_id, ugroup_id, permissions, activate
   FROM access_tree_nodes n, ugroups g
   WHERE g.name = 'Administradores' AND n.acc_tree_node_id BETWEEN 1900 AND 1999;
 
+-- The kinds of table of db/seed_43_pos.sql, made by admin as the catalogue screen lists them
+UPDATE restaurant_table_type SET code = coalesce(code, 'M' || table_type_id), description = coalesce(description, name),
+       activated = coalesce(activated, 1), created = coalesce(created, CURRENT_TIMESTAMP), updated = coalesce(updated, CURRENT_TIMESTAMP),
+       created_by = coalesce(created_by, (SELECT usr_id FROM users WHERE login_name = 'admin')),
+       updated_by = coalesce(updated_by, (SELECT usr_id FROM users WHERE login_name = 'admin'));
+DO $$ BEGIN PERFORM setval('sq_restaurant_table_type', greatest(1, (SELECT max(table_type_id) FROM restaurant_table_type))); END $$;
+
 -- The waiters (logins mesero and mesero2, password 1234) and the delivery person
 INSERT INTO business_partners (bpartner_id, code, name, legal_name, activated, deleted, created, updated) VALUES
   (5901, 'MES01', 'Juan Pérez', 'Juan Pérez', 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP),

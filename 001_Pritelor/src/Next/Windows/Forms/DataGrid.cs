@@ -648,7 +648,17 @@ namespace Pritelor.Next.Windows.Forms
 			GridTableStylesCollection styles = base.TableStyles;
 			if (styles.Contains(view.Table.TableName) && CurrentCell.ColumnNumber >= 0
 				&& CurrentCell.ColumnNumber < styles[view.Table.TableName].GridColumnStyles.Count)
-				EndEdit(styles[view.Table.TableName].GridColumnStyles[CurrentCell.ColumnNumber], CurrentRowIndex, false);
+			{
+				// Mono commits the cell before it repaints the row's header, which fails for a row
+				// the grid has not laid out yet (added by code); the value is kept either way.
+				try
+				{
+					EndEdit(styles[view.Table.TableName].GridColumnStyles[CurrentCell.ColumnNumber], CurrentRowIndex, false);
+				}
+				catch (IndexOutOfRangeException)
+				{
+				}
+			}
 			return UpdateTable(view.Table, dataHelper, insertCommand, updateCommand, deleteCommand);
 		}
 
