@@ -1095,8 +1095,8 @@ namespace Pritelor.Suite.Erp.Forms
         {
             try
             {
-                // The amount field is pre-filled with the balance text minus the "$".
-                this.mskTxtAmount.Text = this.lblBalance.Text.Replace("$", "");
+                // The amount field is pre-filled with the balance text minus the currency sign.
+                this.mskTxtAmount.Text = this.lblBalance.Text.Replace(System.Globalization.NumberFormatInfo.CurrentInfo.CurrencySymbol, "");
                 this.mskTxtAmount.Enabled = true;
 
                 if (this.paymentTemp.HasReference)

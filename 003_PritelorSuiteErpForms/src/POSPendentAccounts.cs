@@ -239,9 +239,9 @@ namespace Pritelor.Suite.Erp.Forms
         {
             try
             {
-                // The amount is prefilled with the open balance, without the "$", so paying the
+                // The amount is prefilled with the open balance, without the currency sign, so paying the
                 // exact remainder needs no typing.
-                mskTxtAmount.Text = lblBalance.Text.Replace("$", "");
+                mskTxtAmount.Text = lblBalance.Text.Replace(System.Globalization.NumberFormatInfo.CurrentInfo.CurrencySymbol, "");
                 mskTxtAmount.Enabled = true;
 
                 if (paymentTemp.HasReference)
@@ -477,9 +477,9 @@ namespace Pritelor.Suite.Erp.Forms
                     //Se imprime el recibo 
                     accBasket.DataHelper = this.DataHelper;
                     accBasket.AppSession = this.AppSession;
-                    // The receipt is printed with the change shown on screen, after the "$" is
+                    // The receipt is printed with the change shown on screen, after the currency sign is
                     // stripped.
-                    accBasket.PrintTicketReceipt(accPayments, false, true, storeID, posName, posID, lblWaiterNameAndId.Text, 0, lblTableNumber.Text.ToString(),Convert.ToDouble(lblChange.Text.Replace("$", "")));
+                    accBasket.PrintTicketReceipt(accPayments, false, true, storeID, posName, posID, lblWaiterNameAndId.Text, 0, lblTableNumber.Text.ToString(),Convert.ToDouble(lblChange.Text.Replace(System.Globalization.NumberFormatInfo.CurrentInfo.CurrencySymbol, "")));
                   
                                         
                     //Cierra ventana
@@ -1492,7 +1492,7 @@ namespace Pritelor.Suite.Erp.Forms
                 // The tip is the bill total times the percentage. For example, a total of 200 at
                 // 10 gives 20.00. Parse errors, such as an empty or partly typed field, leave the
                 // tip unchanged.
-                mskTxtTip.Text = (Convert.ToDouble(lblTotal.Text.Replace("$", "")) * (Convert.ToDouble(mskTxtTipPct.Text) / 100)).ToString("n");
+                mskTxtTip.Text = (Convert.ToDouble(lblTotal.Text.Replace(System.Globalization.NumberFormatInfo.CurrentInfo.CurrencySymbol, "")) * (Convert.ToDouble(mskTxtTipPct.Text) / 100)).ToString("n");
 
             }
             catch
