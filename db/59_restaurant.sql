@@ -44,3 +44,6 @@ ALTER TABLE restaurant_table_type ADD COLUMN IF NOT EXISTS created timestamp;
 ALTER TABLE restaurant_table_type ADD COLUMN IF NOT EXISTS created_by integer;
 ALTER TABLE restaurant_table_type ADD COLUMN IF NOT EXISTS updated timestamp;
 ALTER TABLE restaurant_table_type ADD COLUMN IF NOT EXISTS updated_by integer;
+
+-- The reasons of cancellations and returns are listed with their state, beside the free "Otra"
+ALTER TABLE cancelation_devolution_concepts ADD COLUMN IF NOT EXISTS activated smallint DEFAULT 1;

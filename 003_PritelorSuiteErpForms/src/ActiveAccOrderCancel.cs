@@ -742,7 +742,7 @@ namespace Pritelor.Suite.Erp.Forms {
             this.posParams.Add("@command_id@", this.mskTxtCommandNum.Text, "False");
             this.posParams.Add("@account_id@", this.basket.AccountID.ToString(), "False");
             // A slip is recorded with status "C" for a cancellation and "M" otherwise.
-            if (Convert.ToBoolean(this.Variables["isCanceled"])) this.posParams.Add("@status@", "C", "True");
+            if (Convert.ToBoolean(this.ParentForm.Variables["isCanceled"])) this.posParams.Add("@status@", "C", "True");
             else this.posParams.Add("@status@", "M", "True");
             this.posParams.Add("@usr_id@", userID.ToString(), "False");
             this.posParams.Add("@command_date@", "CURRENT_TIMESTAMP", "False");

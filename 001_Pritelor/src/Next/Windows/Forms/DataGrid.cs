@@ -25,7 +25,7 @@ namespace Pritelor.Next.Windows.Forms
 	public class DataGrid : System.Windows.Forms.DataGrid
 	{
 		/// <summary>The column that UseCheckBoxColumn adds to the table.</summary>
-		public const string CHECKBOX_COLUMN = "selected";
+		public const string CHECKBOX_COLUMN = "bool";
 
 		private DataView view;
 		private DataHelper dataHelper;
@@ -178,7 +178,7 @@ namespace Pritelor.Next.Windows.Forms
 			}
 		}
 
-		/// <summary>The table gets a check box column ("selected") to pick rows with.</summary>
+		/// <summary>The table gets a check box column ("bool", the name the screens write to) to pick rows with.</summary>
 		public bool UseCheckBoxColumn
 		{
 			get { return useCheckBoxColumn; }
