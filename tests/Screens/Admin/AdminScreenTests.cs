@@ -54,7 +54,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
         }
 
         [Fact]
-        public void CompanyIsAddedWithItsFranchise()
+        public void CompanyIsAddedWithItsFranchiseListedAndDeleted()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Company();
             Assert.True(failure == "", failure);
@@ -81,15 +81,49 @@ namespace Pritelor.Suite.Tests.Screens.Admin
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void ConciliationMarksTheMovementsTheBankStatementMatches()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Conciliation();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void StoreIsAddedWithItsWarehouse()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Store();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void ExchangeRateIsAddedAndOneBetweenTheSameCurrencyRefused()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().ExchangeRate();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void StoresTicketHeaderIsSaved()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Ticket();
+            Assert.True(failure == "", failure);
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             private DataHelper db;
 
+            /// <summary>Runs the job; the companies, incomes, outcomes and workflows it made are removed after it.</summary>
             private string Run(Action body)
             {
+                string[] last = new string[0];
                 try
                 {
                     db = SessionProbe.Connect();
+                    last = new string[] { Scalar("SELECT COALESCE(max(company_id), 0) FROM companies"),
+                        Scalar("SELECT COALESCE(max(treasury_incomes_id), 0) FROM treasury_incomes"),
+                        Scalar("SELECT COALESCE(max(treasury_outcomes_id), 0) FROM treasury_outcomes"),
+                        Scalar("SELECT COALESCE(max(wrk_flw_id), 0) FROM workflows") };
                     AnswerMessages();
                     body();
                     return "";
@@ -98,6 +132,18 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                 {
                     Exception inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
                     return inner.GetType().Name + ": " + inner.Message + "\n" + inner.StackTrace;
+                }
+                finally
+                {
+                    if (last.Length > 0)
+                    {
+                        db.Update("DELETE FROM company_franchise WHERE company_id > " + last[0]);
+                        db.Update("DELETE FROM companies WHERE company_id > " + last[0]);
+                        db.Update("DELETE FROM treasury_incomes WHERE treasury_incomes_id > " + last[1]);
+                        db.Update("DELETE FROM treasury_outcomes WHERE treasury_outcomes_id > " + last[2]);
+                        foreach (string table in new string[] { "notifications", "workflow_parameters", "workflow_history", "workflows" })
+                            db.Update("DELETE FROM " + table + " WHERE wrk_flw_id > " + last[3]);
+                    }
                 }
             }
 
@@ -343,6 +389,15 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                     string company = Scalar("SELECT company_id FROM companies WHERE code = 'EMP2' AND name = 'Comercial del Norte'");
                     Assert.NotEqual("", company);
                     Assert.Equal("1", Scalar("SELECT count(*) FROM company_franchise WHERE company_id = " + company));
+
+                    // The list the save searched again holds it; deleted from there.
+                    System.Windows.Forms.DataGrid grid = (System.Windows.Forms.DataGrid)Field(screen, "dataGridResult");
+                    int row = Table(grid).Rows.IndexOf(Table(grid).Select("company_id = " + company)[0]);
+                    grid.CurrentRowIndex = row;
+                    grid.Select(row);
+                    Call(screen, "buttonDelete_Click");
+                    Assert.Equal("1", Scalar("SELECT deleted FROM companies WHERE company_id = " + company));
+                    Assert.Equal("0", Scalar("SELECT count(*) FROM company_franchise WHERE company_id = " + company));
                     screen.Close();
                     db.Update("DELETE FROM company_franchise WHERE company_id = " + company);
                     db.Update("DELETE FROM companies WHERE company_id = " + company);
@@ -446,6 +501,157 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         db.Update("DELETE FROM users WHERE login_name = 'tesorero'");
                         db.Update("DELETE FROM group_tree_nodes WHERE ugroup_id IN (SELECT ugroup_id FROM ugroups WHERE name = 'Tesoreros')");
                         db.Update("DELETE FROM ugroups WHERE name = 'Tesoreros'");
+                    }
+                });
+            }
+
+            /// <summary>Picks the file in the open file dialog of the screen once it shows.</summary>
+            private static void AnswerFileDialog(Form screen, string file)
+            {
+                FileDialog dialog = (FileDialog)Field(screen, "openFileDialog");
+                Timer timer = new Timer();
+                timer.Interval = 300;
+                timer.Tick += delegate
+                {
+                    Form form = (Form)Field(dialog, "form");
+                    if (form != null && form.Visible)
+                    {
+                        timer.Stop();
+                        ((Control)Field(dialog, "fileNameComboBox")).Text = file;
+                        ((Button)Field(dialog, "openSaveButton")).PerformClick();
+                    }
+                };
+                timer.Start();
+            }
+
+            public string Conciliation()
+            {
+                return Run(delegate
+                {
+                    string conciliations = Scalar("SELECT COALESCE(max(banking_conciliation_id), 0) FROM banking_conciliations");
+                    try
+                    {
+                        Form income = IncomeOf("500", "Cliente de mostrador");
+                        ((DateTimePicker)Field(income, "dtPickerIncomeDate")).Value = new DateTime(2001, 5, 10);
+                        Call(income, "btnRegistry_Click");
+                        income.Close();
+                        string id = Scalar("SELECT max(treasury_incomes_id) FROM treasury_incomes WHERE amount = 500");
+
+                        // The bank's statement: the same deposit.
+                        string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "estado-" + id + ".csv");
+                        System.IO.File.WriteAllText(file, "Fecha,Tipo,Monto,Moneda,Banco,Cuenta Bancaria,Id Moneda\n2001-05-10,Ingreso,500,MXN," +
+                            Scalar("SELECT name FROM banks WHERE bank_id = 1") + ",0001,1\n");
+
+                        Form screen = Open("BankingConciliationStdForm");
+                        Select(screen, "cmbEnterprise", 1);
+                        Select(screen, "cmbBanksAcc", 1);
+                        DateTimePicker from = (DateTimePicker)Field(screen, "dtPickerInitialContaDate"), to = (DateTimePicker)Field(screen, "dtPickerEndContaDate");
+                        from.Checked = true;
+                        from.Value = new DateTime(2001, 5, 1);
+                        to.Checked = true;
+                        to.Value = new DateTime(2001, 5, 31);
+                        Call(screen, "btnSearchBankConciliation_Click");
+                        Assert.Equal(1, Table(Field(screen, "dgdBanksMovs")).Rows.Count);
+                        AnswerFileDialog(screen, file);
+                        Call(screen, "btnLoadBanksAccFile_Click");
+                        Assert.Equal(1, Table(Field(screen, "dgdBankAcc")).Rows.Count);
+                        Call(screen, "btnAutoConciliate_Click");
+                        Call(screen, "btnNext_Click");
+                        Call(screen, "btnSave_Click");
+                        Assert.Equal("1", Scalar("SELECT is_conciliated FROM treasury_incomes WHERE treasury_incomes_id = " + id));
+                        Assert.Equal("1", Scalar("SELECT count(*) FROM banking_conciliated_lines l JOIN banking_conciliations c ON c.banking_conciliation_id = l.banking_conciliation_id WHERE c.banking_conciliation_id > " + conciliations));
+                        screen.Close();
+                        System.IO.File.Delete(file);
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM banking_conciliated_lines WHERE banking_conciliation_id > " + conciliations);
+                        db.Update("DELETE FROM banking_not_conciliated_lines WHERE banking_conciliation_id > " + conciliations);
+                        db.Update("DELETE FROM banking_conciliations WHERE banking_conciliation_id > " + conciliations);
+                    }
+                });
+            }
+
+            public string Store()
+            {
+                return Run(delegate
+                {
+                    try
+                    {
+                        Form screen = Open("StoreStdForm");
+                        Call(screen, "buttonAdd_Click");
+                        string store = ((Control)Field(screen, "mskIDNew")).Text;
+                        Set(screen, "mskNameNew", "Sucursal Centro");
+                        Set(screen, "mskCodeNew", "SUC-C");
+                        Set(screen, "mskDescriptionNew", "Tienda del centro");
+                        Select(screen, "cmbWhsNew", 1);
+                        Select(screen, "cmbPriceNew", 1);
+                        Call(screen, "btnSave_Click");
+                        Assert.Equal("Sucursal Centro|SUC-C|1", Scalar("SELECT name || '|' || code || '|' || COALESCE(price_list_id, 0) FROM stores WHERE store_id = " + store));
+                        Assert.Equal("1", Scalar("SELECT wrhs_id FROM stores_warehouses WHERE store_id = " + store));
+                        screen.Close();
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM stores_warehouses WHERE store_id IN (SELECT store_id FROM stores WHERE code = 'SUC-C')");
+                        db.Update("DELETE FROM stores WHERE code = 'SUC-C'");
+                    }
+                });
+            }
+
+            public string ExchangeRate()
+            {
+                return Run(delegate
+                {
+                    try
+                    {
+                        Form screen = Open("ExchangeRateForm");
+                        Call(screen, "buttonAdd_Click");
+                        Select(screen, "cmbAdmnSourceCurrency", 2);
+                        Select(screen, "cmbAdmnDestCurrencyId", 2);
+                        Set(screen, "mskTxtAdmnExchangeRate", "17.25");
+                        Call(screen, "btnAdmnSave_Click");
+                        Assert.Equal("0", Scalar("SELECT count(*) FROM exchange_rates WHERE exchange_rate = 17.25"));
+                        Select(screen, "cmbAdmnDestCurrencyId", 1);
+                        Call(screen, "btnAdmnSave_Click");
+                        Assert.Equal("2|1", Scalar("SELECT source_currency_id || '|' || currency_id FROM exchange_rates WHERE exchange_rate = 17.25"));
+                        screen.Close();
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM exchange_rates WHERE exchange_rate = 17.25");
+                    }
+                });
+            }
+
+            public string Ticket()
+            {
+                return Run(delegate
+                {
+                    try
+                    {
+                        Form stores = Open("StoreStdForm");
+                        Call(stores, "buttonSearch_Click");
+                        System.Windows.Forms.DataGrid grid = (System.Windows.Forms.DataGrid)Field(stores, "dataGridResult");
+                        grid.CurrentRowIndex = Table(grid).Rows.IndexOf(Table(grid).Select("store_id = 1")[0]);
+                        Call(stores, "buttonEdit_Click");
+                        Call(stores, "lblBtnTicket_Click");
+
+                        // The label button opens the ticket's settings over the store.
+                        Type type = Type.GetType("Pritelor.Suite.Erp.Forms.TicketConfigStdForm, Pritelor.Suite.Erp.Forms", true);
+                        global::Pritelor.Suite.Forms.SuiteForm screen = (global::Pritelor.Suite.Forms.SuiteForm)Activator.CreateInstance(type);
+                        screen.InitializeForm((global::Pritelor.Suite.Forms.SuiteForm)stores);
+                        for (int i = 0; i < 50 && screen.AppSession == null; i++)
+                            Application.DoEvents();
+                        Set(screen, "mskTxtLine1", "FERRETERIA EL CENTRO");
+                        Set(screen, "mskTxtLine2", "RFC XAXX010101000");
+                        Call(screen, "btnAcept_Click");
+                        Assert.Equal("FERRETERIA EL CENTRO|RFC XAXX010101000", Scalar("SELECT string_agg(name, '|' ORDER BY row_id) FROM ticket WHERE store_id = 1 AND row_id IN (1, 2)"));
+                        stores.Close();
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM ticket WHERE store_id = 1");
                     }
                 });
             }
