@@ -30,6 +30,21 @@ namespace Pritelor.Next.Windows.Forms
 		{
 		}
 
+		/// <summary>The lines of the text; a missing line (null) is written as an empty one, as the
+		/// screens hand in fields not filled.</summary>
+		public new string[] Lines
+		{
+			get { return base.Lines; }
+			set
+			{
+				string[] lines = value == null ? new string[0] : (string[])value.Clone();
+				for (int i = 0; i < lines.Length; i++)
+					if (lines[i] == null)
+						lines[i] = "";
+				base.Lines = lines;
+			}
+		}
+
 		public bool AllowBlank
 		{
 			get { return allowBlank; }
