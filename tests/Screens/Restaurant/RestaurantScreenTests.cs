@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Pritelor.Api.Database;
@@ -13,26 +14,63 @@ using SuiteForm = Pritelor.Suite.Forms.SuiteForm;
 namespace Pritelor.Suite.Tests.Screens.Restaurant
 {
     /// <summary>
-    /// The restaurant screens as the main form opens them (OpenForm: the type by its name,
-    /// InitializeForm with the logged-in main form as parent), or as the screens that open them do
-    /// (their variables set on the parent), their fields set and their buttons' handlers called, the
-    /// result read from the database. Message boxes and the point of sale's message dialogs are
-    /// answered and their texts kept.
+    /// The restaurant screens as the program opens them: a top-level screen as the main form's
+    /// OpenForm does (InitializeForm with the logged-in main form as parent), a dialog as the
+    /// screen that opens it does (its variables on the opener, the dialog over it); their fields
+    /// set and their buttons' handlers called; the result read from the database. The message
+    /// boxes and the point of sale's message dialogs are answered and their texts kept; the
+    /// supervisor's authorisation is given as admin. Each test works on its own table and slips,
+    /// freed first.
     /// </summary>
     [Collection("Session")]
     public class RestaurantScreenTests
     {
-        [Fact]
-        public void Smoke()
+        private static void Check(Func<ScreenProbe, string> job)
         {
-            string failure = ProgramDomain.Create<ScreenProbe>().Smoke();
+            string failure = job(ProgramDomain.Create<ScreenProbe>());
             Assert.True(failure == "", failure);
         }
+
+        [Fact]
+        public void TheFloorAndDeliverySectorsAreKeptInTheirCatalogues() { Check(p => p.Catalogues()); }
+
+        [Fact]
+        public void AWaiterEntersOpensATableWithItsDinersOrdersOnASlipAndLeaves() { Check(p => p.Waiter()); }
+
+        [Fact]
+        public void TheCashierGivesAWaiterSlipsAndRefusesHisCutWhileHeHasAnOpenAccount() { Check(p => p.WaiterAdministration()); }
+
+        [Fact]
+        public void AnAccountIsDiscountedLeftPendingAndPaid() { Check(p => p.AccountPaid()); }
+
+        [Fact]
+        public void AProductIsCancelledTheAccountMovedToAnotherTableAndCancelled() { Check(p => p.AccountCancelled()); }
+
+        [Fact]
+        public void AnAccountSplitInTwoKeepsItsLinesAndTotal() { Check(p => p.AccountSplit()); }
+
+        [Fact]
+        public void ADeliveryOrderIsGivenToTheDeliveryPersonDeliveredAndPaidAtHisCut() { Check(p => p.Delivery()); }
+
+        [Fact]
+        public void AnOrderPickedUpIsPaidAtTheCounterAndAnotherIsCancelled() { Check(p => p.DeliveryPaidAndCancelled()); }
+
+        [Fact]
+        public void TheReportsGiveThePaidAccountsOfTheDay() { Check(p => p.Reports()); }
+
+        [Fact]
+        public void TheWaiterScreenRefusesAWrongPasswordAUsedSlipAndAnEmptyCommand() { Check(p => p.WaiterRefusals()); }
+
+        [Fact]
+        public void AnAccountIsNotPaidBelowItsTotalNorLeftPendingWithNoProducts() { Check(p => p.AccountRefusals()); }
 
         public class ScreenProbe : MarshalByRefObject
         {
             private readonly ArrayList messages = new ArrayList();
             private string answer = "";
+            private string diner = "";
+            private SuiteForm parent;
+            private readonly int tag = new Random().Next(10, 99);
 
             private static string Run(Action body)
             {
@@ -48,9 +86,9 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                 }
             }
 
-            private SuiteForm parent;
+            #region The program's ways
 
-            /// <summary>The logged-in main form's stand-in: the session, its connection shared.</summary>
+            /// <summary>The logged-in main form's stand-in: the session and its connection, shared with the screens.</summary>
             private SuiteForm Parent()
             {
                 if (parent != null)
@@ -63,45 +101,52 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                 parent.Share = true;
                 parent.DataHelper = session.DataHelper;
                 parent.AppSession = session;
-                parent.Variables = new System.Collections.Hashtable();
+                parent.Variables = new Hashtable();
                 return parent;
             }
 
-            private static Type Screen(string typeName)
+            /// <summary>The screen of that type opened over the opener (the main form for a top-level screen), once started.</summary>
+            private SuiteForm Open(string typeName, SuiteForm opener)
             {
-                return Type.GetType("Pritelor.Suite.Erp.Forms." + typeName + ", Pritelor.Suite.Erp.Forms", true);
-            }
-
-            /// <summary>The screen of that type opened from the parent as OpenForm does, once started.</summary>
-            private SuiteForm Open(string typeName)
-            {
-                SuiteForm screen = (SuiteForm)Activator.CreateInstance(Screen(typeName));
-                screen.InitializeForm(Parent());
-                for (int i = 0; i < 50 && screen.AppSession == null; i++)
-                    Application.DoEvents();
+                Type type = Type.GetType("Pritelor.Suite.Erp.Forms." + typeName + ", Pritelor.Suite.Erp.Forms", true);
+                SuiteForm screen = (SuiteForm)Activator.CreateInstance(type);
+                Timer timer = Answering();
+                try
+                {
+                    screen.InitializeForm(opener);
+                    for (int i = 0; i < 50 && screen.AppSession == null; i++)
+                        Application.DoEvents();
+                    Pump(20);
+                }
+                finally
+                {
+                    timer.Stop();
+                }
                 Assert.NotNull(screen.AppSession);
                 return screen;
             }
 
-            private static FieldInfo FieldInfo(object target, string name)
+            private SuiteForm Open(string typeName)
             {
-                for (Type type = target.GetType(); type != null; type = type.BaseType)
+                return Open(typeName, Parent());
+            }
+
+            private Timer Answering()
+            {
+                Timer timer = new Timer();
+                timer.Interval = 50;
+                timer.Tick += delegate { AnswerDialogs(); };
+                timer.Start();
+                return timer;
+            }
+
+            private static void Pump(int times)
+            {
+                for (int i = 0; i < times; i++)
                 {
-                    FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                    if (field != null)
-                        return field;
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(5);
                 }
-                throw new MissingFieldException(target.GetType().Name, name);
-            }
-
-            private static object Field(object target, string name)
-            {
-                return FieldInfo(target, name).GetValue(target);
-            }
-
-            private static void Text(object target, string field, string text)
-            {
-                ((Control)Field(target, field)).Text = text;
             }
 
             /// <summary>Calls the handler (or method) while answering the dialogs it shows.</summary>
@@ -110,15 +155,15 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                 MethodInfo method = null;
                 for (Type type = target.GetType(); method == null && type != null; type = type.BaseType)
                     method = type.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                Assert.True(method != null, "no " + handler);
                 if (arguments.Length == 0 && method.GetParameters().Length == 2)
                     arguments = new object[] { null, EventArgs.Empty };
-                Timer timer = new Timer();
-                timer.Interval = 100;
-                timer.Tick += delegate { AnswerDialogs(); };
-                timer.Start();
+                Timer timer = Answering();
                 try
                 {
-                    return method.Invoke(target, arguments);
+                    object result = method.Invoke(target, arguments);
+                    Pump(5);
+                    return result;
                 }
                 finally
                 {
@@ -126,20 +171,24 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                 }
             }
 
-            /// <summary>Notes the text of the open message boxes and answers them (answer: the button's text, else the first).</summary>
+            /// <summary>Notes the texts of the open message boxes and answers them (with the button of text answer, else the first).</summary>
             private void AnswerDialogs()
             {
                 foreach (Form form in new ArrayList(Application.OpenForms))
                 {
-                    if (!form.Visible)
-                        continue;
                     string kind = form.GetType().Name;
-                    if (kind != "MessageBoxForm" && kind != "POSMessageBox" && kind != "POSConfirmForm")
+                    if (form.Visible && kind == "POSComensalForm" && diner != "")
+                    {
+                        Key(form, "pmTxtComensal", diner);
+                        form.GetType().GetMethod("pBtnAceptar_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                        continue;
+                    }
+                    if (!form.Visible || (kind != "MessageBoxForm" && kind != "POSMessageBox"))
                         continue;
                     Button chosen = null;
                     foreach (Control control in Controls(form))
                     {
-                        if ((control is Label || control is TextBox) && control.Text != "" && !messages.Contains(control.Text))
+                        if (control is Label && control.Text.Length > 1 && !messages.Contains(control.Text))
                             messages.Add(control.Text);
                         if (control is Button && control.Visible && (chosen == null || control.Text == answer))
                             chosen = (Button)control;
@@ -154,6 +203,14 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                 }
             }
 
+            private bool Said(string start)
+            {
+                foreach (object text in messages)
+                    if (Convert.ToString(text).StartsWith(start))
+                        return true;
+                return false;
+            }
+
             private static ArrayList Controls(Control parent)
             {
                 ArrayList all = new ArrayList();
@@ -165,45 +222,783 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                 return all;
             }
 
+            private static object Field(object target, string name)
+            {
+                for (Type type = target.GetType(); type != null; type = type.BaseType)
+                {
+                    FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                    if (field != null)
+                        return field.GetValue(target);
+                }
+                throw new MissingFieldException(target.GetType().Name, name);
+            }
+
+            /// <summary>Types into the field (a picture box of the point of sale takes it in its inner box).</summary>
+            private static void Key(object target, string field, string text)
+            {
+                object control = Field(target, field);
+                if (control is global::Pritelor.Next.Windows.Forms.PictureMaskedTextBox)
+                    ((global::Pritelor.Next.Windows.Forms.PictureMaskedTextBox)control).Text = text;
+                else
+                    ((Control)control).Text = text;
+            }
+
+            private static void Choose(object target, string field, string value)
+            {
+                ComboBox combo = (ComboBox)Field(target, field);
+                for (int i = 0; i < combo.Items.Count; i++)
+                {
+                    combo.SelectedIndex = i;
+                    if (Convert.ToString(combo.SelectedValue) == value)
+                    {
+                        Pump(3);
+                        return;
+                    }
+                }
+                throw new Exception("no " + value + " in " + field);
+            }
+
             private static DataTable Table(object grid)
             {
                 object source = grid.GetType().GetProperty("DataSource").GetValue(grid, null);
-                return source is DataView ? ((DataView)source).Table : (DataTable)source;
+                return source is DataView ? ((DataView)source).Table : source as DataTable;
+            }
+
+            /// <summary>Brings the tab pages holding the grid to the front and makes the row of that value current.</summary>
+            private static void Row(object grid, string column, string value)
+            {
+                for (Control control = (Control)grid; control != null; control = control.Parent)
+                    if (control is TabPage && control.Parent is TabControl)
+                        ((TabControl)control.Parent).SelectedTab = (TabPage)control;
+                Pump(5);
+                DataTable table = Table(grid);
+                for (int i = 0; i < table.Rows.Count; i++)
+                    if (table.Rows[i][column].ToString() == value)
+                    {
+                        ((System.Windows.Forms.DataGrid)grid).CurrentRowIndex = i;
+                        Pump(2);
+                        return;
+                    }
+                throw new Exception("no row of " + column + " " + value);
+            }
+
+            private static DataHelper connection;
+
+            /// <summary>The test's own connection, for reading the results and freeing its table.</summary>
+            private static DataHelper Db
+            {
+                get
+                {
+                    if (connection == null)
+                        connection = SessionProbe.Connect();
+                    return connection;
+                }
             }
 
             private static object Scalar(string sql)
             {
-                return SessionProbe.Connect().QueryScalar(sql);
+                return Db.QueryScalar(sql);
             }
 
-            public string Smoke()
+            private static string Text(string sql)
             {
-                string failures = "";
-                foreach (string name in new string[] { "POSWaiterForm", "Catalogos.RestaurantZoneStdForm", "Catalogos.RestaurantSectionStdForm",
-                    "Catalogos.RestaurantTableStdForm", "Catalogos.RestaurantTableTypeStdForm", "ZonesStdForm", "DeliverySectorStdForm",
-                    "POSAreaTableForm", "OneCarrierForm", "Ventas.RestaurantAudit", "Reportes.Restaurant.RestaurantAdministrator",
-                    "Reportes.Restaurant.RestaurantSalesReportForm", "Reportes.Restaurant.RestaurantProductsReportForm",
-                    "Reportes.Restaurant.RestaurantWaiterReportForm", "Reportes.Restaurant.RestaurantCmdsReportForm",
-                    "Reportes.Restaurant.RestaurantCancDevReportForm", "Reportes.Restaurant.RestaurantInOutsReportForm",
-                    "Reportes.Restaurant.RestaurantProductsDeliveryFilter", "Reportes.Restaurant.RestaurantDeliveryAddress" })
+                return Convert.ToString(Scalar(sql));
+            }
+
+            /// <summary>The supervisor (admin) authorises in the restaurant's login dialog that the form's button opens.</summary>
+            private void Authorise(SuiteForm opener)
+            {
+                SuiteForm login = Open("RestaurantLoginForm", opener);
+                Key(login, "txtLogin", "admin");
+                Key(login, "txtPassword", "admin");
+                Call(login, "butAccept_Click");
+                login.Close();
+                Pump(3);
+            }
+
+            #endregion
+
+            #region The restaurant's data
+
+            /// <summary>Frees the table (back to the waiter mesero) and the slips of this test.</summary>
+            private static void Free(int tableNumber, params int[] slips)
+            {
+                DataHelper db = Db;
+                db.Update("UPDATE restaurant_customer_account SET status = 'C' WHERE status IN ('A', 'P') AND table_id = (SELECT table_id FROM restaurant_tables WHERE store_id = 1 AND table_number = " + tableNumber + ")");
+                db.Update("UPDATE restaurant_tables SET selected = 0, joined_table_id = NULL, usr_id = 5901, assigned = 1 WHERE store_id = 1 AND table_number = " + tableNumber);
+                foreach (int slip in slips)
+                    db.Update("DELETE FROM restaurant_commands WHERE command_id = " + slip);
+            }
+
+            /// <summary>The waiter mesero orders the products (by code) on the table with that slip, from the waiter screen; returns the account.</summary>
+            private int Order(int tableNumber, int slip, params string[] codes)
+            {
+                SuiteForm waiter = Open("POSWaiterForm");
+                Key(waiter, "pmTxtMesIniCampoMesero", "mesero");
+                Call(waiter, "pBtnBtnMesIniAceptar_Click");
+                object button = TableButton(waiter, tableNumber);
+                Call(waiter, "TableButtonSelection_Click", button, EventArgs.Empty);
+                if (Front(waiter) == "panelFrmConfigMesa")
                 {
-                    messages.Clear();
-                    System.IO.File.AppendAllText("/tmp/rest/progress.txt", name + "\n");
-                    string failure = Run(delegate
-                    {
-                        Timer timer = new Timer();
-                        timer.Interval = 100;
-                        timer.Tick += delegate { AnswerDialogs(); };
-                        timer.Start();
-                        SuiteForm screen = Open(name);
-                        for (int i = 0; i < 20; i++) Application.DoEvents();
-                        timer.Stop();
-                        screen.Close();
-                    });
-                    if (failure != "" || messages.Count > 0)
-                        failures += name + ": " + failure + " " + string.Join(" | ", (string[])messages.ToArray(typeof(string))) + "\n";
+                    Key(waiter, "pmTxtConfMesaPersonas", "2");
+                    Key(waiter, "pmTxtConfMesaSillas", "2");
+                    Call(waiter, "pBtnConfigMesaAceptar_Click");
                 }
-                return failures;
+                Key(waiter, "pmTxtComandaNueva", slip.ToString());
+                Call(waiter, "pBtnComandaAceptar_Click");
+                foreach (string code in codes)
+                {
+                    Key(waiter, "pmTxtCodigoCode", code);
+                    Key(waiter, "pmTxtCodigoCant", "1");
+                    Call(waiter, "pBtnCodigoAceptar_Click");
+                }
+                Call(waiter, "pBtnSProdProsComanda_Click");
+                waiter.Close();
+                Pump(3);
+                return Convert.ToInt32(Scalar("SELECT a.account_id FROM restaurant_customer_account a JOIN restaurant_tables t ON t.table_id = a.table_id " +
+                    "WHERE t.store_id = 1 AND t.table_number = " + tableNumber + " AND a.status = 'A' ORDER BY a.account_id DESC LIMIT 1"));
+            }
+
+            private static object TableButton(SuiteForm waiter, int tableNumber)
+            {
+                for (int i = 1; i <= 12; i++)
+                {
+                    Control button = (Control)Field(waiter, "pBtnBtnAsigMMesa" + i);
+                    if (button.Visible && button.Text == tableNumber.ToString())
+                        return button;
+                }
+                throw new Exception("table " + tableNumber + " is not the waiter's");
+            }
+
+            /// <summary>The panel of the waiter screen in front.</summary>
+            private static string Front(SuiteForm waiter)
+            {
+                foreach (Control panel in ((Control)Field(waiter, "panelForma")).Controls)
+                    if (panel.Name != "panelKeyboard" && panel.Name != "panelTopHeader")
+                        return panel.Name;
+                return "";
+            }
+
+            /// <summary>"product x quantity : mode" of the held lines of the account, in order.</summary>
+            private static string Lines(int account)
+            {
+                return Text("SELECT string_agg(l.product_code || 'x' || l.qty_ordered || ':' || l.mode, ',' ORDER BY l.holded_order_line_id) FROM holded_order_lines l " +
+                    "JOIN holded_orders h ON h.holded_order_id = l.holded_order_id AND h.activated = 1 WHERE h.account_id = " + account);
+            }
+
+            private static decimal Held(int account)
+            {
+                return Convert.ToDecimal(Scalar("SELECT COALESCE(round(sum(l.total_line), 2), 0) FROM holded_order_lines l JOIN holded_orders h ON h.holded_order_id = l.holded_order_id " +
+                    "AND h.activated = 1 WHERE l.mode NOT IN ('9', '10') AND h.account_id = " + account));
+            }
+
+            /// <summary>The cashier's screen of the account, as the cashier's administration opens it.</summary>
+            private SuiteForm AccountScreen(int account)
+            {
+                SuiteForm opener = Parent();
+                opener.Variables = new Hashtable();
+                opener.Variables.Add("account_id", account);
+                opener.Variables.Add("usr_id", Convert.ToInt32(Scalar("SELECT usr_id FROM restaurant_customer_account WHERE account_id = " + account)));
+                return Open("ActiveAccAdmin", opener);
+            }
+
+            private void PrintToPending(SuiteForm accountScreen)
+            {
+                answer = "Yes";
+                Call(accountScreen, "btnAccPrint_Click");
+                answer = "";
+            }
+
+            /// <summary>The pending accounts' payment screen of the account, as the cashier's administration opens it.</summary>
+            private SuiteForm PaymentScreen(int account)
+            {
+                SuiteForm opener = Parent();
+                opener.Variables = new Hashtable();
+                opener.Variables.Add("account_id", account);
+                opener.Variables.Add("usr_id", Convert.ToInt32(Scalar("SELECT usr_id FROM restaurant_customer_account WHERE account_id = " + account)));
+                return Open("POSPendentAccounts", opener);
+            }
+
+            private void AddPayment(SuiteForm payment, string type, string amount)
+            {
+                ListBox types = (ListBox)Field(payment, "lbxPaymentType");
+                types.SelectedIndex = types.Items.IndexOf(type);
+                Pump(3);
+                Key(payment, "mskTxtAmount", amount);
+                Call(payment, "btnAddPayment_Click");
+            }
+
+            #endregion
+
+            public string Catalogues()
+            {
+                return Run(delegate
+                {
+                    string name = "Terraza " + tag + DateTime.Now.ToString("mmss");
+                    SuiteForm zones = Open("Catalogos.RestaurantZoneStdForm");
+                    Call(zones, "buttonAdd_Click");
+                    Choose(zones, "cmbStoreNew", "1");
+                    Key(zones, "mskDescriptionNew", name);
+                    Call(zones, "btnSave_Click");
+                    string zone = Text("SELECT zone_number FROM restaurant_table_sections WHERE store_id = 1 AND description = '" + name + "'");
+                    Assert.NotEqual("", zone);
+
+                    SuiteForm sections = Open("Catalogos.RestaurantSectionStdForm");
+                    Call(sections, "buttonAdd_Click");
+                    Choose(sections, "cmbStoreNew", "1");
+                    Choose(sections, "cmbZoneNew", zone);
+                    Key(sections, "mskDescriptionNew", "Barra " + name);
+                    Call(sections, "buttonSave_Click");
+                    string section = Text("SELECT location_id FROM restaurant_table_location WHERE zone_number = " + zone + " AND description = 'Barra " + name + "'");
+                    Assert.NotEqual("", section);
+
+                    SuiteForm kinds = Open("Catalogos.RestaurantTableTypeStdForm");
+                    Call(kinds, "buttonAdd_Click");
+                    Key(kinds, "mskNameNew", "Periquera " + name);
+                    Key(kinds, "mskDescriptionNew", "Mesa alta");
+                    Call(kinds, "btnSave_Click");
+                    string kind = Text("SELECT table_type_id FROM restaurant_table_type WHERE name = 'Periquera " + name + "'");
+                    Assert.NotEqual("", kind);
+
+                    int number = 100 + new Random().Next(800);
+                    SuiteForm tables = Open("Catalogos.RestaurantTableStdForm");
+                    Call(tables, "buttonAdd_Click");
+                    Choose(tables, "cmbStoreNew", "1");
+                    Choose(tables, "cmbZoneNew", zone);
+                    Choose(tables, "cmbSectionNew", section);
+                    Choose(tables, "cmbTableType", kind);
+                    Key(tables, "mskChairQuantityNew", "6");
+                    Key(tables, "mskTableNumberNew", number.ToString());
+                    Call(tables, "buttonSave_Click");
+                    Assert.Equal("6/" + zone + "/" + section + "/" + kind, Text("SELECT chair_number || '/' || zone_number || '/' || location_id || '/' || table_type_id " +
+                        "FROM restaurant_tables WHERE store_id = 1 AND deleted = 0 AND table_number = " + number));
+                    // The same number twice in a store is refused
+                    Call(tables, "buttonAdd_Click");
+                    Choose(tables, "cmbStoreNew", "1");
+                    Choose(tables, "cmbZoneNew", zone);
+                    Choose(tables, "cmbSectionNew", section);
+                    Choose(tables, "cmbTableType", kind);
+                    Key(tables, "mskChairQuantityNew", "2");
+                    Key(tables, "mskTableNumberNew", number.ToString());
+                    Call(tables, "buttonSave_Click");
+                    Assert.True(Said("Ya existe una mesa con ese numero"), string.Join("|", (string[])messages.ToArray(typeof(string))));
+                    Assert.Equal("1", Text("SELECT count(*) FROM restaurant_tables WHERE store_id = 1 AND deleted = 0 AND table_number = " + number));
+
+                    SuiteForm states = Open("ZonesStdForm");
+                    Call(states, "buttonAdd_Click");
+                    Key(states, "mskTxtAdmnZoneName", "Norte " + name);
+                    Call(states, "btnAdd_Click");
+                    Call(states, "btnAdmnSave_Click");
+                    Assert.Equal("1", Text("SELECT count(s.state_id) FROM zones z JOIN zone_states s ON s.zone_id = z.zone_id WHERE z.name = 'Norte " + name + "'"));
+
+                    SuiteForm sectors = Open("DeliverySectorStdForm");
+                    Call(sectors, "btnAdd_Click");
+                    Key(sectors, "mskTxtNewName", "Sur " + name);
+                    Key(sectors, "mskTxtPrice", "35");
+                    Key(sectors, "mskTxtAvgTime", "40");
+                    ((CheckBox)Field(sectors, "chkActivated")).Checked = true;
+                    Call(sectors, "btnSave_Click");
+                    Assert.Equal("35/40/1", Text("SELECT price || '/' || delivery_avg_time || '/' || activated FROM delivery_sector WHERE name = 'Sur " + name + "'"));
+                });
+            }
+
+            public string Waiter()
+            {
+                return Run(delegate
+                {
+                    Free(1, 101);
+                    Db.Update("UPDATE restaurant_registers SET exit_date = CURRENT_TIMESTAMP WHERE employee_id = 5901 AND exit_date IS NULL");
+                    SuiteForm waiter = Open("POSWaiterForm");
+                    Assert.Equal("panelFrmMeseroInicial", Front(waiter));
+                    Call(waiter, "pBtnBtnMesIniRegEntrada_Click");
+                    Key(waiter, "pmTxtRegMMesero", "mesero");
+                    Key(waiter, "pmTxtRegMPass", "1234");
+                    Call(waiter, "pBtnBtnRegMAceptar_Click");
+                    Assert.Equal("1", Text("SELECT count(*) FROM restaurant_registers WHERE employee_id = 5901 AND exit_date IS NULL"));
+
+                    Key(waiter, "pmTxtMesIniCampoMesero", "mesero");
+                    Call(waiter, "pBtnBtnMesIniAceptar_Click");
+                    Assert.Equal("panelFrmAsignarMesa", Front(waiter));
+                    Call(waiter, "TableButtonSelection_Click", TableButton(waiter, 1), EventArgs.Empty);
+                    Assert.Equal("panelFrmConfigMesa", Front(waiter));
+                    Key(waiter, "pmTxtConfMesaPersonas", "3");
+                    Key(waiter, "pmTxtConfMesaSillas", "3");
+                    Call(waiter, "pBtnConfigMesaAceptar_Click");
+                    Assert.Equal("panelFrmComanda", Front(waiter));
+                    Assert.Equal("1/3/3", Text("SELECT selected || '/' || persons_quantity || '/' || chair_number FROM restaurant_tables WHERE table_id = 5901"));
+                    int account = Convert.ToInt32(Scalar("SELECT account_id FROM restaurant_customer_account WHERE table_id = 5901 AND status = 'A'"));
+
+                    Key(waiter, "pmTxtComandaNueva", "101");
+                    Call(waiter, "pBtnComandaAceptar_Click");
+                    Assert.Equal("panelFrmSelectProducts", Front(waiter));
+                    Key(waiter, "pmTxtCodigoCode", "RE-001");
+                    Key(waiter, "pmTxtCodigoCant", "2");
+                    Call(waiter, "pBtnCodigoAceptar_Click");
+                    Key(waiter, "pmTxtCodigoCode", "RE-003");
+                    Key(waiter, "pmTxtCodigoCant", "1");
+                    Call(waiter, "pBtnCodigoAceptar_Click");
+                    // The horchata goes to diner 2
+                    Call(waiter, "lvTicket_ItemClick", new object[] { SelectLast(waiter) });
+                    diner = "2";
+                    Call(waiter, "pBtnSProdComensal_Click");
+                    diner = "";
+                    Call(waiter, "pBtnSProdProsComanda_Click");
+                    Assert.Equal("panelFrmMeseroInicial", Front(waiter));
+
+                    Assert.Equal("RE-001x1:1,RE-001x1:1,RE-003x1:1", Lines(account));
+                    Assert.Equal("1,1,2", Text("SELECT string_agg(l.comensal::text, ',' ORDER BY l.holded_order_line_id) FROM holded_order_lines l JOIN holded_orders h " +
+                        "ON h.holded_order_id = l.holded_order_id AND h.activated = 1 WHERE h.account_id = " + account));
+                    Assert.Equal("U/" + account, Text("SELECT status || '/' || account_id FROM restaurant_commands WHERE command_id = 101"));
+                    Assert.Equal(255.2m, Convert.ToDecimal(Scalar("SELECT total FROM restaurant_customer_account WHERE account_id = " + account)));
+
+                    Call(waiter, "pBtnBtnMesIniRegSalida_Click");
+                    Key(waiter, "pmTxtRegMSMesero", "mesero");
+                    Key(waiter, "pmTxtRegMSPass", "1234");
+                    Call(waiter, "pBtnBtnRegMSAceptar_Click");
+                    Assert.Equal("0", Text("SELECT count(*) FROM restaurant_registers WHERE employee_id = 5901 AND exit_date IS NULL"));
+                });
+            }
+
+            private static object SelectLast(SuiteForm waiter)
+            {
+                object list = Field(waiter, "lvTicket");
+                list.GetType().GetProperty("SelectedIndex").SetValue(list, ((ArrayList)Field(waiter, "posBasket")).Count - 1, null);
+                return list;
+            }
+
+            public string WaiterAdministration()
+            {
+                return Run(delegate
+                {
+                    Free(6, 210);
+                    DataHelper db = Db;
+                    db.Update("DELETE FROM restaurant_commands_range WHERE initial_range = 300");
+                    db.Update("UPDATE restaurant_tables SET usr_id = 5902 WHERE store_id = 1 AND table_number = 6");
+                    SuiteForm waiters = Open("POSWaiterAdminInit");
+                    Row(Field(waiters, "dgdWaiter"), "usr_id", "5902");
+                    Call(waiters, "lblBtnWaiterConsult_Click");
+                    SuiteForm admin = Open("POSWaiterAdmin", waiters);
+                    Assert.Equal("Meseros - Ana López", admin.Text);
+                    Call(admin, "LoadTableInitial");
+                    Assert.Contains(Table(Prop(Field(admin, "mulSelTablesAssign"), "LeftDataContainer")).Rows.Cast<DataRow>(), r => r["table_number"].ToString() == "6");
+
+                    Call(admin, "lblBtnCmdNew_Click");
+                    SuiteForm slips = Open("POSDialogWaiterNewCmd", admin);
+                    Key(slips, "mskTxtInitCmd", "300");
+                    Key(slips, "mskTxtFinalCmd", "349");
+                    Call(slips, "btnNwCmdAcept_Click");
+                    Assert.Equal("5902/A/349", Text("SELECT usr_id || '/' || status || '/' || end_range FROM restaurant_commands_range WHERE initial_range = 300"));
+                    // A range over slips already handed out is refused
+                    Call(admin, "lblBtnCmdNew_Click");
+                    slips = Open("POSDialogWaiterNewCmd", admin);
+                    Key(slips, "mskTxtInitCmd", "320");
+                    Key(slips, "mskTxtFinalCmd", "360");
+                    Call(slips, "btnNwCmdAcept_Click");
+                    Assert.True(Said("El rango de comandas no es valido"));
+                    Assert.Equal("0", Text("SELECT count(*) FROM restaurant_commands_range WHERE initial_range = 320"));
+
+                    // Ana's account on table 6 is open: her cut is refused
+                    db.Update("INSERT INTO restaurant_registers (sequence_id, employee_id, entry_date, exit_date, closed) VALUES (nextval('sq_restaurant_registers'), 5902, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP, 0)");
+                    db.Update("INSERT INTO restaurant_customer_account (account_id, account_number, table_id, usr_id, status, pos_type, store_id, pos_id, deleted) " +
+                        "SELECT nextval('sq_restaurant_account'), currval('sq_restaurant_account'), table_id, 5902, 'A', 1, 1, 1, 0 FROM restaurant_tables WHERE store_id = 1 AND table_number = 6");
+                    Call(admin, "LoadConfigInitial");
+                    Call(admin, "lblBtnCashierCut_Click");
+                    Assert.True(Said("El mesero aun tiene cuentas activas"));
+                    Assert.Equal("0", Text("SELECT min(closed) FROM restaurant_registers WHERE employee_id = 5902"));
+                    Free(6);
+                    Call(admin, "LoadConfigInitial");
+                    Call(admin, "lblBtnCashierCut_Click");
+                    Assert.Equal("1", Text("SELECT min(closed) FROM restaurant_registers WHERE employee_id = 5902"));
+                    db.Update("UPDATE restaurant_tables SET usr_id = 5901 WHERE store_id = 1 AND table_number = 6");
+                });
+            }
+
+            private static object Prop(object target, string name)
+            {
+                return target.GetType().GetProperty(name).GetValue(target, null);
+            }
+
+            public string AccountPaid()
+            {
+                return Run(delegate
+                {
+                    Free(2, 110);
+                    int account = Order(2, 110, "RE-001", "RE-002", "RE-003");
+                    Assert.Equal(220.4m, Held(account));
+                    SuiteForm screen = AccountScreen(account);
+                    Assert.Equal(3, Table(Field(screen, "dgdOrders")).Rows.Count);
+                    Call(screen, "lblBtnAccDiscount_Click");
+                    SuiteForm discount = Open("ActiveAccDiscountSelect", screen);
+                    Key(discount, "mskDiscAmt", "10");
+                    Call(discount, "lblAceptar_Click");
+                    Call(screen, "lblBtnAccDiscount_OpenToReturn");
+                    Assert.Equal(210.4m, Held(account));
+                    PrintToPending(screen);
+                    Assert.Equal("P", Text("SELECT status FROM restaurant_customer_account WHERE account_id = " + account));
+
+                    SuiteForm payment = PaymentScreen(account);
+                    AddPayment(payment, "Efectivo", "300");
+                    Assert.Equal(89.6m, decimal.Parse(((Control)Field(payment, "lblChange")).Text.Substring(1), System.Globalization.NumberStyles.Currency));
+                    Call(payment, "btnSubmitPayment_Click");
+                    Assert.Equal("T", Text("SELECT status FROM restaurant_customer_account WHERE account_id = " + account));
+                    Assert.Equal("1/210.4/1:210.4", Text("SELECT o.status || '/' || o.grand_total || '/' || (SELECT string_agg(p.payment_type_id || ':' || p.grand_total, ',') " +
+                        "FROM payment_lines p WHERE p.order_id = o.order_id) FROM orders o JOIN restaurant_customer_account a ON a.order_id = o.order_id WHERE a.account_id = " + account));
+                    Assert.Equal("0", Text("SELECT selected FROM restaurant_tables WHERE store_id = 1 AND table_number = 2"));
+                });
+            }
+
+            public string AccountCancelled()
+            {
+                return Run(delegate
+                {
+                    Free(4, 112, 113, 114);
+                    Free(5);
+                    int account = Order(4, 112, "RE-001", "RE-003");
+                    SuiteForm screen = AccountScreen(account);
+                    Row(Field(screen, "dgdOrders"), "code", "RE-003");
+                    Call(screen, "lblBtnOrderCancel_Click");
+                    SuiteForm cancel = Open("ActiveAccOrderCancel", screen);
+                    ((RadioButton)Field(cancel, "rdbProductCancel")).Checked = true;
+                    ((ComboBox)Field(cancel, "cmbProductReason")).SelectedIndex = 1;
+                    Key(cancel, "mskTxtCommandNum", "113");
+                    Call(cancel, "lblAceptar_Click");
+                    Authorise(cancel);
+                    Call(cancel, "lblAceptar_OpenToReturn");
+                    Call(screen, "lblBtnOrderCancel_OpenToReturn");
+                    Assert.Equal("RE-001x1:1,RE-003x1:9", Lines(account));
+                    Assert.Equal(110.2m, Held(account));
+                    Assert.Equal("C", Text("SELECT status FROM restaurant_commands WHERE command_id = 113"));
+
+                    Call(screen, "lblTransferAcc_Click");
+                    SuiteForm transfer = Open("POSDialogTransferAcc", screen);
+                    Row(Field(transfer, "dgdWaiters"), "table_number", "5");
+                    Call(transfer, "lblbtnTransferAccept_Click");
+                    Authorise(transfer);
+                    Call(transfer, "lblbtnTransferAccept_OpenToReturn");
+                    Assert.Equal("5", Text("SELECT t.table_number FROM restaurant_customer_account a JOIN restaurant_tables t ON t.table_id = a.table_id WHERE a.account_id = " + account));
+                    Assert.Equal("0/1", Text("SELECT (SELECT selected FROM restaurant_tables WHERE store_id = 1 AND table_number = 4) || '/' || selected FROM restaurant_tables WHERE store_id = 1 AND table_number = 5"));
+                    screen.Close();
+                    Pump(3);
+
+                    screen = AccountScreen(account);
+                    Call(screen, "lblBtnCancelAcc_Click");
+                    SuiteForm cancelAccount = Open("ActiveAccCancel", screen);
+                    ((ComboBox)Field(cancelAccount, "cmbProductReason")).SelectedIndex = 1;
+                    Key(cancelAccount, "mskTxtCommandNum", "114");
+                    Call(cancelAccount, "lblAceptar_Click");
+                    Authorise(cancelAccount);
+                    Call(cancelAccount, "lblAceptar_OpenToReturn");
+                    Call(screen, "lblBtnCancelAcc_OpenToReturn");
+                    Assert.Equal("C", Text("SELECT status FROM restaurant_customer_account WHERE account_id = " + account));
+                    Assert.Equal("C", Text("SELECT status FROM restaurant_commands WHERE command_id = 114"));
+                    Assert.Equal("0", Text("SELECT selected FROM restaurant_tables WHERE store_id = 1 AND table_number = 5"));
+                    Free(4);
+                    Free(5);
+                });
+            }
+
+            public string AccountSplit()
+            {
+                return Run(delegate
+                {
+                    Free(3, 111);
+                    int account = Order(3, 111, "RE-001", "RE-002", "RE-004");
+                    decimal before = Held(account);
+                    SuiteForm screen = AccountScreen(account);
+                    Call(screen, "lblBtnSplitAcc_Click");
+                    SuiteForm quantity = Open("SplitQuantity", screen);
+                    Key(quantity, "mskTxtSplitQty", "2");
+                    Call(quantity, "lblBtnAccept_Click");
+                    SuiteForm split = Open("SplitAcc", quantity);
+                    object lines = Field(split, "dgdInitAccount");
+                    Table(lines).Rows[0]["bool"] = true;
+                    Call(split, "btnGreat_Click");
+                    ((System.Windows.Forms.DataGrid)Field(split, "dgdAccounts")).CurrentRowIndex = 1;
+                    Call(split, "InitializeAccBasket");
+                    foreach (DataRow row in Table(lines).Rows)
+                        row["bool"] = true;
+                    Call(split, "btnGreat_Click");
+                    Call(split, "btnAccept_Click");
+                    Call(quantity, "lblBtnAccept_OpenToReturn");
+                    Call(screen, "lblBtnSplitAcc_OpenToReturn");
+
+                    DataHelper db = Db;
+                    db.Query("SELECT a.account_id, a.status FROM restaurant_customer_account a WHERE a.table_id = (SELECT table_id FROM restaurant_customer_account " +
+                        "WHERE account_id = " + account + ") AND a.status IN ('A', 'P') ORDER BY a.account_id");
+                    DataTable accounts = db.DataTable;
+                    Assert.Equal(2, accounts.Rows.Count);
+                    decimal sum = 0;
+                    foreach (DataRow row in accounts.Rows)
+                    {
+                        Assert.Equal("P", row["status"].ToString());
+                        Assert.True(Held(Convert.ToInt32(row["account_id"])) > 0);
+                        sum += Held(Convert.ToInt32(row["account_id"]));
+                    }
+                    Assert.Equal(before, sum);
+                    Assert.Equal("RE-001x1:1", Lines(account));
+                    Free(3);
+                });
+            }
+
+            /// <summary>A delivery order of the customer of phone 5551234567, taken from the home delivery screen; returns the account.</summary>
+            private int DeliveryOrder(SuiteForm delivery, int type, int slip, params string[] codes)
+            {
+                Call(delivery, "lblBtnNewOrder_Click");
+                SuiteForm order = Open("HomeDeliveryGlobalOrder", delivery);
+                Key(order, "mskTxtPhoneNum", "5551234567");
+                Call(order, "lblBtnSearchClient_Click");
+                ((ComboBox)Field(order, "cmbDeliveryType")).SelectedIndex = type;
+                Pump(3);
+                foreach (string code in codes)
+                {
+                    Key(order, "mskTxtCommandNum", slip.ToString());
+                    Key(order, "mskTxtCodeProd", code);
+                    Call(order, "mskTxtCodeProd_Leave");
+                    Key(order, "mskTxtQuantity", "1");
+                    Call(order, "btnAddProduct_Click");
+                }
+                object account = Field(order, "account");
+                int id = (int)Prop(account, "AccountId");
+                Call(order, "btnAceptOrder_Click");
+                Call(delivery, "lblBtnNewOrder_OpenToReturn");
+                return id;
+            }
+
+            private SuiteForm DeliveryPeople(SuiteForm delivery)
+            {
+                Call(delivery, "btnRefreshDeliveryPersons_Click");
+                Row(Field(delivery, "dgdDeliveryPersons"), "id", "5903");
+                Call(delivery, "lblBtnDelivPersonsAdmin_Click");
+                return Open("DeliveryPeopleAdmin", delivery);
+            }
+
+            private static void FreeDelivery(params int[] slips)
+            {
+                DataHelper db = Db;
+                db.Update("UPDATE restaurant_customer_account SET status = 'C' WHERE pos_type = 2 AND status IN ('A', 'P')");
+                db.Update("UPDATE restaurant_registers SET closed = 1, exit_date = coalesce(exit_date, CURRENT_TIMESTAMP) WHERE employee_id = 5903");
+                foreach (int slip in slips)
+                    db.Update("DELETE FROM restaurant_commands WHERE command_id = " + slip);
+            }
+
+            public string Delivery()
+            {
+                return Run(delegate
+                {
+                    FreeDelivery(901);
+                    SuiteForm delivery = Open("HomeDeliveryForm");
+                    int account = DeliveryOrder(delivery, 0, 901, "RE-001", "RE-003");
+                    Assert.Equal("A/3/2/5904", Text("SELECT status || '/' || account_type || '/' || pos_type || '/' || customer_id FROM restaurant_customer_account WHERE account_id = " + account));
+                    Assert.Equal("RE-001x1:1,RE-003x1:1", Lines(account));
+
+                    // The delivery person starts his shift
+                    SuiteForm people = DeliveryPeople(delivery);
+                    ComboBox zones = (ComboBox)Field(people, "cmbZones");
+                    zones.SelectedIndex = zones.Items.Count - 1;
+                    Call(people, "lblBtnActiveDelivPerson_Click");
+                    Authorise(people);
+                    Call(people, "lblBtnActiveDelivPerson_OpenToReturn");
+                    people.Close();
+                    Assert.Equal("1", Text("SELECT count(*) FROM restaurant_registers WHERE employee_id = 5903 AND closed = 0"));
+
+                    SuiteForm assign = Open("AssignHoldedOrder", delivery);
+                    ((ComboBox)Field(assign, "cmbDeliveryPersons")).SelectedIndex = 0;
+                    foreach (DataRow row in Table(Field(assign, "dgdNotAssignedOrders")).Rows)
+                        row["bool"] = row["customer_account"].ToString() == account.ToString();
+                    Call(assign, "btnAceptAssignOrders_Click");
+                    Assert.Equal("A/5903", Text("SELECT status || '/' || employee_id FROM restaurant_customer_account WHERE account_id = " + account));
+
+                    SuiteForm delivered = Open("DeliveredOrders", delivery);
+                    ((ComboBox)Field(delivered, "cmbDeliveryPersons")).SelectedIndex = 0;
+                    Pump(3);
+                    foreach (DataRow row in Table(Field(delivered, "dgdNotDelivOrders")).Rows)
+                        row["bool"] = row["customer_account"].ToString() == account.ToString();
+                    Call(delivered, "btnAceptDelivOrders_Click");
+                    Assert.Equal("P/true", Text("SELECT status || '/' || (delivered_date IS NOT NULL) FROM restaurant_customer_account WHERE account_id = " + account));
+
+                    // His cut: the orders he delivered paid with the delivery fee, his shift closed
+                    people = DeliveryPeople(delivery);
+                    Call(people, "lblBtnDelivPersonCut_Click");
+                    SuiteForm cut = Open("DeliveryPersonExpensesCut", people);
+                    answer = "OK";
+                    Call(cut, "lblBtnDelivPersonCut_Click");
+                    answer = "";
+                    Authorise(cut);
+                    Call(cut, "lblBtnDelivPersonCut_OpenToReturn");
+                    Assert.Equal("T/170", Text("SELECT a.status || '/' || (SELECT sum(p.grand_total) FROM payment_lines p WHERE p.order_id = a.order_id) " +
+                        "FROM restaurant_customer_account a WHERE a.account_id = " + account));
+                    Assert.Equal("0", Text("SELECT count(*) FROM restaurant_registers WHERE employee_id = 5903 AND closed = 0"));
+                });
+            }
+
+            public string DeliveryPaidAndCancelled()
+            {
+                return Run(delegate
+                {
+                    FreeDelivery(902, 903);
+                    SuiteForm delivery = Open("HomeDeliveryForm");
+                    int pickedUp = DeliveryOrder(delivery, 1, 902, "RE-002");
+                    Assert.Equal("A/4", Text("SELECT status || '/' || account_type FROM restaurant_customer_account WHERE account_id = " + pickedUp));
+                    Row(Field(delivery, "dgdHoldedOrders"), "customer_account", pickedUp.ToString());
+                    Call(delivery, "lblBtnPaidOrder_Click");
+                    SuiteForm paid = Open("HomeDeliveryPaidForm", delivery);
+                    AddPayment(paid, "Efectivo", "100");
+                    Call(paid, "btnSubmitPayment_Click");
+                    Assert.Equal("T/75.4", Text("SELECT a.status || '/' || (SELECT sum(p.grand_total) FROM payment_lines p WHERE p.order_id = a.order_id) " +
+                        "FROM restaurant_customer_account a WHERE a.account_id = " + pickedUp));
+
+                    int cancelled = DeliveryOrder(delivery, 0, 903, "RE-004");
+                    Row(Field(delivery, "dgdHoldedOrders"), "customer_account", cancelled.ToString());
+                    Call(delivery, "lblBtnCancelHoldedOrder_Click");
+                    SuiteForm cancel = Open("HomeDeliveryCancelOrder", delivery);
+                    ComboBox reasons = (ComboBox)Field(cancel, "cmbReason");
+                    if (reasons.Items.Count > 0)
+                        reasons.SelectedIndex = 0;
+                    Call(cancel, "lblBtnAcept_Click");
+                    Authorise(cancel);
+                    Call(cancel, "lblBtnAcept_OpenToReturn");
+                    Call(delivery, "lblBtnCancelHoldedOrder_OpenToReturn");
+                    Assert.Equal("C", Text("SELECT status FROM restaurant_customer_account WHERE account_id = " + cancelled));
+                });
+            }
+
+            private static ArrayList AllControls(Control parent)
+            {
+                return Controls(parent);
+            }
+
+            /// <summary>The report screen searched for today; the first row of its result and of its totals.</summary>
+            private string[] Report(string name)
+            {
+                SuiteForm report = Open("Reportes.Restaurant." + name);
+                foreach (Control control in AllControls(report))
+                {
+                    DateTimePicker date = control as DateTimePicker;
+                    if (date == null)
+                        continue;
+                    if (date.Name.Contains("Min"))
+                    {
+                        date.Checked = true;
+                        date.Value = DateTime.Today;
+                    }
+                    else if (date.Name.Contains("Max"))
+                    {
+                        date.Checked = true;
+                        date.Value = DateTime.Today.AddDays(1).AddSeconds(-1);
+                    }
+                }
+                Call(report, "buttonSearch_Click");
+                DataTable result = Table(Field(report, "dataGridResult"));
+                Assert.True(result != null && result.Rows.Count > 0, name + " found nothing: " + string.Join("|", (string[])messages.ToArray(typeof(string))));
+                Call(report, "btnPrint_Click");
+                report.Close();
+                Pump(3);
+                return Array.ConvertAll(result.Rows[0].ItemArray, x => x.ToString());
+            }
+
+            public string Reports()
+            {
+                return Run(delegate
+                {
+                    Free(7, 130, 131);
+                    int account = Order(7, 130, "RE-001");
+                    SuiteForm screen = AccountScreen(account);
+                    PrintToPending(screen);
+                    SuiteForm payment = PaymentScreen(account);
+                    AddPayment(payment, "Efectivo", "110.20");
+                    Call(payment, "btnSubmitPayment_Click");
+                    Assert.Equal("T", Text("SELECT status FROM restaurant_customer_account WHERE account_id = " + account));
+                    int number = Convert.ToInt32(Scalar("SELECT account_number FROM restaurant_customer_account WHERE account_id = " + account));
+                    decimal paidToday = Convert.ToDecimal(Scalar("SELECT sum(o.grand_total) FROM restaurant_customer_account a JOIN orders o ON o.order_id = a.order_id " +
+                        "WHERE a.status IN ('T', 'D') AND a.pos_type = 1 AND a.final_date >= CURRENT_DATE"));
+
+                    SuiteForm sales = Open("Reportes.Restaurant.RestaurantSalesReportForm");
+                    foreach (string picker in new string[] { "dtpMinDate", "dtpMaxDate" })
+                    {
+                        DateTimePicker date = (DateTimePicker)Field(sales, picker);
+                        date.Checked = true;
+                        date.Value = picker == "dtpMinDate" ? DateTime.Today : DateTime.Today.AddDays(1).AddSeconds(-1);
+                    }
+                    Call(sales, "buttonSearch_Click");
+                    DataTable rows = Table(Field(sales, "dataGridResult"));
+                    Assert.Contains(rows.Rows.Cast<DataRow>(), r => r["folio"].ToString() == number.ToString() && Convert.ToDecimal(r["total"]) == 110.2m);
+                    DataTable totals = Table(Field(sales, "dataGrid1"));
+                    Assert.Equal(paidToday, Math.Round(Convert.ToDecimal(totals.Rows[0]["total"]), 2));
+                    Call(sales, "btnPrint_Click");
+                    Assert.Contains("Enchiladas", Report("RestaurantProductsReportForm")[1]);
+                    Assert.Equal("Juan Pérez", Report("RestaurantWaiterReportForm")[0]);
+                    Report("RestaurantCmdsReportForm");
+                    Report("RestaurantAdministrator");
+                    Assert.True(System.IO.File.Exists(AppDomain.CurrentDomain.BaseDirectory + "../Common/reports/source/html/RestaurantSalesRep.html"));
+                });
+            }
+
+            public string WaiterRefusals()
+            {
+                return Run(delegate
+                {
+                    Free(8, 140);
+                    SuiteForm waiter = Open("POSWaiterForm");
+                    int registers = Convert.ToInt32(Scalar("SELECT count(*) FROM restaurant_registers WHERE employee_id = 5901"));
+                    Call(waiter, "pBtnBtnMesIniRegEntrada_Click");
+                    Key(waiter, "pmTxtRegMMesero", "mesero");
+                    Key(waiter, "pmTxtRegMPass", "0000");
+                    Call(waiter, "pBtnBtnRegMAceptar_Click");
+                    Assert.True(Said("El Usuario/Password no es válido"));
+                    Assert.Equal(registers, Convert.ToInt32(Scalar("SELECT count(*) FROM restaurant_registers WHERE employee_id = 5901")));
+
+                    Db.Update("UPDATE restaurant_tables SET usr_id = 5901, assigned = 1 WHERE store_id = 1 AND table_number = 8");
+                    int account = Order(8, 140, "RE-004");
+                    Call(waiter, "pBtnBtnRegMRegresar_Click");
+                    Key(waiter, "pmTxtMesIniCampoMesero", "mesero");
+                    Call(waiter, "pBtnBtnMesIniAceptar_Click");
+                    Call(waiter, "TableButtonSelection_Click", TableButton(waiter, 8), EventArgs.Empty);
+                    Assert.Equal("panelFrmComanda", Front(waiter));
+                    // The slip already used on the table is refused
+                    Key(waiter, "pmTxtComandaNueva", "140");
+                    Call(waiter, "pBtnComandaAceptar_Click");
+                    Assert.True(Said("La comanda ya fue usada"));
+                    Assert.Equal("panelFrmComanda", Front(waiter));
+                    // Another waiter's slip is refused
+                    Key(waiter, "pmTxtComandaNueva", "250");
+                    Call(waiter, "pBtnComandaAceptar_Click");
+                    Assert.True(Said("La commanda no puede ser usada por el mesero"));
+                    // A command with no products is not sent
+                    Key(waiter, "pmTxtComandaNueva", "141");
+                    Call(waiter, "pBtnComandaAceptar_Click");
+                    Call(waiter, "pBtnSProdProsComanda_Click");
+                    Assert.True(Said("No hay productos en la comanda"));
+                    Assert.Equal("RE-004x1:1", Lines(account));
+                    Assert.Equal("0", Text("SELECT count(*) FROM restaurant_commands WHERE command_id = 141"));
+                    Free(8);
+                });
+            }
+
+            public string AccountRefusals()
+            {
+                return Run(delegate
+                {
+                    Free(3, 150, 151);
+                    int account = Order(3, 150, "RE-002");
+                    SuiteForm screen = AccountScreen(account);
+                    PrintToPending(screen);
+                    SuiteForm payment = PaymentScreen(account);
+                    AddPayment(payment, "Efectivo", "50");
+                    Call(payment, "btnSubmitPayment_Click");
+                    Assert.True(Said("No se ha completado el pago"));
+                    Assert.Equal("P", Text("SELECT status FROM restaurant_customer_account WHERE account_id = " + account));
+                    payment.Close();
+                    Free(3);
+
+                    // An account whose only product was cancelled is not left pending
+                    int empty = Order(3, 151, "RE-003");
+                    Db.Update("UPDATE holded_order_lines SET mode = 9 WHERE holded_order_id IN (SELECT holded_order_id FROM holded_orders WHERE account_id = " + empty + ")");
+                    screen = AccountScreen(empty);
+                    PrintToPending(screen);
+                    Assert.True(Said("No se puede imprimir una cuenta que no tiene productos"));
+                    Assert.Equal("A", Text("SELECT status FROM restaurant_customer_account WHERE account_id = " + empty));
+                    Free(3);
+                });
             }
         }
     }
