@@ -25,7 +25,7 @@ namespace Pritelor.Next.Windows.Forms
 	public class DataGrid : System.Windows.Forms.DataGrid
 	{
 		/// <summary>The column that UseCheckBoxColumn adds to the table.</summary>
-		public const string CHECKBOX_COLUMN = "selected";
+		public const string CHECKBOX_COLUMN = "bool";
 
 		private DataView view;
 		private DataHelper dataHelper;
@@ -173,7 +173,7 @@ namespace Pritelor.Next.Windows.Forms
 			}
 		}
 
-		/// <summary>The table gets a check box column ("selected") to pick rows with.</summary>
+		/// <summary>The table gets a check box column ("bool", the name the screens write to) to pick rows with.</summary>
 		public bool UseCheckBoxColumn
 		{
 			get { return useCheckBoxColumn; }
@@ -668,7 +668,17 @@ namespace Pritelor.Next.Windows.Forms
 			GridTableStylesCollection styles = base.TableStyles;
 			if (styles.Contains(view.Table.TableName) && CurrentCell.ColumnNumber >= 0
 				&& CurrentCell.ColumnNumber < styles[view.Table.TableName].GridColumnStyles.Count)
-				EndEdit(styles[view.Table.TableName].GridColumnStyles[CurrentCell.ColumnNumber], CurrentRowIndex, false);
+			{
+				// Mono commits the cell before it repaints the row's header, which fails for a row
+				// the grid has not laid out yet (added by code); the value is kept either way.
+				try
+				{
+					EndEdit(styles[view.Table.TableName].GridColumnStyles[CurrentCell.ColumnNumber], CurrentRowIndex, false);
+				}
+				catch (IndexOutOfRangeException)
+				{
+				}
+			}
 			return UpdateTable(view.Table, dataHelper, insertCommand, updateCommand, deleteCommand);
 		}
 
