@@ -26,14 +26,24 @@ INSERT INTO stores_payment_type (store_id, payment_type_id)
   SELECT 1, 2 WHERE NOT EXISTS (SELECT 1 FROM stores_payment_type WHERE store_id = 1 AND payment_type_id = 2);
 
 INSERT INTO products (product_id, code, name, description, sat_code, tax_id, unit_id, base_unit_id, base_price, unitary_cost,
-                      type, inventariable, activated, deleted, created, updated)
-  VALUES (5701, 'VTA-001', 'Refresco 600 ml', 'Refresco 600 ml', '50202306', 1, 1, 1, 17.40, 9.00, 0, 1, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP),
-         (5702, 'VTA-002', 'Instalación', 'Servicio de instalación', '72151500', 1, 1, 1, 500.00, 0, 1, 0, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP)
+                      type, inventariable, stock_manage_id, activated, deleted, created, updated)
+  VALUES (5701, 'VTA-001', 'Refresco 600 ml', 'Refresco 600 ml', '50202306', 1, 1, 1, 17.40, 9.00, 0, 1, 1, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP),
+         (5702, 'VTA-002', 'Instalación', 'Servicio de instalación', '72151500', 1, 1, 1, 500.00, 0, 1, 0, 1, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP)
   ON CONFLICT DO NOTHING;
 INSERT INTO price_lists (price_list_id, product_id, store_id, currency_id, actual_price, price_amt, deleted)
-  SELECT l.id, p.product_id, 1, 1, p.base_price, p.base_price, 0 FROM products p, (VALUES (1), (12)) l(id)
+  SELECT 1, p.product_id, 1, 1, p.base_price, p.base_price, 0 FROM products p
    WHERE p.product_id IN (5701, 5702)
-     AND NOT EXISTS (SELECT 1 FROM price_lists x WHERE x.price_list_id = l.id AND x.product_id = p.product_id);
+     AND NOT EXISTS (SELECT 1 FROM price_lists l WHERE l.price_list_id = 1 AND l.product_id = p.product_id);
+-- List 12 (the orders screen's) holds every product at its base price
+INSERT INTO price_lists (price_list_id, product_id, store_id, currency_id, actual_price, price_amt, deleted)
+  SELECT 12, p.product_id, 1, 1, p.base_price, p.base_price, 0 FROM products p
+   WHERE NOT EXISTS (SELECT 1 FROM price_lists l WHERE l.price_list_id = 12 AND l.product_id = p.product_id);
+
+-- Stock of the sold product in warehouse 1 (the sales location, -2, of the point of sale's stock)
+INSERT INTO stock_lines (product_id, wrhs_id, quantity, initial_quantity, unitary_cost, currency_id, condition_id, prod_status_id, serial_id,
+                         loctn_id, status, deleted, created)
+  SELECT 5701, 1, 200, 200, 9.00, 1, 0, 0, -1, -2, 1, 0, CURRENT_TIMESTAMP
+   WHERE NOT EXISTS (SELECT 1 FROM stock_lines WHERE product_id = 5701 AND wrhs_id = 1);
 
 INSERT INTO business_partners (bpartner_id, code, name, legal_name, legal_code, address, emails, activated, deleted, created, updated)
   VALUES (5701, 'C5701', 'Comercial del Norte', 'Comercial del Norte SA de CV', 'CNO010101AB1', 'Av. Juárez 100', 'compras@cliente.example',

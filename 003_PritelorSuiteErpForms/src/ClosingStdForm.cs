@@ -434,7 +434,7 @@ namespace Pritelor.Suite.Erp.Forms
 				PlainLayout.NewPanel(label3, lblFirst, label4, lblLast, label5, lblTrans, lblMessage),
 				lblCode, dgdPayments, dgdProducts, lblTotals, dgdTotalPayments, dgdTotalProducts, panelComments,
 				PlainLayout.NewPanel(btnSave, btnPrint, btnRefresh, btnRestarOrderNum, btnCancel) });
-			tabPageDetail.Controls.Add(detail);
+			panelDetailContent.Controls.Add(detail);
 
 			buttonSearch.Click += new System.EventHandler(buttonSearch_Click);
 			buttonClear.Click += new System.EventHandler(buttonClear_Click);

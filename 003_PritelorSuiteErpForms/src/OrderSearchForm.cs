@@ -406,8 +406,7 @@ namespace Pritelor.Suite.Erp.Forms {
 			detail.WrapContents = false;
 			detail.AutoScroll = true;
 			detail.Controls.AddRange(new Control[] { lblOrderDet, dgdOrder, lblOrderLinesDet, dgdOrderLines, lblPaymentLineDet, dgdPayments, dgdAdmnTotals, panelCancelSale });
-			tabPageDetail.Controls.Add(detail);
-			panelDetailContent.Controls.Add(dgdAdmnTotals);
+			panelDetailContent.Controls.Add(detail);
 
 			buttonSearch.Click += new EventHandler(buttonSearch_Click);
 			buttonClear.Click += new EventHandler(buttonClear_Click);

@@ -35,6 +35,23 @@ namespace Pritelor.Next.Windows.Forms
 			container.Add(this);
 		}
 
+		/// <summary>
+		/// With whole rows selected, the row of the new current cell is selected before the change
+		/// is raised, as the framework does (a click on a row selects it alone, or beside the others
+		/// with Control or Shift): Mono selects it only afterwards, and the screens' handlers of the
+		/// change read SelectedRows.
+		/// </summary>
+		protected override void OnCurrentCellChanged(EventArgs e)
+		{
+			if (SelectionMode == DataGridViewSelectionMode.FullRowSelect && CurrentRow != null && !CurrentRow.Selected)
+			{
+				if (!MultiSelect || (Control.ModifierKeys & (Keys.Control | Keys.Shift)) == Keys.None)
+					ClearSelection();
+				CurrentRow.Selected = true;
+			}
+			base.OnCurrentCellChanged(e);
+		}
+
 		public DataHelper DataHelper
 		{
 			get { return dataHelper; }
