@@ -163,7 +163,8 @@ namespace Pritelor.Suite.Forms
 
 		/// <summary>
 		/// Finds the type among the loaded assemblies, else in the assembly named as its namespace
-		/// (Pritelor.Suite.Erp.Forms.X in Pritelor.Suite.Erp.Forms).
+		/// or the nearest namespace that holds it (Pritelor.Suite.Erp.Forms.X and
+		/// Pritelor.Suite.Erp.Forms.Compras.X in Pritelor.Suite.Erp.Forms).
 		/// </summary>
 		private static Type FindType(string typeName)
 		{
@@ -173,7 +174,20 @@ namespace Pritelor.Suite.Forms
 				if (type != null)
 					return type;
 			}
-			return Assembly.Load(typeName.Substring(0, typeName.LastIndexOf('.'))).GetType(typeName, true);
+			string name = typeName.Substring(0, typeName.LastIndexOf('.'));
+			while (true)
+			{
+				try
+				{
+					return Assembly.Load(name).GetType(typeName, true);
+				}
+				catch (FileNotFoundException)
+				{
+					if (name.LastIndexOf('.') < 0)
+						throw;
+					name = name.Substring(0, name.LastIndexOf('.'));
+				}
+			}
 		}
 
 		/// <summary>Appends the failure to LogFileName; a failure to write is ignored.</summary>

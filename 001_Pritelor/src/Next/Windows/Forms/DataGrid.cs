@@ -28,6 +28,7 @@ namespace Pritelor.Next.Windows.Forms
 		public const string CHECKBOX_COLUMN = "selected";
 
 		private DataView view;
+		private bool rejoining;
 		private DataHelper dataHelper;
 		private Pritelor.Next.Collections.Hashtable columnHashTable;
 		private string insertCommand;
@@ -85,6 +86,7 @@ namespace Pritelor.Next.Windows.Forms
 					if (useCheckBoxColumn && !table.Columns.Contains(CHECKBOX_COLUMN))
 						table.Columns.Add(CHECKBOX_COLUMN, typeof(bool)).DefaultValue = false;
 					view = new DataView(table);
+					view.ListChanged += new ListChangedEventHandler(ViewListChanged);
 					ApplyViewRules();
 					base.DataSource = view;
 					if (useCheckBoxColumn)
@@ -496,12 +498,56 @@ namespace Pritelor.Next.Windows.Forms
 				style = new DataGridTableStyle();
 				base.TableStyles.Add(style);
 			}
+			bool shown = view != null && base.TableStyles.Contains(style);
+			DataGridColumnStyle edited = shown && CurrentCell.ColumnNumber >= 0 && CurrentCell.ColumnNumber < style.GridColumnStyles.Count
+				? style.GridColumnStyles[CurrentCell.ColumnNumber] : null;
 			ArrayList columns = new ArrayList(style.GridColumnStyles);
 			columns.Remove(column);
 			columns.Insert(Math.Max(0, Math.Min(index, columns.Count)), column);
-			style.GridColumnStyles.Clear();
-			foreach (DataGridColumnStyle each in columns)
-				style.GridColumnStyles.Add(each);
+			rejoining = true;
+			try
+			{
+				style.GridColumnStyles.Clear();
+				foreach (DataGridColumnStyle each in columns)
+					style.GridColumnStyles.Add(each);
+			}
+			finally
+			{
+				rejoining = false;
+			}
+			if (shown)
+				Rejoin(style, edited);
+		}
+
+		/// <summary>A change of the columns of the table style shown: the style joins the grid again.</summary>
+		private void ColumnStylesChanged(object sender, CollectionChangeEventArgs e)
+		{
+			if (rejoining || view == null || !base.TableStyles.Contains(view.Table.TableName))
+				return;
+			DataGridTableStyle style = base.TableStyles[view.Table.TableName];
+			if (style.GridColumnStyles == sender)
+				Rejoin(style, e.Action == CollectionChangeAction.Remove ? e.Element as DataGridColumnStyle : null);
+		}
+
+		/// <summary>
+		/// Mono binds the columns of a table style to the rows (and lays them out) only when the
+		/// style joins the grid, and keeps the editor of a cell shown after its column moves or
+		/// goes: the style joins the grid again and the editor of that column is put away.
+		/// </summary>
+		private void Rejoin(DataGridTableStyle style, DataGridColumnStyle edited)
+		{
+			rejoining = true;
+			try
+			{
+				base.TableStyles.Remove(style);
+				base.TableStyles.Add(style);
+			}
+			finally
+			{
+				rejoining = false;
+			}
+			if (edited != null && CurrentRowIndex >= 0)
+				EndEdit(edited, CurrentRowIndex, true);
 		}
 
 		/// <summary>Puts a column style in place of the column's own, at its position (at the end when it has none).</summary>
@@ -600,6 +646,7 @@ namespace Pritelor.Next.Windows.Forms
 
 			DataGridTableStyle style = new DataGridTableStyle();
 			style.MappingName = mappingName;
+			style.GridColumnStyles.CollectionChanged += new CollectionChangeEventHandler(ColumnStylesChanged);
 			if (view.Table.Columns.Contains(CHECKBOX_COLUMN))
 				style.GridColumnStyles.Add(ColumnStyle(view.Table.Columns[CHECKBOX_COLUMN]));
 			foreach (DataColumn column in view.Table.Columns)
@@ -898,6 +945,21 @@ namespace Pritelor.Next.Windows.Forms
 		}
 
 		#endregion
+
+		/// <summary>
+		/// Mono's grid goes to the first row added to an empty list before it makes a place for
+		/// the row, fails there and shows no row from then on: the grid takes the list again
+		/// first (this handler joins the view before the grid's list manager does).
+		/// </summary>
+		private void ViewListChanged(object sender, ListChangedEventArgs e)
+		{
+			if (e.ListChangedType == ListChangedType.ItemAdded && sender == view && view.Count == 1
+				&& !(view.AllowNew && !ReadOnly) && base.DataSource == view)
+			{
+				base.DataSource = null;
+				base.DataSource = view;
+			}
+		}
 
 		private void ApplyViewRules()
 		{
