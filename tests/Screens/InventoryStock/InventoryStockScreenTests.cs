@@ -1,0 +1,269 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Windows.Forms;
+using Pritelor.Api.Database;
+using Pritelor.Suite.Tests.Pritelor;
+using Pritelor.Suite.Tests.Security;
+using Xunit;
+using static Pritelor.Suite.Tests.Screens.InventoryMoves.InventoryScreens;
+
+namespace Pritelor.Suite.Tests.Screens.InventoryStock
+{
+    /// <summary>
+    /// The counts, adjustments, stock, kardex and processes of the inventory through their screens,
+    /// as the main form opens them; the stock they leave is read from the database.
+    /// </summary>
+    [Collection("Session")]
+    public class InventoryStockScreenTests
+    {
+
+        [Fact]
+        public void QuantityAdjustmentSetsTheStockOfItsLine()
+        {
+            string failure = ProgramDomain.Create<Probe>().Adjustment();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void CountOfLessThanTheStockTakesTheDifferenceOut()
+        {
+            string failure = ProgramDomain.Create<Probe>().Count();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void StockOfAProductIsFoundTotalledPerMonthAndValued()
+        {
+            string failure = ProgramDomain.Create<Probe>().Stock();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void KardexShowsTheMovesOfAProductWithTheStockTheyLeft()
+        {
+            string failure = ProgramDomain.Create<Probe>().Kardex();
+            Assert.True(failure == "", failure);
+        }
+
+        public class Probe : MarshalByRefObject
+        {
+            private static decimal Stock(DataHelper db, string product, string cost)
+            {
+                return Convert.ToDecimal(db.QueryScalar("SELECT COALESCE(sum(s.quantity), 0) FROM stock_lines s JOIN products p ON p.product_id = s.product_id " +
+                    "WHERE s.wrhs_id = 1 AND s.loctn_id = 1 AND p.code = '" + product + "' AND s.unitary_cost = " + cost + " AND COALESCE(s.deleted, 0) = 0"));
+            }
+
+            /// <summary>
+            /// A count of warehouse 1 started, 3 pieces counted of CMP-002 whose stock holds 5, compared
+            /// and taken into the inventory: an exit of 2 leaves 3; the count closed gives the final inventory of 3.
+            /// </summary>
+            public string Count()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    ArrayList messages = AnswerMessages();
+                    db.Update("UPDATE stock_lines SET quantity = 0 WHERE wrhs_id = 1 AND product_id = (SELECT product_id FROM products WHERE code = 'CMP-002')");
+                    PutStock(db, "CMP-002", 5, 6.5m);
+                    global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                    Form screen = Open(parent, "InventoryCountOpForm");
+                    Call(screen, "buttonAdd_Click");
+                    Select(screen, "cmbWarehouseID", 1);
+                    Call(screen, "cmbWarehouseID_SelectedIndexChanged", null, EventArgs.Empty);
+                    Select(screen, "cmbLocationID", 1);
+                    Select(screen, "cmbProductConditionID", 0);
+                    Select(screen, "cmbAdmnStatus", 1);
+                    Text(screen, "mskQty", "3");
+                    Text(screen, "mskProdCode", "CMP-002");
+                    Call(screen, "mskProdCode_KeyUp", null, new KeyEventArgs(Keys.Return));
+                    string all = string.Join(" | ", messages.ToArray());
+                    Assert.True(3 == Stock(db, "CMP-002", "6.5"), all);
+                    Unprint("InventoryDifferenceRep.html");
+                    Call(screen, "btnCompareResults_Click");
+                    Call(screen, "btnPrint_Click");
+                    string printed = Printed("InventoryDifferenceRep.html");
+                    Assert.Contains("CMP-002", printed);
+                    Assert.DoesNotContain("@less_qty@", printed);
+                    Assert.Equal("1", Scalar(db, "SELECT l.adjusted FROM inventory_differences_lines_op l JOIN products p ON p.product_id = l.product_id " +
+                        "WHERE p.code = 'CMP-002' ORDER BY l.inv_diffln_id DESC LIMIT 1"));
+
+                    Select(screen, "cmbAdmnStatus", 2);
+                    Call(screen, "btnSave_Click");
+                    all = string.Join(" | ", messages.ToArray());
+                    Assert.Equal("2", Scalar(db, "SELECT d.status FROM inventory_differences_op d JOIN inventory_differences_lines_op l ON l.inv_diff_id = d.inv_diff_id " +
+                        "JOIN products p ON p.product_id = l.product_id WHERE p.code = 'CMP-002' ORDER BY d.inv_diff_id DESC LIMIT 1"));
+                    DataTable final = Table(Field(screen, "dgdAdmnFinalInventory"));
+                    Assert.True(final != null && final.Rows.Count == 1, all);
+                    Assert.Equal("3", Convert.ToDecimal(final.Rows[0]["quantity"]).ToString("0.##"));
+                    screen.Close();
+                });
+            }
+
+            private static decimal Sum(DataTable table, string column)
+            {
+                decimal sum = 0;
+                foreach (DataRow row in table.Rows)
+                    sum += Convert.ToDecimal(row[column]);
+                return sum;
+            }
+
+            /// <summary>
+            /// The stock of CMP-002 in warehouse 1 found and printed; the totals of the warehouse saved
+            /// as the month's stock, which the monthly report shows; the inventory valued.
+            /// </summary>
+            public string Stock()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    ArrayList messages = AnswerMessages();
+                    db.Update("UPDATE stock_lines SET quantity = 0 WHERE wrhs_id = 1 AND product_id = (SELECT product_id FROM products WHERE code = 'CMP-002')");
+                    PutStock(db, "CMP-002", 5, 6.5m);
+                    PutStock(db, "CMP-002", 2, 7m);
+                    global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                    Form screen = Open(parent, "StockStdForm");
+                    Text(screen, "mskTxtProductCode", "CMP-002");
+                    Call(screen, "mskTxtProductCode_Leave");
+                    Select(screen, "cmbWarehouseID", 1);
+                    Call(screen, "buttonSearch_Click");
+                    string all = string.Join(" | ", messages.ToArray());
+                    DataTable found = Table(Field(screen, "dataGridResult"));
+                    Assert.True(found != null && found.Rows.Count > 0, all);
+                    Assert.Equal("7", Sum(found, "quantity").ToString("0.##"));
+
+                    Unprint("StockRepDoc.html");
+                    Call(screen, "buttonPrint_Click");
+                    Assert.Contains("CMP-002", Printed("StockRepDoc.html"));
+
+                    // The month's totals take no product, condition nor status filter.
+                    Text(screen, "mskTxtProductCode", "");
+                    Call(screen, "mskTxtProductCode_Leave");
+                    Select(screen, "cmbProductConditionID", -1);
+                    Select(screen, "cmbProductStatusID", -1);
+                    db.Update("DELETE FROM monthly_stock_lines WHERE monthly_stock_id IN (SELECT monthly_stock_id FROM monthly_stock WHERE wrhs_id = 1)");
+                    db.Update("DELETE FROM monthly_stock WHERE wrhs_id = 1");
+                    int totals = -1;
+                    ArrayList failures = OnShown("StockTotalsForm", delegate(Form dialog)
+                    {
+                        totals = Table(Field(dialog, "dgdWarehouseTotals")).Rows.Count;
+                        Call(dialog, "btnSave_Click");
+                    });
+                    Call(screen, "buttonAdd_Click");
+                    all = string.Join(" | ", messages.ToArray()) + string.Join(" | ", failures.ToArray());
+                    Assert.True(totals > 0, all);
+                    Assert.True("1" == Scalar(db, "SELECT count(*) FROM monthly_stock WHERE wrhs_id = 1 AND year_month = to_char(current_date, 'YYYY/MM')"), all);
+                    screen.Close();
+
+                    Form monthly = Open(parent, "Inventarios.MonthlyStockReportForm");
+                    Select(monthly, "cmbWarehouse", 1);
+                    Call(monthly, "btnSearch_Click");
+                    DataTable months = Table(Field(monthly, "dgdResult"));
+                    Assert.True(months != null && months.Rows.Count == 1, string.Join(" | ", messages.ToArray()));
+                    monthly.Close();
+
+                    // The value of the day that each move of the stock keeps.
+                    global::Pritelor.Suite.Core.General.StockLine line = new global::Pritelor.Suite.Core.General.StockLine();
+                    line.DataHelper = db;
+                    Assert.True(line.UpdateDailyStockValue("1", "1", parent.AppSession.UserId));
+                    Form value = Open(parent, "Inventarios.InventoryValueReportForm");
+                    Select(value, "cmbWarehouse", 1);
+                    Call(value, "buttonSearch_Click");
+                    DataTable values = Table(Field(value, "dataGridResult"));
+                    Assert.True(values != null && values.Rows.Count > 0, string.Join(" | ", messages.ToArray()));
+                    Unprint("InventoryValueReport.html");
+                    Call(value, "buttonApply_Click");
+                    Assert.Contains(DateTime.Today.ToString("dd/MM/yyyy"), Printed("InventoryValueReport.html"));
+                    value.Close();
+                });
+            }
+
+            /// <summary>
+            /// A quantity adjustment through its screen of the pieces of the product at the cost given
+            /// in place 1 of warehouse 1, which hold available, to the final quantity, saved and executed.
+            /// </summary>
+            private static void AdjustQuantity(global::Pritelor.Suite.Forms.SuiteForm parent, string product, string cost, string available, string final)
+            {
+                Form screen = Open(parent, "AdjustmentStdForm");
+                Call(screen, "buttonAdd_Click");
+                Select(screen, "cmbAdmnType", 0);
+                Call(screen, "cmbAdmnType_SelectedIndexChanged");
+                Select(screen, "cmbAdmnMotiveID", 1);
+                Select(screen, "cmbAdmnWarehouseID", 1);
+                Call(screen, "cmbAdmnWarehouseID_SelectedIndexChanged");
+                Text(screen, "mskTxtAdmnProductCode", product);
+                Call(screen, "mskTxtAdmnProductCode_Leave");
+                Select(screen, "cmbAdmnConditionID", 0);
+                Select(screen, "cmbAdmnProductStatusID", 0);
+                Select(screen, "cmbAdmnLocationID", 1);
+                Text(screen, "mskTxtAdmnUnitaryCost", cost);
+                Select(screen, "cmbAdmnCurrencyID", 1);
+                Call(screen, "GetAvailableStock");
+                Assert.Equal(available, Convert.ToDecimal(((Control)Field(screen, "mskTxtAdmnQuantityAvailable")).Text).ToString("0.##"));
+                Text(screen, "mskTxtAdmnFinalQuantity", final);
+                Call(screen, "btnAdmnSaveAndExecute_Click");
+                screen.Close();
+            }
+
+            /// <summary>
+            /// An adjustment of CMP-001 from 4 to 6 pieces, then its kardex in warehouse 1: its stock, and
+            /// its last move, the adjustment of +2, which leaves 2 more than the move before it.
+            /// </summary>
+            public string Kardex()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    ArrayList messages = AnswerMessages();
+                    db.Update("UPDATE stock_lines SET quantity = 0 WHERE unitary_cost = 3.75");
+                    PutStock(db, "CMP-001", 4, 3.75m);
+                    global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                    AdjustQuantity(parent, "CMP-001", "3.75", "4", "6");
+                    string code = Scalar(db, "SELECT code FROM adjustments ORDER BY adjmnt_id DESC LIMIT 1");
+
+                    Form screen = Open(parent, "ProductkardexForm");
+                    Text(screen, "mskTxtMPTPFCode", "CMP-001");
+                    Call(screen, "mskTxtMPTPFCode_Leave");
+                    Call(screen, "btnMPTPFSearch_Click");
+                    Select(screen, "cmbWPWarehouse", 1);
+                    Call(screen, "btnWPRefresh_Click");
+                    string all = string.Join(" | ", messages.ToArray());
+                    DataTable stock = Table(Field(screen, "dgdWPStock"));
+                    Assert.True(stock != null && stock.Select("quantity = 6 AND unitary_cost = 3.75").Length == 1, all);
+                    DataTable moves = Table(Field(screen, "dgdWPMovements"));
+                    Assert.True(moves != null && moves.Rows.Count > 0, all);
+                    DataRow last = moves.Rows[moves.Rows.Count - 1];
+                    Assert.Equal(code, last["document"].ToString());
+                    Assert.Equal("Ajuste", last["movement"].ToString());
+                    Assert.Equal(2m, Convert.ToDecimal(last["quantity"]));
+                    decimal before = moves.Rows.Count > 1 ? Convert.ToDecimal(moves.Rows[moves.Rows.Count - 2]["stock"]) : 0;
+                    Assert.Equal(before + 2, Convert.ToDecimal(last["stock"]));
+                    screen.Close();
+                });
+            }
+
+            /// <summary>A quantity adjustment of the 5 pieces of CMP-002 at 7.25 to 9, saved and executed, and its report.</summary>
+            public string Adjustment()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    ArrayList messages = AnswerMessages();
+                    db.Update("UPDATE stock_lines SET quantity = 0 WHERE unitary_cost = 7.25");
+                    PutStock(db, "CMP-002", 5, 7.25m);
+                    global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                    AdjustQuantity(parent, "CMP-002", "7.25", "5", "9");
+                    Assert.True(9 == Stock(db, "CMP-002", "7.25"), string.Join(" | ", messages.ToArray()));
+
+                    Form report = Open(parent, "AdjustmentReportForm");
+                    Select(report, "cmbAdjustmentType", 0);
+                    Select(report, "cmbAdjustmentMotive", 1);
+                    Call(report, "buttonSearch_Click");
+                    DataTable found = Table(Field(report, "dataGridResult"));
+                    Assert.True(found != null && found.Rows.Count > 0, string.Join(" | ", messages.ToArray()));
+                    report.Close();
+                });
+            }
+        }
+    }
+}
