@@ -352,7 +352,6 @@ ALTER TABLE inv_process_lines ADD COLUMN IF NOT EXISTS type varchar;
 ALTER TABLE inv_process_lines ADD COLUMN IF NOT EXISTS unitary_cost numeric;
 ALTER TABLE inv_process_lines ADD COLUMN IF NOT EXISTS updated timestamp;
 ALTER TABLE inv_process_lines ADD COLUMN IF NOT EXISTS updated_by integer;
-ALTER TABLE products ADD COLUMN IF NOT EXISTS brand_id integer;
 ALTER TABLE transaction_lines ADD COLUMN IF NOT EXISTS serial_id integer;
 
 -- Imported lines of purchase orders

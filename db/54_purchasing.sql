@@ -13,3 +13,10 @@ CREATE TABLE IF NOT EXISTS supplier_brands (
   brand_id integer,
   created timestamp DEFAULT CURRENT_TIMESTAMP
 );
+
+-- The types of a quotation process (QuoteProcess), which become the type of the orders made from it
+-- (1 national, 2 import, as po_type)
+CREATE TABLE IF NOT EXISTS qtn_process_type (
+  qtp_type_id integer PRIMARY KEY,
+  name varchar
+);

@@ -30,6 +30,9 @@ INSERT INTO workflow_processes (process_id, name, form_name, ugroup_id)
   WHERE ugroups.name = 'Administradores'
 ON CONFLICT DO NOTHING;
 
+-- The types of a quotation process, as the orders' types
+INSERT INTO qtn_process_type (qtp_type_id, name) VALUES (1, 'Nacional'), (2, 'Importación') ON CONFLICT DO NOTHING;
+
 -- Two suppliers (their mail goes to the SMTP stand-in), the brand they sell, four products of it in
 -- pieces with IVA 16%, each supplier's prices, and the maximum and minimum of the products in
 -- warehouse 1, with a little stock (the first two are below their minimum)
@@ -49,8 +52,8 @@ INSERT INTO supplier_brands (supplier_id, brand_id)
   SELECT s.supplier_id, br.brand_id FROM suppliers s, brands br
   WHERE s.code IN ('PRV-CMP1', 'PRV-CMP2') AND br.code = 'CMP';
 INSERT INTO products (product_id, code, name, manufacturer_code, tax_id, unit_id, purchase_base_price, base_price, currency_id,
-    branch_id, brand_id, stock_manage_id, activated, deleted, created)
-  SELECT nextval('sq_products'), p.code, p.name, p.original, 1, 1, p.cost, p.cost * 1.5, 1, br.brand_id, br.brand_id, 1, 1, 0, CURRENT_TIMESTAMP
+    branch_id, stock_manage_id, activated, deleted, created)
+  SELECT nextval('sq_products'), p.code, p.name, p.original, 1, 1, p.cost, p.cost * 1.5, 1, br.brand_id, 1, 1, 0, CURRENT_TIMESTAMP
   FROM brands br, (VALUES ('CMP-001', 'Tornillo 1/4"', 'T-14', 1.50), ('CMP-002', 'Tuerca 1/4"', 'TU-14', 0.80),
                           ('CMP-003', 'Varilla 3/8"', 'V-38', 95.00), ('CMP-004', 'Alambre recocido kg', 'AR-1', 32.00)) AS p(code, name, original, cost)
   WHERE br.code = 'CMP' AND NOT EXISTS (SELECT 1 FROM products x WHERE x.code = p.code);

@@ -483,8 +483,8 @@ namespace Pritelor.Suite.Erp.Forms.Compras
 				dgdProcesses.SetColumnNames();
 				dgdProcesses.AllowNewRow = false;
 				dgdProcesses.VoidEdit = true;
-				if (((DataTable)dgdProcesses.DataSource).Rows.Count > 0)
-					LoadProcess(((DataTable)dgdProcesses.DataSource).Rows[0]);
+				if (dgdProcesses.View.Table.Rows.Count > 0)
+					LoadProcess(dgdProcesses.View.Table.Rows[0]);
 			}
 		}
 
@@ -530,21 +530,21 @@ namespace Pritelor.Suite.Erp.Forms.Compras
 				dgdQuotations.SetColumnNames();
 				dgdQuotations.AllowNewRow = false;
 				dgdQuotations.VoidEdit = true;
-				if (((DataTable)dgdQuotations.DataSource).Rows.Count > 0)
-					reqQuotation.LoadQuotation(processLocalCode, ((DataTable)dgdQuotations.DataSource).Rows[0]["local_code"].ToString());
+				if (dgdQuotations.View.Table.Rows.Count > 0)
+					reqQuotation.LoadQuotation(processLocalCode, dgdQuotations.View.Table.Rows[0]["local_code"].ToString());
 			}
 		}
 
 		private void dgdProcesses_CurrentCellChanged(object sender, EventArgs e)
 		{
-			if (dgdProcesses.CurrentRowIndex >= 0)
-				LoadProcess(((DataTable)dgdProcesses.DataSource).Rows[dgdProcesses.CurrentRowIndex]);
+			if (dgdProcesses.View != null && dgdProcesses.CurrentRowIndex >= 0)
+				LoadProcess(dgdProcesses.View.Table.Rows[dgdProcesses.CurrentRowIndex]);
 		}
 
 		private void dgdQuotations_CurrentCellChanged(object sender, EventArgs e)
 		{
-			if (dgdQuotations.CurrentRowIndex >= 0)
-				reqQuotation.LoadQuotation(processLocalCode, ((DataTable)dgdQuotations.DataSource).Rows[dgdQuotations.CurrentRowIndex]["local_code"].ToString());
+			if (dgdQuotations.View != null && dgdQuotations.CurrentRowIndex >= 0)
+				reqQuotation.LoadQuotation(processLocalCode, dgdQuotations.View.Table.Rows[dgdQuotations.CurrentRowIndex]["local_code"].ToString());
 		}
 
 		private void quoteProcess_OnButtonApply(object sender, EventArgs e)
