@@ -56,9 +56,8 @@ namespace Pritelor.Next.Windows.Forms
 		}
 
 		/// <summary>
-		/// Follows the columns added to the grid's layouts: a column added to a layout already bound
-		/// shows its column of the rows, as the framework binds it (Mono binds and shows a layout's
-		/// columns only when the data source is set, so the source is set again).
+		/// Follows the columns of the grid's layouts, those of the screens' designs too (see
+		/// ColumnStylesChanged).
 		/// </summary>
 		private void TableStylesChanged(object sender, CollectionChangeEventArgs e)
 		{
@@ -67,19 +66,6 @@ namespace Pritelor.Next.Windows.Forms
 				style.GridColumnStyles.CollectionChanged -= new CollectionChangeEventHandler(ColumnStylesChanged);
 				style.GridColumnStyles.CollectionChanged += new CollectionChangeEventHandler(ColumnStylesChanged);
 			}
-		}
-
-		private void ColumnStylesChanged(object sender, CollectionChangeEventArgs e)
-		{
-			DataGridColumnStyle column = e.Element as DataGridColumnStyle;
-			if (e.Action != CollectionChangeAction.Add || column == null || column.PropertyDescriptor != null || ListManager == null)
-				return;
-			if (ListManager.GetItemProperties().Find(column.MappingName, false) == null)
-				return;
-			object source = base.DataSource;
-			string member = DataMember;
-			base.SetDataBinding(null, "");
-			base.SetDataBinding(source, member);
 		}
 
 		public DataGrid(IContainer container) : this()
