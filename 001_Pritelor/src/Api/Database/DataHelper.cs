@@ -98,10 +98,19 @@ namespace Pritelor.Api.Database
 			set { connectionUrl = value; }
 		}
 
+		/// <summary>
+		/// The helper's state. Disposed (a form sets it when it closes) gives its connection back,
+		/// unless a transaction is open on it; a later statement connects again.
+		/// </summary>
 		public Status Status
 		{
 			get { return status; }
-			set { status = value; }
+			set
+			{
+				status = value;
+				if (value == Status.Disposed && transaction == null)
+					Disconnect();
+			}
 		}
 
 		public ResultSetMode ResultSetMode
