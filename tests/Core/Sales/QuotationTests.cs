@@ -76,7 +76,7 @@ namespace Pritelor.Suite.Tests.Core.Sales
 
                         // The requisition's products the supplier is asked for, with its own code where it has one.
                         quotations.Clear();
-                        quotations.Add("@product_id@", productA + "," + productB, false);
+                        quotations.Add("@product_id@", "(" + productA + "," + productB + ")", false);
                         quotations.Add("@supplier_id@", supplierId.ToString(), false);
                         quotations.Add("@requisition_id@", requisitionId.ToString(), false);
                         Assert.True(op.SearhSupplierProductOfBrands(quotations), db.exception.Message);
