@@ -3,6 +3,7 @@ using System.Collections;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using Xunit;
@@ -44,7 +45,7 @@ namespace Pritelor.Suite.Tests.Pritelor
         /// <summary>Builds the bar from a navigation document where the program does, and picks its nodes.</summary>
         public class NavigationProbe : MarshalByRefObject
         {
-            public string[] SelectNodes()
+            private static NavigationBar Bar(CommandForm form)
             {
                 string images = AppDomain.CurrentDomain.BaseDirectory + "../Common/images/";
                 Directory.CreateDirectory(images);
@@ -58,10 +59,10 @@ namespace Pritelor.Suite.Tests.Pritelor
                     "<Pane Image=\"" + image + "\" Label=\"Ventas\" Width=\"180\" Height=\"300\"><Items>" +
                     "<Item Label=\"Clientes\" Url=\"OpenCatalog|i:5|s:Clientes|b:True|d:2.5|p:7|x:zz|i:no\" />" +
                     "<Item Label=\"Reportes\"><Items><Item Label=\"Diario\" Url=\"OpenCatalog\" /></Items></Item>" +
+                    "<Item Label=\"Proveedores\" Url=\"OpenCatalog|s:Proveedores\" />" +
                     "</Items></Pane>" +
                     "</Panes></MenuData>");
 
-                CommandForm form = new CommandForm();
                 NavigationBar bar = new NavigationBar();
                 bar.XmlNavigationPaneDoc = doc;
                 bar.Form1 = form;
@@ -69,6 +70,13 @@ namespace Pritelor.Suite.Tests.Pritelor
                 form.Controls.Add(main);
                 bar.InitializeSlideBar(main);
                 File.Delete(images + image);
+                return bar;
+            }
+
+            public string[] SelectNodes()
+            {
+                CommandForm form = new CommandForm();
+                NavigationBar bar = Bar(form);
 
                 TreeView tree = (TreeView)bar.NavigationPane.Controls[0].Controls[0];
                 form.Show();
@@ -82,6 +90,32 @@ namespace Pritelor.Suite.Tests.Pritelor
                 result.Add(bar.NavigationPane.SelectedPane.Text);
                 form.Close();
                 return (string[])result.ToArray(typeof(string));
+            }
+
+            /// <summary>Clicks the third node of a tree that has the focus elsewhere and no node selected.</summary>
+            public string[] ClickNode()
+            {
+                CommandForm form = new CommandForm();
+                NavigationBar bar = Bar(form);
+                TextBox other = new TextBox();
+                form.Controls.Add(other);
+                TreeView tree = (TreeView)bar.NavigationPane.Controls[0].Controls[0];
+                form.Show();
+                other.Focus();
+
+                // The mouse's messages as Mono's X11 driver dispatches them, the button held down meanwhile.
+                FieldInfo buttons = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("MouseState", BindingFlags.NonPublic | BindingFlags.Static);
+                MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+                Rectangle node = tree.Nodes[2].Bounds;
+                IntPtr point = (IntPtr)(((node.Y + node.Height / 2) << 16) | (node.X + node.Width / 2));
+                buttons.SetValue(null, MouseButtons.Left);
+                wndProc.Invoke(tree, new object[] { Message.Create(tree.Handle, 0x201, (IntPtr)1, point) });
+                buttons.SetValue(null, MouseButtons.None);
+                wndProc.Invoke(tree, new object[] { Message.Create(tree.Handle, 0x202, IntPtr.Zero, point) });
+
+                string[] result = (string[])form.Calls.ToArray(typeof(string));
+                form.Close();
+                return result;
             }
         }
 
@@ -97,6 +131,12 @@ namespace Pritelor.Suite.Tests.Pritelor
                 "OpenCatalog()",
                 "Clientes",
                 "Ventas" }, result);
+        }
+
+        [Fact]
+        public void AClickOnATreeWithNoNodeSelectedRunsTheNodeClickedAlone()
+        {
+            Assert.Equal(new[] { "OpenCatalog(String:Proveedores)" }, ProgramDomain.Create<NavigationProbe>().ClickNode());
         }
     }
 }

@@ -306,6 +306,7 @@ namespace Pritelor.Next.Windows.Forms
                         // Every tree shares one handler, which records the selection and
                         // dispatches its command.
                         myTreeView.AfterSelect += new TreeViewEventHandler(tv_AfterSelect);
+                        myTreeView.BeforeSelect += new TreeViewCancelEventHandler(tv_BeforeSelect);
 
                         if (TreeMask.HasChildNodes)
                         {
@@ -413,6 +414,7 @@ namespace Pritelor.Next.Windows.Forms
 
                             myTreeView.TabIndex = i;
                             myTreeView.AfterSelect += new TreeViewEventHandler(tv_AfterSelect);
+                            myTreeView.BeforeSelect += new TreeViewCancelEventHandler(tv_BeforeSelect);
 
                             if (TreeMask.HasChildNodes)
                             {
@@ -636,6 +638,16 @@ namespace Pritelor.Next.Windows.Forms
 				return false;
 			}
 			return true;
+		}
+
+		/// <summary>
+		/// A click on a tree that has no node selected gives it the focus first, and Mono's tree then
+		/// selects its top node, which nobody clicked, before the node clicked; that selection is
+		/// refused, so that only the node clicked runs its command (as on Windows).
+		/// </summary>
+		private void tv_BeforeSelect(object sender, TreeViewCancelEventArgs e)
+		{
+			e.Cancel = e.Action == TreeViewAction.Unknown && Control.MouseButtons != MouseButtons.None;
 		}
 
 		private void tv_AfterSelect(object sender, TreeViewEventArgs e)
