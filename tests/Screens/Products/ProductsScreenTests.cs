@@ -14,53 +14,64 @@ namespace Pritelor.Suite.Tests.Screens.Products
     /// <summary>
     /// The products screens as the main form opens them (the type by its name, InitializeForm with
     /// the logged-in main form as parent), their fields set and their handlers called, the result read
-    /// from the database or the document. The screens join the build with the whole screens'
-    /// project; until then these tests are skipped.
+    /// from the database or the document.
     /// </summary>
     [Collection("Session")]
     public class ProductsScreenTests
     {
-        private const string NotBuilt = "the screens' project builds the products screens once every slice compiles";
-
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void ProductIsAddedFoundEditedAndDeleted()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Product();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void ProductWithoutNameOrCategoryIsRefused()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().ProductWithoutRequiredFields();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void RecipeIsMadeOfItsIngredientsCostedAndPrinted()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Recipe();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void PriceListIsMadeAndChangedPricesHistoryAndLastPurchaseCost()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Prices();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void ComboHoldsItsProductsAndAnElementItsInterchangeables()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Combo();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void PromotionIsMadeFoundChangedAndMatchesAnAccount()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Promotion();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void UploadAddsAndUpdatesProductsAndSetsAsideTheRowsThatFail()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Upload();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void StoresAreFoundAndAssignedToAPromotion()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().PromotionStores();
             Assert.True(failure == "", failure);
         }
 
@@ -68,6 +79,7 @@ namespace Pritelor.Suite.Tests.Screens.Products
         {
             private static readonly System.Collections.ArrayList messages = new System.Collections.ArrayList();
             private static readonly System.Collections.ArrayList screens = new System.Collections.ArrayList();
+            private static readonly System.Collections.ArrayList helpers = new System.Collections.ArrayList();
 
             /// <summary>Runs the steps; a failure comes back with the messages the screens showed. The screens opened are closed.</summary>
             private static string Run(Action body)
@@ -84,16 +96,34 @@ namespace Pritelor.Suite.Tests.Screens.Products
                 }
                 finally
                 {
+                    // The screens, their connections and the probe's are closed, and the pool
+                    // emptied: the domain stays loaded, and would keep them open.
                     foreach (Form screen in screens)
+                    {
+                        DataHelper own = ((global::Pritelor.Suite.Forms.SuiteForm)screen).DataHelper;
+                        if (own != null)
+                            own.Disconnect();
                         screen.Dispose();
+                    }
                     screens.Clear();
+                    foreach (DataHelper helper in helpers)
+                        helper.Disconnect();
+                    helpers.Clear();
+                    Type.GetType("Npgsql.NpgsqlConnection, Npgsql", true).GetMethod("ClearAllPools").Invoke(null, null);
                 }
+            }
+
+            private static DataHelper Database()
+            {
+                DataHelper helper = SessionProbe.Connect();
+                helpers.Add(helper);
+                return helper;
             }
 
             private static global::Pritelor.Suite.Forms.SuiteForm Parent()
             {
                 Session session = new Session();
-                session.DataHelper = SessionProbe.Connect();
+                session.DataHelper = Database();
                 Assert.True(session.LoginLocal("admin", "admin"));
                 Assert.True(session.LoadSessionLocal());
                 global::Pritelor.Suite.Forms.SuiteForm parent = new global::Pritelor.Suite.Forms.SuiteForm();
@@ -245,7 +275,7 @@ namespace Pritelor.Suite.Tests.Screens.Products
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Database();
                     AnswerMessages();
                     Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.RecipeStdForm");
                     string code = Unique("REC");
@@ -291,7 +321,7 @@ namespace Pritelor.Suite.Tests.Screens.Products
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Database();
                     AnswerMessages();
                     global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
                     string name = Unique("Lista ");
@@ -381,7 +411,7 @@ namespace Pritelor.Suite.Tests.Screens.Products
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Database();
                     AnswerMessages();
                     global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
                     string code = Unique("CMB");
@@ -443,7 +473,7 @@ namespace Pritelor.Suite.Tests.Screens.Products
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Database();
                     AnswerMessages();
                     global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
                     string code = Unique("PRM");
@@ -526,7 +556,7 @@ namespace Pritelor.Suite.Tests.Screens.Products
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Database();
                     AnswerMessages();
                     Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.ProductStdForm");
                     string code = Unique("PRD");
@@ -593,11 +623,162 @@ namespace Pritelor.Suite.Tests.Screens.Products
                 });
             }
 
+            /// <summary>
+            /// A file of three products, as the screen's export writes it: two are added (the taxed
+            /// one's price without its tax, a new category, group, brand and supplier made for them), the
+            /// third, with no discount flag, fails and is set aside; a second file changes the first one.
+            /// </summary>
+            public string Upload()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Database();
+                    AnswerMessages();
+                    Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.ProductUploadStdForm");
+                    string tag = Unique("UP");
+                    string header = "Codigo,Nombre,Descripcion,Precio Venta,Marca,Unidad,Permite Descuento,Inventariable,Impresión En Cocina,Costo Compra,Contenido Neto,Unidad del Contenido,Impresión en Bar,Impuesto,Categoria,Grupo,Proveedor\n";
+                    string file = Path.Combine(Path.GetTempPath(), tag + ".csv");
+                    File.WriteAllText(file, header
+                        + tag + "-1,Jugo de naranja " + tag + ",Jugo natural,116,Marca " + tag + ",Pieza,1,1,0,40,1,Pieza,0,1,Bebidas,General,Proveedor " + tag + "\n"
+                        + tag + "-2,Jugo de uva " + tag + ",Jugo natural,58,Marca " + tag + ",Pieza,1,1,0,20,1,Pieza,0,0,Jugos " + tag + ",Jugos " + tag + ",Proveedor " + tag + "\n"
+                        + tag + "-3,Jugo de mango " + tag + ",Jugo natural,30,Marca " + tag + ",Pieza,,1,0,10,1,Pieza,0,0,Bebidas,General,Proveedor " + tag + "\n");
+                    try
+                    {
+                        Call(Field(screen, "totalRecordsDataGrid"), "LoadFromFile", file, ',', true);
+                        Assert.Equal(3, Table(Field(screen, "totalRecordsDataGrid")).Rows.Count);
+                        Call(screen, "ClasifyButton_Click");
+                        Assert.Equal(3, Table(Field(screen, "insertRecordsDataGrid")).Rows.Count);
+                        Assert.Equal(0, Table(Field(screen, "updateRecordsDataGrid")).Rows.Count);
+                        Call(screen, "SaveButton_Click");
+
+                        DataTable failed = Table(Field(screen, "failRecordsDataGrid"));
+                        Assert.Equal(1, failed.Rows.Count);
+                        Assert.Equal(tag + "-3", failed.Rows[0][1]);
+                        Assert.Equal("0", Scalar(db, "SELECT count(*) FROM products WHERE code = '" + tag + "-3'"));
+                        Assert.Contains("Hubo registros fallidos, desea ver el Log?", messages.ToArray());
+
+                        string orange = Scalar(db, "SELECT product_id FROM products WHERE code = '" + tag + "-1'");
+                        string grape = Scalar(db, "SELECT product_id FROM products WHERE code = '" + tag + "-2'");
+                        Assert.NotEqual("", orange);
+                        Assert.NotEqual("", grape);
+                        Assert.Equal(100m, Convert.ToDecimal(db.QueryScalar("SELECT base_price FROM products WHERE product_id = " + orange)));
+                        Assert.Equal("1", Scalar(db, "SELECT tax_id FROM products WHERE product_id = " + orange));
+                        Assert.Equal(58m, Convert.ToDecimal(db.QueryScalar("SELECT base_price FROM products WHERE product_id = " + grape)));
+                        Assert.Equal("0", Scalar(db, "SELECT tax_id FROM products WHERE product_id = " + grape));
+                        Assert.Equal("Bebidas", Scalar(db, "SELECT c.name FROM products p JOIN categories c ON c.category_id = p.category_id WHERE p.product_id = " + orange));
+                        Assert.Equal("Jugos " + tag, Scalar(db, "SELECT c.name FROM products p JOIN categories c ON c.category_id = p.category_id WHERE p.product_id = " + grape));
+                        Assert.Equal("Jugos " + tag, Scalar(db, "SELECT g.name FROM groups_products gp JOIN groups g ON g.group_id = gp.group_id WHERE gp.product_id = " + grape));
+                        Assert.Equal("Marca " + tag, Scalar(db, "SELECT b.name FROM products p JOIN brands b ON b.brand_id = p.branch_id WHERE p.product_id = " + grape));
+                        Assert.Equal("1", Scalar(db, "SELECT count(*) FROM brands WHERE name = 'Marca " + tag + "'"));
+                        Assert.Equal("40", Scalar(db, "SELECT sp.price::int FROM supplier_product_price sp JOIN suppliers s ON s.supplier_id = sp.supplier_id WHERE s.name = 'Proveedor " + tag + "' AND sp.product_id = " + orange));
+                        Assert.Equal("1", Scalar(db, "SELECT count(*) FROM suppliers WHERE name = 'Proveedor " + tag + "'"));
+                        string lists = Scalar(db, "SELECT count(*) FROM prices WHERE COALESCE(deleted, 0) <> 1");
+                        Assert.Equal(lists, Scalar(db, "SELECT count(*) FROM price_lists WHERE price_amt = 100 AND product_id = " + orange));
+
+                        // The same code again: the product is changed, not added.
+                        File.WriteAllText(file, header
+                            + tag + "-1,Jugo de naranja grande " + tag + ",Jugo natural,232,Marca " + tag + ",Pieza,1,1,0,80,1,Pieza,0,1,Bebidas,General,Proveedor " + tag + "\n");
+                        Call(Field(screen, "totalRecordsDataGrid"), "LoadFromFile", file, ',', true);
+                        Call(screen, "ClasifyButton_Click");
+                        Assert.Equal(0, Table(Field(screen, "insertRecordsDataGrid")).Rows.Count);
+                        Assert.Equal(1, Table(Field(screen, "updateRecordsDataGrid")).Rows.Count);
+                        Call(screen, "SaveButton_Click");
+                        Assert.Equal(0, Table(Field(screen, "failRecordsDataGrid")).Rows.Count);
+                        Assert.Equal("1", Scalar(db, "SELECT count(*) FROM products WHERE code = '" + tag + "-1'"));
+                        Assert.Equal("Jugo de naranja grande " + tag, Scalar(db, "SELECT name FROM products WHERE product_id = " + orange));
+                        Assert.Equal(200m, Convert.ToDecimal(db.QueryScalar("SELECT base_price FROM products WHERE product_id = " + orange)));
+                        Assert.Equal("80", Scalar(db, "SELECT sp.price::int FROM supplier_product_price sp JOIN suppliers s ON s.supplier_id = sp.supplier_id WHERE s.name = 'Proveedor " + tag + "' AND sp.product_id = " + orange));
+                        Assert.Equal(lists, Scalar(db, "SELECT count(*) FROM price_lists WHERE price_amt = 200 AND product_id = " + orange));
+                    }
+                    finally
+                    {
+                        File.Delete(file);
+                    }
+                    screen.Close();
+                });
+            }
+
+            /// <summary>
+            /// The promotions' assignment page: with no promotion, or no store or zone, it is refused; a
+            /// store found by its name in the stores' search is assigned to the promotion found.
+            /// </summary>
+            public string PromotionStores()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Database();
+                    AnswerMessages();
+                    string code = Unique("PRM");
+                    Assert.True(db.Update("INSERT INTO restaurant_promotions (promotion_id, name, description, promotion_type_id, starting_date, end_date, activated, deleted) "
+                        + "VALUES ('" + code + "', 'Dos por uno " + code + "', 'Dos por uno', 1, CURRENT_DATE, CURRENT_DATE + 30, 1, 0)"));
+                    Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.PromotionsStdForm");
+                    object promotions = Field(screen, "promotionsSearch");
+                    object stores = Field(screen, "brandsAssignationVertical");
+
+                    Call(screen, "buttonAssign_Click");
+                    Assert.Contains("No hay promociones seleccionadas", messages.ToArray());
+
+                    Text(promotions, "mskTxtName", code);
+                    Call(promotions, "Search");
+                    DataTable found = (DataTable)Field(promotions, "dtPromotions");
+                    Assert.Equal(1, found.Rows.Count);
+                    Assert.Equal(code, found.Rows[0]["promotion_id"]);
+                    found.Rows[0]["select"] = "1";
+                    Call(screen, "buttonAssign_Click");
+                    Assert.Contains("No hay Sucursales o Zonas a quienes asignar la promoción", messages.ToArray());
+
+                    // The stores' search opens as a dialog: a name no store has finds none, "tienda"
+                    // finds store 1, which is ticked and added.
+                    string dialogFailure = "the stores' search did not open";
+                    int unmatched = -1;
+                    Timer dialog = new Timer();
+                    dialog.Interval = 200;
+                    dialog.Tick += delegate
+                    {
+                        foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                            if (form.GetType().Name == "BrandsSearch" && form.Visible)
+                            {
+                                dialog.Stop();
+                                try
+                                {
+                                    Text(form, "mskTxtStoreName", "ninguna " + code);
+                                    Call(form, "buttonSearch_Click");
+                                    unmatched = ((DataTable)Field(form, "dataTableSelected")).Rows.Count;
+                                    Text(form, "mskTxtStoreName", "tienda");
+                                    Call(form, "buttonSearch_Click");
+                                    ((DataTable)Field(form, "dataTableSelected")).Select("store_id = 1")[0]["select"] = "1";
+                                    dialogFailure = "";
+                                }
+                                catch (Exception ex)
+                                {
+                                    dialogFailure = ex.ToString();
+                                }
+                                Call(form, "buttonCancel_Click");
+                            }
+                    };
+                    dialog.Start();
+                    Call(stores, "buttonBrandSearch_Click");
+                    dialog.Stop();
+                    Assert.True(dialogFailure == "", dialogFailure);
+                    Assert.Equal(0, unmatched);
+                    DataTable chosen = (DataTable)stores.GetType().GetProperty("DataTableBrands").GetValue(stores, null);
+                    Assert.Equal(1, chosen.Rows.Count);
+                    Assert.Equal("1", chosen.Rows[0]["store_id"].ToString());
+
+                    Call(screen, "buttonAssign_Click");
+                    Assert.Contains("Se realizó correctamente la asignación de las Promociones.", messages.ToArray());
+                    Assert.Equal("1", Scalar(db, "SELECT count(*) FROM restaurant_promotion_stores WHERE store_id = 1 AND promotion_id = '" + code + "'"));
+                    Assert.Equal(Scalar(db, "SELECT zone_id FROM stores WHERE store_id = 1"), Scalar(db, "SELECT group_id FROM restaurant_promotion_stores WHERE promotion_id = '" + code + "'"));
+                    Assert.Equal(0, chosen.Rows.Count);
+                    screen.Close();
+                });
+            }
+
             public string ProductWithoutRequiredFields()
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Database();
                     AnswerMessages();
                     Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.ProductStdForm");
                     string code = Unique("PRD");
