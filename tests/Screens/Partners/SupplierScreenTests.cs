@@ -16,12 +16,8 @@ namespace Pritelor.Suite.Tests.Screens.Partners
     [Collection("Session")]
     public class SupplierScreenTests
     {
-        /// <summary>
-        /// Saving the prices goes through DataGrid.UpdateData, whose EndEdit of the current cell raises
-        /// IndexOutOfRangeException under Mono when the grid's rows were added after it was bound (Mono's
-        /// grid has not laid them out): the prices are not saved until the grid handles that.
-        /// </summary>
-        [Fact(Skip = "the grid's UpdateData fails under Mono on rows added after binding")]
+        /// <summary>Saving the prices goes through DataGrid.UpdateData, the rows added after the grid was bound.</summary>
+        [Fact]
         public void ASupplierIsFoundAndGivenAProductWithItsPrice()
         {
             string failure = ProgramDomain.Create<Probe>().Supplier();

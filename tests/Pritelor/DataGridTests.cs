@@ -1,0 +1,94 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using Xunit;
+using DataGrid = Pritelor.Next.Windows.Forms.DataGrid;
+
+namespace Pritelor.Suite.Tests.Pritelor
+{
+    public class DataGridTests
+    {
+        /// <summary>A grid on a form shown, bound to a table as the screens bind theirs.</summary>
+        public class GridProbe : MarshalByRefObject
+        {
+            private class ShownGrid : DataGrid
+            {
+                public void PaintNow()
+                {
+                    using (Bitmap bitmap = new Bitmap(Width, Height))
+                    using (Graphics graphics = Graphics.FromImage(bitmap))
+                        OnPaint(new PaintEventArgs(graphics, ClientRectangle));
+                }
+            }
+
+            private static ShownGrid Grid(Form form, DataTable table, bool readOnly)
+            {
+                ShownGrid grid = new ShownGrid();
+                grid.Size = new Size(700, 300);
+                grid.ReadOnly = readOnly;
+                grid.AllowNewRow = false;
+                form.Controls.Add(grid);
+                form.Show();
+                grid.DataSource = table;
+                return grid;
+            }
+
+            /// <summary>The partners' search: a column swapped for a check box column, others taken out; the width the new column gets.</summary>
+            public int SwapColumns()
+            {
+                DataTable table = new DataTable();
+                foreach (string column in new[] { "bpartner_id", "name", "activated", "code", "supplier_id", "usr_id" })
+                    table.Columns.Add(column);
+                table.Rows.Add("1", "Aceros", "1", "A1", "3", "4");
+                Form form = new Form();
+                ShownGrid grid = Grid(form, table, true);
+
+                DataGridBoolColumn activated = new DataGridBoolColumn();
+                activated.Width = -1;
+                activated.MappingName = "activated";
+                activated.TrueValue = "1";
+                activated.FalseValue = "0";
+                GridColumnStylesCollection columns = grid.TableStyles[0].GridColumnStyles;
+                int index = columns.IndexOf(columns["activated"]);
+                columns.Remove(columns["activated"]);
+                grid.InsertColumnAt(activated, index);
+                columns.Remove(columns["supplier_id"]);
+                columns.Remove(columns["usr_id"]);
+                grid.PaintNow();
+
+                form.Close();
+                return activated.Width;
+            }
+
+            /// <summary>The supplier's prices: a row added to the grid's empty table, then saved.</summary>
+            public bool UpdateNewRow()
+            {
+                DataTable table = new DataTable();
+                table.Columns.Add("product_id");
+                table.Columns.Add("price");
+                Form form = new Form();
+                ShownGrid grid = Grid(form, table, false);
+                grid.DataHelper = new global::Pritelor.Api.Database.DataHelper();
+                table.Rows.Add("1", "12.50");
+                grid.PaintNow();
+
+                bool updated = grid.UpdateData();
+                form.Close();
+                return updated && table.Rows[0].RowState == DataRowState.Unchanged;
+            }
+        }
+
+        [Fact]
+        public void AColumnPutInAndOthersTakenOutAreShown()
+        {
+            Assert.Equal(new DataGrid().PreferredColumnWidth, ProgramDomain.Create<GridProbe>().SwapColumns());
+        }
+
+        [Fact]
+        public void ARowAddedAfterBindingIsShownAndSaved()
+        {
+            Assert.True(ProgramDomain.Create<GridProbe>().UpdateNewRow());
+        }
+    }
+}
