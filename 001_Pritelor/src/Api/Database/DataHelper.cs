@@ -98,10 +98,19 @@ namespace Pritelor.Api.Database
 			set { connectionUrl = value; }
 		}
 
+		/// <summary>
+		/// The helper's state. Disposed (a form sets it when it closes) gives its connection back,
+		/// unless a transaction is open on it; a later statement connects again.
+		/// </summary>
 		public Status Status
 		{
 			get { return status; }
-			set { status = value; }
+			set
+			{
+				status = value;
+				if (value == Status.Disposed && transaction == null)
+					Disconnect();
+			}
 		}
 
 		public ResultSetMode ResultSetMode
@@ -187,7 +196,13 @@ namespace Pritelor.Api.Database
 					return true;
 				Disconnect();
 				if (IsOleDb)
+				{
+					// Mono has no OLE DB: its OleDbConnection throws from the constructor and again
+					// from its finalizer, which ends the program; no such connection is made there.
+					if (Type.GetType("Mono.Runtime") != null)
+						throw new NotSupportedException("OLE DB is not available on this runtime.");
 					connection = new OleDbConnection(connectionUrl);
+				}
 				else if (IsOdbc)
 					connection = new OdbcConnection(connectionUrl);
 				else
