@@ -100,23 +100,30 @@ namespace wnvhtmlconvert
             }
         }
 
-        /// <summary>The path with '/' for '\'; where it doesn't exist as written, each part is matched ignoring case.</summary>
+        /// <summary>The path with '/' for '\'; where it doesn't exist as written, each part is matched ignoring case
+        /// (every folder whose name matches is tried, as two may differ in case alone).</summary>
         private static string ResolvePath(string path)
         {
             path = path.Replace('\\', '/');
             if (File.Exists(path) || Path.DirectorySeparatorChar == '\\')
                 return path;
-            string resolved = path.StartsWith("/") ? "/" : Directory.GetCurrentDirectory();
-            foreach (string part in path.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
-            {
-                string next = Path.Combine(resolved, part);
-                if (part != "." && part != ".." && !File.Exists(next) && !Directory.Exists(next) && Directory.Exists(resolved))
-                    foreach (string entry in Directory.GetFileSystemEntries(resolved))
-                        if (string.Equals(Path.GetFileName(entry), part, StringComparison.OrdinalIgnoreCase))
-                            next = entry;
-                resolved = next;
-            }
-            return resolved;
+            string[] parts = path.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+            return Resolve(path.StartsWith("/") ? "/" : Directory.GetCurrentDirectory(), parts, 0) ?? path;
+        }
+
+        private static string Resolve(string folder, string[] parts, int index)
+        {
+            if (index == parts.Length)
+                return File.Exists(folder) ? folder : null;
+            string next = Path.Combine(folder, parts[index]);
+            string found = null;
+            if (parts[index] == "." || parts[index] == ".." || File.Exists(next) || Directory.Exists(next))
+                found = Resolve(next, parts, index + 1);
+            if (found == null && Directory.Exists(folder))
+                foreach (string entry in Directory.GetFileSystemEntries(folder))
+                    if (found == null && entry != next && string.Equals(Path.GetFileName(entry), parts[index], StringComparison.OrdinalIgnoreCase))
+                        found = Resolve(entry, parts, index + 1);
+            return found;
         }
 
         internal static string HtmlToText(string html)

@@ -25,6 +25,8 @@ namespace Pritelor.Next.Windows.Forms
 		private string defaultName;
 		private string printTemplate;
 		private bool allowExport;
+		private DataTable boundTable;
+		private bool newRowTaken;
 
 		public DataGridView()
 		{
@@ -50,6 +52,39 @@ namespace Pritelor.Next.Windows.Forms
 				CurrentRow.Selected = true;
 			}
 			base.OnCurrentCellChanged(e);
+		}
+
+		/// <summary>
+		/// Rows the screens add to the table the grid shows all show: Mono holds its row for new
+		/// entries as a pending new item of the table's view, which makes it lose or repeat the
+		/// rows added to the table then; that row is taken away while the table takes rows and
+		/// given back afterwards (the framework keeps it apart from the table).
+		/// </summary>
+		protected override void OnDataSourceChanged(EventArgs e)
+		{
+			base.OnDataSourceChanged(e);
+			if (boundTable != null)
+				boundTable.RowChanging -= new DataRowChangeEventHandler(BoundTableRowChanging);
+			boundTable = DataSource is DataView ? ((DataView)DataSource).Table : DataSource as DataTable;
+			if (boundTable != null)
+				boundTable.RowChanging += new DataRowChangeEventHandler(BoundTableRowChanging);
+		}
+
+		private void BoundTableRowChanging(object sender, DataRowChangeEventArgs e)
+		{
+			if (e.Action != DataRowAction.Add || !AllowUserToAddRows || IsCurrentCellInEditMode
+				|| (CurrentRow != null && CurrentRow.IsNewRow && IsCurrentRowDirty))
+				return;
+			AllowUserToAddRows = false;
+			if (!newRowTaken && IsHandleCreated)
+			{
+				newRowTaken = true;
+				BeginInvoke(new MethodInvoker(delegate
+				{
+					newRowTaken = false;
+					AllowUserToAddRows = true;
+				}));
+			}
 		}
 
 		public DataHelper DataHelper
