@@ -45,3 +45,6 @@ CREATE TABLE IF NOT EXISTS shipment_sale_orders (shipment_id integer, sale_order
 
 -- Statuses of the orders screen's orders (1 a sale made, 2 a quotation, 3 a sale delivered)
 CREATE TABLE IF NOT EXISTS order_status (order_status_id integer PRIMARY KEY, name varchar, deleted smallint DEFAULT 0);
+
+-- Statuses of the sale payments (1 captured, 2 applied, 3 cancelled)
+CREATE TABLE IF NOT EXISTS payment_status (payment_status_id integer PRIMARY KEY, name varchar, deleted smallint DEFAULT 0);

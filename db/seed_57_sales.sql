@@ -17,6 +17,8 @@ SELECT setval('sq_point_of_sales', GREATEST(3, (SELECT last_value FROM sq_point_
 INSERT INTO prices (price_list_id, name, price_list_type_id, is_base_price_list, deleted) VALUES (12, 'Lista de órdenes', 1, 0, 0)
   ON CONFLICT DO NOTHING;
 
+INSERT INTO payment_status (payment_status_id, name) VALUES (1, 'Capturado'), (2, 'Aplicado'), (3, 'Cancelado') ON CONFLICT DO NOTHING;
+
 INSERT INTO invoice_sequence (store_id, invoice_id, note_id) VALUES (1, 1, 1) ON CONFLICT DO NOTHING;
 
 INSERT INTO payment_type (payment_type_id, code, name, description, currency_id, type, gives_change, is_pos_acceptable,

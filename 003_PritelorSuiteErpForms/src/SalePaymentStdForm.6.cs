@@ -42,15 +42,15 @@ namespace Pritelor.Suite.Erp.Forms
             SqlHelper.ComboBox(cmbTotalCurrency, "currency", "currency_id", "code", null, "deleted != '1'", "ORDER BY name");
             cmbTotalCurrency.SelectedValue = 2;
             cmbAdmnCurrency.SelectedValue = 2;
-            SqlHelper.ComboBox(cmbAdmnType, "payment_type", "payment_type_id", "name", "'1'", "deleted != '1'", "ORDER BY name");
-            SqlHelper.ComboBox(cmbAdmnStatus, "payment_status", "payment_status_id", "name", "'1'", "deleted != '1'", "ORDER BY name");
+            SqlHelper.ComboBox(cmbAdmnType, "payment_type", "payment_type_id", "name", "1", "deleted != '1'", "ORDER BY name");
+            SqlHelper.ComboBox(cmbAdmnStatus, "payment_status", "payment_status_id", "name", "1", "deleted != '1'", "ORDER BY name");
             SqlHelper.ComboBox(cmbAdmnBankAccount, "bank_accounts", "bank_account_id", "name", null, "deleted != '1' AND activated = '1'", "ORDER BY name");
 
             SqlHelper.ComboBox(cmbBank, "banks", "bank_id", "name", "1", " activated = '1' AND deleted = '0' ", "ORDER BY name");
 
-            SqlHelper.ComboBox(cmbDetCurrency, "currency", "currency_id", "name", "'1'", "deleted != '1'", "ORDER BY name");
-            SqlHelper.ComboBox(cmbDetType, "payment_type", "payment_type_id", "name", "'1'", "deleted != '1'", "ORDER BY name");
-            SqlHelper.ComboBox(cmbDetStatus, "payment_status", "payment_status_id", "name", "'1'", "deleted != '1'", "ORDER BY name");
+            SqlHelper.ComboBox(cmbDetCurrency, "currency", "currency_id", "name", "1", "deleted != '1'", "ORDER BY name");
+            SqlHelper.ComboBox(cmbDetType, "payment_type", "payment_type_id", "name", "1", "deleted != '1'", "ORDER BY name");
+            SqlHelper.ComboBox(cmbDetStatus, "payment_status", "payment_status_id", "name", "1", "deleted != '1'", "ORDER BY name");
             SqlHelper.ComboBox(cmbDetBankAccount, "bank_accounts", "bank_account_id", "name", null, "deleted != '1' AND activated = '1'", "ORDER BY name");
             SqlHelper.ComboBox(cmbDetBank, "banks", "bank_id", "name", "-1", " activated = '1' AND deleted = '0' ", "ORDER BY name");
             SqlHelper.ComboBox(cmbSchType, "payment_type", "payment_type_id", "name", null, "activated='1' AND deleted != '1'", "ORDER BY name");
