@@ -1,6 +1,10 @@
 using System;
+using System.Collections;
 using System.Data;
+using System.Globalization;
+using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Pritelor.Api.Database;
 using Pritelor.Suite.Security;
@@ -13,33 +17,63 @@ namespace Pritelor.Suite.Tests.Screens.Sales
     /// <summary>
     /// The sales screens as the main form opens them (OpenForm: the type by its name, InitializeForm
     /// with the logged-in main form as parent), their fields set and their buttons' handlers called,
-    /// the result read from the database. The screens join the build with the whole screens' project;
-    /// until then these tests are skipped.
+    /// the result read from the database and the documents they write. Message boxes are answered
+    /// from a timer of their loop. The program runs with the Mexican regional settings.
     /// </summary>
     [Collection("Session")]
     public class SalesScreenTests
     {
-        private const string NotBuilt = "the screens' project builds the sales screens once every slice compiles";
-
-        [Fact(Skip = NotBuilt)]
-        public void OrderSearchFindsTheSaleShowsItsDetailAndCancelsIt()
+        private static void Check(string failure)
         {
-            string failure = ProgramDomain.Create<ScreenProbe>().OrderSearch();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
-        public void ClosingCountsThePointOfSalesSalesBetweenTwoDates()
+        [Fact]
+        public void QuotationIsSavedWithItsCustomerLinesTaxesAndTotalsThenSoldProcessedAndPrinted()
         {
-            string failure = ProgramDomain.Create<ScreenProbe>().Closing();
-            Assert.True(failure == "", failure);
+            Check(ProgramDomain.Create<ScreenProbe>().Quotation());
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
+        public void OrderWithoutProductsCustomerNameOrDeliveryDateOrStockIsRefused()
+        {
+            Check(ProgramDomain.Create<ScreenProbe>().OrderRules());
+        }
+
+        [Fact]
+        public void OrderSearchFindsTheSaleShowsItsDetailReprintsAndCancelsIt()
+        {
+            Check(ProgramDomain.Create<ScreenProbe>().OrderSearch());
+        }
+
+        [Fact]
+        public void CreditNotesOfASaleAndOfItsMarkedProducts()
+        {
+            Check(ProgramDomain.Create<ScreenProbe>().CreditNotes());
+        }
+
+        [Fact]
         public void TheAdjustmentOfTheOrderSearchIsNotAvailable()
         {
-            string failure = ProgramDomain.Create<ScreenProbe>().Adjustment();
-            Assert.True(failure == "", failure);
+            Check(ProgramDomain.Create<ScreenProbe>().Adjustment());
+        }
+
+        [Fact]
+        public void InvoiceOfAnOrderIsSealedStampedPrintedAndFound()
+        {
+            Check(ProgramDomain.Create<ScreenProbe>().Invoice());
+        }
+
+        [Fact]
+        public void UnstampedInvoiceIsCancelledAndItsOrderFreedButAnOrderIsInvoicedOnce()
+        {
+            Check(ProgramDomain.Create<ScreenProbe>().InvoiceCancel());
+        }
+
+        [Fact]
+        public void ClosingCountsThePointOfSalesSalesBetweenTwoDates()
+        {
+            Check(ProgramDomain.Create<ScreenProbe>().Closing());
         }
 
         public class ScreenProbe : MarshalByRefObject
@@ -48,6 +82,10 @@ namespace Pritelor.Suite.Tests.Screens.Sales
             {
                 try
                 {
+                    // The program's region (its dates and amounts), run from its folder's neighbour
+                    // so that the screens' "../common" and "../Common" paths are the runtime folder.
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo("es-MX");
+                    Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
                     body();
                     return "";
                 }
@@ -58,8 +96,7 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                 }
             }
 
-            /// <summary>The screen of that type opened from a logged-in parent, as OpenForm does, once started.</summary>
-            private static Form Open(string typeName)
+            private static global::Pritelor.Suite.Forms.SuiteForm Parent()
             {
                 Session session = new Session();
                 session.DataHelper = SessionProbe.Connect();
@@ -69,13 +106,25 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                 global::Pritelor.Suite.Forms.SuiteForm parent = new global::Pritelor.Suite.Forms.SuiteForm();
                 parent.DataHelper = session.DataHelper;
                 parent.AppSession = session;
+                return parent;
+            }
+
+            /// <summary>The screen of that type opened from the parent, as OpenForm does, once started.</summary>
+            private static Form Open(global::Pritelor.Suite.Forms.SuiteForm parent, string typeName)
+            {
                 Type type = Type.GetType(typeName + ", Pritelor.Suite.Erp.Forms", true);
                 global::Pritelor.Suite.Forms.SuiteForm screen = (global::Pritelor.Suite.Forms.SuiteForm)Activator.CreateInstance(type);
                 screen.InitializeForm(parent);
                 for (int i = 0; i < 50 && screen.AppSession == null; i++)
                     Application.DoEvents();
                 Assert.NotNull(screen.AppSession);
+                Application.DoEvents();
                 return screen;
+            }
+
+            private static Form Open(string typeName)
+            {
+                return Open(Parent(), typeName);
             }
 
             private static object Field(object target, string name)
@@ -89,64 +138,232 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                 throw new MissingFieldException(target.GetType().Name, name);
             }
 
+            private static Control Control(object target, string name)
+            {
+                return (Control)Field(target, name);
+            }
+
             private static void Call(object target, string handler)
             {
                 MethodInfo method = target.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
                 method.Invoke(target, method.GetParameters().Length == 0 ? null : new object[] { null, EventArgs.Empty });
+                Application.DoEvents();
             }
 
-            /// <summary>Answers the next message boxes with that button, from a timer of their loop; returns their texts.</summary>
-            private static System.Collections.ArrayList Answer(string button)
+            /// <summary>
+            /// Answers the message boxes that open from then on, from a timer of their loop: with the
+            /// button named for the first key found in their text (else their first button); returns
+            /// their texts.
+            /// </summary>
+            private static ArrayList Answer(params string[] textAndButton)
             {
-                System.Collections.ArrayList texts = new System.Collections.ArrayList();
-                Timer timer = new Timer();
-                timer.Interval = 200;
+                ArrayList texts = new ArrayList();
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+                timer.Interval = 150;
                 timer.Tick += delegate
                 {
-                    foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
-                        if (form.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
-                            foreach (Control control in form.Controls)
+                    foreach (Form form in new ArrayList(Application.OpenForms))
+                    {
+                        if (form.GetType().FullName != "System.Windows.Forms.MessageBox+MessageBoxForm" || !form.Visible)
+                            continue;
+                        FieldInfo field = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        string text = field == null ? "" : Convert.ToString(field.GetValue(form));
+                        texts.Add(text);
+                        string wanted = null;
+                        for (int i = 0; i + 1 < textAndButton.Length && wanted == null; i += 2)
+                            if (text.Contains(textAndButton[i]))
+                                wanted = textAndButton[i + 1];
+                        Button first = null;
+                        Button chosen = null;
+                        foreach (Control control in form.Controls)
+                            if (control is Button)
                             {
-                                if (control is Label) texts.Add(control.Text);
-                                FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                                if (text != null && !texts.Contains(text.GetValue(form))) texts.Add(text.GetValue(form));
-                                if (control is Button && (control.Text == button || form.Controls.Count <= 2))
-                                {
-                                    ((Button)control).PerformClick();
-                                    break;
-                                }
+                                if (first == null || control.TabIndex < first.TabIndex)
+                                    first = (Button)control;
+                                if (control.Text == wanted)
+                                    chosen = (Button)control;
                             }
+                        if (chosen != null || first != null)
+                            (chosen ?? first).PerformClick();
+                    }
                 };
                 timer.Start();
                 return texts;
             }
 
+            private static string All(ArrayList texts)
+            {
+                return string.Join(" | ", (string[])texts.ToArray(typeof(string)));
+            }
+
             private static DataTable Table(object grid)
             {
-                object source = ((Control)grid).GetType().GetProperty("DataSource").GetValue(grid, null);
+                object source = grid.GetType().GetProperty("DataSource").GetValue(grid, null);
                 return source is DataView ? ((DataView)source).Table : (DataTable)source;
             }
 
+            private static object Scalar(DataHelper db, string sql)
+            {
+                return db.QueryScalar(sql);
+            }
+
             /// <summary>A sale of store 1 and point of sale 1 today: two lines of product VTA-001 paid in cash.</summary>
-            private static int Sale(DataHelper db, decimal total)
+            private static int Sale(DataHelper db, decimal total, int customer)
             {
                 int order = Convert.ToInt32(db.QueryScalar("SELECT nextval('sq_orders')"));
                 string code = "T" + order;
+                decimal subtotal = Math.Round(total / 1.16m, 2);
                 Assert.True(db.Update("INSERT INTO orders (order_id, order_number, local_code, created, date_ordered, store_id, pos_id, customer_id, status, takeout, " +
-                    "subtotal, tax_amt, grand_total, created_by, deleted) VALUES (" + order + ", 1, '" + code + "', CURRENT_TIMESTAMP, CURRENT_TIMESTAMP, 1, 1, 1, 1, 1, " +
-                    Math.Round(total / 1.16m, 2) + ", " + (total - Math.Round(total / 1.16m, 2)) + ", " + total + ", 1, 0)"), db.exception.Message);
+                    "subtotal, tax_amt, grand_total, created_by, deleted) VALUES (" + order + ", 1, '" + code + "', CURRENT_TIMESTAMP, CURRENT_TIMESTAMP, 1, 1, " + customer + ", 1, 1, " +
+                    subtotal + ", " + (total - subtotal) + ", " + total + ", 1, 0)"), db.exception.Message);
                 for (int i = 0; i < 2; i++)
-                    Assert.True(db.Update("INSERT INTO order_lines (order_id, product_id, product_code, name, qty_ordered, unitary_cost, total_line, mode, local_code, date_ordered) " +
-                        "SELECT " + order + ", product_id, code, name, 1, " + (total / 2) + ", " + (total / 2) + ", 1, '" + code + "', CURRENT_TIMESTAMP FROM products WHERE code = 'VTA-001'"), db.exception.Message);
-                Assert.True(db.Update("INSERT INTO payment_lines (order_id, payment_type_id, grand_total, local_code, created) VALUES (" + order + ", 1, " + total + ", '" + code + "', CURRENT_TIMESTAMP)"), db.exception.Message);
+                    Assert.True(db.Update("INSERT INTO order_lines (order_line_id, order_id, product_id, product_code, name, qty_ordered, list_price, final_price, tax_amt, tax_percent, " +
+                        "total_line, mode, local_code, line_local_code, date_ordered, status, deleted) SELECT nextval('sq_order_lines'), " + order + ", product_id, code, name, 1, " +
+                        (subtotal / 2) + ", " + (total / 2) + ", " + ((total - subtotal) / 2) + ", 0.16, " + (total / 2) + ", 1, '" + code + "', '" + code + "-" + i +
+                        "', CURRENT_TIMESTAMP, 1, 0 FROM products WHERE code = 'VTA-001'"), db.exception.Message);
+                Assert.True(db.Update("INSERT INTO payment_lines (payment_line_id, order_id, payment_type_id, grand_total, local_code, created, status, deleted) VALUES " +
+                    "(nextval('sq_payment_lines'), " + order + ", 1, " + total + ", '" + code + "', CURRENT_TIMESTAMP, 1, 0)"), db.exception.Message);
                 return order;
+            }
+
+            /// <summary>The orders screen's new order: its event, customer, delivery date and products (id and quantity).</summary>
+            private static Form NewOrder(global::Pritelor.Suite.Forms.SuiteForm parent, string name, string customer, bool delivery, params string[] products)
+            {
+                Form screen = Open(parent, "Pritelor.Suite.Erp.Forms.OrderStdForm");
+                Call(screen, "buttonAdd_Click");
+                Control(screen, "mskNameDet").Text = name;
+                Control(screen, "mskCustomerDet").Text = customer;
+                Call(screen, "mskCustomerDet_Leave");
+                ((DateTimePicker)Field(screen, "dteOrderDateDet")).Checked = delivery;
+                for (int i = 0; i + 1 < products.Length; i += 2)
+                {
+                    Control(screen, "mskTxtProductID").Text = products[i];
+                    Control(screen, "mskQty").Text = products[i + 1];
+                    Call(screen, "btnSaveProd_Click");
+                }
+                return screen;
+            }
+
+            public string Quotation()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                    ArrayList texts = Answer("desea guardar", "OK", "Desea facturar", "No");
+                    Form screen = NewOrder(parent, "Cena de prueba", "5701", true, "5701", "2", "5702", "1");
+                    Assert.Equal(2, ((DataGridView)Field(screen, "dgdOrderLineList")).Rows.Count);
+                    // Subtotal: 2 x 17.40 + 500 = 534.80; VAT 16 %: 85.57; total 620.37
+                    Assert.Equal("$534.80", Control(screen, "mskSubTotalDet").Text);
+                    Assert.Equal("$85.57", Control(screen, "mskTaxDet").Text);
+                    Assert.Equal("$620.37", Control(screen, "mskTotalDet").Text);
+
+                    Call(screen, "buttonSaveNew_Click");
+                    Assert.Contains("La cotización fue agregada exitosamente", texts.ToArray());
+                    string quote = Control(screen, "mskIDDet").Text;
+                    DataTable saved = null;
+                    Assert.True(db.Query("SELECT name, status, customer_id, subtotal, tax_amt, grand_total FROM orders_quote WHERE order_id = " + quote));
+                    saved = db.DataTable;
+                    Assert.Equal("Cena de prueba", saved.Rows[0]["name"]);
+                    Assert.Equal("2", saved.Rows[0]["status"].ToString());
+                    Assert.Equal(534.80m, Math.Round(Convert.ToDecimal(saved.Rows[0]["subtotal"]), 2));
+                    Assert.Equal(85.57m, Math.Round(Convert.ToDecimal(saved.Rows[0]["tax_amt"]), 2));
+                    Assert.Equal(620.37m, Math.Round(Convert.ToDecimal(saved.Rows[0]["grand_total"]), 2));
+                    Assert.Equal(2, Convert.ToInt32(Scalar(db, "SELECT count(*) FROM order_lines_quote WHERE order_id = " + quote)));
+
+                    // The quotation printed: its document (its PDF is made beside the program's folder,
+                    // build/Bin), then made a sale when its status becomes "Venta realizada"
+                    Call(screen, "btnPrint_Click");
+                    string quoteFile = AppDomain.CurrentDomain.BaseDirectory + "../common/quotes/C-" + quote;
+                    Assert.Contains("$620.37", File.ReadAllText(quoteFile + ".html"));
+                    ((ComboBox)Field(screen, "cmbStatusDet")).SelectedValue = "1";
+                    Application.DoEvents();
+                    Assert.Contains("La venta fue agregada exitosamente", texts.ToArray());
+                    string sale = Control(screen, "mskIDDet").Text;
+                    Assert.Equal(quote, Convert.ToString(Scalar(db, "SELECT quote_id FROM orders WHERE order_id = " + sale)));
+                    Assert.Equal(sale, Convert.ToString(Scalar(db, "SELECT quote_id FROM orders_quote WHERE order_id = " + quote)));
+                    Assert.Equal(620.37m, Math.Round(Convert.ToDecimal(Scalar(db, "SELECT grand_total FROM orders WHERE order_id = " + sale)), 2));
+                    screen.Close();
+
+                    // The process screen lists the sale due today and marks it processed
+                    Form process = Open(parent, "Pritelor.Suite.Erp.Forms.OrderProcessStdForm");
+                    DataGridView orders = (DataGridView)Field(process, "dgdOrigProd");
+                    int row = -1;
+                    for (int i = 0; i < orders.Rows.Count; i++)
+                        if (Convert.ToString(orders.Rows[i].Cells["order_id"].Value) == sale)
+                            row = i;
+                    Assert.True(row >= 0, "the sale is not among the orders to process");
+                    orders.CurrentCell = orders.Rows[row].Cells["order_id"];
+                    Assert.Equal(2, Table(Field(process, "dgdProducts")).Rows.Count);
+                    Call(process, "btnSave_Click");
+                    Assert.Equal("1", Convert.ToString(Scalar(db, "SELECT is_processed FROM orders WHERE order_id = " + sale)));
+                    process.Close();
+                });
+            }
+
+            public string OrderRules()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    int quotes = Convert.ToInt32(Scalar(db, "SELECT count(*) FROM orders_quote"));
+                    global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                    ArrayList texts = Answer();
+
+                    Form screen = NewOrder(parent, "Sin productos", "5701", true);
+                    Call(screen, "buttonSaveNew_Click");
+                    Assert.Contains("Favor de agregar los productos de la Orden", texts.ToArray());
+
+                    // A product twice, and more than the warehouse holds, are refused at once
+                    Control(screen, "mskTxtProductID").Text = "5701";
+                    Control(screen, "mskQty").Text = "1";
+                    Call(screen, "btnSaveProd_Click");
+                    Control(screen, "mskTxtProductID").Text = "5701";
+                    Control(screen, "mskQty").Text = "1";
+                    Call(screen, "btnSaveProd_Click");
+                    Assert.Contains("Ese producto ya ha sido agregado ", texts.ToArray());
+                    Control(screen, "mskTxtProductID").Text = "5802";
+                    Control(screen, "mskQty").Text = "100000";
+                    Call(screen, "btnSaveProd_Click");
+                    Assert.Contains(texts.ToArray(), t => ((string)t).Contains("en existencia, y se requieren 100000"));
+                    Assert.Equal(1, ((DataGridView)Field(screen, "dgdOrderLineList")).Rows.Count);
+
+                    Control(screen, "mskCustomerDet").Text = "";
+                    Call(screen, "buttonSaveNew_Click");
+                    Assert.Contains("Favor de agregar al cliente", texts.ToArray());
+                    Control(screen, "mskCustomerDet").Text = "5701";
+                    Call(screen, "mskCustomerDet_Leave");
+                    Control(screen, "mskNameDet").Text = "";
+                    Call(screen, "buttonSaveNew_Click");
+                    Assert.Contains("Favor de agregar nombre del evento", texts.ToArray());
+                    Control(screen, "mskNameDet").Text = "Sin fecha";
+                    ((DateTimePicker)Field(screen, "dteOrderDateDet")).Checked = false;
+                    Call(screen, "buttonSaveNew_Click");
+                    Assert.Contains("Debe indicar fecha de entrega ", texts.ToArray());
+                    Assert.Equal(quotes, Convert.ToInt32(Scalar(db, "SELECT count(*) FROM orders_quote")));
+                    screen.Close();
+                });
             }
 
             private static void Delete(DataHelper db, int order)
             {
+                db.Update("DELETE FROM pos_notes WHERE created > CURRENT_DATE AND amount IN (SELECT grand_total FROM orders WHERE order_id = " + order + ")");
                 db.Update("DELETE FROM payment_lines WHERE order_id = " + order);
                 db.Update("DELETE FROM order_lines WHERE order_id = " + order);
                 db.Update("DELETE FROM orders WHERE order_id = " + order);
+            }
+
+            /// <summary>The order search showing the detail of that sale, found by its id, today and store 1.</summary>
+            private static Form SaleDetail(int order)
+            {
+                Form screen = Open("Pritelor.Suite.Erp.Forms.OrderSearchForm");
+                Control(screen, "mskID").Text = order.ToString();
+                ((ComboBox)Field(screen, "cmbStore")).SelectedValue = "1";
+                Call(screen, "buttonSearch_Click");
+                DataTable found = Table(Field(screen, "dataGridResult"));
+                Assert.Equal(1, found.Rows.Count);
+                Call(screen, "btnDetail_Click");
+                return screen;
             }
 
             public string OrderSearch()
@@ -154,21 +371,30 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                 return Run(delegate
                 {
                     DataHelper db = SessionProbe.Connect();
-                    int order = Sale(db, 34.80m);
+                    int order = Sale(db, 34.80m, 1);
                     try
                     {
-                        Form screen = Open("Pritelor.Suite.Erp.Forms.OrderSearchForm");
-                        ((Control)Field(screen, "mskID")).Text = order.ToString();
-                        Call(screen, "buttonSearch_Click");
-                        DataTable found = Table(Field(screen, "dataGridResult"));
-                        Assert.Equal(1, found.Rows.Count);
-                        Assert.Equal(34.80m, Convert.ToDecimal(found.Rows[0]["grand_total"]));
-                        Call(screen, "btnDetail_Click");
+                        Form screen = SaleDetail(order);
+                        Assert.Equal(34.80m, Convert.ToDecimal(Table(Field(screen, "dataGridResult")).Rows[0]["grand_total"]));
                         Assert.Equal(2, Table(Field(screen, "dgdOrderLines")).Rows.Count);
 
-                        Answer("Yes");
+                        // The ticket reprinted on the local ticket printer
+                        string port = Path.Combine(Directory.GetCurrentDirectory(), "LPT1");
+                        File.Delete(port);
+                        Call(screen, "btnPrint_Click");
+                        string ticket = File.ReadAllText(port, System.Text.Encoding.Default);
+                        Assert.Contains("COPIA - REIMPRESION", ticket);
+                        Assert.Contains("$34.80", ticket);
+
+                        ArrayList texts = Answer("cancelar la venta", "Yes");
                         Call(screen, "btnCancelSale_Click");
-                        Assert.Equal("0", Convert.ToString(db.QueryScalar("SELECT status FROM orders WHERE order_id = " + order)));
+                        Assert.Equal("0", Convert.ToString(Scalar(db, "SELECT status FROM orders WHERE order_id = " + order)));
+                        // A cancelled sale is neither cancelled again nor reprinted
+                        Call(screen, "btnCancelSale_Click");
+                        Assert.Contains(texts.ToArray(), t => ((string)t).Contains("no puede ser cancelada"));
+                        Call(screen, "btnDetail_Click");
+                        Call(screen, "btnPrint_Click");
+                        Assert.Contains("No se puede imprimir una Venta cancelada o con productos cancelados", texts.ToArray());
                         screen.Close();
                     }
                     finally
@@ -178,31 +404,43 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                 });
             }
 
-            public string Closing()
+            public string CreditNotes()
             {
                 return Run(delegate
                 {
                     DataHelper db = SessionProbe.Connect();
-                    int order = Sale(db, 116m);
+                    int whole = Sale(db, 46.40m, 1);
+                    int marked = Sale(db, 69.60m, 1);
                     try
                     {
-                        Form screen = Open("Pritelor.Suite.Erp.Forms.ClosingStdForm");
-                        ((DateTimePicker)Field(screen, "dteFrom")).Value = DateTime.Today;
-                        ((DateTimePicker)Field(screen, "dteTo")).Value = DateTime.Today.AddDays(1).AddSeconds(-1);
-                        Call(screen, "btnClosing_Click");
-                        DataTable payments = Table(Field(screen, "dgdPayments"));
-                        decimal cash = 0;
-                        foreach (DataRow row in payments.Rows)
-                            if (row["payment_type_id"].ToString() == "1")
-                                cash += Convert.ToDecimal(row["sum"]);
-                        Assert.True(cash >= 116m, "cash of the closing: " + cash);
-                        Assert.NotEqual("", ((Control)Field(screen, "lblTrans")).Text);
-                        screen.GetType().GetField("closingPrinted").SetValue(screen, true);
+                        ArrayList texts = Answer();
+                        Form screen = SaleDetail(whole);
+                        Call(screen, "btnCreatedCreditNote_Click");
+                        Assert.Contains(texts.ToArray(), t => ((string)t).StartsWith("Se ha generado una Nota de Crédito"));
+                        Assert.Equal("0", Convert.ToString(Scalar(db, "SELECT status FROM orders WHERE order_id = " + whole)));
+                        Assert.Equal(1, Convert.ToInt32(Scalar(db, "SELECT count(*) FROM pos_notes WHERE amount = 46.40 AND created > CURRENT_DATE")));
+                        // A sale's credit note is made once
+                        Call(screen, "btnCreatedCreditNote_Click");
+                        Assert.Contains(texts.ToArray(), t => ((string)t).StartsWith("La Venta que seleccionó ya generó"));
+                        screen.Close();
+
+                        // A credit note of the one product marked: its line is cancelled, the sale stays
+                        screen = SaleDetail(marked);
+                        Call(screen, "btnDetCreateCreditNote_Click");
+                        Assert.Contains(texts.ToArray(), t => ((string)t).StartsWith("Si desea crear una Nota de Crédito"));
+                        DataTable lines = (DataTable)Field(screen, "dataTableLines");
+                        lines.Rows[0]["credit_note"] = "1";
+                        Call(screen, "btnDetCreateCreditNote_Click");
+                        Assert.Equal(1, Convert.ToInt32(Scalar(db, "SELECT count(*) FROM pos_notes WHERE amount = 34.80 AND created > CURRENT_DATE")));
+                        Assert.Equal("0", Convert.ToString(Scalar(db, "SELECT status FROM order_lines WHERE order_line_id = " + lines.Rows[0]["order_line_id"])));
+                        Assert.Equal("1", Convert.ToString(Scalar(db, "SELECT status FROM orders WHERE order_id = " + marked)));
                         screen.Close();
                     }
                     finally
                     {
-                        Delete(db, order);
+                        db.Update("DELETE FROM pos_notes WHERE amount IN (46.40, 34.80) AND created > CURRENT_DATE");
+                        Delete(db, whole);
+                        Delete(db, marked);
                     }
                 });
             }
@@ -215,12 +453,140 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                     int orders = Convert.ToInt32(db.QueryScalar("SELECT count(*) FROM orders"));
                     decimal lines = Convert.ToDecimal(db.QueryScalar("SELECT COALESCE(sum(total_line), 0) FROM order_lines"));
                     Form screen = Open("Pritelor.Suite.Erp.Forms.OrderSearchForm");
-                    System.Collections.ArrayList texts = Answer("OK");
+                    ArrayList texts = Answer();
                     Call(screen, "btnAdjustment_Click");
                     Assert.Contains("La función no está disponible.", texts.ToArray());
                     Assert.Equal(orders, Convert.ToInt32(db.QueryScalar("SELECT count(*) FROM orders")));
                     Assert.Equal(lines, Convert.ToDecimal(db.QueryScalar("SELECT COALESCE(sum(total_line), 0) FROM order_lines")));
                     screen.Close();
+                });
+            }
+
+            /// <summary>The invoice screen with the order loaded product by product and its form, use and method of payment.</summary>
+            private static Form InvoiceOf(int order)
+            {
+                Form screen = Open("Pritelor.Suite.Erp.Forms.InvoiceStdForm");
+                Control(screen, "mskTxtLoadSOData").Text = order.ToString();
+                ((CheckBox)Field(screen, "chkConsume")).Checked = false;
+                Call(screen, "btnLoadSOData_Click");
+                Application.DoEvents();
+                ((ComboBox)Field(screen, "cmbPayMethod")).SelectedValue = "01";
+                ((ComboBox)Field(screen, "cmbUsage")).SelectedValue = "G03";
+                ((ComboBox)Field(screen, "cmbPMethod")).SelectedValue = "PUE";
+                MethodInfo tick = screen.GetType().GetMethod("tmr_Tick");
+                tick.Invoke(screen, new object[] { null, EventArgs.Empty });
+                return screen;
+            }
+
+            public string Invoice()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    int order = Sale(db, 116m, 5701);
+                    using (RvlTimbrado.Servidor stamping = global::Pritelor.Suite.Tests.CYVEVIK.DatosDePrueba.IniciarServicio())
+                    {
+                        global::GeneraCFD.Properties.Settings.Default["GeneraCFD_ServiceTimbrado_Service"] = global::Pritelor.Suite.Tests.CYVEVIK.DatosDePrueba.UrlServicio(stamping);
+                        ArrayList texts = Answer("Desea generar el CFDI", "OK", "Es correcta", "Yes", "desea enviarlo", "Cancel");
+                        Form screen = InvoiceOf(order);
+                        // The sale's two lines of one product at one price are one line of the invoice
+                        DataTable lines = Table(Field(screen, "dgdInvoiceDetail"));
+                        Assert.Equal(1, lines.Rows.Count);
+                        Assert.Equal(2m, Convert.ToDecimal(lines.Rows[0]["qty_required"]));
+                        string folio = Control(screen, "mskTxtInvoiceId").Text;
+                        Call(screen, "btnSave_Click");
+                        Assert.True(db.Query("SELECT sale_invoice_id, grand_total, uuid, sat_authorization FROM sale_invoices WHERE code = '" + folio + "' AND type = 1"), All(texts));
+                        DataTable invoice = db.DataTable;
+                        Assert.True(invoice.Rows.Count == 1, All(texts));
+                        Assert.Equal(116m, Math.Round(Convert.ToDecimal(invoice.Rows[0]["grand_total"]), 2));
+                        Assert.Equal("1", invoice.Rows[0]["sat_authorization"].ToString());
+                        string uuid = invoice.Rows[0]["uuid"].ToString();
+                        Assert.NotEqual("", uuid);
+                        Assert.Equal(folio, Convert.ToString(Scalar(db, "SELECT invoice_code FROM orders WHERE order_id = " + order)));
+
+                        // The sealed and stamped CFDI, and the document printed from it (its PDF is made
+                        // beside the program's folder, build/Bin)
+                        string cfdi = AppDomain.CurrentDomain.BaseDirectory + "../common/cfd/xml/A-" + folio;
+                        string xml = File.ReadAllText(cfdi + ".xml");
+                        Assert.Contains("UUID=\"" + uuid + "\"", xml);
+                        Assert.Contains("NoCertificado=\"30001000000400002434\"", xml);
+                        Assert.DoesNotContain("NOSELLODIG", xml);
+                        Assert.Contains(uuid, File.ReadAllText(cfdi + ".html"));
+
+                        // The invoice is found among the day's invoices
+                        Control(screen, "mskTxtSchInvoiceId").Text = folio;
+                        Call(screen, "btnSchInvoices_Click");
+                        DataTable found = Table(Field(screen, "dgdInvoices"));
+                        Assert.Equal(1, found.Rows.Count);
+                        Assert.Equal(uuid, found.Rows[0]["uuid"].ToString());
+                        screen.Close();
+                    }
+                });
+            }
+
+            public string InvoiceCancel()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    int order = Sale(db, 58m, 5701);
+                    ArrayList texts = Answer("Desea generar el CFDI", "Cancel", "sera cancelada", "Yes");
+                    Form screen = InvoiceOf(order);
+                    string folio = Control(screen, "mskTxtInvoiceId").Text;
+                    Call(screen, "btnSave_Click");
+                    Assert.Equal(folio, Convert.ToString(Scalar(db, "SELECT invoice_code FROM orders WHERE order_id = " + order)));
+                    screen.Close();
+
+                    // The order, once invoiced, is not invoiced again (without the special permission to)
+                    screen = Open("Pritelor.Suite.Erp.Forms.InvoiceStdForm");
+                    Control(screen, "mskTxtLoadSOData").Text = order.ToString();
+                    Call(screen, "btnLoadSOData_Click");
+                    Assert.Contains("Ya se encuentra facturada", texts.ToArray());
+
+                    Control(screen, "mskTxtSchInvoiceId").Text = folio;
+                    Call(screen, "btnSchInvoices_Click");
+                    DataGridView invoices = (DataGridView)Field(screen, "dgdInvoices");
+                    Assert.Equal(1, invoices.Rows.Count);
+                    invoices.CurrentCell = invoices.Rows[0].Cells["code"];
+                    Call(screen, "btnCancelInvoice_Click");
+                    Assert.Contains("La cancelación se realizó exitosamente", texts.ToArray());
+                    Assert.Equal("5", Convert.ToString(Scalar(db, "SELECT status FROM sale_invoices WHERE code = '" + folio + "' AND type = 1")));
+                    Assert.Equal("", Convert.ToString(Scalar(db, "SELECT invoice_code FROM orders WHERE order_id = " + order)));
+                    // A cancelled invoice is not cancelled again
+                    Call(screen, "btnSchInvoices_Click");
+                    invoices.CurrentCell = invoices.Rows[0].Cells["code"];
+                    Call(screen, "btnCancelInvoice_Click");
+                    Assert.Contains("La factura ya esta cancelada", texts.ToArray());
+                    screen.Close();
+                });
+            }
+
+            public string Closing()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    int order = Sale(db, 116m, 1);
+                    try
+                    {
+                        Form screen = Open("Pritelor.Suite.Erp.Forms.ClosingStdForm");
+                        ((DateTimePicker)Field(screen, "dteFrom")).Value = DateTime.Today;
+                        ((DateTimePicker)Field(screen, "dteTo")).Value = DateTime.Today.AddDays(1).AddSeconds(-1);
+                        Call(screen, "btnClosing_Click");
+                        DataTable payments = Table(Field(screen, "dgdPayments"));
+                        decimal cash = 0;
+                        foreach (DataRow row in payments.Rows)
+                            if (row["payment_type_id"].ToString() == "1")
+                                cash += Convert.ToDecimal(row["sum"]);
+                        Assert.True(cash >= 116m, "cash of the closing: " + cash);
+                        Assert.NotEqual("", Control(screen, "lblTrans").Text);
+                        screen.GetType().GetField("closingPrinted").SetValue(screen, true);
+                        screen.Close();
+                    }
+                    finally
+                    {
+                        Delete(db, order);
+                    }
                 });
             }
         }
