@@ -17,6 +17,8 @@ SELECT setval('sq_point_of_sales', GREATEST(3, (SELECT last_value FROM sq_point_
 INSERT INTO prices (price_list_id, name, price_list_type_id, is_base_price_list, deleted) VALUES (12, 'Lista de órdenes', 1, 0, 0)
   ON CONFLICT DO NOTHING;
 
+INSERT INTO payment_status (payment_status_id, name) VALUES (1, 'Capturado'), (2, 'Aplicado'), (3, 'Cancelado') ON CONFLICT DO NOTHING;
+
 INSERT INTO invoice_sequence (store_id, invoice_id, note_id) VALUES (1, 1, 1) ON CONFLICT DO NOTHING;
 
 INSERT INTO payment_type (payment_type_id, code, name, description, currency_id, type, gives_change, is_pos_acceptable,
@@ -52,6 +54,12 @@ INSERT INTO business_partners (bpartner_id, code, name, legal_name, legal_code, 
 INSERT INTO customers (customer_id, bpartner_id, code, name, type, credit_days, store_id, activated, deleted, created, updated)
   VALUES (5701, 5701, 'C5701', 'Comercial del Norte', 1, 30, 1, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP)
   ON CONFLICT DO NOTHING;
+
+-- The issuer's test certificate (its key is Common/cfd/key.pem): the invoices are sealed with it and
+-- stamped by the stand-in stamping service, with the issuer's account there
+UPDATE sale_invoice_config SET cer_serie = '30001000000400002434', timbrado_user = 'LAN7008173R5', timbrado_password = 'pruebas',
+  cer_data = 'MIIDozCCAougAwIBAgIUMzAwMDEwMDAwMDA0MDAwMDI0MzQwDQYJKoZIhvcNAQELBQAwYTEjMCEGA1UEAwwaRU1QUkVTQSBERSBQUlVFQkEgU0EgREUgQ1YxIzAhBgNVBAoMGkVNUFJFU0EgREUgUFJVRUJBIFNBIERFIENWMRUwEwYDVQQtDAxMQU43MDA4MTczUjUwHhcNMjYxMjEzMTU0MDIxWhcNMzYxMjEwMTU0MDIxWjBhMSMwIQYDVQQDDBpFTVBSRVNBIERFIFBSVUVCQSBTQSBERSBDVjEjMCEGA1UECgwaRU1QUkVTQSBERSBQUlVFQkEgU0EgREUgQ1YxFTATBgNVBC0MDExBTjcwMDgxNzNSNTCCASIwDQYJKoZIhvcNAQEBBQADggEPADCCAQoCggEBAOzCWSEWnSL6UuiveZrg21a0mhIYStV7kBth0wvHqvmA7WaF4G5oVoSOC3Zd6//VDW1aEiRbVGBTBjcXla3OQEBj/96NZNn02amK3mUhKKTVxNdtxflF3N3wcaRzbMl8S+HQyoBzwPzy66/ZuzoVCF1KnWbPbHKNsZQEHDzh4kWUF5gv82l+nJwXxF+VCoFuC7ffvg3BQw2Yji4FyVAEm1RyM/LULT0YPtIRFOD46ch5JQyLTzS5a2fOkct8NH+oiLydohXrGqItBUVF6QDTyN6kO8/cEMp8voxBqQyOP64JGW1PsgFC2Nfy35GwjKd6ZPxLhy7AlHSwCNWXZgmI/VMCAwEAAaNTMFEwHQYDVR0OBBYEFGWjIKmMhAyPAeg0aj2i5yhlRAIVMB8GA1UdIwQYMBaAFGWjIKmMhAyPAeg0aj2i5yhlRAIVMA8GA1UdEwEB/wQFMAMBAf8wDQYJKoZIhvcNAQELBQADggEBABB+CTITZ1vulOxOcP2bmj73Mk76PrsyGLTjKkslRawn/Jy4PYe+OZkih1ZKQ1tLuRRtNxFVUaShH8EaOQQUTRBZtSLWQZpEXBo0m5Gmqkp+bgjfDPDEJVsAZQDYhPIDmDzvD+8iGl1/lAj2JFs67O/lti7q3vuNmOifnXen2tSYnSUGeQwi07FOnWYl2WMRlQBTRveReMhb37sRuuzwamBq8WjMeSGjsk899rty+5WiYTj4AYtSZJZZNap5e4Wq0zCyWiz8nQa9pBplaQuKQWhfBDyBkEVBtAeCPBxTQHaR0NVvQmF6tR8XYA80FFdL9otK6SZB5SvITrSwX2gSWuQ='
+ WHERE COALESCE(cer_data, '') = '';
 
 -- The screens, under the pane Ventas
 INSERT INTO access_tree_nodes (acc_tree_node_id, acc_tree_node_owner, priority, activated) VALUES
