@@ -88,6 +88,11 @@ ALTER TABLE recipes ADD COLUMN IF NOT EXISTS activated smallint DEFAULT 1;
 ALTER TABLE recipes ADD COLUMN IF NOT EXISTS deleted smallint DEFAULT 0;
 -- it adds products without their deleted flag, then finds them by deleted <> '1'
 ALTER TABLE products ALTER COLUMN deleted SET DEFAULT 0;
+-- nor how their stock leaves the warehouse, which the products' screen reads to open them
+ALTER TABLE products ALTER COLUMN stock_manage_id SET DEFAULT 1;
+-- and prices it puts on the lists without saying how their suggested price is worked out (0: by
+-- the margin), which the products' screen reads too
+ALTER TABLE price_lists ALTER COLUMN suggested_price_by SET DEFAULT 0;
 
 -- How a product's stock leaves the warehouse (ProductStdForm's inventory management), the product
 -- types' activation, and the statuses' id under the name the ingredients' screen reads

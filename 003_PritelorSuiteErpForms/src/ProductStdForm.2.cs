@@ -479,14 +479,14 @@ namespace Pritelor.Suite.Erp.Forms {
 		private void LoadSimilars() {
 			Cursor = Cursors.WaitCursor;
 			Hashtable hashtable = new Hashtable();
-			hashtable.Add("@product_id@", mskTxtSPID.Text, "False");
-			if (cmbSPGroup.SelectedIndex != 0) {
-				hashtable.Add("@group@", cmbSPGroup.SelectedValue, "False");
+			hashtable.Add("@product_id@", mskTxtSimilarProductID.Text, "False");
+			if (cmbSimilarProductGroup.SelectedIndex != 0) {
+				hashtable.Add("@group@", cmbSimilarProductGroup.SelectedValue, "False");
 			}
-			if (cmbSPCategory.SelectedIndex != 0) {
-				hashtable.Add("@category@", cmbSPCategory.SelectedValue, "False");
+			if (cmbSimilarProductCategory.SelectedIndex != 0) {
+				hashtable.Add("@category@", cmbSimilarProductCategory.SelectedValue, "False");
 			}
-			string temp = prod.getAddedSubstitutes();
+			string temp = prod.getAddedSimilars();
 			if (temp.Length > 1) {
 				hashtable.Add("@added@", temp, "False");
 			}

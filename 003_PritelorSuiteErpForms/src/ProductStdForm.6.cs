@@ -325,9 +325,8 @@ namespace Pritelor.Suite.Erp.Forms
         }
         private void msSubstitutes_AfterAddOne(object sender, System.EventArgs e)
         {
-            // The product keeps its own copy of the chosen substitutes, so later changes to the
-            // selector's list do not change the product until the next add. The two handlers below
-            // work the same way.
+            // The product keeps its own copy of the chosen substitutes, taken after each add and
+            // each removal. The two handlers below work the same way.
             prod.SubstituteProducts = msSubstitutes.RightDataContainer.DataSource.Copy();
         }
         private void msSimilars_AfterAddOne(object sender, System.EventArgs e)

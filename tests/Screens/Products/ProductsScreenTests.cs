@@ -610,6 +610,24 @@ namespace Pritelor.Suite.Tests.Screens.Products
                     Call(screen, "btnAdmnSave_Click");
                     Assert.Equal("Agua de horchata " + code, Scalar(db, "SELECT name FROM products WHERE product_id = " + id));
 
+                    // Another drink of the category is its substitute: the candidates are the
+                    // category's products but itself.
+                    string other = NewProduct(db, Unique("SUS"), "Agua de limón " + code, 18);
+                    Assert.True(db.Update("UPDATE products SET category_id = " + category + " WHERE product_id = " + other));
+                    ((TabControl)Field(screen, "tabAdmnControl")).SelectedTab = (TabPage)Field(screen, "tabPageSubstitutes");
+                    Application.DoEvents();
+                    Select(screen, "cmbSPCategory", category);
+                    Call(screen, "btnSPSearch_Click");
+                    object substitutes = Field(screen, "msSubstitutes");
+                    object left = substitutes.GetType().GetProperty("LeftDataContainer").GetValue(substitutes, null);
+                    DataTable candidates = (DataTable)left.GetType().GetProperty("DataSource").GetValue(left, null);
+                    Assert.Empty(candidates.Select("id = " + id));
+                    DataRow candidate = candidates.Select("id = " + other)[0];
+                    candidate["selected"] = true;
+                    Call(substitutes, "AddOne_Click");
+                    Call(screen, "btnAdmnSave_Click");
+                    Assert.Equal(other, Scalar(db, "SELECT substitute_product_id FROM substitute_products WHERE base_product_id = " + id));
+
                     // Deleted: it leaves the searches.
                     Call(screen, "btnAdmnCancel_Click");
                     Text(screen, "mskTxtName", "");
@@ -625,8 +643,9 @@ namespace Pritelor.Suite.Tests.Screens.Products
 
             /// <summary>
             /// A file of three products, as the screen's export writes it: two are added (the taxed
-            /// one's price without its tax, a new category, group, brand and supplier made for them), the
-            /// third, with no discount flag, fails and is set aside; a second file changes the first one.
+            /// one's price without its tax, a new category, group, brand and supplier made for them; the
+            /// products' screen opens them), the third, with no discount flag, fails and is set aside; a
+            /// second file changes the first one.
             /// </summary>
             public string Upload()
             {
@@ -672,6 +691,14 @@ namespace Pritelor.Suite.Tests.Screens.Products
                         Assert.Equal("1", Scalar(db, "SELECT count(*) FROM brands WHERE name = 'Marca " + tag + "'"));
                         Assert.Equal("40", Scalar(db, "SELECT sp.price::int FROM supplier_product_price sp JOIN suppliers s ON s.supplier_id = sp.supplier_id WHERE s.name = 'Proveedor " + tag + "' AND sp.product_id = " + orange));
                         Assert.Equal("1", Scalar(db, "SELECT count(*) FROM suppliers WHERE name = 'Proveedor " + tag + "'"));
+                        Form products = Open(Parent(), "Pritelor.Suite.Erp.Forms.ProductStdForm");
+                        Text(products, "mskTxtCode", tag + "-1");
+                        Call(products, "buttonSearch_Click");
+                        CurrentRow(Field(products, "dataGridResult"), "product_id", orange);
+                        Call(products, "buttonEdit_Click");
+                        Assert.Equal(orange, Control(products, "mskTxtAdmnProductID").Text);
+                        Assert.Equal("Jugo de naranja " + tag, Control(products, "mskTxtAdmnName").Text);
+                        products.Close();
                         string lists = Scalar(db, "SELECT count(*) FROM prices WHERE COALESCE(deleted, 0) <> 1");
                         Assert.Equal(lists, Scalar(db, "SELECT count(*) FROM price_lists WHERE price_amt = 100 AND product_id = " + orange));
 
