@@ -1,9 +1,9 @@
 -- The products slice's seed: its screens in the pane Productos (node 103; nodes 1300 to 1312, the main
 -- form's OpenForm with the screen's type name) granted to the group Administradores, and what a user
--- needs to try them: the ways stock leaves the warehouse, the recipes' brand "Tec" and unit "Pza."
--- (the recipe screen selects them by name), grams and millilitres with their conversions, categories
--- and groups, a second price list, ingredients and a recipe made of them, and the promotion types
--- (their fields and the order of their setup pages).
+-- needs to try them: the ways stock leaves the warehouse, the exempt tax, the recipes' brand "Tec"
+-- and unit "Pza." (the recipe screen selects them by name), grams and millilitres with their
+-- conversions, categories and groups, a second price list, ingredients and a recipe made of them,
+-- and the promotion types (their fields and the order of their setup pages).
 
 INSERT INTO access_tree_nodes (acc_tree_node_id, acc_tree_node_owner, priority, activated) VALUES
   (1300, 103, 1, 1), (1301, 103, 2, 1), (1302, 103, 3, 1), (1303, 103, 4, 1), (1304, 103, 5, 1),
@@ -32,6 +32,9 @@ INSERT INTO stock_manage (stock_manage_id, name, activated, deleted) VALUES
   (3, 'Por fecha de caducidad', 1, 0)
   ON CONFLICT DO NOTHING;
 UPDATE product_type SET activated = 1 WHERE activated IS NULL;
+-- The exempt tax, id 0: the bulk upload (and an imported purchase) gives it to the products not taxed
+INSERT INTO taxes (tax_id, code, name, tax_percent, deleted)
+  SELECT 0, 'EXE', 'Exento', 0, 0 WHERE NOT EXISTS (SELECT 1 FROM taxes WHERE tax_id = 0);
 
 DO $$
 DECLARE admin integer;

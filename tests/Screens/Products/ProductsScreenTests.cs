@@ -452,6 +452,20 @@ namespace Pritelor.Suite.Tests.Screens.Products
             }
 
             /// <summary>Lets the screen show what its last step put on it.</summary>
+            /// <summary>A click on the check box of the row in the selector's side, as the user ticks it.</summary>
+            private static void Tick(object side, DataRow row)
+            {
+                System.Windows.Forms.DataGrid grid = (System.Windows.Forms.DataGrid)Field(side, "dgdData");
+                DataView view = (DataView)grid.DataSource;
+                int index = 0;
+                while (view[index].Row != row)
+                    index++;
+                System.Drawing.Rectangle cell = grid.GetCellBounds(index, 0);
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid,
+                    new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) });
+                Assert.Equal(true, row["selected"]);
+            }
+
             private static void Show()
             {
                 for (int i = 0; i < 10; i++)
@@ -622,8 +636,7 @@ namespace Pritelor.Suite.Tests.Screens.Products
                     object left = substitutes.GetType().GetProperty("LeftDataContainer").GetValue(substitutes, null);
                     DataTable candidates = (DataTable)left.GetType().GetProperty("DataSource").GetValue(left, null);
                     Assert.Empty(candidates.Select("id = " + id));
-                    DataRow candidate = candidates.Select("id = " + other)[0];
-                    candidate["selected"] = true;
+                    Tick(left, candidates.Select("id = " + other)[0]);
                     Call(substitutes, "AddOne_Click");
                     Call(screen, "btnAdmnSave_Click");
                     Assert.Equal(other, Scalar(db, "SELECT substitute_product_id FROM substitute_products WHERE base_product_id = " + id));
@@ -692,12 +705,16 @@ namespace Pritelor.Suite.Tests.Screens.Products
                         Assert.Equal("40", Scalar(db, "SELECT sp.price::int FROM supplier_product_price sp JOIN suppliers s ON s.supplier_id = sp.supplier_id WHERE s.name = 'Proveedor " + tag + "' AND sp.product_id = " + orange));
                         Assert.Equal("1", Scalar(db, "SELECT count(*) FROM suppliers WHERE name = 'Proveedor " + tag + "'"));
                         Form products = Open(Parent(), "Pritelor.Suite.Erp.Forms.ProductStdForm");
-                        Text(products, "mskTxtCode", tag + "-1");
+                        Text(products, "mskTxtCode", tag);
                         Call(products, "buttonSearch_Click");
-                        CurrentRow(Field(products, "dataGridResult"), "product_id", orange);
-                        Call(products, "buttonEdit_Click");
-                        Assert.Equal(orange, Control(products, "mskTxtAdmnProductID").Text);
-                        Assert.Equal("Jugo de naranja " + tag, Control(products, "mskTxtAdmnName").Text);
+                        foreach (string added in new string[] { orange, grape })
+                        {
+                            Call(products, "btnAdmnCancel_Click");
+                            CurrentRow(Field(products, "dataGridResult"), "product_id", added);
+                            Call(products, "buttonEdit_Click");
+                            Assert.Equal(added, Control(products, "mskTxtAdmnProductID").Text);
+                        }
+                        Assert.Equal("Jugo de uva " + tag, Control(products, "mskTxtAdmnName").Text);
                         products.Close();
                         string lists = Scalar(db, "SELECT count(*) FROM prices WHERE COALESCE(deleted, 0) <> 1");
                         Assert.Equal(lists, Scalar(db, "SELECT count(*) FROM price_lists WHERE price_amt = 100 AND product_id = " + orange));

@@ -78,7 +78,14 @@ namespace Pritelor.Next.Windows.Forms
 					if (table.TableName == "" && table.DataSet == null)
 						table.TableName = "Table";
 					if (useCheckBoxColumn && !table.Columns.Contains(CHECKBOX_COLUMN))
+					{
 						table.Columns.Add(CHECKBOX_COLUMN, typeof(bool)).DefaultValue = false;
+						foreach (DataRow row in table.Rows)
+						{
+							if (row.RowState != DataRowState.Deleted)
+								row[CHECKBOX_COLUMN] = false;
+						}
+					}
 					view = new DataView(table);
 					ApplyViewRules();
 					base.DataSource = view;
@@ -925,6 +932,29 @@ namespace Pritelor.Next.Windows.Forms
 				return;
 			view.AllowNew = allowNewRow && !voidEdit;
 			view.AllowEdit = !voidEdit;
+		}
+
+		/// <summary>
+		/// A click on the check box column ticks or clears the row's box, whatever the grid's
+		/// editing rules (VoidEdit and ReadOnly keep the other columns from being edited).
+		/// </summary>
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			HitTestInfo hit = HitTest(e.X, e.Y);
+			if (useCheckBoxColumn && view != null && hit.Type == HitTestType.Cell && hit.Row >= 0 && hit.Row < view.Count
+				&& base.TableStyles.Contains(view.Table.TableName) && hit.Column >= 0
+				&& hit.Column < base.TableStyles[view.Table.TableName].GridColumnStyles.Count
+				&& base.TableStyles[view.Table.TableName].GridColumnStyles[hit.Column].MappingName == CHECKBOX_COLUMN)
+			{
+				// An edit of the cell (the grid starts one on its current cell) would show, and
+				// could write back, the box as it was: it is dropped first.
+				EndEdit(base.TableStyles[view.Table.TableName].GridColumnStyles[hit.Column], hit.Row, true);
+				DataRow row = view[hit.Row].Row;
+				row[CHECKBOX_COLUMN] = !(row[CHECKBOX_COLUMN] is bool && (bool)row[CHECKBOX_COLUMN]);
+				Invalidate();
+				return;
+			}
+			base.OnMouseDown(e);
 		}
 
 		protected override void OnMouseUp(MouseEventArgs e)

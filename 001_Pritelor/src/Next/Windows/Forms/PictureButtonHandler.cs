@@ -513,6 +513,15 @@ namespace Pritelor.Next.Windows.Forms
 
 		protected override void OnModifyDataSource()
 		{
+			// Mono's grid shows no row added to a list that was empty when it was bound, so the
+			// list is bound again (its table style stays).
+			System.Windows.Forms.DataGrid grid = this.dgdData;
+			object source = grid.DataSource;
+			if (source != null)
+			{
+				grid.DataSource = null;
+				grid.DataSource = source;
+			}
 			this.dgdData.Refresh();
 
 			base.OnModifyDataSource();
