@@ -55,6 +55,11 @@ INSERT INTO stock_lines (product_id, wrhs_id, quantity, initial_quantity, unitar
     FROM products p, (VALUES (5801, 100), (5802, 25.5), (5805, 200), (5806, 50)) q(id, qty)
    WHERE p.product_id = q.id
      AND NOT EXISTS (SELECT 1 FROM stock_lines s WHERE s.product_id = p.product_id AND s.wrhs_id = 1);
+-- Tea in the store's second warehouse (Sucursal), for the point of sale's transfer between warehouses
+INSERT INTO stock_lines (product_id, wrhs_id, quantity, initial_quantity, unitary_cost, currency_id, condition_id, prod_status_id, serial_id,
+                         loctn_id, status, deleted, created)
+  SELECT 5806, 2, 30, 30, 6.00, 1, 0, 0, -1, 2, 1, 0, CURRENT_TIMESTAMP
+   WHERE NOT EXISTS (SELECT 1 FROM stock_lines s WHERE s.product_id = 5806 AND s.wrhs_id = 2);
 INSERT INTO serial_numbers (serial_id, product_id, serial_number, serialnum_status_id, deleted, created) VALUES
   (5801, 5803, 'IMEI-358001', 0, 0, CURRENT_TIMESTAMP), (5802, 5803, 'IMEI-358002', 0, 0, CURRENT_TIMESTAMP),
   (5803, 5803, 'IMEI-358003', 0, 0, CURRENT_TIMESTAMP)

@@ -50,8 +50,8 @@ namespace Pritelor.Suite.Erp.Forms
 
         private void btnCancelInvoice_Click(object sender, System.EventArgs e)
         {
-            tabControlInvoice.TabPages.Remove(tabPageInvoice);
             tabControlInvoice.TabPages.Add(tabPageSearch);
+            tabControlInvoice.TabPages.Remove(tabPageInvoice);
             invoiceReloaded = false;
             firstReload = false;
             CleanSearchFields();

@@ -491,19 +491,19 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 if (LoadDetailMode())
                 {
-                    // The search page is removed before the invoice page is added, so only one
-                    // page is ever present and the user cannot switch back to search without a
-                    // separate action.
-                    tabControlInvoice.TabPages.Remove(tabPageSearch);
+                    // The invoice page takes the search page's place, so only one page stays
+                    // and the user cannot switch back to search without a separate action (the
+                    // page is added first: Mono's tab control fails when its last page goes).
                     tabControlInvoice.TabPages.Add(tabPageInvoice);
+                    tabControlInvoice.TabPages.Remove(tabPageSearch);
 
                     SetEditionComponents();
                 }
             }
             else
             {
-                tabControlInvoice.TabPages.Remove(tabPageSearch);
                 tabControlInvoice.TabPages.Add(tabPageInvoice);
+                tabControlInvoice.TabPages.Remove(tabPageSearch);
 
                 SetNewComponents();
 

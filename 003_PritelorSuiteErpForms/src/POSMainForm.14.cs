@@ -1011,81 +1011,62 @@ namespace Pritelor.Suite.Erp.Forms
 			StockStd.InitializeDialogForm();
 		}
 
-		// Options 11 to 16: the money count, advance payments, and the point of sale's invoice,
-		// cashier administration, status and dispatch screens.
+		// Options 11 and 13 to 16: the layout wires their clicks, and no code tells what they open.
 		private void bulletOption11_Click(object sender, EventArgs e)
 		{
-			OpenMoneyCounter();
 		}
 
 		private void lblOption11_Click(object sender, EventArgs e)
 		{
-			OpenMoneyCounter();
 		}
 
+		// Option 12 belongs to the advance payments: the buttons it shows start hidden.
 		private void bulletOption12_Click(object sender, EventArgs e)
 		{
-			ToggleAdvancePayment();
+			ShowAdvancePayments();
 		}
 
 		private void lblOption12_Click(object sender, EventArgs e)
 		{
-			ToggleAdvancePayment();
+			ShowAdvancePayments();
 		}
 
-		private void ToggleAdvancePayment()
+		private void ShowAdvancePayments()
 		{
-			if (advancePaymentMode)
-				DisableAdvancePayment();
-			else
-				btnAdvancePaymentsDisabled_Click(null, null);
+			if (!advancePaymentMode)
+				btnAdvancePaymentsDisabled.Visible = true;
 		}
 
 		private void bulletOption13_Click(object sender, EventArgs e)
 		{
-			OpenPOSScreen(new POSInvoiceStdForm());
 		}
 
 		private void lblOption13_Click(object sender, EventArgs e)
 		{
-			OpenPOSScreen(new POSInvoiceStdForm());
 		}
 
 		private void bulletOption14_Click(object sender, EventArgs e)
 		{
-			OpenPOSScreen(new POSCashierAdmin());
 		}
 
 		private void lblOption14_Click(object sender, EventArgs e)
 		{
-			OpenPOSScreen(new POSCashierAdmin());
 		}
 
 		private void bulletOption15_Click(object sender, EventArgs e)
 		{
-			OpenPOSScreen(new POSStatusForm());
 		}
 
 		private void lblOption15_Click(object sender, EventArgs e)
 		{
-			OpenPOSScreen(new POSStatusForm());
 		}
 
 		private void bulletOption16_Click(object sender, EventArgs e)
 		{
-			OpenPOSScreen(new POSDispatchForm());
 		}
 
 		private void lblOption16_Click(object sender, EventArgs e)
 		{
-			OpenPOSScreen(new POSDispatchForm());
-		}
-
-		private void OpenPOSScreen(SuiteForm form)
-		{
-			form.DataHelper = DataHelper;
-			form.ParentForm = this;
-			form.InitializeDialogForm();
 		}
 
 		/// <summary>

@@ -25,6 +25,7 @@ namespace Pritelor.Next.Windows.Forms
 		private bool allowQuotes;
 		private bool forceValidation;
 		private string expErrorMessage = "";
+		private bool leaving;
 
 		public MaskedTextBox()
 		{
@@ -239,10 +240,20 @@ namespace Pritelor.Next.Windows.Forms
 				base.OnKeyPress(e);
 		}
 
+		protected override void OnLeave(EventArgs e)
+		{
+			leaving = true;
+			base.OnLeave(e);
+		}
+
 		protected override void OnValidating(CancelEventArgs e)
 		{
 			base.OnValidating(e);
-			if (forceValidation && !e.Cancel && !IsValid)
+			// The box is checked as it is left, or holding the focus as its form closes; Mono's
+			// form also validates every other box on closing, which then keeps no form open.
+			bool check = leaving || Focused;
+			leaving = false;
+			if (check && forceValidation && !e.Cancel && !IsValid)
 			{
 				string message = expErrorMessage;
 				if (message == "")
