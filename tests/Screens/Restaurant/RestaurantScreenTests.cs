@@ -72,7 +72,7 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
             private SuiteForm parent;
             private readonly int tag = new Random().Next(10, 99);
 
-            private static string Run(Action body)
+            private string Run(Action body)
             {
                 try
                 {
@@ -83,6 +83,18 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                 {
                     Exception inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
                     return inner.GetType().Name + ": " + inner.Message + "\n" + inner.StackTrace;
+                }
+                finally
+                {
+                    // The screens are closed and the connections of this test's domain given back.
+                    foreach (Form form in new ArrayList(Application.OpenForms))
+                        form.Dispose();
+                    if (parent != null && parent.DataHelper != null)
+                        parent.DataHelper.Disconnect();
+                    if (connection != null)
+                        connection.Disconnect();
+                    connection = null;
+                    Npgsql.NpgsqlConnection.ClearAllPools();
                 }
             }
 
