@@ -17,7 +17,7 @@ INSERT INTO menu_items (acc_tree_node_id, type, label, url, image) VALUES
   ('1904', 2, 'Tipos de mesa', 'OpenForm|s:Pritelor.Suite.Erp.Forms.Catalogos.RestaurantTableTypeStdForm', NULL),
   ('1905', 2, 'Zonas y estados', 'OpenForm|s:Pritelor.Suite.Erp.Forms.ZonesStdForm', NULL),
   ('1906', 2, 'Sectores de entrega', 'OpenForm|s:Pritelor.Suite.Erp.Forms.DeliverySectorStdForm', NULL),
-  ('1907', 2, 'Plano de mesas', 'OpenForm|s:Pritelor.Suite.Erp.Forms.POSAreaTableForm', NULL),
+  ('1907', 2, 'Cuadro de áreas', 'OpenForm|s:Pritelor.Suite.Erp.Forms.POSAreaTableForm', NULL),
   ('1908', 2, 'Guías de paquetería', 'OpenForm|s:Pritelor.Suite.Erp.Forms.OneCarrierForm', NULL),
   ('1909', 2, 'Auditoría de cuentas', 'OpenForm|s:Pritelor.Suite.Erp.Forms.Ventas.RestaurantAudit', NULL),
   ('1910', 2, 'Administrador del restaurante', 'OpenForm|s:Pritelor.Suite.Erp.Forms.Reportes.Restaurant.RestaurantAdministrator', NULL),
@@ -90,11 +90,11 @@ INSERT INTO stores_groups (group_id, store_id, group_order)
   SELECT 5901, 1, 2 WHERE NOT EXISTS (SELECT 1 FROM stores_groups WHERE group_id = 5901 AND store_id = 1);
 INSERT INTO products (product_id, code, name, description, sat_code, tax_id, unit_id, base_unit_id, base_price, unitary_cost,
                       type, inventariable, isweightable, allow_discount, allow_discount_with_credit, remote_print, bar_enabled,
-                      content, waste_percent, recost_percent, activated, deleted, created, updated)
-  VALUES (5901, 'RE-001', 'Enchiladas verdes', 'Orden de enchiladas verdes', '90101501', 1, 1, 1, 95.00, 30.00, 1, 0, 0, 1, 1, 1, 0, 1, 0, 0, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP),
-         (5902, 'RE-002', 'Sopa de tortilla', 'Plato de sopa de tortilla', '90101501', 1, 1, 1, 65.00, 18.00, 1, 0, 0, 1, 1, 1, 0, 1, 0, 0, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP),
-         (5903, 'RE-003', 'Agua de horchata', 'Vaso de agua de horchata', '90101501', 1, 1, 1, 30.00, 6.00, 1, 0, 0, 1, 1, 0, 1, 1, 0, 0, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP),
-         (5904, 'RE-004', 'Café de olla', 'Taza de café de olla', '90101501', 1, 1, 1, 28.00, 5.00, 1, 0, 0, 1, 1, 0, 1, 1, 0, 0, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP)
+                      content, waste_percent, recost_percent, stock_manage_id, activated, deleted, created, updated)
+  VALUES (5901, 'RE-001', 'Enchiladas verdes', 'Orden de enchiladas verdes', '90101501', 1, 1, 1, 95.00, 30.00, 1, 0, 0, 1, 1, 1, 0, 1, 0, 0, 1, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP),
+         (5902, 'RE-002', 'Sopa de tortilla', 'Plato de sopa de tortilla', '90101501', 1, 1, 1, 65.00, 18.00, 1, 0, 0, 1, 1, 1, 0, 1, 0, 0, 1, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP),
+         (5903, 'RE-003', 'Agua de horchata', 'Vaso de agua de horchata', '90101501', 1, 1, 1, 30.00, 6.00, 1, 0, 0, 1, 1, 0, 1, 1, 0, 0, 1, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP),
+         (5904, 'RE-004', 'Café de olla', 'Taza de café de olla', '90101501', 1, 1, 1, 28.00, 5.00, 1, 0, 0, 1, 1, 0, 1, 1, 0, 0, 1, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP)
   ON CONFLICT DO NOTHING;
 INSERT INTO groups_products (group_id, product_id)
   SELECT 5901, p.product_id FROM products p WHERE p.product_id BETWEEN 5901 AND 5904

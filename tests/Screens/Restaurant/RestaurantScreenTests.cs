@@ -38,13 +38,13 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
         public void AWaiterEntersOpensATableWithItsDinersOrdersOnASlipAndLeaves() { Check(p => p.Waiter()); }
 
         [Fact]
-        public void TheCashierGivesAWaiterSlipsAndRefusesHisCutWhileHeHasAnOpenAccount() { Check(p => p.WaiterAdministration()); }
+        public void TheCashierGivesAWaiterSlipsMovesHisTableAndCutsHimOnlyWithNoOpenAccount() { Check(p => p.WaiterAdministration()); }
 
         [Fact]
         public void AnAccountIsDiscountedLeftPendingAndPaid() { Check(p => p.AccountPaid()); }
 
         [Fact]
-        public void AProductIsCancelledTheAccountMovedToAnotherTableAndCancelled() { Check(p => p.AccountCancelled()); }
+        public void AProductIsCancelledAnotherChangedTheAccountMovedToAnotherTableAndCancelled() { Check(p => p.AccountCancelled()); }
 
         [Fact]
         public void AnAccountSplitInTwoKeepsItsLinesAndTotal() { Check(p => p.AccountSplit()); }
@@ -584,7 +584,8 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                 {
                     Free(6, 210);
                     DataHelper db = Db;
-                    db.Update("DELETE FROM restaurant_commands_range WHERE initial_range = 300");
+                    db.Update("DELETE FROM restaurant_commands_range WHERE initial_range BETWEEN 300 AND 349");
+                    db.Update("DELETE FROM restaurant_commands WHERE command_id BETWEEN 300 AND 349");
                     db.Update("UPDATE restaurant_tables SET usr_id = 5902 WHERE store_id = 1 AND table_number = 6");
                     SuiteForm waiters = Open("POSWaiterAdminInit");
                     Row(Field(waiters, "dgdWaiter"), "usr_id", "5902");
@@ -592,7 +593,16 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                     SuiteForm admin = Open("POSWaiterAdmin", waiters);
                     Assert.Equal("Meseros - Ana López", admin.Text);
                     Call(admin, "LoadTableInitial");
-                    Assert.Contains(Table(Prop(Field(admin, "mulSelTablesAssign"), "LeftDataContainer")).Rows.Cast<DataRow>(), r => r["table_number"].ToString() == "6");
+                    DataRow six = Table(Prop(Field(admin, "mulSelTablesAssign"), "LeftDataContainer")).Rows.Cast<DataRow>().Single(r => r["table_number"].ToString() == "6");
+                    // Table 6 goes to mesero
+                    six["bool"] = true;
+                    Call(admin, "lblBtnTablesTransfer_Click");
+                    SuiteForm transfer = Open("POSDialogTransferTable", admin);
+                    Row(Field(transfer, "dgdTransferTable"), "usr_id", "5901");
+                    Call(transfer, "lblBtnTransferAccept_Click");
+                    Authorise(transfer);
+                    Call(transfer, "lblBtnTransferAccept_OpenToReturn");
+                    Assert.Equal("5901", Text("SELECT usr_id FROM restaurant_tables WHERE store_id = 1 AND table_number = 6"));
 
                     Call(admin, "lblBtnCmdNew_Click");
                     SuiteForm slips = Open("POSDialogWaiterNewCmd", admin);
@@ -618,10 +628,21 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                     Assert.True(Said("El mesero aun tiene cuentas activas"));
                     Assert.Equal("0", Text("SELECT min(closed) FROM restaurant_registers WHERE employee_id = 5902"));
                     Free(6);
+                    // Slip 301 used, 300 not: at the cut 300 is held for its recovery, 302-349 are freed
+                    db.Update("INSERT INTO restaurant_commands (command_id, account_id, status, usr_id, command_date, pos_id, store_id) VALUES (301, -1, 'U', 5902, CURRENT_TIMESTAMP, 1, 1)");
                     Call(admin, "LoadConfigInitial");
                     Call(admin, "lblBtnCashierCut_Click");
                     Assert.Equal("1", Text("SELECT min(closed) FROM restaurant_registers WHERE employee_id = 5902"));
-                    db.Update("UPDATE restaurant_tables SET usr_id = 5901 WHERE store_id = 1 AND table_number = 6");
+                    Assert.Equal("300-301:X,302-349:R", Text("SELECT string_agg(initial_range || '-' || end_range || ':' || status, ',' ORDER BY initial_range) FROM restaurant_commands_range WHERE initial_range BETWEEN 300 AND 349"));
+                    SuiteForm recovery = Open("POSCommandRecovery", admin);
+                    DataTable unused = Table(Field(recovery, "dataGridCommands"));
+                    Assert.Equal("300", string.Join(",", unused.Rows.Cast<DataRow>().Select(r => r["command_id"].ToString())));
+                    unused.Rows[0]["c2"] = "1";
+                    answer = "OK";
+                    Call(recovery, "btnAccept_Click");
+                    answer = "";
+                    Assert.Equal("300:E,301:U", Text("SELECT string_agg(command_id || ':' || status, ',' ORDER BY command_id) FROM restaurant_commands WHERE command_id BETWEEN 300 AND 349"));
+                    Assert.Equal("0", Text("SELECT count(*) FROM restaurant_commands_range WHERE status = 'X' AND usr_id = 5902"));
                 });
             }
 
@@ -663,7 +684,7 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
             {
                 return Run(delegate
                 {
-                    Free(4, 112, 113, 114);
+                    Free(4, 112, 113, 114, 115);
                     Free(5);
                     int account = Order(4, 112, "RE-001", "RE-003");
                     SuiteForm screen = AccountScreen(account);
@@ -680,6 +701,26 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                     Assert.Equal("RE-001x1:1,RE-003x1:9", Lines(account));
                     Assert.Equal(110.2m, Held(account));
                     Assert.Equal("C", Text("SELECT status FROM restaurant_commands WHERE command_id = 113"));
+
+                    // The enchiladas are returned and changed for a coffee found by its code
+                    Row(Field(screen, "dgdOrders"), "code", "RE-001");
+                    Call(screen, "lblBtnOrderCancel_Click");
+                    SuiteForm change = Open("ActiveAccOrderCancel", screen);
+                    ((RadioButton)Field(change, "rdbProductChange")).Checked = true;
+                    SuiteForm products = Open("ActiveAccProductSelect", change);
+                    Key(products, "mskTxtSearchProdId", "RE-004");
+                    Call(products, "btnSearchProduct_Click");
+                    Call(products, "btnSearchProdAccept_Click");
+                    Call(change, "lblBtnProductChange_OpenToReturn");
+                    ((ComboBox)Field(change, "cmbProductReason")).SelectedIndex = 1;
+                    Key(change, "mskTxtCommandNum", "115");
+                    Call(change, "lblAceptar_Click");
+                    Authorise(change);
+                    Call(change, "lblAceptar_OpenToReturn");
+                    Call(screen, "lblBtnOrderCancel_OpenToReturn");
+                    Assert.Equal("RE-001x1:10,RE-003x1:9,RE-004x1:1", Lines(account));
+                    Assert.Equal(32.48m, Held(account));
+                    Assert.Equal("M", Text("SELECT status FROM restaurant_commands WHERE command_id = 115"));
 
                     Call(screen, "lblTransferAcc_Click");
                     SuiteForm transfer = Open("POSDialogTransferAcc", screen);
