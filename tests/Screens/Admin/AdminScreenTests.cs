@@ -68,6 +68,20 @@ namespace Pritelor.Suite.Tests.Screens.Admin
         }
 
         [Fact]
+        public void WeekMonthAndProductReportsSumTheSalesOfTheDatesChosen()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().WeekMonthAndProductReports();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void AccountReportListsThePendingChargesAndStampsThemWithAPolicy()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().AccountReport();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void EmployeesExitIsRegisteredByHand()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Access();
@@ -139,7 +153,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                 catch (Exception ex)
                 {
                     Exception inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
-                    return inner.GetType().Name + ": " + inner.Message + "\n" + inner.StackTrace;
+                    return inner.GetType().Name + ": " + inner.Message + "\nMessages: " + Messages + "\n" + inner.StackTrace;
                 }
                 finally
                 {
@@ -440,11 +454,11 @@ namespace Pritelor.Suite.Tests.Screens.Admin
             {
                 global::Pritelor.Next.Collections.Hashtable values = new global::Pritelor.Next.Collections.Hashtable();
                 values.Add("@created@", created, true);
-                Assert.True(db.Update("INSERT INTO orders (order_id, store_id, status, takeout, created, local_code, grand_total) " +
-                    "VALUES (nextval('sq_orders'), 1, 1, 0, @created@::timestamp, 'ADM-TEST', 55)", values), db.exception.Message);
-                Assert.True(db.Update("INSERT INTO order_lines (order_line_id, order_id, product_id, qty_ordered, total_line, created) " +
-                    "SELECT nextval('sq_order_lines'), currval('sq_orders'), p.id, p.qty, p.total, @created@::timestamp " +
-                    "FROM (VALUES (1, 3, 45.00), (2, 2, 10.00)) AS p (id, qty, total)", values), db.exception.Message);
+                Assert.True(db.Update("INSERT INTO orders (order_id, store_id, status, takeout, created, date_ordered, local_code, grand_total) " +
+                    "VALUES (nextval('sq_orders'), 1, 1, 0, @created@::timestamp, @created@::timestamp, 'ADM-TEST', 55)", values), db.exception.Message);
+                Assert.True(db.Update("INSERT INTO order_lines (order_line_id, order_id, product_id, product_code, qty_ordered, total_line, status, mode, created) " +
+                    "SELECT nextval('sq_order_lines'), currval('sq_orders'), p.id, pr.code, p.qty, p.total, 1, 0, @created@::timestamp " +
+                    "FROM (VALUES (1, 3, 45.00), (2, 2, 10.00)) AS p (id, qty, total) INNER JOIN products pr ON (pr.product_id = p.id)", values), db.exception.Message);
             }
 
             private void RemoveSales()
@@ -477,6 +491,74 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                     finally
                     {
                         RemoveSales();
+                    }
+                });
+            }
+
+            public string WeekMonthAndProductReports()
+            {
+                return Run(delegate
+                {
+                    try
+                    {
+                        Sale("2001-03-10 12:00:00");
+                        Sale("2001-03-12 12:00:00");
+                        Sale("2001-04-02 12:00:00");
+                        foreach (string name in new string[] { "WeekReportForm", "MonthReportForm" })
+                        {
+                            Form screen = Open(name);
+                            DateTimePicker from = (DateTimePicker)Field(screen, "dtpSchCreatedDateMin"), to = (DateTimePicker)Field(screen, "dtpSchCreatedDateMax");
+                            from.Checked = true;
+                            from.Value = new DateTime(2001, 3, 1);
+                            to.Checked = true;
+                            to.Value = new DateTime(2001, 3, 31);
+                            ((ComboBox)Field(screen, "cmbStore")).SelectedValue = "1";
+                            Call(screen, "buttonSearch_Click");
+                            DataTable totals = Table(Field(screen, "dgdAdmnTotals"));
+                            Assert.Equal(10m, Convert.ToDecimal(totals.Rows[0]["cant"]));
+                            Assert.Equal(110m, Convert.ToDecimal(totals.Rows[0]["total"]));
+                            Done(screen);
+                        }
+                        Form products = Open("ProductReportForm");
+                        ((DateTimePicker)Field(products, "dteInitDate")).Value = new DateTime(2001, 3, 1);
+                        ((DateTimePicker)Field(products, "dteToDate")).Value = new DateTime(2001, 3, 31);
+                        Call(products, "buttonSearch_Click");
+                        DataTable rows = Table(Field(products, "dataGridResult"));
+                        Assert.Equal(2, rows.Rows.Count);
+                        Assert.Equal(6m, Convert.ToDecimal(rows.Rows[0]["cantidad"]));
+                        Done(products);
+                    }
+                    finally
+                    {
+                        RemoveSales();
+                    }
+                });
+            }
+
+            public string AccountReport()
+            {
+                return Run(delegate
+                {
+                    try
+                    {
+                        Assert.True(db.Update("INSERT INTO customer_accounts (customer_account_id, name, code, type, super_account_id) VALUES " +
+                            "(990100, 'Retiro prueba', 'RET-1', 1, 990100), (990101, 'Cuenta prueba', 'CTA-1', 1, 990100)"), db.exception.Message);
+                        Assert.True(db.Update("INSERT INTO charges (customer_account_id, payment_amt, payment_type_id, store_id, applied, created) VALUES " +
+                            "(990101, 20, 2, 1, 0, CURRENT_TIMESTAMP), (990101, 30, 2, 1, 0, CURRENT_TIMESTAMP)"), db.exception.Message);
+                        Form screen = Open("AccountReportForm");
+                        Call(screen, "buttonSearch_Click");
+                        DataRow[] rows = Table(Field(screen, "dataGridResult")).Select("customer_account_id = 990101");
+                        Assert.Equal(1, rows.Length);
+                        Assert.Equal(50m, Convert.ToDecimal(rows[0]["payment_amt"]));
+                        Call(screen, "buttonApply_Click");
+                        Assert.Contains("Se aplicaron", Messages);
+                        Assert.Equal("0", Scalar("SELECT COUNT(*) FROM charges WHERE customer_account_id = 990101 AND (applied = 0 OR applied_date IS NULL)"));
+                        Done(screen);
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM charges WHERE customer_account_id = 990101");
+                        db.Update("DELETE FROM customer_accounts WHERE customer_account_id IN (990100, 990101)");
                     }
                 });
             }
