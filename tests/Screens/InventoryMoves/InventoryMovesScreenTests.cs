@@ -150,6 +150,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
 
                     Form transit = Open(parent, "TransitProductSearchForm");
                     Select(transit, "cmbWarehouseFrom", 1);
+                    ((RadioButton)Field(transit, "rdbAllCheck")).Checked = true; // the transfer was received whole
                     Call(transit, "buttonSearch_Click");
                     Assert.True(Table(Field(transit, "dataGridResult")).Rows.Count > 0);
                     transit.Close();

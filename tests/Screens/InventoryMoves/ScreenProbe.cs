@@ -53,7 +53,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
         private static readonly string[] Written = { "adjustments", "daily_stock_value", "inout_lines", "inout_totals", "inouts",
             "inv_diff_exchange_rates", "inv_diff_final_lines_op", "inv_process_lines", "inv_processes", "inventory_differences_lines_op",
             "inventory_differences_op", "monthly_stock", "monthly_stock_lines", "replenish_alerts", "serial_numbers", "stock_lines",
-            "sync_stock_lines", "transaction_lines", "transactions", "transit_products" };
+            "supplier_product_price", "sync_stock_lines", "transaction_lines", "transactions", "transit_products" };
 
         /// <summary>
         /// Runs the test's body and gives what failed in it, or "". The moves, stock and documents the
