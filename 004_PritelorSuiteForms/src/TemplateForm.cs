@@ -562,7 +562,7 @@ namespace Pritelor.Suite.Forms
 		public int HeightDetail
 		{
 			get { return panelDetailContent.Height; }
-			set { panelDetailContent.Height = value; }
+			set { SetPanelHeight(panelDetailContent, value); }
 		}
 
 		/// <summary>Height of panelBottom, at the foot of the master page; 0 hides it.</summary>
@@ -570,7 +570,21 @@ namespace Pritelor.Suite.Forms
 		public int HeightBottom
 		{
 			get { return panelBottom.Height; }
-			set { panelBottom.Height = value; }
+			set { SetPanelHeight(panelBottom, value); }
+		}
+
+		/// <summary>
+		/// Sizes a panel docked at the foot of the master page. A shown panel given a height is
+		/// hidden and shown again: Mono leaves one that was 0 high under the foot of the page.
+		/// </summary>
+		private static void SetPanelHeight(Panel panel, int height)
+		{
+			panel.Height = height;
+			if (height > 0 && panel.Visible)
+			{
+				panel.Visible = false;
+				panel.Visible = true;
+			}
 		}
 
 		/// <summary>The number of records found, shown over the results.</summary>

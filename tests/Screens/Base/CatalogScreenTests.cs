@@ -3,154 +3,330 @@ using System.Collections;
 using System.Reflection;
 using System.Windows.Forms;
 using Pritelor.Api.Database;
-using Pritelor.Suite.Erp.Forms;
-using Pritelor.Suite.Forms;
 using Pritelor.Suite.Security;
+using Pritelor.Suite.Tests.Pritelor;
 using Pritelor.Suite.Tests.Security;
 using Xunit;
 
 namespace Pritelor.Suite.Tests.Screens.Base
 {
     /// <summary>
-    /// The catalogue screens through CatalogStdForm's own handlers: the screen opened as the main
-    /// form's OpenForm opens it (InitializeForm over a parent holding the session and the
-    /// connection), its fields set, its buttons' handlers called, the rows read back from the
-    /// database. The message boxes the handlers show are answered with their first button and
-    /// noted.
+    /// The catalogue screens as the main form opens them (OpenForm: the type by its name,
+    /// InitializeForm with the logged-in main form as parent), their fields set and their buttons'
+    /// handlers called, the rows read back from the database. The message boxes the handlers show
+    /// are answered from a timer of their loop (OK or Yes) and their texts kept.
     /// </summary>
+    [Collection("Session")]
     public class CatalogScreenTests
     {
-        private readonly System.Collections.Generic.List<string> messages = new System.Collections.Generic.List<string>();
-
-        private SuiteForm Parent(DataHelper db)
+        [Fact]
+        public void BrandIsAddedListedEditedAndDeleted()
         {
-            SuiteForm parent = new SuiteForm();
-            parent.Share = true;
-            parent.DataHelper = db;
-            Session session = new Session();
-            session.DataHelper = db;
-            Assert.True(session.LoginLocal("admin", "admin"));
-            parent.AppSession = session;
-            return parent;
+            string failure = ProgramDomain.Create<ScreenProbe>().Brand();
+            Assert.True(failure == "", failure);
         }
 
-        private T Open<T>(SuiteForm parent) where T : SuiteForm, new()
+        [Fact]
+        public void CreditCardTypeIsAddedWithItsCommissionsAndEdited()
         {
-            T screen = (T)Activator.CreateInstance(typeof(T));
-            screen.InitializeForm(parent);
-            Application.DoEvents();
-            return screen;
+            string failure = ProgramDomain.Create<ScreenProbe>().CreditCardType();
+            Assert.True(failure == "", failure);
         }
 
-        /// <summary>Calls the screen's handler, answering the message boxes it shows.</summary>
-        private void Click(Form screen, string handler)
+        [Fact]
+        public void PaymentTermIsAddedEditedAndDeleted()
         {
-            Timer answer = new Timer();
-            answer.Interval = 50;
-            answer.Tick += delegate
+            string failure = ProgramDomain.Create<ScreenProbe>().PaymentTerm();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void EmptyNameCodeDescriptionOrCommissionIsRefused()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Refused();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void CatalogueWithoutCodeColumnIsSearchedAgain()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().SearchedTwice();
+            Assert.True(failure == "", failure);
+        }
+
+        public class ScreenProbe : MarshalByRefObject
+        {
+            private static readonly string[][] tables = {
+                new string[] { "brands", "brand_id" }, new string[] { "presentations", "presentation_id" },
+                new string[] { "credit_card_type", "credit_card_type_id" }, new string[] { "payment_type_terms", "payment_type_terms_id" } };
+            private DataHelper db;
+            private readonly ArrayList helpers = new ArrayList();
+            private string messages = "";
+
+            /// <summary>Runs the job; the rows it added to the catalogues are removed after it.</summary>
+            private string Run(Action body)
             {
-                foreach (Form form in Application.OpenForms)
+                string[] last = new string[0];
+                Timer timer = new Timer();
+                try
                 {
+                    db = SessionProbe.Connect();
+                    last = new string[tables.Length];
+                    for (int i = 0; i < tables.Length; i++)
+                        last[i] = Scalar("SELECT COALESCE(max(" + tables[i][1] + "), 0) FROM " + tables[i][0]);
+                    timer.Interval = 100;
+                    timer.Tick += delegate { Answer(); };
+                    timer.Start();
+                    body();
+                    return "";
+                }
+                catch (Exception ex)
+                {
+                    Exception inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
+                    return inner.GetType().Name + ": " + inner.Message + "\n" + inner.StackTrace;
+                }
+                finally
+                {
+                    timer.Stop();
+                    foreach (Form form in new ArrayList(Application.OpenForms))
+                        form.Dispose();
+                    foreach (DataHelper helper in helpers)
+                        helper.Disconnect();
+                    for (int i = 0; i < last.Length; i++)
+                        db.Update("DELETE FROM " + tables[i][0] + " WHERE " + tables[i][1] + " > " + last[i]);
+                    if (db != null)
+                        db.Disconnect();
+                    Npgsql.NpgsqlConnection.ClearAllPools();
+                }
+            }
+
+            /// <summary>Answers the message box shown with OK or Yes, keeping its text.</summary>
+            private void Answer()
+            {
+                foreach (Form form in new ArrayList(Application.OpenForms))
                     if (form.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm" && form.Visible)
                     {
+                        messages += form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form) + "\n";
                         foreach (Control control in form.Controls)
-                            if (control is Label && control.Text != "")
-                                messages.Add(control.Text);
-                        foreach (Control control in form.Controls)
-                            if (control is Button)
+                            if (control is Button && (control.Text == "OK" || control.Text == "Yes" || control.Text == "Aceptar" || control.Text == "Sí"))
                             {
                                 ((Button)control).PerformClick();
                                 break;
                             }
+                    }
+            }
+
+            /// <summary>The screen of that type opened from a logged-in parent, as OpenForm does, once started.</summary>
+            private Form Open(string typeName)
+            {
+                Session session = new Session();
+                session.DataHelper = SessionProbe.Connect();
+                helpers.Add(session.DataHelper);
+                Assert.True(session.LoginLocal("admin", "admin"));
+                Assert.True(session.LoadSessionLocal());
+                global::Pritelor.Suite.Forms.SuiteForm parent = new global::Pritelor.Suite.Forms.SuiteForm();
+                parent.DataHelper = session.DataHelper;
+                parent.AppSession = session;
+                Type type = Type.GetType("Pritelor.Suite.Erp.Forms." + typeName + ", Pritelor.Suite.Erp.Forms", true);
+                global::Pritelor.Suite.Forms.SuiteForm screen = (global::Pritelor.Suite.Forms.SuiteForm)Activator.CreateInstance(type);
+                screen.InitializeForm(parent);
+                for (int i = 0; i < 50 && screen.AppSession == null; i++)
+                    Application.DoEvents();
+                Assert.NotNull(screen.AppSession);
+                helpers.Add(screen.DataHelper);
+                return screen;
+            }
+
+            private static object Field(object target, string name)
+            {
+                for (Type type = target.GetType(); type != null; type = type.BaseType)
+                {
+                    FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                    if (field != null)
+                        return field.GetValue(target);
+                }
+                throw new MissingFieldException(target.GetType().Name, name);
+            }
+
+            private static void Set(object target, string field, string text)
+            {
+                ((Control)Field(target, field)).Text = text;
+            }
+
+            /// <summary>Calls the screen's handler of that name (the most derived one), as its button does.</summary>
+            private static void Click(object target, string handler)
+            {
+                for (Type type = target.GetType(); type != null; type = type.BaseType)
+                {
+                    MethodInfo method = type.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                    if (method != null)
+                    {
+                        method.Invoke(target, new object[] { null, EventArgs.Empty });
+                        Application.DoEvents();
                         return;
                     }
                 }
-            };
-            answer.Start();
-            try
-            {
-                MethodInfo method = null;
-                for (Type type = screen.GetType(); method == null && type != null; type = type.BaseType)
-                    method = type.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                method.Invoke(screen, new object[] { null, EventArgs.Empty });
+                throw new MissingMethodException(target.GetType().Name, handler);
             }
-            finally
+
+            private string Scalar(string sql)
             {
-                answer.Stop();
+                return Convert.ToString(db.QueryScalar(sql));
             }
-        }
 
-        private static void Set(Form screen, string field, string text)
-        {
-            Type type = screen.GetType();
-            while (type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly) == null)
-                type = type.BaseType;
-            ((Control)type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly).GetValue(screen)).Text = text;
-        }
-
-        private static object Scalar(DataHelper db, string sql)
-        {
-            return db.QueryScalar(sql);
-        }
-
-        [Fact]
-        public void ABrandIsAddedListedEditedAndDeleted()
-        {
-            DataHelper db = SessionProbe.Connect();
-            string name = "Marca " + DateTime.Now.ToString("HHmmssfff");
-            using (SuiteForm parent = Parent(db))
-            using (BrandStdForm screen = Open<BrandStdForm>(parent))
+            /// <summary>The rows the screen's grid lists.</summary>
+            private static int Listed(Form screen)
             {
-                Click(screen, "buttonAdd_Click");
-                Set(screen, "mskNameNew", name);
-                Set(screen, "mskCodeNew", "MP");
-                Set(screen, "mskDescriptionNew", "Marca propia");
-                Click(screen, "btnSave_Click");
-                Assert.Contains("El registro se guardó exitosamente", messages);
-                Assert.Equal("MP|Marca propia|1|0", Convert.ToString(Scalar(db, "SELECT code || '|' || description || '|' || activated || '|' || deleted FROM brands WHERE name = '" + name + "'")));
-
-                Set(screen, "mskName", name);
-                Click(screen, "buttonSearch_Click");
-                Assert.Equal(1, screen.DbRecords);
-                Click(screen, "buttonEdit_Click");
-                Set(screen, "mskNameNew", name + " B");
-                Click(screen, "btnSave_Click");
-                Assert.Contains("El registro ha sido modificado", messages);
-                Assert.Equal("MP", Convert.ToString(Scalar(db, "SELECT code FROM brands WHERE name = '" + name + " B'")));
-
-                Set(screen, "mskName", name + " B");
-                Click(screen, "buttonSearch_Click");
-                Click(screen, "buttonDelete_Click");
-                Assert.Contains("El registro ha sido eliminado", messages);
-                Assert.Equal("1", Convert.ToString(Scalar(db, "SELECT deleted FROM brands WHERE name = '" + name + " B'")));
+                System.Data.DataView view = ((System.Windows.Forms.DataGrid)Field(screen, "dataGridResult")).DataSource as System.Data.DataView;
+                return view == null ? 0 : view.Count;
             }
-        }
 
-        [Fact]
-        public void ARequiredFieldLeftEmptyIsRefused()
-        {
-            DataHelper db = SessionProbe.Connect();
-            int presentations = Convert.ToInt32(Scalar(db, "SELECT count(*) FROM presentations"));
-            int currencies = Convert.ToInt32(Scalar(db, "SELECT count(*) FROM currency"));
-            using (SuiteForm parent = Parent(db))
+            public string Brand()
             {
-                using (PresentationStdForm screen = Open<PresentationStdForm>(parent))
+                return Run(delegate
                 {
+                    string name = "Marca " + DateTime.Now.ToString("HHmmssfff");
+                    Form screen = Open("BrandStdForm");
+                    Click(screen, "buttonAdd_Click");
+                    Set(screen, "mskNameNew", name);
+                    Set(screen, "mskCodeNew", "MP");
+                    Set(screen, "mskDescriptionNew", "Marca propia");
+                    Click(screen, "btnSave_Click");
+                    Assert.Contains("El registro se guardó exitosamente", messages);
+                    Assert.Equal("MP|Marca propia|1|0", Scalar("SELECT code || '|' || description || '|' || activated || '|' || deleted FROM brands WHERE name = '" + name + "'"));
+
+                    Set(screen, "mskName", name);
+                    Click(screen, "buttonSearch_Click");
+                    Assert.Equal(1, Listed(screen));
+                    Click(screen, "buttonEdit_Click");
+                    Assert.Equal(name, ((Control)Field(screen, "mskNameNew")).Text);
+                    Set(screen, "mskNameNew", name + " B");
+                    ((CheckBox)Field(screen, "chkActivatedNew")).Checked = false;
+                    Click(screen, "btnSave_Click");
+                    Assert.Contains("El registro ha sido modificado", messages);
+                    Assert.Equal("MP|0", Scalar("SELECT code || '|' || activated FROM brands WHERE name = '" + name + " B'"));
+
+                    Set(screen, "mskName", name + " B");
+                    Click(screen, "buttonSearch_Click");
+                    Click(screen, "buttonDelete_Click");
+                    Assert.Contains("El registro ha sido eliminado", messages);
+                    Assert.Equal("1", Scalar("SELECT deleted FROM brands WHERE name = '" + name + " B'"));
+                    Click(screen, "buttonSearch_Click");
+                    Assert.Contains("No se encontraron registros", messages);
+                });
+            }
+
+            public string CreditCardType()
+            {
+                return Run(delegate
+                {
+                    Form screen = Open("CreditCardTypeStdForm");
+                    Click(screen, "buttonAdd_Click");
+                    Set(screen, "mskNameNew", "Visa oro");
+                    Set(screen, "mskCodeNew", "VO");
+                    Set(screen, "mskDescriptionNew", "Tarjeta Visa oro");
+                    Set(screen, "mskTxtBankCardCode", "04");
+                    Set(screen, "mskTxtCommission", "2.5");
+                    Set(screen, "mskTxtAlternCom", "3");
+                    ((ComboBox)Field(screen, "cmbBank")).SelectedIndex = 0;
+                    Click(screen, "btnSave_Click");
+                    Assert.Contains("El registro ha sido guardado exitosamente", messages);
+                    Assert.Equal("VO|04|2.5|3|0", Scalar("SELECT code || '|' || bank_card_code || '|' || commision || '|' || altern_commision || '|' || bank_id FROM credit_card_type WHERE name = 'Visa oro'"));
+
+                    Set(screen, "mskName", "Visa oro");
+                    Click(screen, "buttonSearch_Click");
+                    Click(screen, "buttonEdit_Click");
+                    Assert.Equal("2.5", ((Control)Field(screen, "mskTxtCommission")).Text);
+                    Set(screen, "mskTxtCommission", "1.75");
+                    Click(screen, "btnSave_Click");
+                    Assert.Contains("El registro ha sido modificado exitosamente", messages);
+                    Assert.Equal("1.75", Scalar("SELECT commision FROM credit_card_type WHERE name = 'Visa oro'"));
+                });
+            }
+
+            public string PaymentTerm()
+            {
+                return Run(delegate
+                {
+                    Form screen = Open("PaymentTypeTermsStdForm");
+                    Click(screen, "buttonAdd_Click");
+                    Set(screen, "mskTxtName", "Tres meses");
+                    Set(screen, "mskTxtCode", "3M");
+                    Set(screen, "mskTxtDescription", "Tres meses sin intereses");
+                    Set(screen, "mskTxtComisionPerc", "4.5");
+                    Click(screen, "btnAcept_Click");
+                    Assert.Contains("El registro fue guardado correctamente", messages);
+                    Assert.Equal("3M|4.5|1|0", Scalar("SELECT code || '|' || comision_percent || '|' || activated || '|' || COALESCE(deleted, '0') FROM payment_type_terms WHERE name = 'Tres meses'"));
+
+                    Set(screen, "mskTxtNameSch", "Tres meses");
+                    Click(screen, "buttonSearch_Click");
+                    Assert.Equal(1, Listed(screen));
+                    Click(screen, "buttonEdit_Click");
+                    Set(screen, "mskTxtComisionPerc", "5");
+                    Click(screen, "btnAcept_Click");
+                    Assert.Contains("El registro fue actualizado correctamente", messages);
+                    Assert.Equal("5", Scalar("SELECT comision_percent FROM payment_type_terms WHERE name = 'Tres meses'"));
+
+                    Click(screen, "buttonSearch_Click");
+                    Click(screen, "buttonDelete_Click");
+                    Assert.Contains("Se eliminó el registro correctamente", messages);
+                    Assert.Equal("1", Scalar("SELECT deleted FROM payment_type_terms WHERE name = 'Tres meses'"));
+                    Click(screen, "buttonSearch_Click");
+                    Assert.Equal(0, Listed(screen));
+                });
+            }
+
+            public string Refused()
+            {
+                return Run(delegate
+                {
+                    string presentations = Scalar("SELECT count(*) FROM presentations");
+                    Form screen = Open("PresentationStdForm");
                     Click(screen, "buttonAdd_Click");
                     Set(screen, "mskDescriptionNew", "Sin nombre");
                     Click(screen, "btnSave_Click");
-                }
-                using (CurrencyStdForm screen = Open<CurrencyStdForm>(parent))
-                {
-                    Click(screen, "buttonAdd_Click");
-                    Set(screen, "mskNameNew", "Euro");
+                    Assert.Contains("Introducir el nombre", messages);
+                    Set(screen, "mskNameNew", "Caja");
+                    Set(screen, "mskDescriptionNew", "");
                     Click(screen, "btnSave_Click");
-                }
+                    Assert.Contains("Introducir la Descripción", messages);
+                    Assert.Equal(presentations, Scalar("SELECT count(*) FROM presentations"));
+
+                    string brands = Scalar("SELECT count(*) FROM brands");
+                    screen = Open("BrandStdForm");
+                    Click(screen, "buttonAdd_Click");
+                    Set(screen, "mskNameNew", "Sin código");
+                    Set(screen, "mskDescriptionNew", "Marca");
+                    Click(screen, "btnSave_Click");
+                    Assert.Contains("Introducir el código", messages);
+                    Assert.Equal(brands, Scalar("SELECT count(*) FROM brands"));
+
+                    string terms = Scalar("SELECT count(*) FROM payment_type_terms");
+                    screen = Open("PaymentTypeTermsStdForm");
+                    Click(screen, "buttonAdd_Click");
+                    Set(screen, "mskTxtName", "Sin comisión");
+                    Click(screen, "btnAcept_Click");
+                    Assert.Contains("Es necesario dar una comisión", messages);
+                    Set(screen, "mskTxtName", "");
+                    Set(screen, "mskTxtComisionPerc", "2");
+                    Click(screen, "btnAcept_Click");
+                    Assert.Contains("Es necesario dar un nombre", messages);
+                    Assert.Equal(terms, Scalar("SELECT count(*) FROM payment_type_terms"));
+                });
             }
-            Assert.Contains("Introducir el nombre", messages);
-            Assert.Contains("Introducir el código", messages);
-            Assert.Equal(presentations, Convert.ToInt32(Scalar(db, "SELECT count(*) FROM presentations")));
-            Assert.Equal(currencies, Convert.ToInt32(Scalar(db, "SELECT count(*) FROM currency")));
+
+            public string SearchedTwice()
+            {
+                return Run(delegate
+                {
+                    Form screen = Open("PresentationStdForm");
+                    Click(screen, "buttonSearch_Click");
+                    Click(screen, "buttonSearch_Click");
+                    Assert.Equal(Scalar("SELECT count(*) FROM presentations WHERE deleted != '1'"), Listed(screen).ToString());
+                    Click(screen, "buttonDetail_Click");
+                    Assert.NotEqual("", ((Control)Field(screen, "mskNameNew")).Text);
+                });
+            }
         }
     }
 }
