@@ -54,6 +54,13 @@ namespace Pritelor.Suite.Tests.Screens.Base
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void RecipesReportPreviewGoesToPageImages()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().RecipePrinted();
+            Assert.True(failure == "", failure);
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             private static readonly string[][] tables = {
@@ -312,6 +319,34 @@ namespace Pritelor.Suite.Tests.Screens.Base
                     Click(screen, "btnAcept_Click");
                     Assert.Contains("Es necesario dar un nombre", messages);
                     Assert.Equal(terms, Scalar("SELECT count(*) FROM payment_type_terms"));
+                });
+            }
+
+            /// <summary>The recipe of the products' seed printed from its detail: with no printer, its pages are images.</summary>
+            public string RecipePrinted()
+            {
+                return Run(delegate
+                {
+                    string folder = global::Pritelor.Api.IO.Devices.PageImages.Folder;
+                    if (System.IO.Directory.Exists(folder))
+                        foreach (string file in System.IO.Directory.GetFiles(folder, "RecipeDoc-*.png"))
+                            System.IO.File.Delete(file);
+                    Form screen = Open("RecipeStdForm");
+                    Set(screen, "mskTxtCode", "REC-001");
+                    Click(screen, "buttonSearch_Click");
+                    Click(screen, "buttonDetail_Click");
+                    Assert.Equal("Hot cakes", ((Control)Field(screen, "mskNameDet")).Text);
+                    Click(screen, "btnPrint_Click");
+                    Assert.Contains("Hot cakes", System.IO.File.ReadAllText(global::Pritelor.Suite.Decissions.Report.Folder + "RecipeDoc.html", System.Text.Encoding.GetEncoding("ISO-8859-1")));
+                    using (System.Drawing.Bitmap page = new System.Drawing.Bitmap(folder + "RecipeDoc-1.png"))
+                    {
+                        int dark = 0;
+                        for (int y = 100; y < 300; y++)
+                            for (int x = 100; x < 750; x++)
+                                if (page.GetPixel(x, y).GetBrightness() < 0.5)
+                                    dark++;
+                        Assert.True(dark > 500, "the first page holds no text");
+                    }
                 });
             }
 
