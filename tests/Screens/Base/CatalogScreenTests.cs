@@ -61,19 +61,28 @@ namespace Pritelor.Suite.Tests.Screens.Base
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void PointOfSalesSupervisorAuthorisesOpeningTheDrawer()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Supervisor();
+            Assert.True(failure == "", failure);
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             private static readonly string[][] tables = {
                 new string[] { "brands", "brand_id" }, new string[] { "presentations", "presentation_id" },
-                new string[] { "credit_card_type", "credit_card_type_id" }, new string[] { "payment_type_terms", "payment_type_terms_id" } };
+                new string[] { "credit_card_type", "credit_card_type_id" }, new string[] { "payment_type_terms", "payment_type_terms_id" },
+                new string[] { "supervisor_log", "supervisor_log_id" } };
             private DataHelper db;
             private readonly ArrayList helpers = new ArrayList();
             private string messages = "";
+            private string[] last;
 
             /// <summary>Runs the job; the rows it added to the catalogues are removed after it.</summary>
             private string Run(Action body)
             {
-                string[] last = new string[0];
+                last = new string[0];
                 Timer timer = new Timer();
                 try
                 {
@@ -131,6 +140,7 @@ namespace Pritelor.Suite.Tests.Screens.Base
                 helpers.Add(session.DataHelper);
                 Assert.True(session.LoginLocal("admin", "admin"));
                 Assert.True(session.LoadSessionLocal());
+                session.Variables.Add("FullVer", 0);
                 global::Pritelor.Suite.Forms.SuiteForm parent = new global::Pritelor.Suite.Forms.SuiteForm();
                 parent.DataHelper = session.DataHelper;
                 parent.AppSession = session;
@@ -347,6 +357,48 @@ namespace Pritelor.Suite.Tests.Screens.Base
                                     dark++;
                         Assert.True(dark > 500, "the first page holds no text");
                     }
+                });
+            }
+
+            /// <summary>
+            /// The point of sale set to ask a supervisor before opening the cash drawer: its login
+            /// dialog refuses a wrong password and accepts a user of the supervisors' group, whose
+            /// authorisation is logged.
+            /// </summary>
+            public string Supervisor()
+            {
+                return Run(delegate
+                {
+                    Form screen = Open("POSMainForm");
+                    global::Pritelor.Next.Configuration.CustomSettingsReader theme = ((global::Pritelor.Suite.Forms.SuiteForm)screen).ThemeConfig;
+                    theme.GetValue("SupervisorOnOpenCashDrawer");
+                    theme.ConfigXmlDoc.SelectSingleNode("//theme[@key='SupervisorOnOpenCashDrawer']").Attributes["value"].Value = "True";
+                    string refused = null;
+                    Timer login = new Timer();
+                    login.Interval = 150;
+                    login.Tick += delegate
+                    {
+                        foreach (Form form in new ArrayList(Application.OpenForms))
+                            if (form.GetType().Name == "POSLoginForm" && form.Visible)
+                            {
+                                Set(form, "txtLogin", "admin");
+                                Set(form, "txtPassword", refused == null ? "otra" : "admin");
+                                Click(form, "butAccept_Click");
+                                if (refused == null)
+                                    refused = ((Control)Field(form, "lblMessage")).Text;
+                            }
+                    };
+                    login.Start();
+                    try
+                    {
+                        screen.GetType().GetMethod("OpenCashDrawer").Invoke(screen, null);
+                    }
+                    finally
+                    {
+                        login.Stop();
+                    }
+                    Assert.True(refused.Contains("incorrectos"), refused);
+                    Assert.Equal("1|1|1", Scalar("SELECT supervisor_id || '|' || pos_id || '|' || action_id FROM supervisor_log WHERE supervisor_log_id > " + last[4]));
                 });
             }
 
