@@ -60,24 +60,31 @@ namespace Pritelor.Suite.Tests.Screens.Partners
             {
                 return Screens.Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Screens.Connect();
                     string code = Screens.Account(db, 100m);
-                    Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.RechargeCreditForm");
-                    ((Control)Screens.Field(screen, "txtMatValue")).Text = code;
-                    Screens.Call(screen, "txtMatValue_Leave");
-                    Assert.Equal("100", ((Control)Screens.Field(screen, "lblSaldoValue")).Text.Split('.')[0]);
-                    ((Control)Screens.Field(screen, "mskQtyValue")).Text = "250";
-                    ((ComboBox)Screens.Field(screen, "cmbPayment")).SelectedValue = "1";
-                    ArrayList texts = Screens.Answer("Yes");
-                    Screens.Call(screen, "butAccept_Click");
-                    Assert.Contains("El registro ha sido guardado exitosamente", texts.ToArray());
-                    Assert.Equal(350m, Convert.ToDecimal(db.QueryScalar("SELECT available_credit FROM customer_accounts WHERE code = '" + code + "'")));
-                    Assert.True(db.Query("SELECT credit_before, credit_after, amount, type FROM credit_history WHERE code = '" + code + "'"));
-                    Assert.True(db.Next());
-                    Assert.Equal(new object[] { 100m, 350m, 250m, 4 }, new object[] { Convert.ToDecimal(db.FieldValue("credit_before")),
-                        Convert.ToDecimal(db.FieldValue("credit_after")), Convert.ToDecimal(db.FieldValue("amount")), Convert.ToInt32(db.FieldValue("type")) });
-                    Assert.Equal(250m, Convert.ToDecimal(db.QueryScalar("SELECT amount FROM recharge_cards_pv WHERE code = '" + code + "' AND payment_type_id = 1 AND pos_id = 1")));
-                    screen.Dispose();
+                    try
+                    {
+                        Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.RechargeCreditForm");
+                        ((Control)Screens.Field(screen, "txtMatValue")).Text = code;
+                        Screens.Call(screen, "txtMatValue_Leave");
+                        Assert.Equal("100", ((Control)Screens.Field(screen, "lblSaldoValue")).Text.Split('.')[0]);
+                        ((Control)Screens.Field(screen, "mskQtyValue")).Text = "250";
+                        ((ComboBox)Screens.Field(screen, "cmbPayment")).SelectedValue = "1";
+                        ArrayList texts = Screens.Answer("Yes");
+                        Screens.Call(screen, "butAccept_Click");
+                        Assert.Contains("El registro ha sido guardado exitosamente", texts.ToArray());
+                        Assert.Equal(350m, Convert.ToDecimal(db.QueryScalar("SELECT available_credit FROM customer_accounts WHERE code = '" + code + "'")));
+                        Assert.True(db.Query("SELECT credit_before, credit_after, amount, type FROM credit_history WHERE code = '" + code + "'"));
+                        Assert.True(db.Next());
+                        Assert.Equal(new object[] { 100m, 350m, 250m, 4 }, new object[] { Convert.ToDecimal(db.FieldValue("credit_before")),
+                            Convert.ToDecimal(db.FieldValue("credit_after")), Convert.ToDecimal(db.FieldValue("amount")), Convert.ToInt32(db.FieldValue("type")) });
+                        Assert.Equal(250m, Convert.ToDecimal(db.QueryScalar("SELECT amount FROM recharge_cards_pv WHERE code = '" + code + "' AND payment_type_id = 1 AND pos_id = 1")));
+                        screen.Dispose();
+                    }
+                    finally
+                    {
+                        Screens.Remove(db, "code = '" + code + "'");
+                    }
                 });
             }
 
@@ -85,24 +92,31 @@ namespace Pritelor.Suite.Tests.Screens.Partners
             {
                 return Screens.Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Screens.Connect();
                     string code = Screens.Account(db, 100m);
-                    Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.RechargeCreditForm");
-                    ((Control)Screens.Field(screen, "txtMatValue")).Text = code + "X";
-                    Screens.Call(screen, "txtMatValue_Leave");
-                    Assert.Equal("NO SE ENCONTRO EL CLIENTE.", ((Control)Screens.Field(screen, "lblCustomer")).Text);
-                    Assert.False(((Control)Screens.Field(screen, "butAccept")).Enabled);
+                    try
+                    {
+                        Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.RechargeCreditForm");
+                        ((Control)Screens.Field(screen, "txtMatValue")).Text = code + "X";
+                        Screens.Call(screen, "txtMatValue_Leave");
+                        Assert.Equal("NO SE ENCONTRO EL CLIENTE.", ((Control)Screens.Field(screen, "lblCustomer")).Text);
+                        Assert.False(((Control)Screens.Field(screen, "butAccept")).Enabled);
 
-                    ((Control)Screens.Field(screen, "txtMatValue")).Text = code;
-                    Screens.Call(screen, "txtMatValue_Leave");
-                    ((Control)Screens.Field(screen, "mskQtyValue")).Text = "250";
-                    ((ComboBox)Screens.Field(screen, "cmbPayment")).SelectedValue = "-1";
-                    ArrayList texts = Screens.Answer("OK");
-                    Screens.Call(screen, "butAccept_Click");
-                    Assert.Contains("Favor de seleccionar un tipo de pago.", texts.ToArray());
-                    Assert.Equal(100m, Convert.ToDecimal(db.QueryScalar("SELECT available_credit FROM customer_accounts WHERE code = '" + code + "'")));
-                    Assert.Equal(0L, Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM credit_history WHERE code = '" + code + "'")));
-                    screen.Dispose();
+                        ((Control)Screens.Field(screen, "txtMatValue")).Text = code;
+                        Screens.Call(screen, "txtMatValue_Leave");
+                        ((Control)Screens.Field(screen, "mskQtyValue")).Text = "250";
+                        ((ComboBox)Screens.Field(screen, "cmbPayment")).SelectedValue = "-1";
+                        ArrayList texts = Screens.Answer("OK");
+                        Screens.Call(screen, "butAccept_Click");
+                        Assert.Contains("Favor de seleccionar un tipo de pago.", texts.ToArray());
+                        Assert.Equal(100m, Convert.ToDecimal(db.QueryScalar("SELECT available_credit FROM customer_accounts WHERE code = '" + code + "'")));
+                        Assert.Equal(0L, Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM credit_history WHERE code = '" + code + "'")));
+                        screen.Dispose();
+                    }
+                    finally
+                    {
+                        Screens.Remove(db, "code = '" + code + "'");
+                    }
                 });
             }
 
@@ -110,20 +124,27 @@ namespace Pritelor.Suite.Tests.Screens.Partners
             {
                 return Screens.Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Screens.Connect();
                     string code = Screens.Account(db, 0m);
-                    Assert.True(db.Update("INSERT INTO recharge_cards_pv (pos_id, payment_type_id, currency_id, code, name, amount, created_by, created) VALUES " +
-                        "(1, 1, 1, '" + code + "', 'Recarga de Credito', 120, 1, CURRENT_TIMESTAMP), (1, 9, 1, '" + code + "', 'Recarga de Credito', 80, 1, CURRENT_TIMESTAMP - interval '40 days')"), db.exception.Message);
-                    Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.RechargeCreditReport");
-                    ((Control)Screens.Field(screen, "mskTxtCode")).Text = code;
-                    ((DateTimePicker)Screens.Field(screen, "dteInitDate")).Value = DateTime.Today.AddDays(-7);
-                    ((DateTimePicker)Screens.Field(screen, "dteInitDate")).Checked = true;
-                    Screens.Call(screen, "buttonSearch_Click");
-                    DataTable found = Screens.Table(Screens.Field(screen, "dataGridResult"));
-                    Assert.Single(found.Rows);
-                    Assert.Equal(120m, Convert.ToDecimal(found.Rows[0]["payment_amt"]));
-                    Assert.Equal("Efectivo", found.Rows[0]["payment_type"]);
-                    screen.Close();
+                    try
+                    {
+                        Assert.True(db.Update("INSERT INTO recharge_cards_pv (pos_id, payment_type_id, currency_id, code, name, amount, created_by, created) VALUES " +
+                            "(1, 1, 1, '" + code + "', 'Recarga de Credito', 120, 1, CURRENT_TIMESTAMP), (1, 9, 1, '" + code + "', 'Recarga de Credito', 80, 1, CURRENT_TIMESTAMP - interval '40 days')"), db.exception.Message);
+                        Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.RechargeCreditReport");
+                        ((Control)Screens.Field(screen, "mskTxtCode")).Text = code;
+                        ((DateTimePicker)Screens.Field(screen, "dteInitDate")).Value = DateTime.Today.AddDays(-7);
+                        ((DateTimePicker)Screens.Field(screen, "dteInitDate")).Checked = true;
+                        Screens.Call(screen, "buttonSearch_Click");
+                        DataTable found = Screens.Table(Screens.Field(screen, "dataGridResult"));
+                        Assert.Single(found.Rows);
+                        Assert.Equal(120m, Convert.ToDecimal(found.Rows[0]["payment_amt"]));
+                        Assert.Equal("Efectivo", found.Rows[0]["payment_type"]);
+                        screen.Close();
+                    }
+                    finally
+                    {
+                        Screens.Remove(db, "code = '" + code + "'");
+                    }
                 });
             }
 
@@ -131,23 +152,30 @@ namespace Pritelor.Suite.Tests.Screens.Partners
             {
                 return Screens.Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Screens.Connect();
                     string code = Screens.Account(db, 100m);
-                    Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.CreditStdForm");
-                    ((Control)Screens.Field(screen, "mskCode")).Text = code;
-                    Screens.Call(screen, "buttonSearch_Click");
-                    Assert.Single(Screens.Table(Screens.Field(screen, "dataGridResult")).Rows);
-                    Screens.Call(screen, "buttonEdit_Click");
-                    Assert.Equal(code, ((Control)Screens.Field(screen, "mskCodeNew")).Text);
-                    ((Control)Screens.Field(screen, "mskAmount")).Text = "50";
-                    Assert.Equal("150", ((Control)Screens.Field(screen, "mskAvailableCredit")).Text.Split('.')[0]);
-                    ArrayList texts = Screens.Answer("OK");
-                    Screens.Call(screen, "btnSave_Click");
-                    Assert.Contains("El registro ha sido guardado exitosamente", texts.ToArray());
-                    Assert.Equal(150m, Convert.ToDecimal(db.QueryScalar("SELECT available_credit FROM customer_accounts WHERE code = '" + code + "'")));
-                    Assert.Equal(150m, Convert.ToDecimal(db.QueryScalar("SELECT credit_after - credit_before + 100 FROM credit_history WHERE code = '" + code + "'")));
-                    Assert.Equal(1L, Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM cards WHERE code = '" + code + "' AND payment_type_id = 6")));
-                    screen.Close();
+                    try
+                    {
+                        Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.CreditStdForm");
+                        ((Control)Screens.Field(screen, "mskCode")).Text = code;
+                        Screens.Call(screen, "buttonSearch_Click");
+                        Assert.Single(Screens.Table(Screens.Field(screen, "dataGridResult")).Rows);
+                        Screens.Call(screen, "buttonEdit_Click");
+                        Assert.Equal(code, ((Control)Screens.Field(screen, "mskCodeNew")).Text);
+                        ((Control)Screens.Field(screen, "mskAmount")).Text = "50";
+                        Assert.Equal("150", ((Control)Screens.Field(screen, "mskAvailableCredit")).Text.Split('.')[0]);
+                        ArrayList texts = Screens.Answer("OK");
+                        Screens.Call(screen, "btnSave_Click");
+                        Assert.Contains("El registro ha sido guardado exitosamente", texts.ToArray());
+                        Assert.Equal(150m, Convert.ToDecimal(db.QueryScalar("SELECT available_credit FROM customer_accounts WHERE code = '" + code + "'")));
+                        Assert.Equal(150m, Convert.ToDecimal(db.QueryScalar("SELECT credit_after - credit_before + 100 FROM credit_history WHERE code = '" + code + "'")));
+                        Assert.Equal(1L, Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM cards WHERE code = '" + code + "' AND payment_type_id = 6")));
+                        screen.Close();
+                    }
+                    finally
+                    {
+                        Screens.Remove(db, "code = '" + code + "'");
+                    }
                 });
             }
 
@@ -155,7 +183,7 @@ namespace Pritelor.Suite.Tests.Screens.Partners
             {
                 return Screens.Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Screens.Connect();
                     string code = Screens.Account(db, 0m);
                     string customer = Convert.ToString(db.QueryScalar("SELECT customer_id FROM customer_accounts WHERE code = '" + code + "'"));
                     Assert.True(db.Update("INSERT INTO sale_invoices (sale_invoice_id, code, customer_id, store_id, currency_id, status, credit_days, grand_total, paid_amt, date_invoiced, created) VALUES " +
@@ -177,6 +205,7 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                     finally
                     {
                         db.Update("DELETE FROM sale_invoices WHERE customer_id = " + customer);
+                        Screens.Remove(db, "code = '" + code + "'");
                     }
                 });
             }

@@ -54,25 +54,32 @@ namespace Pritelor.Suite.Tests.Screens.Partners
             {
                 return Screens.Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Screens.Connect();
                     string name = "Socio " + db.QueryScalar("SELECT nextval('sq_business_partners')");
-                    ArrayList texts = Screens.Answer("OK");
-                    Form screen = NewPartner(name);
-                    ((CheckBox)Screens.Field(screen, "chkNPCustomer")).Checked = true;
-                    ((Control)Screens.Field(screen, "mskTxtNCName")).Text = name;
-                    Screens.Call(screen, "buttonNPSave_Click");
-                    string partner = Convert.ToString(db.QueryScalar("SELECT bpartner_id FROM business_partners WHERE name = '" + name + "' AND deleted = 0"));
-                    Assert.True(partner != "", "not saved: " + string.Join(" | ", (string[])texts.ToArray(typeof(string))));
-                    Assert.Equal("Av. México 120", db.QueryScalar("SELECT address1 FROM bpartner_addresses WHERE bpartner_id = " + partner));
-                    Assert.Equal(name, db.QueryScalar("SELECT name FROM customers WHERE bpartner_id = " + partner));
+                    try
+                    {
+                        ArrayList texts = Screens.Answer("OK");
+                        Form screen = NewPartner(name);
+                        ((CheckBox)Screens.Field(screen, "chkNPCustomer")).Checked = true;
+                        ((Control)Screens.Field(screen, "mskTxtNCName")).Text = name;
+                        Screens.Call(screen, "buttonNPSave_Click");
+                        string partner = Convert.ToString(db.QueryScalar("SELECT bpartner_id FROM business_partners WHERE name = '" + name + "' AND deleted = 0"));
+                        Assert.True(partner != "", "not saved: " + string.Join(" | ", (string[])texts.ToArray(typeof(string))));
+                        Assert.Equal("Av. México 120", db.QueryScalar("SELECT address1 FROM bpartner_addresses WHERE bpartner_id = " + partner));
+                        Assert.Equal(name, db.QueryScalar("SELECT name FROM customers WHERE bpartner_id = " + partner));
 
-                    ((Control)Screens.Field(screen, "mskTxtBFName")).Text = name;
-                    Screens.Call(screen, "buttonSearch_Click");
-                    DataTable found = Screens.Table(Screens.Field(screen, "dataGridResult"));
-                    Assert.Single(found.Rows);
-                    Assert.Equal(partner, Convert.ToString(found.Rows[0]["bpartner_id"]));
+                        ((Control)Screens.Field(screen, "mskTxtBFName")).Text = name;
+                        Screens.Call(screen, "buttonSearch_Click");
+                        DataTable found = Screens.Table(Screens.Field(screen, "dataGridResult"));
+                        Assert.Single(found.Rows);
+                        Assert.Equal(partner, Convert.ToString(found.Rows[0]["bpartner_id"]));
 
-                    screen.Close();
+                        screen.Close();
+                    }
+                    finally
+                    {
+                        Screens.Remove(db, "name = '" + name + "'");
+                    }
                 });
             }
 
@@ -80,23 +87,30 @@ namespace Pritelor.Suite.Tests.Screens.Partners
             {
                 return Screens.Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Screens.Connect();
                     string login = "usuario" + db.QueryScalar("SELECT nextval('sq_business_partners')");
-                    ArrayList texts = Screens.Answer("OK");
-                    Form screen = NewPartner("Socio " + login);
-                    ((CheckBox)Screens.Field(screen, "chkNPUser")).Checked = true;
-                    ((Control)Screens.Field(screen, "mskTxtNUName")).Text = "Usuario " + login;
-                    ((Control)Screens.Field(screen, "mskTxtNULogin")).Text = login;
-                    ((Control)Screens.Field(screen, "mskTxtNUPassword")).Text = "clave123";
-                    ((CheckedListBox)Screens.Field(screen, "chkLbxNUGroups")).SetItemChecked(0, true);
-                    Screens.Call(screen, "buttonNPSave_Click");
-                    Assert.True(Convert.ToString(db.QueryScalar("SELECT name FROM users WHERE login_name = '" + login + "'")) == "Usuario " + login,
-                        "not saved: " + string.Join(" | ", (string[])texts.ToArray(typeof(string))));
-                    global::Pritelor.Suite.Security.Session session = new global::Pritelor.Suite.Security.Session();
-                    session.DataHelper = SessionProbe.Connect();
-                    Assert.True(session.LoginLocal(login, "clave123"));
-                    Assert.False(new global::Pritelor.Suite.Security.Session { DataHelper = SessionProbe.Connect() }.LoginLocal(login, "otra"));
-                    screen.Close();
+                    try
+                    {
+                        ArrayList texts = Screens.Answer("OK");
+                        Form screen = NewPartner("Socio " + login);
+                        ((CheckBox)Screens.Field(screen, "chkNPUser")).Checked = true;
+                        ((Control)Screens.Field(screen, "mskTxtNUName")).Text = "Usuario " + login;
+                        ((Control)Screens.Field(screen, "mskTxtNULogin")).Text = login;
+                        ((Control)Screens.Field(screen, "mskTxtNUPassword")).Text = "clave123";
+                        ((CheckedListBox)Screens.Field(screen, "chkLbxNUGroups")).SetItemChecked(0, true);
+                        Screens.Call(screen, "buttonNPSave_Click");
+                        Assert.True(Convert.ToString(db.QueryScalar("SELECT name FROM users WHERE login_name = '" + login + "'")) == "Usuario " + login,
+                            "not saved: " + string.Join(" | ", (string[])texts.ToArray(typeof(string))));
+                        global::Pritelor.Suite.Security.Session session = new global::Pritelor.Suite.Security.Session();
+                        session.DataHelper = Screens.Connect();
+                        Assert.True(session.LoginLocal(login, "clave123"));
+                        Assert.False(new global::Pritelor.Suite.Security.Session { DataHelper = Screens.Connect() }.LoginLocal(login, "otra"));
+                        screen.Close();
+                    }
+                    finally
+                    {
+                        Screens.Remove(db, "name = 'Socio " + login + "'");
+                    }
                 });
             }
 
@@ -104,18 +118,25 @@ namespace Pritelor.Suite.Tests.Screens.Partners
             {
                 return Screens.Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Screens.Connect();
                     long partners = Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM business_partners"));
-                    ArrayList texts = Screens.Answer("OK");
-                    Form screen = NewPartner("");
-                    Screens.Call(screen, "buttonNPSave_Click");
-                    ((Control)Screens.Field(screen, "mskTxtNPName")).Text = "Socio sin cliente";
-                    ((CheckBox)Screens.Field(screen, "chkNPCustomer")).Checked = true;
-                    ((Control)Screens.Field(screen, "mskTxtNCName")).Text = "";
-                    Screens.Call(screen, "buttonNPSave_Click");
-                    Assert.Equal(new object[] { "Escriba un Nombre por favor", "Proporcione un nombre de Cliente a la Persona por favor" }, texts.ToArray());
-                    Assert.Equal(partners, Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM business_partners")));
-                    screen.Close();
+                    try
+                    {
+                        ArrayList texts = Screens.Answer("OK");
+                        Form screen = NewPartner("");
+                        Screens.Call(screen, "buttonNPSave_Click");
+                        ((Control)Screens.Field(screen, "mskTxtNPName")).Text = "Socio sin cliente";
+                        ((CheckBox)Screens.Field(screen, "chkNPCustomer")).Checked = true;
+                        ((Control)Screens.Field(screen, "mskTxtNCName")).Text = "";
+                        Screens.Call(screen, "buttonNPSave_Click");
+                        Assert.Equal(new object[] { "Escriba un Nombre por favor", "Proporcione un nombre de Cliente a la Persona por favor" }, texts.ToArray());
+                        Assert.Equal(partners, Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM business_partners")));
+                        screen.Close();
+                    }
+                    finally
+                    {
+                        Screens.Remove(db, "name = 'Socio sin cliente'");
+                    }
                 });
             }
         }

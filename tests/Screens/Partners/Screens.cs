@@ -13,7 +13,17 @@ namespace Pritelor.Suite.Tests.Screens.Partners
     /// <summary>The partners screens opened as OpenForm opens them, and what the tests set and read on them.</summary>
     internal static class Screens
     {
-        /// <summary>Runs the body; its failure comes back as text (empty when it passed).</summary>
+        private static ArrayList helpers = new ArrayList();
+
+        /// <summary>A connection that Run closes once the body is done.</summary>
+        public static DataHelper Connect()
+        {
+            DataHelper db = SessionProbe.Connect();
+            helpers.Add(db);
+            return db;
+        }
+
+        /// <summary>Runs the body, then closes the forms and connections it opened; its failure comes back as text (empty when it passed).</summary>
         public static string Run(Action body)
         {
             try
@@ -26,13 +36,23 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                 Exception inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
                 return inner.GetType().Name + ": " + inner.Message + "\n" + inner.StackTrace;
             }
+            finally
+            {
+                if (answering != null)
+                    answering.Stop();
+                foreach (Form form in new ArrayList(Application.OpenForms))
+                    form.Dispose();
+                foreach (DataHelper db in helpers)
+                    db.Disconnect();
+                Npgsql.NpgsqlConnection.ClearAllPools();
+            }
         }
 
         /// <summary>The screen of that type opened from a logged-in parent that shares its connection (as the main form does), as OpenForm does, once started.</summary>
         public static Form Open(string typeName)
         {
             Session session = new Session();
-            session.DataHelper = SessionProbe.Connect();
+            session.DataHelper = Connect();
             Assert.True(session.LoginLocal("admin", "admin"));
             Assert.True(session.LoadSessionLocal());
             global::Pritelor.Suite.Forms.SuiteForm parent = new global::Pritelor.Suite.Forms.SuiteForm();
@@ -99,6 +119,27 @@ namespace Pritelor.Suite.Tests.Screens.Partners
         {
             object source = ((Control)grid).GetType().GetProperty("DataSource").GetValue(grid, null);
             return source is DataView ? ((DataView)source).Table : (DataTable)source;
+        }
+
+        /// <summary>
+        /// Deletes the partners of that condition (on business_partners) with what the screens wrote
+        /// for them: addresses, roles, accounts with their cards, credit and recharges, prices, users.
+        /// </summary>
+        public static void Remove(DataHelper db, string partners)
+        {
+            partners = "(SELECT bpartner_id FROM business_partners WHERE " + partners + ")";
+            string customers = "(SELECT customer_id FROM customers WHERE bpartner_id IN " + partners + ")";
+            string codes = "(SELECT code FROM customer_accounts WHERE customer_id IN " + customers + ")";
+            string suppliers = "(SELECT supplier_id FROM suppliers WHERE bpartner_id IN " + partners + ")";
+            string users = "(SELECT usr_id FROM users WHERE bpartner_id IN " + partners + ")";
+            foreach (string rows in new string[] { "recharge_cards_pv WHERE code IN " + codes, "credit_history WHERE code IN " + codes,
+                "cards WHERE code IN " + codes, "customer_accounts WHERE customer_id IN " + customers, "customer_companies WHERE customer_id IN " + customers,
+                "customers WHERE bpartner_id IN " + partners, "supplier_product_price_history WHERE supplier_id IN " + suppliers,
+                "supplier_product_price WHERE supplier_id IN " + suppliers, "supplier_companies WHERE supplier_id IN " + suppliers,
+                "suppliers WHERE bpartner_id IN " + partners, "user_companies WHERE usr_id IN " + users, "user_groups WHERE usr_id IN " + users,
+                "user_warehouses WHERE usr_id IN " + users, "usr_configurations WHERE usr_id IN " + users, "users WHERE bpartner_id IN " + partners,
+                "employees WHERE bpartner_id IN " + partners, "bpartner_addresses WHERE bpartner_id IN " + partners, "business_partners WHERE bpartner_id IN " + partners })
+                Assert.True(db.Update("DELETE FROM " + rows), db.exception == null ? rows : db.exception.Message);
         }
 
         /// <summary>A new customer with a credit account of that available credit (no balance); returns the account's code.</summary>
