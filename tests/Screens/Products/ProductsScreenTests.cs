@@ -84,6 +84,8 @@ namespace Pritelor.Suite.Tests.Screens.Products
             /// <summary>Runs the steps; a failure comes back with the messages the screens showed. The screens opened are closed.</summary>
             private static string Run(Action body)
             {
+                Keep("DROP SCHEMA IF EXISTS kept CASCADE; CREATE SCHEMA kept;",
+                    "EXECUTE format('CREATE TABLE kept.%1$I AS TABLE public.%1$I', t);");
                 try
                 {
                     body();
@@ -110,6 +112,25 @@ namespace Pritelor.Suite.Tests.Screens.Products
                         helper.Disconnect();
                     helpers.Clear();
                     Type.GetType("Npgsql.NpgsqlConnection, Npgsql", true).GetMethod("ClearAllPools").Invoke(null, null);
+                    // The tables the steps changed get back the rows they held before.
+                    Keep("", "EXECUTE format('SELECT EXISTS ((TABLE public.%1$I EXCEPT ALL TABLE kept.%1$I) UNION ALL "
+                        + "(TABLE kept.%1$I EXCEPT ALL TABLE public.%1$I))', t) INTO changed; IF changed THEN "
+                        + "EXECUTE format('DELETE FROM public.%1$I; INSERT INTO public.%1$I TABLE kept.%1$I', t); END IF;", "DROP SCHEMA kept CASCADE;");
+                }
+            }
+
+            /// <summary>Runs the statement for each table of the database (t), between a first and a last.</summary>
+            private static void Keep(string first, string each, string last = "")
+            {
+                DataHelper helper = SessionProbe.Connect();
+                try
+                {
+                    Assert.True(helper.Update("DO $$ DECLARE t text; changed boolean; BEGIN " + first + " FOR t IN SELECT tablename "
+                        + "FROM pg_tables WHERE schemaname = 'public' LOOP " + each + " END LOOP; " + last + " END $$"), helper.exception.Message);
+                }
+                finally
+                {
+                    helper.Disconnect();
                 }
             }
 
@@ -463,7 +484,7 @@ namespace Pritelor.Suite.Tests.Screens.Products
                 System.Drawing.Rectangle cell = grid.GetCellBounds(index, 0);
                 typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid,
                     new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) });
-                Assert.Equal(true, row["selected"]);
+                Assert.Equal(true, row[global::Pritelor.Next.Windows.Forms.DataGrid.CHECKBOX_COLUMN]);
             }
 
             private static void Show()
