@@ -243,10 +243,10 @@ namespace Pritelor.Suite.Erp.Forms
 			this.chkPermitDiscCredit.SetBounds(520, 212, 220, 20);
 			this.tabPageEditRecipe.Controls.Add(this.chkPermitDisc);
 			this.tabPageEditRecipe.Controls.Add(this.chkPermitDiscCredit);
-			AddButton(this.tabPageEditRecipe, this.btnIngredients, "Información nutricional", 520, 86, 170, new EventHandler(this.btnIngredients_Click));
-			AddButton(this.tabPageEditRecipe, this.buttonNPSave, "Guardar", 520, 112, 80, new EventHandler(this.buttonNPSave_Click));
-			AddButton(this.tabPageEditRecipe, this.btnClean, "Limpiar", 606, 112, 80, new EventHandler(this.btnClean_Click));
-			AddButton(this.tabPageEditRecipe, this.button15, "Cancelar", 692, 112, 80, new EventHandler(this.button15_Click));
+			AddButton(this.tabPageEditRecipe, this.btnIngredients, "Información nutricional", 620, 86, 170, new EventHandler(this.btnIngredients_Click));
+			AddButton(this.tabPageEditRecipe, this.buttonNPSave, "Guardar", 620, 112, 80, new EventHandler(this.buttonNPSave_Click));
+			AddButton(this.tabPageEditRecipe, this.btnClean, "Limpiar", 706, 112, 80, new EventHandler(this.btnClean_Click));
+			AddButton(this.tabPageEditRecipe, this.button15, "Cancelar", 792, 112, 80, new EventHandler(this.button15_Click));
 			// 
 			// panelIngredient: the ingredients' search, the quantity and unit of the one added, and the recipe's list
 			// 
@@ -299,10 +299,10 @@ namespace Pritelor.Suite.Erp.Forms
 			AddField(this.panelDetailContent, "Costo porción", this.mskCostDet, 620, 8, 90);
 			AddField(this.panelDetailContent, "Costo total", this.mskCostoPorcion, 620, 34, 90);
 			AddField(this.panelDetailContent, "Costo inventario", this.mskCostoInv, 620, 60, 90);
-			AddButton(this.panelDetailContent, this.btnRecalc, "Recalcular", 520, 86, 80, new EventHandler(this.btnRecalc_Click));
-			AddButton(this.panelDetailContent, this.btnNutInfoDet, "Información nutricional", 606, 86, 170, new EventHandler(this.btnNutInfoDet_Click));
-			AddButton(this.panelDetailContent, this.btnPrint, "Imprimir", 520, 112, 80, new EventHandler(this.btnPrint_Click));
-			AddButton(this.panelDetailContent, this.button18, "Regresar", 606, 112, 80, new EventHandler(this.button18_Click));
+			AddButton(this.panelDetailContent, this.btnRecalc, "Recalcular", 620, 86, 80, new EventHandler(this.btnRecalc_Click));
+			AddButton(this.panelDetailContent, this.btnNutInfoDet, "Información nutricional", 706, 86, 170, new EventHandler(this.btnNutInfoDet_Click));
+			AddButton(this.panelDetailContent, this.btnPrint, "Imprimir", 620, 112, 80, new EventHandler(this.btnPrint_Click));
+			AddButton(this.panelDetailContent, this.button18, "Regresar", 706, 112, 80, new EventHandler(this.button18_Click));
 			AddGrid(this.panelDetailContent, this.dgdIngredient, 8, 168, 764, 300);
 			// 
 			// buttons of the master page

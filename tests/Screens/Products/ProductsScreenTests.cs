@@ -312,7 +312,29 @@ namespace Pritelor.Suite.Tests.Screens.Products
                     Ingredient(screen, "HARINA", "250", Scalar(db, "SELECT unit_id FROM units WHERE code = 'GR'"));
                     Ingredient(screen, "LECHE", "300", Scalar(db, "SELECT unit_id FROM units WHERE code = 'ML'"));
                     Assert.Equal(2, ((DataTable)Field(screen, "dt1")).Rows.Count);
+
+                    // Its nutritional data, typed in the dialog the recipe opens, are saved with it.
+                    string dialogFailure = "the nutritional data did not open";
+                    Timer dialog = new Timer();
+                    dialog.Interval = 200;
+                    dialog.Tick += delegate
+                    {
+                        foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                            if (form.GetType().Name == "NutririonalInfoForm" && form.Visible)
+                            {
+                                dialog.Stop();
+                                dialogFailure = Control(form, "mskNameN").Text == "Crepas " + code ? "" : "the dialog shows another recipe";
+                                Text(form, "mskEnergyN", "250");
+                                Text(form, "mskFiberN", "2");
+                                Call(form, "buttonNPSave_Click");
+                            }
+                    };
+                    dialog.Start();
+                    Call(screen, "btnIngredients_Click");
+                    dialog.Stop();
+                    Assert.True(dialogFailure == "", dialogFailure);
                     Call(screen, "buttonNPSave_Click");
+                    Assert.Equal("250 2", Scalar(db, "SELECT energy || ' ' || fiber FROM recipes WHERE recipe_id = " + id));
 
                     // The recipe's product, its two ingredients and the cost of a portion: (0.25 kg x 20 + 0.3 l x 24) / 2.
                     Assert.Equal("Crepas " + code, Scalar(db, "SELECT name FROM products WHERE product_id = " + id));

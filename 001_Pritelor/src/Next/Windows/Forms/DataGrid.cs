@@ -323,6 +323,10 @@ namespace Pritelor.Next.Windows.Forms
 			catch (IndexOutOfRangeException)
 			{
 			}
+			catch (NullReferenceException) when (base.DataSource == null)
+			{
+				// Mono ends the edit through the list of a grid that has none yet.
+			}
 		}
 
 		#region Current row
