@@ -15,35 +15,33 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
     /// The purchasing screens as the main form opens them (the type by its name, InitializeForm with
     /// the logged-in main form as parent), their fields set and their handlers called, the result read
     /// from the database; the authorisations go through the workflow of the notifications stand-in.
-    /// The screens join the build with the whole screens' project; until then these tests are skipped.
     /// </summary>
     [Collection("Session")]
     public class PurchasingScreenTests
     {
-        private const string NotBuilt = "the screens' project builds the purchasing screens once every slice compiles";
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void RequisitionIsMadeSentForAuthorisationAndAuthorised()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Requisition(true);
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void RejectedRequisitionMakesNoOrder()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Requisition(false);
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void RequisitionWithoutQuantityIsRefused()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().RequisitionWithoutQuantity();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void PreOrderTakesEachProductFromItsCheapestSupplier()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().PreOrder();
@@ -52,8 +50,19 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
 
         public class ScreenProbe : MarshalByRefObject
         {
+            /// <summary>The rows a job adds (key column of each table, rows above its highest key when the job started), deleted in this order.</summary>
+            private static readonly string[] Added = {
+                "notifications.notification_id", "workflow_history.wrk_flw_id", "workflow_parameters.wrk_flw_id", "workflows.wrk_flw_id",
+                "pch_order_lines.pch_order_id", "pch_orders.pch_order_id", "preporder_lines.preporder_id", "preporders.preporder_id",
+                "requisition_lines.requisition_id", "requisitions.requisition_id" };
+
+            /// <summary>Runs the job and deletes the rows it added, whatever its end.</summary>
             private static string Run(Action body)
             {
+                DataHelper db = SessionProbe.Connect();
+                long[] highest = new long[Added.Length];
+                for (int i = 0; i < Added.Length; i++)
+                    highest[i] = Convert.ToInt64(db.QueryScalar("SELECT COALESCE(max(" + Added[i].Split('.')[1] + "), 0) FROM " + Added[i].Split('.')[0]));
                 try
                 {
                     body();
@@ -63,6 +72,12 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                 {
                     Exception inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
                     return inner.GetType().Name + ": " + inner.Message + "\n" + inner.StackTrace;
+                }
+                finally
+                {
+                    for (int i = 0; i < Added.Length; i++)
+                        db.Update("DELETE FROM " + Added[i].Split('.')[0] + " WHERE " + Added[i].Split('.')[1] + " > " + highest[i]);
+                    db.Disconnect();
                 }
             }
 
