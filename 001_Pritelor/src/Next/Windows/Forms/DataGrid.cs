@@ -118,6 +118,7 @@ namespace Pritelor.Next.Windows.Forms
 				// screens read it and take columns out of it.
 				TableStyles.Clear();
 				TableStyle();
+				KeepCheckBoxValues();
 			}
 		}
 
@@ -588,6 +589,7 @@ namespace Pritelor.Next.Windows.Forms
 			{
 				rejoining = false;
 			}
+			KeepCheckBoxValues();
 			if (edited != null && CurrentRowIndex >= 0)
 				EndEdit(edited, CurrentRowIndex, true);
 		}
@@ -1010,6 +1012,72 @@ namespace Pritelor.Next.Windows.Forms
 				base.DataSource = null;
 				base.DataSource = view;
 			}
+		}
+
+		/// <summary>
+		/// Mono's check box column reads and writes true and false, whatever values it was given
+		/// for them ("1" and "0"...): the check box columns of the style shown read their column
+		/// through CheckBoxValues.
+		/// </summary>
+		private void KeepCheckBoxValues()
+		{
+			if (view == null || !base.TableStyles.Contains(view.Table.TableName))
+				return;
+			bool wasRejoining = rejoining;
+			rejoining = true;
+			try
+			{
+				foreach (DataGridColumnStyle column in base.TableStyles[view.Table.TableName].GridColumnStyles)
+				{
+					DataGridBoolColumn check = column as DataGridBoolColumn;
+					if (check != null && check.PropertyDescriptor != null && !(check.PropertyDescriptor is CheckBoxValues)
+						&& !(check.TrueValue is bool) && check.PropertyDescriptor.PropertyType != typeof(bool))
+						check.PropertyDescriptor = new CheckBoxValues(check.PropertyDescriptor, check);
+				}
+			}
+			finally
+			{
+				rejoining = wasRejoining;
+			}
+		}
+
+		protected override void OnDataSourceChanged(EventArgs e)
+		{
+			base.OnDataSourceChanged(e);
+			KeepCheckBoxValues();
+		}
+
+		/// <summary>A column that holds a check box column's TrueValue and FalseValue, seen as true and false.</summary>
+		private class CheckBoxValues : PropertyDescriptor
+		{
+			private readonly PropertyDescriptor column;
+			private readonly DataGridBoolColumn check;
+
+			public CheckBoxValues(PropertyDescriptor column, DataGridBoolColumn check) : base(column)
+			{
+				this.column = column;
+				this.check = check;
+			}
+
+			public override object GetValue(object component)
+			{
+				object value = column.GetValue(component);
+				if (value == null || value == DBNull.Value)
+					return DBNull.Value;
+				return Convert.ToString(value, CultureInfo.InvariantCulture) == Convert.ToString(check.TrueValue, CultureInfo.InvariantCulture);
+			}
+
+			public override void SetValue(object component, object value)
+			{
+				column.SetValue(component, value is bool ? ((bool)value ? check.TrueValue : check.FalseValue) : value);
+			}
+
+			public override Type ComponentType { get { return column.ComponentType; } }
+			public override bool IsReadOnly { get { return column.IsReadOnly; } }
+			public override Type PropertyType { get { return typeof(bool); } }
+			public override bool CanResetValue(object component) { return column.CanResetValue(component); }
+			public override void ResetValue(object component) { column.ResetValue(component); }
+			public override bool ShouldSerializeValue(object component) { return column.ShouldSerializeValue(component); }
 		}
 
 		private void ApplyViewRules()
