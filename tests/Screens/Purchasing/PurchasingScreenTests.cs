@@ -48,6 +48,27 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void PurchaseOrderIsRequestedFoundPrintedAndAuthorised()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().PurchaseOrder(true);
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void RejectedPurchaseOrder()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().PurchaseOrder(false);
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void PurchaseOrderWithALineOfNoQuantityIsNotRequested()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().PurchaseOrderWithoutQuantity();
+            Assert.True(failure == "", failure);
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             /// <summary>The rows a job adds (key column of each table, rows above its highest key when the job started), deleted in this order.</summary>
@@ -128,21 +149,33 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                 throw new MissingMethodException(target.GetType().Name, method);
             }
 
-            /// <summary>Answers every message box that opens with its first button, from a timer of their loop.</summary>
-            private static void AnswerMessages()
+            /// <summary>
+            /// Answers every message box (and the printing language's dialog) that opens, from a timer of their loop:
+            /// with the button named after the first fragment of its text among the pairs (fragment, button), else its first button.
+            /// </summary>
+            private static void AnswerMessages(params string[] answers)
             {
                 Timer timer = new Timer();
                 timer.Interval = 200;
                 timer.Tick += delegate
                 {
                     foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
-                        if (form.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
-                            foreach (Control control in form.Controls)
-                                if (control is Button)
-                                {
-                                    ((Button)control).PerformClick();
-                                    break;
-                                }
+                    {
+                        FieldInfo field = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        string text = field != null ? (string)field.GetValue(form) : form.GetType().Name == "CustomMessageBox" ? form.Text : null;
+                        if (text == null || !form.Visible)
+                            continue;
+                        string answer = null;
+                        for (int i = 0; i + 1 < answers.Length && answer == null; i += 2)
+                            if (text.Contains(answers[i]))
+                                answer = answers[i + 1];
+                        foreach (Control control in form.Controls)
+                            if (control is Button && (answer == null || control.Text == answer))
+                            {
+                                ((Button)control).PerformClick();
+                                break;
+                            }
+                    }
                 };
                 timer.Start();
             }
@@ -250,6 +283,95 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                             "WHERE w.process_id = 41 AND p.name = 'local_code' AND p.value = '" + code + "'")));
                         screen.Close();
                     }
+                });
+            }
+            /// <summary>
+            /// A new order of the orders screen to Aceros del Norte, its line of CMP-003 (92, VAT 16%) ticked and
+            /// edited to the quantity, then asked for authorisation; returns the screen.
+            /// </summary>
+            private static Form OrderOf(global::Pritelor.Suite.Forms.SuiteForm parent, int quantity)
+            {
+                Form screen = Open(parent, "Pritelor.Suite.Erp.Forms.PurchaseOrderStd2Form");
+                Call(screen, "buttonAdd_Click");
+                ((global::Pritelor.Next.Windows.Forms.ComboBox)Field(screen, "cmbNPSupplier")).SelectedValue = "3";
+                DataTable lines = (DataTable)Field(screen, "purchaseOrder").GetType().GetProperty("dtPOLines").GetValue(Field(screen, "purchaseOrder"), null);
+                int row = 0;
+                while (row < lines.Rows.Count && lines.Rows[row]["code"].ToString() != "CMP-003")
+                    row++;
+                Assert.True(row < lines.Rows.Count, "CMP-003 among the supplier's products");
+                ((TabControl)Field(screen, "tabControlNew")).SelectedTab = (TabPage)Field(screen, "tabPageNewLineList");
+                Application.DoEvents();
+                ((System.Windows.Forms.DataGrid)Field(screen, "dgdNP")).CurrentCell = new DataGridCell(row, 3);
+                lines.Rows[row]["selected"] = "1";
+                Call(screen, "buttonNPEdit_Click");
+                ((Control)Field(screen, "mskTxtNPRequestedQty")).Text = quantity.ToString();
+                Call(screen, "buttonNLPAcept_Click");
+                Call(screen, "btnNPSolicitar_Click");
+                return screen;
+            }
+
+            public string PurchaseOrder(bool accept)
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages("Impresión", "Español", "correo", "No", "imprimir", "No");
+                    using (ProgramRun.StartNotifier())
+                    {
+                        global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                        Form screen = OrderOf(parent, 10);
+                        Assert.True(db.Query("SELECT pch_order_id, code, local_code, status, subtotal, tax_amt, grand_total FROM pch_orders ORDER BY pch_order_id DESC LIMIT 1"));
+                        DataRow order = db.DataTable.Rows[0];
+                        Assert.Equal("2", order["status"].ToString());
+                        Assert.Equal(920m, Convert.ToDecimal(order["subtotal"]));
+                        Assert.Equal(147.2m, Convert.ToDecimal(order["tax_amt"]));
+                        Assert.Equal(1067.2m, Convert.ToDecimal(order["grand_total"]));
+                        Assert.Equal("10", Convert.ToString(db.QueryScalar("SELECT qty_ordered::int FROM pch_order_lines WHERE pch_order_id = " + order["pch_order_id"])));
+                        string workFlow = Convert.ToString(db.QueryScalar("SELECT w.wrk_flw_id FROM workflows w JOIN workflow_parameters p ON p.wrk_flw_id = w.wrk_flw_id " +
+                            "WHERE w.process_id = 42 AND p.name = 'local_code' AND p.value = '" + order["local_code"] + "'"));
+                        Assert.NotEqual("", workFlow);
+
+                        // Found again by its code, its detail printed.
+                        ((Control)Field(screen, "mskTxtBFCode")).Text = order["code"].ToString();
+                        Call(screen, "buttonSearch_Click");
+                        object found = Field(screen, "dataGridResult");
+                        Assert.Equal(1, Table(found).Rows.Count);
+                        Assert.Equal(order["code"].ToString(), Table(found).Rows[0]["code"].ToString());
+                        ((System.Windows.Forms.DataGrid)found).CurrentRowIndex = 0;
+                        Call(screen, "buttonDetail_Click");
+                        string document = AppDomain.CurrentDomain.BaseDirectory + "../Common/reports/source/html/PODocComplete.html";
+                        if (System.IO.File.Exists(document))
+                            System.IO.File.Delete(document);
+                        Call(screen, "buttonDPPrint_Click");
+                        string printed = System.IO.File.ReadAllText(document, System.Text.Encoding.GetEncoding("ISO-8859-1"));
+                        Assert.Contains(order["code"].ToString(), printed);
+                        Assert.Contains("1,067.20", printed);
+                        screen.Close();
+
+                        // The task's form, as the main form opens it for the authoriser.
+                        Type authType = Type.GetType("Pritelor.Suite.Erp.Forms.Compras.POrderAuthForm, Pritelor.Suite.Erp.Forms", true);
+                        global::Pritelor.Suite.Forms.AuthForm auth = (global::Pritelor.Suite.Forms.AuthForm)Activator.CreateInstance(authType);
+                        auth.WorkFlowId = Convert.ToInt32(workFlow);
+                        auth.InitializeForm(parent);
+                        for (int i = 0; i < 50 && auth.AppSession == null; i++)
+                            Application.DoEvents();
+                        Call(auth, accept ? "btnAccept_Click" : "btnReject_Click");
+                        Assert.Equal(accept ? "5" : "6", Convert.ToString(db.QueryScalar("SELECT status FROM pch_orders WHERE pch_order_id = " + order["pch_order_id"])));
+                    }
+                });
+            }
+
+            public string PurchaseOrderWithoutQuantity()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages();
+                    string counts = "SELECT (SELECT count(*) FROM pch_orders) || '|' || (SELECT count(*) FROM workflows)";
+                    string before = Convert.ToString(db.QueryScalar(counts));
+                    Form screen = OrderOf(Parent(), 0);
+                    Assert.Equal(before, Convert.ToString(db.QueryScalar(counts)));
+                    screen.Close();
                 });
             }
         }
