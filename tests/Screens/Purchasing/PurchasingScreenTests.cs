@@ -69,12 +69,19 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void AuthorisedOrderIsTakenIntoAPurchase()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Purchase();
+            Assert.True(failure == "", failure);
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             /// <summary>The rows a job adds (key column of each table, rows above its highest key when the job started), deleted in this order.</summary>
             private static readonly string[] Added = {
                 "notifications.notification_id", "workflow_history.wrk_flw_id", "workflow_parameters.wrk_flw_id", "workflows.wrk_flw_id",
-                "pch_order_lines.pch_order_id", "pch_orders.pch_order_id", "preporder_lines.preporder_id", "preporders.preporder_id",
+                "pch_order_lines.pch_order_id", "pch_orders.pch_order_id", "purchases.purchase_id", "preporder_lines.preporder_id", "preporders.preporder_id",
                 "requisition_lines.requisition_id", "requisitions.requisition_id" };
 
             /// <summary>Runs the job and deletes the rows it added, whatever its end.</summary>
@@ -180,6 +187,18 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                 timer.Start();
             }
 
+            /// <summary>The task's form of the workflow (Compras.&lt;form&gt;), as the main form opens it for the authoriser, accepted or rejected.</summary>
+            private static void Decide(global::Pritelor.Suite.Forms.SuiteForm parent, string form, string workFlow, bool accept)
+            {
+                Type authType = Type.GetType("Pritelor.Suite.Erp.Forms.Compras." + form + ", Pritelor.Suite.Erp.Forms", true);
+                global::Pritelor.Suite.Forms.AuthForm auth = (global::Pritelor.Suite.Forms.AuthForm)Activator.CreateInstance(authType);
+                auth.WorkFlowId = Convert.ToInt32(workFlow);
+                auth.InitializeForm(parent);
+                for (int i = 0; i < 50 && auth.AppSession == null; i++)
+                    Application.DoEvents();
+                Call(auth, accept ? "btnAccept_Click" : "btnReject_Click");
+            }
+
             private static DataTable Table(object grid)
             {
                 object source = grid.GetType().GetProperty("DataSource").GetValue(grid, null);
@@ -223,14 +242,7 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                         Assert.NotEqual("", workFlow);
                         screen.Close();
 
-                        // The task's form, as the main form opens it for the authoriser.
-                        Type authType = Type.GetType("Pritelor.Suite.Erp.Forms.Compras.RequisitionAuthForm, Pritelor.Suite.Erp.Forms", true);
-                        global::Pritelor.Suite.Forms.AuthForm auth = (global::Pritelor.Suite.Forms.AuthForm)Activator.CreateInstance(authType);
-                        auth.WorkFlowId = Convert.ToInt32(workFlow);
-                        auth.InitializeForm(parent);
-                        for (int i = 0; i < 50 && auth.AppSession == null; i++)
-                            Application.DoEvents();
-                        Call(auth, accept ? "btnAccept_Click" : "btnReject_Click");
+                        Decide(parent, "RequisitionAuthForm", workFlow, accept);
                         Assert.Equal(accept ? "4" : "5", Convert.ToString(db.QueryScalar("SELECT status FROM requisitions WHERE requisition_id = " + id)));
                         string supplier = Convert.ToString(db.QueryScalar("SELECT max(bp.name) FROM pch_orders o JOIN pch_order_lines l ON l.pch_order_id = o.pch_order_id " +
                             "JOIN business_partners bp ON bp.bpartner_id = o.bpartner_id JOIN products p ON p.product_id = l.product_id " +
@@ -348,14 +360,7 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                         Assert.Contains("1,067.20", printed);
                         screen.Close();
 
-                        // The task's form, as the main form opens it for the authoriser.
-                        Type authType = Type.GetType("Pritelor.Suite.Erp.Forms.Compras.POrderAuthForm, Pritelor.Suite.Erp.Forms", true);
-                        global::Pritelor.Suite.Forms.AuthForm auth = (global::Pritelor.Suite.Forms.AuthForm)Activator.CreateInstance(authType);
-                        auth.WorkFlowId = Convert.ToInt32(workFlow);
-                        auth.InitializeForm(parent);
-                        for (int i = 0; i < 50 && auth.AppSession == null; i++)
-                            Application.DoEvents();
-                        Call(auth, accept ? "btnAccept_Click" : "btnReject_Click");
+                        Decide(parent, "POrderAuthForm", workFlow, accept);
                         Assert.Equal(accept ? "5" : "6", Convert.ToString(db.QueryScalar("SELECT status FROM pch_orders WHERE pch_order_id = " + order["pch_order_id"])));
                     }
                 });
@@ -372,6 +377,42 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                     Form screen = OrderOf(Parent(), 0);
                     Assert.Equal(before, Convert.ToString(db.QueryScalar(counts)));
                     screen.Close();
+                });
+            }
+            public string Purchase()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages("correo", "No", "imprimir", "No");
+                    using (ProgramRun.StartNotifier())
+                    {
+                        global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                        OrderOf(parent, 10).Close();
+                        string order = Convert.ToString(db.QueryScalar("SELECT pch_order_id FROM pch_orders ORDER BY pch_order_id DESC LIMIT 1"));
+                        Decide(parent, "POrderAuthForm", Convert.ToString(db.QueryScalar("SELECT max(wrk_flw_id) FROM workflows WHERE process_id = 42")), true);
+                        Assert.Equal("5", Convert.ToString(db.QueryScalar("SELECT status FROM pch_orders WHERE pch_order_id = " + order)));
+
+                        // The purchase's header (supplier, status Abierta, type Nacional), then the supplier's authorised order taken into it.
+                        string before = Convert.ToString(db.QueryScalar("SELECT COALESCE(max(purchase_id), 0) FROM purchases"));
+                        Form screen = Open(parent, "Pritelor.Suite.Erp.Forms.PurchaseStdForm");
+                        Call(screen, "buttonAdd_Click");
+                        ((global::Pritelor.Next.Windows.Forms.ComboBox)Field(screen, "cmbNPSupplier")).SelectedValue = "3";
+                        ((global::Pritelor.Next.Windows.Forms.ComboBox)Field(screen, "cmbNPStatus")).SelectedValue = "1";
+                        ((global::Pritelor.Next.Windows.Forms.ComboBox)Field(screen, "cmbNPType")).SelectedValue = "1";
+                        Call(screen, "btnNPSave_Click");
+                        string purchase = Convert.ToString(db.QueryScalar("SELECT purchase_id FROM purchases WHERE bpartner_id = 3 AND status = 1 AND type = 1 AND purchase_id > " + before));
+                        Assert.NotEqual("", purchase);
+                        object orders = Field(screen, "pOtoPurchases");
+                        Call(orders, "btnSearchPO_Click");
+                        DataRow[] found = ((DataTable)Field(orders, "dtAvailablePO")).Select("pch_order_id = " + order);
+                        Assert.Equal(1, found.Length);
+                        found[0]["selected"] = "1";
+                        Call(orders, "buttonAdd_Click");
+                        Assert.Equal(purchase + "|1", Convert.ToString(db.QueryScalar("SELECT purchase_id || '|' || is_assigned FROM pch_orders WHERE pch_order_id = " + order)));
+                        Assert.Equal(1, ((DataTable)Field(orders, "dtAddedPO")).Rows.Count);
+                        screen.Close();
+                    }
                 });
             }
         }
