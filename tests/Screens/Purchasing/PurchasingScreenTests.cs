@@ -15,45 +15,82 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
     /// The purchasing screens as the main form opens them (the type by its name, InitializeForm with
     /// the logged-in main form as parent), their fields set and their handlers called, the result read
     /// from the database; the authorisations go through the workflow of the notifications stand-in.
-    /// The screens join the build with the whole screens' project; until then these tests are skipped.
     /// </summary>
     [Collection("Session")]
     public class PurchasingScreenTests
     {
-        private const string NotBuilt = "the screens' project builds the purchasing screens once every slice compiles";
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void RequisitionIsMadeSentForAuthorisationAndAuthorised()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Requisition(true);
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void RejectedRequisitionMakesNoOrder()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Requisition(false);
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void RequisitionWithoutQuantityIsRefused()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().RequisitionWithoutQuantity();
             Assert.True(failure == "", failure);
         }
 
-        [Fact(Skip = NotBuilt)]
+        [Fact]
         public void PreOrderTakesEachProductFromItsCheapestSupplier()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().PreOrder();
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void PurchaseOrderIsRequestedFoundPrintedAndAuthorised()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().PurchaseOrder(true);
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void RejectedPurchaseOrder()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().PurchaseOrder(false);
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void PurchaseOrderWithALineOfNoQuantityIsNotRequested()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().PurchaseOrderWithoutQuantity();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void AuthorisedOrderIsTakenIntoAPurchase()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Purchase();
+            Assert.True(failure == "", failure);
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
+            /// <summary>The rows a job adds (key column of each table, rows above its highest key when the job started), deleted in this order.</summary>
+            private static readonly string[] Added = {
+                "notifications.notification_id", "workflow_history.wrk_flw_id", "workflow_parameters.wrk_flw_id", "workflows.wrk_flw_id",
+                "pch_order_lines.pch_order_id", "pch_orders.pch_order_id", "purchases.purchase_id", "preporder_lines.preporder_id", "preporders.preporder_id",
+                "requisition_lines.requisition_id", "requisitions.requisition_id" };
+
+            /// <summary>Runs the job and deletes the rows it added, whatever its end.</summary>
             private static string Run(Action body)
             {
+                DataHelper db = SessionProbe.Connect();
+                long[] highest = new long[Added.Length];
+                for (int i = 0; i < Added.Length; i++)
+                    highest[i] = Convert.ToInt64(db.QueryScalar("SELECT COALESCE(max(" + Added[i].Split('.')[1] + "), 0) FROM " + Added[i].Split('.')[0]));
                 try
                 {
                     body();
@@ -63,6 +100,12 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                 {
                     Exception inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
                     return inner.GetType().Name + ": " + inner.Message + "\n" + inner.StackTrace;
+                }
+                finally
+                {
+                    for (int i = 0; i < Added.Length; i++)
+                        db.Update("DELETE FROM " + Added[i].Split('.')[0] + " WHERE " + Added[i].Split('.')[1] + " > " + highest[i]);
+                    db.Disconnect();
                 }
             }
 
@@ -113,23 +156,47 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                 throw new MissingMethodException(target.GetType().Name, method);
             }
 
-            /// <summary>Answers every message box that opens with its first button, from a timer of their loop.</summary>
-            private static void AnswerMessages()
+            /// <summary>
+            /// Answers every message box (and the printing language's dialog) that opens, from a timer of their loop:
+            /// with the button named after the first fragment of its text among the pairs (fragment, button), else its first button.
+            /// </summary>
+            private static void AnswerMessages(params string[] answers)
             {
                 Timer timer = new Timer();
                 timer.Interval = 200;
                 timer.Tick += delegate
                 {
                     foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
-                        if (form.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
-                            foreach (Control control in form.Controls)
-                                if (control is Button)
-                                {
-                                    ((Button)control).PerformClick();
-                                    break;
-                                }
+                    {
+                        FieldInfo field = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        string text = field != null ? (string)field.GetValue(form) : form.GetType().Name == "CustomMessageBox" ? form.Text : null;
+                        if (text == null || !form.Visible)
+                            continue;
+                        string answer = null;
+                        for (int i = 0; i + 1 < answers.Length && answer == null; i += 2)
+                            if (text.Contains(answers[i]))
+                                answer = answers[i + 1];
+                        foreach (Control control in form.Controls)
+                            if (control is Button && (answer == null || control.Text == answer))
+                            {
+                                ((Button)control).PerformClick();
+                                break;
+                            }
+                    }
                 };
                 timer.Start();
+            }
+
+            /// <summary>The task's form of the workflow (Compras.&lt;form&gt;), as the main form opens it for the authoriser, accepted or rejected.</summary>
+            private static void Decide(global::Pritelor.Suite.Forms.SuiteForm parent, string form, string workFlow, bool accept)
+            {
+                Type authType = Type.GetType("Pritelor.Suite.Erp.Forms.Compras." + form + ", Pritelor.Suite.Erp.Forms", true);
+                global::Pritelor.Suite.Forms.AuthForm auth = (global::Pritelor.Suite.Forms.AuthForm)Activator.CreateInstance(authType);
+                auth.WorkFlowId = Convert.ToInt32(workFlow);
+                auth.InitializeForm(parent);
+                for (int i = 0; i < 50 && auth.AppSession == null; i++)
+                    Application.DoEvents();
+                Call(auth, accept ? "btnAccept_Click" : "btnReject_Click");
             }
 
             private static DataTable Table(object grid)
@@ -175,14 +242,7 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                         Assert.NotEqual("", workFlow);
                         screen.Close();
 
-                        // The task's form, as the main form opens it for the authoriser.
-                        Type authType = Type.GetType("Pritelor.Suite.Erp.Forms.Compras.RequisitionAuthForm, Pritelor.Suite.Erp.Forms", true);
-                        global::Pritelor.Suite.Forms.AuthForm auth = (global::Pritelor.Suite.Forms.AuthForm)Activator.CreateInstance(authType);
-                        auth.WorkFlowId = Convert.ToInt32(workFlow);
-                        auth.InitializeForm(parent);
-                        for (int i = 0; i < 50 && auth.AppSession == null; i++)
-                            Application.DoEvents();
-                        Call(auth, accept ? "btnAccept_Click" : "btnReject_Click");
+                        Decide(parent, "RequisitionAuthForm", workFlow, accept);
                         Assert.Equal(accept ? "4" : "5", Convert.ToString(db.QueryScalar("SELECT status FROM requisitions WHERE requisition_id = " + id)));
                         string supplier = Convert.ToString(db.QueryScalar("SELECT max(bp.name) FROM pch_orders o JOIN pch_order_lines l ON l.pch_order_id = o.pch_order_id " +
                             "JOIN business_partners bp ON bp.bpartner_id = o.bpartner_id JOIN products p ON p.product_id = l.product_id " +
@@ -233,6 +293,124 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                         Assert.Equal(100 * 1.40m + 4 * 92m, Convert.ToDecimal(lines.Rows[0]["grand_total"]));
                         Assert.NotEqual("", Convert.ToString(db.QueryScalar("SELECT w.wrk_flw_id FROM workflows w JOIN workflow_parameters p ON p.wrk_flw_id = w.wrk_flw_id " +
                             "WHERE w.process_id = 41 AND p.name = 'local_code' AND p.value = '" + code + "'")));
+                        screen.Close();
+                    }
+                });
+            }
+            /// <summary>
+            /// A new order of the orders screen to Aceros del Norte, its line of CMP-003 (92, VAT 16%) ticked and
+            /// edited to the quantity, then asked for authorisation; returns the screen.
+            /// </summary>
+            private static Form OrderOf(global::Pritelor.Suite.Forms.SuiteForm parent, int quantity)
+            {
+                Form screen = Open(parent, "Pritelor.Suite.Erp.Forms.PurchaseOrderStd2Form");
+                Call(screen, "buttonAdd_Click");
+                ((global::Pritelor.Next.Windows.Forms.ComboBox)Field(screen, "cmbNPSupplier")).SelectedValue = "3";
+                DataTable lines = (DataTable)Field(screen, "purchaseOrder").GetType().GetProperty("dtPOLines").GetValue(Field(screen, "purchaseOrder"), null);
+                int row = 0;
+                while (row < lines.Rows.Count && lines.Rows[row]["code"].ToString() != "CMP-003")
+                    row++;
+                Assert.True(row < lines.Rows.Count, "CMP-003 among the supplier's products");
+                ((TabControl)Field(screen, "tabControlNew")).SelectedTab = (TabPage)Field(screen, "tabPageNewLineList");
+                Application.DoEvents();
+                ((System.Windows.Forms.DataGrid)Field(screen, "dgdNP")).CurrentCell = new DataGridCell(row, 3);
+                lines.Rows[row]["selected"] = "1";
+                Call(screen, "buttonNPEdit_Click");
+                ((Control)Field(screen, "mskTxtNPRequestedQty")).Text = quantity.ToString();
+                Call(screen, "buttonNLPAcept_Click");
+                Call(screen, "btnNPSolicitar_Click");
+                return screen;
+            }
+
+            public string PurchaseOrder(bool accept)
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages("Impresión", "Español", "correo", "No", "imprimir", "No");
+                    using (ProgramRun.StartNotifier())
+                    {
+                        global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                        Form screen = OrderOf(parent, 10);
+                        Assert.True(db.Query("SELECT pch_order_id, code, local_code, status, subtotal, tax_amt, grand_total FROM pch_orders ORDER BY pch_order_id DESC LIMIT 1"));
+                        DataRow order = db.DataTable.Rows[0];
+                        Assert.Equal("2", order["status"].ToString());
+                        Assert.Equal(920m, Convert.ToDecimal(order["subtotal"]));
+                        Assert.Equal(147.2m, Convert.ToDecimal(order["tax_amt"]));
+                        Assert.Equal(1067.2m, Convert.ToDecimal(order["grand_total"]));
+                        Assert.Equal("10", Convert.ToString(db.QueryScalar("SELECT qty_ordered::int FROM pch_order_lines WHERE pch_order_id = " + order["pch_order_id"])));
+                        string workFlow = Convert.ToString(db.QueryScalar("SELECT w.wrk_flw_id FROM workflows w JOIN workflow_parameters p ON p.wrk_flw_id = w.wrk_flw_id " +
+                            "WHERE w.process_id = 42 AND p.name = 'local_code' AND p.value = '" + order["local_code"] + "'"));
+                        Assert.NotEqual("", workFlow);
+
+                        // Found again by its code, its detail printed.
+                        ((Control)Field(screen, "mskTxtBFCode")).Text = order["code"].ToString();
+                        Call(screen, "buttonSearch_Click");
+                        object found = Field(screen, "dataGridResult");
+                        Assert.Equal(1, Table(found).Rows.Count);
+                        Assert.Equal(order["code"].ToString(), Table(found).Rows[0]["code"].ToString());
+                        ((System.Windows.Forms.DataGrid)found).CurrentRowIndex = 0;
+                        Call(screen, "buttonDetail_Click");
+                        string document = AppDomain.CurrentDomain.BaseDirectory + "../Common/reports/source/html/PODocComplete.html";
+                        if (System.IO.File.Exists(document))
+                            System.IO.File.Delete(document);
+                        Call(screen, "buttonDPPrint_Click");
+                        string printed = System.IO.File.ReadAllText(document, System.Text.Encoding.GetEncoding("ISO-8859-1"));
+                        Assert.Contains(order["code"].ToString(), printed);
+                        Assert.Contains("1,067.20", printed);
+                        screen.Close();
+
+                        Decide(parent, "POrderAuthForm", workFlow, accept);
+                        Assert.Equal(accept ? "5" : "6", Convert.ToString(db.QueryScalar("SELECT status FROM pch_orders WHERE pch_order_id = " + order["pch_order_id"])));
+                    }
+                });
+            }
+
+            public string PurchaseOrderWithoutQuantity()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages();
+                    string counts = "SELECT (SELECT count(*) FROM pch_orders) || '|' || (SELECT count(*) FROM workflows)";
+                    string before = Convert.ToString(db.QueryScalar(counts));
+                    Form screen = OrderOf(Parent(), 0);
+                    Assert.Equal(before, Convert.ToString(db.QueryScalar(counts)));
+                    screen.Close();
+                });
+            }
+            public string Purchase()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages("correo", "No", "imprimir", "No");
+                    using (ProgramRun.StartNotifier())
+                    {
+                        global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                        OrderOf(parent, 10).Close();
+                        string order = Convert.ToString(db.QueryScalar("SELECT pch_order_id FROM pch_orders ORDER BY pch_order_id DESC LIMIT 1"));
+                        Decide(parent, "POrderAuthForm", Convert.ToString(db.QueryScalar("SELECT max(wrk_flw_id) FROM workflows WHERE process_id = 42")), true);
+                        Assert.Equal("5", Convert.ToString(db.QueryScalar("SELECT status FROM pch_orders WHERE pch_order_id = " + order)));
+
+                        // The purchase's header (supplier, status Abierta, type Nacional), then the supplier's authorised order taken into it.
+                        string before = Convert.ToString(db.QueryScalar("SELECT COALESCE(max(purchase_id), 0) FROM purchases"));
+                        Form screen = Open(parent, "Pritelor.Suite.Erp.Forms.PurchaseStdForm");
+                        Call(screen, "buttonAdd_Click");
+                        ((global::Pritelor.Next.Windows.Forms.ComboBox)Field(screen, "cmbNPSupplier")).SelectedValue = "3";
+                        ((global::Pritelor.Next.Windows.Forms.ComboBox)Field(screen, "cmbNPStatus")).SelectedValue = "1";
+                        ((global::Pritelor.Next.Windows.Forms.ComboBox)Field(screen, "cmbNPType")).SelectedValue = "1";
+                        Call(screen, "btnNPSave_Click");
+                        string purchase = Convert.ToString(db.QueryScalar("SELECT purchase_id FROM purchases WHERE bpartner_id = 3 AND status = 1 AND type = 1 AND purchase_id > " + before));
+                        Assert.NotEqual("", purchase);
+                        object orders = Field(screen, "pOtoPurchases");
+                        Call(orders, "btnSearchPO_Click");
+                        DataRow[] found = ((DataTable)Field(orders, "dtAvailablePO")).Select("pch_order_id = " + order);
+                        Assert.Equal(1, found.Length);
+                        found[0]["selected"] = "1";
+                        Call(orders, "buttonAdd_Click");
+                        Assert.Equal(purchase + "|1", Convert.ToString(db.QueryScalar("SELECT purchase_id || '|' || is_assigned FROM pch_orders WHERE pch_order_id = " + order)));
+                        Assert.Equal(1, ((DataTable)Field(orders, "dtAddedPO")).Rows.Count);
                         screen.Close();
                     }
                 });
