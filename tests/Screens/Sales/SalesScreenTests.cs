@@ -226,6 +226,33 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                 return order;
             }
 
+            /// <summary>
+            /// Runs the body, then deletes the documents it added (the rows past each table's last
+            /// id) and puts back the stock it moved.
+            /// </summary>
+            private static void Undone(DataHelper db, Action body)
+            {
+                string[] tables = { "sale_invoice_lines sale_invoiceln_id", "sale_invoices sale_invoice_id", "pos_notes pos_note_id",
+                    "payment_lines payment_line_id", "order_lines order_line_id", "orders order_id", "order_lines_quote order_line_id",
+                    "orders_quote order_id", "inout_lines inoutln_id", "inout_totals inout_total_id", "inouts inout_id",
+                    "sync_stock_lines sync_stockln_id", "daily_stock_value daily_stock_value_id" };
+                string[] last = new string[tables.Length];
+                for (int i = 0; i < tables.Length; i++)
+                    last[i] = Convert.ToString(db.QueryScalar("SELECT COALESCE(max(" + tables[i].Split(' ')[1] + "), 0) FROM " + tables[i].Split(' ')[0]));
+                Assert.True(db.Update("CREATE TEMP TABLE kept_stock AS SELECT stockln_id, quantity, updated FROM stock_lines"), db.exception.Message);
+                try
+                {
+                    body();
+                }
+                finally
+                {
+                    for (int i = 0; i < tables.Length; i++)
+                        db.Update("DELETE FROM " + tables[i].Split(' ')[0] + " WHERE " + tables[i].Split(' ')[1] + " > " + last[i]);
+                    db.Update("UPDATE stock_lines s SET quantity = k.quantity, updated = k.updated FROM kept_stock k WHERE s.stockln_id = k.stockln_id");
+                    db.Update("DROP TABLE kept_stock");
+                }
+            }
+
             /// <summary>The orders screen's new order: its event, customer, delivery date and products (id and quantity).</summary>
             private static Form NewOrder(global::Pritelor.Suite.Forms.SuiteForm parent, string name, string customer, bool delivery, params string[] products)
             {
@@ -249,55 +276,58 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                 return Run(delegate
                 {
                     DataHelper db = SessionProbe.Connect();
-                    global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
-                    ArrayList texts = Answer("desea guardar", "OK", "Desea facturar", "No");
-                    Form screen = NewOrder(parent, "Cena de prueba", "5701", true, "5701", "2", "5702", "1");
-                    Assert.Equal(2, ((DataGridView)Field(screen, "dgdOrderLineList")).Rows.Count);
-                    // Subtotal: 2 x 17.40 + 500 = 534.80; VAT 16 %: 85.57; total 620.37
-                    Assert.Equal("$534.80", Control(screen, "mskSubTotalDet").Text);
-                    Assert.Equal("$85.57", Control(screen, "mskTaxDet").Text);
-                    Assert.Equal("$620.37", Control(screen, "mskTotalDet").Text);
+                    Undone(db, delegate
+                    {
+                        global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                        ArrayList texts = Answer("desea guardar", "OK", "Desea facturar", "No");
+                        Form screen = NewOrder(parent, "Cena de prueba", "5701", true, "5701", "2", "5702", "1");
+                        Assert.Equal(2, ((DataGridView)Field(screen, "dgdOrderLineList")).Rows.Count);
+                        // Subtotal: 2 x 17.40 + 500 = 534.80; VAT 16 %: 85.57; total 620.37
+                        Assert.Equal("$534.80", Control(screen, "mskSubTotalDet").Text);
+                        Assert.Equal("$85.57", Control(screen, "mskTaxDet").Text);
+                        Assert.Equal("$620.37", Control(screen, "mskTotalDet").Text);
 
-                    Call(screen, "buttonSaveNew_Click");
-                    Assert.Contains("La cotización fue agregada exitosamente", texts.ToArray());
-                    string quote = Control(screen, "mskIDDet").Text;
-                    DataTable saved = null;
-                    Assert.True(db.Query("SELECT name, status, customer_id, subtotal, tax_amt, grand_total FROM orders_quote WHERE order_id = " + quote));
-                    saved = db.DataTable;
-                    Assert.Equal("Cena de prueba", saved.Rows[0]["name"]);
-                    Assert.Equal("2", saved.Rows[0]["status"].ToString());
-                    Assert.Equal(534.80m, Math.Round(Convert.ToDecimal(saved.Rows[0]["subtotal"]), 2));
-                    Assert.Equal(85.57m, Math.Round(Convert.ToDecimal(saved.Rows[0]["tax_amt"]), 2));
-                    Assert.Equal(620.37m, Math.Round(Convert.ToDecimal(saved.Rows[0]["grand_total"]), 2));
-                    Assert.Equal(2, Convert.ToInt32(Scalar(db, "SELECT count(*) FROM order_lines_quote WHERE order_id = " + quote)));
+                        Call(screen, "buttonSaveNew_Click");
+                        Assert.Contains("La cotización fue agregada exitosamente", texts.ToArray());
+                        string quote = Control(screen, "mskIDDet").Text;
+                        DataTable saved = null;
+                        Assert.True(db.Query("SELECT name, status, customer_id, subtotal, tax_amt, grand_total FROM orders_quote WHERE order_id = " + quote));
+                        saved = db.DataTable;
+                        Assert.Equal("Cena de prueba", saved.Rows[0]["name"]);
+                        Assert.Equal("2", saved.Rows[0]["status"].ToString());
+                        Assert.Equal(534.80m, Math.Round(Convert.ToDecimal(saved.Rows[0]["subtotal"]), 2));
+                        Assert.Equal(85.57m, Math.Round(Convert.ToDecimal(saved.Rows[0]["tax_amt"]), 2));
+                        Assert.Equal(620.37m, Math.Round(Convert.ToDecimal(saved.Rows[0]["grand_total"]), 2));
+                        Assert.Equal(2, Convert.ToInt32(Scalar(db, "SELECT count(*) FROM order_lines_quote WHERE order_id = " + quote)));
 
-                    // The quotation printed: its document (its PDF is made beside the program's folder,
-                    // build/Bin), then made a sale when its status becomes "Venta realizada"
-                    Call(screen, "btnPrint_Click");
-                    string quoteFile = AppDomain.CurrentDomain.BaseDirectory + "../common/quotes/C-" + quote;
-                    Assert.Contains("$620.37", File.ReadAllText(quoteFile + ".html"));
-                    ((ComboBox)Field(screen, "cmbStatusDet")).SelectedValue = "1";
-                    Application.DoEvents();
-                    Assert.Contains("La venta fue agregada exitosamente", texts.ToArray());
-                    string sale = Control(screen, "mskIDDet").Text;
-                    Assert.Equal(quote, Convert.ToString(Scalar(db, "SELECT quote_id FROM orders WHERE order_id = " + sale)));
-                    Assert.Equal(sale, Convert.ToString(Scalar(db, "SELECT quote_id FROM orders_quote WHERE order_id = " + quote)));
-                    Assert.Equal(620.37m, Math.Round(Convert.ToDecimal(Scalar(db, "SELECT grand_total FROM orders WHERE order_id = " + sale)), 2));
-                    screen.Close();
+                        // The quotation printed: its document (its PDF is made beside the program's folder,
+                        // build/Bin), then made a sale when its status becomes "Venta realizada"
+                        Call(screen, "btnPrint_Click");
+                        string quoteFile = AppDomain.CurrentDomain.BaseDirectory + "../common/quotes/C-" + quote;
+                        Assert.Contains("$620.37", File.ReadAllText(quoteFile + ".html"));
+                        ((ComboBox)Field(screen, "cmbStatusDet")).SelectedValue = "1";
+                        Application.DoEvents();
+                        Assert.Contains("La venta fue agregada exitosamente", texts.ToArray());
+                        string sale = Control(screen, "mskIDDet").Text;
+                        Assert.Equal(quote, Convert.ToString(Scalar(db, "SELECT quote_id FROM orders WHERE order_id = " + sale)));
+                        Assert.Equal(sale, Convert.ToString(Scalar(db, "SELECT quote_id FROM orders_quote WHERE order_id = " + quote)));
+                        Assert.Equal(620.37m, Math.Round(Convert.ToDecimal(Scalar(db, "SELECT grand_total FROM orders WHERE order_id = " + sale)), 2));
+                        screen.Close();
 
-                    // The process screen lists the sale due today and marks it processed
-                    Form process = Open(parent, "Pritelor.Suite.Erp.Forms.OrderProcessStdForm");
-                    DataGridView orders = (DataGridView)Field(process, "dgdOrigProd");
-                    int row = -1;
-                    for (int i = 0; i < orders.Rows.Count; i++)
-                        if (Convert.ToString(orders.Rows[i].Cells["order_id"].Value) == sale)
-                            row = i;
-                    Assert.True(row >= 0, "the sale is not among the orders to process");
-                    orders.CurrentCell = orders.Rows[row].Cells["order_id"];
-                    Assert.Equal(2, Table(Field(process, "dgdProducts")).Rows.Count);
-                    Call(process, "btnSave_Click");
-                    Assert.Equal("1", Convert.ToString(Scalar(db, "SELECT is_processed FROM orders WHERE order_id = " + sale)));
-                    process.Close();
+                        // The process screen lists the sale due today and marks it processed
+                        Form process = Open(parent, "Pritelor.Suite.Erp.Forms.OrderProcessStdForm");
+                        DataGridView orders = (DataGridView)Field(process, "dgdOrigProd");
+                        int row = -1;
+                        for (int i = 0; i < orders.Rows.Count; i++)
+                            if (Convert.ToString(orders.Rows[i].Cells["order_id"].Value) == sale)
+                                row = i;
+                        Assert.True(row >= 0, "the sale is not among the orders to process");
+                        orders.CurrentCell = orders.Rows[row].Cells["order_id"];
+                        Assert.Equal(2, Table(Field(process, "dgdProducts")).Rows.Count);
+                        Call(process, "btnSave_Click");
+                        Assert.Equal("1", Convert.ToString(Scalar(db, "SELECT is_processed FROM orders WHERE order_id = " + sale)));
+                        process.Close();
+                    });
                 });
             }
 
@@ -483,44 +513,47 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                 return Run(delegate
                 {
                     DataHelper db = SessionProbe.Connect();
-                    int order = Sale(db, 116m, 5701);
-                    using (RvlTimbrado.Servidor stamping = global::Pritelor.Suite.Tests.CYVEVIK.DatosDePrueba.IniciarServicio())
+                    Undone(db, delegate
                     {
-                        global::GeneraCFD.Properties.Settings.Default["GeneraCFD_ServiceTimbrado_Service"] = global::Pritelor.Suite.Tests.CYVEVIK.DatosDePrueba.UrlServicio(stamping);
-                        ArrayList texts = Answer("Desea generar el CFDI", "OK", "Es correcta", "Yes", "desea enviarlo", "Cancel");
-                        Form screen = InvoiceOf(order);
-                        // The sale's two lines of one product at one price are one line of the invoice
-                        DataTable lines = Table(Field(screen, "dgdInvoiceDetail"));
-                        Assert.Equal(1, lines.Rows.Count);
-                        Assert.Equal(2m, Convert.ToDecimal(lines.Rows[0]["qty_required"]));
-                        string folio = Control(screen, "mskTxtInvoiceId").Text;
-                        Call(screen, "btnSave_Click");
-                        Assert.True(db.Query("SELECT sale_invoice_id, grand_total, uuid, sat_authorization FROM sale_invoices WHERE code = '" + folio + "' AND type = 1"), All(texts));
-                        DataTable invoice = db.DataTable;
-                        Assert.True(invoice.Rows.Count == 1, All(texts));
-                        Assert.Equal(116m, Math.Round(Convert.ToDecimal(invoice.Rows[0]["grand_total"]), 2));
-                        Assert.Equal("1", invoice.Rows[0]["sat_authorization"].ToString());
-                        string uuid = invoice.Rows[0]["uuid"].ToString();
-                        Assert.NotEqual("", uuid);
-                        Assert.Equal(folio, Convert.ToString(Scalar(db, "SELECT invoice_code FROM orders WHERE order_id = " + order)));
+                        int order = Sale(db, 116m, 5701);
+                        using (RvlTimbrado.Servidor stamping = global::Pritelor.Suite.Tests.CYVEVIK.DatosDePrueba.IniciarServicio())
+                        {
+                            global::GeneraCFD.Properties.Settings.Default["GeneraCFD_ServiceTimbrado_Service"] = global::Pritelor.Suite.Tests.CYVEVIK.DatosDePrueba.UrlServicio(stamping);
+                            ArrayList texts = Answer("Desea generar el CFDI", "OK", "Es correcta", "Yes", "desea enviarlo", "Cancel");
+                            Form screen = InvoiceOf(order);
+                            // The sale's two lines of one product at one price are one line of the invoice
+                            DataTable lines = Table(Field(screen, "dgdInvoiceDetail"));
+                            Assert.Equal(1, lines.Rows.Count);
+                            Assert.Equal(2m, Convert.ToDecimal(lines.Rows[0]["qty_required"]));
+                            string folio = Control(screen, "mskTxtInvoiceId").Text;
+                            Call(screen, "btnSave_Click");
+                            Assert.True(db.Query("SELECT sale_invoice_id, grand_total, uuid, sat_authorization FROM sale_invoices WHERE code = '" + folio + "' AND type = 1"), All(texts));
+                            DataTable invoice = db.DataTable;
+                            Assert.True(invoice.Rows.Count == 1, All(texts));
+                            Assert.Equal(116m, Math.Round(Convert.ToDecimal(invoice.Rows[0]["grand_total"]), 2));
+                            Assert.Equal("1", invoice.Rows[0]["sat_authorization"].ToString());
+                            string uuid = invoice.Rows[0]["uuid"].ToString();
+                            Assert.NotEqual("", uuid);
+                            Assert.Equal(folio, Convert.ToString(Scalar(db, "SELECT invoice_code FROM orders WHERE order_id = " + order)));
 
-                        // The sealed and stamped CFDI, and the document printed from it (its PDF is made
-                        // beside the program's folder, build/Bin)
-                        string cfdi = AppDomain.CurrentDomain.BaseDirectory + "../common/cfd/xml/A-" + folio;
-                        string xml = File.ReadAllText(cfdi + ".xml");
-                        Assert.Contains("UUID=\"" + uuid + "\"", xml);
-                        Assert.Contains("NoCertificado=\"30001000000400002434\"", xml);
-                        Assert.DoesNotContain("NOSELLODIG", xml);
-                        Assert.Contains(uuid, File.ReadAllText(cfdi + ".html"));
+                            // The sealed and stamped CFDI, and the document printed from it (its PDF is made
+                            // beside the program's folder, build/Bin)
+                            string cfdi = AppDomain.CurrentDomain.BaseDirectory + "../common/cfd/xml/A-" + folio;
+                            string xml = File.ReadAllText(cfdi + ".xml");
+                            Assert.Contains("UUID=\"" + uuid + "\"", xml);
+                            Assert.Contains("NoCertificado=\"30001000000400002434\"", xml);
+                            Assert.DoesNotContain("NOSELLODIG", xml);
+                            Assert.Contains(uuid, File.ReadAllText(cfdi + ".html"));
 
-                        // The invoice is found among the day's invoices
-                        Control(screen, "mskTxtSchInvoiceId").Text = folio;
-                        Call(screen, "btnSchInvoices_Click");
-                        DataTable found = Table(Field(screen, "dgdInvoices"));
-                        Assert.Equal(1, found.Rows.Count);
-                        Assert.Equal(uuid, found.Rows[0]["uuid"].ToString());
-                        screen.Close();
-                    }
+                            // The invoice is found among the day's invoices
+                            Control(screen, "mskTxtSchInvoiceId").Text = folio;
+                            Call(screen, "btnSchInvoices_Click");
+                            DataTable found = Table(Field(screen, "dgdInvoices"));
+                            Assert.Equal(1, found.Rows.Count);
+                            Assert.Equal(uuid, found.Rows[0]["uuid"].ToString());
+                            screen.Close();
+                        }
+                    });
                 });
             }
 
@@ -529,35 +562,38 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                 return Run(delegate
                 {
                     DataHelper db = SessionProbe.Connect();
-                    int order = Sale(db, 58m, 5701);
-                    ArrayList texts = Answer("Desea generar el CFDI", "Cancel", "sera cancelada", "Yes");
-                    Form screen = InvoiceOf(order);
-                    string folio = Control(screen, "mskTxtInvoiceId").Text;
-                    Call(screen, "btnSave_Click");
-                    Assert.Equal(folio, Convert.ToString(Scalar(db, "SELECT invoice_code FROM orders WHERE order_id = " + order)));
-                    screen.Close();
+                    Undone(db, delegate
+                    {
+                        int order = Sale(db, 58m, 5701);
+                        ArrayList texts = Answer("Desea generar el CFDI", "Cancel", "sera cancelada", "Yes");
+                        Form screen = InvoiceOf(order);
+                        string folio = Control(screen, "mskTxtInvoiceId").Text;
+                        Call(screen, "btnSave_Click");
+                        Assert.Equal(folio, Convert.ToString(Scalar(db, "SELECT invoice_code FROM orders WHERE order_id = " + order)));
+                        screen.Close();
 
-                    // The order, once invoiced, is not invoiced again (without the special permission to)
-                    screen = Open("Pritelor.Suite.Erp.Forms.InvoiceStdForm");
-                    Control(screen, "mskTxtLoadSOData").Text = order.ToString();
-                    Call(screen, "btnLoadSOData_Click");
-                    Assert.Contains("Ya se encuentra facturada", texts.ToArray());
+                        // The order, once invoiced, is not invoiced again (without the special permission to)
+                        screen = Open("Pritelor.Suite.Erp.Forms.InvoiceStdForm");
+                        Control(screen, "mskTxtLoadSOData").Text = order.ToString();
+                        Call(screen, "btnLoadSOData_Click");
+                        Assert.Contains("Ya se encuentra facturada", texts.ToArray());
 
-                    Control(screen, "mskTxtSchInvoiceId").Text = folio;
-                    Call(screen, "btnSchInvoices_Click");
-                    DataGridView invoices = (DataGridView)Field(screen, "dgdInvoices");
-                    Assert.Equal(1, invoices.Rows.Count);
-                    invoices.CurrentCell = invoices.Rows[0].Cells["code"];
-                    Call(screen, "btnCancelInvoice_Click");
-                    Assert.Contains("La cancelación se realizó exitosamente", texts.ToArray());
-                    Assert.Equal("5", Convert.ToString(Scalar(db, "SELECT status FROM sale_invoices WHERE code = '" + folio + "' AND type = 1")));
-                    Assert.Equal("", Convert.ToString(Scalar(db, "SELECT invoice_code FROM orders WHERE order_id = " + order)));
-                    // A cancelled invoice is not cancelled again
-                    Call(screen, "btnSchInvoices_Click");
-                    invoices.CurrentCell = invoices.Rows[0].Cells["code"];
-                    Call(screen, "btnCancelInvoice_Click");
-                    Assert.Contains("La factura ya esta cancelada", texts.ToArray());
-                    screen.Close();
+                        Control(screen, "mskTxtSchInvoiceId").Text = folio;
+                        Call(screen, "btnSchInvoices_Click");
+                        DataGridView invoices = (DataGridView)Field(screen, "dgdInvoices");
+                        Assert.Equal(1, invoices.Rows.Count);
+                        invoices.CurrentCell = invoices.Rows[0].Cells["code"];
+                        Call(screen, "btnCancelInvoice_Click");
+                        Assert.Contains("La cancelación se realizó exitosamente", texts.ToArray());
+                        Assert.Equal("5", Convert.ToString(Scalar(db, "SELECT status FROM sale_invoices WHERE code = '" + folio + "' AND type = 1")));
+                        Assert.Equal("", Convert.ToString(Scalar(db, "SELECT invoice_code FROM orders WHERE order_id = " + order)));
+                        // A cancelled invoice is not cancelled again
+                        Call(screen, "btnSchInvoices_Click");
+                        invoices.CurrentCell = invoices.Rows[0].Cells["code"];
+                        Call(screen, "btnCancelInvoice_Click");
+                        Assert.Contains("La factura ya esta cancelada", texts.ToArray());
+                        screen.Close();
+                    });
                 });
             }
 
