@@ -76,6 +76,18 @@ namespace Pritelor.Suite.Tests.Screens.Sales
             Check(ProgramDomain.Create<ScreenProbe>().Closing());
         }
 
+        [Fact]
+        public void PaymentAppliedToAnInvoicePaysItAndItsCancellationFreesIt()
+        {
+            Check(ProgramDomain.Create<ScreenProbe>().Payment());
+        }
+
+        [Fact]
+        public void PaymentWithoutReferenceOrAboveTheBalanceIsRefused()
+        {
+            Check(ProgramDomain.Create<ScreenProbe>().PaymentRules());
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             private static string Run(Action body)
@@ -228,18 +240,20 @@ namespace Pritelor.Suite.Tests.Screens.Sales
 
             /// <summary>
             /// Runs the body, then deletes the documents it added (the rows past each table's last
-            /// id) and puts back the stock it moved.
+            /// id) and puts back the stock and the customers' balances it moved.
             /// </summary>
             private static void Undone(DataHelper db, Action body)
             {
                 string[] tables = { "sale_invoice_lines sale_invoiceln_id", "sale_invoices sale_invoice_id", "pos_notes pos_note_id",
                     "payment_lines payment_line_id", "order_lines order_line_id", "orders order_id", "order_lines_quote order_line_id",
                     "orders_quote order_id", "inout_lines inoutln_id", "inout_totals inout_total_id", "inouts inout_id",
-                    "sync_stock_lines sync_stockln_id", "daily_stock_value daily_stock_value_id" };
+                    "sync_stock_lines sync_stockln_id", "daily_stock_value daily_stock_value_id", "sale_payment_docs sale_payment_id",
+                    "sale_payments sale_payment_id", "treasury_incomes treasury_incomes_id" };
                 string[] last = new string[tables.Length];
                 for (int i = 0; i < tables.Length; i++)
                     last[i] = Convert.ToString(db.QueryScalar("SELECT COALESCE(max(" + tables[i].Split(' ')[1] + "), 0) FROM " + tables[i].Split(' ')[0]));
                 Assert.True(db.Update("CREATE TEMP TABLE kept_stock AS SELECT stockln_id, quantity, updated FROM stock_lines"), db.exception.Message);
+                Assert.True(db.Update("CREATE TEMP TABLE kept_accounts AS SELECT customer_account_id, balance, available_credit, updated FROM customer_accounts"), db.exception.Message);
                 try
                 {
                     body();
@@ -249,7 +263,9 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                     for (int i = 0; i < tables.Length; i++)
                         db.Update("DELETE FROM " + tables[i].Split(' ')[0] + " WHERE " + tables[i].Split(' ')[1] + " > " + last[i]);
                     db.Update("UPDATE stock_lines s SET quantity = k.quantity, updated = k.updated FROM kept_stock k WHERE s.stockln_id = k.stockln_id");
+                    db.Update("UPDATE customer_accounts a SET balance = k.balance, available_credit = k.available_credit, updated = k.updated FROM kept_accounts k WHERE a.customer_account_id = k.customer_account_id");
                     db.Update("DROP TABLE kept_stock");
+                    db.Update("DROP TABLE kept_accounts");
                 }
             }
 
@@ -269,6 +285,103 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                     Call(screen, "btnSaveProd_Click");
                 }
                 return screen;
+            }
+
+            /// <summary>
+            /// The payments screen's new payment of customer 5701 in pesos, by transfer to account
+            /// 0001, of the invoice (its balance on the list ticked), with that total and reference.
+            /// </summary>
+            private static Form NewPayment(DataHelper db, string total, string reference)
+            {
+                Form screen = Open("Pritelor.Suite.Erp.Forms.SalePaymentStdForm");
+                Call(screen, "btnSchAdd_Click");
+                ((ComboBox)Field(screen, "cmbAdmnCurrency")).SelectedValue = "1";
+                Control(screen, "mskTxtAdmnCustomerID").Text = "5701";
+                Call(screen, "mskTxtAdmnCustomerID_Leave");
+                ((ComboBox)Field(screen, "cmbAdmnType")).SelectedValue = "9";
+                ((ComboBox)Field(screen, "cmbStore")).SelectedValue = "1";
+                ((ComboBox)Field(screen, "cmbAdmnBankAccount")).SelectedValue = "1";
+                Control(screen, "mskTxtAdmnReference").Text = reference;
+                DataTable documents = (DataTable)Field(screen, "DataTablePaymentLines");
+                Assert.Equal(1, documents.Rows.Count);
+                documents.Rows[0]["selected"] = "1";
+                System.Windows.Forms.DataGrid grid = (System.Windows.Forms.DataGrid)Field(screen, "dgdAdmnPaymentLines");
+                grid.CurrentCell = new DataGridCell(0, 3);
+                Control(screen, "mskTxtAdmnTotal").Text = total;
+                return screen;
+            }
+
+            private static void Invoice(DataHelper db)
+            {
+                Assert.True(db.Update("INSERT INTO sale_invoices (sale_invoice_id, customer_id, code, date_invoiced, expiration_date, subtotal, tax_amt, grand_total, " +
+                    "status, type, currency_id, store_id, paid_amt, is_paid) VALUES (nextval('sq_sale_invoices'), 5701, 'F-PAGO', CURRENT_TIMESTAMP, " +
+                    "CURRENT_TIMESTAMP, 1000, 160, 1160, 0, 1, 1, 1, 0, 0)"), db.exception.Message);
+            }
+
+            public string Payment()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    Undone(db, delegate
+                    {
+                        Invoice(db);
+                        ArrayList texts = Answer("no podrá hacerle más cambios", "Yes", "complemento de pago", "No", "cancelar el Pago", "Yes");
+                        Form screen = NewPayment(db, "1160", "TRF-PRUEBA");
+                        Assert.Equal("1160", Control(screen, "mskTxtAdmnAppTotal").Text);
+                        Call(screen, "btnAdmnSave_Click");
+                        Assert.True(db.Query("SELECT sale_payment_id, status, grand_total, reference FROM sale_payments WHERE reference = 'TRF-PRUEBA'"), db.exception.Message);
+                        DataTable payment = db.DataTable;
+                        Assert.True(payment.Rows.Count == 1, All(texts));
+                        Assert.Equal("2", payment.Rows[0]["status"].ToString());
+                        Assert.Equal(1160m, Convert.ToDecimal(payment.Rows[0]["grand_total"]));
+                        Assert.Equal("1160 1 4", Convert.ToString(Scalar(db, "SELECT round(paid_amt) || ' ' || is_paid || ' ' || status FROM sale_invoices WHERE code = 'F-PAGO'")));
+
+                        // The payment found and cancelled: the invoice is owed again; a cancelled payment is not cancelled again
+                        Call(screen, "buttonSearch_Click");
+                        System.Windows.Forms.DataGrid found = (System.Windows.Forms.DataGrid)Field(screen, "dataGridResult");
+                        Assert.Equal(1, Table(found).Rows.Count);
+                        found.CurrentCell = new DataGridCell(0, 0);
+                        Call(screen, "btnSchCancel_Click");
+                        Assert.Contains("El Pago ha sido Cancelado exitosamente", texts.ToArray());
+                        Assert.Equal("3", Convert.ToString(Scalar(db, "SELECT status FROM sale_payments WHERE reference = 'TRF-PRUEBA'")));
+                        Assert.Equal("0 0", Convert.ToString(Scalar(db, "SELECT round(paid_amt) || ' ' || is_paid FROM sale_invoices WHERE code = 'F-PAGO'")));
+                        ((ComboBox)Field(screen, "cmbSchStatus")).SelectedValue = "3";
+                        Call(screen, "buttonSearch_Click");
+                        found.CurrentCell = new DataGridCell(0, 0);
+                        Call(screen, "btnSchCancel_Click");
+                        Assert.Contains("No se puede cancelar un Pago con estatus de Cancelado", texts.ToArray());
+                        screen.Close();
+                    });
+                });
+            }
+
+            public string PaymentRules()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    Undone(db, delegate
+                    {
+                        Invoice(db);
+                        int payments = Convert.ToInt32(Scalar(db, "SELECT count(*) FROM sale_payments"));
+                        ArrayList texts = Answer();
+                        Form screen = NewPayment(db, "1160", "");
+                        Call(screen, "btnAdmnSave_Click");
+                        Assert.Contains("Tiene que escribir una Referencia", texts.ToArray());
+                        Control(screen, "mskTxtAdmnReference").Text = "TRF-124";
+                        Control(screen, "mskTxtAdmnTotal").Text = "100";
+                        Call(screen, "btnAdmnSave_Click");
+                        Assert.Contains("El pago no puede ser menor al monto por aplicar", texts.ToArray());
+                        DataTable documents = (DataTable)Field(screen, "DataTablePaymentLines");
+                        documents.Rows[0]["pay_amt"] = 2000;
+                        Control(screen, "mskTxtAdmnTotal").Text = "2000";
+                        Call(screen, "btnAdmnSave_Click");
+                        Assert.Contains("El pago no puede ser mayor que el balance", texts.ToArray());
+                        Assert.Equal(payments, Convert.ToInt32(Scalar(db, "SELECT count(*) FROM sale_payments")));
+                        screen.Close();
+                    });
+                });
             }
 
             public string Quotation()
@@ -565,18 +678,20 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                     Undone(db, delegate
                     {
                         int order = Sale(db, 58m, 5701);
-                        ArrayList texts = Answer("Desea generar el CFDI", "Cancel", "sera cancelada", "Yes");
+                        ArrayList texts = Answer("Desea generar el CFDI", "Cancel", "sera cancelada", "Yes", "re-facturar", "No");
                         Form screen = InvoiceOf(order);
                         string folio = Control(screen, "mskTxtInvoiceId").Text;
                         Call(screen, "btnSave_Click");
                         Assert.Equal(folio, Convert.ToString(Scalar(db, "SELECT invoice_code FROM orders WHERE order_id = " + order)));
                         screen.Close();
 
-                        // The order, once invoiced, is not invoiced again (without the special permission to)
+                        // The order, once invoiced, is invoiced again only when a user with the special
+                        // permission to (admin's group has it) says so: declined, nothing is loaded
                         screen = Open("Pritelor.Suite.Erp.Forms.InvoiceStdForm");
                         Control(screen, "mskTxtLoadSOData").Text = order.ToString();
                         Call(screen, "btnLoadSOData_Click");
-                        Assert.Contains("Ya se encuentra facturada", texts.ToArray());
+                        Assert.Contains(texts.ToArray(), t => ((string)t).StartsWith("La venta ya está facturada, cuenta con permiso para re-facturar"));
+                        Assert.Equal(0, Table(Field(screen, "dgdInvoiceDetail")).Rows.Count);
 
                         Control(screen, "mskTxtSchInvoiceId").Text = folio;
                         Call(screen, "btnSchInvoices_Click");

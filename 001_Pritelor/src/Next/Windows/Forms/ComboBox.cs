@@ -39,6 +39,17 @@ namespace Pritelor.Next.Windows.Forms
 			}
 		}
 
+		/// <summary>
+		/// The framework's combo bound to a list keeps the list's current item when its selection
+		/// is cleared once (SelectedIndex = -1): the screens clear their filters so and read the
+		/// value of the "Seleccione" entry then; Mono's combo selects none.
+		/// </summary>
+		public override int SelectedIndex
+		{
+			get { return base.SelectedIndex; }
+			set { base.SelectedIndex = value == -1 && DataSource != null && base.SelectedIndex >= 0 ? base.SelectedIndex : value; }
+		}
+
 		/// <summary>The table row of the item selected, null when none is.</summary>
 		public DataRow GetSelectedDataRow()
 		{
