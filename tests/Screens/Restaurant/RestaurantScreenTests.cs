@@ -72,8 +72,14 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
             private SuiteForm parent;
             private readonly int tag = new Random().Next(10, 99);
 
+            /// <summary>The tables the jobs write: their rows are kept before each job and put back after it.</summary>
+            private static readonly string[] Written = ("orders order_lines payment_lines holded_orders holded_order_lines restaurant_commands restaurant_commands_range " +
+                "restaurant_customer_account restaurant_deliverymen restaurant_registers restaurant_tables restaurant_table_location restaurant_table_sections " +
+                "restaurant_table_type delivery_sector zones zone_states").Split(' ');
+
             private string Run(Action body)
             {
+                string[] kept = Written.Select(t => Text("SELECT COALESCE(json_agg(x), '[]')::text FROM " + t + " x")).ToArray();
                 try
                 {
                     body();
@@ -82,13 +88,16 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                 catch (Exception ex)
                 {
                     Exception inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
-                    return inner.GetType().Name + ": " + inner.Message + "\n" + inner.StackTrace;
+                    return inner.GetType().Name + ": " + inner.Message + "\nsaid: " + string.Join(" | ", messages.ToArray()) + "\n" + inner.StackTrace;
                 }
                 finally
                 {
                     // The screens are closed and the connections of this test's domain given back.
                     foreach (Form form in new ArrayList(Application.OpenForms))
                         form.Dispose();
+                    for (int i = 0; i < Written.Length; i++)
+                        Assert.True(Db.Update("DELETE FROM " + Written[i]) && Db.Update("INSERT INTO " + Written[i] + " SELECT * FROM json_populate_recordset(NULL::" + Written[i] +
+                            ", @rows@::json)", new Hashtable { { "@rows@", kept[i] } }), Written[i] + ": " + Db.exception.Message);
                     if (parent != null && parent.DataHelper != null)
                         parent.DataHelper.Disconnect();
                     if (connection != null)
