@@ -403,6 +403,11 @@ namespace Pritelor.Suite.Forms
 
 		protected override void Dispose( bool disposing )
 		{
+			// A dialog disposed while it is shown (by its own button) is closed first: Mono ends its
+			// modal loop then, and only then enables again the forms it disabled.
+			if (disposing && Modal)
+				Close();
+
             // The Status is set on both the disposing and finalizer paths, for whichever helper
             // instances are still held.
             if (DataHelper != null)
