@@ -579,26 +579,13 @@ namespace Pritelor.Next.Windows.Forms
 		/// <summary>
 		/// Mono binds the columns of a table style to the rows (and lays them out) only when the
 		/// style joins the grid, and keeps the editor of a cell shown after its column moves or
-		/// goes: the style joins the grid again and the editor of that column is put away. A bool
-		/// column of values other than true and false (a screen's "1" and "0") joins as a
-		/// ValueBoolColumn.
+		/// goes: the style joins the grid again and the editor of that column is put away.
 		/// </summary>
 		private void Rejoin(DataGridTableStyle style, DataGridColumnStyle edited)
 		{
 			rejoining = true;
 			try
 			{
-				ArrayList columns = new ArrayList(style.GridColumnStyles);
-				for (int i = 0; i < columns.Count; i++)
-				{
-					DataGridBoolColumn column = columns[i] as DataGridBoolColumn;
-					if (column != null && !(column is ValueBoolColumn) && !(column.TrueValue is bool))
-					{
-						columns[i] = new ValueBoolColumn(column);
-						style.GridColumnStyles.Clear();
-						style.GridColumnStyles.AddRange((DataGridColumnStyle[])columns.ToArray(typeof(DataGridColumnStyle)));
-					}
-				}
 				base.TableStyles.Remove(style);
 				base.TableStyles.Add(style);
 			}
@@ -1155,44 +1142,6 @@ namespace Pritelor.Next.Windows.Forms
 				for (int i = 0; i < view.Count; i++)
 					UnSelect(i);
 				Select(CurrentRowIndex);
-			}
-		}
-
-		/// <summary>
-		/// A bool column that reads and writes its own true and false values: Mono's reads a row's
-		/// value as checked only when it is true, and writes true or false.
-		/// </summary>
-		private class ValueBoolColumn : DataGridBoolColumn
-		{
-			public ValueBoolColumn(DataGridBoolColumn column)
-			{
-				MappingName = column.MappingName;
-				HeaderText = column.HeaderText;
-				Width = column.Width;
-				ReadOnly = column.ReadOnly;
-				NullText = column.NullText;
-				AllowNull = column.AllowNull;
-				TrueValue = column.TrueValue;
-				FalseValue = column.FalseValue;
-				NullValue = column.NullValue;
-			}
-
-			protected override object GetColumnValueAtRow(CurrencyManager source, int rowNum)
-			{
-				return PropertyDescriptor == null ? base.GetColumnValueAtRow(source, rowNum) : PropertyDescriptor.GetValue(source.List[rowNum]);
-			}
-
-			protected override void SetColumnValueAtRow(CurrencyManager source, int rowNum, object value)
-			{
-				if (PropertyDescriptor == null)
-				{
-					base.SetColumnValueAtRow(source, rowNum, value);
-					return;
-				}
-				IEditableObject row = source.List[rowNum] as IEditableObject;
-				if (row != null)
-					row.BeginEdit();
-				PropertyDescriptor.SetValue(source.List[rowNum], value);
 			}
 		}
 	}
