@@ -79,7 +79,7 @@ namespace Pritelor.Suite.Tests.Screens.Base
             private string messages = "";
             private string[] last;
 
-            /// <summary>Runs the job; the rows it added to the catalogues are removed after it.</summary>
+            /// <summary>Runs the job; the rows it added (catalogues, supervisors' log) are removed after it.</summary>
             private string Run(Action body)
             {
                 last = new string[0];
