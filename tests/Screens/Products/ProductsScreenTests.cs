@@ -84,6 +84,8 @@ namespace Pritelor.Suite.Tests.Screens.Products
             /// <summary>Runs the steps; a failure comes back with the messages the screens showed. The screens opened are closed.</summary>
             private static string Run(Action body)
             {
+                Keep("DROP SCHEMA IF EXISTS kept CASCADE; CREATE SCHEMA kept;",
+                    "EXECUTE format('CREATE TABLE kept.%1$I AS TABLE public.%1$I', t);");
                 try
                 {
                     body();
@@ -110,6 +112,25 @@ namespace Pritelor.Suite.Tests.Screens.Products
                         helper.Disconnect();
                     helpers.Clear();
                     Type.GetType("Npgsql.NpgsqlConnection, Npgsql", true).GetMethod("ClearAllPools").Invoke(null, null);
+                    // The tables the steps changed get back the rows they held before.
+                    Keep("", "EXECUTE format('SELECT EXISTS ((TABLE public.%1$I EXCEPT ALL TABLE kept.%1$I) UNION ALL "
+                        + "(TABLE kept.%1$I EXCEPT ALL TABLE public.%1$I))', t) INTO changed; IF changed THEN "
+                        + "EXECUTE format('DELETE FROM public.%1$I; INSERT INTO public.%1$I TABLE kept.%1$I', t); END IF;", "DROP SCHEMA kept CASCADE;");
+                }
+            }
+
+            /// <summary>Runs the statement for each table of the database (t), between a first and a last.</summary>
+            private static void Keep(string first, string each, string last = "")
+            {
+                DataHelper helper = SessionProbe.Connect();
+                try
+                {
+                    Assert.True(helper.Update("DO $$ DECLARE t text; changed boolean; BEGIN " + first + " FOR t IN SELECT tablename "
+                        + "FROM pg_tables WHERE schemaname = 'public' LOOP " + each + " END LOOP; " + last + " END $$"), helper.exception.Message);
+                }
+                finally
+                {
+                    helper.Disconnect();
                 }
             }
 
@@ -291,7 +312,29 @@ namespace Pritelor.Suite.Tests.Screens.Products
                     Ingredient(screen, "HARINA", "250", Scalar(db, "SELECT unit_id FROM units WHERE code = 'GR'"));
                     Ingredient(screen, "LECHE", "300", Scalar(db, "SELECT unit_id FROM units WHERE code = 'ML'"));
                     Assert.Equal(2, ((DataTable)Field(screen, "dt1")).Rows.Count);
+
+                    // Its nutritional data, typed in the dialog the recipe opens, are saved with it.
+                    string dialogFailure = "the nutritional data did not open";
+                    Timer dialog = new Timer();
+                    dialog.Interval = 200;
+                    dialog.Tick += delegate
+                    {
+                        foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                            if (form.GetType().Name == "NutririonalInfoForm" && form.Visible)
+                            {
+                                dialog.Stop();
+                                dialogFailure = Control(form, "mskNameN").Text == "Crepas " + code ? "" : "the dialog shows another recipe";
+                                Text(form, "mskEnergyN", "250");
+                                Text(form, "mskFiberN", "2");
+                                Call(form, "buttonNPSave_Click");
+                            }
+                    };
+                    dialog.Start();
+                    Call(screen, "btnIngredients_Click");
+                    dialog.Stop();
+                    Assert.True(dialogFailure == "", dialogFailure);
                     Call(screen, "buttonNPSave_Click");
+                    Assert.Equal("250 2", Scalar(db, "SELECT energy || ' ' || fiber FROM recipes WHERE recipe_id = " + id));
 
                     // The recipe's product, its two ingredients and the cost of a portion: (0.25 kg x 20 + 0.3 l x 24) / 2.
                     Assert.Equal("Crepas " + code, Scalar(db, "SELECT name FROM products WHERE product_id = " + id));
@@ -463,7 +506,7 @@ namespace Pritelor.Suite.Tests.Screens.Products
                 System.Drawing.Rectangle cell = grid.GetCellBounds(index, 0);
                 typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid,
                     new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) });
-                Assert.Equal(true, row["selected"]);
+                Assert.Equal(true, row[global::Pritelor.Next.Windows.Forms.DataGrid.CHECKBOX_COLUMN]);
             }
 
             private static void Show()

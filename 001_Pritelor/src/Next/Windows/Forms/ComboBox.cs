@@ -9,8 +9,38 @@ namespace Pritelor.Next.Windows.Forms
 	/// </summary>
 	public class ComboBox : System.Windows.Forms.ComboBox
 	{
+		private bool binding;
+
 		public ComboBox()
 		{
+		}
+
+		/// <summary>
+		/// The list's rows. The framework selects the first row as the list is bound without
+		/// raising SelectedIndexChanged; Mono raises it, and before SqlHelper names the value
+		/// column the value is the row itself: that change is not raised.
+		/// </summary>
+		public new object DataSource
+		{
+			get { return base.DataSource; }
+			set
+			{
+				binding = true;
+				try
+				{
+					base.DataSource = value;
+				}
+				finally
+				{
+					binding = false;
+				}
+			}
+		}
+
+		protected override void OnSelectedIndexChanged(EventArgs e)
+		{
+			if (!binding || ValueMember != "")
+				base.OnSelectedIndexChanged(e);
 		}
 
 		/// <summary>
@@ -37,6 +67,17 @@ namespace Pritelor.Next.Windows.Forms
 				}
 				base.SelectedValue = value;
 			}
+		}
+
+		/// <summary>
+		/// The framework's combo bound to a list keeps the list's current item when its selection
+		/// is cleared once (SelectedIndex = -1): the screens clear their filters so and read the
+		/// value of the "Seleccione" entry then; Mono's combo selects none.
+		/// </summary>
+		public override int SelectedIndex
+		{
+			get { return base.SelectedIndex; }
+			set { base.SelectedIndex = value == -1 && DataSource != null && base.SelectedIndex >= 0 ? base.SelectedIndex : value; }
 		}
 
 		/// <summary>The table row of the item selected, null when none is.</summary>

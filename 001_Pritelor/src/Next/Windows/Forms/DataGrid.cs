@@ -118,6 +118,7 @@ namespace Pritelor.Next.Windows.Forms
 				// screens read it and take columns out of it.
 				TableStyles.Clear();
 				TableStyle();
+				KeepCheckBoxValues();
 			}
 		}
 
@@ -322,6 +323,10 @@ namespace Pritelor.Next.Windows.Forms
 			}
 			catch (IndexOutOfRangeException)
 			{
+			}
+			catch (NullReferenceException) when (base.DataSource == null)
+			{
+				// Mono ends the edit through the list of a grid that has none yet.
 			}
 		}
 
@@ -574,13 +579,26 @@ namespace Pritelor.Next.Windows.Forms
 		/// <summary>
 		/// Mono binds the columns of a table style to the rows (and lays them out) only when the
 		/// style joins the grid, and keeps the editor of a cell shown after its column moves or
-		/// goes: the style joins the grid again and the editor of that column is put away.
+		/// goes: the style joins the grid again and the editor of that column is put away. A bool
+		/// column of values other than true and false (a screen's "1" and "0") joins as a
+		/// ValueBoolColumn.
 		/// </summary>
 		private void Rejoin(DataGridTableStyle style, DataGridColumnStyle edited)
 		{
 			rejoining = true;
 			try
 			{
+				ArrayList columns = new ArrayList(style.GridColumnStyles);
+				for (int i = 0; i < columns.Count; i++)
+				{
+					DataGridBoolColumn column = columns[i] as DataGridBoolColumn;
+					if (column != null && !(column is ValueBoolColumn) && !(column.TrueValue is bool))
+					{
+						columns[i] = new ValueBoolColumn(column);
+						style.GridColumnStyles.Clear();
+						style.GridColumnStyles.AddRange((DataGridColumnStyle[])columns.ToArray(typeof(DataGridColumnStyle)));
+					}
+				}
 				base.TableStyles.Remove(style);
 				base.TableStyles.Add(style);
 			}
@@ -588,6 +606,7 @@ namespace Pritelor.Next.Windows.Forms
 			{
 				rejoining = false;
 			}
+			KeepCheckBoxValues();
 			if (edited != null && CurrentRowIndex >= 0)
 				EndEdit(edited, CurrentRowIndex, true);
 		}
@@ -1012,6 +1031,72 @@ namespace Pritelor.Next.Windows.Forms
 			}
 		}
 
+		/// <summary>
+		/// Mono's check box column reads and writes true and false, whatever values it was given
+		/// for them ("1" and "0"...): the check box columns of the style shown read their column
+		/// through CheckBoxValues.
+		/// </summary>
+		private void KeepCheckBoxValues()
+		{
+			if (view == null || !base.TableStyles.Contains(view.Table.TableName))
+				return;
+			bool wasRejoining = rejoining;
+			rejoining = true;
+			try
+			{
+				foreach (DataGridColumnStyle column in base.TableStyles[view.Table.TableName].GridColumnStyles)
+				{
+					DataGridBoolColumn check = column as DataGridBoolColumn;
+					if (check != null && check.PropertyDescriptor != null && !(check.PropertyDescriptor is CheckBoxValues)
+						&& !(check.TrueValue is bool) && check.PropertyDescriptor.PropertyType != typeof(bool))
+						check.PropertyDescriptor = new CheckBoxValues(check.PropertyDescriptor, check);
+				}
+			}
+			finally
+			{
+				rejoining = wasRejoining;
+			}
+		}
+
+		protected override void OnDataSourceChanged(EventArgs e)
+		{
+			base.OnDataSourceChanged(e);
+			KeepCheckBoxValues();
+		}
+
+		/// <summary>A column that holds a check box column's TrueValue and FalseValue, seen as true and false.</summary>
+		private class CheckBoxValues : PropertyDescriptor
+		{
+			private readonly PropertyDescriptor column;
+			private readonly DataGridBoolColumn check;
+
+			public CheckBoxValues(PropertyDescriptor column, DataGridBoolColumn check) : base(column)
+			{
+				this.column = column;
+				this.check = check;
+			}
+
+			public override object GetValue(object component)
+			{
+				object value = column.GetValue(component);
+				if (value == null || value == DBNull.Value)
+					return DBNull.Value;
+				return Convert.ToString(value, CultureInfo.InvariantCulture) == Convert.ToString(check.TrueValue, CultureInfo.InvariantCulture);
+			}
+
+			public override void SetValue(object component, object value)
+			{
+				column.SetValue(component, value is bool ? ((bool)value ? check.TrueValue : check.FalseValue) : value);
+			}
+
+			public override Type ComponentType { get { return column.ComponentType; } }
+			public override bool IsReadOnly { get { return column.IsReadOnly; } }
+			public override Type PropertyType { get { return typeof(bool); } }
+			public override bool CanResetValue(object component) { return column.CanResetValue(component); }
+			public override void ResetValue(object component) { column.ResetValue(component); }
+			public override bool ShouldSerializeValue(object component) { return column.ShouldSerializeValue(component); }
+		}
+
 		private void ApplyViewRules()
 		{
 			if (view == null)
@@ -1070,6 +1155,44 @@ namespace Pritelor.Next.Windows.Forms
 				for (int i = 0; i < view.Count; i++)
 					UnSelect(i);
 				Select(CurrentRowIndex);
+			}
+		}
+
+		/// <summary>
+		/// A bool column that reads and writes its own true and false values: Mono's reads a row's
+		/// value as checked only when it is true, and writes true or false.
+		/// </summary>
+		private class ValueBoolColumn : DataGridBoolColumn
+		{
+			public ValueBoolColumn(DataGridBoolColumn column)
+			{
+				MappingName = column.MappingName;
+				HeaderText = column.HeaderText;
+				Width = column.Width;
+				ReadOnly = column.ReadOnly;
+				NullText = column.NullText;
+				AllowNull = column.AllowNull;
+				TrueValue = column.TrueValue;
+				FalseValue = column.FalseValue;
+				NullValue = column.NullValue;
+			}
+
+			protected override object GetColumnValueAtRow(CurrencyManager source, int rowNum)
+			{
+				return PropertyDescriptor == null ? base.GetColumnValueAtRow(source, rowNum) : PropertyDescriptor.GetValue(source.List[rowNum]);
+			}
+
+			protected override void SetColumnValueAtRow(CurrencyManager source, int rowNum, object value)
+			{
+				if (PropertyDescriptor == null)
+				{
+					base.SetColumnValueAtRow(source, rowNum, value);
+					return;
+				}
+				IEditableObject row = source.List[rowNum] as IEditableObject;
+				if (row != null)
+					row.BeginEdit();
+				PropertyDescriptor.SetValue(source.List[rowNum], value);
 			}
 		}
 	}
