@@ -34,7 +34,7 @@ namespace Pritelor.Suite.Tests.Pritelor
                 return grid;
             }
 
-            /// <summary>The partners' search: a column swapped for a check box column, others taken out; the width the new column gets.</summary>
+            /// <summary>The partners' search: a column swapped for a check box column, others taken out; the width the check box column shown gets.</summary>
             public int SwapColumns()
             {
                 DataTable table = new DataTable();
@@ -58,7 +58,7 @@ namespace Pritelor.Suite.Tests.Pritelor
                 grid.PaintNow();
 
                 form.Close();
-                return activated.Width;
+                return columns["activated"].Width;
             }
 
             /// <summary>The supplier's prices: a row added to the grid's empty table, then saved.</summary>

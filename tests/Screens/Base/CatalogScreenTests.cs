@@ -198,6 +198,16 @@ namespace Pritelor.Suite.Tests.Screens.Base
                 return view == null ? 0 : view.Count;
             }
 
+            /// <summary>Whether the grid paints the row's Activo box ticked (its check box column's value for the row is TrueValue).</summary>
+            private static bool Ticked(Form screen, int row)
+            {
+                System.Windows.Forms.DataGrid grid = (System.Windows.Forms.DataGrid)Field(screen, "dataGridResult");
+                DataGridBoolColumn column = (DataGridBoolColumn)grid.TableStyles[0].GridColumnStyles["activated"];
+                object value = column.GetType().GetMethod("GetColumnValueAtRow", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(column, new object[] { grid.BindingContext[grid.DataSource, grid.DataMember], row });
+                return column.TrueValue.Equals(value);
+            }
+
             public string Brand()
             {
                 return Run(delegate
@@ -215,6 +225,7 @@ namespace Pritelor.Suite.Tests.Screens.Base
                     Set(screen, "mskName", name);
                     Click(screen, "buttonSearch_Click");
                     Assert.Equal(1, Listed(screen));
+                    Assert.True(Ticked(screen, 0));
                     Click(screen, "buttonEdit_Click");
                     Assert.Equal(name, ((Control)Field(screen, "mskNameNew")).Text);
                     Set(screen, "mskNameNew", name + " B");
@@ -222,9 +233,10 @@ namespace Pritelor.Suite.Tests.Screens.Base
                     Click(screen, "btnSave_Click");
                     Assert.Contains("El registro ha sido modificado", messages);
                     Assert.Equal("MP|0", Scalar("SELECT code || '|' || activated FROM brands WHERE name = '" + name + " B'"));
-
                     Set(screen, "mskName", name + " B");
                     Click(screen, "buttonSearch_Click");
+                    Assert.False(Ticked(screen, 0));
+
                     Click(screen, "buttonDelete_Click");
                     Assert.Contains("El registro ha sido eliminado", messages);
                     Assert.Equal("1", Scalar("SELECT deleted FROM brands WHERE name = '" + name + " B'"));
@@ -278,6 +290,7 @@ namespace Pritelor.Suite.Tests.Screens.Base
                     Set(screen, "mskTxtNameSch", "Tres meses");
                     Click(screen, "buttonSearch_Click");
                     Assert.Equal(1, Listed(screen));
+                    Assert.True(Ticked(screen, 0));
                     Click(screen, "buttonEdit_Click");
                     Set(screen, "mskTxtComisionPerc", "5");
                     Click(screen, "btnAcept_Click");

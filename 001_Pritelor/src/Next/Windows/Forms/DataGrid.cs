@@ -1177,9 +1177,13 @@ namespace Pritelor.Next.Windows.Forms
 				NullValue = column.NullValue;
 			}
 
+			/// <summary>The row's value; read through CheckBoxValues (true or false), the column's own value for it.</summary>
 			protected override object GetColumnValueAtRow(CurrencyManager source, int rowNum)
 			{
-				return PropertyDescriptor == null ? base.GetColumnValueAtRow(source, rowNum) : PropertyDescriptor.GetValue(source.List[rowNum]);
+				if (PropertyDescriptor == null)
+					return base.GetColumnValueAtRow(source, rowNum);
+				object value = PropertyDescriptor.GetValue(source.List[rowNum]);
+				return value is bool ? ((bool)value ? TrueValue : FalseValue) : value;
 			}
 
 			protected override void SetColumnValueAtRow(CurrencyManager source, int rowNum, object value)
