@@ -17,7 +17,7 @@ namespace Pritelor.Suite.Tests.Screens.Partners
     public class PartnerScreenTests
     {
         [Fact]
-        public void APartnerIsCreatedAsACustomerWithItsAddressAndFound()
+        public void APartnerIsCreatedAsACustomerWithItsAddressFoundAndDeleted()
         {
             string failure = ProgramDomain.Create<Probe>().Partner();
             Assert.True(failure == "", failure);
@@ -73,6 +73,11 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         DataTable found = Screens.Table(Screens.Field(screen, "dataGridResult"));
                         Assert.Single(found.Rows);
                         Assert.Equal(partner, Convert.ToString(found.Rows[0]["bpartner_id"]));
+
+                        texts = Screens.Answer("Yes");
+                        Screens.Call(screen, "buttonDelete_Click");
+                        Assert.Contains("El registro ha sido borrado exitosamente", texts.ToArray());
+                        Assert.Equal("1 1", db.QueryScalar("SELECT b.deleted || ' ' || c.deleted FROM business_partners b JOIN customers c ON c.bpartner_id = b.bpartner_id WHERE b.bpartner_id = " + partner));
 
                         screen.Close();
                     }

@@ -138,7 +138,7 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                 "supplier_product_price WHERE supplier_id IN " + suppliers, "supplier_companies WHERE supplier_id IN " + suppliers,
                 "suppliers WHERE bpartner_id IN " + partners, "user_companies WHERE usr_id IN " + users, "user_groups WHERE usr_id IN " + users,
                 "user_warehouses WHERE usr_id IN " + users, "usr_configurations WHERE usr_id IN " + users, "users WHERE bpartner_id IN " + partners,
-                "employees WHERE bpartner_id IN " + partners, "bpartner_addresses WHERE bpartner_id IN " + partners, "business_partners WHERE bpartner_id IN " + partners })
+                "employees WHERE bpartner_id IN " + partners, "bpartner_pictures WHERE bpartner_id IN " + partners, "bpartner_addresses WHERE bpartner_id IN " + partners, "business_partners WHERE bpartner_id IN " + partners })
                 Assert.True(db.Update("DELETE FROM " + rows), db.exception == null ? rows : db.exception.Message);
         }
 

@@ -1,0 +1,185 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Windows.Forms;
+using Pritelor.Api.Database;
+using Pritelor.Suite.Tests.Pritelor;
+using Xunit;
+
+namespace Pritelor.Suite.Tests.Screens.Partners
+{
+    /// <summary>
+    /// The customers' screens as the main form opens them: a customer added, found and edited, the
+    /// customers' search, the follow-up's notes and the suppliers' search, read from the database.
+    /// </summary>
+    [Collection("Session")]
+    public class CustomerScreenTests
+    {
+        [Fact]
+        public void ACustomerIsAddedFoundAndEditedAndOneWithoutNameRefused()
+        {
+            string failure = ProgramDomain.Create<Probe>().Customer();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void TheCustomersSearchFindsACustomerByName()
+        {
+            string failure = ProgramDomain.Create<Probe>().CustomerSearch();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void TheFollowUpKeepsTheCustomersNotes()
+        {
+            string failure = ProgramDomain.Create<Probe>().Notes();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void TheSuppliersSearchFindsASupplierByName()
+        {
+            string failure = ProgramDomain.Create<Probe>().SupplierSearch();
+            Assert.True(failure == "", failure);
+        }
+
+        public class Probe : MarshalByRefObject
+        {
+            private static void Set(Form screen, string field, string text)
+            {
+                ((Control)Screens.Field(screen, field)).Text = text;
+            }
+
+            /// <summary>Selects the value as the screens do, through the program's combo box.</summary>
+            private static void Choose(Form screen, string field, string value)
+            {
+                ((global::Pritelor.Next.Windows.Forms.ComboBox)Screens.Field(screen, field)).SelectedValue = value;
+            }
+
+            public string Customer()
+            {
+                return Screens.Run(delegate
+                {
+                    DataHelper db = Screens.Connect();
+                    string name = "Cliente Nuevo " + db.QueryScalar("SELECT nextval('sq_business_partners')");
+                    try
+                    {
+                        ArrayList texts = Screens.Answer("OK");
+                        Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.CustomerStdForm");
+                        Screens.Call(screen, "buttonAdd_Click");
+                        Screens.Call(screen, "btnSaveNew_Click");
+                        Assert.Equal(new object[] { "Favor de proporcionar un nombre para el cliente" }, texts.ToArray());
+
+                        Set(screen, "mskTxtNewName", name);
+                        Set(screen, "mskTxtNewAddress", "Av Juarez 45");
+                        Set(screen, "mskTxtNewNeighborhood", "Centro");
+                        Set(screen, "mskTxtNewAreaCode", "81");
+                        Set(screen, "mskTxtNewPhone", "83445566");
+                        Choose(screen, "cmbNewState", "18");
+                        Choose(screen, "cmbNewCity", "980");
+                        ((DateTimePicker)Screens.Field(screen, "dtpBirthDate")).Value = new DateTime(1990, 5, 4);
+                        Choose(screen, "cmbNewStoreID", "1");
+                        Choose(screen, "cmbNewSkinTone", "1");
+                        Set(screen, "mskTxtNewWeight", "70");
+                        Set(screen, "mskTxtNewHeight", "1.70");
+                        Screens.Call(screen, "btnSaveNew_Click");
+                        Assert.True(texts.Contains("El registro ha sido guardado con éxito"), string.Join(" | ", (string[])texts.ToArray(typeof(string))));
+                        string partner = Convert.ToString(db.QueryScalar("SELECT bpartner_id FROM customers WHERE name = '" + name + "' AND store_id = 1"));
+                        Assert.Equal("(81)83445566", db.QueryScalar("SELECT phones FROM business_partners WHERE bpartner_id = " + partner));
+                        Assert.Equal("980", Convert.ToString(db.QueryScalar("SELECT city_id FROM bpartner_addresses WHERE address1 = 'Av Juarez 45' AND bpartner_id = " + partner)));
+
+                        Set(screen, "mskTxtSearchCustomerName", name);
+                        Screens.Call(screen, "buttonSearch_Click");
+                        Assert.Single(Screens.Table(Screens.Field(screen, "dataGridResult")).Rows);
+                        Screens.Call(screen, "buttonEdit_Click");
+                        Assert.Equal("Av Juarez 45", ((Control)Screens.Field(screen, "mskTxtNewAddress")).Text);
+                        Set(screen, "mskTxtNewAddress", "Calle Hidalgo 300");
+                        Screens.Call(screen, "btnSaveNew_Click");
+                        Assert.Equal("Calle Hidalgo 300", db.QueryScalar("SELECT address1 FROM bpartner_addresses WHERE deleted = 0 AND bpartner_id = " + partner));
+                        Assert.Equal(1L, Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM customers WHERE bpartner_id = " + partner)));
+                    }
+                    finally
+                    {
+                        Screens.Remove(db, "upper(name) = upper('" + name + "')");
+                    }
+                });
+            }
+
+            public string CustomerSearch()
+            {
+                return Screens.Run(delegate
+                {
+                    DataHelper db = Screens.Connect();
+                    string code = Screens.Account(db, 0m);
+                    try
+                    {
+                        ArrayList texts = Screens.Answer("OK");
+                        Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.CustomerSearchForm");
+                        Set(screen, "mskTxtSearchCustomerName", "Cliente " + code);
+                        // The sellers' list holds only "Seleccione" (its query names employee_type_relation outside its FROM).
+                        ((ComboBox)Screens.Field(screen, "cmbSearchSellerID")).SelectedIndex = 0;
+                        Screens.Call(screen, "buttonSearch_Click");
+                        DataTable found = Screens.Table(Screens.Field(screen, "dataGridResult"));
+                        Assert.Single(found.Rows);
+                        Assert.Equal(code, found.Rows[0]["code"]);
+                    }
+                    finally
+                    {
+                        Screens.Remove(db, "code = '" + code + "'");
+                    }
+                });
+            }
+
+            public string Notes()
+            {
+                return Screens.Run(delegate
+                {
+                    DataHelper db = Screens.Connect();
+                    string code = Screens.Account(db, 0m);
+                    string customer = Convert.ToString(db.QueryScalar("SELECT customer_id FROM customers WHERE code = '" + code + "'"));
+                    Assert.True(db.Update("INSERT INTO bpartner_fingerprints (bpartner_id, customer_id, created) SELECT bpartner_id, customer_id, CURRENT_TIMESTAMP FROM customers WHERE customer_id = " + customer), db.exception.Message);
+                    Assert.True(db.Update("INSERT INTO orders (order_id, code, customer_id, store_id, status, takeout, created) VALUES (nextval('sq_orders'), 'N" + code + "', " + customer + ", 1, 1, 1, CURRENT_TIMESTAMP)"), db.exception.Message);
+                    Assert.True(db.Update("INSERT INTO order_lines (order_line_id, order_id, product_id, name, qty_ordered, total_line) VALUES (nextval('sq_order_lines'), currval('sq_orders'), 1, 'Producto', 2, 50)"), db.exception.Message);
+                    try
+                    {
+                        ArrayList texts = Screens.Answer("OK");
+                        Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.CustomerCRMForm");
+                        Set(screen, "mskTxtSchCustomerID", customer);
+                        Screens.Call(screen, "mskTxtSchCustomerID_Leave");
+                        Assert.True(texts.Count == 0, string.Join(" | ", (string[])texts.ToArray(typeof(string))));
+                        Assert.Single(Screens.Table(Screens.Field(screen, "dataGridResult")).Rows);
+                        Set(screen, "txtComments", "Prefiere entrega a domicilio");
+                        screen.Close();
+                        Assert.Equal("Prefiere entrega a domicilio", db.QueryScalar("SELECT comments FROM bpartner_fingerprints WHERE customer_id = " + customer));
+
+                        screen = Screens.Open("Pritelor.Suite.Erp.Forms.CustomerCRMForm");
+                        Set(screen, "mskTxtSchCustomerID", customer);
+                        Screens.Call(screen, "mskTxtSchCustomerID_Leave");
+                        Assert.Equal("Prefiere entrega a domicilio", ((Control)Screens.Field(screen, "txtComments")).Text);
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM order_lines WHERE order_id IN (SELECT order_id FROM orders WHERE customer_id = " + customer + ")");
+                        db.Update("DELETE FROM orders WHERE customer_id = " + customer);
+                        db.Update("DELETE FROM bpartner_fingerprints WHERE customer_id = " + customer);
+                        Screens.Remove(db, "code = '" + code + "'");
+                    }
+                });
+            }
+
+            public string SupplierSearch()
+            {
+                return Screens.Run(delegate
+                {
+                    ArrayList texts = Screens.Answer("OK");
+                    Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.SupplierSearchForm");
+                    Set(screen, "mskTxtBFName", "Tornill");
+                    Screens.Call(screen, "buttonSearch_Click");
+                    DataTable found = Screens.Table(Screens.Field(screen, "dataGridResult"));
+                    Assert.Single(found.Rows);
+                    Assert.Equal("PRV-CMP2", found.Rows[0]["code"]);
+                });
+            }
+        }
+    }
+}
