@@ -37,6 +37,13 @@ namespace Pritelor.Suite.Tests.Screens.Partners
         }
 
         [Fact]
+        public void TheSalesHistoryOfACustomerGivesItsOrdersAndTheirLines()
+        {
+            string failure = ProgramDomain.Create<Probe>().Sales();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void TheSuppliersSearchFindsASupplierByName()
         {
             string failure = ProgramDomain.Create<Probe>().SupplierSearch();
@@ -54,6 +61,19 @@ namespace Pritelor.Suite.Tests.Screens.Partners
             private static void Choose(Form screen, string field, string value)
             {
                 ((global::Pritelor.Next.Windows.Forms.ComboBox)Screens.Field(screen, field)).SelectedValue = value;
+            }
+
+            /// <summary>An order of the customer with one line of product 1.</summary>
+            private static void Sale(DataHelper db, string customer, int quantity, decimal total)
+            {
+                Assert.True(db.Update("INSERT INTO orders (order_id, code, customer_id, store_id, status, takeout, created) VALUES (nextval('sq_orders'), 'V' || currval('sq_orders'), " + customer + ", 1, 1, 1, CURRENT_TIMESTAMP)"), db.exception.Message);
+                Assert.True(db.Update("INSERT INTO order_lines (order_line_id, order_id, product_id, name, qty_ordered, total_line, created) VALUES (nextval('sq_order_lines'), currval('sq_orders'), 1, 'Producto', " + quantity + ", " + total + ", CURRENT_TIMESTAMP)"), db.exception.Message);
+            }
+
+            private static void Forget(DataHelper db, string customer)
+            {
+                db.Update("DELETE FROM order_lines WHERE order_id IN (SELECT order_id FROM orders WHERE customer_id = " + customer + ")");
+                db.Update("DELETE FROM orders WHERE customer_id = " + customer);
             }
 
             public string Customer()
@@ -138,8 +158,7 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                     string code = Screens.Account(db, 0m);
                     string customer = Convert.ToString(db.QueryScalar("SELECT customer_id FROM customers WHERE code = '" + code + "'"));
                     Assert.True(db.Update("INSERT INTO bpartner_fingerprints (bpartner_id, customer_id, created) SELECT bpartner_id, customer_id, CURRENT_TIMESTAMP FROM customers WHERE customer_id = " + customer), db.exception.Message);
-                    Assert.True(db.Update("INSERT INTO orders (order_id, code, customer_id, store_id, status, takeout, created) VALUES (nextval('sq_orders'), 'N" + code + "', " + customer + ", 1, 1, 1, CURRENT_TIMESTAMP)"), db.exception.Message);
-                    Assert.True(db.Update("INSERT INTO order_lines (order_line_id, order_id, product_id, name, qty_ordered, total_line) VALUES (nextval('sq_order_lines'), currval('sq_orders'), 1, 'Producto', 2, 50)"), db.exception.Message);
+                    Sale(db, customer, 2, 50);
                     try
                     {
                         ArrayList texts = Screens.Answer("OK");
@@ -159,9 +178,39 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                     }
                     finally
                     {
-                        db.Update("DELETE FROM order_lines WHERE order_id IN (SELECT order_id FROM orders WHERE customer_id = " + customer + ")");
-                        db.Update("DELETE FROM orders WHERE customer_id = " + customer);
+                        Forget(db, customer);
                         db.Update("DELETE FROM bpartner_fingerprints WHERE customer_id = " + customer);
+                        Screens.Remove(db, "code = '" + code + "'");
+                    }
+                });
+            }
+
+            public string Sales()
+            {
+                return Screens.Run(delegate
+                {
+                    DataHelper db = Screens.Connect();
+                    string code = Screens.Account(db, 0m);
+                    string customer = Convert.ToString(db.QueryScalar("SELECT customer_id FROM customers WHERE code = '" + code + "'"));
+                    Sale(db, customer, 2, 50);
+                    Sale(db, customer, 1, 30);
+                    try
+                    {
+                        ArrayList texts = Screens.Answer("OK");
+                        Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.CustomerSalesForm");
+                        Set(screen, "mskTxtSchCustomerID", customer);
+                        Screens.Call(screen, "mskTxtSchCustomerID_Leave");
+                        Assert.True(texts.Count == 0, string.Join(" | ", (string[])texts.ToArray(typeof(string))));
+                        DataTable found = Screens.Table(Screens.Field(screen, "dataGridResult"));
+                        Assert.Single(found.Rows);
+                        Assert.Equal(new object[] { 2L, 80m }, new object[] { Convert.ToInt64(found.Rows[0]["orders"]), Convert.ToDecimal(found.Rows[0]["total"]) });
+                        ((CheckBox)Screens.Field(screen, "chkDetail")).Checked = true;
+                        Screens.Call(screen, "buttonSearch_Click");
+                        Assert.Equal(2, Screens.Table(Screens.Field(screen, "dataGridResult")).Rows.Count);
+                    }
+                    finally
+                    {
+                        Forget(db, customer);
                         Screens.Remove(db, "code = '" + code + "'");
                     }
                 });
