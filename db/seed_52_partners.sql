@@ -52,3 +52,8 @@ SELECT setval('sq_district_sector_store', (SELECT max(district_sector_store_id) 
 
 INSERT INTO payment_type (payment_type_id, currency_id, name, code, activated, deleted, is_credit, is_pos_acceptable)
   VALUES (6, 1, 'Tarjeta de crédito de cliente', 'TCC', 1, 0, 1, 1) ON CONFLICT DO NOTHING;
+
+-- The authorisation of a customer's extra credit for a sale order (its task opens ExtraCreditAuthForm)
+INSERT INTO workflow_processes (process_id, name, form_name, ugroup_id)
+  SELECT 20, 'Autorización de crédito extra', 'Pritelor.Suite.Erp.Forms.ExtraCreditAuthForm', ugroup_id
+  FROM ugroups WHERE name = 'Administradores' AND NOT EXISTS (SELECT 1 FROM workflow_processes WHERE process_id = 20);

@@ -7,6 +7,7 @@ using Pritelor.Api.Database;
 using Pritelor.Suite.Security;
 using Pritelor.Suite.Tests.Pritelor;
 using Pritelor.Suite.Tests.Security;
+using Pritelor.Suite.Tests.Shell;
 using Xunit;
 
 namespace Pritelor.Suite.Tests.Screens.Partners
@@ -54,8 +55,83 @@ namespace Pritelor.Suite.Tests.Screens.Partners
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void AnExtraCreditAuthorisedRaisesTheLimitAndReleasesTheSaleOrder()
+        {
+            string failure = ProgramDomain.Create<Probe>().ExtraCredit();
+            Assert.True(failure == "", failure);
+        }
+
         public class Probe : MarshalByRefObject
         {
+            /// <summary>
+            /// A sale order of 300 waiting for credit (status 2) of a customer with 100 of credit, its
+            /// authorisation asked (process 20) and its task's form opened as the tasks pane opens it.
+            /// </summary>
+            public string ExtraCredit()
+            {
+                return Screens.Run(delegate
+                {
+                    DataHelper db = Screens.Connect();
+                    string code = Screens.Account(db, 100m);
+                    string customer = Convert.ToString(db.QueryScalar("SELECT customer_id FROM customers WHERE code = '" + code + "'"));
+                    int order = Convert.ToInt32(db.QueryScalar("SELECT nextval('sq_sale_orders')"));
+                    int flow = 0;
+                    try
+                    {
+                        global::Pritelor.Suite.Core.Documents.SaleOrder saleOrder = new global::Pritelor.Suite.Core.Documents.SaleOrder();
+                        saleOrder.DataHelper = db;
+                        global::Pritelor.Next.Collections.Hashtable so = new global::Pritelor.Next.Collections.Hashtable();
+                        so.Add("@sale_order_id@", order.ToString(), "True");
+                        so.Add("@code@", "OV" + code, "True");
+                        so.Add("@customer_id@", customer, "True");
+                        so.Add("@wrhs_id@", "1", "True");
+                        so.Add("@payment_rule@", "1", "True");
+                        so.Add("@created_by@", "1", "True");
+                        Assert.True(saleOrder.AddSaleOrder(so), db.exception.Message);
+                        Assert.True(db.Update("UPDATE sale_orders SET status = 2, grand_total = 300 WHERE sale_order_id = " + order), db.exception.Message);
+                        Assert.True(db.Update("UPDATE customer_accounts SET extra_credit = 0 WHERE code = '" + code + "'"), db.exception.Message);
+                        using (ProgramRun.StartNotifier())
+                        {
+                            ArrayList parameters = new ArrayList();
+                            foreach (string[] value in new string[][] { new string[] { "customer_id", customer }, new string[] { "sale_order_id", order.ToString() } })
+                            {
+                                global::Pritelor.Suite.Notifiers.Parameter parameter = new global::Pritelor.Suite.Notifiers.Parameter();
+                                parameter.Name = value[0];
+                                parameter.Value = value[1];
+                                parameters.Add(parameter);
+                            }
+                            flow = new global::Pritelor.Suite.Notifiers.WorkFlow().StartWorkFlow(20, 1, 1, parameters);
+                            Assert.True(flow > 0);
+
+                            ArrayList texts = Screens.Answer("OK");
+                            global::Pritelor.Suite.Forms.SuiteForm parent = Screens.Parent();
+                            global::Pritelor.Suite.Forms.AuthForm auth = (global::Pritelor.Suite.Forms.AuthForm)Activator.CreateInstance(Type.GetType("Pritelor.Suite.Erp.Forms.ExtraCreditAuthForm, Pritelor.Suite.Erp.Forms", true));
+                            auth.WorkFlowId = flow;
+                            auth.InitializeForm(parent);
+                            for (int i = 0; i < 50 && auth.AppSession == null; i++)
+                                Application.DoEvents();
+                            Assert.Equal("OV" + code, ((Control)Screens.Field(auth, "mskTxtSaleCode")).Text);
+                            Assert.Equal("200", ((Control)Screens.Field(auth, "mskTxtCreditOverflow")).Text);
+                            ((RadioButton)Screens.Field(auth, "rdbNewCredit")).Checked = true;
+                            Assert.Equal("300", ((Control)Screens.Field(auth, "mskTxtNewCredit")).Text);
+                            Screens.Call(auth, "btnAccept_Click");
+                            Assert.True(texts.Count == 0, string.Join(" | ", (string[])texts.ToArray(typeof(string))));
+                        }
+                        Assert.Equal("3 300 300 0", Convert.ToString(db.QueryScalar("SELECT o.status || ' ' || credit_limit || ' ' || balance || ' ' || available_credit FROM customer_accounts a, sale_orders o " +
+                            "WHERE a.code = '" + code + "' AND o.sale_order_id = " + order)));
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM sale_orders WHERE sale_order_id = " + order);
+                        db.Update("DELETE FROM notifications WHERE subject LIKE '%OV" + code + "'");
+                        foreach (string table in new string[] { "notifications", "workflow_history", "workflow_parameters", "workflows" })
+                            db.Update("DELETE FROM " + table + " WHERE wrk_flw_id = " + flow);
+                        Screens.Remove(db, "code = '" + code + "'");
+                    }
+                });
+            }
+
             public string Recharge()
             {
                 return Screens.Run(delegate

@@ -48,8 +48,8 @@ namespace Pritelor.Suite.Tests.Screens.Partners
             }
         }
 
-        /// <summary>The screen of that type opened from a logged-in parent that shares its connection (as the main form does), as OpenForm does, once started.</summary>
-        public static Form Open(string typeName)
+        /// <summary>A logged-in parent that shares its connection, as the main form is.</summary>
+        public static global::Pritelor.Suite.Forms.SuiteForm Parent()
         {
             Session session = new Session();
             session.DataHelper = Connect();
@@ -59,6 +59,13 @@ namespace Pritelor.Suite.Tests.Screens.Partners
             parent.DataHelper = session.DataHelper;
             parent.AppSession = session;
             parent.Share = true;
+            return parent;
+        }
+
+        /// <summary>The screen of that type opened from a logged-in parent, as OpenForm does, once started.</summary>
+        public static Form Open(string typeName)
+        {
+            global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
             Type type = Type.GetType(typeName + ", Pritelor.Suite.Erp.Forms", true);
             global::Pritelor.Suite.Forms.SuiteForm screen = (global::Pritelor.Suite.Forms.SuiteForm)Activator.CreateInstance(type);
             screen.InitializeForm(parent);
@@ -81,7 +88,9 @@ namespace Pritelor.Suite.Tests.Screens.Partners
 
         public static void Call(object target, string handler)
         {
-            MethodInfo method = target.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            MethodInfo method = null;
+            for (Type type = target.GetType(); method == null; type = type.BaseType)
+                method = type.GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
             method.Invoke(target, method.GetParameters().Length == 0 ? null : new object[] { null, EventArgs.Empty });
         }
 
