@@ -9,38 +9,8 @@ namespace Pritelor.Next.Windows.Forms
 	/// </summary>
 	public class ComboBox : System.Windows.Forms.ComboBox
 	{
-		private bool binding;
-
 		public ComboBox()
 		{
-		}
-
-		/// <summary>
-		/// The list's rows. The framework selects the first row as the list is bound without
-		/// raising SelectedIndexChanged; Mono raises it, and before SqlHelper names the value
-		/// column the value is the row itself: that change is not raised.
-		/// </summary>
-		public new object DataSource
-		{
-			get { return base.DataSource; }
-			set
-			{
-				binding = true;
-				try
-				{
-					base.DataSource = value;
-				}
-				finally
-				{
-					binding = false;
-				}
-			}
-		}
-
-		protected override void OnSelectedIndexChanged(EventArgs e)
-		{
-			if (!binding || ValueMember != "")
-				base.OnSelectedIndexChanged(e);
 		}
 
 		/// <summary>
