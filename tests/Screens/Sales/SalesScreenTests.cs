@@ -76,6 +76,18 @@ namespace Pritelor.Suite.Tests.Screens.Sales
             Check(ProgramDomain.Create<ScreenProbe>().Closing());
         }
 
+        [Fact]
+        public void PaymentAppliedToAnInvoicePaysItAndItsCancellationFreesIt()
+        {
+            Check(ProgramDomain.Create<ScreenProbe>().Payment());
+        }
+
+        [Fact]
+        public void PaymentWithoutReferenceOrAboveTheBalanceIsRefused()
+        {
+            Check(ProgramDomain.Create<ScreenProbe>().PaymentRules());
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             private static string Run(Action body)
@@ -226,6 +238,37 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                 return order;
             }
 
+            /// <summary>
+            /// Runs the body, then deletes the documents it added (the rows past each table's last
+            /// id) and puts back the stock and the customers' balances it moved.
+            /// </summary>
+            private static void Undone(DataHelper db, Action body)
+            {
+                string[] tables = { "sale_invoice_lines sale_invoiceln_id", "sale_invoices sale_invoice_id", "pos_notes pos_note_id",
+                    "payment_lines payment_line_id", "order_lines order_line_id", "orders order_id", "order_lines_quote order_line_id",
+                    "orders_quote order_id", "inout_lines inoutln_id", "inout_totals inout_total_id", "inouts inout_id",
+                    "sync_stock_lines sync_stockln_id", "daily_stock_value daily_stock_value_id", "sale_payment_docs sale_payment_id",
+                    "sale_payments sale_payment_id", "treasury_incomes treasury_incomes_id" };
+                string[] last = new string[tables.Length];
+                for (int i = 0; i < tables.Length; i++)
+                    last[i] = Convert.ToString(db.QueryScalar("SELECT COALESCE(max(" + tables[i].Split(' ')[1] + "), 0) FROM " + tables[i].Split(' ')[0]));
+                Assert.True(db.Update("CREATE TEMP TABLE kept_stock AS SELECT stockln_id, quantity, updated FROM stock_lines"), db.exception.Message);
+                Assert.True(db.Update("CREATE TEMP TABLE kept_accounts AS SELECT customer_account_id, balance, available_credit, updated FROM customer_accounts"), db.exception.Message);
+                try
+                {
+                    body();
+                }
+                finally
+                {
+                    for (int i = 0; i < tables.Length; i++)
+                        db.Update("DELETE FROM " + tables[i].Split(' ')[0] + " WHERE " + tables[i].Split(' ')[1] + " > " + last[i]);
+                    db.Update("UPDATE stock_lines s SET quantity = k.quantity, updated = k.updated FROM kept_stock k WHERE s.stockln_id = k.stockln_id");
+                    db.Update("UPDATE customer_accounts a SET balance = k.balance, available_credit = k.available_credit, updated = k.updated FROM kept_accounts k WHERE a.customer_account_id = k.customer_account_id");
+                    db.Update("DROP TABLE kept_stock");
+                    db.Update("DROP TABLE kept_accounts");
+                }
+            }
+
             /// <summary>The orders screen's new order: its event, customer, delivery date and products (id and quantity).</summary>
             private static Form NewOrder(global::Pritelor.Suite.Forms.SuiteForm parent, string name, string customer, bool delivery, params string[] products)
             {
@@ -244,60 +287,160 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                 return screen;
             }
 
+            /// <summary>
+            /// The payments screen's new payment of customer 5701 in pesos, by transfer to account
+            /// 0001, of the invoice (its balance on the list ticked), with that total and reference.
+            /// </summary>
+            private static Form NewPayment(DataHelper db, string total, string reference)
+            {
+                Form screen = Open("Pritelor.Suite.Erp.Forms.SalePaymentStdForm");
+                Call(screen, "btnSchAdd_Click");
+                ((ComboBox)Field(screen, "cmbAdmnCurrency")).SelectedValue = "1";
+                Control(screen, "mskTxtAdmnCustomerID").Text = "5701";
+                Call(screen, "mskTxtAdmnCustomerID_Leave");
+                ((ComboBox)Field(screen, "cmbAdmnType")).SelectedValue = "9";
+                ((ComboBox)Field(screen, "cmbStore")).SelectedValue = "1";
+                ((ComboBox)Field(screen, "cmbAdmnBankAccount")).SelectedValue = "1";
+                Control(screen, "mskTxtAdmnReference").Text = reference;
+                DataTable documents = (DataTable)Field(screen, "DataTablePaymentLines");
+                Assert.Equal(1, documents.Rows.Count);
+                documents.Rows[0]["selected"] = "1";
+                System.Windows.Forms.DataGrid grid = (System.Windows.Forms.DataGrid)Field(screen, "dgdAdmnPaymentLines");
+                grid.CurrentCell = new DataGridCell(0, 3);
+                Control(screen, "mskTxtAdmnTotal").Text = total;
+                return screen;
+            }
+
+            private static void Invoice(DataHelper db)
+            {
+                Assert.True(db.Update("INSERT INTO sale_invoices (sale_invoice_id, customer_id, code, date_invoiced, expiration_date, subtotal, tax_amt, grand_total, " +
+                    "status, type, currency_id, store_id, paid_amt, is_paid) VALUES (nextval('sq_sale_invoices'), 5701, 'F-PAGO', CURRENT_TIMESTAMP, " +
+                    "CURRENT_TIMESTAMP, 1000, 160, 1160, 0, 1, 1, 1, 0, 0)"), db.exception.Message);
+            }
+
+            public string Payment()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    Undone(db, delegate
+                    {
+                        Invoice(db);
+                        ArrayList texts = Answer("no podrá hacerle más cambios", "Yes", "complemento de pago", "No", "cancelar el Pago", "Yes");
+                        Form screen = NewPayment(db, "1160", "TRF-PRUEBA");
+                        Assert.Equal("1160", Control(screen, "mskTxtAdmnAppTotal").Text);
+                        Call(screen, "btnAdmnSave_Click");
+                        Assert.True(db.Query("SELECT sale_payment_id, status, grand_total, reference FROM sale_payments WHERE reference = 'TRF-PRUEBA'"), db.exception.Message);
+                        DataTable payment = db.DataTable;
+                        Assert.True(payment.Rows.Count == 1, All(texts));
+                        Assert.Equal("2", payment.Rows[0]["status"].ToString());
+                        Assert.Equal(1160m, Convert.ToDecimal(payment.Rows[0]["grand_total"]));
+                        Assert.Equal("1160 1 4", Convert.ToString(Scalar(db, "SELECT round(paid_amt) || ' ' || is_paid || ' ' || status FROM sale_invoices WHERE code = 'F-PAGO'")));
+
+                        // The payment found and cancelled: the invoice is owed again; a cancelled payment is not cancelled again
+                        Call(screen, "buttonSearch_Click");
+                        System.Windows.Forms.DataGrid found = (System.Windows.Forms.DataGrid)Field(screen, "dataGridResult");
+                        Assert.Equal(1, Table(found).Rows.Count);
+                        found.CurrentCell = new DataGridCell(0, 0);
+                        Call(screen, "btnSchCancel_Click");
+                        Assert.Contains("El Pago ha sido Cancelado exitosamente", texts.ToArray());
+                        Assert.Equal("3", Convert.ToString(Scalar(db, "SELECT status FROM sale_payments WHERE reference = 'TRF-PRUEBA'")));
+                        Assert.Equal("0 0", Convert.ToString(Scalar(db, "SELECT round(paid_amt) || ' ' || is_paid FROM sale_invoices WHERE code = 'F-PAGO'")));
+                        ((ComboBox)Field(screen, "cmbSchStatus")).SelectedValue = "3";
+                        Call(screen, "buttonSearch_Click");
+                        found.CurrentCell = new DataGridCell(0, 0);
+                        Call(screen, "btnSchCancel_Click");
+                        Assert.Contains("No se puede cancelar un Pago con estatus de Cancelado", texts.ToArray());
+                        screen.Close();
+                    });
+                });
+            }
+
+            public string PaymentRules()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    Undone(db, delegate
+                    {
+                        Invoice(db);
+                        int payments = Convert.ToInt32(Scalar(db, "SELECT count(*) FROM sale_payments"));
+                        ArrayList texts = Answer();
+                        Form screen = NewPayment(db, "1160", "");
+                        Call(screen, "btnAdmnSave_Click");
+                        Assert.Contains("Tiene que escribir una Referencia", texts.ToArray());
+                        Control(screen, "mskTxtAdmnReference").Text = "TRF-124";
+                        Control(screen, "mskTxtAdmnTotal").Text = "100";
+                        Call(screen, "btnAdmnSave_Click");
+                        Assert.Contains("El pago no puede ser menor al monto por aplicar", texts.ToArray());
+                        DataTable documents = (DataTable)Field(screen, "DataTablePaymentLines");
+                        documents.Rows[0]["pay_amt"] = 2000;
+                        Control(screen, "mskTxtAdmnTotal").Text = "2000";
+                        Call(screen, "btnAdmnSave_Click");
+                        Assert.Contains("El pago no puede ser mayor que el balance", texts.ToArray());
+                        Assert.Equal(payments, Convert.ToInt32(Scalar(db, "SELECT count(*) FROM sale_payments")));
+                        screen.Close();
+                    });
+                });
+            }
+
             public string Quotation()
             {
                 return Run(delegate
                 {
                     DataHelper db = SessionProbe.Connect();
-                    global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
-                    ArrayList texts = Answer("desea guardar", "OK", "Desea facturar", "No");
-                    Form screen = NewOrder(parent, "Cena de prueba", "5701", true, "5701", "2", "5702", "1");
-                    Assert.Equal(2, ((DataGridView)Field(screen, "dgdOrderLineList")).Rows.Count);
-                    // Subtotal: 2 x 17.40 + 500 = 534.80; VAT 16 %: 85.57; total 620.37
-                    Assert.Equal("$534.80", Control(screen, "mskSubTotalDet").Text);
-                    Assert.Equal("$85.57", Control(screen, "mskTaxDet").Text);
-                    Assert.Equal("$620.37", Control(screen, "mskTotalDet").Text);
+                    Undone(db, delegate
+                    {
+                        global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                        ArrayList texts = Answer("desea guardar", "OK", "Desea facturar", "No");
+                        Form screen = NewOrder(parent, "Cena de prueba", "5701", true, "5701", "2", "5702", "1");
+                        Assert.Equal(2, ((DataGridView)Field(screen, "dgdOrderLineList")).Rows.Count);
+                        // Subtotal: 2 x 17.40 + 500 = 534.80; VAT 16 %: 85.57; total 620.37
+                        Assert.Equal("$534.80", Control(screen, "mskSubTotalDet").Text);
+                        Assert.Equal("$85.57", Control(screen, "mskTaxDet").Text);
+                        Assert.Equal("$620.37", Control(screen, "mskTotalDet").Text);
 
-                    Call(screen, "buttonSaveNew_Click");
-                    Assert.Contains("La cotización fue agregada exitosamente", texts.ToArray());
-                    string quote = Control(screen, "mskIDDet").Text;
-                    DataTable saved = null;
-                    Assert.True(db.Query("SELECT name, status, customer_id, subtotal, tax_amt, grand_total FROM orders_quote WHERE order_id = " + quote));
-                    saved = db.DataTable;
-                    Assert.Equal("Cena de prueba", saved.Rows[0]["name"]);
-                    Assert.Equal("2", saved.Rows[0]["status"].ToString());
-                    Assert.Equal(534.80m, Math.Round(Convert.ToDecimal(saved.Rows[0]["subtotal"]), 2));
-                    Assert.Equal(85.57m, Math.Round(Convert.ToDecimal(saved.Rows[0]["tax_amt"]), 2));
-                    Assert.Equal(620.37m, Math.Round(Convert.ToDecimal(saved.Rows[0]["grand_total"]), 2));
-                    Assert.Equal(2, Convert.ToInt32(Scalar(db, "SELECT count(*) FROM order_lines_quote WHERE order_id = " + quote)));
+                        Call(screen, "buttonSaveNew_Click");
+                        Assert.Contains("La cotización fue agregada exitosamente", texts.ToArray());
+                        string quote = Control(screen, "mskIDDet").Text;
+                        DataTable saved = null;
+                        Assert.True(db.Query("SELECT name, status, customer_id, subtotal, tax_amt, grand_total FROM orders_quote WHERE order_id = " + quote));
+                        saved = db.DataTable;
+                        Assert.Equal("Cena de prueba", saved.Rows[0]["name"]);
+                        Assert.Equal("2", saved.Rows[0]["status"].ToString());
+                        Assert.Equal(534.80m, Math.Round(Convert.ToDecimal(saved.Rows[0]["subtotal"]), 2));
+                        Assert.Equal(85.57m, Math.Round(Convert.ToDecimal(saved.Rows[0]["tax_amt"]), 2));
+                        Assert.Equal(620.37m, Math.Round(Convert.ToDecimal(saved.Rows[0]["grand_total"]), 2));
+                        Assert.Equal(2, Convert.ToInt32(Scalar(db, "SELECT count(*) FROM order_lines_quote WHERE order_id = " + quote)));
 
-                    // The quotation printed: its document (its PDF is made beside the program's folder,
-                    // build/Bin), then made a sale when its status becomes "Venta realizada"
-                    Call(screen, "btnPrint_Click");
-                    string quoteFile = AppDomain.CurrentDomain.BaseDirectory + "../common/quotes/C-" + quote;
-                    Assert.Contains("$620.37", File.ReadAllText(quoteFile + ".html"));
-                    ((ComboBox)Field(screen, "cmbStatusDet")).SelectedValue = "1";
-                    Application.DoEvents();
-                    Assert.Contains("La venta fue agregada exitosamente", texts.ToArray());
-                    string sale = Control(screen, "mskIDDet").Text;
-                    Assert.Equal(quote, Convert.ToString(Scalar(db, "SELECT quote_id FROM orders WHERE order_id = " + sale)));
-                    Assert.Equal(sale, Convert.ToString(Scalar(db, "SELECT quote_id FROM orders_quote WHERE order_id = " + quote)));
-                    Assert.Equal(620.37m, Math.Round(Convert.ToDecimal(Scalar(db, "SELECT grand_total FROM orders WHERE order_id = " + sale)), 2));
-                    screen.Close();
+                        // The quotation printed: its document (its PDF is made beside the program's folder,
+                        // build/Bin), then made a sale when its status becomes "Venta realizada"
+                        Call(screen, "btnPrint_Click");
+                        string quoteFile = AppDomain.CurrentDomain.BaseDirectory + "../common/quotes/C-" + quote;
+                        Assert.Contains("$620.37", File.ReadAllText(quoteFile + ".html"));
+                        ((ComboBox)Field(screen, "cmbStatusDet")).SelectedValue = "1";
+                        Application.DoEvents();
+                        Assert.Contains("La venta fue agregada exitosamente", texts.ToArray());
+                        string sale = Control(screen, "mskIDDet").Text;
+                        Assert.Equal(quote, Convert.ToString(Scalar(db, "SELECT quote_id FROM orders WHERE order_id = " + sale)));
+                        Assert.Equal(sale, Convert.ToString(Scalar(db, "SELECT quote_id FROM orders_quote WHERE order_id = " + quote)));
+                        Assert.Equal(620.37m, Math.Round(Convert.ToDecimal(Scalar(db, "SELECT grand_total FROM orders WHERE order_id = " + sale)), 2));
+                        screen.Close();
 
-                    // The process screen lists the sale due today and marks it processed
-                    Form process = Open(parent, "Pritelor.Suite.Erp.Forms.OrderProcessStdForm");
-                    DataGridView orders = (DataGridView)Field(process, "dgdOrigProd");
-                    int row = -1;
-                    for (int i = 0; i < orders.Rows.Count; i++)
-                        if (Convert.ToString(orders.Rows[i].Cells["order_id"].Value) == sale)
-                            row = i;
-                    Assert.True(row >= 0, "the sale is not among the orders to process");
-                    orders.CurrentCell = orders.Rows[row].Cells["order_id"];
-                    Assert.Equal(2, Table(Field(process, "dgdProducts")).Rows.Count);
-                    Call(process, "btnSave_Click");
-                    Assert.Equal("1", Convert.ToString(Scalar(db, "SELECT is_processed FROM orders WHERE order_id = " + sale)));
-                    process.Close();
+                        // The process screen lists the sale due today and marks it processed
+                        Form process = Open(parent, "Pritelor.Suite.Erp.Forms.OrderProcessStdForm");
+                        DataGridView orders = (DataGridView)Field(process, "dgdOrigProd");
+                        int row = -1;
+                        for (int i = 0; i < orders.Rows.Count; i++)
+                            if (Convert.ToString(orders.Rows[i].Cells["order_id"].Value) == sale)
+                                row = i;
+                        Assert.True(row >= 0, "the sale is not among the orders to process");
+                        orders.CurrentCell = orders.Rows[row].Cells["order_id"];
+                        Assert.Equal(2, Table(Field(process, "dgdProducts")).Rows.Count);
+                        Call(process, "btnSave_Click");
+                        Assert.Equal("1", Convert.ToString(Scalar(db, "SELECT is_processed FROM orders WHERE order_id = " + sale)));
+                        process.Close();
+                    });
                 });
             }
 
@@ -483,44 +626,47 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                 return Run(delegate
                 {
                     DataHelper db = SessionProbe.Connect();
-                    int order = Sale(db, 116m, 5701);
-                    using (RvlTimbrado.Servidor stamping = global::Pritelor.Suite.Tests.CYVEVIK.DatosDePrueba.IniciarServicio())
+                    Undone(db, delegate
                     {
-                        global::GeneraCFD.Properties.Settings.Default["GeneraCFD_ServiceTimbrado_Service"] = global::Pritelor.Suite.Tests.CYVEVIK.DatosDePrueba.UrlServicio(stamping);
-                        ArrayList texts = Answer("Desea generar el CFDI", "OK", "Es correcta", "Yes", "desea enviarlo", "Cancel");
-                        Form screen = InvoiceOf(order);
-                        // The sale's two lines of one product at one price are one line of the invoice
-                        DataTable lines = Table(Field(screen, "dgdInvoiceDetail"));
-                        Assert.Equal(1, lines.Rows.Count);
-                        Assert.Equal(2m, Convert.ToDecimal(lines.Rows[0]["qty_required"]));
-                        string folio = Control(screen, "mskTxtInvoiceId").Text;
-                        Call(screen, "btnSave_Click");
-                        Assert.True(db.Query("SELECT sale_invoice_id, grand_total, uuid, sat_authorization FROM sale_invoices WHERE code = '" + folio + "' AND type = 1"), All(texts));
-                        DataTable invoice = db.DataTable;
-                        Assert.True(invoice.Rows.Count == 1, All(texts));
-                        Assert.Equal(116m, Math.Round(Convert.ToDecimal(invoice.Rows[0]["grand_total"]), 2));
-                        Assert.Equal("1", invoice.Rows[0]["sat_authorization"].ToString());
-                        string uuid = invoice.Rows[0]["uuid"].ToString();
-                        Assert.NotEqual("", uuid);
-                        Assert.Equal(folio, Convert.ToString(Scalar(db, "SELECT invoice_code FROM orders WHERE order_id = " + order)));
+                        int order = Sale(db, 116m, 5701);
+                        using (RvlTimbrado.Servidor stamping = global::Pritelor.Suite.Tests.CYVEVIK.DatosDePrueba.IniciarServicio())
+                        {
+                            global::GeneraCFD.Properties.Settings.Default["GeneraCFD_ServiceTimbrado_Service"] = global::Pritelor.Suite.Tests.CYVEVIK.DatosDePrueba.UrlServicio(stamping);
+                            ArrayList texts = Answer("Desea generar el CFDI", "OK", "Es correcta", "Yes", "desea enviarlo", "Cancel");
+                            Form screen = InvoiceOf(order);
+                            // The sale's two lines of one product at one price are one line of the invoice
+                            DataTable lines = Table(Field(screen, "dgdInvoiceDetail"));
+                            Assert.Equal(1, lines.Rows.Count);
+                            Assert.Equal(2m, Convert.ToDecimal(lines.Rows[0]["qty_required"]));
+                            string folio = Control(screen, "mskTxtInvoiceId").Text;
+                            Call(screen, "btnSave_Click");
+                            Assert.True(db.Query("SELECT sale_invoice_id, grand_total, uuid, sat_authorization FROM sale_invoices WHERE code = '" + folio + "' AND type = 1"), All(texts));
+                            DataTable invoice = db.DataTable;
+                            Assert.True(invoice.Rows.Count == 1, All(texts));
+                            Assert.Equal(116m, Math.Round(Convert.ToDecimal(invoice.Rows[0]["grand_total"]), 2));
+                            Assert.Equal("1", invoice.Rows[0]["sat_authorization"].ToString());
+                            string uuid = invoice.Rows[0]["uuid"].ToString();
+                            Assert.NotEqual("", uuid);
+                            Assert.Equal(folio, Convert.ToString(Scalar(db, "SELECT invoice_code FROM orders WHERE order_id = " + order)));
 
-                        // The sealed and stamped CFDI, and the document printed from it (its PDF is made
-                        // beside the program's folder, build/Bin)
-                        string cfdi = AppDomain.CurrentDomain.BaseDirectory + "../common/cfd/xml/A-" + folio;
-                        string xml = File.ReadAllText(cfdi + ".xml");
-                        Assert.Contains("UUID=\"" + uuid + "\"", xml);
-                        Assert.Contains("NoCertificado=\"30001000000400002434\"", xml);
-                        Assert.DoesNotContain("NOSELLODIG", xml);
-                        Assert.Contains(uuid, File.ReadAllText(cfdi + ".html"));
+                            // The sealed and stamped CFDI, and the document printed from it (its PDF is made
+                            // beside the program's folder, build/Bin)
+                            string cfdi = AppDomain.CurrentDomain.BaseDirectory + "../common/cfd/xml/A-" + folio;
+                            string xml = File.ReadAllText(cfdi + ".xml");
+                            Assert.Contains("UUID=\"" + uuid + "\"", xml);
+                            Assert.Contains("NoCertificado=\"30001000000400002434\"", xml);
+                            Assert.DoesNotContain("NOSELLODIG", xml);
+                            Assert.Contains(uuid, File.ReadAllText(cfdi + ".html"));
 
-                        // The invoice is found among the day's invoices
-                        Control(screen, "mskTxtSchInvoiceId").Text = folio;
-                        Call(screen, "btnSchInvoices_Click");
-                        DataTable found = Table(Field(screen, "dgdInvoices"));
-                        Assert.Equal(1, found.Rows.Count);
-                        Assert.Equal(uuid, found.Rows[0]["uuid"].ToString());
-                        screen.Close();
-                    }
+                            // The invoice is found among the day's invoices
+                            Control(screen, "mskTxtSchInvoiceId").Text = folio;
+                            Call(screen, "btnSchInvoices_Click");
+                            DataTable found = Table(Field(screen, "dgdInvoices"));
+                            Assert.Equal(1, found.Rows.Count);
+                            Assert.Equal(uuid, found.Rows[0]["uuid"].ToString());
+                            screen.Close();
+                        }
+                    });
                 });
             }
 
@@ -529,35 +675,40 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                 return Run(delegate
                 {
                     DataHelper db = SessionProbe.Connect();
-                    int order = Sale(db, 58m, 5701);
-                    ArrayList texts = Answer("Desea generar el CFDI", "Cancel", "sera cancelada", "Yes");
-                    Form screen = InvoiceOf(order);
-                    string folio = Control(screen, "mskTxtInvoiceId").Text;
-                    Call(screen, "btnSave_Click");
-                    Assert.Equal(folio, Convert.ToString(Scalar(db, "SELECT invoice_code FROM orders WHERE order_id = " + order)));
-                    screen.Close();
+                    Undone(db, delegate
+                    {
+                        int order = Sale(db, 58m, 5701);
+                        ArrayList texts = Answer("Desea generar el CFDI", "Cancel", "sera cancelada", "Yes", "re-facturar", "No");
+                        Form screen = InvoiceOf(order);
+                        string folio = Control(screen, "mskTxtInvoiceId").Text;
+                        Call(screen, "btnSave_Click");
+                        Assert.Equal(folio, Convert.ToString(Scalar(db, "SELECT invoice_code FROM orders WHERE order_id = " + order)));
+                        screen.Close();
 
-                    // The order, once invoiced, is not invoiced again (without the special permission to)
-                    screen = Open("Pritelor.Suite.Erp.Forms.InvoiceStdForm");
-                    Control(screen, "mskTxtLoadSOData").Text = order.ToString();
-                    Call(screen, "btnLoadSOData_Click");
-                    Assert.Contains("Ya se encuentra facturada", texts.ToArray());
+                        // The order, once invoiced, is invoiced again only when a user with the special
+                        // permission to (admin's group has it) says so: declined, nothing is loaded
+                        screen = Open("Pritelor.Suite.Erp.Forms.InvoiceStdForm");
+                        Control(screen, "mskTxtLoadSOData").Text = order.ToString();
+                        Call(screen, "btnLoadSOData_Click");
+                        Assert.Contains(texts.ToArray(), t => ((string)t).StartsWith("La venta ya está facturada, cuenta con permiso para re-facturar"));
+                        Assert.Equal(0, Table(Field(screen, "dgdInvoiceDetail")).Rows.Count);
 
-                    Control(screen, "mskTxtSchInvoiceId").Text = folio;
-                    Call(screen, "btnSchInvoices_Click");
-                    DataGridView invoices = (DataGridView)Field(screen, "dgdInvoices");
-                    Assert.Equal(1, invoices.Rows.Count);
-                    invoices.CurrentCell = invoices.Rows[0].Cells["code"];
-                    Call(screen, "btnCancelInvoice_Click");
-                    Assert.Contains("La cancelación se realizó exitosamente", texts.ToArray());
-                    Assert.Equal("5", Convert.ToString(Scalar(db, "SELECT status FROM sale_invoices WHERE code = '" + folio + "' AND type = 1")));
-                    Assert.Equal("", Convert.ToString(Scalar(db, "SELECT invoice_code FROM orders WHERE order_id = " + order)));
-                    // A cancelled invoice is not cancelled again
-                    Call(screen, "btnSchInvoices_Click");
-                    invoices.CurrentCell = invoices.Rows[0].Cells["code"];
-                    Call(screen, "btnCancelInvoice_Click");
-                    Assert.Contains("La factura ya esta cancelada", texts.ToArray());
-                    screen.Close();
+                        Control(screen, "mskTxtSchInvoiceId").Text = folio;
+                        Call(screen, "btnSchInvoices_Click");
+                        DataGridView invoices = (DataGridView)Field(screen, "dgdInvoices");
+                        Assert.Equal(1, invoices.Rows.Count);
+                        invoices.CurrentCell = invoices.Rows[0].Cells["code"];
+                        Call(screen, "btnCancelInvoice_Click");
+                        Assert.Contains("La cancelación se realizó exitosamente", texts.ToArray());
+                        Assert.Equal("5", Convert.ToString(Scalar(db, "SELECT status FROM sale_invoices WHERE code = '" + folio + "' AND type = 1")));
+                        Assert.Equal("", Convert.ToString(Scalar(db, "SELECT invoice_code FROM orders WHERE order_id = " + order)));
+                        // A cancelled invoice is not cancelled again
+                        Call(screen, "btnSchInvoices_Click");
+                        invoices.CurrentCell = invoices.Rows[0].Cells["code"];
+                        Call(screen, "btnCancelInvoice_Click");
+                        Assert.Contains("La factura ya esta cancelada", texts.ToArray());
+                        screen.Close();
+                    });
                 });
             }
 
