@@ -44,6 +44,13 @@ namespace Pritelor.Suite.Tests.Screens.Partners
         }
 
         [Fact]
+        public void AnOutgoingDocumentsAddressesAreKeptForItsWarehouseAndCustomer()
+        {
+            string failure = ProgramDomain.Create<Probe>().Addresses();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void TheSuppliersSearchFindsASupplierByName()
         {
             string failure = ProgramDomain.Create<Probe>().SupplierSearch();
@@ -88,7 +95,8 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.CustomerStdForm");
                         Screens.Call(screen, "buttonAdd_Click");
                         Screens.Call(screen, "btnSaveNew_Click");
-                        Assert.Equal(new object[] { "Favor de proporcionar un nombre para el cliente" }, texts.ToArray());
+                        Assert.Contains("Favor de proporcionar un nombre para el cliente", texts.ToArray());
+                        Assert.Equal(0L, Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM customers WHERE name = ''")));
 
                         Set(screen, "mskTxtNewName", name);
                         Set(screen, "mskTxtNewAddress", "Av Juarez 45");
@@ -211,6 +219,53 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                     finally
                     {
                         Forget(db, customer);
+                        Screens.Remove(db, "code = '" + code + "'");
+                    }
+                });
+            }
+
+            /// <summary>The addresses' dialog as the outgoing documents open it before printing.</summary>
+            private static Form Addresses(DataHelper db, string inout)
+            {
+                Form dialog = (Form)Activator.CreateInstance(Type.GetType("Pritelor.Suite.Erp.Forms.OutDocAddressesForm, Pritelor.Suite.Erp.Forms", true));
+                dialog.GetType().GetProperty("InoutID").SetValue(dialog, inout, null);
+                dialog.GetType().GetProperty("UserName").SetValue(dialog, "admin", null);
+                dialog.GetType().GetProperty("DataHelper").SetValue(dialog, db, null);
+                Screens.Call(dialog, "OutDocAddressesForm_Load");
+                return dialog;
+            }
+
+            public string Addresses()
+            {
+                return Screens.Run(delegate
+                {
+                    DataHelper db = Screens.Connect();
+                    string code = Screens.Account(db, 0m);
+                    string partner = Convert.ToString(db.QueryScalar("SELECT bpartner_id FROM customers WHERE code = '" + code + "'"));
+                    string inout = Convert.ToString(db.QueryScalar("SELECT nextval('sq_inouts')"));
+                    Assert.True(db.Update("INSERT INTO inouts (inout_id, wrhs_id, bpartner_id) VALUES (" + inout + ", 1, " + partner + ")"), db.exception.Message);
+                    try
+                    {
+                        db.Update("DELETE FROM temporal_addresses WHERE wrhs_id = 1");
+                        Form dialog = Addresses(db, inout);
+                        Set(dialog, "mskTxtSourceAddress", "Almacén central, Tepic");
+                        Set(dialog, "mskTxtDestinationAddress", "Av Juarez 45, Centro");
+                        Screens.Call(dialog, "btnAdmnPrint_Click");
+                        Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                        Assert.Equal("Av Juarez 45, Centro", dialog.GetType().GetProperty("DestinationAddress").GetValue(dialog, null));
+                        dialog.Dispose();
+
+                        dialog = Addresses(db, inout);
+                        Assert.Equal("Almacén central, Tepic", ((Control)Screens.Field(dialog, "mskTxtSourceAddress")).Text);
+                        Assert.Equal("Av Juarez 45, Centro", ((Control)Screens.Field(dialog, "mskTxtDestinationAddress")).Text);
+                        Set(dialog, "mskTxtDestinationAddress", "Calle Hidalgo 300");
+                        Screens.Call(dialog, "btnAdmnPrint_Click");
+                        Assert.Equal(1L, Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM temporal_addresses WHERE bpartner_id = " + partner + " AND address_text = 'Calle Hidalgo 300'")));
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM temporal_addresses WHERE wrhs_id = 1 OR bpartner_id = " + partner);
+                        db.Update("DELETE FROM inouts WHERE inout_id = " + inout);
                         Screens.Remove(db, "code = '" + code + "'");
                     }
                 });
