@@ -76,18 +76,31 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void QuotationsAreAskedAnsweredComparedAndTheWinnerOrdered()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Quotation();
+            Assert.True(failure == "", failure);
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             /// <summary>The rows a job adds (key column of each table, rows above its highest key when the job started), deleted in this order.</summary>
             private static readonly string[] Added = {
                 "notifications.notification_id", "workflow_history.wrk_flw_id", "workflow_parameters.wrk_flw_id", "workflows.wrk_flw_id",
                 "pch_order_lines.pch_order_id", "pch_orders.pch_order_id", "purchases.purchase_id", "preporder_lines.preporder_id", "preporders.preporder_id",
+                "quotation_lines.quotation_id", "quotations.quotation_id", "quotation_processes.qt_proc_id",
                 "requisition_lines.requisition_id", "requisitions.requisition_id" };
+
+            /// <summary>The tables a job changes in place (an order's monthly purchases, the prices an order updates), put back as they were.</summary>
+            private static readonly string[] Kept = { "monthly_sales_purchases", "supplier_product_price" };
 
             /// <summary>Runs the job and deletes the rows it added, whatever its end.</summary>
             private static string Run(Action body)
             {
                 DataHelper db = SessionProbe.Connect();
+                foreach (string table in Kept)
+                    Assert.True(db.Update("CREATE TEMP TABLE kept_" + table + " AS SELECT * FROM " + table));
                 long[] highest = new long[Added.Length];
                 for (int i = 0; i < Added.Length; i++)
                     highest[i] = Convert.ToInt64(db.QueryScalar("SELECT COALESCE(max(" + Added[i].Split('.')[1] + "), 0) FROM " + Added[i].Split('.')[0]));
@@ -105,6 +118,8 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                 {
                     for (int i = 0; i < Added.Length; i++)
                         db.Update("DELETE FROM " + Added[i].Split('.')[0] + " WHERE " + Added[i].Split('.')[1] + " > " + highest[i]);
+                    foreach (string table in Kept)
+                        db.Update("DELETE FROM " + table + "; INSERT INTO " + table + " SELECT * FROM kept_" + table + "; DROP TABLE kept_" + table);
                     db.Disconnect();
                 }
             }
@@ -413,6 +428,81 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                         Assert.Equal(1, ((DataTable)Field(orders, "dtAddedPO")).Rows.Count);
                         screen.Close();
                     }
+                });
+            }
+            /// <summary>The quotation wizard, once shown, given every supplier of the requisition's brand and applied.</summary>
+            private static void AskEverySupplier()
+            {
+                Timer timer = new Timer();
+                timer.Interval = 200;
+                bool done = false;
+                timer.Tick += delegate
+                {
+                    foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                        if (!done && form.GetType().Name == "ReqToQtnWzdForm" && form.Visible)
+                        {
+                            done = true;
+                            object brands = Field(form, "reqSupBrands");
+                            ((ListBox)Field(brands, "lbxBrands")).SelectedIndex = 0;
+                            ListBox available = (ListBox)Field(brands, "lbxSupAvailiables");
+                            while (available.Items.Count > 0)
+                            {
+                                available.SelectedIndex = 0;
+                                Call(brands, "buttonAddOne_Click");
+                            }
+                            Call(form, "buttonApply_Click");
+                        }
+                };
+                timer.Start();
+            }
+
+            public string Quotation()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages();
+                    AskEverySupplier();
+                    Form screen = RequisitionOf(Parent(), 12);
+                    Assert.True((bool)Call(screen, "SaveRequisition"));
+                    Call(screen, "btnQuote_Click");
+                    object header = Field(screen, "reqHeader");
+                    string id = Convert.ToString(header.GetType().GetProperty("requisition_id").GetValue(header, null));
+                    Assert.Equal("2", Convert.ToString(db.QueryScalar("SELECT count(*) FROM quotations q JOIN quotation_processes p ON p.local_code = q.qt_proc_local_code WHERE p.requisition_id = " + id)));
+
+                    // The process's type (Nacional) and currency (Peso mexicano) applied, each supplier's answer entered and closed.
+                    object process = Field(screen, "quoteProcess");
+                    ((global::Pritelor.Next.Windows.Forms.ComboBox)Field(process, "cmbType")).SelectedValue = "1";
+                    ((global::Pritelor.Next.Windows.Forms.ComboBox)Field(process, "cmbCurrency")).SelectedValue = "1";
+                    Call(process, "buttonApply_Click");
+                    DataTable quotations = Table(Field(screen, "dgdQuotations"));
+                    Assert.Equal(2, quotations.Rows.Count);
+                    object answer = Field(screen, "reqQuotation");
+                    string processCode = Convert.ToString(Field(screen, "processLocalCode"));
+                    foreach (DataRow quotation in quotations.Rows)
+                    {
+                        Call(answer, "LoadQuotation", processCode, quotation["local_code"].ToString());
+                        DataTable lines = (DataTable)Field(answer, "dtQtnDetail");
+                        Assert.Equal(1, lines.Rows.Count);
+                        lines.Rows[0]["min_qty_by_sup"] = 5;
+                        lines.Rows[0]["unitary_price"] = quotation["name"].ToString() == "Tornillería Central" ? 88 : 90;
+                        lines.Rows[0]["is_quoted"] = "1";
+                        Call(answer, "buttonClose_Click");
+                    }
+                    Assert.Equal("2", Convert.ToString(db.QueryScalar("SELECT count(*) FROM quotation_lines WHERE is_quoted = 1 AND qtn_local_code IN ('" +
+                        quotations.Rows[0]["local_code"] + "', '" + quotations.Rows[1]["local_code"] + "')")));
+
+                    // The matrix compares them; the cheaper one ticked becomes the order.
+                    object matrix = Field(screen, "quotationMatrix");
+                    Assert.True((bool)Call(matrix, "LoadMatrix", processCode));
+                    foreach (global::Pritelor.Next.Windows.Forms.MatrixColumn column in ((global::Pritelor.Next.Windows.Forms.Matrix)Field(matrix, "mtxQuotes")).Columns)
+                        if (column.ColumnHeaderTitle == "Tornillería Central")
+                            ((global::Pritelor.Next.Windows.Forms.MatrixCellCheckBox)column.MatrixCells[0]).Checked = true;
+                    Call(matrix, "buttonGenPO_Click");
+                    Assert.Equal("Tornillería Central|12|88.00", Convert.ToString(db.QueryScalar("SELECT bp.name || '|' || l.qty_ordered::int || '|' || l.price_actual::numeric(10,2) " +
+                        "FROM pch_orders o JOIN pch_order_lines l ON l.pch_order_id = o.pch_order_id JOIN business_partners bp ON bp.bpartner_id = o.bpartner_id " +
+                        "WHERE o.pch_order_id > (SELECT COALESCE(max(pch_order_id), 0) FROM pch_orders WHERE created < (SELECT created FROM requisitions WHERE requisition_id = " + id + "))")));
+                    screen.Close();
                 });
             }
         }
