@@ -42,7 +42,7 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
         }
 
         [Fact]
-        public void PreOrderTakesEachProductFromItsCheapestSupplier()
+        public void PreOrderTakesEachProductFromItsCheapestSupplierAndIsAuthorisedIntoOrders()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().PreOrder();
             Assert.True(failure == "", failure);
@@ -289,7 +289,8 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                     AnswerMessages();
                     using (ProgramRun.StartNotifier())
                     {
-                        Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.Compras.PrePurchaseOrderStdForm");
+                        global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                        Form screen = Open(parent, "Pritelor.Suite.Erp.Forms.Compras.PrePurchaseOrderStdForm");
                         Assert.False((bool)Call(screen, "SavePrePurchaseOrder"));
                         Assert.True((bool)Call(screen, "AddProduct", "CMP-003", 4.0));
                         Assert.True((bool)Call(screen, "AddProduct", "cmp-001", 100.0));
@@ -306,9 +307,17 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                         Assert.Equal("Aceros del Norte", lines.Rows[1]["name"]);
                         Assert.Equal(2, Convert.ToInt32(lines.Rows[0]["status"]));
                         Assert.Equal(100 * 1.40m + 4 * 92m, Convert.ToDecimal(lines.Rows[0]["grand_total"]));
-                        Assert.NotEqual("", Convert.ToString(db.QueryScalar("SELECT w.wrk_flw_id FROM workflows w JOIN workflow_parameters p ON p.wrk_flw_id = w.wrk_flw_id " +
-                            "WHERE w.process_id = 41 AND p.name = 'local_code' AND p.value = '" + code + "'")));
+                        string workFlow = Convert.ToString(db.QueryScalar("SELECT w.wrk_flw_id FROM workflows w JOIN workflow_parameters p ON p.wrk_flw_id = w.wrk_flw_id " +
+                            "WHERE w.process_id = 41 AND p.name = 'local_code' AND p.value = '" + code + "'"));
+                        Assert.NotEqual("", workFlow);
                         screen.Close();
+
+                        // Authorised, it makes one order for each supplier of its lines.
+                        string before = Convert.ToString(db.QueryScalar("SELECT COALESCE(max(pch_order_id), 0) FROM pch_orders"));
+                        Decide(parent, "Flujo.PrePOAuthForm", workFlow, true);
+                        Assert.Equal("4", Convert.ToString(db.QueryScalar("SELECT status FROM preporders WHERE code = '" + code + "'")));
+                        Assert.Equal("Aceros del Norte:4|Tornillería Central:100", Convert.ToString(db.QueryScalar("SELECT string_agg(bp.name || ':' || l.qty_ordered::int, '|' ORDER BY bp.name) " +
+                            "FROM pch_orders o JOIN pch_order_lines l ON l.pch_order_id = o.pch_order_id JOIN business_partners bp ON bp.bpartner_id = o.bpartner_id WHERE o.pch_order_id > " + before)));
                     }
                 });
             }
