@@ -83,6 +83,13 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void ReplenishmentListsTheStockBesideTheLevels()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Replenishment();
+            Assert.True(failure == "", failure);
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             /// <summary>The rows a job adds (key column of each table, rows above its highest key when the job started), deleted in this order.</summary>
@@ -511,6 +518,22 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                     Assert.Equal("Tornillería Central|12|88.00", Convert.ToString(db.QueryScalar("SELECT bp.name || '|' || l.qty_ordered::int || '|' || l.price_actual::numeric(10,2) " +
                         "FROM pch_orders o JOIN pch_order_lines l ON l.pch_order_id = o.pch_order_id JOIN business_partners bp ON bp.bpartner_id = o.bpartner_id " +
                         "WHERE o.pch_order_id > (SELECT COALESCE(max(pch_order_id), 0) FROM pch_orders WHERE created < (SELECT created FROM requisitions WHERE requisition_id = " + id + "))")));
+                    screen.Close();
+                });
+            }
+            public string Replenishment()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages();
+                    Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.ReplenishStdForm");
+                    Call(screen, "buttonSearch_Click");
+                    DataRow[] found = Table(Field(screen, "dataGridResult")).Select("product_code = 'CMP-001' AND wrhs_id = 1");
+                    Assert.Equal(1, found.Length);
+                    decimal stock = Convert.ToDecimal(db.QueryScalar("SELECT COALESCE(sum(quantity), 0) FROM stock_lines WHERE product_id = 5 AND wrhs_id = 1 AND COALESCE(deleted, 0) = 0"));
+                    Assert.Equal(stock, Convert.ToDecimal(found[0]["qty"]));
+                    Assert.True(stock < Convert.ToDecimal(found[0]["level_min"]), "CMP-001 below its minimum");
                     screen.Close();
                 });
             }
