@@ -52,8 +52,8 @@ INSERT INTO supplier_brands (supplier_id, brand_id)
   SELECT s.supplier_id, br.brand_id FROM suppliers s, brands br
   WHERE s.code IN ('PRV-CMP1', 'PRV-CMP2') AND br.code = 'CMP';
 INSERT INTO products (product_id, code, name, manufacturer_code, tax_id, unit_id, purchase_base_price, base_price, currency_id,
-    branch_id, stock_manage_id, activated, deleted, created)
-  SELECT nextval('sq_products'), p.code, p.name, p.original, 1, 1, p.cost, p.cost * 1.5, 1, br.brand_id, 1, 1, 0, CURRENT_TIMESTAMP
+    branch_id, stock_manage_id, inventariable, activated, deleted, created)
+  SELECT nextval('sq_products'), p.code, p.name, p.original, 1, 1, p.cost, p.cost * 1.5, 1, br.brand_id, 1, 1, 1, 0, CURRENT_TIMESTAMP
   FROM brands br, (VALUES ('CMP-001', 'Tornillo 1/4"', 'T-14', 1.50), ('CMP-002', 'Tuerca 1/4"', 'TU-14', 0.80),
                           ('CMP-003', 'Varilla 3/8"', 'V-38', 95.00), ('CMP-004', 'Alambre recocido kg', 'AR-1', 32.00)) AS p(code, name, original, cost)
   WHERE br.code = 'CMP' AND NOT EXISTS (SELECT 1 FROM products x WHERE x.code = p.code);

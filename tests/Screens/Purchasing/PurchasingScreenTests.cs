@@ -90,11 +90,19 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void OrderPartlyReceivedIsPartlyReceived()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Reception();
+            Assert.True(failure == "", failure);
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             /// <summary>The rows a job adds (key column of each table, rows above its highest key when the job started), deleted in this order.</summary>
             private static readonly string[] Added = {
                 "notifications.notification_id", "workflow_history.wrk_flw_id", "workflow_parameters.wrk_flw_id", "workflows.wrk_flw_id",
+                "sync_stock_lines.sync_stockln_id", "stock_lines.stockln_id", "inout_totals.inout_id", "inout_lines.inout_id", "inouts.inout_id",
                 "pch_order_lines.pch_order_id", "pch_orders.pch_order_id", "purchases.purchase_id", "preporder_lines.preporder_id", "preporders.preporder_id",
                 "quotation_lines.quotation_id", "quotations.quotation_id", "quotation_processes.qt_proc_id",
                 "requisition_lines.requisition_id", "requisitions.requisition_id" };
@@ -535,6 +543,40 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                     Assert.Equal(stock, Convert.ToDecimal(found[0]["qty"]));
                     Assert.True(stock < Convert.ToDecimal(found[0]["level_min"]), "CMP-001 below its minimum");
                     screen.Close();
+                });
+            }
+            /// <summary>4 of the 10 pieces of an authorised order received on the entries screen (the order's code as its document).</summary>
+            public string Reception()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages("correo", "No", "imprimir", "No", "Imprimir", "No");
+                    using (ProgramRun.StartNotifier())
+                    {
+                        global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                        OrderOf(parent, 10).Close();
+                        DataTable order = new DataTable();
+                        Assert.True(db.Query("SELECT pch_order_id, code FROM pch_orders ORDER BY pch_order_id DESC LIMIT 1"));
+                        order = db.DataTable;
+                        Decide(parent, "POrderAuthForm", Convert.ToString(db.QueryScalar("SELECT max(wrk_flw_id) FROM workflows WHERE process_id = 42")), true);
+                        string stock = "SELECT COALESCE(sum(quantity), 0)::int FROM stock_lines WHERE product_id = 7 AND wrhs_id = 1 AND COALESCE(deleted, 0) = 0";
+                        int before = Convert.ToInt32(db.QueryScalar(stock));
+
+                        Form entry = Open(parent, "Pritelor.Suite.Erp.Forms.AdvInStdForm");
+                        Call(entry, "buttonAdd_Click");
+                        ((Control)Field(entry, "mskTxtAdmnIODocCode")).Text = order.Rows[0]["code"].ToString();
+                        Call(entry, "btnAdmnLoadFromDocument_Click");
+                        DataTable lines = (DataTable)Field(entry, "DataTableLines");
+                        Assert.Equal(1, lines.Rows.Count);
+                        lines.Rows[0]["qty_delivered"] = 4;
+                        Call(entry, "CalculateTotalLines");
+                        ((Control)Field(entry, "mskTxtAdmnInvoiceCode")).Text = "F-" + order.Rows[0]["pch_order_id"];
+                        Call(entry, "btnAdmnSave_Click");
+                        Assert.Equal(before + 4, Convert.ToInt32(db.QueryScalar(stock)));
+                        Assert.Equal("8", Convert.ToString(db.QueryScalar("SELECT status FROM pch_orders WHERE pch_order_id = " + order.Rows[0]["pch_order_id"])));
+                        entry.Close();
+                    }
                 });
             }
         }
