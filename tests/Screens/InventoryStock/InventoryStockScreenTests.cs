@@ -60,6 +60,13 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void StockLineIsSplitBetweenPlacesOnlyWhole()
+        {
+            string failure = ProgramDomain.Create<Probe>().Relocation();
+            Assert.True(failure == "", failure);
+        }
+
         public class Probe : MarshalByRefObject
         {
             private static decimal Stock(DataHelper db, string product, string cost)
@@ -337,6 +344,52 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     Assert.Equal("2", Scalar(db, "SELECT count(*) FROM inv_process_lines WHERE inv_process_id = " + id));
                     DataTable found = Table(Field(screen, "dataGridResult"));
                     Assert.True(found != null && found.Select("inv_process_id = " + id).Length == 1, all);
+                    screen.Close();
+                });
+            }
+
+            /// <summary>
+            /// A stock line of 6 rods (CMP-003) at 12.5 found on the stock screen of warehouse 1 and split
+            /// by its relocation: refused while its parts (5 in place 1, 2 in ENTRADAS) are not the line's
+            /// 6, then 4 stay in place 1 and 2 go to ENTRADAS.
+            /// </summary>
+            public string Relocation()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    ArrayList messages = AnswerMessages();
+                    PutStock(db, "CMP-003", 6, 12.5m);
+                    string line = Scalar(db, "SELECT max(stockln_id) FROM stock_lines");
+                    Form screen = Open(Parent(), "StockStdForm");
+                    Text(screen, "mskTxtProductCode", "CMP-003");
+                    Call(screen, "mskTxtProductCode_Leave");
+                    Select(screen, "cmbWarehouseID", 1);
+                    ((CheckBox)Field(screen, "chkBoxAll")).Checked = true; // the lines' own columns
+                    Call(screen, "buttonSearch_Click");
+                    global::Pritelor.Next.Windows.Forms.DataGrid grid = (global::Pritelor.Next.Windows.Forms.DataGrid)Field(screen, "dataGridResult");
+                    DataTable found = Table(grid);
+                    int row = -1;
+                    for (int i = 0; i < found.Rows.Count; i++)
+                        if (found.Rows[i]["stockln_id"].ToString() == line)
+                            row = i;
+                    Assert.True(row >= 0, string.Join(" | ", messages.ToArray()));
+                    IntPtr handle = grid.Handle;
+                    grid.CurrentRowIndex = row;
+                    ArrayList failures = OnShown("ComplexRelocationForm", delegate(Form dialog)
+                    {
+                        DataTable parts = (DataTable)Field(dialog, "DataTable");
+                        parts.Rows[0]["quantity"] = 5;
+                        parts.Rows.Add(2, -2);
+                        Call(dialog, "btnAdmnOK_Click");
+                        parts.Rows[0]["quantity"] = 4;
+                        Call(dialog, "btnAdmnOK_Click");
+                    });
+                    Call(screen, "complexRelocMenu_Click");
+                    string all = string.Join(" | ", messages.ToArray()) + string.Join(" | ", failures.ToArray());
+                    Assert.Contains("La suma de las cantidades a reubicar debe ser igual a '6'", all);
+                    Assert.True("4" == Scalar(db, "SELECT quantity::int FROM stock_lines WHERE stockln_id = " + line + " AND loctn_id = 1"), all);
+                    Assert.Equal("2", Scalar(db, "SELECT sum(quantity)::int FROM stock_lines WHERE loctn_id = -2 AND unitary_cost = 12.5 AND product_id = (SELECT product_id FROM products WHERE code = 'CMP-003')"));
                     screen.Close();
                 });
             }
