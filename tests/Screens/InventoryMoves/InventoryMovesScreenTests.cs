@@ -61,6 +61,13 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
         }
 
         [Fact]
+        public void EntryLineTakesItsSerialsIntoTheStock()
+        {
+            string failure = ProgramDomain.Create<Probe>().EntrySerials();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void EntriesAndExitsOfAWarehouseAreReported()
         {
             string failure = ProgramDomain.Create<Probe>().Reports();
@@ -279,6 +286,51 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                         Assert.True(System.IO.File.Exists(list), list);
                         screen.Close();
                     }
+                });
+            }
+
+            /// <summary>
+            /// An entry of 2 pieces of CMP-002 whose line is given two serial numbers on its serials'
+            /// dialog: the line is split in one of each, and the entry saved puts one piece of each
+            /// serial into the stock.
+            /// </summary>
+            public string EntrySerials()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    ArrayList messages = AnswerMessages();
+                    string serial = "SN-" + DateTime.Now.Ticks + "-";
+                    Form screen = Open(Parent(), "AdvInStdForm");
+                    Call(screen, "buttonAdd_Click");
+                    Select(screen, "cmbAdmnType", 3);
+                    Text(screen, "mskTxtAdmnSourceID", Scalar(db, "SELECT min(bpartner_id) FROM suppliers"));
+                    Text(screen, "mskTxtAdmnInvoiceCode", "F-101");
+                    Call(screen, "btnAdmnAddLine_Click");
+                    Text(screen, "mskTxtAdmnProductCode", "CMP-002");
+                    Call(screen, "mskTxtAdmnProductCode_Leave");
+                    Text(screen, "mskTxtAdmnQtyDelivered", "2");
+                    Text(screen, "mskTxtAdmnUnitaryCost", "1.5");
+                    Call(screen, "btnAdmnSaveLine_Click");
+                    global::Pritelor.Next.Windows.Forms.DataGrid grid = (global::Pritelor.Next.Windows.Forms.DataGrid)Field(screen, "dgdAdmnProductDetail");
+                    IntPtr handle = grid.Handle;
+                    grid.CurrentRowIndex = 0;
+                    ArrayList failures = OnShown("AdvAddSerialToLinesForm", delegate(Form dialog)
+                    {
+                        for (int i = 1; i <= 2; i++)
+                        {
+                            Text(dialog, "mskTxtSerialNumber", serial + i);
+                            Call(dialog, "btnSimpleModeSave_Click");
+                        }
+                    });
+                    Call(screen, "btnAdmnAddSerialToLine_Click");
+                    string all = string.Join(" | ", messages.ToArray()) + string.Join(" | ", failures.ToArray());
+                    Assert.True(2 == ((DataTable)Field(screen, "DataTableLines")).Select("serial_id <> -1").Length, all);
+                    Call(screen, "btnAdmnSave_Click");
+                    all = string.Join(" | ", messages.ToArray());
+                    Assert.True("2" == Scalar(db, "SELECT count(*) FROM stock_lines s JOIN serial_numbers n ON n.serial_id = s.serial_id " +
+                        "WHERE s.wrhs_id = 1 AND s.quantity = 1 AND n.serial_number LIKE '" + serial + "%'"), all);
+                    screen.Close();
                 });
             }
 
