@@ -61,6 +61,15 @@ UPDATE sale_invoice_config SET cer_serie = '30001000000400002434', timbrado_user
   cer_data = 'MIIDozCCAougAwIBAgIUMzAwMDEwMDAwMDA0MDAwMDI0MzQwDQYJKoZIhvcNAQELBQAwYTEjMCEGA1UEAwwaRU1QUkVTQSBERSBQUlVFQkEgU0EgREUgQ1YxIzAhBgNVBAoMGkVNUFJFU0EgREUgUFJVRUJBIFNBIERFIENWMRUwEwYDVQQtDAxMQU43MDA4MTczUjUwHhcNMjYxMjEzMTU0MDIxWhcNMzYxMjEwMTU0MDIxWjBhMSMwIQYDVQQDDBpFTVBSRVNBIERFIFBSVUVCQSBTQSBERSBDVjEjMCEGA1UECgwaRU1QUkVTQSBERSBQUlVFQkEgU0EgREUgQ1YxFTATBgNVBC0MDExBTjcwMDgxNzNSNTCCASIwDQYJKoZIhvcNAQEBBQADggEPADCCAQoCggEBAOzCWSEWnSL6UuiveZrg21a0mhIYStV7kBth0wvHqvmA7WaF4G5oVoSOC3Zd6//VDW1aEiRbVGBTBjcXla3OQEBj/96NZNn02amK3mUhKKTVxNdtxflF3N3wcaRzbMl8S+HQyoBzwPzy66/ZuzoVCF1KnWbPbHKNsZQEHDzh4kWUF5gv82l+nJwXxF+VCoFuC7ffvg3BQw2Yji4FyVAEm1RyM/LULT0YPtIRFOD46ch5JQyLTzS5a2fOkct8NH+oiLydohXrGqItBUVF6QDTyN6kO8/cEMp8voxBqQyOP64JGW1PsgFC2Nfy35GwjKd6ZPxLhy7AlHSwCNWXZgmI/VMCAwEAAaNTMFEwHQYDVR0OBBYEFGWjIKmMhAyPAeg0aj2i5yhlRAIVMB8GA1UdIwQYMBaAFGWjIKmMhAyPAeg0aj2i5yhlRAIVMA8GA1UdEwEB/wQFMAMBAf8wDQYJKoZIhvcNAQELBQADggEBABB+CTITZ1vulOxOcP2bmj73Mk76PrsyGLTjKkslRawn/Jy4PYe+OZkih1ZKQ1tLuRRtNxFVUaShH8EaOQQUTRBZtSLWQZpEXBo0m5Gmqkp+bgjfDPDEJVsAZQDYhPIDmDzvD+8iGl1/lAj2JFs67O/lti7q3vuNmOifnXen2tSYnSUGeQwi07FOnWYl2WMRlQBTRveReMhb37sRuuzwamBq8WjMeSGjsk899rty+5WiYTj4AYtSZJZZNap5e4Wq0zCyWiz8nQa9pBplaQuKQWhfBDyBkEVBtAeCPBxTQHaR0NVvQmF6tR8XYA80FFdL9otK6SZB5SvITrSwX2gSWuQ='
  WHERE COALESCE(cer_data, '') = '';
 
+-- Shipments: a transport, its driver (Pedro Ruiz, 5903), the shipment's statuses (7 on the way,
+-- 8 delivered) and an order of customer 5701 ready to ship (status 6) by that transport
+INSERT INTO sale_order_status (sale_order_status_id, name) VALUES (8, 'Recibido') ON CONFLICT DO NOTHING;
+INSERT INTO transports (trnprt_id, name, activated, deleted) VALUES (5701, 'Paquetería del Norte', 1, 0) ON CONFLICT DO NOTHING;
+INSERT INTO employee_type_relation (employee_id, employee_type_id, created)
+  SELECT 5903, 6, CURRENT_TIMESTAMP WHERE NOT EXISTS (SELECT 1 FROM employee_type_relation WHERE employee_id = 5903 AND employee_type_id = 6);
+INSERT INTO sale_orders (sale_order_id, code, customer_id, status, trnprt_id, created)
+  SELECT 5701, 'PED-5701', 5701, 6, 5701, CURRENT_TIMESTAMP WHERE NOT EXISTS (SELECT 1 FROM sale_orders WHERE sale_order_id = 5701);
+
 -- The screens, under the pane Ventas
 INSERT INTO access_tree_nodes (acc_tree_node_id, acc_tree_node_owner, priority, activated) VALUES
   (1700, 106, 1, 1), (1701, 106, 2, 1), (1702, 106, 3, 1), (1703, 106, 4, 1), (1704, 106, 5, 1),

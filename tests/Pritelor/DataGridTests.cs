@@ -77,6 +77,42 @@ namespace Pritelor.Suite.Tests.Pritelor
                 form.Close();
                 return updated && table.Rows[0].RowState == DataRowState.Unchanged;
             }
+
+            /// <summary>
+            /// The payments' documents: a check box column of the values "1" and "0" put in; the
+            /// box of the row of "0" clicked, then the next cell taken (Mono wrote true, read as "True").
+            /// </summary>
+            public string TickTextValues()
+            {
+                DataTable table = new DataTable();
+                table.Columns.Add("selected");
+                table.Columns.Add("code");
+                table.Rows.Add("1", "A");
+                table.Rows.Add("0", "B");
+                Form form = new Form();
+                ShownGrid grid = Grid(form, table, false);
+                DataGridBoolColumn selected = new DataGridBoolColumn();
+                selected.MappingName = "selected";
+                selected.TrueValue = "1";
+                selected.FalseValue = "0";
+                selected.AllowNull = false;
+                GridColumnStylesCollection columns = grid.TableStyles[0].GridColumnStyles;
+                columns.Remove(columns["selected"]);
+                grid.InsertColumnAt(selected, 0);
+                grid.CurrentCell = new DataGridCell(1, 0);
+                Rectangle box = grid.GetCellBounds(1, 0);
+                typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid,
+                    new object[] { new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0) });
+                grid.CurrentCell = new DataGridCell(1, 1);
+                form.Close();
+                return Convert.ToString(table.Rows[1]["selected"]);
+            }
+        }
+
+        [Fact]
+        public void ACheckBoxColumnOfTextValuesWritesItsTrueValue()
+        {
+            Assert.Equal("1", ProgramDomain.Create<GridProbe>().TickTextValues());
         }
 
         [Fact]

@@ -1160,12 +1160,15 @@ namespace Pritelor.Next.Windows.Forms
 
 		/// <summary>
 		/// A bool column that reads and writes its own true and false values: Mono's reads a row's
-		/// value as checked only when it is true, and writes true or false.
+		/// value as checked only when it is true, and writes true or false. It stands in the grid
+		/// for the screen's column.
 		/// </summary>
 		private class ValueBoolColumn : DataGridBoolColumn
 		{
 			public ValueBoolColumn(DataGridBoolColumn column)
 			{
+				// The screen's column keeps the width the grid gives this one.
+				WidthChanged += delegate { column.Width = Width; };
 				MappingName = column.MappingName;
 				HeaderText = column.HeaderText;
 				Width = column.Width;
