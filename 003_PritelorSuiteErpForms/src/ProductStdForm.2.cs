@@ -903,13 +903,21 @@ namespace Pritelor.Suite.Erp.Forms {
 			LoadRelatedProducts();
 		}
 
-		/// <summary>A list's price is the suggested price it is saved with (SavePriceLists), until the list has one.</summary>
+		/// <summary>
+		/// A list's price is the suggested price it is saved with (SavePriceLists), until the list has one.
+		/// A new product's lists, out of reach until it is saved, are suggested its list price with no margin.
+		/// </summary>
 		private void TakeSuggestedPrices() {
 			if (DataTablePriceLists == null)
 				return;
+			string cost = mskTxtAdmnUnitaryCostExample.Text.Trim();
 			foreach (DataRow row in DataTablePriceLists.Rows)
-				if (row.RowState != DataRowState.Deleted && row["price_amt"].ToString() == "" && row["suggested_price"].ToString() != "")
-					row["price_amt"] = row["suggested_price"];
+				if (row.RowState != DataRowState.Deleted && row["price_amt"].ToString() == "") {
+					if (adding && row["suggested_price"].ToString() == "" && cost != "")
+						row["suggested_price"] = row["purchase_base_price"] = Convert.ToDecimal(cost);
+					if (row["suggested_price"].ToString() != "")
+						row["price_amt"] = row["suggested_price"];
+				}
 		}
 
 		private void AddProduct() {

@@ -27,7 +27,7 @@ namespace Pritelor.Suite.Tests.Screens.Products
         }
 
         [Fact]
-        public void ProductWithoutNameOrCategoryIsRefused()
+        public void ProductWithoutNameCategoryOrPricesIsRefusedAndTakesItsListPrice()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().ProductWithoutRequiredFields();
             Assert.True(failure == "", failure);
@@ -877,6 +877,20 @@ namespace Pritelor.Suite.Tests.Screens.Products
                     Call(screen, "btnAdmnSave_Click");
                     Assert.Equal("0", Scalar(db, "SELECT count(*) FROM products WHERE code = '" + code + "'"));
                     Assert.Equal("", Control(screen, "mskTxtAdmnProductID").Text);
+
+                    // Named and in a category, it still wants a price for its lists, which it
+                    // takes from its list price.
+                    Text(screen, "mskTxtAdmnName", "Agua mineral " + code);
+                    Select(screen, "cmbAdmnCategoryID", Scalar(db, "SELECT category_id FROM categories WHERE code = 'BEB'"));
+                    Call(screen, "btnAdmnSave_Click");
+                    Assert.Contains("Se debe asignar el precio a todas las listas de precio", messages.ToArray());
+                    Assert.Equal("0", Scalar(db, "SELECT count(*) FROM products WHERE code = '" + code + "'"));
+                    Text(screen, "mskTxtAdmnUnitaryCostExample", "12");
+                    Call(screen, "btnAdmnSave_Click");
+                    string id = Control(screen, "mskTxtAdmnProductID").Text;
+                    Assert.Equal(id, Scalar(db, "SELECT product_id FROM products WHERE code = '" + code + "'"));
+                    Assert.Equal(Scalar(db, "SELECT count(*) FROM prices WHERE COALESCE(deleted, 0) <> 1"),
+                        Scalar(db, "SELECT count(*) FROM price_lists WHERE price_amt = 12 AND product_id = " + id));
                     screen.Close();
                 });
             }
