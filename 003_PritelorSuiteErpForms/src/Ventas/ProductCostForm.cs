@@ -308,9 +308,9 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 			for(int i=0; i <DataTable.Rows.Count; i++)
 			{
 				if( AllChecked )
-					DataTable.Rows[i]["selected"]="0";
-				else
 					DataTable.Rows[i]["selected"]="1";
+				else
+					DataTable.Rows[i]["selected"]="0";
 			}
 			DataTable.AcceptChanges();
 		}

@@ -426,6 +426,17 @@ namespace Pritelor.Suite.Tests.Screens.Products
                     Form cost = Open(parent, "Pritelor.Suite.Erp.Forms.Ventas.SetLastPurchaseCostForm");
                     Call(cost, "btnUpdate_Click");
                     Assert.Equal(23.75m, Convert.ToDecimal(db.QueryScalar("SELECT purchase_base_price FROM products WHERE product_id = " + product)));
+
+                    // The costs' screen marks it, puts 20% on its cost and makes that its price in the new list.
+                    Form costs = Open(parent, "Pritelor.Suite.Erp.Forms.Ventas.ProductCostForm");
+                    Select(costs, "cmbPriceListID", list);
+                    Text(costs, "mskTxtProductID", product);
+                    Call(costs, "buttonSearch_Click");
+                    Call(costs, "btnCheckAll_Click");
+                    Text(costs, "mskTxtRecostPercent", "20");
+                    Call(costs, "btnRecost_Click");
+                    Call(costs, "btnApplyChanges_Click");
+                    Assert.Equal(28.5m, Convert.ToDecimal(db.QueryScalar("SELECT price_amt FROM price_lists WHERE price_list_id = " + list + " AND product_id = " + product)));
                 });
             }
 
