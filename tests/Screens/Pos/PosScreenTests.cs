@@ -8,6 +8,7 @@ using Pritelor.Suite.Security;
 using Pritelor.Suite.Tests.Pritelor;
 using Pritelor.Suite.Tests.Security;
 using Xunit;
+using SuiteForm = Pritelor.Suite.Forms.SuiteForm;
 
 namespace Pritelor.Suite.Tests.Screens.Pos
 {
@@ -15,76 +16,112 @@ namespace Pritelor.Suite.Tests.Screens.Pos
     /// The point of sale as the main form opens it (OpenForm: the type by its name, InitializeForm
     /// with the logged-in main form as parent): products read by code, the payment captured, the sale
     /// processed through its buttons' handlers, the dialogs it opens answered as a cashier would; the
-    /// result read from the database and the ticket written to the ticket printer's port (the file LPT1
-    /// of the current folder).
+    /// result read from the database, the ticket written to the ticket printer's port (the file LPT1
+    /// of the current folder) and the invoice's page images.
     /// </summary>
     [Collection("Session")]
     public class PosScreenTests
     {
-        [Fact]
-        public void ASaleByCodePaidInCashGivesChangeTakesTheStockAndPrintsTheTicket()
+        private static void Check(Func<ScreenProbe, string> job)
         {
-            string failure = ProgramDomain.Create<ScreenProbe>().CashSale();
+            string failure = job(ProgramDomain.Create<ScreenProbe>());
             Assert.True(failure == "", failure);
         }
 
         [Fact]
-        public void AnEmptySaleAndAPaymentBelowTheTotalAreRefused()
-        {
-            string failure = ProgramDomain.Create<ScreenProbe>().Refusals();
-            Assert.True(failure == "", failure);
-        }
+        public void ASaleByCodePaidInCashGivesChangeTakesTheStockAndPrintsTheTicket() { Check(p => p.CashSale()); }
 
         [Fact]
-        public void ACreditSaleWithinTheAvailableCreditChargesTheAccountAndOneBeyondItIsRefused()
-        {
-            string failure = ProgramDomain.Create<ScreenProbe>().CreditSale();
-            Assert.True(failure == "", failure);
-        }
+        public void AnEmptySaleAndAPaymentBelowTheTotalAreRefused() { Check(p => p.Refusals()); }
 
         [Fact]
-        public void TheSellerIsChosenAmongTheEmployeesThatSell()
-        {
-            string failure = ProgramDomain.Create<ScreenProbe>().Seller();
-            Assert.True(failure == "", failure);
-        }
+        public void ACreditSaleWithinTheAvailableCreditChargesTheAccountAndOneBeyondItIsRefused() { Check(p => p.CreditSale()); }
+
+        [Fact]
+        public void TheSellerIsChosenAmongTheEmployeesThatSell() { Check(p => p.Seller()); }
+
+        [Fact]
+        public void GoodsAreTransferredFromTheBranchWarehouseToThePointOfSales() { Check(p => p.Transfer()); }
+
+        [Fact]
+        public void ATransferBetweenTheSameWarehouseOrOfMoreThanTheStockIsRefused() { Check(p => p.TransferRefusals()); }
 
         public class ScreenProbe : MarshalByRefObject
         {
-            private static string Run(Action body)
+            private static readonly ArrayList helpers = new ArrayList();
+            private Dialogs dialogs;
+
+            private static DataHelper Connect()
             {
+                DataHelper helper = SessionProbe.Connect();
+                helpers.Add(helper);
+                return helper;
+            }
+
+            /// <summary>The tables the jobs write, kept aside before each and put back after it.</summary>
+            private static readonly string[] Written = { "charges", "customer_accounts", "daily_stock_value", "dispatch_order_lines",
+                "holded_combo_lines", "holded_combos", "holded_order_lines", "holded_orders", "inout_lines", "inouts", "order_lines",
+                "orders", "payment_lines", "point_of_sales", "pos_props", "sale_invoice_lines", "sale_invoices", "stock_lines",
+                "stock_order_lines", "supervisor_log", "sync_stock_lines", "ticket", "transaction_lines", "transactions", "transit_products" };
+
+            private string Run(Action body)
+            {
+                DataHelper keep = SessionProbe.Connect();
+                foreach (string table in Written)
+                    Assert.True(keep.Update("DROP TABLE IF EXISTS kept_" + table + "; CREATE TABLE kept_" + table + " AS SELECT * FROM " + table), table);
                 try
                 {
+                    dialogs = new Dialogs();
                     body();
                     return "";
                 }
                 catch (Exception ex)
                 {
                     Exception inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
-                    return inner.GetType().Name + ": " + inner.Message + "\n" + inner.StackTrace;
+                    return inner.GetType().Name + ": " + inner.Message + "\n" + inner.StackTrace
+                        + (dialogs == null ? "" : "\nmessages: " + string.Join(" | ", dialogs.Texts()));
+                }
+                finally
+                {
+                    // The screens, their parents and the sessions let go of their connections.
+                    if (dialogs != null)
+                        dialogs.Stop();
+                    foreach (Form form in new ArrayList(Application.OpenForms))
+                    {
+                        SuiteForm suite = form as SuiteForm;
+                        if (suite != null && suite.DataHelper != null)
+                            suite.DataHelper.Disconnect();
+                        form.Dispose();
+                    }
+                    foreach (DataHelper helper in helpers)
+                        helper.Disconnect();
+                    helpers.Clear();
+                    foreach (string table in Written)
+                        keep.Update("DELETE FROM " + table + "; INSERT INTO " + table + " SELECT * FROM kept_" + table + "; DROP TABLE kept_" + table);
+                    keep.Disconnect();
+                    Npgsql.NpgsqlConnection.ClearAllPools();
                 }
             }
 
-            private static global::Pritelor.Suite.Forms.SuiteForm Parent()
+            private static SuiteForm Parent()
             {
                 Session session = new Session();
-                session.DataHelper = SessionProbe.Connect();
+                session.DataHelper = Connect();
                 Assert.True(session.LoginLocal("admin", "admin"));
                 Assert.True(session.LoadSessionLocal());
                 session.Variables.Add("FullVer", 0);
-                global::Pritelor.Suite.Forms.SuiteForm parent = new global::Pritelor.Suite.Forms.SuiteForm();
+                SuiteForm parent = new SuiteForm();
                 parent.DataHelper = session.DataHelper;
                 parent.AppSession = session;
                 return parent;
             }
 
             /// <summary>The screen of that type opened from a logged-in parent, as OpenForm does, once started.</summary>
-            private static Form Open(string typeName)
+            private static SuiteForm Open(string typeName)
             {
-                global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
-                Type type = Type.GetType(typeName + ", Pritelor.Suite.Erp.Forms", true);
-                global::Pritelor.Suite.Forms.SuiteForm screen = (global::Pritelor.Suite.Forms.SuiteForm)Activator.CreateInstance(type);
-                screen.InitializeForm(parent);
+                Type type = Type.GetType("Pritelor.Suite.Erp.Forms." + typeName + ", Pritelor.Suite.Erp.Forms", true);
+                SuiteForm screen = (SuiteForm)Activator.CreateInstance(type);
+                screen.InitializeForm(Parent());
                 for (int i = 0; i < 50 && screen.AppSession == null; i++)
                     Application.DoEvents();
                 Assert.NotNull(screen.AppSession);
@@ -102,51 +139,115 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                 throw new MissingFieldException(target.GetType().Name, name);
             }
 
+            private static void Set(object target, string name, string text)
+            {
+                ((Control)Field(target, name)).Text = text;
+            }
+
             private static object Call(object target, string method, params object[] args)
             {
-                MethodInfo info = target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                MethodInfo info = null;
+                for (Type type = target.GetType(); info == null && type != null; type = type.BaseType)
+                    info = type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
                 if (args.Length == 0 && info.GetParameters().Length == 2)
                     args = new object[] { null, EventArgs.Empty };
                 return info.Invoke(target, args);
             }
 
             /// <summary>
-            /// Answers the point of sale's dialogs from a timer of their loop, as a cashier would: the
-            /// seller (the first one listed) is accepted, a message is read and accepted. Returns the
-            /// messages' texts.
+            /// Answers the dialogs the screens open, from a timer of their loop, as a cashier would:
+            /// a dialog given a step gets it (posted to its own loop); else the seller (the last one
+            /// listed) is accepted and any message read and accepted (Yes or OK).
             /// </summary>
-            private static ArrayList Answer()
+            private class Dialogs
             {
-                ArrayList texts = new ArrayList();
-                Timer timer = new Timer();
-                timer.Interval = 200;
-                timer.Tick += delegate
+                private readonly ArrayList texts = new ArrayList();
+                private readonly Hashtable steps = new Hashtable();
+                private readonly ArrayList handled = new ArrayList();
+                private readonly Timer timer = new Timer();
+
+                public Dialogs()
+                {
+                    timer.Interval = 150;
+                    timer.Tick += Tick;
+                    timer.Start();
+                }
+
+                public void On(string type, Action<Form> step)
+                {
+                    if (!steps.Contains(type))
+                        steps[type] = new Queue();
+                    ((Queue)steps[type]).Enqueue(step);
+                }
+
+                public string[] Texts()
+                {
+                    return (string[])texts.ToArray(typeof(string));
+                }
+
+                public bool Saw(string text)
+                {
+                    foreach (string seen in texts)
+                        if (seen.Contains(text))
+                            return true;
+                    return false;
+                }
+
+                public void Stop()
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                }
+
+                private void Tick(object sender, EventArgs e)
                 {
                     foreach (Form form in new ArrayList(Application.OpenForms))
                     {
-                        if (!form.Modal || !form.Visible)
+                        if (!form.Visible || form.IsDisposed || handled.Contains(form))
                             continue;
                         string name = form.GetType().Name;
-                        if (name == "POSSellerForm")
+                        Queue queue = (Queue)steps[name];
+                        if (queue != null && queue.Count > 0)
                         {
-                            ComboBox sellers = (ComboBox)Field(form, "cmbSeller");
-                            sellers.SelectedIndex = sellers.Items.Count - 1;
-                            Call(form, "butAccept_Click");
+                            Action<Form> step = (Action<Form>)queue.Dequeue();
+                            handled.Add(form);
+                            form.BeginInvoke((MethodInvoker)delegate { step(form); });
+                        }
+                        else if (name == "MessageBoxForm")
+                        {
+                            texts.Add((string)Field(form, "msgbox_text"));
+                            handled.Add(form);
+                            Reply(form, DialogResult.Yes);
                         }
                         else if (name == "POSMessageBox")
                         {
-                            texts.Add(form.GetType().GetProperty("Label").GetValue(form, null));
+                            texts.Add((string)form.GetType().GetProperty("Label").GetValue(form, null));
                             form.Close();
                         }
-                        else
+                        else if (name == "POSSellerForm")
+                        {
+                            ComboBox sellers = (ComboBox)Field(form, "cmbSeller");
+                            sellers.SelectedIndex = sellers.Items.Count - 1;
+                            handled.Add(form);
+                            Call(form, "butAccept_Click");
+                        }
+                        else if (form.Modal)
                         {
                             texts.Add(name + ": " + form.Text);
                             form.Close();
                         }
                     }
-                };
-                timer.Start();
-                return texts;
+                }
+
+                /// <summary>Clicks the message box's button of that answer (Yes, else OK).</summary>
+                public static void Reply(Form box, DialogResult answer)
+                {
+                    Button chosen = null;
+                    foreach (Button button in (Button[])Field(box, "buttons"))
+                        if (button != null && (button.DialogResult == answer || (chosen == null && button.DialogResult == DialogResult.OK)))
+                            chosen = button;
+                    box.BeginInvoke((MethodInvoker)delegate { chosen.PerformClick(); });
+                }
             }
 
             private static decimal Scalar(DataHelper db, string sql)
@@ -178,40 +279,55 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                 Call(screen, "butPanelPayAccept_Click");
             }
 
-            private static void Close(Form screen)
+            /// <summary>A sale of the codes at the point of sale, paid in cash with that amount; its order.</summary>
+            private int Sale(DataHelper db, string amount, params string[] codes)
             {
+                int last = (int)Scalar(db, "SELECT COALESCE(max(order_id), 0) FROM orders");
+                Form screen = Open("POSMainForm");
+                Read(screen, codes);
+                Pay(screen, 1, amount, "");
+                Call(screen, "butProcessOrder_Click");
                 screen.Dispose();
+                int order = (int)Scalar(db, "SELECT COALESCE(max(order_id), 0) FROM orders");
+                Assert.True(order > last, "no order saved: " + string.Join(" | ", dialogs.Texts()));
+                return order;
+            }
+
+            private static string Ticket()
+            {
+                string ticket = Path.Combine(Environment.CurrentDirectory, "LPT1");
+                return File.Exists(ticket) ? File.ReadAllText(ticket) : "";
             }
 
             public string CashSale()
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
-                    string ticket = Path.Combine(Environment.CurrentDirectory, "LPT1");
-                    File.Delete(ticket);
+                    DataHelper db = Connect();
+                    // The store's ticket as the seed sets it (rows 9 to 18: each amount printed), where none is set
+                    db.Update("INSERT INTO ticket (ticket_id, row_id, store_id, name, activated, deleted) SELECT 5800 + r, r, 1, CASE WHEN r >= 9 THEN 'True' ELSE '' END, 1, 0"
+                        + " FROM generate_series(1, 18) r WHERE NOT EXISTS (SELECT 1 FROM ticket WHERE store_id = 1)");
+                    File.Delete(Path.Combine(Environment.CurrentDirectory, "LPT1"));
                     decimal coffee = Scalar(db, "SELECT sum(quantity) FROM stock_lines WHERE product_id = 5801 AND wrhs_id = 1");
                     decimal bread = Scalar(db, "SELECT sum(quantity) FROM stock_lines WHERE product_id = 5805 AND wrhs_id = 1");
                     int last = (int)Scalar(db, "SELECT COALESCE(max(order_id), 0) FROM orders");
 
-                    ArrayList texts = Answer();
-                    Form screen = Open("Pritelor.Suite.Erp.Forms.POSMainForm");
+                    Form screen = Open("POSMainForm");
                     Read(screen, "PV-001", "2*PV-005");
                     Pay(screen, 1, "100", "");
                     Assert.Contains("43.20", ((Control)Field(screen, "lblChangeDue")).Text);
                     Call(screen, "butProcessOrder_Click");
-                    string error = ((global::Pritelor.Suite.Forms.SuiteForm)screen).DataHelper.exception.Message;
-                    Close(screen);
+                    screen.Dispose();
 
                     int order = (int)Scalar(db, "SELECT max(order_id) FROM orders");
-                    Assert.True(order > last, "no order saved: " + string.Join(" | ", (string[])texts.ToArray(typeof(string))) + " " + error);
+                    Assert.True(order > last, "no order saved");
                     Assert.Equal(56.80m, Scalar(db, "SELECT grand_total FROM orders WHERE order_id = " + order));
                     Assert.Equal(1m, Scalar(db, "SELECT sales_rep_id FROM orders WHERE order_id = " + order));
                     Assert.Equal(56.80m, Scalar(db, "SELECT sum(grand_total) FROM payment_lines WHERE order_id = " + order + " AND payment_type_id = 1"));
                     Assert.Equal(coffee - 1, Scalar(db, "SELECT sum(quantity) FROM stock_lines WHERE product_id = 5801 AND wrhs_id = 1"));
                     Assert.Equal(bread - 2, Scalar(db, "SELECT sum(quantity) FROM stock_lines WHERE product_id = 5805 AND wrhs_id = 1"));
-                    Assert.Contains(texts.ToArray(), t => t.ToString().Contains("43.20"));
-                    string printed = File.ReadAllText(ticket);
+                    Assert.True(dialogs.Saw("43.20"));
+                    string printed = Ticket();
                     Assert.Contains("Total", printed);
                     Assert.Contains("56.80", printed);
                     Assert.Contains("CINCUENTA Y SEIS PESOS 80/100 M.N.", printed);
@@ -222,10 +338,9 @@ namespace Pritelor.Suite.Tests.Screens.Pos
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Connect();
                     decimal orders = Scalar(db, "SELECT count(*) FROM orders");
-                    ArrayList texts = Answer();
-                    Form screen = Open("Pritelor.Suite.Erp.Forms.POSMainForm");
+                    Form screen = Open("POSMainForm");
 
                     // Nothing read: the sale is not processed
                     Assert.False((bool)Call(screen, "ProcessSale"));
@@ -234,7 +349,7 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                     Read(screen, "PV-001");
                     Pay(screen, 1, "20", "");
                     Assert.False((bool)Call(screen, "ProcessSale"));
-                    Close(screen);
+                    screen.Dispose();
                     Assert.Equal(orders, Scalar(db, "SELECT count(*) FROM orders"));
                 });
             }
@@ -243,25 +358,24 @@ namespace Pritelor.Suite.Tests.Screens.Pos
             {
                 return Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Connect();
                     decimal available = Scalar(db, "SELECT available_credit FROM customer_accounts WHERE code = 'CTA-5801'");
                     decimal orders = Scalar(db, "SELECT count(*) FROM orders");
 
                     // Beyond the available credit: refused, nothing charged
-                    ArrayList texts = Answer();
-                    Form screen = Open("Pritelor.Suite.Erp.Forms.POSMainForm");
+                    Form screen = Open("POSMainForm");
                     Read(screen, (int)(available / 29m + 1) + "*PV-001");
                     Pay(screen, 2, ((int)(available / 29m + 1) * 29).ToString(), "CTA-5801");
-                    Assert.Contains("El crédito es insuficiente", texts.ToArray());
-                    Close(screen);
+                    Assert.True(dialogs.Saw("El crédito es insuficiente"));
+                    screen.Dispose();
                     Assert.Equal(orders, Scalar(db, "SELECT count(*) FROM orders"));
 
                     // Within it: the sale is charged to the account
-                    screen = Open("Pritelor.Suite.Erp.Forms.POSMainForm");
+                    screen = Open("POSMainForm");
                     Read(screen, "PV-001");
                     Pay(screen, 2, "29", "CTA-5801");
                     Call(screen, "butProcessOrder_Click");
-                    Close(screen);
+                    screen.Dispose();
                     int order = (int)Scalar(db, "SELECT max(order_id) FROM orders");
                     Assert.Equal(29m, Scalar(db, "SELECT sum(grand_total) FROM payment_lines WHERE order_id = " + order + " AND payment_type_id = 2"));
                     Assert.Equal(available - 29m, Scalar(db, "SELECT available_credit FROM customer_accounts WHERE code = 'CTA-5801'"));
@@ -272,9 +386,9 @@ namespace Pritelor.Suite.Tests.Screens.Pos
             {
                 return Run(delegate
                 {
-                    global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                    SuiteForm parent = Parent();
                     Type type = Type.GetType("Pritelor.Suite.Erp.Forms.POSSellerForm, Pritelor.Suite.Erp.Forms", true);
-                    global::Pritelor.Suite.Forms.SuiteForm form = (global::Pritelor.Suite.Forms.SuiteForm)Activator.CreateInstance(type);
+                    SuiteForm form = (SuiteForm)Activator.CreateInstance(type);
                     form.ParentForm = parent;
                     form.DataHelper = parent.DataHelper;
                     Call(form, "POSSellerForm_Load");
@@ -282,7 +396,6 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                     Assert.Equal(2, sellers.Items.Count);
 
                     // "Seleccione" (-1) is refused while a seller is forced
-                    ArrayList texts = Answer();
                     sellers.SelectedIndex = 0;
                     Call(form, "butAccept_Click");
                     Assert.Equal(-1, (int)Field(form, "sellerID"));
@@ -292,6 +405,72 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                     Assert.Equal(1, (int)Field(form, "sellerID"));
                     Assert.Equal("Administrador", (string)Field(form, "sellerName"));
                     form.Dispose();
+                });
+            }
+
+            /// <summary>The transfer as the point of sale's option 2 opens it, its steps given.</summary>
+            private void Transfer(Action<Form> steps)
+            {
+                dialogs.On("POSTransferForm", steps);
+                Form screen = Open("POSMainForm");
+                Call(screen, "ShiftEmployee", null, EventArgs.Empty);
+                screen.Dispose();
+            }
+
+            public string Transfer()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    File.Delete(Path.Combine(Environment.CurrentDirectory, "LPT1"));
+                    decimal branch = Scalar(db, "SELECT sum(quantity) FROM stock_lines WHERE product_id = 5806 AND wrhs_id = 2");
+                    decimal store = Scalar(db, "SELECT sum(quantity) FROM stock_lines WHERE product_id = 5806 AND wrhs_id = 1");
+
+                    Transfer(delegate (Form form)
+                    {
+                        Set(form, "mskProdCode", "PV-006");
+                        Call(form, "butAcceptProd_Click");
+                        Assert.Equal("Té verde", ((Control)Field(form, "lblProduct")).Text);
+                        Set(form, "mskQuantity", "4");
+                        Call(form, "butAccept_Click");
+                    });
+
+                    Assert.True(dialogs.Saw("La transferencia ha sido ejecutada"), string.Join(" | ", dialogs.Texts()));
+                    Assert.Equal(branch - 4, Scalar(db, "SELECT sum(quantity) FROM stock_lines WHERE product_id = 5806 AND wrhs_id = 2"));
+                    Assert.Equal(store + 4, Scalar(db, "SELECT sum(quantity) FROM stock_lines WHERE product_id = 5806 AND wrhs_id = 1"));
+                    int transfer = (int)Scalar(db, "SELECT max(transac_id) FROM transactions");
+                    Assert.Equal(1m, Scalar(db, "SELECT processed::int FROM transactions WHERE transac_id = " + transfer));
+                    Assert.Equal(2m, Scalar(db, "SELECT count(*) FROM inouts WHERE iodoc_code = (SELECT code FROM transactions WHERE transac_id = " + transfer + ")"));
+                    string printed = Ticket();
+                    Assert.Contains("Transferencia de Inventario", printed);
+                    Assert.Contains("Cantidad: 4", printed);
+                });
+            }
+
+            public string TransferRefusals()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    decimal transfers = Scalar(db, "SELECT count(*) FROM transactions");
+                    Transfer(delegate (Form form)
+                    {
+                        Set(form, "mskProdCode", "PV-006");
+                        Call(form, "butAcceptProd_Click");
+                        Set(form, "mskQuantity", "1000");
+                        Call(form, "butAccept_Click");
+                        ComboBox destination = (ComboBox)Field(form, "cmbWrhsDest");
+                        destination.SelectedValue = ((ComboBox)Field(form, "cmbWrhsOrig")).SelectedValue;
+                        Set(form, "mskQuantity", "1");
+                        Call(form, "butAccept_Click");
+                        Set(form, "mskProdCode", "NO-EXISTE");
+                        Call(form, "butAcceptProd_Click");
+                        form.Close();
+                    });
+                    Assert.True(dialogs.Saw("La cantidad a transferir es menor a la disponible en almacén"), string.Join(" | ", dialogs.Texts()));
+                    Assert.True(dialogs.Saw("Favor de seleccionar distintos almacenes"));
+                    Assert.True(dialogs.Saw("No se encuentra el artículo con el código ingresado"));
+                    Assert.Equal(transfers, Scalar(db, "SELECT count(*) FROM transactions"));
                 });
             }
         }
