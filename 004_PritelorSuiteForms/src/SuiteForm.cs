@@ -401,12 +401,33 @@ namespace Pritelor.Suite.Forms
 
 		#endregion
 
+		private bool closingDialog;
+
+		/// <summary>
+		/// A dialog hidden or disposed while it is shown (by its own button) is closed instead (and
+		/// disposed as its ShowDialog returns): Mono enables again the forms its modal loop disabled
+		/// only then, and a dialog disposed at once left that loop waiting for good.
+		/// </summary>
+		protected override void SetVisibleCore(bool value)
+		{
+			if (!value && Modal && !closingDialog)
+			{
+				closingDialog = true;
+				Close();
+				closingDialog = false;
+				if (!Visible)
+					return;
+			}
+			base.SetVisibleCore(value);
+		}
+
 		protected override void Dispose( bool disposing )
 		{
-			// A dialog disposed while it is shown (by its own button) is closed first: Mono ends its
-			// modal loop then, and only then enables again the forms it disabled.
 			if (disposing && Modal)
+			{
 				Close();
+				return;
+			}
 
             // The Status is set on both the disposing and finalizer paths, for whichever helper
             // instances are still held.
