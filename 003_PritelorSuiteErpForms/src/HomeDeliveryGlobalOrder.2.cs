@@ -1165,7 +1165,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.lblCommandNum.Size = new System.Drawing.Size(97, 14);
             this.lblCommandNum.TabIndex = 3;
             this.lblCommandNum.Text = "No. Comanda:";
-            this.lblCommandNum.Visible = false;
+            this.lblCommandNum.Visible = true;
             // 
             // mskTxtCommandNum
             // 
@@ -1184,7 +1184,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.mskTxtCommandNum.RangeValidator = false;
             this.mskTxtCommandNum.Size = new System.Drawing.Size(128, 22);
             this.mskTxtCommandNum.TabIndex = 1;
-            this.mskTxtCommandNum.Visible = false;
+            this.mskTxtCommandNum.Visible = true;
             this.mskTxtCommandNum.Enter += new System.EventHandler(this.mskTxtCommandNum_Enter);
             this.mskTxtCommandNum.Leave += new System.EventHandler(this.mskTxtCommandNum_Leave);
             // 
