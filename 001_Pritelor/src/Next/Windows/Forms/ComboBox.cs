@@ -14,6 +14,21 @@ namespace Pritelor.Next.Windows.Forms
 		}
 
 		/// <summary>
+		/// The height of the list's items. Drawn by the control, they are as high as its font, as
+		/// the framework draws them; Mono drew the list's items blank under the height the screens'
+		/// designers write (13).
+		/// </summary>
+		public new int ItemHeight
+		{
+			get { return base.ItemHeight; }
+			set
+			{
+				if (DrawMode != System.Windows.Forms.DrawMode.Normal)
+					base.ItemHeight = value;
+			}
+		}
+
+		/// <summary>
 		/// The value of the item selected. A value of another type than the list's values (an
 		/// integer, where SqlHelper fills the values as text) selects the item whose value has the
 		/// same text, as the framework's data views find it; Mono's list compares the types too.
