@@ -669,6 +669,8 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                     Assert.Equal(220.4m, Held(account));
                     SuiteForm screen = AccountScreen(account);
                     Assert.Equal(3, Table(Field(screen, "dgdOrders")).Rows.Count);
+                    Assert.Equal("Agua de horchata,Enchiladas verdes,Sopa de tortilla",
+                        string.Join(",", Table(Field(screen, "dgdAccounts")).Rows.Cast<DataRow>().Select(r => r["name"].ToString())));
                     Call(screen, "lblBtnAccDiscount_Click");
                     SuiteForm discount = Open("ActiveAccDiscountSelect", screen);
                     Key(discount, "mskDiscAmt", "10");
