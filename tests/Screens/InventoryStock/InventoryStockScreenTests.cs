@@ -282,8 +282,10 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     DataHelper db = Connect();
                     ArrayList messages = AnswerMessages();
                     db.Update("UPDATE stock_lines SET quantity = 0 WHERE wrhs_id = 1 AND product_id = (SELECT product_id FROM products WHERE code = 'CMP-003')");
-                    // The processes take their supplies from the warehouse's default place (-2).
+                    // The processes take their supplies from the warehouse's default place (-2), and
+                    // offer only those: the rods of place 1 are not listed.
                     PutStock(db, "CMP-003", 10, 2m, -2);
+                    PutStock(db, "CMP-003", 3, 2m, 1);
                     decimal wire = StockOf(db, "CMP-004", 2);
                     global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
                     Form screen = Open(parent, "ProcessStdForm");
@@ -302,7 +304,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     Text(screen, "mskQtyProd", "2");
                     Call(screen, "btnSave_Click");
                     string all = string.Join(" | ", messages.ToArray());
-                    Assert.True(6 == StockOf(db, "CMP-003", 1), all);
+                    Assert.True(9 == StockOf(db, "CMP-003", 1), all);
                     Assert.True(wire + 2 == StockOf(db, "CMP-004", 2), all);
                     screen.Close();
                 });
