@@ -16,7 +16,7 @@ INSERT INTO menu_items (acc_tree_node_id, type, label, url, image) VALUES
   ('1504', 2, 'Transferencias', 'OpenForm|s:Pritelor.Suite.Erp.Forms.TransactionStdForm', NULL),
   ('1505', 2, 'Productos en tránsito', 'OpenForm|s:Pritelor.Suite.Erp.Forms.TransitProductSearchForm', NULL),
   ('1506', 2, 'Reporte de transferencias', 'OpenForm|s:Pritelor.Suite.Erp.Forms.TransactionReportForm', NULL),
-  ('1507', 2, 'Transferencias por almacén', 'OpenForm|s:Pritelor.Suite.Erp.Forms.Reportes.TransactionsReport', NULL),
+  ('1507', 2, 'Reporte de transacciones', 'OpenForm|s:Pritelor.Suite.Erp.Forms.Reportes.TransactionsReport', NULL),
   ('1508', 2, 'Números de serie', 'OpenForm|s:Pritelor.Suite.Erp.Forms.SerialNoStdForm', NULL);
 INSERT INTO group_tree_nodes (acc_tree_node_id, ugroup_id, permissions, activated, deleted, created, updated)
   SELECT n, ugroup_id, '255', 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP
