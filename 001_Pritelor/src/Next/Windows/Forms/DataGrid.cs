@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Pritelor.Api.Database;
@@ -1175,15 +1176,28 @@ namespace Pritelor.Next.Windows.Forms
 				TrueValue = column.TrueValue;
 				FalseValue = column.FalseValue;
 				NullValue = column.NullValue;
+				// Mono's column starts as if its row 0 were being edited (editing_row 0), and paints
+				// that row with the empty edit state, unticked: it starts with no row edited.
+				FieldInfo editing = typeof(DataGridBoolColumn).GetField("editing_row", BindingFlags.NonPublic | BindingFlags.Instance);
+				if (editing != null)
+					editing.SetValue(this, -1);
 			}
 
-			/// <summary>The row's value; read through CheckBoxValues (true or false), the column's own value for it.</summary>
+			/// <summary>
+			/// The row's value as the column's TrueValue or FalseValue when it holds either (by its text:
+			/// a smallint 1 is "1"), or true or false read through CheckBoxValues.
+			/// </summary>
 			protected override object GetColumnValueAtRow(CurrencyManager source, int rowNum)
 			{
 				if (PropertyDescriptor == null)
 					return base.GetColumnValueAtRow(source, rowNum);
 				object value = PropertyDescriptor.GetValue(source.List[rowNum]);
-				return value is bool ? ((bool)value ? TrueValue : FalseValue) : value;
+				if (value is bool)
+					return (bool)value ? TrueValue : FalseValue;
+				string text = Convert.ToString(value, CultureInfo.InvariantCulture);
+				if (text == Convert.ToString(TrueValue, CultureInfo.InvariantCulture))
+					return TrueValue;
+				return text == Convert.ToString(FalseValue, CultureInfo.InvariantCulture) ? FalseValue : value;
 			}
 
 			protected override void SetColumnValueAtRow(CurrencyManager source, int rowNum, object value)
