@@ -42,7 +42,7 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
         }
 
         [Fact]
-        public void PreOrderTakesEachProductFromItsCheapestSupplier()
+        public void PreOrderTakesEachProductFromItsCheapestSupplierAndIsAuthorisedIntoOrders()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().PreOrder();
             Assert.True(failure == "", failure);
@@ -76,18 +76,46 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void QuotationsAreAskedAnsweredComparedAndTheWinnerOrdered()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Quotation();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void ReplenishmentListsTheStockBesideTheLevels()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Replenishment();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void OrderPartlyReceivedIsPartlyReceived()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Reception();
+            Assert.True(failure == "", failure);
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             /// <summary>The rows a job adds (key column of each table, rows above its highest key when the job started), deleted in this order.</summary>
             private static readonly string[] Added = {
                 "notifications.notification_id", "workflow_history.wrk_flw_id", "workflow_parameters.wrk_flw_id", "workflows.wrk_flw_id",
+                "sync_stock_lines.sync_stockln_id", "stock_lines.stockln_id", "inout_totals.inout_id", "inout_lines.inout_id", "inouts.inout_id",
                 "pch_order_lines.pch_order_id", "pch_orders.pch_order_id", "purchases.purchase_id", "preporder_lines.preporder_id", "preporders.preporder_id",
+                "quotation_lines.quotation_id", "quotations.quotation_id", "quotation_processes.qt_proc_id",
                 "requisition_lines.requisition_id", "requisitions.requisition_id" };
+
+            /// <summary>The tables a job changes in place (an order's monthly purchases, the prices an order updates), put back as they were.</summary>
+            private static readonly string[] Kept = { "monthly_sales_purchases", "supplier_product_price" };
 
             /// <summary>Runs the job and deletes the rows it added, whatever its end.</summary>
             private static string Run(Action body)
             {
                 DataHelper db = SessionProbe.Connect();
+                foreach (string table in Kept)
+                    Assert.True(db.Update("CREATE TEMP TABLE kept_" + table + " AS SELECT * FROM " + table));
                 long[] highest = new long[Added.Length];
                 for (int i = 0; i < Added.Length; i++)
                     highest[i] = Convert.ToInt64(db.QueryScalar("SELECT COALESCE(max(" + Added[i].Split('.')[1] + "), 0) FROM " + Added[i].Split('.')[0]));
@@ -105,6 +133,8 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                 {
                     for (int i = 0; i < Added.Length; i++)
                         db.Update("DELETE FROM " + Added[i].Split('.')[0] + " WHERE " + Added[i].Split('.')[1] + " > " + highest[i]);
+                    foreach (string table in Kept)
+                        db.Update("DELETE FROM " + table + "; INSERT INTO " + table + " SELECT * FROM kept_" + table + "; DROP TABLE kept_" + table);
                     db.Disconnect();
                 }
             }
@@ -274,7 +304,8 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                     AnswerMessages();
                     using (ProgramRun.StartNotifier())
                     {
-                        Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.Compras.PrePurchaseOrderStdForm");
+                        global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                        Form screen = Open(parent, "Pritelor.Suite.Erp.Forms.Compras.PrePurchaseOrderStdForm");
                         Assert.False((bool)Call(screen, "SavePrePurchaseOrder"));
                         Assert.True((bool)Call(screen, "AddProduct", "CMP-003", 4.0));
                         Assert.True((bool)Call(screen, "AddProduct", "cmp-001", 100.0));
@@ -291,9 +322,17 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                         Assert.Equal("Aceros del Norte", lines.Rows[1]["name"]);
                         Assert.Equal(2, Convert.ToInt32(lines.Rows[0]["status"]));
                         Assert.Equal(100 * 1.40m + 4 * 92m, Convert.ToDecimal(lines.Rows[0]["grand_total"]));
-                        Assert.NotEqual("", Convert.ToString(db.QueryScalar("SELECT w.wrk_flw_id FROM workflows w JOIN workflow_parameters p ON p.wrk_flw_id = w.wrk_flw_id " +
-                            "WHERE w.process_id = 41 AND p.name = 'local_code' AND p.value = '" + code + "'")));
+                        string workFlow = Convert.ToString(db.QueryScalar("SELECT w.wrk_flw_id FROM workflows w JOIN workflow_parameters p ON p.wrk_flw_id = w.wrk_flw_id " +
+                            "WHERE w.process_id = 41 AND p.name = 'local_code' AND p.value = '" + code + "'"));
+                        Assert.NotEqual("", workFlow);
                         screen.Close();
+
+                        // Authorised, it makes one order for each supplier of its lines.
+                        string before = Convert.ToString(db.QueryScalar("SELECT COALESCE(max(pch_order_id), 0) FROM pch_orders"));
+                        Decide(parent, "Flujo.PrePOAuthForm", workFlow, true);
+                        Assert.Equal("4", Convert.ToString(db.QueryScalar("SELECT status FROM preporders WHERE code = '" + code + "'")));
+                        Assert.Equal("Aceros del Norte:4|Tornillería Central:100", Convert.ToString(db.QueryScalar("SELECT string_agg(bp.name || ':' || l.qty_ordered::int, '|' ORDER BY bp.name) " +
+                            "FROM pch_orders o JOIN pch_order_lines l ON l.pch_order_id = o.pch_order_id JOIN business_partners bp ON bp.bpartner_id = o.bpartner_id WHERE o.pch_order_id > " + before)));
                     }
                 });
             }
@@ -412,6 +451,131 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                         Assert.Equal(purchase + "|1", Convert.ToString(db.QueryScalar("SELECT purchase_id || '|' || is_assigned FROM pch_orders WHERE pch_order_id = " + order)));
                         Assert.Equal(1, ((DataTable)Field(orders, "dtAddedPO")).Rows.Count);
                         screen.Close();
+                    }
+                });
+            }
+            /// <summary>The quotation wizard, once shown, given every supplier of the requisition's brand and applied.</summary>
+            private static void AskEverySupplier()
+            {
+                Timer timer = new Timer();
+                timer.Interval = 200;
+                bool done = false;
+                timer.Tick += delegate
+                {
+                    foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                        if (!done && form.GetType().Name == "ReqToQtnWzdForm" && form.Visible)
+                        {
+                            done = true;
+                            object brands = Field(form, "reqSupBrands");
+                            ((ListBox)Field(brands, "lbxBrands")).SelectedIndex = 0;
+                            ListBox available = (ListBox)Field(brands, "lbxSupAvailiables");
+                            while (available.Items.Count > 0)
+                            {
+                                available.SelectedIndex = 0;
+                                Call(brands, "buttonAddOne_Click");
+                            }
+                            Call(form, "buttonApply_Click");
+                        }
+                };
+                timer.Start();
+            }
+
+            public string Quotation()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages();
+                    AskEverySupplier();
+                    Form screen = RequisitionOf(Parent(), 12);
+                    Assert.True((bool)Call(screen, "SaveRequisition"));
+                    Call(screen, "btnQuote_Click");
+                    object header = Field(screen, "reqHeader");
+                    string id = Convert.ToString(header.GetType().GetProperty("requisition_id").GetValue(header, null));
+                    Assert.Equal("2", Convert.ToString(db.QueryScalar("SELECT count(*) FROM quotations q JOIN quotation_processes p ON p.local_code = q.qt_proc_local_code WHERE p.requisition_id = " + id)));
+
+                    // The process's type (Nacional) and currency (Peso mexicano) applied, each supplier's answer entered and closed.
+                    object process = Field(screen, "quoteProcess");
+                    ((global::Pritelor.Next.Windows.Forms.ComboBox)Field(process, "cmbType")).SelectedValue = "1";
+                    ((global::Pritelor.Next.Windows.Forms.ComboBox)Field(process, "cmbCurrency")).SelectedValue = "1";
+                    Call(process, "buttonApply_Click");
+                    DataTable quotations = Table(Field(screen, "dgdQuotations"));
+                    Assert.Equal(2, quotations.Rows.Count);
+                    object answer = Field(screen, "reqQuotation");
+                    string processCode = Convert.ToString(Field(screen, "processLocalCode"));
+                    foreach (DataRow quotation in quotations.Rows)
+                    {
+                        Call(answer, "LoadQuotation", processCode, quotation["local_code"].ToString());
+                        DataTable lines = (DataTable)Field(answer, "dtQtnDetail");
+                        Assert.Equal(1, lines.Rows.Count);
+                        lines.Rows[0]["min_qty_by_sup"] = 5;
+                        lines.Rows[0]["unitary_price"] = quotation["name"].ToString() == "Tornillería Central" ? 88 : 90;
+                        lines.Rows[0]["is_quoted"] = "1";
+                        Call(answer, "buttonClose_Click");
+                    }
+                    Assert.Equal("2", Convert.ToString(db.QueryScalar("SELECT count(*) FROM quotation_lines WHERE is_quoted = 1 AND qtn_local_code IN ('" +
+                        quotations.Rows[0]["local_code"] + "', '" + quotations.Rows[1]["local_code"] + "')")));
+
+                    // The matrix compares them; the cheaper one ticked becomes the order.
+                    object matrix = Field(screen, "quotationMatrix");
+                    Assert.True((bool)Call(matrix, "LoadMatrix", processCode));
+                    foreach (global::Pritelor.Next.Windows.Forms.MatrixColumn column in ((global::Pritelor.Next.Windows.Forms.Matrix)Field(matrix, "mtxQuotes")).Columns)
+                        if (column.ColumnHeaderTitle == "Tornillería Central")
+                            ((global::Pritelor.Next.Windows.Forms.MatrixCellCheckBox)column.MatrixCells[0]).Checked = true;
+                    Call(matrix, "buttonGenPO_Click");
+                    Assert.Equal("Tornillería Central|12|88.00", Convert.ToString(db.QueryScalar("SELECT bp.name || '|' || l.qty_ordered::int || '|' || l.price_actual::numeric(10,2) " +
+                        "FROM pch_orders o JOIN pch_order_lines l ON l.pch_order_id = o.pch_order_id JOIN business_partners bp ON bp.bpartner_id = o.bpartner_id " +
+                        "WHERE o.pch_order_id > (SELECT COALESCE(max(pch_order_id), 0) FROM pch_orders WHERE created < (SELECT created FROM requisitions WHERE requisition_id = " + id + "))")));
+                    screen.Close();
+                });
+            }
+            public string Replenishment()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages();
+                    Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.ReplenishStdForm");
+                    Call(screen, "buttonSearch_Click");
+                    DataRow[] found = Table(Field(screen, "dataGridResult")).Select("product_code = 'CMP-001' AND wrhs_id = 1");
+                    Assert.Equal(1, found.Length);
+                    decimal stock = Convert.ToDecimal(db.QueryScalar("SELECT COALESCE(sum(quantity), 0) FROM stock_lines WHERE product_id = 5 AND wrhs_id = 1 AND COALESCE(deleted, 0) = 0"));
+                    Assert.Equal(stock, Convert.ToDecimal(found[0]["qty"]));
+                    Assert.True(stock < Convert.ToDecimal(found[0]["level_min"]), "CMP-001 below its minimum");
+                    screen.Close();
+                });
+            }
+            /// <summary>4 of the 10 pieces of an authorised order received on the entries screen (the order's code as its document).</summary>
+            public string Reception()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages("correo", "No", "imprimir", "No", "Imprimir", "No");
+                    using (ProgramRun.StartNotifier())
+                    {
+                        global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                        OrderOf(parent, 10).Close();
+                        DataTable order = new DataTable();
+                        Assert.True(db.Query("SELECT pch_order_id, code FROM pch_orders ORDER BY pch_order_id DESC LIMIT 1"));
+                        order = db.DataTable;
+                        Decide(parent, "POrderAuthForm", Convert.ToString(db.QueryScalar("SELECT max(wrk_flw_id) FROM workflows WHERE process_id = 42")), true);
+                        string stock = "SELECT COALESCE(sum(quantity), 0)::int FROM stock_lines WHERE product_id = 7 AND wrhs_id = 1 AND COALESCE(deleted, 0) = 0";
+                        int before = Convert.ToInt32(db.QueryScalar(stock));
+
+                        Form entry = Open(parent, "Pritelor.Suite.Erp.Forms.AdvInStdForm");
+                        Call(entry, "buttonAdd_Click");
+                        ((Control)Field(entry, "mskTxtAdmnIODocCode")).Text = order.Rows[0]["code"].ToString();
+                        Call(entry, "btnAdmnLoadFromDocument_Click");
+                        DataTable lines = (DataTable)Field(entry, "DataTableLines");
+                        Assert.Equal(1, lines.Rows.Count);
+                        lines.Rows[0]["qty_delivered"] = 4;
+                        Call(entry, "CalculateTotalLines");
+                        ((Control)Field(entry, "mskTxtAdmnInvoiceCode")).Text = "F-" + order.Rows[0]["pch_order_id"];
+                        Call(entry, "btnAdmnSave_Click");
+                        Assert.Equal(before + 4, Convert.ToInt32(db.QueryScalar(stock)));
+                        Assert.Equal("8", Convert.ToString(db.QueryScalar("SELECT status FROM pch_orders WHERE pch_order_id = " + order.Rows[0]["pch_order_id"])));
+                        entry.Close();
                     }
                 });
             }

@@ -580,26 +580,13 @@ namespace Pritelor.Next.Windows.Forms
 		/// <summary>
 		/// Mono binds the columns of a table style to the rows (and lays them out) only when the
 		/// style joins the grid, and keeps the editor of a cell shown after its column moves or
-		/// goes: the style joins the grid again and the editor of that column is put away. A bool
-		/// column of values other than true and false (a screen's "1" and "0") joins as a
-		/// ValueBoolColumn.
+		/// goes: the style joins the grid again and the editor of that column is put away.
 		/// </summary>
 		private void Rejoin(DataGridTableStyle style, DataGridColumnStyle edited)
 		{
 			rejoining = true;
 			try
 			{
-				ArrayList columns = new ArrayList(style.GridColumnStyles);
-				for (int i = 0; i < columns.Count; i++)
-				{
-					DataGridBoolColumn column = columns[i] as DataGridBoolColumn;
-					if (column != null && !(column is ValueBoolColumn) && !(column.TrueValue is bool))
-					{
-						columns[i] = new ValueBoolColumn(column);
-						style.GridColumnStyles.Clear();
-						style.GridColumnStyles.AddRange((DataGridColumnStyle[])columns.ToArray(typeof(DataGridColumnStyle)));
-					}
-				}
 				base.TableStyles.Remove(style);
 				base.TableStyles.Add(style);
 			}
@@ -1050,7 +1037,14 @@ namespace Pritelor.Next.Windows.Forms
 					DataGridBoolColumn check = column as DataGridBoolColumn;
 					if (check != null && check.PropertyDescriptor != null && !(check.PropertyDescriptor is CheckBoxValues)
 						&& !(check.TrueValue is bool) && check.PropertyDescriptor.PropertyType != typeof(bool))
+					{
 						check.PropertyDescriptor = new CheckBoxValues(check.PropertyDescriptor, check);
+						// Mono's column starts as if its row 0 were being edited (editing_row 0) and
+						// paints that row with an empty edit state, unticked: no row is being edited.
+						FieldInfo editing = typeof(DataGridBoolColumn).GetField("editing_row", BindingFlags.NonPublic | BindingFlags.Instance);
+						if (editing != null)
+							editing.SetValue(check, -1);
+					}
 				}
 			}
 			finally
@@ -1156,61 +1150,6 @@ namespace Pritelor.Next.Windows.Forms
 				for (int i = 0; i < view.Count; i++)
 					UnSelect(i);
 				Select(CurrentRowIndex);
-			}
-		}
-
-		/// <summary>
-		/// A bool column that reads and writes its own true and false values: Mono's reads a row's
-		/// value as checked only when it is true, and writes true or false.
-		/// </summary>
-		private class ValueBoolColumn : DataGridBoolColumn
-		{
-			public ValueBoolColumn(DataGridBoolColumn column)
-			{
-				MappingName = column.MappingName;
-				HeaderText = column.HeaderText;
-				Width = column.Width;
-				ReadOnly = column.ReadOnly;
-				NullText = column.NullText;
-				AllowNull = column.AllowNull;
-				TrueValue = column.TrueValue;
-				FalseValue = column.FalseValue;
-				NullValue = column.NullValue;
-				// Mono's column starts as if its row 0 were being edited (editing_row 0), and paints
-				// that row with the empty edit state, unticked: it starts with no row edited.
-				FieldInfo editing = typeof(DataGridBoolColumn).GetField("editing_row", BindingFlags.NonPublic | BindingFlags.Instance);
-				if (editing != null)
-					editing.SetValue(this, -1);
-			}
-
-			/// <summary>
-			/// The row's value as the column's TrueValue or FalseValue when it holds either (by its text:
-			/// a smallint 1 is "1"), or true or false read through CheckBoxValues.
-			/// </summary>
-			protected override object GetColumnValueAtRow(CurrencyManager source, int rowNum)
-			{
-				if (PropertyDescriptor == null)
-					return base.GetColumnValueAtRow(source, rowNum);
-				object value = PropertyDescriptor.GetValue(source.List[rowNum]);
-				if (value is bool)
-					return (bool)value ? TrueValue : FalseValue;
-				string text = Convert.ToString(value, CultureInfo.InvariantCulture);
-				if (text == Convert.ToString(TrueValue, CultureInfo.InvariantCulture))
-					return TrueValue;
-				return text == Convert.ToString(FalseValue, CultureInfo.InvariantCulture) ? FalseValue : value;
-			}
-
-			protected override void SetColumnValueAtRow(CurrencyManager source, int rowNum, object value)
-			{
-				if (PropertyDescriptor == null)
-				{
-					base.SetColumnValueAtRow(source, rowNum, value);
-					return;
-				}
-				IEditableObject row = source.List[rowNum] as IEditableObject;
-				if (row != null)
-					row.BeginEdit();
-				PropertyDescriptor.SetValue(source.List[rowNum], value);
 			}
 		}
 	}
