@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Pritelor.Api.Database;
@@ -1036,7 +1037,14 @@ namespace Pritelor.Next.Windows.Forms
 					DataGridBoolColumn check = column as DataGridBoolColumn;
 					if (check != null && check.PropertyDescriptor != null && !(check.PropertyDescriptor is CheckBoxValues)
 						&& !(check.TrueValue is bool) && check.PropertyDescriptor.PropertyType != typeof(bool))
+					{
 						check.PropertyDescriptor = new CheckBoxValues(check.PropertyDescriptor, check);
+						// Mono's column starts as if its row 0 were being edited (editing_row 0) and
+						// paints that row with an empty edit state, unticked: no row is being edited.
+						FieldInfo editing = typeof(DataGridBoolColumn).GetField("editing_row", BindingFlags.NonPublic | BindingFlags.Instance);
+						if (editing != null)
+							editing.SetValue(check, -1);
+					}
 				}
 			}
 			finally
