@@ -270,6 +270,27 @@ namespace Pritelor.Suite.Tests.Screens.Products
                 throw new InvalidOperationException(value + " is not in the grid's column " + column);
             }
 
+            /// <summary>The dark dots the grid draws in the "Lista Base" box of the list's row (a tick adds its own).</summary>
+            private static int Dark(object grid, string list)
+            {
+                System.Windows.Forms.DataGrid shown = (System.Windows.Forms.DataGrid)grid;
+                DataTable table = Table(grid);
+                System.Drawing.Rectangle box = shown.GetCellBounds(table.Rows.IndexOf(table.Select("price_list_id = " + list)[0]),
+                    shown.TableStyles[0].GridColumnStyles.IndexOf(shown.TableStyles[0].GridColumnStyles["is_base_price_list"]));
+                int dark = 0;
+                using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(shown.Width, shown.Height))
+                {
+                    using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap))
+                        typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(shown,
+                            new object[] { new PaintEventArgs(graphics, shown.ClientRectangle) });
+                    for (int x = box.Left; x < box.Right; x++)
+                        for (int y = box.Top; y < box.Bottom; y++)
+                            if (bitmap.GetPixel(x, y).GetBrightness() < 0.3f)
+                                dark++;
+                }
+                return dark;
+            }
+
             private static string Scalar(DataHelper db, string sql)
             {
                 return Convert.ToString(db.QueryScalar(sql));
@@ -379,7 +400,8 @@ namespace Pritelor.Suite.Tests.Screens.Products
                     Form lists = Open(parent, "Pritelor.Suite.Erp.Forms.Ventas.PriceListsStdForm");
                     Call(lists, "buttonAdd_Click");
                     Text(lists, "mskTxtAdmnPriceListName", name);
-                    Select(lists, "cmbAdmnPriceLists", Scalar(db, "SELECT price_list_id FROM prices WHERE is_base_price_list = 1"));
+                    string baseList = Scalar(db, "SELECT price_list_id FROM prices WHERE is_base_price_list = 1");
+                    Select(lists, "cmbAdmnPriceLists", baseList);
                     Select(lists, "cmbNPPriceListType", 1);
                     Select(lists, "cmbCurrency", 1);
                     Call(lists, "btnSave_Click");
@@ -387,6 +409,9 @@ namespace Pritelor.Suite.Tests.Screens.Products
                     Assert.NotEqual("", list);
                     Assert.Equal(Scalar(db, "SELECT price_amt FROM price_lists WHERE deleted = 0 AND price_list_id = 1 AND product_id = " + product),
                         Scalar(db, "SELECT price_amt FROM price_lists WHERE price_list_id = " + list + " AND product_id = " + product));
+                    // Every list is shown again: the base list's "Lista Base" box is drawn ticked, the new one's not.
+                    lists.Show();
+                    Assert.True(Dark(Field(lists, "dataGridResult"), baseList) > Dark(Field(lists, "dataGridResult"), list));
                     Text(lists, "mskTxtSchPriceListName", name);
                     Call(lists, "buttonSearch_Click");
                     CurrentRow(Field(lists, "dataGridResult"), "price_list_id", list);
