@@ -105,3 +105,7 @@ INSERT INTO ticket (ticket_id, row_id, store_id, name, description, activated, d
                                  WHEN 4 THEN '-' ELSE CASE WHEN r >= 9 THEN 'True' ELSE '' END END, NULL, 1, 0
     FROM generate_series(1, 18) r
    WHERE NOT EXISTS (SELECT 1 FROM ticket WHERE store_id = 1);
+
+-- The fiscal address the ticket's invoice asks of the customer (colonia, city, state)
+UPDATE business_partners SET neighborhood = 'Centro', postal_code = '63000', city_id = 980, state_id = 18
+ WHERE bpartner_id = 5701 AND neighborhood IS NULL;

@@ -2311,7 +2311,7 @@ namespace Pritelor.Suite.Erp.Forms {
 		private bool AddProduct(string code, double qty, int priceListID) {
 			bool isOk = true;
 			Hashtable quickNumber = new Hashtable();
-			pos.AddProduct(code, qty, priceListID, quickNumber);
+			pos.AddProduct(code.Replace("-",""), qty, priceListID, quickNumber);
 			return isOk;
 		}
 		

@@ -41,10 +41,19 @@ namespace Pritelor.Suite.Tests.Screens.Pos
         public void TheSellerIsChosenAmongTheEmployeesThatSell() { Check(p => p.Seller()); }
 
         [Fact]
+        public void ATicketIsInvoicedToTheCustomerOfItsTaxCodeAndPrinted() { Check(p => p.Invoice()); }
+
+        [Fact]
+        public void AnInvoiceWithoutFolioOrCustomerATakenFolioAndATicketInvoicedAgainAreRefused() { Check(p => p.InvoiceRefusals()); }
+
+        [Fact]
         public void GoodsAreTransferredFromTheBranchWarehouseToThePointOfSales() { Check(p => p.Transfer()); }
 
         [Fact]
         public void ATransferBetweenTheSameWarehouseOrOfMoreThanTheStockIsRefused() { Check(p => p.TransferRefusals()); }
+
+        [Fact]
+        public void TheLinesWaitingAreDispatchedWeighedOrCountedAndTheirTicketPrinted() { Check(p => p.Dispatch()); }
 
         public class ScreenProbe : MarshalByRefObject
         {
@@ -211,7 +220,8 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                         {
                             Action<Form> step = (Action<Form>)queue.Dequeue();
                             handled.Add(form);
-                            form.BeginInvoke((MethodInvoker)delegate { step(form); });
+                            // once the step is taken, the dialog shown again (the same form) is answered again
+                            form.BeginInvoke((MethodInvoker)delegate { step(form); handled.Remove(form); });
                         }
                         else if (name == "MessageBoxForm")
                         {
@@ -239,12 +249,12 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                     }
                 }
 
-                /// <summary>Clicks the message box's button of that answer (Yes, else OK).</summary>
+                /// <summary>Clicks the message box's button of that answer, else its first one.</summary>
                 public static void Reply(Form box, DialogResult answer)
                 {
                     Button chosen = null;
                     foreach (Button button in (Button[])Field(box, "buttons"))
-                        if (button != null && (button.DialogResult == answer || (chosen == null && button.DialogResult == DialogResult.OK)))
+                        if (button != null && (chosen == null || button.DialogResult == answer))
                             chosen = button;
                     box.BeginInvoke((MethodInvoker)delegate { chosen.PerformClick(); });
                 }
@@ -408,6 +418,87 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                 });
             }
 
+            /// <summary>Opens the invoice of a new ticket, loads the sale by its order number and the customer by its tax code.</summary>
+            private static SuiteForm NewInvoice(int order, string taxCode)
+            {
+                SuiteForm invoice = Open("POSInvoiceStdForm");
+                Call(invoice, "btnNew_Click");
+                Set(invoice, "mskTxtSaleCode", order.ToString());
+                Call(invoice, "btnLoadSaleOrder_Click");
+                Set(invoice, "mskTxtCustomerRFC", taxCode);
+                Call(invoice, "lblBtnLoadCustomerInfo_Click");
+                return invoice;
+            }
+
+            public string Invoice()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    int order = Sale(db, "100", "PV-001", "2*PV-005");
+                    string pages = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../Common/reports/source/print");
+                    DateTime start = DateTime.Now.AddSeconds(-1);
+
+                    SuiteForm invoice = NewInvoice(order, "CNO010101AB1");
+                    dialogs.On("DialogForm", delegate (Form form) { form.DialogResult = DialogResult.OK; });
+                    Assert.Contains("Comercial del Norte SA de CV", ((Control)Field(invoice, "mskTxtCustomerInfo")).Text);
+                    Set(invoice, "mskTxtInvoiceCode", "F-" + order);
+                    Call(invoice, "btnPrintInvoice_Click");
+                    invoice.Dispose();
+
+                    Assert.True(dialogs.Saw("Se mandó imprimir la Factura exitosamente."), string.Join(" | ", dialogs.Texts()));
+                    string local = db.QueryScalar("SELECT local_code FROM orders WHERE order_id = " + order).ToString();
+                    // The invoice's total is its lines' subtotal and tax (the sale's prices with tax are rounded to ten cents)
+                    Assert.Equal(56.84m, Scalar(db, "SELECT grand_total FROM sale_invoices WHERE code = 'F-" + order + "'"));
+                    Assert.Equal(49.00m, Scalar(db, "SELECT subtotal FROM sale_invoices WHERE code = 'F-" + order + "'"));
+                    Assert.Equal(7.84m, Scalar(db, "SELECT tax_amt FROM sale_invoices WHERE code = 'F-" + order + "'"));
+                    Assert.Equal("CNO010101AB1", db.QueryScalar("SELECT customer_legal_code FROM sale_invoices WHERE local_code = '" + local + "'"));
+                    Assert.Equal(2m, Scalar(db, "SELECT count(*) FROM sale_invoice_lines l JOIN sale_invoices i ON i.sale_invoice_id = l.sale_invoice_id WHERE i.code = 'F-" + order + "'"));
+                    Assert.Equal(3m, Scalar(db, "SELECT sum(qty_invoiced) FROM sale_invoice_lines l JOIN sale_invoices i ON i.sale_invoice_id = l.sale_invoice_id WHERE i.code = 'F-" + order + "'"));
+                    Assert.Equal(1m, Scalar(db, "SELECT is_invoiced::int FROM orders WHERE order_id = " + order));
+                    Assert.Equal(56.84m, Scalar(db, "SELECT invoiced_amt FROM orders WHERE order_id = " + order));
+                    Assert.Contains(Directory.GetFiles(pages), page => File.GetLastWriteTime(page) >= start);
+                });
+            }
+
+            public string InvoiceRefusals()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    int order = Sale(db, "50", "PV-006");
+                    decimal invoices = Scalar(db, "SELECT count(*) FROM sale_invoices");
+
+                    // No folio, then no customer: refused
+                    SuiteForm invoice = NewInvoice(order, "");
+                    Call(invoice, "btnPrintInvoice_Click");
+                    Assert.True(dialogs.Saw("Falta teclear el folio de factura."));
+                    Set(invoice, "mskTxtInvoiceCode", "R-" + order);
+                    Call(invoice, "btnPrintInvoice_Click");
+                    Assert.True(dialogs.Saw("Falta agregar el nombre fiscal del cliente."));
+                    Assert.Equal(invoices, Scalar(db, "SELECT count(*) FROM sale_invoices"));
+
+                    // With both it is invoiced; its folio is then taken and the ticket invoiced whole
+                    Set(invoice, "mskTxtCustomerRFC", "CNO010101AB1");
+                    Call(invoice, "lblBtnLoadCustomerInfo_Click");
+                    Call(invoice, "btnPrintInvoice_Click");
+                    invoice.Dispose();
+                    Assert.Equal(invoices + 1, Scalar(db, "SELECT count(*) FROM sale_invoices"));
+
+                    int other = Sale(db, "50", "PV-006");
+                    invoice = NewInvoice(other, "CNO010101AB1");
+                    Set(invoice, "mskTxtInvoiceCode", "R-" + order);
+                    Call(invoice, "btnPrintInvoice_Click");
+                    Assert.True(dialogs.Saw("El folio de la factura ya existe"));
+                    invoice.Dispose();
+
+                    invoice = NewInvoice(order, "CNO010101AB1");
+                    Assert.True(dialogs.Saw("ya ha sido facturado en su totalidad"));
+                    invoice.Dispose();
+                    Assert.Equal(invoices + 1, Scalar(db, "SELECT count(*) FROM sale_invoices"));
+                });
+            }
+
             /// <summary>The transfer as the point of sale's option 2 opens it, its steps given.</summary>
             private void Transfer(Action<Form> steps)
             {
@@ -471,6 +562,40 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                     Assert.True(dialogs.Saw("Favor de seleccionar distintos almacenes"));
                     Assert.True(dialogs.Saw("No se encuentra el artículo con el código ingresado"));
                     Assert.Equal(transfers, Scalar(db, "SELECT count(*) FROM transactions"));
+                });
+            }
+
+            public string Dispatch()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    File.Delete(Path.Combine(Environment.CurrentDirectory, "LPT1"));
+                    db.Update("UPDATE dispatch_order_lines SET processed = 0, qty = CASE code WHEN 'PV-002' THEN 1.5 ELSE 6 END WHERE pos_id = 1");
+
+                    SuiteForm screen = Open("POSDispatchForm");
+                    Call(screen, "tmrWeight_Tick");
+                    Assert.Equal(2, ((System.Data.DataTable)Field(screen, "dispatchTable")).Rows.Count);
+
+                    // The cheese is weighed (no scale here: the weight is typed), the bread counted
+                    dialogs.On("POSWeightDialogForm", delegate (Form form) { Set(form, "txtWeight", "1.25"); Call(form, "butAccept_Click"); });
+                    Set(screen, "txtBarCodeReader", "PV-002");
+                    Call(screen, "butAcceptUp_Click");
+                    dialogs.On("POSWeightDialogForm", delegate (Form form) { Call(form, "butAccept_Click"); });
+                    Set(screen, "txtBarCodeReader", "PV-005");
+                    Call(screen, "butAcceptUp_Click");
+                    Assert.Equal(1.25m, Scalar(db, "SELECT qty FROM dispatch_order_lines WHERE code = 'PV-002' AND processed = 1"));
+                    Assert.Equal(6m, Scalar(db, "SELECT qty FROM dispatch_order_lines WHERE code = 'PV-005' AND processed = 1"));
+                    Call(screen, "tmrWeight_Tick");
+                    Assert.Equal(0, ((System.Data.DataTable)Field(screen, "dispatchTable")).Rows.Count);
+
+                    // The processed lines go to the basket and their ticket is printed
+                    Call(screen, "butProcessOrder_Click");
+                    Call(screen, "butPanelPayAccept_Click");
+                    screen.Dispose();
+                    string printed = Ticket();
+                    Assert.Contains("Queso", printed);
+                    Assert.Contains("Pan dulce", printed);
                 });
             }
         }
