@@ -7,6 +7,7 @@ using Pritelor.Api.Database;
 using Pritelor.Suite.Security;
 using Pritelor.Suite.Tests.Pritelor;
 using Pritelor.Suite.Tests.Security;
+using Pritelor.Suite.Tests.Shell;
 using Xunit;
 
 namespace Pritelor.Suite.Tests.Screens.Partners
@@ -54,30 +55,112 @@ namespace Pritelor.Suite.Tests.Screens.Partners
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void AnExtraCreditAuthorisedRaisesTheLimitAndReleasesTheSaleOrder()
+        {
+            string failure = ProgramDomain.Create<Probe>().ExtraCredit();
+            Assert.True(failure == "", failure);
+        }
+
         public class Probe : MarshalByRefObject
         {
+            /// <summary>
+            /// A sale order of 300 waiting for credit (status 2) of a customer with 100 of credit, its
+            /// authorisation asked (process 20) and its task's form opened as the tasks pane opens it.
+            /// </summary>
+            public string ExtraCredit()
+            {
+                return Screens.Run(delegate
+                {
+                    DataHelper db = Screens.Connect();
+                    string code = Screens.Account(db, 100m);
+                    string customer = Convert.ToString(db.QueryScalar("SELECT customer_id FROM customers WHERE code = '" + code + "'"));
+                    int order = Convert.ToInt32(db.QueryScalar("SELECT nextval('sq_sale_orders')"));
+                    int flow = 0;
+                    try
+                    {
+                        global::Pritelor.Suite.Core.Documents.SaleOrder saleOrder = new global::Pritelor.Suite.Core.Documents.SaleOrder();
+                        saleOrder.DataHelper = db;
+                        global::Pritelor.Next.Collections.Hashtable so = new global::Pritelor.Next.Collections.Hashtable();
+                        so.Add("@sale_order_id@", order.ToString(), "True");
+                        so.Add("@code@", "OV" + code, "True");
+                        so.Add("@customer_id@", customer, "True");
+                        so.Add("@wrhs_id@", "1", "True");
+                        so.Add("@payment_rule@", "1", "True");
+                        so.Add("@created_by@", "1", "True");
+                        Assert.True(saleOrder.AddSaleOrder(so), db.exception.Message);
+                        Assert.True(db.Update("UPDATE sale_orders SET status = 2, grand_total = 300 WHERE sale_order_id = " + order), db.exception.Message);
+                        Assert.True(db.Update("UPDATE customer_accounts SET extra_credit = 0 WHERE code = '" + code + "'"), db.exception.Message);
+                        using (ProgramRun.StartNotifier())
+                        {
+                            ArrayList parameters = new ArrayList();
+                            foreach (string[] value in new string[][] { new string[] { "customer_id", customer }, new string[] { "sale_order_id", order.ToString() } })
+                            {
+                                global::Pritelor.Suite.Notifiers.Parameter parameter = new global::Pritelor.Suite.Notifiers.Parameter();
+                                parameter.Name = value[0];
+                                parameter.Value = value[1];
+                                parameters.Add(parameter);
+                            }
+                            flow = new global::Pritelor.Suite.Notifiers.WorkFlow().StartWorkFlow(20, 1, 1, parameters);
+                            Assert.True(flow > 0);
+
+                            ArrayList texts = Screens.Answer("OK");
+                            global::Pritelor.Suite.Forms.SuiteForm parent = Screens.Parent();
+                            global::Pritelor.Suite.Forms.AuthForm auth = (global::Pritelor.Suite.Forms.AuthForm)Activator.CreateInstance(Type.GetType("Pritelor.Suite.Erp.Forms.ExtraCreditAuthForm, Pritelor.Suite.Erp.Forms", true));
+                            auth.WorkFlowId = flow;
+                            auth.InitializeForm(parent);
+                            for (int i = 0; i < 50 && auth.AppSession == null; i++)
+                                Application.DoEvents();
+                            Assert.Equal("OV" + code, ((Control)Screens.Field(auth, "mskTxtSaleCode")).Text);
+                            Assert.Equal("200", ((Control)Screens.Field(auth, "mskTxtCreditOverflow")).Text);
+                            ((RadioButton)Screens.Field(auth, "rdbNewCredit")).Checked = true;
+                            Assert.Equal("300", ((Control)Screens.Field(auth, "mskTxtNewCredit")).Text);
+                            Screens.Call(auth, "btnAccept_Click");
+                            Assert.True(texts.Count == 0, string.Join(" | ", (string[])texts.ToArray(typeof(string))));
+                        }
+                        Assert.Equal("3 300 300 0", Convert.ToString(db.QueryScalar("SELECT o.status || ' ' || credit_limit || ' ' || balance || ' ' || available_credit FROM customer_accounts a, sale_orders o " +
+                            "WHERE a.code = '" + code + "' AND o.sale_order_id = " + order)));
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM sale_orders WHERE sale_order_id = " + order);
+                        db.Update("DELETE FROM notifications WHERE subject LIKE '%OV" + code + "'");
+                        foreach (string table in new string[] { "notifications", "workflow_history", "workflow_parameters", "workflows" })
+                            db.Update("DELETE FROM " + table + " WHERE wrk_flw_id = " + flow);
+                        Screens.Remove(db, "code = '" + code + "'");
+                    }
+                });
+            }
+
             public string Recharge()
             {
                 return Screens.Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Screens.Connect();
                     string code = Screens.Account(db, 100m);
-                    Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.RechargeCreditForm");
-                    ((Control)Screens.Field(screen, "txtMatValue")).Text = code;
-                    Screens.Call(screen, "txtMatValue_Leave");
-                    Assert.Equal("100", ((Control)Screens.Field(screen, "lblSaldoValue")).Text.Split('.')[0]);
-                    ((Control)Screens.Field(screen, "mskQtyValue")).Text = "250";
-                    ((ComboBox)Screens.Field(screen, "cmbPayment")).SelectedValue = "1";
-                    ArrayList texts = Screens.Answer("Yes");
-                    Screens.Call(screen, "butAccept_Click");
-                    Assert.Contains("El registro ha sido guardado exitosamente", texts.ToArray());
-                    Assert.Equal(350m, Convert.ToDecimal(db.QueryScalar("SELECT available_credit FROM customer_accounts WHERE code = '" + code + "'")));
-                    Assert.True(db.Query("SELECT credit_before, credit_after, amount, type FROM credit_history WHERE code = '" + code + "'"));
-                    Assert.True(db.Next());
-                    Assert.Equal(new object[] { 100m, 350m, 250m, 4 }, new object[] { Convert.ToDecimal(db.FieldValue("credit_before")),
-                        Convert.ToDecimal(db.FieldValue("credit_after")), Convert.ToDecimal(db.FieldValue("amount")), Convert.ToInt32(db.FieldValue("type")) });
-                    Assert.Equal(250m, Convert.ToDecimal(db.QueryScalar("SELECT amount FROM recharge_cards_pv WHERE code = '" + code + "' AND payment_type_id = 1 AND pos_id = 1")));
-                    screen.Dispose();
+                    try
+                    {
+                        Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.RechargeCreditForm");
+                        ((Control)Screens.Field(screen, "txtMatValue")).Text = code;
+                        Screens.Call(screen, "txtMatValue_Leave");
+                        Assert.Equal("100", ((Control)Screens.Field(screen, "lblSaldoValue")).Text.Split('.')[0]);
+                        ((Control)Screens.Field(screen, "mskQtyValue")).Text = "250";
+                        ((ComboBox)Screens.Field(screen, "cmbPayment")).SelectedValue = "1";
+                        ArrayList texts = Screens.Answer("Yes");
+                        Screens.Call(screen, "butAccept_Click");
+                        Assert.Contains("El registro ha sido guardado exitosamente", texts.ToArray());
+                        Assert.Equal(350m, Convert.ToDecimal(db.QueryScalar("SELECT available_credit FROM customer_accounts WHERE code = '" + code + "'")));
+                        Assert.True(db.Query("SELECT credit_before, credit_after, amount, type FROM credit_history WHERE code = '" + code + "'"));
+                        Assert.True(db.Next());
+                        Assert.Equal(new object[] { 100m, 350m, 250m, 4 }, new object[] { Convert.ToDecimal(db.FieldValue("credit_before")),
+                            Convert.ToDecimal(db.FieldValue("credit_after")), Convert.ToDecimal(db.FieldValue("amount")), Convert.ToInt32(db.FieldValue("type")) });
+                        Assert.Equal(250m, Convert.ToDecimal(db.QueryScalar("SELECT amount FROM recharge_cards_pv WHERE code = '" + code + "' AND payment_type_id = 1 AND pos_id = 1")));
+                        screen.Dispose();
+                    }
+                    finally
+                    {
+                        Screens.Remove(db, "code = '" + code + "'");
+                    }
                 });
             }
 
@@ -85,24 +168,31 @@ namespace Pritelor.Suite.Tests.Screens.Partners
             {
                 return Screens.Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Screens.Connect();
                     string code = Screens.Account(db, 100m);
-                    Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.RechargeCreditForm");
-                    ((Control)Screens.Field(screen, "txtMatValue")).Text = code + "X";
-                    Screens.Call(screen, "txtMatValue_Leave");
-                    Assert.Equal("NO SE ENCONTRO EL CLIENTE.", ((Control)Screens.Field(screen, "lblCustomer")).Text);
-                    Assert.False(((Control)Screens.Field(screen, "butAccept")).Enabled);
+                    try
+                    {
+                        Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.RechargeCreditForm");
+                        ((Control)Screens.Field(screen, "txtMatValue")).Text = code + "X";
+                        Screens.Call(screen, "txtMatValue_Leave");
+                        Assert.Equal("NO SE ENCONTRO EL CLIENTE.", ((Control)Screens.Field(screen, "lblCustomer")).Text);
+                        Assert.False(((Control)Screens.Field(screen, "butAccept")).Enabled);
 
-                    ((Control)Screens.Field(screen, "txtMatValue")).Text = code;
-                    Screens.Call(screen, "txtMatValue_Leave");
-                    ((Control)Screens.Field(screen, "mskQtyValue")).Text = "250";
-                    ((ComboBox)Screens.Field(screen, "cmbPayment")).SelectedValue = "-1";
-                    ArrayList texts = Screens.Answer("OK");
-                    Screens.Call(screen, "butAccept_Click");
-                    Assert.Contains("Favor de seleccionar un tipo de pago.", texts.ToArray());
-                    Assert.Equal(100m, Convert.ToDecimal(db.QueryScalar("SELECT available_credit FROM customer_accounts WHERE code = '" + code + "'")));
-                    Assert.Equal(0L, Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM credit_history WHERE code = '" + code + "'")));
-                    screen.Dispose();
+                        ((Control)Screens.Field(screen, "txtMatValue")).Text = code;
+                        Screens.Call(screen, "txtMatValue_Leave");
+                        ((Control)Screens.Field(screen, "mskQtyValue")).Text = "250";
+                        ((ComboBox)Screens.Field(screen, "cmbPayment")).SelectedValue = "-1";
+                        ArrayList texts = Screens.Answer("OK");
+                        Screens.Call(screen, "butAccept_Click");
+                        Assert.Contains("Favor de seleccionar un tipo de pago.", texts.ToArray());
+                        Assert.Equal(100m, Convert.ToDecimal(db.QueryScalar("SELECT available_credit FROM customer_accounts WHERE code = '" + code + "'")));
+                        Assert.Equal(0L, Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM credit_history WHERE code = '" + code + "'")));
+                        screen.Dispose();
+                    }
+                    finally
+                    {
+                        Screens.Remove(db, "code = '" + code + "'");
+                    }
                 });
             }
 
@@ -110,20 +200,27 @@ namespace Pritelor.Suite.Tests.Screens.Partners
             {
                 return Screens.Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Screens.Connect();
                     string code = Screens.Account(db, 0m);
-                    Assert.True(db.Update("INSERT INTO recharge_cards_pv (pos_id, payment_type_id, currency_id, code, name, amount, created_by, created) VALUES " +
-                        "(1, 1, 1, '" + code + "', 'Recarga de Credito', 120, 1, CURRENT_TIMESTAMP), (1, 9, 1, '" + code + "', 'Recarga de Credito', 80, 1, CURRENT_TIMESTAMP - interval '40 days')"), db.exception.Message);
-                    Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.RechargeCreditReport");
-                    ((Control)Screens.Field(screen, "mskTxtCode")).Text = code;
-                    ((DateTimePicker)Screens.Field(screen, "dteInitDate")).Value = DateTime.Today.AddDays(-7);
-                    ((DateTimePicker)Screens.Field(screen, "dteInitDate")).Checked = true;
-                    Screens.Call(screen, "buttonSearch_Click");
-                    DataTable found = Screens.Table(Screens.Field(screen, "dataGridResult"));
-                    Assert.Single(found.Rows);
-                    Assert.Equal(120m, Convert.ToDecimal(found.Rows[0]["payment_amt"]));
-                    Assert.Equal("Efectivo", found.Rows[0]["payment_type"]);
-                    screen.Close();
+                    try
+                    {
+                        Assert.True(db.Update("INSERT INTO recharge_cards_pv (pos_id, payment_type_id, currency_id, code, name, amount, created_by, created) VALUES " +
+                            "(1, 1, 1, '" + code + "', 'Recarga de Credito', 120, 1, CURRENT_TIMESTAMP), (1, 9, 1, '" + code + "', 'Recarga de Credito', 80, 1, CURRENT_TIMESTAMP - interval '40 days')"), db.exception.Message);
+                        Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.RechargeCreditReport");
+                        ((Control)Screens.Field(screen, "mskTxtCode")).Text = code;
+                        ((DateTimePicker)Screens.Field(screen, "dteInitDate")).Value = DateTime.Today.AddDays(-7);
+                        ((DateTimePicker)Screens.Field(screen, "dteInitDate")).Checked = true;
+                        Screens.Call(screen, "buttonSearch_Click");
+                        DataTable found = Screens.Table(Screens.Field(screen, "dataGridResult"));
+                        Assert.Single(found.Rows);
+                        Assert.Equal(120m, Convert.ToDecimal(found.Rows[0]["payment_amt"]));
+                        Assert.Equal("Efectivo", found.Rows[0]["payment_type"]);
+                        screen.Close();
+                    }
+                    finally
+                    {
+                        Screens.Remove(db, "code = '" + code + "'");
+                    }
                 });
             }
 
@@ -131,23 +228,30 @@ namespace Pritelor.Suite.Tests.Screens.Partners
             {
                 return Screens.Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Screens.Connect();
                     string code = Screens.Account(db, 100m);
-                    Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.CreditStdForm");
-                    ((Control)Screens.Field(screen, "mskCode")).Text = code;
-                    Screens.Call(screen, "buttonSearch_Click");
-                    Assert.Single(Screens.Table(Screens.Field(screen, "dataGridResult")).Rows);
-                    Screens.Call(screen, "buttonEdit_Click");
-                    Assert.Equal(code, ((Control)Screens.Field(screen, "mskCodeNew")).Text);
-                    ((Control)Screens.Field(screen, "mskAmount")).Text = "50";
-                    Assert.Equal("150", ((Control)Screens.Field(screen, "mskAvailableCredit")).Text.Split('.')[0]);
-                    ArrayList texts = Screens.Answer("OK");
-                    Screens.Call(screen, "btnSave_Click");
-                    Assert.Contains("El registro ha sido guardado exitosamente", texts.ToArray());
-                    Assert.Equal(150m, Convert.ToDecimal(db.QueryScalar("SELECT available_credit FROM customer_accounts WHERE code = '" + code + "'")));
-                    Assert.Equal(150m, Convert.ToDecimal(db.QueryScalar("SELECT credit_after - credit_before + 100 FROM credit_history WHERE code = '" + code + "'")));
-                    Assert.Equal(1L, Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM cards WHERE code = '" + code + "' AND payment_type_id = 6")));
-                    screen.Close();
+                    try
+                    {
+                        Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.CreditStdForm");
+                        ((Control)Screens.Field(screen, "mskCode")).Text = code;
+                        Screens.Call(screen, "buttonSearch_Click");
+                        Assert.Single(Screens.Table(Screens.Field(screen, "dataGridResult")).Rows);
+                        Screens.Call(screen, "buttonEdit_Click");
+                        Assert.Equal(code, ((Control)Screens.Field(screen, "mskCodeNew")).Text);
+                        ((Control)Screens.Field(screen, "mskAmount")).Text = "50";
+                        Assert.Equal("150", ((Control)Screens.Field(screen, "mskAvailableCredit")).Text.Split('.')[0]);
+                        ArrayList texts = Screens.Answer("OK");
+                        Screens.Call(screen, "btnSave_Click");
+                        Assert.Contains("El registro ha sido guardado exitosamente", texts.ToArray());
+                        Assert.Equal(150m, Convert.ToDecimal(db.QueryScalar("SELECT available_credit FROM customer_accounts WHERE code = '" + code + "'")));
+                        Assert.Equal(150m, Convert.ToDecimal(db.QueryScalar("SELECT credit_after - credit_before + 100 FROM credit_history WHERE code = '" + code + "'")));
+                        Assert.Equal(1L, Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM cards WHERE code = '" + code + "' AND payment_type_id = 6")));
+                        screen.Close();
+                    }
+                    finally
+                    {
+                        Screens.Remove(db, "code = '" + code + "'");
+                    }
                 });
             }
 
@@ -155,7 +259,7 @@ namespace Pritelor.Suite.Tests.Screens.Partners
             {
                 return Screens.Run(delegate
                 {
-                    DataHelper db = SessionProbe.Connect();
+                    DataHelper db = Screens.Connect();
                     string code = Screens.Account(db, 0m);
                     string customer = Convert.ToString(db.QueryScalar("SELECT customer_id FROM customer_accounts WHERE code = '" + code + "'"));
                     Assert.True(db.Update("INSERT INTO sale_invoices (sale_invoice_id, code, customer_id, store_id, currency_id, status, credit_days, grand_total, paid_amt, date_invoiced, created) VALUES " +
@@ -177,6 +281,7 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                     finally
                     {
                         db.Update("DELETE FROM sale_invoices WHERE customer_id = " + customer);
+                        Screens.Remove(db, "code = '" + code + "'");
                     }
                 });
             }
