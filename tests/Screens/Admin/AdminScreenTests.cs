@@ -742,6 +742,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
             {
                 return Run(delegate
                 {
+                    Assert.True(db.Update("CREATE TEMP TABLE ticket_seed AS SELECT * FROM ticket WHERE store_id = 1"), db.exception.Message);
                     try
                     {
                         Form stores = Open("StoreStdForm");
@@ -765,7 +766,10 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                     }
                     finally
                     {
+                        // The store's ticket as the seed gave it: the point of sale prints its amounts by it.
                         db.Update("DELETE FROM ticket WHERE store_id = 1");
+                        db.Update("INSERT INTO ticket SELECT * FROM ticket_seed");
+                        db.Update("DROP TABLE ticket_seed");
                     }
                 });
             }
