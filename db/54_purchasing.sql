@@ -20,3 +20,8 @@ CREATE TABLE IF NOT EXISTS qtn_process_type (
   qtp_type_id integer PRIMARY KEY,
   name varchar
 );
+
+-- The order screen's building and season lists (PurchaseOrderStd2Form): a building's name, and the seasons in use.
+ALTER TABLE buildings ADD COLUMN IF NOT EXISTS name varchar;
+ALTER TABLE buildings ADD COLUMN IF NOT EXISTS deleted smallint;
+ALTER TABLE seasons ADD COLUMN IF NOT EXISTS activated smallint;

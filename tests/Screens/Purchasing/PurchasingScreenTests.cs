@@ -107,8 +107,8 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                 "quotation_lines.quotation_id", "quotations.quotation_id", "quotation_processes.qt_proc_id",
                 "requisition_lines.requisition_id", "requisitions.requisition_id" };
 
-            /// <summary>The tables a job changes in place (an order's monthly purchases, the prices an order updates), put back as they were.</summary>
-            private static readonly string[] Kept = { "monthly_sales_purchases", "supplier_product_price" };
+            /// <summary>The tables a job changes in place (monthly purchases, the prices an order updates, the daily stock value), put back as they were.</summary>
+            private static readonly string[] Kept = { "monthly_sales_purchases", "supplier_product_price", "daily_stock_value" };
 
             /// <summary>Runs the job and deletes the rows it added, whatever its end.</summary>
             private static string Run(Action body)
