@@ -322,7 +322,6 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Flujo
 		private void eMailStdForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			if(!ParentForm.Variables.Contains("accepted")) ParentForm.Variables["accepted"] = "false";
-			Close();
 		}
 	}
 }
