@@ -36,8 +36,9 @@ INSERT INTO qtn_process_type (qtp_type_id, name) VALUES (1, 'Nacional'), (2, 'Im
 -- Two suppliers (their mail goes to the SMTP stand-in), the brand they sell, four products of it in
 -- pieces with IVA 16%, each supplier's prices, and the maximum and minimum of the products in
 -- warehouse 1, with a little stock (the first two are below their minimum)
-INSERT INTO brands (brand_id, code, name, activated, deleted, created)
-  SELECT nextval('sq_brands'), 'CMP', 'Ferretera', 1, 0, CURRENT_TIMESTAMP
+INSERT INTO brands (brand_id, code, name, activated, deleted, created, created_by, updated_by)
+  SELECT nextval('sq_brands'), 'CMP', 'Ferretera', 1, 0, CURRENT_TIMESTAMP,
+    (SELECT usr_id FROM users WHERE login_name = 'admin'), (SELECT usr_id FROM users WHERE login_name = 'admin')
   WHERE NOT EXISTS (SELECT 1 FROM brands WHERE code = 'CMP');
 INSERT INTO business_partners (bpartner_id, code, name, emails, activated, deleted)
   SELECT nextval('sq_business_partners'), s.code, s.name, s.email, 1, 0
