@@ -381,8 +381,16 @@ namespace Pritelor.Next.Windows.Forms
 		/// <summary>Shows only the rows that the filter (a DataView row filter) takes.</summary>
 		public void Filter(string filter)
 		{
-			if (view != null)
-				view.RowFilter = filter;
+			if (view == null)
+				return;
+			view.RowFilter = filter;
+			// Mono's grid shows only the rows it laid out when bound (an empty filter's none): it
+			// is bound again to lay out the rows the filter shows, as ViewListChanged does.
+			if (base.DataSource == view)
+			{
+				base.DataSource = null;
+				base.DataSource = view;
+			}
 		}
 
 		public void Sort(string column)
