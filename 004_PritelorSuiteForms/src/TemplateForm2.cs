@@ -53,9 +53,9 @@ namespace Pritelor.Suite.Forms
 			// panelResultContentCenter
 			// 
 			this.panelResultContentCenter.Controls.Add(this.dataGridResult);
-			this.panelResultContentCenter.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-				| System.Windows.Forms.AnchorStyles.Left)
-				| System.Windows.Forms.AnchorStyles.Right)));
+			// Docked, so that it fills what the bottom panel leaves whatever size a screen gives the
+			// bottom panel (Mono kept the anchors' distances from before the screen's sizes).
+			this.panelResultContentCenter.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.panelResultContentCenter.Location = new System.Drawing.Point(0, 24);
 			this.panelResultContentCenter.Name = "panelResultContentCenter";
 			this.panelResultContentCenter.Padding = new System.Windows.Forms.Padding(8, 0, 8, 0);
