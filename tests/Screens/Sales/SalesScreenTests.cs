@@ -88,6 +88,24 @@ namespace Pritelor.Suite.Tests.Screens.Sales
             Check(ProgramDomain.Create<ScreenProbe>().PaymentRules());
         }
 
+        [Fact]
+        public void PettyCashEntryAndExitAreSavedOnceAuthorised()
+        {
+            Check(ProgramDomain.Create<ScreenProbe>().PettyCash());
+        }
+
+        [Fact]
+        public void PettyCashExitOfUnevenAmountsOrUnauthorisedIsRefused()
+        {
+            Check(ProgramDomain.Create<ScreenProbe>().PettyCashRules());
+        }
+
+        [Fact]
+        public void ShipmentCarriesTheCustomersOrderReadyToShip()
+        {
+            Check(ProgramDomain.Create<ScreenProbe>().Shipment());
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             private static string Run(Action body)
@@ -381,6 +399,115 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                         Assert.Equal(payments, Convert.ToInt32(Scalar(db, "SELECT count(*) FROM sale_payments")));
                         screen.Close();
                     });
+                });
+            }
+
+            /// <summary>The petty cash's exit: the person, amounts handed, given back and spent, concept 1, with the authorisation's answer.</summary>
+            private static Form PettyCashExit(string given, string change, string spent, bool authorised)
+            {
+                Form screen = Open("Pritelor.Suite.Erp.Forms.Ventas.PettyCashForm");
+                Control(screen, "mskTxtPerson").Text = "Luis Gómez";
+                Control(screen, "mskGivedOutAmount").Text = given;
+                Control(screen, "mskRecivedOutAmount").Text = change;
+                Control(screen, "mskOutSubtotal").Text = spent;
+                ((ComboBox)Field(screen, "cmbOutcomeConcept")).SelectedValue = "1";
+                Call(screen, "lblBtnSavePettyCash_Click");
+                ((global::Pritelor.Suite.Forms.SuiteForm)screen).Variables["Result"] = authorised;
+                return screen;
+            }
+
+            public string PettyCash()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    string last = Convert.ToString(Scalar(db, "SELECT COALESCE(max(petty_cash_expense_id), 0) FROM petty_cash_expense"));
+                    try
+                    {
+                        // An entry of 500 to the fund, saved once the authorisation (PermisionCheckForm) said yes
+                        ArrayList texts = Answer();
+                        Form screen = Open("Pritelor.Suite.Erp.Forms.Ventas.PettyCashForm");
+                        Control(screen, "mskAmount").Text = "500";
+                        ((ComboBox)Field(screen, "cmbConcept")).SelectedValue = "1";
+                        Call(screen, "btnSaveIncome_Click");
+                        ((global::Pritelor.Suite.Forms.SuiteForm)screen).Variables["Result"] = true;
+                        Call(screen, "lblBtnSaveIncome_OpenToReturn");
+                        Assert.Contains("Depósito realizado con éxito", texts.ToArray());
+                        Assert.Equal("1 500", Convert.ToString(Scalar(db, "SELECT in_out || ' ' || round(amount) FROM petty_cash_expense WHERE petty_cash_expense_id > " + last)));
+                        screen.Close();
+
+                        // An exit: 300 handed, 50 given back, 250 spent
+                        screen = PettyCashExit("300", "50", "250", true);
+                        Call(screen, "lblBtnSavePettyCash_OpenToReturn");
+                        Assert.Contains("Retiro realizado con éxito", texts.ToArray());
+                        Assert.Equal("2 300 50 250 Luis Gómez", Convert.ToString(Scalar(db, "SELECT in_out || ' ' || round(amount) || ' ' || round(change) || ' ' || round(subtotal) || ' ' || toperson " +
+                            "FROM petty_cash_expense WHERE in_out = 2 AND petty_cash_expense_id > " + last)));
+                        screen.Close();
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM petty_cash_expense WHERE petty_cash_expense_id > " + last);
+                    }
+                });
+            }
+
+            public string PettyCashRules()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    int rows = Convert.ToInt32(Scalar(db, "SELECT count(*) FROM petty_cash_expense"));
+                    ArrayList texts = Answer();
+                    Form screen = PettyCashExit("300", "50", "200", true);
+                    Assert.Contains(texts.ToArray(), t => ((string)t).Contains("Las Cantidades de los totales no coinciden"));
+                    screen.Close();
+                    screen = PettyCashExit("300", "50", "250", false);
+                    Call(screen, "lblBtnSavePettyCash_OpenToReturn");
+                    Assert.Contains("No tiene permiso para realizar la operación", texts.ToArray());
+                    Assert.Equal(rows, Convert.ToInt32(Scalar(db, "SELECT count(*) FROM petty_cash_expense")));
+                    screen.Close();
+                });
+            }
+
+            public string Shipment()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    string last = Convert.ToString(Scalar(db, "SELECT COALESCE(max(shipment_id), 0) FROM shipments"));
+                    try
+                    {
+                        ArrayList texts = Answer();
+                        Form screen = Open("Pritelor.Suite.Erp.Forms.ShipmentStdForm");
+                        Call(screen, "buttonAdd_Click");
+                        Control(screen, "mskTxtAdmnCustomerID").Text = "5701";
+                        Call(screen, "mskTxtAdmnCustomerID_Leave");
+                        Assert.Equal("Comercial del Norte", Control(screen, "mskTxtAdmnCustomerName").Text);
+                        ((ComboBox)Field(screen, "cmbAdmnTransportID")).SelectedValue = "5701";
+                        CheckedListBox orders = (CheckedListBox)Field(screen, "chkLbxSaleOrders");
+                        Assert.Equal("PED-5701", Convert.ToString(orders.Items[0]));
+                        ((ComboBox)Field(screen, "cmbAdmnShipperID")).SelectedValue = "5903";
+                        ((ComboBox)Field(screen, "cmbAdmnStatus")).SelectedValue = "7";
+                        Control(screen, "mskTxtAdmnBoxesNumber").Text = "3";
+                        Control(screen, "mskTxtAdmnTransportDocNumber").Text = "100";
+                        // No order ticked: refused
+                        Call(screen, "btnAdmnSave_Click");
+                        Assert.Contains("Necesita seleccionar al menos un Pedido", texts.ToArray());
+                        orders.SetItemChecked(0, true);
+                        Call(screen, "btnAdmnSave_Click");
+                        Assert.Contains("El registro ha sido guardado exitosamente", texts.ToArray());
+                        Assert.Equal("PED-5701 3 100 5903 7", Convert.ToString(Scalar(db, "SELECT sale_orders_codes || ' ' || boxes_number || ' ' || trnprt_doc_number || ' ' || shipper_id || ' ' || status " +
+                            "FROM shipments WHERE shipment_id > " + last)));
+                        Assert.Equal("7", Convert.ToString(Scalar(db, "SELECT status FROM sale_orders WHERE sale_order_id = 5701")));
+                        Assert.Equal(1, Convert.ToInt32(Scalar(db, "SELECT count(*) FROM shipment_sale_orders WHERE sale_order_id = 5701 AND shipment_id > " + last)));
+                        screen.Close();
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM shipment_sale_orders WHERE shipment_id > " + last);
+                        db.Update("DELETE FROM shipments WHERE shipment_id > " + last);
+                        db.Update("UPDATE sale_orders SET status = 6, is_shipped = NULL, date_shipped = NULL, updated = NULL WHERE sale_order_id = 5701");
+                    }
                 });
             }
 
