@@ -1,0 +1,289 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Windows.Forms;
+using Pritelor.Api.Database;
+using Pritelor.Suite.Tests.Pritelor;
+using Xunit;
+
+namespace Pritelor.Suite.Tests.Screens.Partners
+{
+    /// <summary>
+    /// The customers' screens as the main form opens them: a customer added, found and edited, the
+    /// customers' search, the follow-up's notes and the suppliers' search, read from the database.
+    /// </summary>
+    [Collection("Session")]
+    public class CustomerScreenTests
+    {
+        [Fact]
+        public void ACustomerIsAddedFoundAndEditedAndOneWithoutNameRefused()
+        {
+            string failure = ProgramDomain.Create<Probe>().Customer();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void TheCustomersSearchFindsACustomerByName()
+        {
+            string failure = ProgramDomain.Create<Probe>().CustomerSearch();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void TheFollowUpKeepsTheCustomersNotes()
+        {
+            string failure = ProgramDomain.Create<Probe>().Notes();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void TheSalesHistoryOfACustomerGivesItsOrdersAndTheirLines()
+        {
+            string failure = ProgramDomain.Create<Probe>().Sales();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void AnOutgoingDocumentsAddressesAreKeptForItsWarehouseAndCustomer()
+        {
+            string failure = ProgramDomain.Create<Probe>().Addresses();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void TheSuppliersSearchFindsASupplierByName()
+        {
+            string failure = ProgramDomain.Create<Probe>().SupplierSearch();
+            Assert.True(failure == "", failure);
+        }
+
+        public class Probe : MarshalByRefObject
+        {
+            private static void Set(Form screen, string field, string text)
+            {
+                ((Control)Screens.Field(screen, field)).Text = text;
+            }
+
+            /// <summary>Selects the value as the screens do, through the program's combo box.</summary>
+            private static void Choose(Form screen, string field, string value)
+            {
+                ((global::Pritelor.Next.Windows.Forms.ComboBox)Screens.Field(screen, field)).SelectedValue = value;
+            }
+
+            /// <summary>An order of the customer with one line of product 1.</summary>
+            private static void Sale(DataHelper db, string customer, int quantity, decimal total)
+            {
+                Assert.True(db.Update("INSERT INTO orders (order_id, code, customer_id, store_id, status, takeout, created) VALUES (nextval('sq_orders'), 'V' || currval('sq_orders'), " + customer + ", 1, 1, 1, CURRENT_TIMESTAMP)"), db.exception.Message);
+                Assert.True(db.Update("INSERT INTO order_lines (order_line_id, order_id, product_id, name, qty_ordered, total_line, created) VALUES (nextval('sq_order_lines'), currval('sq_orders'), 1, 'Producto', " + quantity + ", " + total + ", CURRENT_TIMESTAMP)"), db.exception.Message);
+            }
+
+            private static void Forget(DataHelper db, string customer)
+            {
+                db.Update("DELETE FROM order_lines WHERE order_id IN (SELECT order_id FROM orders WHERE customer_id = " + customer + ")");
+                db.Update("DELETE FROM orders WHERE customer_id = " + customer);
+            }
+
+            public string Customer()
+            {
+                return Screens.Run(delegate
+                {
+                    DataHelper db = Screens.Connect();
+                    string name = "Cliente Nuevo " + db.QueryScalar("SELECT nextval('sq_business_partners')");
+                    try
+                    {
+                        ArrayList texts = Screens.Answer("OK");
+                        Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.CustomerStdForm");
+                        Screens.Call(screen, "buttonAdd_Click");
+                        Screens.Call(screen, "btnSaveNew_Click");
+                        Assert.Contains("Favor de proporcionar un nombre para el cliente", texts.ToArray());
+                        Assert.Equal(0L, Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM customers WHERE name = ''")));
+
+                        Set(screen, "mskTxtNewName", name);
+                        Set(screen, "mskTxtNewAddress", "Av Juarez 45");
+                        Set(screen, "mskTxtNewNeighborhood", "Centro");
+                        Set(screen, "mskTxtNewAreaCode", "81");
+                        Set(screen, "mskTxtNewPhone", "83445566");
+                        Choose(screen, "cmbNewState", "18");
+                        Choose(screen, "cmbNewCity", "980");
+                        ((DateTimePicker)Screens.Field(screen, "dtpBirthDate")).Value = new DateTime(1990, 5, 4);
+                        Choose(screen, "cmbNewStoreID", "1");
+                        Choose(screen, "cmbNewSkinTone", "1");
+                        Set(screen, "mskTxtNewWeight", "70");
+                        Set(screen, "mskTxtNewHeight", "1.70");
+                        Screens.Call(screen, "btnSaveNew_Click");
+                        Assert.True(texts.Contains("El registro ha sido guardado con éxito"), string.Join(" | ", (string[])texts.ToArray(typeof(string))));
+                        string partner = Convert.ToString(db.QueryScalar("SELECT bpartner_id FROM customers WHERE name = '" + name + "' AND store_id = 1"));
+                        Assert.Equal("(81)83445566", db.QueryScalar("SELECT phones FROM business_partners WHERE bpartner_id = " + partner));
+                        Assert.Equal("980", Convert.ToString(db.QueryScalar("SELECT city_id FROM bpartner_addresses WHERE address1 = 'Av Juarez 45' AND bpartner_id = " + partner)));
+
+                        Set(screen, "mskTxtSearchCustomerName", name);
+                        Screens.Call(screen, "buttonSearch_Click");
+                        Assert.Single(Screens.Table(Screens.Field(screen, "dataGridResult")).Rows);
+                        Screens.Call(screen, "buttonEdit_Click");
+                        Assert.Equal("Av Juarez 45", ((Control)Screens.Field(screen, "mskTxtNewAddress")).Text);
+                        Set(screen, "mskTxtNewAddress", "Calle Hidalgo 300");
+                        Screens.Call(screen, "btnSaveNew_Click");
+                        Assert.Equal("Calle Hidalgo 300", db.QueryScalar("SELECT address1 FROM bpartner_addresses WHERE deleted = 0 AND bpartner_id = " + partner));
+                        Assert.Equal(1L, Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM customers WHERE bpartner_id = " + partner)));
+                    }
+                    finally
+                    {
+                        Screens.Remove(db, "upper(name) = upper('" + name + "')");
+                    }
+                });
+            }
+
+            public string CustomerSearch()
+            {
+                return Screens.Run(delegate
+                {
+                    DataHelper db = Screens.Connect();
+                    string code = Screens.Account(db, 0m);
+                    try
+                    {
+                        ArrayList texts = Screens.Answer("OK");
+                        Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.CustomerSearchForm");
+                        Set(screen, "mskTxtSearchCustomerName", "Cliente " + code);
+                        // The sellers' list holds only "Seleccione" (its query names employee_type_relation outside its FROM).
+                        ((ComboBox)Screens.Field(screen, "cmbSearchSellerID")).SelectedIndex = 0;
+                        Screens.Call(screen, "buttonSearch_Click");
+                        DataTable found = Screens.Table(Screens.Field(screen, "dataGridResult"));
+                        Assert.Single(found.Rows);
+                        Assert.Equal(code, found.Rows[0]["code"]);
+                    }
+                    finally
+                    {
+                        Screens.Remove(db, "code = '" + code + "'");
+                    }
+                });
+            }
+
+            public string Notes()
+            {
+                return Screens.Run(delegate
+                {
+                    DataHelper db = Screens.Connect();
+                    string code = Screens.Account(db, 0m);
+                    string customer = Convert.ToString(db.QueryScalar("SELECT customer_id FROM customers WHERE code = '" + code + "'"));
+                    Assert.True(db.Update("INSERT INTO bpartner_fingerprints (bpartner_id, customer_id, created) SELECT bpartner_id, customer_id, CURRENT_TIMESTAMP FROM customers WHERE customer_id = " + customer), db.exception.Message);
+                    Sale(db, customer, 2, 50);
+                    try
+                    {
+                        ArrayList texts = Screens.Answer("OK");
+                        Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.CustomerCRMForm");
+                        Set(screen, "mskTxtSchCustomerID", customer);
+                        Screens.Call(screen, "mskTxtSchCustomerID_Leave");
+                        Assert.True(texts.Count == 0, string.Join(" | ", (string[])texts.ToArray(typeof(string))));
+                        Assert.Single(Screens.Table(Screens.Field(screen, "dataGridResult")).Rows);
+                        Set(screen, "txtComments", "Prefiere entrega a domicilio");
+                        screen.Close();
+                        Assert.Equal("Prefiere entrega a domicilio", db.QueryScalar("SELECT comments FROM bpartner_fingerprints WHERE customer_id = " + customer));
+
+                        screen = Screens.Open("Pritelor.Suite.Erp.Forms.CustomerCRMForm");
+                        Set(screen, "mskTxtSchCustomerID", customer);
+                        Screens.Call(screen, "mskTxtSchCustomerID_Leave");
+                        Assert.Equal("Prefiere entrega a domicilio", ((Control)Screens.Field(screen, "txtComments")).Text);
+                    }
+                    finally
+                    {
+                        Forget(db, customer);
+                        db.Update("DELETE FROM bpartner_fingerprints WHERE customer_id = " + customer);
+                        Screens.Remove(db, "code = '" + code + "'");
+                    }
+                });
+            }
+
+            public string Sales()
+            {
+                return Screens.Run(delegate
+                {
+                    DataHelper db = Screens.Connect();
+                    string code = Screens.Account(db, 0m);
+                    string customer = Convert.ToString(db.QueryScalar("SELECT customer_id FROM customers WHERE code = '" + code + "'"));
+                    Sale(db, customer, 2, 50);
+                    Sale(db, customer, 1, 30);
+                    try
+                    {
+                        ArrayList texts = Screens.Answer("OK");
+                        Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.CustomerSalesForm");
+                        Set(screen, "mskTxtSchCustomerID", customer);
+                        Screens.Call(screen, "mskTxtSchCustomerID_Leave");
+                        Assert.True(texts.Count == 0, string.Join(" | ", (string[])texts.ToArray(typeof(string))));
+                        DataTable found = Screens.Table(Screens.Field(screen, "dataGridResult"));
+                        Assert.Single(found.Rows);
+                        Assert.Equal(new object[] { 2L, 80m }, new object[] { Convert.ToInt64(found.Rows[0]["orders"]), Convert.ToDecimal(found.Rows[0]["total"]) });
+                        ((CheckBox)Screens.Field(screen, "chkDetail")).Checked = true;
+                        Screens.Call(screen, "buttonSearch_Click");
+                        Assert.Equal(2, Screens.Table(Screens.Field(screen, "dataGridResult")).Rows.Count);
+                    }
+                    finally
+                    {
+                        Forget(db, customer);
+                        Screens.Remove(db, "code = '" + code + "'");
+                    }
+                });
+            }
+
+            /// <summary>The addresses' dialog as the outgoing documents open it before printing.</summary>
+            private static Form Addresses(DataHelper db, string inout)
+            {
+                Form dialog = (Form)Activator.CreateInstance(Type.GetType("Pritelor.Suite.Erp.Forms.OutDocAddressesForm, Pritelor.Suite.Erp.Forms", true));
+                dialog.GetType().GetProperty("InoutID").SetValue(dialog, inout, null);
+                dialog.GetType().GetProperty("UserName").SetValue(dialog, "admin", null);
+                dialog.GetType().GetProperty("DataHelper").SetValue(dialog, db, null);
+                Screens.Call(dialog, "OutDocAddressesForm_Load");
+                return dialog;
+            }
+
+            public string Addresses()
+            {
+                return Screens.Run(delegate
+                {
+                    DataHelper db = Screens.Connect();
+                    string code = Screens.Account(db, 0m);
+                    string partner = Convert.ToString(db.QueryScalar("SELECT bpartner_id FROM customers WHERE code = '" + code + "'"));
+                    string inout = Convert.ToString(db.QueryScalar("SELECT nextval('sq_inouts')"));
+                    Assert.True(db.Update("INSERT INTO inouts (inout_id, wrhs_id, bpartner_id) VALUES (" + inout + ", 1, " + partner + ")"), db.exception.Message);
+                    try
+                    {
+                        db.Update("DELETE FROM temporal_addresses WHERE wrhs_id = 1");
+                        Form dialog = Addresses(db, inout);
+                        Set(dialog, "mskTxtSourceAddress", "Almacén central, Tepic");
+                        Set(dialog, "mskTxtDestinationAddress", "Av Juarez 45, Centro");
+                        Screens.Call(dialog, "btnAdmnPrint_Click");
+                        Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                        Assert.Equal("Av Juarez 45, Centro", dialog.GetType().GetProperty("DestinationAddress").GetValue(dialog, null));
+                        dialog.Dispose();
+
+                        dialog = Addresses(db, inout);
+                        Assert.Equal("Almacén central, Tepic", ((Control)Screens.Field(dialog, "mskTxtSourceAddress")).Text);
+                        Assert.Equal("Av Juarez 45, Centro", ((Control)Screens.Field(dialog, "mskTxtDestinationAddress")).Text);
+                        Set(dialog, "mskTxtDestinationAddress", "Calle Hidalgo 300");
+                        Screens.Call(dialog, "btnAdmnPrint_Click");
+                        Assert.Equal(1L, Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM temporal_addresses WHERE bpartner_id = " + partner + " AND address_text = 'Calle Hidalgo 300'")));
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM temporal_addresses WHERE wrhs_id = 1 OR bpartner_id = " + partner);
+                        db.Update("DELETE FROM inouts WHERE inout_id = " + inout);
+                        Screens.Remove(db, "code = '" + code + "'");
+                    }
+                });
+            }
+
+            public string SupplierSearch()
+            {
+                return Screens.Run(delegate
+                {
+                    ArrayList texts = Screens.Answer("OK");
+                    Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.SupplierSearchForm");
+                    Set(screen, "mskTxtBFName", "Tornill");
+                    Screens.Call(screen, "buttonSearch_Click");
+                    DataTable found = Screens.Table(Screens.Field(screen, "dataGridResult"));
+                    Assert.Single(found.Rows);
+                    Assert.Equal("PRV-CMP2", found.Rows[0]["code"]);
+                });
+            }
+        }
+    }
+}
