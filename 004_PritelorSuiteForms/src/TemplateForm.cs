@@ -277,7 +277,6 @@ namespace Pritelor.Suite.Forms
 			this.dataGridResult.HeaderForeColor = System.Drawing.SystemColors.ControlText;
 			this.dataGridResult.Location = new System.Drawing.Point(8, 24);
 			this.dataGridResult.Name = "dataGridResult";
-			this.dataGridResult.ReadOnly = true;
 			this.dataGridResult.Size = new System.Drawing.Size(770, 303);
 			this.dataGridResult.TabIndex = 2;
 			// 
