@@ -172,7 +172,7 @@ namespace Pritelor.Suite.Forms
 			this.panelFilter.Dock = System.Windows.Forms.DockStyle.Top;
 			this.panelFilter.Location = new System.Drawing.Point(0, 0);
 			this.panelFilter.Name = "panelFilter";
-			this.panelFilter.Size = new System.Drawing.Size(786, 130);
+			this.panelFilter.Size = new System.Drawing.Size(786, 168);
 			this.panelFilter.TabIndex = 1;
 			// 
 			// panelFilterTop

@@ -55,6 +55,9 @@ namespace Pritelor.Suite.Tests.Screens.Pos
         [Fact]
         public void TheLinesWaitingAreDispatchedWeighedOrCountedAndTheirTicketPrinted() { Check(p => p.Dispatch()); }
 
+        [Fact]
+        public void TheCashierDepositsAndWithdrawsPettyCashOnceAuthorisedAndPrintsTheXCut() { Check(p => p.CashierPettyCashAndXCut()); }
+
         public class ScreenProbe : MarshalByRefObject
         {
             private static readonly ArrayList helpers = new ArrayList();
@@ -70,7 +73,7 @@ namespace Pritelor.Suite.Tests.Screens.Pos
             /// <summary>The tables the jobs write, kept aside before each and put back after it.</summary>
             private static readonly string[] Written = { "charges", "customer_accounts", "daily_stock_value", "dispatch_order_lines",
                 "holded_combo_lines", "holded_combos", "holded_order_lines", "holded_orders", "inout_lines", "inouts", "order_lines",
-                "orders", "payment_lines", "point_of_sales", "pos_props", "sale_invoice_lines", "sale_invoices", "stock_lines",
+                "orders", "payment_lines", "petty_cash_expense", "point_of_sales", "pos_props", "sale_invoice_lines", "sale_invoices", "stock_lines",
                 "stock_order_lines", "supervisor_log", "sync_stock_lines", "ticket", "transaction_lines", "transactions", "transit_products" };
 
             private string Run(Action body)
@@ -596,6 +599,50 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                     string printed = Ticket();
                     Assert.Contains("Queso", printed);
                     Assert.Contains("Pan dulce", printed);
+                });
+            }
+            public string CashierPettyCashAndXCut()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    File.Delete(Path.Combine(Environment.CurrentDirectory, "LPT1"));
+                    db.Update("DELETE FROM petty_cash_expense");
+                    Action<Form> authorise = delegate (Form form) { Set(form, "txtLogin", "admin"); Set(form, "txtPassword", "admin"); Call(form, "butAccept_Click"); };
+                    dialogs.On("PermisionCheckForm", authorise);
+                    dialogs.On("PermisionCheckForm", authorise);
+                    // Caja Chica: a deposit of 150 to the fund, then a withdrawal of 100 handed, 40 given back, 60 spent
+                    dialogs.On("PettyCashForm", delegate (Form form)
+                    {
+                        Set(form, "mskAmount", "150");
+                        ((ComboBox)Field(form, "cmbConcept")).SelectedValue = "1";
+                        Call(Field(form, "lblBtnSaveIncome"), "ForceClick");
+                        Set(form, "mskTxtPerson", "Juan López");
+                        Set(form, "mskGivedOutAmount", "100");
+                        Set(form, "mskRecivedOutAmount", "40");
+                        Set(form, "mskOutSubtotal", "60");
+                        ((ComboBox)Field(form, "cmbOutcomeConcept")).SelectedIndex = 2;
+                        Call(Field(form, "lblBtnSavePettyCash"), "ForceClick");
+                        form.Close();
+                    });
+                    // Corte de Caja X: the closing of what the point of sale holds, printed
+                    dialogs.On("ClosingStdFormVer2", delegate (Form form) { Call(form, "btnPrint_Click"); form.Close(); });
+                    SuiteForm cashier = Open("POSCashierAdmin");
+                    Call(Field(cashier, "lblBtnCajaChica"), "ForceClick");
+                    Assert.True(dialogs.Saw("Depósito realizado con éxito"), string.Join(" | ", dialogs.Texts()));
+                    Assert.True(dialogs.Saw("Retiro realizado con éxito"), string.Join(" | ", dialogs.Texts()));
+                    Assert.Equal(150m, Scalar(db, "SELECT amount FROM petty_cash_expense WHERE in_out = 1"));
+                    Assert.Equal(60m, Scalar(db, "SELECT subtotal FROM petty_cash_expense WHERE in_out = 2 AND toperson = 'Juan López'"));
+
+                    // the cut runs to the current second: the entries are made a second before it
+                    System.Threading.Thread.Sleep(1100);
+                    Call(Field(cashier, "lblBtnCorteCajaX"), "ForceClick");
+                    cashier.Dispose();
+                    string printed = Ticket();
+                    Assert.Contains("Corte de Caja X", printed);
+                    Assert.Contains("Fondo de caja", printed);
+                    Assert.Contains("150.00", printed);
+                    Assert.Contains("60.00", printed);
                 });
             }
         }
