@@ -251,7 +251,8 @@ namespace Pritelor.Next.Windows.Forms
 			base.OnValidating(e);
 			// The box is checked as it is left, or holding the focus as its form closes; Mono's
 			// form also validates every other box on closing, which then keeps no form open.
-			bool check = leaving || Focused;
+			// A read-only box holds what the screen wrote, which the user can't mend: it is not checked.
+			bool check = (leaving || Focused) && !ReadOnly;
 			leaving = false;
 			if (check && forceValidation && !e.Cancel && !IsValid)
 			{
