@@ -97,3 +97,7 @@ INSERT INTO group_tree_nodes (acc_tree_node_id, ugroup_id, permissions, activate
     FROM access_tree_nodes n, ugroups g
    WHERE g.name = 'Administradores' AND n.acc_tree_node_id BETWEEN 1700 AND 1799
      AND NOT EXISTS (SELECT 1 FROM group_tree_nodes t WHERE t.acc_tree_node_id = n.acc_tree_node_id AND t.ugroup_id = g.ugroup_id);
+
+-- The quick order's card of Comercial del Norte (its code, 5701 as typed), charged to its credit account CTA-5801
+INSERT INTO cards (card_id, code, name, payment_type_id, customer_account_id, customer_id, expiration_date)
+  VALUES (5701, 'L00005701', 'Comercial del Norte', 2, 5801, 5701, '2030-12-31') ON CONFLICT DO NOTHING;
