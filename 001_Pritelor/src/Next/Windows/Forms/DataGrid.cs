@@ -96,6 +96,7 @@ namespace Pritelor.Next.Windows.Forms
 					if (useCheckBoxColumn && !table.Columns.Contains(CHECKBOX_COLUMN))
 					{
 						table.Columns.Add(CHECKBOX_COLUMN, typeof(bool)).DefaultValue = false;
+						table.ColumnChanging += new DataColumnChangeEventHandler(CheckBoxColumnChanging);
 						foreach (DataRow row in table.Rows)
 						{
 							if (row.RowState != DataRowState.Deleted)
@@ -1106,6 +1107,13 @@ namespace Pritelor.Next.Windows.Forms
 				return;
 			view.AllowNew = allowNewRow && !voidEdit;
 			view.AllowEdit = !voidEdit;
+		}
+
+		/// <summary>The screens write the check box column as "1" and "0" too: they are true and false.</summary>
+		private static void CheckBoxColumnChanging(object sender, DataColumnChangeEventArgs e)
+		{
+			if (e.Column.ColumnName == CHECKBOX_COLUMN && e.ProposedValue is string)
+				e.ProposedValue = (string)e.ProposedValue == "1";
 		}
 
 		/// <summary>
