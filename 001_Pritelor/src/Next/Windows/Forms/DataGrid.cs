@@ -386,9 +386,17 @@ namespace Pritelor.Next.Windows.Forms
 			if (view == null)
 				return;
 			view.RowFilter = filter;
-			// Mono's grid shows only the rows it laid out when bound (an empty filter's none): it
-			// is bound again to lay out the rows the filter shows, as ViewListChanged does.
-			if (base.DataSource == view)
+			// Mono's grid shows only the rows it laid out when bound (an empty filter's none).
+			Rebind();
+		}
+
+		/// <summary>
+		/// Mono's grid lays out the rows of its list only as it is bound: the view shown is bound
+		/// again (its table style stays).
+		/// </summary>
+		internal void Rebind()
+		{
+			if (view != null && base.DataSource == view)
 			{
 				base.DataSource = null;
 				base.DataSource = view;
@@ -704,7 +712,6 @@ namespace Pritelor.Next.Windows.Forms
 
 			DataGridTableStyle style = new DataGridTableStyle();
 			style.MappingName = mappingName;
-			style.GridColumnStyles.CollectionChanged += new CollectionChangeEventHandler(ColumnStylesChanged);
 			if (view.Table.Columns.Contains(CHECKBOX_COLUMN))
 				style.GridColumnStyles.Add(ColumnStyle(view.Table.Columns[CHECKBOX_COLUMN]));
 			foreach (DataColumn column in view.Table.Columns)
@@ -1021,11 +1028,8 @@ namespace Pritelor.Next.Windows.Forms
 		private void ViewListChanged(object sender, ListChangedEventArgs e)
 		{
 			if (e.ListChangedType == ListChangedType.ItemAdded && sender == view && view.Count == 1
-				&& !(view.AllowNew && !ReadOnly) && base.DataSource == view)
-			{
-				base.DataSource = null;
-				base.DataSource = view;
-			}
+				&& !(view.AllowNew && !ReadOnly))
+				Rebind();
 		}
 
 		/// <summary>
@@ -1033,6 +1037,9 @@ namespace Pritelor.Next.Windows.Forms
 		/// for them ("1" and "0"...): the check box columns of the style shown read their column
 		/// through CheckBoxValues.
 		/// </summary>
+		private static readonly FieldInfo BoolColumnEditingRow =
+			typeof(DataGridBoolColumn).GetField("editing_row", BindingFlags.NonPublic | BindingFlags.Instance);
+
 		private void KeepCheckBoxValues()
 		{
 			if (view == null || !base.TableStyles.Contains(view.Table.TableName))
@@ -1050,9 +1057,8 @@ namespace Pritelor.Next.Windows.Forms
 						check.PropertyDescriptor = new CheckBoxValues(check.PropertyDescriptor, check);
 						// Mono's column starts as if its row 0 were being edited (editing_row 0) and
 						// paints that row with an empty edit state, unticked: no row is being edited.
-						FieldInfo editing = typeof(DataGridBoolColumn).GetField("editing_row", BindingFlags.NonPublic | BindingFlags.Instance);
-						if (editing != null)
-							editing.SetValue(check, -1);
+						if (BoolColumnEditingRow != null)
+							BoolColumnEditingRow.SetValue(check, -1);
 					}
 				}
 			}
@@ -1141,14 +1147,14 @@ namespace Pritelor.Next.Windows.Forms
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
 			HitTestInfo hit = HitTest(e.X, e.Y);
-			if (useCheckBoxColumn && view != null && hit.Type == HitTestType.Cell && hit.Row >= 0 && hit.Row < view.Count
-				&& base.TableStyles.Contains(view.Table.TableName) && hit.Column >= 0
-				&& hit.Column < base.TableStyles[view.Table.TableName].GridColumnStyles.Count
-				&& base.TableStyles[view.Table.TableName].GridColumnStyles[hit.Column].MappingName == CHECKBOX_COLUMN)
+			GridColumnStylesCollection columns = useCheckBoxColumn && view != null && base.TableStyles.Contains(view.Table.TableName)
+				? base.TableStyles[view.Table.TableName].GridColumnStyles : null;
+			if (columns != null && hit.Type == HitTestType.Cell && hit.Row >= 0 && hit.Row < view.Count
+				&& hit.Column >= 0 && hit.Column < columns.Count && columns[hit.Column].MappingName == CHECKBOX_COLUMN)
 			{
 				// An edit of the cell (the grid starts one on its current cell) would show, and
 				// could write back, the box as it was: it is dropped first.
-				EndEdit(base.TableStyles[view.Table.TableName].GridColumnStyles[hit.Column], hit.Row, true);
+				EndEdit(columns[hit.Column], hit.Row, true);
 				DataRow row = view[hit.Row].Row;
 				row[CHECKBOX_COLUMN] = !(row[CHECKBOX_COLUMN] is bool && (bool)row[CHECKBOX_COLUMN]);
 				Invalidate();

@@ -513,15 +513,8 @@ namespace Pritelor.Next.Windows.Forms
 
 		protected override void OnModifyDataSource()
 		{
-			// Mono's grid shows no row added to a list that was empty when it was bound, so the
-			// list is bound again (its table style stays).
-			System.Windows.Forms.DataGrid grid = this.dgdData;
-			object source = grid.DataSource;
-			if (source != null)
-			{
-				grid.DataSource = null;
-				grid.DataSource = source;
-			}
+			// Mono's grid shows no row added to a list that was empty when it was bound.
+			this.dgdData.Rebind();
 			this.dgdData.Refresh();
 
 			base.OnModifyDataSource();
