@@ -1,11 +1,11 @@
 -- Catalogues of purchasing and inventory: the statuses and types the documents name, and the
 -- "none" transport and incoming port (-1) that the screens write when none is chosen.
 
--- Purchase orders: 1 in edition, 5 authorized, 6 rejected, 7 closed, 8 partly received,
--- 9 received, 10 sent to the supplier, 11 authorized and confirmed
+-- Purchase orders: 1 in edition, 5 authorized, 6 rejected, 7 closed, 8 received,
+-- 9 partly received, 10 sent to the supplier, 11 authorized and confirmed
 INSERT INTO po_status (po_status_id, name, deleted) VALUES
   (1, 'Edición', 0), (2, 'Por autorizar', 0), (3, 'Cancelada', 0), (5, 'Autorizada', 0), (6, 'Rechazada', 0),
-  (7, 'Cerrada', 0), (8, 'Recibida parcialmente', 0), (9, 'Recibida', 0), (10, 'Enviada', 0),
+  (7, 'Cerrada', 0), (8, 'Recibida', 0), (9, 'Recibida parcialmente', 0), (10, 'Enviada', 0),
   (11, 'Autorizada y confirmada', 0)
 ON CONFLICT DO NOTHING;
 -- Types 1 and 2 (national, import: currency 1 and 2) and their backorders 7 and 6; 5 is the

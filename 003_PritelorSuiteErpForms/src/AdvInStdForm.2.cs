@@ -506,6 +506,13 @@ namespace Pritelor.Suite.Erp.Forms
             invOp.DeleteReplenishAlert(cmbAdmnDestinatedWarehouseID.SelectedValue.ToString(), GetProductIds());
 
             if ( mskTxtAdmnIODocCode.Text.Length > 3 && mskTxtAdmnIODocCode.Text.Substring(0, 3) == "PO-" ) {
+                // Lo recibido pasa a las líneas de la orden (nada se había recibido con esta entrada) y queda su recepción.
+                invOp.SearchInLines(inId, ClothingPOS);
+                DataTableReceivedQty = DataHelper.DataTable.Copy();
+                foreach ( DataRow drReceived in DataTableReceivedQty.Rows ) drReceived["qty_delivered"] = 0;
+                POrderOperation pOrder = new POrderOperation();
+                pOrder.DataHelper = this.DataHelper;
+                pOrder.AdviseInOrder(inId, mskTxtAdmnIODocCode.Text, Convert.ToInt32(AppSession.EnvVariables["terminalID"]), DataTableReceivedQty);
                 UpdatePOStatus();
                 pchOrderLoaded = false;
             }
@@ -583,6 +590,7 @@ namespace Pritelor.Suite.Erp.Forms
                 chkBoxAdmnSendMail.Visible = false;
                 LoadAdmnFieldsFromInOut();
                 SearchLines();
+                DataTableReceivedQty = DataTableLines.Copy();
                 ShowAdmnLineFields(false);
                 btnAdmnPrint.Enabled = true;
                 btnAdmnPrintLabel.Enabled = true;

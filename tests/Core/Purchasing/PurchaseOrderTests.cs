@@ -148,14 +148,14 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
                     db.Require(operation.SelectAuthCompPartPOrder(Values("@bpartner_id@", supplier, "False", "@is_assigned@", "0", "True")), "selectAuthCompPartPOrders");
                     db.Fact("available", db.Helper.DataTable.Rows.Count + ":" + db.Helper.DataTable.Rows[0]["name"]);
 
-                    // Receiving 5 of 12 leaves the order partly received (8); all 12 received (9).
+                    // Receiving 5 of 12 leaves a line to receive, the order partly received (9); all 12, none left (8).
                     InventoryOperation inventory = new InventoryOperation();
                     inventory.DataHelper = db.Helper;
                     string code = "PO-A01-" + id;
                     db.Exec("UPDATE pch_order_lines SET qty_delivered = 5 WHERE pch_order_id = " + id);
                     db.Require(inventory.ValidateInPurchase(code), "validateInPurchase");
-                    db.Fact("complete_after_5", db.Helper.DataTable.Rows.Count);
-                    db.Require(inventory.UpdatePoStatus("8", code), "updatePoStatus");
+                    db.Fact("pending_after_5", db.Helper.DataTable.Rows.Count);
+                    db.Require(inventory.UpdatePoStatus("9", code), "updatePoStatus");
                     db.Fact("after_5", db.Scalar("SELECT status || '|' || is_delivered FROM pch_orders WHERE pch_order_id = " + id));
 
                     // PurchaseClosingAuthForm: what is still to receive makes the backorder.
@@ -168,8 +168,8 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
 
                     db.Exec("UPDATE pch_order_lines SET qty_delivered = 12 WHERE pch_order_id = " + id);
                     db.Require(inventory.ValidateInPurchase(code), "validateInPurchase");
-                    db.Fact("complete_after_12", db.Helper.DataTable.Rows.Count);
-                    db.Require(inventory.UpdatePoStatus("9", code), "updatePoStatus");
+                    db.Fact("pending_after_12", db.Helper.DataTable.Rows.Count);
+                    db.Require(inventory.UpdatePoStatus("8", code), "updatePoStatus");
                     db.Fact("after_12", db.Scalar("SELECT status || '|' || is_delivered FROM pch_orders WHERE pch_order_id = " + id));
                     return db.Result();
                 }
@@ -283,12 +283,12 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
             Assert.Equal("5|125.28", f["authorized"]);
             Assert.Equal("12", f["qty_ordered"]);
             Assert.Equal("1:Autorizada", f["available"]);
-            Assert.Equal("0", f["complete_after_5"]);
-            Assert.Equal("8|0", f["after_5"]);
+            Assert.Equal("1", f["pending_after_5"]);
+            Assert.Equal("9|0", f["after_5"]);
             Assert.Equal("7", f["to_receive"]);
             Assert.Equal("True", f["back_supplier"]);
-            Assert.Equal("1", f["complete_after_12"]);
-            Assert.Equal("9|1", f["after_12"]);
+            Assert.Equal("0", f["pending_after_12"]);
+            Assert.Equal("8|1", f["after_12"]);
         }
 
         [Fact]

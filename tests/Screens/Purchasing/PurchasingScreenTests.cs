@@ -91,7 +91,7 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
         }
 
         [Fact]
-        public void OrderPartlyReceivedIsPartlyReceived()
+        public void OrderReceivedInTwoEntriesAndEditedCountsWhatWasDelivered()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Reception();
             Assert.True(failure == "", failure);
@@ -102,7 +102,7 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
             /// <summary>The rows a job adds (key column of each table, rows above its highest key when the job started), deleted in this order.</summary>
             private static readonly string[] Added = {
                 "notifications.notification_id", "workflow_history.wrk_flw_id", "workflow_parameters.wrk_flw_id", "workflows.wrk_flw_id",
-                "sync_stock_lines.sync_stockln_id", "stock_lines.stockln_id", "inout_totals.inout_id", "inout_lines.inout_id", "inouts.inout_id",
+                "sync_stock_lines.sync_stockln_id", "stock_lines.stockln_id", "inout_totals.inout_id", "inout_lines.inout_id", "inouts.inout_id", "po_inorder_lines.po_inorder_id", "po_inorders.po_inorder_id",
                 "pch_order_lines.pch_order_id", "pch_orders.pch_order_id", "purchases.purchase_id", "preporder_lines.preporder_id", "preporders.preporder_id",
                 "quotation_lines.quotation_id", "quotations.quotation_id", "quotation_processes.qt_proc_id",
                 "requisition_lines.requisition_id", "requisitions.requisition_id" };
@@ -545,7 +545,7 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                     screen.Close();
                 });
             }
-            /// <summary>4 of the 10 pieces of an authorised order received on the entries screen (the order's code as its document).</summary>
+            /// <summary>4 of the 10 pieces of an authorised order received on the entries screen (the order's code as its document), the entry edited to 3, then the 7 left.</summary>
             public string Reception()
             {
                 return Run(delegate
@@ -564,6 +564,8 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                         int before = Convert.ToInt32(db.QueryScalar(stock));
 
                         Form entry = Open(parent, "Pritelor.Suite.Erp.Forms.AdvInStdForm");
+                        string received = "SELECT l.qty_delivered::int || '|' || o.status FROM pch_orders o, pch_order_lines l WHERE l.pch_order_id = o.pch_order_id AND o.pch_order_id = " + order.Rows[0]["pch_order_id"];
+                        // 4 received: 9 while pieces are still to come.
                         Call(entry, "buttonAdd_Click");
                         ((Control)Field(entry, "mskTxtAdmnIODocCode")).Text = order.Rows[0]["code"].ToString();
                         Call(entry, "btnAdmnLoadFromDocument_Click");
@@ -573,8 +575,27 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                         Call(entry, "CalculateTotalLines");
                         ((Control)Field(entry, "mskTxtAdmnInvoiceCode")).Text = "F-" + order.Rows[0]["pch_order_id"];
                         Call(entry, "btnAdmnSave_Click");
+                        Assert.Equal("4|9", Convert.ToString(db.QueryScalar(received)));
                         Assert.Equal(before + 4, Convert.ToInt32(db.QueryScalar(stock)));
-                        Assert.Equal("8", Convert.ToString(db.QueryScalar("SELECT status FROM pch_orders WHERE pch_order_id = " + order.Rows[0]["pch_order_id"])));
+                        // The entry edited to 3: the order counts the difference.
+                        global::Pritelor.Next.Windows.Forms.DataGrid found = (global::Pritelor.Next.Windows.Forms.DataGrid)Field(entry, "dataGridResult");
+                        IntPtr handle = found.Handle;
+                        found.CurrentRowIndex = Table(found).Rows.IndexOf(Table(found).Select("inout_id = " + db.QueryScalar("SELECT max(inout_id) FROM inouts"))[0]);
+                        Call(entry, "buttonEdit_Click");
+                        lines = (DataTable)Field(entry, "DataTableLines");
+                        lines.Rows[0]["qty_delivered"] = 3;
+                        Call(entry, "CalculateTotalLines");
+                        Call(entry, "btnAdmnSave_Click");
+                        Assert.Equal("3|9", Convert.ToString(db.QueryScalar(received)));
+                        // The 7 left in a second entry: 8, all received.
+                        Call(entry, "buttonAdd_Click");
+                        ((Control)Field(entry, "mskTxtAdmnIODocCode")).Text = order.Rows[0]["code"].ToString();
+                        Call(entry, "btnAdmnLoadFromDocument_Click");
+                        ((Control)Field(entry, "mskTxtAdmnInvoiceCode")).Text = "F-" + order.Rows[0]["pch_order_id"] + "-2";
+                        Call(entry, "btnAdmnSave_Click");
+                        Assert.Equal("10|8", Convert.ToString(db.QueryScalar(received)));
+                        // A reception for each save.
+                        Assert.Equal("3", Convert.ToString(db.QueryScalar("SELECT count(*) FROM po_inorders WHERE pch_order_id = " + order.Rows[0]["pch_order_id"])));
                         entry.Close();
                     }
                 });
