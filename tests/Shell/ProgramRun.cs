@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Data;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -200,6 +201,27 @@ namespace Pritelor.Suite.Tests.Shell
                     return field.GetValue(target);
             }
             throw new MissingFieldException(target.GetType().Name, name);
+        }
+
+        /// <summary>A form standing for the main form (admin's session on that connection) to open screens from.</summary>
+        public static global::Pritelor.Suite.Forms.SuiteForm Parent(DataHelper helper)
+        {
+            global::Pritelor.Suite.Security.Session session = new global::Pritelor.Suite.Security.Session();
+            session.DataHelper = helper;
+            Assert.True(session.LoginLocal("admin", "admin"));
+            Assert.True(session.LoadSessionLocal());
+            session.Variables.Add("FullVer", 0);
+            global::Pritelor.Suite.Forms.SuiteForm parent = new global::Pritelor.Suite.Forms.SuiteForm();
+            parent.DataHelper = session.DataHelper;
+            parent.AppSession = session;
+            return parent;
+        }
+
+        /// <summary>The table a grid shows (its DataSource, or the table of its view).</summary>
+        public static DataTable Table(object grid)
+        {
+            object source = grid.GetType().GetProperty("DataSource").GetValue(grid, null);
+            return source is DataView ? ((DataView)source).Table : (DataTable)source;
         }
 
         /// <summary>Clicks the control as the mouse does (its Click event).</summary>

@@ -7,6 +7,7 @@ using Pritelor.Suite.Security;
 using Pritelor.Suite.Tests.Pritelor;
 using Pritelor.Suite.Tests.Security;
 using Xunit;
+using static Pritelor.Suite.Tests.Shell.ProgramRun;
 
 namespace Pritelor.Suite.Tests.Screens.Admin
 {
@@ -184,15 +185,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
 
             private static global::Pritelor.Suite.Forms.SuiteForm Parent()
             {
-                Session session = new Session();
-                session.DataHelper = Connect();
-                Assert.True(session.LoginLocal("admin", "admin"));
-                Assert.True(session.LoadSessionLocal());
-                session.Variables.Add("FullVer", 0);
-                global::Pritelor.Suite.Forms.SuiteForm parent = new global::Pritelor.Suite.Forms.SuiteForm();
-                parent.DataHelper = session.DataHelper;
-                parent.AppSession = session;
-                return parent;
+                return Shell.ProgramRun.Parent(Connect());
             }
 
             /// <summary>The screen of that type opened from a logged-in parent, as OpenForm does, once started.</summary>
@@ -774,11 +767,6 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                 });
             }
 
-            private static DataTable Table(object grid)
-            {
-                object source = grid.GetType().GetProperty("DataSource").GetValue(grid, null);
-                return source is DataView ? ((DataView)source).Table : (DataTable)source;
-            }
         }
     }
 }

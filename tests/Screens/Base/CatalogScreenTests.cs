@@ -7,6 +7,7 @@ using Pritelor.Suite.Security;
 using Pritelor.Suite.Tests.Pritelor;
 using Pritelor.Suite.Tests.Security;
 using Xunit;
+using static Pritelor.Suite.Tests.Shell.ProgramRun;
 
 namespace Pritelor.Suite.Tests.Screens.Base
 {
@@ -152,17 +153,6 @@ namespace Pritelor.Suite.Tests.Screens.Base
                 Assert.NotNull(screen.AppSession);
                 helpers.Add(screen.DataHelper);
                 return screen;
-            }
-
-            private static object Field(object target, string name)
-            {
-                for (Type type = target.GetType(); type != null; type = type.BaseType)
-                {
-                    FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                    if (field != null)
-                        return field.GetValue(target);
-                }
-                throw new MissingFieldException(target.GetType().Name, name);
             }
 
             private static void Set(object target, string field, string text)

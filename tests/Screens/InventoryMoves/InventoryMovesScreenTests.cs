@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Pritelor.Api.Database;
 using Pritelor.Suite.Tests.Pritelor;
 using Pritelor.Suite.Tests.Security;
+using Pritelor.Suite.Tests.Shell;
 using Xunit;
 using static Pritelor.Suite.Tests.Screens.InventoryMoves.InventoryScreens;
 
@@ -103,7 +104,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                     Text(screen, "mskTxtAdmnQtyDelivered", qty.ToString());
                     Text(screen, "mskTxtAdmnUnitaryCost", "2");
                     Call(screen, "btnAdmnSaveLine_Click");
-                    DataTable lines = (DataTable)Field(screen, "DataTableLines");
+                    DataTable lines = (DataTable)ProgramRun.Field(screen, "DataTableLines");
                     Assert.Equal(taken ? 1 : 0, lines.Rows.Count);
                     Call(screen, "btnAdmnSave_Click");
                     string joined = string.Join(" | ", messages.ToArray());
@@ -157,15 +158,15 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
 
                     Form transit = Open(parent, "TransitProductSearchForm");
                     Select(transit, "cmbWarehouseFrom", 1);
-                    ((RadioButton)Field(transit, "rdbAllCheck")).Checked = true; // the transfer was received whole
+                    ((RadioButton)ProgramRun.Field(transit, "rdbAllCheck")).Checked = true; // the transfer was received whole
                     Call(transit, "buttonSearch_Click");
-                    Assert.True(Table(Field(transit, "dataGridResult")).Rows.Count > 0);
+                    Assert.True(ProgramRun.Table(ProgramRun.Field(transit, "dataGridResult")).Rows.Count > 0);
                     transit.Close();
 
                     Form report = Open(parent, "TransactionReportForm");
                     Text(report, "mskTxtTransactionCode", code);
                     Call(report, "buttonSearch_Click");
-                    DataTable found = Table(Field(report, "dataGridResult"));
+                    DataTable found = ProgramRun.Table(ProgramRun.Field(report, "dataGridResult"));
                     Assert.Equal(1, found.Rows.Count);
                     Assert.Equal("CMP-003", found.Rows[0]["product_code"]);
                     Call(report, "buttonApply_Click");
@@ -211,7 +212,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                     Call(entry, "buttonAdd_Click");
                     Text(entry, "mskTxtAdmnIODocCode", outCode);
                     Call(entry, "btnAdmnLoadFromDocument_Click");
-                    Assert.Equal(1, ((DataTable)Field(entry, "DataTableLines")).Rows.Count);
+                    Assert.Equal(1, ((DataTable)ProgramRun.Field(entry, "DataTableLines")).Rows.Count);
                     Select(entry, "cmbAdmnStatus", 2);
                     Call(entry, "btnAdmnSave_Click");
                     joined = string.Join(" | ", messages.ToArray());
@@ -238,8 +239,8 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                     Text(screen, "mskTxtProductCode", "CMP-002");
                     Call(screen, "mskTxtProductCode_Leave");
                     Call(screen, "buttonSearch_Click");
-                    global::Pritelor.Next.Windows.Forms.DataGrid grid = (global::Pritelor.Next.Windows.Forms.DataGrid)Field(screen, "dataGridResult");
-                    DataTable found = Table(grid);
+                    global::Pritelor.Next.Windows.Forms.DataGrid grid = (global::Pritelor.Next.Windows.Forms.DataGrid)ProgramRun.Field(screen, "dataGridResult");
+                    DataTable found = ProgramRun.Table(grid);
                     int row = -1;
                     for (int i = 0; i < found.Rows.Count && row == -1; i++)
                         if (found.Rows[i]["serial_id"].ToString() == "-1" && Convert.ToDecimal(found.Rows[i]["quantity"]) >= 1)
@@ -255,7 +256,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
 
                     Text(screen, "mskTxtSerialNumber", serial);
                     Call(screen, "buttonSearch_Click");
-                    found = Table(grid);
+                    found = ProgramRun.Table(grid);
                     Assert.Equal(1, found.Rows.Count);
                     Assert.Equal(serial, found.Rows[0]["serial_number"]);
                     screen.Close();
@@ -279,7 +280,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                         Form screen = Open(parent, screens[i, 0]);
                         Select(screen, screens[i, 1], 1);
                         Call(screen, "buttonSearch_Click");
-                        DataTable found = Table(Field(screen, "dataGridResult"));
+                        DataTable found = ProgramRun.Table(ProgramRun.Field(screen, "dataGridResult"));
                         string expected = Scalar(db, "SELECT count(*) FROM inouts WHERE type = " + screens[i, 2] + " AND wrhs_id = 1 AND COALESCE(deleted, 0) = 0");
                         Assert.True(expected == found.Rows.Count.ToString(), string.Join(" | ", messages.ToArray()));
                         Call(screen, "buttonAdd_Click");
@@ -312,7 +313,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                     Text(screen, "mskTxtAdmnQtyDelivered", "2");
                     Text(screen, "mskTxtAdmnUnitaryCost", "1.5");
                     Call(screen, "btnAdmnSaveLine_Click");
-                    global::Pritelor.Next.Windows.Forms.DataGrid grid = (global::Pritelor.Next.Windows.Forms.DataGrid)Field(screen, "dgdAdmnProductDetail");
+                    global::Pritelor.Next.Windows.Forms.DataGrid grid = (global::Pritelor.Next.Windows.Forms.DataGrid)ProgramRun.Field(screen, "dgdAdmnProductDetail");
                     IntPtr handle = grid.Handle;
                     grid.CurrentRowIndex = 0;
                     ArrayList failures = OnShown("AdvAddSerialToLinesForm", delegate(Form dialog)
@@ -325,7 +326,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                     });
                     Call(screen, "btnAdmnAddSerialToLine_Click");
                     string all = string.Join(" | ", messages.ToArray()) + string.Join(" | ", failures.ToArray());
-                    Assert.True(2 == ((DataTable)Field(screen, "DataTableLines")).Select("serial_id <> -1").Length, all);
+                    Assert.True(2 == ((DataTable)ProgramRun.Field(screen, "DataTableLines")).Select("serial_id <> -1").Length, all);
                     Call(screen, "btnAdmnSave_Click");
                     all = string.Join(" | ", messages.ToArray());
                     Assert.True("2" == Scalar(db, "SELECT count(*) FROM stock_lines s JOIN serial_numbers n ON n.serial_id = s.serial_id " +
@@ -353,7 +354,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                     Text(screen, "mskTxtAdmnQtyDelivered", "30");
                     Text(screen, "mskTxtAdmnUnitaryCost", "1.5");
                     Call(screen, "btnAdmnSaveLine_Click");
-                    Assert.Equal(1, ((DataTable)Field(screen, "DataTableLines")).Rows.Count);
+                    Assert.Equal(1, ((DataTable)ProgramRun.Field(screen, "DataTableLines")).Rows.Count);
                     Call(screen, "btnAdmnSave_Click");
                     Assert.True(before + 30 == Stock(db, 1, "CMP-002"), string.Join(" | ", messages.ToArray()));
                     screen.Close();

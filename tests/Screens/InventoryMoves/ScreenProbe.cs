@@ -6,6 +6,7 @@ using Pritelor.Api.Database;
 using Pritelor.Suite.Security;
 using Pritelor.Suite.Tests.Security;
 using Xunit;
+using static Pritelor.Suite.Tests.Shell.ProgramRun;
 
 namespace Pritelor.Suite.Tests.Screens.InventoryMoves
 {
@@ -103,15 +104,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
 
         public static global::Pritelor.Suite.Forms.SuiteForm Parent()
         {
-            Session session = new Session();
-            session.DataHelper = Connect();
-            Assert.True(session.LoginLocal("admin", "admin"));
-            Assert.True(session.LoadSessionLocal());
-            session.Variables.Add("FullVer", 0);
-            global::Pritelor.Suite.Forms.SuiteForm parent = new global::Pritelor.Suite.Forms.SuiteForm();
-            parent.DataHelper = session.DataHelper;
-            parent.AppSession = session;
-            return parent;
+            return Shell.ProgramRun.Parent(Connect());
         }
 
         /// <summary>The screen of that type opened from the parent, as OpenForm does, once started.</summary>
@@ -125,17 +118,6 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                 Application.DoEvents();
             Assert.NotNull(screen.AppSession);
             return screen;
-        }
-
-        public static object Field(object target, string name)
-        {
-            for (Type type = target.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (field != null)
-                    return field.GetValue(target);
-            }
-            throw new MissingFieldException(target.GetType().Name, name);
         }
 
         public static void SetField(object target, string name, object value)
@@ -178,12 +160,6 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
         public static void Select(object screen, string combo, object value)
         {
             ((ComboBox)Field(screen, combo)).SelectedValue = value.ToString();
-        }
-
-        public static DataTable Table(object grid)
-        {
-            object source = grid.GetType().GetProperty("DataSource").GetValue(grid, null);
-            return source is DataView ? ((DataView)source).Table : (DataTable)source;
         }
 
         /// <summary>

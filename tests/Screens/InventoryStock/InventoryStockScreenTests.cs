@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Pritelor.Api.Database;
 using Pritelor.Suite.Tests.Pritelor;
 using Pritelor.Suite.Tests.Security;
+using Pritelor.Suite.Tests.Shell;
 using Xunit;
 using static Pritelor.Suite.Tests.Screens.InventoryMoves.InventoryScreens;
 
@@ -114,7 +115,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     all = string.Join(" | ", messages.ToArray());
                     Assert.Equal("2", Scalar(db, "SELECT d.status FROM inventory_differences_op d JOIN inventory_differences_lines_op l ON l.inv_diff_id = d.inv_diff_id " +
                         "JOIN products p ON p.product_id = l.product_id WHERE p.code = 'CMP-002' ORDER BY d.inv_diff_id DESC LIMIT 1"));
-                    DataTable final = Table(Field(screen, "dgdAdmnFinalInventory"));
+                    DataTable final = ProgramRun.Table(ProgramRun.Field(screen, "dgdAdmnFinalInventory"));
                     Assert.True(final != null && final.Rows.Count == 1, all);
                     Assert.Equal("3", Convert.ToDecimal(final.Rows[0]["quantity"]).ToString("0.##"));
                     screen.Close();
@@ -149,7 +150,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     Select(screen, "cmbWarehouseID", 1);
                     Call(screen, "buttonSearch_Click");
                     string all = string.Join(" | ", messages.ToArray());
-                    DataTable found = Table(Field(screen, "dataGridResult"));
+                    DataTable found = ProgramRun.Table(ProgramRun.Field(screen, "dataGridResult"));
                     Assert.True(found != null && found.Rows.Count > 0, all);
                     Assert.Equal("7", Sum(found, "quantity").ToString("0.##"));
 
@@ -167,7 +168,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     int totals = -1;
                     ArrayList failures = OnShown("StockTotalsForm", delegate(Form dialog)
                     {
-                        totals = Table(Field(dialog, "dgdWarehouseTotals")).Rows.Count;
+                        totals = ProgramRun.Table(ProgramRun.Field(dialog, "dgdWarehouseTotals")).Rows.Count;
                         Call(dialog, "btnSave_Click");
                     });
                     Call(screen, "buttonAdd_Click");
@@ -179,7 +180,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     Form monthly = Open(parent, "Inventarios.MonthlyStockReportForm");
                     Select(monthly, "cmbWarehouse", 1);
                     Call(monthly, "btnSearch_Click");
-                    DataTable months = Table(Field(monthly, "dgdResult"));
+                    DataTable months = ProgramRun.Table(ProgramRun.Field(monthly, "dgdResult"));
                     Assert.True(months != null && months.Rows.Count == 1, string.Join(" | ", messages.ToArray()));
                     monthly.Close();
 
@@ -190,7 +191,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     Form value = Open(parent, "Inventarios.InventoryValueReportForm");
                     Select(value, "cmbWarehouse", 1);
                     Call(value, "buttonSearch_Click");
-                    DataTable values = Table(Field(value, "dataGridResult"));
+                    DataTable values = ProgramRun.Table(ProgramRun.Field(value, "dataGridResult"));
                     Assert.True(values != null && values.Rows.Count > 0, string.Join(" | ", messages.ToArray()));
                     Unprint("InventoryValueReport.html");
                     Call(value, "buttonApply_Click");
@@ -220,7 +221,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                 Text(screen, "mskTxtAdmnUnitaryCost", cost);
                 Select(screen, "cmbAdmnCurrencyID", 1);
                 Call(screen, "GetAvailableStock");
-                Assert.Equal(available, Convert.ToDecimal(((Control)Field(screen, "mskTxtAdmnQuantityAvailable")).Text).ToString("0.##"));
+                Assert.Equal(available, Convert.ToDecimal(((Control)ProgramRun.Field(screen, "mskTxtAdmnQuantityAvailable")).Text).ToString("0.##"));
                 Text(screen, "mskTxtAdmnFinalQuantity", final);
                 Call(screen, "btnAdmnSaveAndExecute_Click");
                 screen.Close();
@@ -251,9 +252,9 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     Select(screen, "cmbWPWarehouse", 1);
                     Call(screen, "btnWPRefresh_Click");
                     string all = string.Join(" | ", messages.ToArray());
-                    DataTable stock = Table(Field(screen, "dgdWPStock"));
+                    DataTable stock = ProgramRun.Table(ProgramRun.Field(screen, "dgdWPStock"));
                     Assert.True(stock != null && stock.Select("quantity = 6 AND unitary_cost = 3.75").Length == 1, all);
-                    DataTable moves = Table(Field(screen, "dgdWPMovements"));
+                    DataTable moves = ProgramRun.Table(ProgramRun.Field(screen, "dgdWPMovements"));
                     Assert.True(moves != null && moves.Rows.Count > 0, all);
                     DataRow last = moves.Rows[moves.Rows.Count - 1];
                     Assert.Equal(code, last["document"].ToString());
@@ -293,14 +294,14 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     Text(screen, "mskTxtProductCode", "CMP-003");
                     Call(screen, "mskTxtProductCode_Leave");
                     Call(screen, "btnSearch_Click");
-                    DataTable supplies = (DataTable)Field(screen, "dtOrig");
+                    DataTable supplies = (DataTable)ProgramRun.Field(screen, "dtOrig");
                     Assert.True(supplies.Rows.Count == 1, string.Join(" | ", messages.ToArray()));
                     supplies.Rows[0]["selected"] = true;
                     Select(screen, "cmbWarehouseDest", 2);
                     Select(screen, "cmbProduct", Scalar(db, "SELECT product_id FROM products WHERE code = 'CMP-004'"));
                     Text(screen, "mskQty", "4");
                     Call(screen, "btnAdd_Click");
-                    Assert.True(((DataTable)Field(screen, "dtProd")).Rows.Count == 1, string.Join(" | ", messages.ToArray()));
+                    Assert.True(((DataTable)ProgramRun.Field(screen, "dtProd")).Rows.Count == 1, string.Join(" | ", messages.ToArray()));
                     Text(screen, "mskQtyProd", "2");
                     Call(screen, "btnSave_Click");
                     string all = string.Join(" | ", messages.ToArray());
@@ -323,7 +324,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
                     Form screen = Open(parent, "InventoryProcessesStdForm");
                     Call(screen, "buttonAdd_Click");
-                    string id = (string)Field(screen, "procId");
+                    string id = (string)ProgramRun.Field(screen, "procId");
                     Select(screen, "cmbAdmnType", 0);
                     Text(screen, "mskTxtAdmnName", "Varilla a alambre");
                     Call(screen, "btnAdmnSave_Click");
@@ -344,7 +345,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     string all = string.Join(" | ", messages.ToArray());
                     Assert.True("Varilla a alambre" == Scalar(db, "SELECT name FROM inv_processes WHERE inv_process_id = " + id), all);
                     Assert.Equal("2", Scalar(db, "SELECT count(*) FROM inv_process_lines WHERE inv_process_id = " + id));
-                    DataTable found = Table(Field(screen, "dataGridResult"));
+                    DataTable found = ProgramRun.Table(ProgramRun.Field(screen, "dataGridResult"));
                     Assert.True(found != null && found.Select("inv_process_id = " + id).Length == 1, all);
                     screen.Close();
                 });
@@ -367,10 +368,10 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     Text(screen, "mskTxtProductCode", "CMP-003");
                     Call(screen, "mskTxtProductCode_Leave");
                     Select(screen, "cmbWarehouseID", 1);
-                    ((CheckBox)Field(screen, "chkBoxAll")).Checked = true; // the lines' own columns
+                    ((CheckBox)ProgramRun.Field(screen, "chkBoxAll")).Checked = true; // the lines' own columns
                     Call(screen, "buttonSearch_Click");
-                    global::Pritelor.Next.Windows.Forms.DataGrid grid = (global::Pritelor.Next.Windows.Forms.DataGrid)Field(screen, "dataGridResult");
-                    DataTable found = Table(grid);
+                    global::Pritelor.Next.Windows.Forms.DataGrid grid = (global::Pritelor.Next.Windows.Forms.DataGrid)ProgramRun.Field(screen, "dataGridResult");
+                    DataTable found = ProgramRun.Table(grid);
                     int row = -1;
                     for (int i = 0; i < found.Rows.Count; i++)
                         if (found.Rows[i]["stockln_id"].ToString() == line)
@@ -380,7 +381,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     grid.CurrentRowIndex = row;
                     ArrayList failures = OnShown("ComplexRelocationForm", delegate(Form dialog)
                     {
-                        DataTable parts = (DataTable)Field(dialog, "DataTable");
+                        DataTable parts = (DataTable)ProgramRun.Field(dialog, "DataTable");
                         parts.Rows[0]["quantity"] = 5;
                         parts.Rows.Add(2, -2);
                         Call(dialog, "btnAdmnOK_Click");
@@ -413,7 +414,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     Select(report, "cmbAdjustmentType", 0);
                     Select(report, "cmbAdjustmentMotive", 1);
                     Call(report, "buttonSearch_Click");
-                    DataTable found = Table(Field(report, "dataGridResult"));
+                    DataTable found = ProgramRun.Table(ProgramRun.Field(report, "dataGridResult"));
                     Assert.True(found != null && found.Rows.Count > 0, string.Join(" | ", messages.ToArray()));
                     report.Close();
                 });

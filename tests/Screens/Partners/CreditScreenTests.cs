@@ -111,10 +111,10 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                             auth.InitializeForm(parent);
                             for (int i = 0; i < 50 && auth.AppSession == null; i++)
                                 Application.DoEvents();
-                            Assert.Equal("OV" + code, ((Control)Screens.Field(auth, "mskTxtSaleCode")).Text);
-                            Assert.Equal("200", ((Control)Screens.Field(auth, "mskTxtCreditOverflow")).Text);
-                            ((RadioButton)Screens.Field(auth, "rdbNewCredit")).Checked = true;
-                            Assert.Equal("300", ((Control)Screens.Field(auth, "mskTxtNewCredit")).Text);
+                            Assert.Equal("OV" + code, ((Control)ProgramRun.Field(auth, "mskTxtSaleCode")).Text);
+                            Assert.Equal("200", ((Control)ProgramRun.Field(auth, "mskTxtCreditOverflow")).Text);
+                            ((RadioButton)ProgramRun.Field(auth, "rdbNewCredit")).Checked = true;
+                            Assert.Equal("300", ((Control)ProgramRun.Field(auth, "mskTxtNewCredit")).Text);
                             Screens.Call(auth, "btnAccept_Click");
                             Assert.True(texts.Count == 0, string.Join(" | ", (string[])texts.ToArray(typeof(string))));
                         }
@@ -141,11 +141,11 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                     try
                     {
                         Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.RechargeCreditForm");
-                        ((Control)Screens.Field(screen, "txtMatValue")).Text = code;
+                        ((Control)ProgramRun.Field(screen, "txtMatValue")).Text = code;
                         Screens.Call(screen, "txtMatValue_Leave");
-                        Assert.Equal("100", ((Control)Screens.Field(screen, "lblSaldoValue")).Text.Split('.')[0]);
-                        ((Control)Screens.Field(screen, "mskQtyValue")).Text = "250";
-                        ((ComboBox)Screens.Field(screen, "cmbPayment")).SelectedValue = "1";
+                        Assert.Equal("100", ((Control)ProgramRun.Field(screen, "lblSaldoValue")).Text.Split('.')[0]);
+                        ((Control)ProgramRun.Field(screen, "mskQtyValue")).Text = "250";
+                        ((ComboBox)ProgramRun.Field(screen, "cmbPayment")).SelectedValue = "1";
                         ArrayList texts = Screens.Answer("Yes");
                         Screens.Call(screen, "butAccept_Click");
                         Assert.Contains("El registro ha sido guardado exitosamente", texts.ToArray());
@@ -173,15 +173,15 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                     try
                     {
                         Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.RechargeCreditForm");
-                        ((Control)Screens.Field(screen, "txtMatValue")).Text = code + "X";
+                        ((Control)ProgramRun.Field(screen, "txtMatValue")).Text = code + "X";
                         Screens.Call(screen, "txtMatValue_Leave");
-                        Assert.Equal("NO SE ENCONTRO EL CLIENTE.", ((Control)Screens.Field(screen, "lblCustomer")).Text);
-                        Assert.False(((Control)Screens.Field(screen, "butAccept")).Enabled);
+                        Assert.Equal("NO SE ENCONTRO EL CLIENTE.", ((Control)ProgramRun.Field(screen, "lblCustomer")).Text);
+                        Assert.False(((Control)ProgramRun.Field(screen, "butAccept")).Enabled);
 
-                        ((Control)Screens.Field(screen, "txtMatValue")).Text = code;
+                        ((Control)ProgramRun.Field(screen, "txtMatValue")).Text = code;
                         Screens.Call(screen, "txtMatValue_Leave");
-                        ((Control)Screens.Field(screen, "mskQtyValue")).Text = "250";
-                        ((ComboBox)Screens.Field(screen, "cmbPayment")).SelectedValue = "-1";
+                        ((Control)ProgramRun.Field(screen, "mskQtyValue")).Text = "250";
+                        ((ComboBox)ProgramRun.Field(screen, "cmbPayment")).SelectedValue = "-1";
                         ArrayList texts = Screens.Answer("OK");
                         Screens.Call(screen, "butAccept_Click");
                         Assert.Contains("Favor de seleccionar un tipo de pago.", texts.ToArray());
@@ -207,11 +207,11 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         Assert.True(db.Update("INSERT INTO recharge_cards_pv (pos_id, payment_type_id, currency_id, code, name, amount, created_by, created) VALUES " +
                             "(1, 1, 1, '" + code + "', 'Recarga de Credito', 120, 1, CURRENT_TIMESTAMP), (1, 9, 1, '" + code + "', 'Recarga de Credito', 80, 1, CURRENT_TIMESTAMP - interval '40 days')"), db.exception.Message);
                         Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.RechargeCreditReport");
-                        ((Control)Screens.Field(screen, "mskTxtCode")).Text = code;
-                        ((DateTimePicker)Screens.Field(screen, "dteInitDate")).Value = DateTime.Today.AddDays(-7);
-                        ((DateTimePicker)Screens.Field(screen, "dteInitDate")).Checked = true;
+                        ((Control)ProgramRun.Field(screen, "mskTxtCode")).Text = code;
+                        ((DateTimePicker)ProgramRun.Field(screen, "dteInitDate")).Value = DateTime.Today.AddDays(-7);
+                        ((DateTimePicker)ProgramRun.Field(screen, "dteInitDate")).Checked = true;
                         Screens.Call(screen, "buttonSearch_Click");
-                        DataTable found = Screens.Table(Screens.Field(screen, "dataGridResult"));
+                        DataTable found = ProgramRun.Table(ProgramRun.Field(screen, "dataGridResult"));
                         Assert.Single(found.Rows);
                         Assert.Equal(120m, Convert.ToDecimal(found.Rows[0]["payment_amt"]));
                         Assert.Equal("Efectivo", found.Rows[0]["payment_type"]);
@@ -233,13 +233,13 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                     try
                     {
                         Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.CreditStdForm");
-                        ((Control)Screens.Field(screen, "mskCode")).Text = code;
+                        ((Control)ProgramRun.Field(screen, "mskCode")).Text = code;
                         Screens.Call(screen, "buttonSearch_Click");
-                        Assert.Single(Screens.Table(Screens.Field(screen, "dataGridResult")).Rows);
+                        Assert.Single(ProgramRun.Table(ProgramRun.Field(screen, "dataGridResult")).Rows);
                         Screens.Call(screen, "buttonEdit_Click");
-                        Assert.Equal(code, ((Control)Screens.Field(screen, "mskCodeNew")).Text);
-                        ((Control)Screens.Field(screen, "mskAmount")).Text = "50";
-                        Assert.Equal("150", ((Control)Screens.Field(screen, "mskAvailableCredit")).Text.Split('.')[0]);
+                        Assert.Equal(code, ((Control)ProgramRun.Field(screen, "mskCodeNew")).Text);
+                        ((Control)ProgramRun.Field(screen, "mskAmount")).Text = "50";
+                        Assert.Equal("150", ((Control)ProgramRun.Field(screen, "mskAvailableCredit")).Text.Split('.')[0]);
                         ArrayList texts = Screens.Answer("OK");
                         Screens.Call(screen, "btnSave_Click");
                         Assert.Contains("El registro ha sido guardado exitosamente", texts.ToArray());
@@ -268,11 +268,11 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                     try
                     {
                         Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.ReceivableAccountsSearchForm");
-                        ((Control)Screens.Field(screen, "mskTxtCustomerID")).Text = customer;
-                        ((DateTimePicker)Screens.Field(screen, "dtpCreatedMinDate")).Value = DateTime.Today;
-                        ((DateTimePicker)Screens.Field(screen, "dtpCreatedMinDate")).Checked = true;
+                        ((Control)ProgramRun.Field(screen, "mskTxtCustomerID")).Text = customer;
+                        ((DateTimePicker)ProgramRun.Field(screen, "dtpCreatedMinDate")).Value = DateTime.Today;
+                        ((DateTimePicker)ProgramRun.Field(screen, "dtpCreatedMinDate")).Checked = true;
                         Screens.Call(screen, "buttonSearch_Click");
-                        DataTable found = Screens.Table(Screens.Field(screen, "dataGridResult"));
+                        DataTable found = ProgramRun.Table(ProgramRun.Field(screen, "dataGridResult"));
                         Assert.Single(found.Rows);
                         Assert.Equal("F" + code, found.Rows[0]["code"]);
                         Assert.Equal(500m, Convert.ToDecimal(found.Rows[0]["balance"]));

@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using Pritelor.Api.Database;
 using Pritelor.Suite.Tests.Pritelor;
+using Pritelor.Suite.Tests.Shell;
 using Xunit;
 
 namespace Pritelor.Suite.Tests.Screens.Partners
@@ -61,13 +62,13 @@ namespace Pritelor.Suite.Tests.Screens.Partners
         {
             private static void Set(Form screen, string field, string text)
             {
-                ((Control)Screens.Field(screen, field)).Text = text;
+                ((Control)ProgramRun.Field(screen, field)).Text = text;
             }
 
             /// <summary>Selects the value as the screens do, through the program's combo box.</summary>
             private static void Choose(Form screen, string field, string value)
             {
-                ((global::Pritelor.Next.Windows.Forms.ComboBox)Screens.Field(screen, field)).SelectedValue = value;
+                ((global::Pritelor.Next.Windows.Forms.ComboBox)ProgramRun.Field(screen, field)).SelectedValue = value;
             }
 
             /// <summary>An order of the customer with one line of product 1.</summary>
@@ -105,7 +106,7 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         Set(screen, "mskTxtNewPhone", "83445566");
                         Choose(screen, "cmbNewState", "18");
                         Choose(screen, "cmbNewCity", "980");
-                        ((DateTimePicker)Screens.Field(screen, "dtpBirthDate")).Value = new DateTime(1990, 5, 4);
+                        ((DateTimePicker)ProgramRun.Field(screen, "dtpBirthDate")).Value = new DateTime(1990, 5, 4);
                         Choose(screen, "cmbNewStoreID", "1");
                         Choose(screen, "cmbNewSkinTone", "1");
                         Set(screen, "mskTxtNewWeight", "70");
@@ -118,9 +119,9 @@ namespace Pritelor.Suite.Tests.Screens.Partners
 
                         Set(screen, "mskTxtSearchCustomerName", name);
                         Screens.Call(screen, "buttonSearch_Click");
-                        Assert.Single(Screens.Table(Screens.Field(screen, "dataGridResult")).Rows);
+                        Assert.Single(ProgramRun.Table(ProgramRun.Field(screen, "dataGridResult")).Rows);
                         Screens.Call(screen, "buttonEdit_Click");
-                        Assert.Equal("Av Juarez 45", ((Control)Screens.Field(screen, "mskTxtNewAddress")).Text);
+                        Assert.Equal("Av Juarez 45", ((Control)ProgramRun.Field(screen, "mskTxtNewAddress")).Text);
                         Set(screen, "mskTxtNewAddress", "Calle Hidalgo 300");
                         Screens.Call(screen, "btnSaveNew_Click");
                         Assert.Equal("Calle Hidalgo 300", db.QueryScalar("SELECT address1 FROM bpartner_addresses WHERE deleted = 0 AND bpartner_id = " + partner));
@@ -145,9 +146,9 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.CustomerSearchForm");
                         Set(screen, "mskTxtSearchCustomerName", "Cliente " + code);
                         // The sellers' list holds only "Seleccione" (its query names employee_type_relation outside its FROM).
-                        ((ComboBox)Screens.Field(screen, "cmbSearchSellerID")).SelectedIndex = 0;
+                        ((ComboBox)ProgramRun.Field(screen, "cmbSearchSellerID")).SelectedIndex = 0;
                         Screens.Call(screen, "buttonSearch_Click");
-                        DataTable found = Screens.Table(Screens.Field(screen, "dataGridResult"));
+                        DataTable found = ProgramRun.Table(ProgramRun.Field(screen, "dataGridResult"));
                         Assert.Single(found.Rows);
                         Assert.Equal(code, found.Rows[0]["code"]);
                     }
@@ -174,7 +175,7 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         Set(screen, "mskTxtSchCustomerID", customer);
                         Screens.Call(screen, "mskTxtSchCustomerID_Leave");
                         Assert.True(texts.Count == 0, string.Join(" | ", (string[])texts.ToArray(typeof(string))));
-                        Assert.Single(Screens.Table(Screens.Field(screen, "dataGridResult")).Rows);
+                        Assert.Single(ProgramRun.Table(ProgramRun.Field(screen, "dataGridResult")).Rows);
                         Set(screen, "txtComments", "Prefiere entrega a domicilio");
                         screen.Close();
                         Assert.Equal("Prefiere entrega a domicilio", db.QueryScalar("SELECT comments FROM bpartner_fingerprints WHERE customer_id = " + customer));
@@ -182,7 +183,7 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         screen = Screens.Open("Pritelor.Suite.Erp.Forms.CustomerCRMForm");
                         Set(screen, "mskTxtSchCustomerID", customer);
                         Screens.Call(screen, "mskTxtSchCustomerID_Leave");
-                        Assert.Equal("Prefiere entrega a domicilio", ((Control)Screens.Field(screen, "txtComments")).Text);
+                        Assert.Equal("Prefiere entrega a domicilio", ((Control)ProgramRun.Field(screen, "txtComments")).Text);
                     }
                     finally
                     {
@@ -209,12 +210,12 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         Set(screen, "mskTxtSchCustomerID", customer);
                         Screens.Call(screen, "mskTxtSchCustomerID_Leave");
                         Assert.True(texts.Count == 0, string.Join(" | ", (string[])texts.ToArray(typeof(string))));
-                        DataTable found = Screens.Table(Screens.Field(screen, "dataGridResult"));
+                        DataTable found = ProgramRun.Table(ProgramRun.Field(screen, "dataGridResult"));
                         Assert.Single(found.Rows);
                         Assert.Equal(new object[] { 2L, 80m }, new object[] { Convert.ToInt64(found.Rows[0]["orders"]), Convert.ToDecimal(found.Rows[0]["total"]) });
-                        ((CheckBox)Screens.Field(screen, "chkDetail")).Checked = true;
+                        ((CheckBox)ProgramRun.Field(screen, "chkDetail")).Checked = true;
                         Screens.Call(screen, "buttonSearch_Click");
-                        Assert.Equal(2, Screens.Table(Screens.Field(screen, "dataGridResult")).Rows.Count);
+                        Assert.Equal(2, ProgramRun.Table(ProgramRun.Field(screen, "dataGridResult")).Rows.Count);
                     }
                     finally
                     {
@@ -256,8 +257,8 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         dialog.Dispose();
 
                         dialog = Addresses(db, inout);
-                        Assert.Equal("Almacén central, Tepic", ((Control)Screens.Field(dialog, "mskTxtSourceAddress")).Text);
-                        Assert.Equal("Av Juarez 45, Centro", ((Control)Screens.Field(dialog, "mskTxtDestinationAddress")).Text);
+                        Assert.Equal("Almacén central, Tepic", ((Control)ProgramRun.Field(dialog, "mskTxtSourceAddress")).Text);
+                        Assert.Equal("Av Juarez 45, Centro", ((Control)ProgramRun.Field(dialog, "mskTxtDestinationAddress")).Text);
                         Set(dialog, "mskTxtDestinationAddress", "Calle Hidalgo 300");
                         Screens.Call(dialog, "btnAdmnPrint_Click");
                         Assert.Equal(1L, Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM temporal_addresses WHERE bpartner_id = " + partner + " AND address_text = 'Calle Hidalgo 300'")));
@@ -279,7 +280,7 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                     Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.SupplierSearchForm");
                     Set(screen, "mskTxtBFName", "Tornill");
                     Screens.Call(screen, "buttonSearch_Click");
-                    DataTable found = Screens.Table(Screens.Field(screen, "dataGridResult"));
+                    DataTable found = ProgramRun.Table(ProgramRun.Field(screen, "dataGridResult"));
                     Assert.Single(found.Rows);
                     Assert.Equal("PRV-CMP2", found.Rows[0]["code"]);
                 });

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Pritelor.Api.Database;
 using Pritelor.Suite.Tests.Pritelor;
 using Pritelor.Suite.Tests.Security;
+using Pritelor.Suite.Tests.Shell;
 using Xunit;
 
 namespace Pritelor.Suite.Tests.Screens.Partners
@@ -44,9 +45,9 @@ namespace Pritelor.Suite.Tests.Screens.Partners
             {
                 Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.BPartnerStdForm");
                 Screens.Call(screen, "buttonAdd_Click");
-                ((Control)Screens.Field(screen, "mskTxtNPName")).Text = name;
-                ((Control)Screens.Field(screen, "mskTxtNPCode")).Text = name.Replace(" ", "");
-                ((Control)Screens.Field(screen, "mskTxtNPAddress")).Text = "Av. México 120";
+                ((Control)ProgramRun.Field(screen, "mskTxtNPName")).Text = name;
+                ((Control)ProgramRun.Field(screen, "mskTxtNPCode")).Text = name.Replace(" ", "");
+                ((Control)ProgramRun.Field(screen, "mskTxtNPAddress")).Text = "Av. México 120";
                 return screen;
             }
 
@@ -60,17 +61,17 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                     {
                         ArrayList texts = Screens.Answer("OK");
                         Form screen = NewPartner(name);
-                        ((CheckBox)Screens.Field(screen, "chkNPCustomer")).Checked = true;
-                        ((Control)Screens.Field(screen, "mskTxtNCName")).Text = name;
+                        ((CheckBox)ProgramRun.Field(screen, "chkNPCustomer")).Checked = true;
+                        ((Control)ProgramRun.Field(screen, "mskTxtNCName")).Text = name;
                         Screens.Call(screen, "buttonNPSave_Click");
                         string partner = Convert.ToString(db.QueryScalar("SELECT bpartner_id FROM business_partners WHERE name = '" + name + "' AND deleted = 0"));
                         Assert.True(partner != "", "not saved: " + string.Join(" | ", (string[])texts.ToArray(typeof(string))));
                         Assert.Equal("Av. México 120", db.QueryScalar("SELECT address1 FROM bpartner_addresses WHERE bpartner_id = " + partner));
                         Assert.Equal(name, db.QueryScalar("SELECT name FROM customers WHERE bpartner_id = " + partner));
 
-                        ((Control)Screens.Field(screen, "mskTxtBFName")).Text = name;
+                        ((Control)ProgramRun.Field(screen, "mskTxtBFName")).Text = name;
                         Screens.Call(screen, "buttonSearch_Click");
-                        DataTable found = Screens.Table(Screens.Field(screen, "dataGridResult"));
+                        DataTable found = ProgramRun.Table(ProgramRun.Field(screen, "dataGridResult"));
                         Assert.Single(found.Rows);
                         Assert.Equal(partner, Convert.ToString(found.Rows[0]["bpartner_id"]));
 
@@ -98,11 +99,11 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                     {
                         ArrayList texts = Screens.Answer("OK");
                         Form screen = NewPartner("Socio " + login);
-                        ((CheckBox)Screens.Field(screen, "chkNPUser")).Checked = true;
-                        ((Control)Screens.Field(screen, "mskTxtNUName")).Text = "Usuario " + login;
-                        ((Control)Screens.Field(screen, "mskTxtNULogin")).Text = login;
-                        ((Control)Screens.Field(screen, "mskTxtNUPassword")).Text = "clave123";
-                        ((CheckedListBox)Screens.Field(screen, "chkLbxNUGroups")).SetItemChecked(0, true);
+                        ((CheckBox)ProgramRun.Field(screen, "chkNPUser")).Checked = true;
+                        ((Control)ProgramRun.Field(screen, "mskTxtNUName")).Text = "Usuario " + login;
+                        ((Control)ProgramRun.Field(screen, "mskTxtNULogin")).Text = login;
+                        ((Control)ProgramRun.Field(screen, "mskTxtNUPassword")).Text = "clave123";
+                        ((CheckedListBox)ProgramRun.Field(screen, "chkLbxNUGroups")).SetItemChecked(0, true);
                         Screens.Call(screen, "buttonNPSave_Click");
                         Assert.True(Convert.ToString(db.QueryScalar("SELECT name FROM users WHERE login_name = '" + login + "'")) == "Usuario " + login,
                             "not saved: " + string.Join(" | ", (string[])texts.ToArray(typeof(string))));
@@ -130,9 +131,9 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         ArrayList texts = Screens.Answer("OK");
                         Form screen = NewPartner("");
                         Screens.Call(screen, "buttonNPSave_Click");
-                        ((Control)Screens.Field(screen, "mskTxtNPName")).Text = "Socio sin cliente";
-                        ((CheckBox)Screens.Field(screen, "chkNPCustomer")).Checked = true;
-                        ((Control)Screens.Field(screen, "mskTxtNCName")).Text = "";
+                        ((Control)ProgramRun.Field(screen, "mskTxtNPName")).Text = "Socio sin cliente";
+                        ((CheckBox)ProgramRun.Field(screen, "chkNPCustomer")).Checked = true;
+                        ((Control)ProgramRun.Field(screen, "mskTxtNCName")).Text = "";
                         Screens.Call(screen, "buttonNPSave_Click");
                         Assert.Equal(new object[] { "Escriba un Nombre por favor", "Proporcione un nombre de Cliente a la Persona por favor" }, texts.ToArray());
                         Assert.Equal(partners, Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM business_partners")));

@@ -7,6 +7,7 @@ using Pritelor.Api.Database;
 using Pritelor.Suite.Security;
 using Pritelor.Suite.Tests.Security;
 using Xunit;
+using static Pritelor.Suite.Tests.Shell.ProgramRun;
 
 namespace Pritelor.Suite.Tests.Screens.Partners
 {
@@ -51,13 +52,7 @@ namespace Pritelor.Suite.Tests.Screens.Partners
         /// <summary>A logged-in parent that shares its connection, as the main form is.</summary>
         public static global::Pritelor.Suite.Forms.SuiteForm Parent()
         {
-            Session session = new Session();
-            session.DataHelper = Connect();
-            Assert.True(session.LoginLocal("admin", "admin"));
-            Assert.True(session.LoadSessionLocal());
-            global::Pritelor.Suite.Forms.SuiteForm parent = new global::Pritelor.Suite.Forms.SuiteForm();
-            parent.DataHelper = session.DataHelper;
-            parent.AppSession = session;
+            global::Pritelor.Suite.Forms.SuiteForm parent = Shell.ProgramRun.Parent(Connect());
             parent.Share = true;
             return parent;
         }
@@ -73,17 +68,6 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                 Application.DoEvents();
             Assert.NotNull(screen.AppSession);
             return screen;
-        }
-
-        public static object Field(object target, string name)
-        {
-            for (Type type = target.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (field != null)
-                    return field.GetValue(target);
-            }
-            throw new MissingFieldException(target.GetType().Name, name);
         }
 
         public static void Call(object target, string handler)
@@ -122,12 +106,6 @@ namespace Pritelor.Suite.Tests.Screens.Partners
             };
             timer.Start();
             return texts;
-        }
-
-        public static DataTable Table(object grid)
-        {
-            object source = ((Control)grid).GetType().GetProperty("DataSource").GetValue(grid, null);
-            return source is DataView ? ((DataView)source).Table : (DataTable)source;
         }
 
         /// <summary>

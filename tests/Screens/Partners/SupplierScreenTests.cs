@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Pritelor.Api.Database;
 using Pritelor.Suite.Tests.Pritelor;
 using Pritelor.Suite.Tests.Security;
+using Pritelor.Suite.Tests.Shell;
 using Xunit;
 
 namespace Pritelor.Suite.Tests.Screens.Partners
@@ -43,20 +44,20 @@ namespace Pritelor.Suite.Tests.Screens.Partners
 
                         ArrayList texts = Screens.Answer("OK");
                         Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.SupplierStdForm");
-                        ((Control)Screens.Field(screen, "mskTxtBFName")).Text = name;
+                        ((Control)ProgramRun.Field(screen, "mskTxtBFName")).Text = name;
                         Screens.Call(screen, "buttonSearch_Click");
-                        DataTable found = Screens.Table(Screens.Field(screen, "dataGridResult"));
+                        DataTable found = ProgramRun.Table(ProgramRun.Field(screen, "dataGridResult"));
                         Assert.Single(found.Rows);
                         Assert.Equal(supplier, Convert.ToString(found.Rows[0]["supplier_id"]));
 
                         Screens.Call(screen, "buttonEdit_Click");
                         Screens.Call(screen, "buttonELPAdd_Click");
-                        ((Control)Screens.Field(screen, "mskTxtEPProductID")).Text = "1";
+                        ((Control)ProgramRun.Field(screen, "mskTxtEPProductID")).Text = "1";
                         Screens.Call(screen, "mskTxtEPProductID_Leave");
-                        ((Control)Screens.Field(screen, "mskTxtEPPrice")).Text = "12.50";
-                        ((ComboBox)Screens.Field(screen, "cmbEPCurrency")).SelectedIndex = 1;
+                        ((Control)ProgramRun.Field(screen, "mskTxtEPPrice")).Text = "12.50";
+                        ((ComboBox)ProgramRun.Field(screen, "cmbEPCurrency")).SelectedIndex = 1;
                         Screens.Call(screen, "buttonELPApply_Click");
-                        Assert.Single(((DataTable)Screens.Field(screen, "dtEPProducts")).Rows);
+                        Assert.Single(((DataTable)ProgramRun.Field(screen, "dtEPProducts")).Rows);
                         Screens.Call(screen, "buttonEPSave_Click");
                         Assert.True(db.Query("SELECT price, currency_id, deleted FROM supplier_product_price WHERE supplier_id = " + supplier + " AND product_id = 1"),
                             db.exception.Message);

@@ -9,6 +9,7 @@ using Pritelor.Suite.Tests.Pritelor;
 using Pritelor.Suite.Tests.Security;
 using Xunit;
 using SuiteForm = Pritelor.Suite.Forms.SuiteForm;
+using static Pritelor.Suite.Tests.Shell.ProgramRun;
 
 namespace Pritelor.Suite.Tests.Screens.Pos
 {
@@ -117,15 +118,7 @@ namespace Pritelor.Suite.Tests.Screens.Pos
 
             private static SuiteForm Parent()
             {
-                Session session = new Session();
-                session.DataHelper = Connect();
-                Assert.True(session.LoginLocal("admin", "admin"));
-                Assert.True(session.LoadSessionLocal());
-                session.Variables.Add("FullVer", 0);
-                SuiteForm parent = new SuiteForm();
-                parent.DataHelper = session.DataHelper;
-                parent.AppSession = session;
-                return parent;
+                return Shell.ProgramRun.Parent(Connect());
             }
 
             /// <summary>The screen of that type opened from a logged-in parent, as OpenForm does, once started.</summary>
@@ -138,17 +131,6 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                     Application.DoEvents();
                 Assert.NotNull(screen.AppSession);
                 return screen;
-            }
-
-            private static object Field(object target, string name)
-            {
-                for (Type type = target.GetType(); type != null; type = type.BaseType)
-                {
-                    FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                    if (field != null)
-                        return field.GetValue(target);
-                }
-                throw new MissingFieldException(target.GetType().Name, name);
             }
 
             private static void Set(object target, string name, string text)

@@ -8,6 +8,7 @@ using Pritelor.Suite.Security;
 using Pritelor.Suite.Tests.Pritelor;
 using Pritelor.Suite.Tests.Security;
 using Xunit;
+using static Pritelor.Suite.Tests.Shell.ProgramRun;
 
 namespace Pritelor.Suite.Tests.Screens.Products
 {
@@ -143,14 +144,7 @@ namespace Pritelor.Suite.Tests.Screens.Products
 
             private static global::Pritelor.Suite.Forms.SuiteForm Parent()
             {
-                Session session = new Session();
-                session.DataHelper = Database();
-                Assert.True(session.LoginLocal("admin", "admin"));
-                Assert.True(session.LoadSessionLocal());
-                global::Pritelor.Suite.Forms.SuiteForm parent = new global::Pritelor.Suite.Forms.SuiteForm();
-                parent.DataHelper = session.DataHelper;
-                parent.AppSession = session;
-                return parent;
+                return Shell.ProgramRun.Parent(Database());
             }
 
             /// <summary>The screen of that type opened from the parent, as OpenForm does, once started.</summary>
@@ -249,12 +243,6 @@ namespace Pritelor.Suite.Tests.Screens.Products
             {
                 FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 return text == null ? box.Text : Convert.ToString(text.GetValue(box));
-            }
-
-            private static DataTable Table(object grid)
-            {
-                object source = grid.GetType().GetProperty("DataSource").GetValue(grid, null);
-                return source is DataView ? ((DataView)source).Table : (DataTable)source;
             }
 
             /// <summary>Makes the grid's row with that value in the column its current row.</summary>

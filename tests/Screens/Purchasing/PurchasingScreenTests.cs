@@ -8,6 +8,7 @@ using Pritelor.Suite.Tests.Pritelor;
 using Pritelor.Suite.Tests.Security;
 using Pritelor.Suite.Tests.Shell;
 using Xunit;
+using static Pritelor.Suite.Tests.Shell.ProgramRun;
 
 namespace Pritelor.Suite.Tests.Screens.Purchasing
 {
@@ -141,15 +142,7 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
 
             private static global::Pritelor.Suite.Forms.SuiteForm Parent()
             {
-                Session session = new Session();
-                session.DataHelper = SessionProbe.Connect();
-                Assert.True(session.LoginLocal("admin", "admin"));
-                Assert.True(session.LoadSessionLocal());
-                session.Variables.Add("FullVer", 0);
-                global::Pritelor.Suite.Forms.SuiteForm parent = new global::Pritelor.Suite.Forms.SuiteForm();
-                parent.DataHelper = session.DataHelper;
-                parent.AppSession = session;
-                return parent;
+                return Shell.ProgramRun.Parent(SessionProbe.Connect());
             }
 
             /// <summary>The screen of that type opened from the parent, as OpenForm does, once started.</summary>
@@ -162,17 +155,6 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                     Application.DoEvents();
                 Assert.NotNull(screen.AppSession);
                 return screen;
-            }
-
-            private static object Field(object target, string name)
-            {
-                for (Type type = target.GetType(); type != null; type = type.BaseType)
-                {
-                    FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                    if (field != null)
-                        return field.GetValue(target);
-                }
-                throw new MissingFieldException(target.GetType().Name, name);
             }
 
             private static object Call(object target, string method, params object[] arguments)
@@ -227,12 +209,6 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                 for (int i = 0; i < 50 && auth.AppSession == null; i++)
                     Application.DoEvents();
                 Call(auth, accept ? "btnAccept_Click" : "btnReject_Click");
-            }
-
-            private static DataTable Table(object grid)
-            {
-                object source = grid.GetType().GetProperty("DataSource").GetValue(grid, null);
-                return source is DataView ? ((DataView)source).Table : (DataTable)source;
             }
 
             /// <summary>A requisition of 12 pieces of CMP-003 on the requisitions screen; returns the screen.</summary>

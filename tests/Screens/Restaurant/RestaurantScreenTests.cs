@@ -10,6 +10,7 @@ using Pritelor.Suite.Tests.Pritelor;
 using Pritelor.Suite.Tests.Security;
 using Xunit;
 using SuiteForm = Pritelor.Suite.Forms.SuiteForm;
+using static Pritelor.Suite.Tests.Shell.ProgramRun;
 
 namespace Pritelor.Suite.Tests.Screens.Restaurant
 {
@@ -114,14 +115,8 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
             {
                 if (parent != null)
                     return parent;
-                Session session = new Session();
-                session.DataHelper = SessionProbe.Connect();
-                Assert.True(session.LoginLocal("admin", "admin"));
-                Assert.True(session.LoadSessionLocal());
-                parent = new SuiteForm();
+                parent = Shell.ProgramRun.Parent(SessionProbe.Connect());
                 parent.Share = true;
-                parent.DataHelper = session.DataHelper;
-                parent.AppSession = session;
                 parent.Variables = new Hashtable();
                 return parent;
             }
@@ -243,17 +238,6 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                 return all;
             }
 
-            private static object Field(object target, string name)
-            {
-                for (Type type = target.GetType(); type != null; type = type.BaseType)
-                {
-                    FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                    if (field != null)
-                        return field.GetValue(target);
-                }
-                throw new MissingFieldException(target.GetType().Name, name);
-            }
-
             /// <summary>Types into the field (a picture box of the point of sale takes it in its inner box).</summary>
             private static void Key(object target, string field, string text)
             {
@@ -277,12 +261,6 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                     }
                 }
                 throw new Exception("no " + value + " in " + field);
-            }
-
-            private static DataTable Table(object grid)
-            {
-                object source = grid.GetType().GetProperty("DataSource").GetValue(grid, null);
-                return source is DataView ? ((DataView)source).Table : source as DataTable;
             }
 
             /// <summary>Brings the tab pages holding the grid to the front and makes the row of that value current.</summary>

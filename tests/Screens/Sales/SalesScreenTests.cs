@@ -11,6 +11,7 @@ using Pritelor.Suite.Security;
 using Pritelor.Suite.Tests.Pritelor;
 using Pritelor.Suite.Tests.Security;
 using Xunit;
+using static Pritelor.Suite.Tests.Shell.ProgramRun;
 
 namespace Pritelor.Suite.Tests.Screens.Sales
 {
@@ -128,15 +129,7 @@ namespace Pritelor.Suite.Tests.Screens.Sales
 
             private static global::Pritelor.Suite.Forms.SuiteForm Parent()
             {
-                Session session = new Session();
-                session.DataHelper = SessionProbe.Connect();
-                Assert.True(session.LoginLocal("admin", "admin"));
-                Assert.True(session.LoadSessionLocal());
-                session.Variables.Add("FullVer", 0);
-                global::Pritelor.Suite.Forms.SuiteForm parent = new global::Pritelor.Suite.Forms.SuiteForm();
-                parent.DataHelper = session.DataHelper;
-                parent.AppSession = session;
-                return parent;
+                return Shell.ProgramRun.Parent(SessionProbe.Connect());
             }
 
             /// <summary>The screen of that type opened from the parent, as OpenForm does, once started.</summary>
@@ -155,17 +148,6 @@ namespace Pritelor.Suite.Tests.Screens.Sales
             private static Form Open(string typeName)
             {
                 return Open(Parent(), typeName);
-            }
-
-            private static object Field(object target, string name)
-            {
-                for (Type type = target.GetType(); type != null; type = type.BaseType)
-                {
-                    FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                    if (field != null)
-                        return field.GetValue(target);
-                }
-                throw new MissingFieldException(target.GetType().Name, name);
             }
 
             private static Control Control(object target, string name)
@@ -224,12 +206,6 @@ namespace Pritelor.Suite.Tests.Screens.Sales
             private static string All(ArrayList texts)
             {
                 return string.Join(" | ", (string[])texts.ToArray(typeof(string)));
-            }
-
-            private static DataTable Table(object grid)
-            {
-                object source = grid.GetType().GetProperty("DataSource").GetValue(grid, null);
-                return source is DataView ? ((DataView)source).Table : (DataTable)source;
             }
 
             private static object Scalar(DataHelper db, string sql)
