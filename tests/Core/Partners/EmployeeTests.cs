@@ -84,6 +84,28 @@ namespace Pritelor.Suite.Tests.Core.Partners
         }
 
         [Fact]
+        public void KardexExportFollowsTheUsersPermissionOnItsNodeBeforeItsGroups()
+        {
+            InProgram.Run(() =>
+            {
+                using (PartnersDb db = new PartnersDb())
+                {
+                    string name = PartnersDb.Code("ALMACEN");
+                    string bpartnerId, employeeId, userId;
+                    NewEmployee(db, name, name.ToLower(), new int[] { 2 }, out bpartnerId, out employeeId, out userId);
+                    UserOperation users = new UserOperation();
+                    users.DataHelper = db.Helper;
+                    // A user of Administradores has all on the kardex's node (1611, 255); its own row of read
+                    // and edit (33) takes the place of its group's, without export.
+                    db.Run("INSERT INTO user_groups (ugroup_id, usr_id) SELECT ugroup_id, " + userId + " FROM ugroups WHERE name = 'Administradores'");
+                    Assert.True(users.GetUserExportPermision(Convert.ToInt32(userId), "ProductkardexForm"));
+                    db.Run("INSERT INTO user_tree_nodes (acc_tree_node_id, usr_id, permissions) VALUES (1611, " + userId + ", '33')");
+                    Assert.False(users.GetUserExportPermision(Convert.ToInt32(userId), "ProductkardexForm"));
+                }
+            });
+        }
+
+        [Fact]
         public void EditOfTheEmployeeReplacesItsKindsOfJobAndTheUsersCostSettingIsKept()
         {
             InProgram.Run(() =>
