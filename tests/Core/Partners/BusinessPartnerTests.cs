@@ -158,7 +158,7 @@ namespace Pritelor.Suite.Tests.Core.Partners
         }
 
         [Fact]
-        public void CustomerSavedThroughItsPartnerLoadsBackWithBothAddressesAndIsFoundAsExisting()
+        public void CustomerSavedThroughItsPartnerLoadsBackWithItsAddressesAndIsFoundAsExisting()
         {
             InProgram.Run(() =>
             {
@@ -208,6 +208,21 @@ namespace Pritelor.Suite.Tests.Core.Partners
                     again.DataHelper = db.Helper;
                     again.Name = name.ToLower();
                     Assert.True(again.Exists());
+
+                    // A delivery address of the customer, listed with the contact name that the
+                    // customers' screen loads to edit it.
+                    Customer customer = new Customer();
+                    customer.DataHelper = db.Helper;
+                    Hashtable fields = new Hashtable();
+                    fields.Add("@bpartner_id@", partner.BPartnerID, "True");
+                    fields.Add("@name@", "Juan Pérez", "True");
+                    fields.Add("@address1@", "Bodega 3", "True");
+                    fields.Add("@type@", "1", "True");
+                    Assert.True(customer.AddDeliveryAddresses(fields), db.Helper.exception.Message);
+                    fields = new Hashtable();
+                    fields.Add("@bpartner_id@", partner.BPartnerID, "True");
+                    Assert.True(customer.SearchDeliveryAddresses(fields), db.Helper.exception.Message);
+                    Assert.Equal("Juan Pérez", db.Helper.DataTable.Select("address1 = 'Bodega 3'")[0]["contact_name"]);
                 }
             });
         }
