@@ -373,7 +373,8 @@ BEGIN
 END $$;
 
 -- Cancels a journal: it stops counting in the balances of its accounts, which are recomputed. A
--- journal already cancelled, or dated in a closed sub-period, is refused.
+-- journal already cancelled, or dated in a closed sub-period, is refused. The journals' screen
+-- names the journal by its id, the policy (Policy.Cancel) by its quoted local code.
 CREATE OR REPLACE FUNCTION accounting_sp_cancel_journal(p_journal_id integer, p_usr_id integer) RETURNS boolean
 LANGUAGE plpgsql AS $$
 DECLARE
@@ -398,6 +399,11 @@ BEGIN
   END LOOP;
   RETURN true;
 END $$;
+
+CREATE OR REPLACE FUNCTION accounting_sp_cancel_journal(p_local_code varchar, p_usr_id integer) RETURNS boolean
+LANGUAGE sql AS $$
+  SELECT accounting_sp_cancel_journal((SELECT journal_id FROM journals WHERE local_code = p_local_code), p_usr_id)
+$$;
 
 -- ---------------------------------------------------------------------------------------------
 -- Projects, their catalogues, expenses, processes and authorizations

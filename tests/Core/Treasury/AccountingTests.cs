@@ -162,6 +162,11 @@ namespace Pritelor.Suite.Tests.Core.Treasury
             Assert.Equal(mark, saved.DocumentDescription);
             // Sales and tax grow with credits, customers with debits; the major account adds its children
             Moved(before, Balances(Sales, Tax, Customers, SalesMajor), 100, 16, 116, 100);
+
+            // The invoice's cancellation cancels its policy, named by its local code
+            Assert.True(saved.Cancel(saved.LocalCode, 1), saved.ErrorMessage);
+            Assert.Equal(4, Convert.ToInt32(dh.QueryScalar("SELECT status FROM journals WHERE journal_id = " + saved.Id)));
+            Moved(before, Balances(Sales, Tax, Customers, SalesMajor), 0, 0, 0, 0);
         }
 
         public void JournalIsSavedOnlyWhenDebitsEqualCredits()
