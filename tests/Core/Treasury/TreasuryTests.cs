@@ -34,6 +34,12 @@ namespace Pritelor.Suite.Tests.Core.Treasury
         {
             DomainScenarios.Pass<TreasuryScenarios>(nameof(TreasuryScenarios.ReconciledMovementsLeaveThePendingBankMovements));
         }
+
+        [Fact]
+        public void ReceivablesAreTheUnpaidNotesAndInvoicesNotCancelled()
+        {
+            DomainScenarios.Pass<TreasuryScenarios>(nameof(TreasuryScenarios.ReceivablesAreTheUnpaidNotesAndInvoicesNotCancelled));
+        }
     }
 
     /// <summary>
@@ -67,6 +73,8 @@ namespace Pritelor.Suite.Tests.Core.Treasury
             Exec("DELETE FROM banking_conciliations WHERE company_id = {0}");
             Exec("DELETE FROM bank_accounts WHERE company_id = {0}");
             Exec("DELETE FROM companies WHERE company_id = {0}");
+            Exec("DELETE FROM sale_invoices WHERE code = 'CXC-{0}'");
+            Exec("DELETE FROM notes WHERE code = 'CXC-{0}'");
             dh.Disconnect();
         }
 
@@ -160,6 +168,28 @@ namespace Pritelor.Suite.Tests.Core.Treasury
             // An income in transit is only in the virtual balance
             Assert.True(op.InsertIncome(Income(AccountA, 100, 3), 1, "1"));
             Assert.Equal(new double[] { 1250.5, 1350.5, 1250.5 }, Balances(AccountA));
+        }
+
+        /// <summary>The balances tab's "Cuentas por Cobrar": what is unpaid of the invoices and notes of the dates chosen.</summary>
+        public void ReceivablesAreTheUnpaidNotesAndInvoicesNotCancelled()
+        {
+            // A day of its own, far back, so that no other document falls in it
+            string day = new DateTime(1980, 1, 1).AddDays(company % 7000).ToString("yyyy-MM-dd");
+            Exec("INSERT INTO sale_invoices (sale_invoice_id, code, type, date_invoiced, grand_total, paid_amt, is_paid, status) VALUES "
+                + "(nextval('sq_sale_invoices'), 'CXC-{0}', 1, '" + day + "', 1000, 400, 0, 0), (nextval('sq_sale_invoices'), 'CXC-{0}', 1, '" + day + "', 700, 0, 0, 5)");
+            Exec("INSERT INTO notes (note_id, code, type, created, grand_total, paid_amt, is_paid, deleted) VALUES "
+                + "(nextval('sq_notes'), 'CXC-{0}', 1, '" + day + "', 300, 0, 0, 0), (nextval('sq_notes'), 'CXC-{0}', 1, '" + day + "', 200, 200, 1, 0)");
+            Hashtable dates = new Hashtable();
+            dates.Add("@initial_date@", day, "True");
+            dates.Add("@end_date@", day, "True");
+
+            // The cancelled invoice (status 5) is owed by nobody, as in the customer's balance; the paid note neither
+            Assert.True(op.SearchTotalSaleInvoices(dates), dh.exception.Message);
+            Assert.True(dh.Next());
+            Assert.Equal(600, Convert.ToDouble(dh.FieldValue("total_sale_invoices")));
+            Assert.True(op.SearchTotalNotes(dates), dh.exception.Message);
+            Assert.True(dh.Next());
+            Assert.Equal(300, Convert.ToDouble(dh.FieldValue("total_notes")));
         }
 
         public void AuthorizedTransferMovesTheAvailableBalanceBetweenAccounts()
