@@ -106,10 +106,12 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
                     PurchasePaymentOperation payments = new PurchasePaymentOperation();
                     payments.DataHelper = db.Helper;
                     int invoice = Invoice(db, supplier, 116, 30, "2024-02-09");
+                    db.Exec("UPDATE purchase_invoices SET status = " + (int)PurchaseInvoiceStatusConst.Delivered + " WHERE purchase_invoice_id = " + invoice);
                     int cancelled = Invoice(db, supplier, 50, 30, "2024-02-09");
                     PurchaseInvoiceOperation invoices = new PurchaseInvoiceOperation();
                     invoices.DataHelper = db.Helper;
                     db.Require(invoices.CancelInvoice(Values("@purchase_invoice_id@", cancelled, "False")), "cancelInvoice");
+                    db.Fact("cancelled", db.Scalar("SELECT status FROM purchase_invoices WHERE purchase_invoice_id = " + cancelled));
 
                     db.Require(payments.GetSupplierBalance(Values("@supplier_id@", supplier, "False")), "getSupplierBalance");
                     db.Require(db.Helper.Next(), "balance");
@@ -152,7 +154,9 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
         public void PaymentsSettleTheInvoicesAndTheSuppliersBalance()
         {
             Facts f = new Facts(ProgramDomain.Create<Probe>().InvoicesPaid());
-            // The cancelled invoice owes nothing.
+            // A cancelled invoice is 5, as the supplier's balance (Supplier.LoadSupplier) leaves it out; it owes
+            // nothing, while a delivered one (3) still owes.
+            Assert.Equal("5", f["cancelled"]);
             Assert.Equal("116", f["balance_before"]);
             Assert.Equal("50.00|0", f["after_50"]);
             Assert.Equal("1:66", f["to_pay"]);
