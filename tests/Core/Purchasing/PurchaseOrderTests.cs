@@ -65,6 +65,12 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
                     db.Fact("type", found.Rows[0]["name"]);
                     db.Fact("status", found.Rows[0]["name1"]);
                     db.Fact("local_code", found.Rows[0]["local_code"]);
+                    // The dates of the order search (PurchaseOrderSearchForm: the "to" day ends at 23:59:59) and of the screen's (00:00:00).
+                    foreach (string to in new[] { "02/29/2024 23:59:59", "03/01/2024 23:59:59", "2024/03/01 00:00:00" })
+                    {
+                        db.Require(operation.SearchPurchaseOrderGeneral(Values("@bpartner_id@", supplier, "False", "@date_ordered_to@", to, "True")), "selectPurchaseOrderGeneral");
+                        db.Fact("to " + to, db.Helper.DataTable.Rows.Count);
+                    }
 
                     // getHeaderInfo, by the local code of the grid's row.
                     db.Require(operation.SearchPurchaseOrderAll(Values("@local_code@", "PO-7-A01-T1", "True", "@subtotal@", 0.0, "False")), "selectPurchaseOrderAll");
@@ -244,6 +250,10 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
             Assert.Equal("Nacional", f["type"]);
             Assert.Equal("Edición", f["status"]);
             Assert.Equal("PO-7-A01-T1", f["local_code"]);
+            // An order of 1 March is found up to that day, and not up to the day before.
+            Assert.Equal("0", f["to 02/29/2024 23:59:59"]);
+            Assert.Equal("1", f["to 03/01/2024 23:59:59"]);
+            Assert.Equal("1", f["to 2024/03/01 00:00:00"]);
             Assert.Equal("True", f["same_id"]);
             Assert.Equal("Almacén", f["warehouse_name"]);
             Assert.Equal("1", f["po_status_id"]);
