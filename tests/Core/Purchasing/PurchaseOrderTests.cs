@@ -82,6 +82,8 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
                     db.Fact("grand_total", Convert.ToDecimal(db.Helper.FieldValue("grand_total")));
                     db.Fact("is_printed", Convert.ToInt32(db.Helper.FieldValue("is_printed")));
                     db.Fact("payment_conditions", db.Helper.FieldValue("payment_conditions"));
+                    // The order search's detail (PurchaseOrderSearchForm.buttonDetail_Click) reads the approval and copy marks.
+                    db.Fact("approved_copy", db.Helper.FieldValue("is_approved") + "|" + db.Helper.FieldValue("is_copy") + "|" + db.Helper.FieldValue("order_copied_id"));
 
                     // searchPOLines: the lines come back selected, ready for the price list update.
                     db.Require(operation.SearchPOrderLines(Values("@pch_order_id@", id, "False", "@data_type@", "int", "False")), "selectPOrderLineId");
@@ -254,6 +256,7 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
             Assert.Equal("0", f["to 02/29/2024 23:59:59"]);
             Assert.Equal("1", f["to 03/01/2024 23:59:59"]);
             Assert.Equal("1", f["to 2024/03/01 00:00:00"]);
+            Assert.Equal("0|0|", f["approved_copy"]);
             Assert.Equal("True", f["same_id"]);
             Assert.Equal("Almacén", f["warehouse_name"]);
             Assert.Equal("1", f["po_status_id"]);
