@@ -71,6 +71,10 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
                         db.Require(operation.SearchPurchaseOrderGeneral(Values("@bpartner_id@", supplier, "False", "@date_ordered_to@", to, "True")), "selectPurchaseOrderGeneral");
                         db.Fact("to " + to, db.Helper.DataTable.Rows.Count);
                     }
+                    // The search by dates fills the same grid, whose approved, invoiced and delivered columns become check boxes.
+                    db.Require(operation.SearchPurchaseOrderDates(Values("@date_ordered_from@", "03/01/2024 00:00:00", "True", "@date_ordered_to@", "03/01/2024 23:59:59", "True")), "selectPurchaseOrderDates");
+                    DataRow[] dated = db.Helper.DataTable.Select("pch_order_id = " + id);
+                    db.Fact("dated", dated.Length + ":" + dated[0]["is_approved"] + dated[0]["is_invoiced"] + dated[0]["is_delivered"]);
 
                     // getHeaderInfo, by the local code of the grid's row.
                     db.Require(operation.SearchPurchaseOrderAll(Values("@local_code@", "PO-7-A01-T1", "True", "@subtotal@", 0.0, "False")), "selectPurchaseOrderAll");
@@ -257,6 +261,7 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
             Assert.Equal("1", f["to 03/01/2024 23:59:59"]);
             Assert.Equal("1", f["to 2024/03/01 00:00:00"]);
             Assert.Equal("0|0|", f["approved_copy"]);
+            Assert.Equal("1:000", f["dated"]);
             Assert.Equal("True", f["same_id"]);
             Assert.Equal("Almacén", f["warehouse_name"]);
             Assert.Equal("1", f["po_status_id"]);
