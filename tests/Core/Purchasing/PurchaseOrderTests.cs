@@ -65,6 +65,16 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
                     db.Fact("type", found.Rows[0]["name"]);
                     db.Fact("status", found.Rows[0]["name1"]);
                     db.Fact("local_code", found.Rows[0]["local_code"]);
+                    // The dates of the order search (PurchaseOrderSearchForm: the "to" day ends at 23:59:59) and of the screen's (00:00:00).
+                    foreach (string to in new[] { "02/29/2024 23:59:59", "03/01/2024 23:59:59", "2024/03/01 00:00:00" })
+                    {
+                        db.Require(operation.SearchPurchaseOrderGeneral(Values("@bpartner_id@", supplier, "False", "@date_ordered_to@", to, "True")), "selectPurchaseOrderGeneral");
+                        db.Fact("to " + to, db.Helper.DataTable.Rows.Count);
+                    }
+                    // The search by dates fills the same grid, whose approved, invoiced and delivered columns become check boxes.
+                    db.Require(operation.SearchPurchaseOrderDates(Values("@date_ordered_from@", "03/01/2024 00:00:00", "True", "@date_ordered_to@", "03/01/2024 23:59:59", "True")), "selectPurchaseOrderDates");
+                    DataRow[] dated = db.Helper.DataTable.Select("pch_order_id = " + id);
+                    db.Fact("dated", dated.Length + ":" + dated[0]["is_approved"] + dated[0]["is_invoiced"] + dated[0]["is_delivered"]);
 
                     // getHeaderInfo, by the local code of the grid's row.
                     db.Require(operation.SearchPurchaseOrderAll(Values("@local_code@", "PO-7-A01-T1", "True", "@subtotal@", 0.0, "False")), "selectPurchaseOrderAll");
@@ -76,6 +86,8 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
                     db.Fact("grand_total", Convert.ToDecimal(db.Helper.FieldValue("grand_total")));
                     db.Fact("is_printed", Convert.ToInt32(db.Helper.FieldValue("is_printed")));
                     db.Fact("payment_conditions", db.Helper.FieldValue("payment_conditions"));
+                    // The order search's detail (PurchaseOrderSearchForm.buttonDetail_Click) reads the approval and copy marks.
+                    db.Fact("approved_copy", db.Helper.FieldValue("is_approved") + "|" + db.Helper.FieldValue("is_copy") + "|" + db.Helper.FieldValue("order_copied_id"));
 
                     // searchPOLines: the lines come back selected, ready for the price list update.
                     db.Require(operation.SearchPOrderLines(Values("@pch_order_id@", id, "False", "@data_type@", "int", "False")), "selectPOrderLineId");
@@ -244,6 +256,12 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
             Assert.Equal("Nacional", f["type"]);
             Assert.Equal("Edición", f["status"]);
             Assert.Equal("PO-7-A01-T1", f["local_code"]);
+            // An order of 1 March is found up to that day, and not up to the day before.
+            Assert.Equal("0", f["to 02/29/2024 23:59:59"]);
+            Assert.Equal("1", f["to 03/01/2024 23:59:59"]);
+            Assert.Equal("1", f["to 2024/03/01 00:00:00"]);
+            Assert.Equal("0|0|", f["approved_copy"]);
+            Assert.Equal("1:000", f["dated"]);
             Assert.Equal("True", f["same_id"]);
             Assert.Equal("Almacén", f["warehouse_name"]);
             Assert.Equal("1", f["po_status_id"]);
