@@ -68,8 +68,15 @@ namespace Pritelor.Suite.Tests.Core.Products
             }
         }
 
+        private static void Move(DataHelper helper, int product, int type, int warehouse, string from, decimal quantity, int activated)
+        {
+            int inout = ProductsDb.NextValue(helper, "sq_inouts");
+            ProductsDb.Run(helper, "INSERT INTO inouts (inout_id, code, type, status, wrhs_id, wrhs_from_id, created) VALUES (" + inout + ", 'IO" + inout + "', " + type + ", 2, " + warehouse + ", " + from + ", CURRENT_TIMESTAMP)");
+            ProductsDb.Run(helper, "INSERT INTO inout_lines (inout_id, product_id, qty_delivered, condition_id, status, activated) VALUES (" + inout + ", " + product + ", " + quantity + ", 0, 2, " + activated + ")");
+        }
+
         [Fact]
-        public void PastStockAddsBackWhatWasSoldSinceThatDay()
+        public void PastStockAddsBackWhatWasSoldOrSentOutSinceThatDay()
         {
             if (ProductsDb.RunElsewhere(this)) return;
             DataHelper helper = ProductsDb.Begin();
@@ -79,6 +86,12 @@ namespace Pritelor.Suite.Tests.Core.Products
                 StockTests.AddLine(helper, product.ID, "10", "18");
                 Sell(helper, product.ID, 3, "CURRENT_TIMESTAMP");
                 Sell(helper, product.ID, 1, "CURRENT_TIMESTAMP - interval '10 days'");
+                // An exit of the warehouse (its wrhs_id, as AdvOutStdForm writes it) took 4 out; the
+                // entry of a transfer from it into warehouse 2 and an entry whose line is still
+                // pending changed nothing here.
+                Move(helper, product.ID, 1, 1, "NULL", 4, 1);
+                Move(helper, product.ID, 0, 2, "1", 5, 1);
+                Move(helper, product.ID, 0, 1, "NULL", 6, 0);
 
                 // As PastInventoryCheckForm.SearchStock, for the day before yesterday.
                 StockReportOperation op = new StockReportOperation();
@@ -92,7 +105,7 @@ namespace Pritelor.Suite.Tests.Core.Products
                 Assert.True(op.CreateHardStockView(tags) & op.CreatePVOutsView(tags) & op.CreatePrevStockView(tags) & op.CreateFinalStockView(tags));
                 Assert.True(op.SearchPastStock(tags), helper.exception.Message);
                 Assert.Single(helper.DataTable.Rows);
-                Assert.Equal(13m, Convert.ToDecimal(helper.DataTable.Rows[0]["final_quantity"]));
+                Assert.Equal(17m, Convert.ToDecimal(helper.DataTable.Rows[0]["final_quantity"]));
                 Assert.Equal("Nuevo", helper.DataTable.Rows[0]["Condition"]);
                 Assert.True(op.DeleteCreatedViews(tags));
             }
