@@ -37,6 +37,32 @@ namespace Pritelor.Suite.Tests.Core.Reports
         }
 
         [Fact]
+        public void TransactionsPerHourCountTheSalesOfTheStoreButTheCancelledOnes()
+        {
+            string counted = ReportProbe.Run(helper =>
+            {
+                // As TransactionsReport.PrepareParams for one store and one day.
+                Hashtable search = new Hashtable();
+                search.Add("@store@", "(990001)", "False");
+                search.Add("@mindate@", "2026-03-01", "True");
+                search.Add("@maxdate@", "2026-03-01", "True");
+                OrderTransactions report = new OrderTransactions();
+                report.DataHelper = helper;
+                ReportProbe.Ok(report.SearchOrderTransactions(search), helper.exception.Message);
+                string rows = "";
+                foreach (DataRow row in helper.DataTable.Rows)
+                    rows += row["hora"] + ":" + row["transacciones"] + " ";
+                return rows;
+            },
+            "INSERT INTO stores (store_id, name) VALUES (990001, 'Tienda centro')",
+            "INSERT INTO orders (order_id, store_id, status, created) VALUES (990001, 990001, 1, TIMESTAMP '2026-03-01 09:10'), " +
+            "(990002, 990001, 2, TIMESTAMP '2026-03-01 09:40'), (990003, 990001, 0, TIMESTAMP '2026-03-01 09:50'), (990004, 990001, 0, TIMESTAMP '2026-03-01 11:05')");
+
+            // The cancelled sales (status 0, as OrderSearchForm reads it) are no transactions.
+            Assert.Equal("9:2 ", counted);
+        }
+
+        [Fact]
         public void StockDocumentPrintsTheStockOfTheWarehouseWithItsTotals()
         {
             string html = ReportProbe.Run(helper =>
