@@ -29,6 +29,10 @@ namespace Pritelor.Suite.Tests.Core.Products
                 StockTests.AddLine(helper, product.ID, "4", "20");
                 StockTests.AddLine(helper, product.ID, "6", "20");
                 Sell(helper, product.ID, 2, "CURRENT_TIMESTAMP");
+                // An exit saved "En envío" took its line out as AdvOutStdForm does (activated); an
+                // entry whose line is still pending moved nothing.
+                Move(helper, product.ID, 1, 1, "NULL", 3, 1, 4);
+                Move(helper, product.ID, 0, 1, "NULL", 6, 0);
                 ProductsDb.Run(helper, "INSERT INTO monthly_sales_purchases (product_id, year_month, qty_buyed, qty_sale_cash, qty_sale_credit, qty_sale_denied) VALUES "
                     + "(" + product.ID + ", '2024/01', 10, 3, 1, 2), (" + product.ID + ", '2024/02', 5, 4, 0, 1), (" + product.ID + ", '2023/12', 7, 1, 1, 1)");
 
@@ -46,8 +50,9 @@ namespace Pritelor.Suite.Tests.Core.Products
                 movements.Add("@wrhs_id@", "a.wrhs_id = 1 AND", "False");
                 movements.Add("@store_id@", "a.store_id = 1 AND", "False");
                 Assert.True(op.SelectWarehouseMovements(movements), helper.exception.Message);
-                Assert.Single(helper.DataTable.Rows);
-                Assert.Equal(-2m, Convert.ToDecimal(helper.DataTable.Rows[0]["quantity"]));
+                Assert.Equal(2, helper.DataTable.Rows.Count);
+                Assert.Equal(-3m, Convert.ToDecimal(helper.DataTable.Rows[0]["quantity"]));
+                Assert.Equal(-5m, Convert.ToDecimal(helper.DataTable.Rows[1]["stock"]));
 
                 // The months asked for, with the running totals of their year.
                 Hashtable history = new Hashtable();
@@ -68,10 +73,10 @@ namespace Pritelor.Suite.Tests.Core.Products
             }
         }
 
-        private static void Move(DataHelper helper, int product, int type, int warehouse, string from, decimal quantity, int activated)
+        private static void Move(DataHelper helper, int product, int type, int warehouse, string from, decimal quantity, int activated, int status = 2)
         {
             int inout = ProductsDb.NextValue(helper, "sq_inouts");
-            ProductsDb.Run(helper, "INSERT INTO inouts (inout_id, code, type, status, wrhs_id, wrhs_from_id, created) VALUES (" + inout + ", 'IO" + inout + "', " + type + ", 2, " + warehouse + ", " + from + ", CURRENT_TIMESTAMP)");
+            ProductsDb.Run(helper, "INSERT INTO inouts (inout_id, code, type, status, wrhs_id, wrhs_from_id, created) VALUES (" + inout + ", 'IO" + inout + "', " + type + ", " + status + ", " + warehouse + ", " + from + ", CURRENT_TIMESTAMP)");
             ProductsDb.Run(helper, "INSERT INTO inout_lines (inout_id, product_id, qty_delivered, condition_id, status, activated) VALUES (" + inout + ", " + product + ", " + quantity + ", 0, 2, " + activated + ")");
         }
 
