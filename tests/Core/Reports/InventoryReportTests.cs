@@ -63,6 +63,28 @@ namespace Pritelor.Suite.Tests.Core.Reports
         }
 
         [Fact]
+        public void ProductsCostingCountsTheStockOfTheConditionAndStatusSearched()
+        {
+            string quantity = ReportProbe.Run(helper =>
+            {
+                // As ProductCostingStdForm.PrepareReportParameters with a warehouse, condition and status.
+                Hashtable search = new Hashtable();
+                search.Add("@wrhs_id@", "1", "True");
+                search.Add("@condition_id@", "0", "True");
+                search.Add("@status_id@", "0", "True");
+                global::Pritelor.Suite.Core.Operations.InventoryCountOperation operation = new global::Pritelor.Suite.Core.Operations.InventoryCountOperation();
+                operation.DataHelper = helper;
+                ReportProbe.Ok(operation.SearchProductsCosting(search), helper.exception.Message);
+                return helper.DataTable.Select("product_id = 990001")[0]["quantity"].ToString();
+            },
+            "INSERT INTO products (product_id, code, name, deleted) VALUES (990001, 'REP-A', 'Tornillo', 0)",
+            "INSERT INTO stock_lines (stockln_id, wrhs_id, loctn_id, product_id, condition_id, prod_status_id, currency_id, quantity, unitary_cost, deleted) VALUES " +
+            "(990001, 1, 1, 990001, 0, 0, 1, 4, 2.5, 0), (990002, 1, 1, 990001, 1, 0, 1, 6, 3, 0), (990003, 1, 1, 990001, 0, 1, 1, 9, 1, 0)");
+
+            Assert.Equal(4m, decimal.Parse(quantity));
+        }
+
+        [Fact]
         public void StockDocumentPrintsTheStockOfTheWarehouseWithItsTotals()
         {
             string html = ReportProbe.Run(helper =>
