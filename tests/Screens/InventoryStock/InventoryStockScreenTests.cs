@@ -109,6 +109,10 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     Assert.DoesNotContain("@less_qty@", printed);
                     Assert.Equal("1", Scalar(db, "SELECT l.adjusted FROM inventory_differences_lines_op l JOIN products p ON p.product_id = l.product_id " +
                         "WHERE p.code = 'CMP-002' ORDER BY l.inv_diffln_id DESC LIMIT 1"));
+                    // The counts found show the status the screen gives them (1 Iniciado).
+                    Call(screen, "buttonSearch_Click");
+                    DataTable counts = ProgramRun.Table(ProgramRun.Field(screen, "dataGridResult"));
+                    Assert.Equal("Iniciado", counts.Rows[0]["status_name"]);
 
                     Select(screen, "cmbAdmnStatus", 2);
                     Call(screen, "btnSave_Click");
