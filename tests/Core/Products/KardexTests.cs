@@ -11,11 +11,11 @@ namespace Pritelor.Suite.Tests.Core.Products
     /// <summary>ProductkardexForm's stock, movements and history, and PastInventoryCheckForm's stock at a past date.</summary>
     public class KardexTests
     {
-        private static void Sell(DataHelper helper, int product, decimal quantity, string created)
+        private static void Sell(DataHelper helper, int product, decimal quantity, string created, int status = 1)
         {
             int order = ProductsDb.NextValue(helper, "sq_orders");
-            ProductsDb.Run(helper, "INSERT INTO orders (order_id, order_code, store_id, wrhs_id, created) VALUES (" + order + ", 'V" + order + "', 1, 1, " + created + ")");
-            ProductsDb.Run(helper, "INSERT INTO order_lines (order_id, product_id, wrhs_id, qty_ordered, unitary_cost) VALUES (" + order + ", " + product + ", 1, " + quantity + ", 10)");
+            ProductsDb.Run(helper, "INSERT INTO orders (order_id, order_code, store_id, wrhs_id, status, created) VALUES (" + order + ", 'V" + order + "', 1, 1, " + status + ", " + created + ")");
+            ProductsDb.Run(helper, "INSERT INTO order_lines (order_id, product_id, wrhs_id, qty_ordered, unitary_cost, status) VALUES (" + order + ", " + product + ", 1, " + quantity + ", 10, " + status + ")");
         }
 
         [Fact]
@@ -33,6 +33,8 @@ namespace Pritelor.Suite.Tests.Core.Products
                 // entry whose line is still pending moved nothing.
                 Move(helper, product.ID, 1, 1, "NULL", 3, 1, 4);
                 Move(helper, product.ID, 0, 1, "NULL", 6, 0);
+                // A cancelled sale (status 0) gave its stock back (StockLine.ReturnToStockForCancelledOrders).
+                Sell(helper, product.ID, 7, "CURRENT_TIMESTAMP", 0);
                 ProductsDb.Run(helper, "INSERT INTO monthly_sales_purchases (product_id, year_month, qty_buyed, qty_sale_cash, qty_sale_credit, qty_sale_denied) VALUES "
                     + "(" + product.ID + ", '2024/01', 10, 3, 1, 2), (" + product.ID + ", '2024/02', 5, 4, 0, 1), (" + product.ID + ", '2023/12', 7, 1, 1, 1)");
 
@@ -93,10 +95,11 @@ namespace Pritelor.Suite.Tests.Core.Products
                 Sell(helper, product.ID, 1, "CURRENT_TIMESTAMP - interval '10 days'");
                 // An exit of the warehouse (its wrhs_id, as AdvOutStdForm writes it) took 4 out; the
                 // entry of a transfer from it into warehouse 2 and an entry whose line is still
-                // pending changed nothing here.
+                // pending changed nothing here, nor did a cancelled sale.
                 Move(helper, product.ID, 1, 1, "NULL", 4, 1);
                 Move(helper, product.ID, 0, 2, "1", 5, 1);
                 Move(helper, product.ID, 0, 1, "NULL", 6, 0);
+                Sell(helper, product.ID, 5, "CURRENT_TIMESTAMP", 0);
 
                 // As PastInventoryCheckForm.SearchStock, for the day before yesterday.
                 StockReportOperation op = new StockReportOperation();
