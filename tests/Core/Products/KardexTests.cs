@@ -11,11 +11,11 @@ namespace Pritelor.Suite.Tests.Core.Products
     /// <summary>ProductkardexForm's stock, movements and history, and PastInventoryCheckForm's stock at a past date.</summary>
     public class KardexTests
     {
-        private static void Sell(DataHelper helper, int product, decimal quantity, string created)
+        private static void Sell(DataHelper helper, int product, decimal quantity, string created, int status = 1)
         {
             int order = ProductsDb.NextValue(helper, "sq_orders");
-            ProductsDb.Run(helper, "INSERT INTO orders (order_id, order_code, store_id, wrhs_id, created) VALUES (" + order + ", 'V" + order + "', 1, 1, " + created + ")");
-            ProductsDb.Run(helper, "INSERT INTO order_lines (order_id, product_id, wrhs_id, qty_ordered, unitary_cost) VALUES (" + order + ", " + product + ", 1, " + quantity + ", 10)");
+            ProductsDb.Run(helper, "INSERT INTO orders (order_id, order_code, store_id, wrhs_id, status, created) VALUES (" + order + ", 'V" + order + "', 1, 1, " + status + ", " + created + ")");
+            ProductsDb.Run(helper, "INSERT INTO order_lines (order_id, product_id, wrhs_id, qty_ordered, unitary_cost, status) VALUES (" + order + ", " + product + ", 1, " + quantity + ", 10, " + status + ")");
         }
 
         [Fact]
@@ -29,6 +29,12 @@ namespace Pritelor.Suite.Tests.Core.Products
                 StockTests.AddLine(helper, product.ID, "4", "20");
                 StockTests.AddLine(helper, product.ID, "6", "20");
                 Sell(helper, product.ID, 2, "CURRENT_TIMESTAMP");
+                // An exit saved "En envío" took its line out as AdvOutStdForm does (activated); an
+                // entry whose line is still pending moved nothing.
+                Move(helper, product.ID, 1, 1, "NULL", 3, 1, 4);
+                Move(helper, product.ID, 0, 1, "NULL", 6, 0);
+                // A cancelled sale (status 0) gave its stock back (StockLine.ReturnToStockForCancelledOrders).
+                Sell(helper, product.ID, 7, "CURRENT_TIMESTAMP", 0);
                 ProductsDb.Run(helper, "INSERT INTO monthly_sales_purchases (product_id, year_month, qty_buyed, qty_sale_cash, qty_sale_credit, qty_sale_denied) VALUES "
                     + "(" + product.ID + ", '2024/01', 10, 3, 1, 2), (" + product.ID + ", '2024/02', 5, 4, 0, 1), (" + product.ID + ", '2023/12', 7, 1, 1, 1)");
 
@@ -46,8 +52,9 @@ namespace Pritelor.Suite.Tests.Core.Products
                 movements.Add("@wrhs_id@", "a.wrhs_id = 1 AND", "False");
                 movements.Add("@store_id@", "a.store_id = 1 AND", "False");
                 Assert.True(op.SelectWarehouseMovements(movements), helper.exception.Message);
-                Assert.Single(helper.DataTable.Rows);
-                Assert.Equal(-2m, Convert.ToDecimal(helper.DataTable.Rows[0]["quantity"]));
+                Assert.Equal(2, helper.DataTable.Rows.Count);
+                Assert.Equal(-3m, Convert.ToDecimal(helper.DataTable.Rows[0]["quantity"]));
+                Assert.Equal(-5m, Convert.ToDecimal(helper.DataTable.Rows[1]["stock"]));
 
                 // The months asked for, with the running totals of their year.
                 Hashtable history = new Hashtable();
@@ -68,8 +75,15 @@ namespace Pritelor.Suite.Tests.Core.Products
             }
         }
 
+        private static void Move(DataHelper helper, int product, int type, int warehouse, string from, decimal quantity, int activated, int status = 2)
+        {
+            int inout = ProductsDb.NextValue(helper, "sq_inouts");
+            ProductsDb.Run(helper, "INSERT INTO inouts (inout_id, code, type, status, wrhs_id, wrhs_from_id, created) VALUES (" + inout + ", 'IO" + inout + "', " + type + ", " + status + ", " + warehouse + ", " + from + ", CURRENT_TIMESTAMP)");
+            ProductsDb.Run(helper, "INSERT INTO inout_lines (inout_id, product_id, qty_delivered, condition_id, status, activated) VALUES (" + inout + ", " + product + ", " + quantity + ", 0, 2, " + activated + ")");
+        }
+
         [Fact]
-        public void PastStockAddsBackWhatWasSoldSinceThatDay()
+        public void PastStockAddsBackWhatWasSoldOrSentOutSinceThatDay()
         {
             if (ProductsDb.RunElsewhere(this)) return;
             DataHelper helper = ProductsDb.Begin();
@@ -79,6 +93,13 @@ namespace Pritelor.Suite.Tests.Core.Products
                 StockTests.AddLine(helper, product.ID, "10", "18");
                 Sell(helper, product.ID, 3, "CURRENT_TIMESTAMP");
                 Sell(helper, product.ID, 1, "CURRENT_TIMESTAMP - interval '10 days'");
+                // An exit of the warehouse (its wrhs_id, as AdvOutStdForm writes it) took 4 out; the
+                // entry of a transfer from it into warehouse 2 and an entry whose line is still
+                // pending changed nothing here, nor did a cancelled sale.
+                Move(helper, product.ID, 1, 1, "NULL", 4, 1);
+                Move(helper, product.ID, 0, 2, "1", 5, 1);
+                Move(helper, product.ID, 0, 1, "NULL", 6, 0);
+                Sell(helper, product.ID, 5, "CURRENT_TIMESTAMP", 0);
 
                 // As PastInventoryCheckForm.SearchStock, for the day before yesterday.
                 StockReportOperation op = new StockReportOperation();
@@ -92,7 +113,7 @@ namespace Pritelor.Suite.Tests.Core.Products
                 Assert.True(op.CreateHardStockView(tags) & op.CreatePVOutsView(tags) & op.CreatePrevStockView(tags) & op.CreateFinalStockView(tags));
                 Assert.True(op.SearchPastStock(tags), helper.exception.Message);
                 Assert.Single(helper.DataTable.Rows);
-                Assert.Equal(13m, Convert.ToDecimal(helper.DataTable.Rows[0]["final_quantity"]));
+                Assert.Equal(17m, Convert.ToDecimal(helper.DataTable.Rows[0]["final_quantity"]));
                 Assert.Equal("Nuevo", helper.DataTable.Rows[0]["Condition"]);
                 Assert.True(op.DeleteCreatedViews(tags));
             }

@@ -37,6 +37,54 @@ namespace Pritelor.Suite.Tests.Core.Reports
         }
 
         [Fact]
+        public void TransactionsPerHourCountTheSalesOfTheStoreButTheCancelledOnes()
+        {
+            string counted = ReportProbe.Run(helper =>
+            {
+                // As TransactionsReport.PrepareParams for one store and one day.
+                Hashtable search = new Hashtable();
+                search.Add("@store@", "(990001)", "False");
+                search.Add("@mindate@", "2026-03-01", "True");
+                search.Add("@maxdate@", "2026-03-01", "True");
+                OrderTransactions report = new OrderTransactions();
+                report.DataHelper = helper;
+                ReportProbe.Ok(report.SearchOrderTransactions(search), helper.exception.Message);
+                string rows = "";
+                foreach (DataRow row in helper.DataTable.Rows)
+                    rows += row["hora"] + ":" + row["transacciones"] + " ";
+                return rows;
+            },
+            "INSERT INTO stores (store_id, name) VALUES (990001, 'Tienda centro')",
+            "INSERT INTO orders (order_id, store_id, status, created) VALUES (990001, 990001, 1, TIMESTAMP '2026-03-01 09:10'), " +
+            "(990002, 990001, 2, TIMESTAMP '2026-03-01 09:40'), (990003, 990001, 0, TIMESTAMP '2026-03-01 09:50'), (990004, 990001, 0, TIMESTAMP '2026-03-01 11:05')");
+
+            // The cancelled sales (status 0, as OrderSearchForm reads it) are no transactions.
+            Assert.Equal("9:2 ", counted);
+        }
+
+        [Fact]
+        public void ProductsCostingCountsTheStockOfTheConditionAndStatusSearched()
+        {
+            string quantity = ReportProbe.Run(helper =>
+            {
+                // As ProductCostingStdForm.PrepareReportParameters with a warehouse, condition and status.
+                Hashtable search = new Hashtable();
+                search.Add("@wrhs_id@", "1", "True");
+                search.Add("@condition_id@", "0", "True");
+                search.Add("@status_id@", "0", "True");
+                global::Pritelor.Suite.Core.Operations.InventoryCountOperation operation = new global::Pritelor.Suite.Core.Operations.InventoryCountOperation();
+                operation.DataHelper = helper;
+                ReportProbe.Ok(operation.SearchProductsCosting(search), helper.exception.Message);
+                return helper.DataTable.Select("product_id = 990001")[0]["quantity"].ToString();
+            },
+            "INSERT INTO products (product_id, code, name, deleted) VALUES (990001, 'REP-A', 'Tornillo', 0)",
+            "INSERT INTO stock_lines (stockln_id, wrhs_id, loctn_id, product_id, condition_id, prod_status_id, currency_id, quantity, unitary_cost, deleted) VALUES " +
+            "(990001, 1, 1, 990001, 0, 0, 1, 4, 2.5, 0), (990002, 1, 1, 990001, 1, 0, 1, 6, 3, 0), (990003, 1, 1, 990001, 0, 1, 1, 9, 1, 0)");
+
+            Assert.Equal(4m, decimal.Parse(quantity));
+        }
+
+        [Fact]
         public void StockDocumentPrintsTheStockOfTheWarehouseWithItsTotals()
         {
             string html = ReportProbe.Run(helper =>
