@@ -289,8 +289,15 @@ namespace Pritelor.Suite.Tests.Core.Sales
                         Assert.Equal(1, db.DataTable.Rows.Count);
                         Assert.Equal(invoiceId, Convert.ToInt32(db.DataTable.Rows[0]["sale_invoice_id"]));
 
-                        // An unpaid invoice can be cancelled; cancelled, the order has it all pending again.
+                        // An invoice with no payment but a cancelled one (status 3) can be cancelled, one
+                        // with a live payment cannot; cancelled, the order has it all pending again.
+                        int paymentId = SalesData.Int(db, "SELECT nextval('sq_sale_payments')");
+                        SalesData.Exec(db, "INSERT INTO sale_payments (sale_payment_id, customer_id, status, grand_total, deleted) VALUES (" + paymentId + ", " + customerId + ", 3, 464, 0)");
+                        SalesData.Exec(db, "INSERT INTO sale_payment_docs (sale_payment_id, doc_id, type, total, deleted) VALUES (" + paymentId + ", " + invoiceId + ", 1, 464, 0)");
                         Assert.True(invoiceOp.CanCancel(invoiceId));
+                        SalesData.Exec(db, "UPDATE sale_payments SET status = 2 WHERE sale_payment_id = " + paymentId);
+                        Assert.False(invoiceOp.CanCancel(invoiceId));
+                        SalesData.Exec(db, "UPDATE sale_payments SET status = 3 WHERE sale_payment_id = " + paymentId);
                         Hashtable cancel = new Hashtable();
                         cancel.Add("@sale_invoice_id@", invoiceId.ToString(), "True");
                         cancel.Add("@cancellation_motive@", "Error de captura", "True");
