@@ -199,13 +199,18 @@ namespace Pritelor.Suite.Tests.Core.Sales
                         // A sale whose lines were credited gives no other credit note.
                         Assert.False(op.ValidateCreditNotes(orderId.ToString()));
 
-                        // Using the note at the point of sale closes it.
+                        // Using the note at the point of sale (POSMainForm.CreateRemainingCreditNote) gives it status 2.
+                        Hashtable notes = new Hashtable();
+                        notes.Add("@pos_note_id@", noteId, "True");
+                        Assert.True(op.SearchPosNotes(notes), db.exception.Message);
+                        Assert.Equal("Vigente", db.DataTable.Rows[0]["status_name"]);
                         Hashtable use = new Hashtable();
-                        use.Add("@status@", "0", "True");
+                        use.Add("@status@", "2", "True");
                         use.Add("@updated_by@", "1", "True");
                         use.Add("@pos_note_id@", noteId, "True");
                         Assert.True(op.UpdateCreditNote(use), db.exception.Message);
-                        Assert.Equal(0, SalesData.Int(db, "SELECT status FROM pos_notes WHERE pos_note_id = '" + noteId + "'"));
+                        Assert.True(op.SearchPosNotes(notes), db.exception.Message);
+                        Assert.Equal("Aplicada", db.DataTable.Rows[0]["status_name"]);
                     }
                     finally
                     {
