@@ -59,5 +59,5 @@ INSERT INTO inventory_count_status (inv_count_status_id, name) VALUES (1, 'Abier
 
 -- Shipments
 INSERT INTO sale_order_status (sale_order_status_id, name) VALUES
-  (5, 'Por enviar'), (6, 'Enviado'), (7, 'Entregado')
+  (5, 'Por enviar'), (6, 'Lista para enviar'), (7, 'Enviada')
 ON CONFLICT DO NOTHING;

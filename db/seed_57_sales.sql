@@ -63,7 +63,7 @@ UPDATE sale_invoice_config SET cer_serie = '30001000000400002434', timbrado_user
 
 -- Shipments: a transport, its driver (Pedro Ruiz, 5903), the shipment's statuses (7 on the way,
 -- 8 delivered) and an order of customer 5701 ready to ship (status 6) by that transport
-INSERT INTO sale_order_status (sale_order_status_id, name) VALUES (8, 'Recibido') ON CONFLICT DO NOTHING;
+INSERT INTO sale_order_status (sale_order_status_id, name) VALUES (8, 'Entregada') ON CONFLICT DO NOTHING;
 INSERT INTO transports (trnprt_id, name, activated, deleted) VALUES (5701, 'Paquetería del Norte', 1, 0) ON CONFLICT DO NOTHING;
 INSERT INTO employee_type_relation (employee_id, employee_type_id, created)
   SELECT 5903, 6, CURRENT_TIMESTAMP WHERE NOT EXISTS (SELECT 1 FROM employee_type_relation WHERE employee_id = 5903 AND employee_type_id = 6);

@@ -73,14 +73,14 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
                 {
                     int order = db.Next("sq_sale_orders");
                     string orderCode = "SO-" + order;
-                    db.Exec("INSERT INTO sale_orders (sale_order_id, code, customer_id, trnprt_id, status) VALUES (" + order + ", '" + orderCode + "', 1, -1, 5)");
+                    db.Exec("INSERT INTO sale_orders (sale_order_id, code, customer_id, trnprt_id, status) VALUES (" + order + ", '" + orderCode + "', 1, -1, 6)");
                     Shipment shipment = new Shipment();
                     shipment.DataHelper = db.Helper;
                     int id = db.Next("sq_shipments");
                     db.Require(shipment.AddShipment(Values("@sale_orders_codes@", orderCode, "True", "@shipment_id@", id.ToString(), "True",
                         "@customer_id@", "1", "True", "@trnprt_id@", "-1", "True", "@boxes_number@", "2", "True", "@trnprt_doc_number@", "77", "True",
-                        "@shipper_id@", "-1", "True", "@ties_number@", "1", "True", "@status@", "6", "True", "@code@", "SH-" + id, "True")), "addShipment");
-                    db.Require(shipment.EditSaleOrders(Values("@code@", orderCode, "True", "@status@", "6", "True")), "updateSaleOrders");
+                        "@shipper_id@", "-1", "True", "@ties_number@", "1", "True", "@status@", "8", "True", "@code@", "SH-" + id, "True")), "addShipment");
+                    db.Require(shipment.EditSaleOrders(Values("@code@", orderCode, "True", "@status@", "8", "True")), "updateSaleOrders");
                     db.Fact("order", db.Scalar("SELECT status || '|' || is_shipped FROM sale_orders WHERE sale_order_id = " + order));
 
                     ShipmentOperation shipments = new ShipmentOperation();
@@ -89,8 +89,8 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
                     DataTable found = db.Helper.DataTable;
                     db.Fact("found", found.Rows.Count + ":" + found.Rows[0]["customer_name"] + ":" + found.Rows[0]["sale_order_status_name"]);
 
-                    db.Require(shipment.EditShipment(Values("@shipment_id@", id.ToString(), "True", "@status@", "7", "True", "@boxes_number@", "3", "True")), "updateShipment");
-                    db.Require(shipments.SearchShipment(Values("@status@", "7", "False", "@sale_order@", orderCode, "True")), "searchShipment");
+                    db.Require(shipment.EditShipment(Values("@shipment_id@", id.ToString(), "True", "@boxes_number@", "3", "True")), "updateShipment");
+                    db.Require(shipments.SearchShipment(Values("@status@", "8", "False", "@sale_order@", orderCode, "True")), "searchShipment");
                     db.Fact("delivered", db.Helper.DataTable.Rows.Count + ":" + db.Helper.DataTable.Rows[0]["boxes_number"]);
                     db.Require(shipment.DeleteShipment(Values("@shipment_id@", id.ToString(), "True")), "deleteShipment");
                     db.Fact("deleted", db.Scalar("SELECT count(*) FROM shipments WHERE shipment_id = " + id));
@@ -117,8 +117,9 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
         public void ShipmentSendsItsSaleOrders()
         {
             Facts f = new Facts(ProgramDomain.Create<Probe>().Shipment());
-            Assert.Equal("6|1", f["order"]);
-            Assert.Equal("1:Público en General:Enviado", f["found"]);
+            // An order ready to ship (6) sent on a shipment delivered at once (8, ShipmentStdForm's "Entregada") is shipped.
+            Assert.Equal("8|1", f["order"]);
+            Assert.Equal("1:Público en General:Entregada", f["found"]);
             Assert.Equal("1:3", f["delivered"]);
             Assert.Equal("0", f["deleted"]);
         }
