@@ -468,6 +468,9 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                     {
                         Sale("2001-03-10 12:00:00");
                         Sale("2001-04-02 12:00:00");
+                        // A sale of the month that was cancelled (status 0) is not counted.
+                        Sale("2001-03-11 12:00:00");
+                        Assert.True(db.Update("UPDATE orders SET status = 0 WHERE order_id = currval('sq_orders')"), db.exception.Message);
                         Form screen = Open("CategoryReportForm");
                         DateTimePicker from = (DateTimePicker)Field(screen, "dtpSchCreatedDateMin"), to = (DateTimePicker)Field(screen, "dtpSchCreatedDateMax");
                         from.Checked = true;
