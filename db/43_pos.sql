@@ -71,7 +71,7 @@ ALTER TABLE restaurant_customer_account ADD COLUMN IF NOT EXISTS sub_total numer
 ALTER TABLE restaurant_customer_account ADD COLUMN IF NOT EXISTS total_tax numeric DEFAULT 0;
 ALTER TABLE restaurant_customer_account ADD COLUMN IF NOT EXISTS tip numeric DEFAULT 0;
 ALTER TABLE restaurant_customer_account ADD COLUMN IF NOT EXISTS total numeric DEFAULT 0;
-ALTER TABLE restaurant_customer_account ADD COLUMN IF NOT EXISTS re_open_account smallint DEFAULT 0;
+ALTER TABLE restaurant_customer_account ADD COLUMN IF NOT EXISTS re_open_account smallint DEFAULT 1;
 ALTER TABLE restaurant_customer_account ADD COLUMN IF NOT EXISTS account_type integer DEFAULT 1;
 ALTER TABLE restaurant_customer_account ADD COLUMN IF NOT EXISTS pos_type integer DEFAULT 1;
 ALTER TABLE restaurant_customer_account ADD COLUMN IF NOT EXISTS initial_date timestamp;

@@ -154,7 +154,9 @@ namespace Pritelor.Suite.Tests.Core.Pos
                     // Closing the account sends it to the pending accounts; the table still has it.
                     facts.Add("closed=" + cashier.UpdateAccounts(Values("@account_id@", account.ToString(), "False", "@status@", "P", "True")));
                     cashier.SelectAccountInitial(Values("@status@", "P", "True"));
-                    facts.Add("pending=" + helper.DataTable.Select("account_id = " + account).Length);
+                    DataRow[] pendingRows = helper.DataTable.Select("account_id = " + account);
+                    // POSCashierAdmin.ReOpenAccount reopens only an account whose re_open_account is 1 (not split).
+                    facts.Add("pending=" + pendingRows.Length + "/" + pendingRows[0]["re_open_account"]);
                     cashier.SelectAccountInitial(Values("@status@", "A", "True"));
                     facts.Add("active=" + helper.DataTable.Select("account_id = " + account).Length);
                     cashier.ValidateAccountTable(Values("@table_id@", table.ToString(), "False"));
@@ -288,7 +290,8 @@ namespace Pritelor.Suite.Tests.Core.Pos
             Assert.Equal("True/34.80/313.20", facts["discount"]);
             Assert.Equal("270.00/43.20/313.20", facts["discounted"]);
             Assert.Equal("True", facts["closed"]);
-            Assert.Equal("1", facts["pending"]);
+            // A pending account that was not split can be reopened.
+            Assert.Equal("1/1", facts["pending"]);
             Assert.Equal("0", facts["active"]);
             Assert.Equal("1", facts["tableAccounts"]);
             Assert.StartsWith("True/", facts["paymentTypes"]);
