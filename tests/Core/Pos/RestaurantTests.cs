@@ -65,9 +65,12 @@ namespace Pritelor.Suite.Tests.Core.Pos
                     int zone = PosData.Scalar(helper, "select zone_number from restaurant_tables where table_id = " + table);
                     op.CheckTablesFromZone(Values("@zone_number@", zone.ToString(), "False"));
                     facts.Add("inUseFree=" + helper.DataTable.Rows.Count);
-                    // The waiter sits customers at the table: the zone can no longer be edited.
+                    // A new table is joined to no other (null, as freeing a table leaves it), so the waiter can join it.
                     POSWaiter waiter = new POSWaiter();
                     waiter.DataHelper = helper;
+                    waiter.SelectTablesForJoin(Values("@store_id@", 1, "False"));
+                    facts.Add("joinable=" + helper.DataTable.Select("table_id = " + table).Length);
+                    // The waiter sits customers at the table: the zone can no longer be edited.
                     waiter.UpdateTableInfo(Values("@table_id@", table, "False", "@selected@", "1", "False", "@used_since@", "CURRENT_TIMESTAMP", "False",
                         "@usr_id@", "1", "False", "@assigned@", 1, "False"));
                     op.CheckTablesFromZone(Values("@zone_number@", zone.ToString(), "False"));
@@ -267,6 +270,7 @@ namespace Pritelor.Suite.Tests.Core.Pos
             Assert.StartsWith("1/", facts["tables"]);
             // A zone whose table is taken cannot be edited.
             Assert.Equal("0", facts["inUseFree"]);
+            Assert.Equal("1", facts["joinable"]);
             Assert.Equal("1", facts["inUseTaken"]);
             Assert.Equal("True", facts["DeleteTable"]);
             Assert.Equal("0", facts["tablesAfterDelete"]);
