@@ -224,23 +224,25 @@ namespace Pritelor.Suite.Tests.Core.Pos
                     facts.Add("used=" + slip.CheckCommand(Values("@command_id@", (start + 2).ToString(), "False")));
 
                     // The waiter's cut (POSWaiterAdmin.CashierCutCommands): slips skipped before the last one used
-                    // are left unused, the range is closed up to it and the rest is free again.
-                    waiter.InsertUnusedCommand(Values("@id@", start, "False", "@usr_id@", "1", "False", "@pos_id@", "1", "False", "@store_id@", "1", "False"));
-                    waiter.InsertUnusedCommand(Values("@id@", start + 1, "False", "@usr_id@", "1", "False", "@pos_id@", "1", "False", "@store_id@", "1", "False"));
+                    // are left unused (dated with the shift's start, as the cut hands it), the range is closed up to
+                    // it and the rest is free again.
+                    string shift = DateTime.Now.ToString("yyyy-MM-dd 08:00:00");
+                    waiter.InsertUnusedCommand(Values("@id@", start, "False", "@usr_id@", "1", "False", "@pos_id@", "1", "False", "@store_id@", "1", "False", "@date@", shift, "True"));
+                    waiter.InsertUnusedCommand(Values("@id@", start + 1, "False", "@usr_id@", "1", "False", "@pos_id@", "1", "False", "@store_id@", "1", "False", "@date@", shift, "True"));
                     int range = PosData.Scalar(helper, "select command_range_id from restaurant_commands_range where initial_range = " + start);
                     waiter.SplitCommandRange1(Values("@end_range@", start + 2, "False", "@command_range_id@", range, "False"));
                     waiter.SplitCommandRange2(Values("@initial_range@", start + 3, "False", "@end_range@", start + 9, "False", "@pos_id@", "1", "False", "@store_id@", "1", "False"));
                     cashier.SelectCommandRange(Values("@status@", "R", "True", "@usr_id@", -1, "False"));
                     facts.Add("freeAgain=" + helper.DataTable.Select("initial_range = " + (start + 3) + " and end_range = " + (start + 9)).Length);
 
-                    // POSCommandRecovery: the unused slips are listed; one is recovered into a new free range,
-                    // the other stands as lost.
+                    // POSCommandRecovery: the unused slips are listed with their date (a row without one is a number
+                    // typed in the screen, not yet stored); one is recovered into a new free range, the other stands as lost.
                     POSCommandRecovery recovery = new POSCommandRecovery();
                     recovery.DataHelper = helper;
                     recovery.SelectXCommands(Values("@usr_id@", "1", "False"));
                     DataRow[] unused = helper.DataTable.Select("command_id >= " + start + " and command_id <= " + (start + 9));
-                    facts.Add("xCommands=" + unused.Length);
-                    facts.Add("lost=" + recovery.CreateNewCmds(start + 1, "E", 1, 1));
+                    facts.Add("xCommands=" + unused.Length + "/" + helper.DataTable.Select("command_id >= " + start + " and command_id <= " + (start + 9) + " and date is not null").Length);
+                    facts.Add("lost=" + recovery.SetCmdsToE(Values("@cmdsE@", (start + 1).ToString(), "False")));
                     Hashtable rangeValues = Values("@initial_range@", start, "False", "@end_range@", start, "False", "@pos_id@", 1, "False", "@store_id@", 1, "False");
                     facts.Add("recovered=" + recovery.CreateNewCmdsRanges(rangeValues) + "/" + recovery.DelCmdsInRange(rangeValues));
                     recovery.SetCmdsRangesToR(Values("@cmdsRIDS@", "-1," + range, "False"));
@@ -316,7 +318,7 @@ namespace Pritelor.Suite.Tests.Core.Pos
             Assert.Equal("True", facts["unused"]);
             Assert.Equal("False", facts["used"]);
             Assert.Equal("1", facts["freeAgain"]);
-            Assert.Equal("2", facts["xCommands"]);
+            Assert.Equal("2/2", facts["xCommands"]);
             Assert.Equal("True", facts["lost"]);
             Assert.Equal("True/True", facts["recovered"]);
             Assert.Equal("0", facts["xCommandsAfter"]);
