@@ -586,8 +586,17 @@ namespace Pritelor.Suite.Tests.Screens.Products
                     object search = Field(screen, "productCatBranchSearch1");
                     Select(search, "cmbCategory", category);
                     Call(search, "buttonAddCat_Click");
+                    // A product chosen in the products' search is offered by its name too.
+                    global::Pritelor.Suite.Core.Operations.ProductOperation products = new global::Pritelor.Suite.Core.Operations.ProductOperation();
+                    products.DataHelper = db;
+                    global::Pritelor.Next.Collections.Hashtable chosen = new global::Pritelor.Next.Collections.Hashtable();
+                    chosen.Add("@product_id@", cake, "False");
+                    Assert.True(products.SearchProductsCatBrand(chosen));
+                    Call(search, "AssignSelectedProducts", db.DataTable.Copy());
                     Call(screen, "buttonNext_Click");
                     Show();
+                    ListView offered = (ListView)Field(screen, "promotionCreatorProduct").GetType().GetProperty("Listright").GetValue(Field(screen, "promotionCreatorProduct"), null);
+                    Assert.Equal("Pastel " + code, offered.Items[0].SubItems[1].Text);
                     Choose(Field(screen, "promotionCreatorCategories"), category, "2");
                     Call(screen, "buttonAddConfiguration_Click");
                     Call(screen, "buttonNext_Click");
