@@ -310,6 +310,16 @@ namespace Pritelor.Suite.Tests.Core.Products
                 Assert.Equal("Salsa negra", denied.Name);
                 Assert.Equal(-1, (int)helper.FieldValue("brand_id"));
                 Assert.Equal("La Otra", helper.FieldValue("brand_name"));
+                // Its search's dates are whole days, both included.
+                Hashtable days = new Hashtable();
+                days.Add("@created1@", DateTime.Today.ToString("yyyy-MM-dd") + " 23:59:59", "True");
+                days.Add("@created2@", DateTime.Today.ToString("yyyy-MM-dd") + " 00:00:00", "True");
+                Assert.True(denied.SearchDeniedProducts(days), helper.exception.Message);
+                Assert.Single(helper.DataTable.Select("denied_product_id = " + id));
+                Hashtable later = new Hashtable();
+                later.Add("@created1@", DateTime.Today.AddDays(1).ToString("yyyy-MM-dd") + " 00:00:00", "True");
+                Assert.True(denied.SearchDeniedProducts(later), helper.exception.Message);
+                Assert.Empty(helper.DataTable.Select("denied_product_id = " + id));
             }
             finally
             {
