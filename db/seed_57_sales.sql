@@ -16,6 +16,7 @@ UPDATE point_of_sales SET activated = 1 WHERE pos_id = 1 AND activated IS NULL;
 SELECT setval('sq_point_of_sales', GREATEST(3, (SELECT last_value FROM sq_point_of_sales)));
 INSERT INTO prices (price_list_id, name, price_list_type_id, is_base_price_list, deleted) VALUES (12, 'Lista de órdenes', 1, 0, 0)
   ON CONFLICT DO NOTHING;
+SELECT setval('sq_prices', GREATEST(12, (SELECT last_value FROM sq_prices)));
 
 INSERT INTO payment_status (payment_status_id, name) VALUES (1, 'Capturado'), (2, 'Aplicado'), (3, 'Cancelado') ON CONFLICT DO NOTHING;
 
