@@ -584,13 +584,17 @@ namespace Pritelor.Next.Windows.Forms
 				Rejoin(style, edited);
 		}
 
+		/// <summary>The table style of the view shown, null when it has none.</summary>
+		private DataGridTableStyle ShownStyle()
+		{
+			return view != null && base.TableStyles.Contains(view.Table.TableName) ? base.TableStyles[view.Table.TableName] : null;
+		}
+
 		/// <summary>A change of the columns of the table style shown: the style joins the grid again.</summary>
 		private void ColumnStylesChanged(object sender, CollectionChangeEventArgs e)
 		{
-			if (rejoining || view == null || !base.TableStyles.Contains(view.Table.TableName))
-				return;
-			DataGridTableStyle style = base.TableStyles[view.Table.TableName];
-			if (style.GridColumnStyles == sender)
+			DataGridTableStyle style = rejoining ? null : ShownStyle();
+			if (style != null && style.GridColumnStyles == sender)
 				Rejoin(style, e.Action == CollectionChangeAction.Remove ? e.Element as DataGridColumnStyle : null);
 		}
 
@@ -756,15 +760,14 @@ namespace Pritelor.Next.Windows.Forms
 			if (view == null || dataHelper == null)
 				return false;
 			// The cell being edited (if any) keeps its value; Mono's EndEdit takes no null column.
-			GridTableStylesCollection styles = base.TableStyles;
-			if (styles.Contains(view.Table.TableName) && CurrentCell.ColumnNumber >= 0
-				&& CurrentCell.ColumnNumber < styles[view.Table.TableName].GridColumnStyles.Count)
+			DataGridTableStyle style = ShownStyle();
+			if (style != null && CurrentCell.ColumnNumber >= 0 && CurrentCell.ColumnNumber < style.GridColumnStyles.Count)
 			{
 				// Mono commits the cell before it repaints the row's header, which fails for a row
 				// the grid has not laid out yet (added by code); the value is kept either way.
 				try
 				{
-					EndEdit(styles[view.Table.TableName].GridColumnStyles[CurrentCell.ColumnNumber], CurrentRowIndex, false);
+					EndEdit(style.GridColumnStyles[CurrentCell.ColumnNumber], CurrentRowIndex, false);
 				}
 				catch (IndexOutOfRangeException)
 				{
@@ -1042,13 +1045,14 @@ namespace Pritelor.Next.Windows.Forms
 
 		private void KeepCheckBoxValues()
 		{
-			if (view == null || !base.TableStyles.Contains(view.Table.TableName))
+			DataGridTableStyle style = ShownStyle();
+			if (style == null)
 				return;
 			bool wasRejoining = rejoining;
 			rejoining = true;
 			try
 			{
-				foreach (DataGridColumnStyle column in base.TableStyles[view.Table.TableName].GridColumnStyles)
+				foreach (DataGridColumnStyle column in style.GridColumnStyles)
 				{
 					DataGridBoolColumn check = column as DataGridBoolColumn;
 					if (check != null && check.PropertyDescriptor != null && !(check.PropertyDescriptor is CheckBoxValues)
@@ -1147,8 +1151,8 @@ namespace Pritelor.Next.Windows.Forms
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
 			HitTestInfo hit = HitTest(e.X, e.Y);
-			GridColumnStylesCollection columns = useCheckBoxColumn && view != null && base.TableStyles.Contains(view.Table.TableName)
-				? base.TableStyles[view.Table.TableName].GridColumnStyles : null;
+			DataGridTableStyle style = useCheckBoxColumn ? ShownStyle() : null;
+			GridColumnStylesCollection columns = style != null ? style.GridColumnStyles : null;
 			if (columns != null && hit.Type == HitTestType.Cell && hit.Row >= 0 && hit.Row < view.Count
 				&& hit.Column >= 0 && hit.Column < columns.Count && columns[hit.Column].MappingName == CHECKBOX_COLUMN)
 			{
