@@ -254,8 +254,7 @@ namespace Pritelor.Suite.Erp.Forms
                     UpdateExchangeRates();
                     if (AddInventoryDifferenceLines())
                     {
-                        if (cmbAdmnStatus.SelectedValue.ToString() == ((int)InventoryCountStatusOp.Closed).ToString())
-                            CloseIntoFinalInventory();
+                        CloseIntoFinalInventory();
                         if (reset)
                         {
                             adding = false;
@@ -530,8 +529,7 @@ namespace Pritelor.Suite.Erp.Forms
                 {
                     SaveExchangeRates(invDiffId);
                     UpdateExchangeRates();
-                    if (cmbAdmnStatus.SelectedValue.ToString() == ((int)InventoryCountStatusOp.Closed).ToString())
-                        CloseIntoFinalInventory();
+                    CloseIntoFinalInventory();
 
                     if (AddInventoryDifferenceLines())
                     {
@@ -581,6 +579,8 @@ namespace Pritelor.Suite.Erp.Forms
         /// </summary>
         private void CloseIntoFinalInventory()
         {
+            if (cmbAdmnStatus.SelectedValue.ToString() != ((int)InventoryCountStatusOp.Closed).ToString())
+                return;
             invCountOp.DataHelper = this.DataHelper;
             if (!invCountOp.InsertFinalInvLinesOp(invDiffId))
             {
