@@ -257,7 +257,7 @@ namespace Pritelor.Suite.Erp.Forms
 			Pritelor.Api.IO.Devices.Scale scale = new Scale();
 			scale.Connect();
 			Hashtable myPriceUnitAndDiscountFractionsPercent = new Hashtable();
-			pos.AddProduct(code, scale.GetWeight(), currentPriceListID, myPriceUnitAndDiscountFractionsPercent);
+			pos.AddProduct(code.Replace("-",""), scale.GetWeight(), currentPriceListID, myPriceUnitAndDiscountFractionsPercent);
 			scale.Disconnect();
 		}
 
@@ -288,7 +288,7 @@ namespace Pritelor.Suite.Erp.Forms
 		{
 			bool locRet = true;
 			Hashtable myPriceUnitAndDiscountFractionsPercent = new Hashtable();
-			pos.AddProduct(code, qty, priceListID, myPriceUnitAndDiscountFractionsPercent);
+			pos.AddProduct(code.Replace("-",""), qty, priceListID, myPriceUnitAndDiscountFractionsPercent);
 
 			return locRet;
 		}

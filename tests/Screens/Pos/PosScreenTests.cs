@@ -59,6 +59,9 @@ namespace Pritelor.Suite.Tests.Screens.Pos
         [Fact]
         public void TheCashierDepositsAndWithdrawsPettyCashOnceAuthorisedAndPrintsTheXCut() { Check(p => p.CashierPettyCashAndXCut()); }
 
+        [Fact]
+        public void ProductsReadOnTheScaleAreWeighedPricedAndHeldForTheCashier() { Check(p => p.WeighedSale()); }
+
         public class ScreenProbe : MarshalByRefObject
         {
             private static readonly ArrayList helpers = new ArrayList();
@@ -583,6 +586,54 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                     Assert.Contains("Pan dulce", printed);
                 });
             }
+            /// <summary>
+            /// The weight sale with the scale's stand-in on the workstation's scaleCOM port: a product read
+            /// by code is weighed and priced, another weighed at another weight, one read while the scale
+            /// shows 0 clears what was shown; the sale is held for the cashier with the weights.
+            /// </summary>
+            public string WeighedSale()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    string settings = AppDomain.CurrentDomain.BaseDirectory + "../Common/config/envVariables.config";
+                    string shipped = File.ReadAllText(settings);
+                    using (SerialScale.ScaleDevice scale = new SerialScale.ScaleDevice(1.25))
+                    {
+                        try
+                        {
+                            scale.Start();
+                            File.WriteAllText(settings, shipped.Replace("</appSettings>", "<add key=\"scaleCOM\" value=\"" + scale.PortName + "\" /></appSettings>"));
+                            SuiteForm screen = Open("POSWeightForm");
+                            Call(screen, "tmrWeight_Tick");
+                            Set(screen, "txtBarCodeReader", "PV-002");
+                            Call(screen, "butAcceptUp_Click");
+                            Assert.Equal("1.25 Kg.", ((Control)Field(screen, "txtWeight")).Text);
+                            Assert.Equal("150", ((Control)Field(screen, "txtPrice")).Text);
+                            Call(screen, "butProcessOrder_Click");
+                            scale.Weight = 0.75;
+                            Set(screen, "txtBarCodeReader", "K*PV-005");
+                            Call(screen, "butProcessOrder_Click");
+
+                            scale.Weight = 0;
+                            Set(screen, "txtBarCodeReader", "PV-002");
+                            Call(screen, "butAcceptUp_Click");
+                            Call(screen, "tmrWeight_Tick");
+                            Assert.Equal("", ((Control)Field(screen, "txtPrice")).Text);
+
+                            Call(screen, "butTicketSave_Click");
+                            Assert.True(dialogs.Saw("La venta ha sido guardada en PENDIENTES"), string.Join(" | ", dialogs.Texts()));
+                            Assert.Equal(1.25m, Scalar(db, "SELECT qty_ordered FROM holded_order_lines WHERE product_code = 'PV002'"));
+                            Assert.Equal(0.75m, Scalar(db, "SELECT qty_ordered FROM holded_order_lines WHERE product_code = 'PV005'"));
+                        }
+                        finally
+                        {
+                            File.WriteAllText(settings, shipped);
+                        }
+                    }
+                });
+            }
+
             public string CashierPettyCashAndXCut()
             {
                 return Run(delegate

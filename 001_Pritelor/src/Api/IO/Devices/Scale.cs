@@ -3,6 +3,7 @@ using System.Globalization;
 using System.IO;
 using System.IO.Ports;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using System.Xml;
 
 namespace Pritelor.Api.IO.Devices
@@ -12,11 +13,14 @@ namespace Pritelor.Api.IO.Devices
 	/// the workstation's settings (Common/config/envVariables.config), COM2 when it has none, at
 	/// 9600 bauds, 8 bits, no parity. GetWeight asks the scale for the weight ("P") and reads the
 	/// first number of its answer, in kilograms; with no scale connected (no such port, or no
-	/// answer) the weight is 0.
+	/// answer) the weight is 0. A terminal without modem lines, such as the pseudo-terminal of the
+	/// scale's stand-in (stubs/SerialScale), which Mono's SerialPort refuses, is read as a file.
 	/// </summary>
 	public class Scale
 	{
 		private SerialPort port;
+		private FileStream terminal;
+		private StreamReader answers;
 
 		public Scale()
 		{
@@ -54,6 +58,7 @@ namespace Pritelor.Api.IO.Devices
 			}
 			catch (IOException)
 			{
+				OpenTerminal();
 			}
 			catch (UnauthorizedAccessException)
 			{
@@ -63,22 +68,53 @@ namespace Pritelor.Api.IO.Devices
 			}
 		}
 
+		private void OpenTerminal()
+		{
+			try
+			{
+				if (File.Exists(port.PortName))
+				{
+					terminal = new FileStream(port.PortName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+					answers = new StreamReader(terminal);
+				}
+			}
+			catch (IOException)
+			{
+			}
+			catch (UnauthorizedAccessException)
+			{
+			}
+		}
+
 		public void Disconnect()
 		{
 			if (port.IsOpen)
 				port.Close();
+			if (terminal != null)
+				terminal.Close();
+			terminal = null;
 		}
 
 		/// <summary>The weight on the scale, in kilograms; 0 when the scale doesn't answer.</summary>
 		public double GetWeight()
 		{
-			if (!port.IsOpen)
-				return 0;
 			try
 			{
-				port.DiscardInBuffer();
-				port.Write("P");
-				Match number = Regex.Match(port.ReadLine(), @"-?\d+(\.\d+)?");
+				string answer = null;
+				if (port.IsOpen)
+				{
+					port.DiscardInBuffer();
+					port.Write("P");
+					answer = port.ReadLine();
+				}
+				else if (terminal != null)
+				{
+					terminal.WriteByte((byte)'P');
+					Task<string> line = answers.ReadLineAsync();
+					if (line.Wait(port.ReadTimeout))
+						answer = line.Result;
+				}
+				Match number = Regex.Match(answer ?? "", @"-?\d+(\.\d+)?");
 				return number.Success ? double.Parse(number.Value, CultureInfo.InvariantCulture) : 0;
 			}
 			catch (TimeoutException)
