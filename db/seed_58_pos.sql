@@ -109,3 +109,6 @@ INSERT INTO ticket (ticket_id, row_id, store_id, name, description, activated, d
 -- The fiscal address the ticket's invoice asks of the customer (colonia, city, state)
 UPDATE business_partners SET neighborhood = 'Centro', postal_code = '63000', city_id = 980, state_id = 18
  WHERE bpartner_id = 5701 AND neighborhood IS NULL;
+
+-- The store's line discounts at the point of sale (POSMainForm reads them from store_variables): shown, up to 15 %
+INSERT INTO store_variables (store_id, name, value) VALUES (1, 'showDiscountByLineOptions', 'True'), (1, 'maxPercDiscLineAllowed', '15');

@@ -421,6 +421,18 @@ namespace Pritelor.Suite.Forms
 			base.SetVisibleCore(value);
 		}
 
+		/// <summary>
+		/// Enter with an accept button out of view (on a hidden page, or disabled) does nothing, as
+		/// in .NET: Mono makes the button the active control first, which throws for such a button.
+		/// </summary>
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			Control accept = AcceptButton as Control;
+			if (keyData == Keys.Enter && accept != null && !accept.CanSelect)
+				return true;
+			return base.ProcessDialogKey(keyData);
+		}
+
 		protected override void Dispose( bool disposing )
 		{
 			if (disposing && Modal)

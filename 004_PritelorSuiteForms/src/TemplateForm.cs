@@ -583,6 +583,14 @@ namespace Pritelor.Suite.Forms
 			{
 				panel.Visible = false;
 				panel.Visible = true;
+				foreach (Control child in panel.Controls)
+				{
+					if (child.Visible)
+					{
+						child.Visible = false;
+						child.Visible = true;
+					}
+				}
 			}
 		}
 

@@ -1651,6 +1651,7 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 				htbDenom.Add("@pos_id@", AppSession.EnvVariables["posID"].ToString(), "False");
 				htbDenom.Add("@local_code@", localCode, "True");
 				
+				denom.DataHelper = DataHelper;
 				denom.SaveDenom(htbDenom);
 			}
 					

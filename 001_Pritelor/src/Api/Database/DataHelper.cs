@@ -34,6 +34,7 @@
  *  - for an unquoted number: a number parameter (integer, bigint or numeric, as the literal);
  *  - for unquoted text that is not a number: that text, as SQL (CURRENT_DATE, UPPER('%A%'), a
  *    column, NULL): the callers hand such expressions in unquoted;
+ *  - for an unquoted list of values (the ids of "= any(@pos_id@)"): an array parameter of them;
  *  - for null, DBNull or a key the values lack: NULL.
  */
 using System;
@@ -629,6 +630,11 @@ namespace Pritelor.Api.Database
 							: Convert.ToString(value, CultureInfo.InvariantCulture);
 						type = NpgsqlDbType.Unknown;
 					}
+				}
+				else if (value is ICollection)
+				{
+					ArrayList items = new ArrayList((ICollection)value);
+					value = items.ToArray(items.Count > 0 ? items[0].GetType() : typeof(int));
 				}
 				else if (value is string)
 				{
