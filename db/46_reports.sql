@@ -36,18 +36,6 @@ CREATE TABLE IF NOT EXISTS employee_access (employee_id integer);
 ALTER TABLE employee_access ADD COLUMN IF NOT EXISTS access_date timestamp;
 ALTER TABLE employee_access ADD COLUMN IF NOT EXISTS type smallint;
 
--- Cash deposits (type 1) and withdrawals (type 2) of a store (RestaurantRep: deposits and withdrawals)
-CREATE SEQUENCE IF NOT EXISTS sq_cash_in_outs;
-CREATE TABLE IF NOT EXISTS cash_in_outs (cash_in_out_id integer PRIMARY KEY);
-ALTER TABLE cash_in_outs ALTER COLUMN cash_in_out_id SET DEFAULT nextval('sq_cash_in_outs');
-ALTER TABLE cash_in_outs ADD COLUMN IF NOT EXISTS store_id integer;
-ALTER TABLE cash_in_outs ADD COLUMN IF NOT EXISTS type smallint;
-ALTER TABLE cash_in_outs ADD COLUMN IF NOT EXISTS concept_id integer;
-ALTER TABLE cash_in_outs ADD COLUMN IF NOT EXISTS concept varchar;
-ALTER TABLE cash_in_outs ADD COLUMN IF NOT EXISTS amount numeric;
-ALTER TABLE cash_in_outs ADD COLUMN IF NOT EXISTS created timestamp;
-ALTER TABLE cash_in_outs ADD COLUMN IF NOT EXISTS created_by integer;
-
 -- Daily inventory checks (InventoryCheckRep): the stock at the start of each day and the counts
 CREATE TABLE IF NOT EXISTS current_stock (wrhs_id integer);
 ALTER TABLE current_stock ADD COLUMN IF NOT EXISTS product_id integer;

@@ -809,7 +809,7 @@ namespace Pritelor.Suite.Erp.Forms
 					{
 						if(posWaiter.UpdateExitReg(posParams))
 						{
-							if(posWaiter.SelectEntryDate(posParams))
+							if(posWaiter.SelectExitDate(posParams))
 							{
 								if (DataHelper.DataTable.Rows.Count > 0)
 								{

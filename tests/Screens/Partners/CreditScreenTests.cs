@@ -276,6 +276,9 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         Assert.Single(found.Rows);
                         Assert.Equal("F" + code, found.Rows[0]["code"]);
                         Assert.Equal(500m, Convert.ToDecimal(found.Rows[0]["balance"]));
+                        // Cobrar hands the payment the row's customer and currency
+                        Screens.Call(screen, "lblBtnReceive_Click");
+                        Assert.Equal(customer + "/1", ((global::Pritelor.Suite.Forms.SuiteForm)screen).Variables["customerID"] + "/" + ((global::Pritelor.Suite.Forms.SuiteForm)screen).Variables["currencyID"]);
                         screen.Close();
                     }
                     finally

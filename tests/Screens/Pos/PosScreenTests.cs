@@ -59,6 +59,9 @@ namespace Pritelor.Suite.Tests.Screens.Pos
         [Fact]
         public void TheCashierDepositsAndWithdrawsPettyCashOnceAuthorisedAndPrintsTheXCut() { Check(p => p.CashierPettyCashAndXCut()); }
 
+        [Fact]
+        public void ALineDiscountWithinTheStoresLimitIsGivenAndOneAboveItRefused() { Check(p => p.LineDiscount()); }
+
         public class ScreenProbe : MarshalByRefObject
         {
             private static readonly ArrayList helpers = new ArrayList();
@@ -583,6 +586,25 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                     Assert.Contains("Pan dulce", printed);
                 });
             }
+            /// <summary>The store's line discounts (store_variables: shown, up to 15 %) on the product chosen in the sale.</summary>
+            public string LineDiscount()
+            {
+                return Run(delegate
+                {
+                    Form screen = Open("POSMainForm");
+                    Read(screen, "PV-001");
+                    object basket = Field(screen, "posListViewBasket");
+                    basket.GetType().GetProperty("SelectedIndex").SetValue(basket, 0, null);
+                    Set(screen, "mskTxtDiscAmtLine", "5");
+                    Call(screen, "btnDiscAmtLine_Click");
+                    Assert.True(dialogs.Saw("El descuento excede el máximo permitido de 15%"), string.Join(" | ", dialogs.Texts()));
+                    Set(screen, "mskTxtDiscAmtLine", "4");
+                    Call(screen, "btnDiscAmtLine_Click");
+                    Assert.Contains("21.00", ((Control)Field(screen, "lblSubtotalMny")).Text);
+                    screen.Dispose();
+                });
+            }
+
             public string CashierPettyCashAndXCut()
             {
                 return Run(delegate

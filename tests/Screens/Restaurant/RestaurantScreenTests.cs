@@ -76,7 +76,7 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
             /// <summary>The tables the jobs write: their rows are kept before each job and put back after it.</summary>
             private static readonly string[] Written = ("orders order_lines payment_lines holded_orders holded_order_lines restaurant_commands restaurant_commands_range " +
                 "restaurant_customer_account restaurant_deliverymen restaurant_registers restaurant_tables restaurant_table_location restaurant_table_sections " +
-                "restaurant_table_type delivery_sector zones zone_states").Split(' ');
+                "restaurant_table_type delivery_sector zones zone_states petty_cash_expense").Split(' ');
 
             private string Run(Action body)
             {
@@ -550,11 +550,15 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                     Assert.Equal("U/" + account, Text("SELECT status || '/' || account_id FROM restaurant_commands WHERE command_id = 101"));
                     Assert.Equal(255.2m, Convert.ToDecimal(Scalar("SELECT total FROM restaurant_customer_account WHERE account_id = " + account)));
 
+                    // The exit's message tells the time of the exit (the entry was two hours before)
+                    Db.Update("UPDATE restaurant_registers SET entry_date = entry_date - interval '2 hours' WHERE employee_id = 5901 AND exit_date IS NULL");
                     Call(waiter, "pBtnBtnMesIniRegSalida_Click");
                     Key(waiter, "pmTxtRegMSMesero", "mesero");
                     Key(waiter, "pmTxtRegMSPass", "1234");
                     Call(waiter, "pBtnBtnRegMSAceptar_Click");
                     Assert.Equal("0", Text("SELECT count(*) FROM restaurant_registers WHERE employee_id = 5901 AND exit_date IS NULL"));
+                    string exit = Convert.ToDateTime(Scalar("SELECT max(exit_date) FROM restaurant_registers WHERE employee_id = 5901")).ToShortTimeString();
+                    Assert.Contains(messages.Cast<object>().Select(Convert.ToString), m => m.StartsWith("Se registró la salida") && m.Contains("Hora: " + exit));
                 });
             }
 
@@ -972,6 +976,23 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                     Report("RestaurantCmdsReportForm");
                     Report("RestaurantAdministrator");
                     Assert.True(System.IO.File.Exists(AppDomain.CurrentDomain.BaseDirectory + "../Common/reports/source/html/RestaurantSalesRep.html"));
+
+                    // A sale at the point of sale (no account) is not the restaurant's: the products' report leaves it out
+                    Db.Update("INSERT INTO orders (order_id, store_id, status, created) VALUES (9901, 1, 1, CURRENT_TIMESTAMP)");
+                    Db.Update("INSERT INTO order_lines (order_line_id, order_id, product_id, product_code, qty_ordered, total_line) VALUES (9901, 9901, 5806, 'PV006', 3, 60)");
+                    SuiteForm products = Open("Reportes.Restaurant.RestaurantProductsReportForm");
+                    Call(products, "buttonSearch_Click");
+                    Assert.DoesNotContain(Table(Field(products, "dataGridResult")).Rows.Cast<DataRow>(), r => r["product_code"].ToString() == "PV006");
+
+                    // The cash entries and exits are the petty cash's: an exit counts what was spent (handed less change)
+                    Db.Update("INSERT INTO petty_cash_expense (petty_cash_expense_id, local_code, in_out, amount, change, income_concept_id, pos_id, created_by, created) " +
+                        "VALUES (9901, 'E1', 1, 150, 0, 1, 1, 1, CURRENT_TIMESTAMP), (9902, 'S1', 2, 100, 40, NULL, 1, 1, CURRENT_TIMESTAMP)");
+                    Db.Update("UPDATE petty_cash_expense SET outcome_concept_id = 1 WHERE petty_cash_expense_id = 9902");
+                    SuiteForm cash = Open("Reportes.Restaurant.RestaurantInOutsReportForm");
+                    Call(cash, "buttonSearch_Click");
+                    DataTable moves = Table(Field(cash, "dataGridResult"));
+                    Assert.Contains(moves.Rows.Cast<DataRow>(), r => r["type"].ToString() == "Depósito" && r["concept"].ToString() == "Fondo de caja" && Convert.ToDecimal(r["amount"]) == 150);
+                    Assert.Contains(moves.Rows.Cast<DataRow>(), r => r["type"].ToString() == "Retiro" && r["concept"].ToString() == "Gastos varios" && Convert.ToDecimal(r["amount"]) == 60);
                 });
             }
 

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -75,6 +76,12 @@ namespace Pritelor.Suite.Tests.Screens.Sales
         public void ClosingCountsThePointOfSalesSalesBetweenTwoDates()
         {
             Check(ProgramDomain.Create<ScreenProbe>().Closing());
+        }
+
+        [Fact]
+        public void ClosingOfTheSecondVersionKeepsItsCashCountAndIsFoundByStoreAndPointOfSale()
+        {
+            Check(ProgramDomain.Create<ScreenProbe>().ClosingVer2());
         }
 
         [Fact]
@@ -737,6 +744,8 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                             global::GeneraCFD.Properties.Settings.Default["GeneraCFD_ServiceTimbrado_Service"] = global::Pritelor.Suite.Tests.CYVEVIK.DatosDePrueba.UrlServicio(stamping);
                             ArrayList texts = Answer("Desea generar el CFDI", "OK", "Es correcta", "Yes", "desea enviarlo", "Cancel");
                             Form screen = InvoiceOf(order);
+                            // Enter in a box of the invoice, with the form's accept button on the hidden customer search, does nothing
+                            Assert.True((bool)typeof(global::Pritelor.Suite.Forms.SuiteForm).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { Keys.Enter }));
                             // The sale's two lines of one product at one price are one line of the invoice
                             DataTable lines = Table(Field(screen, "dgdInvoiceDetail"));
                             Assert.Equal(1, lines.Rows.Count);
@@ -812,6 +821,40 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                         Assert.Contains("La factura ya esta cancelada", texts.ToArray());
                         screen.Close();
                     });
+                });
+            }
+
+            public string ClosingVer2()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    int lastClosing = Convert.ToInt32(Scalar(db, "SELECT COALESCE(max(closing_gen_id), 0) FROM closing_gen"));
+                    try
+                    {
+                        Undone(db, delegate
+                        {
+                            Sale(db, 116m, 1);
+                            ArrayList texts = Answer("Desea imprimir", "Cancel");
+                            Form screen = Open("Pritelor.Suite.Erp.Forms.Ventas.ClosingStdFormVer2");
+                            Call(screen, "btnSave_Click");
+                            Assert.True(db.Query("SELECT g.closing_gen_id, d.local_code FROM closing_gen g JOIN cash_denominations d ON d.cash_denomination_id = g.denomination_id " +
+                                "WHERE g.closing_gen_id > " + lastClosing), db.exception.Message);
+                            Assert.True(db.DataTable.Rows.Count == 1, All(texts));
+                            string closing = db.DataTable.Rows[0]["closing_gen_id"].ToString();
+
+                            Form search = Open("Pritelor.Suite.Erp.Forms.Ventas.ClosingSearchFormVer2");
+                            ((ComboBox)Field(search, "cmbStore")).SelectedValue = 1;
+                            ((ComboBox)Field(search, "cmbPos")).SelectedValue = 1;
+                            Call(search, "btnSearch_Click");
+                            Assert.Contains(Table(Field(search, "dgdResults")).Rows.Cast<DataRow>(), r => r["closing_id"].ToString() == closing);
+                        });
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM cash_denominations WHERE cash_denomination_id IN (SELECT denomination_id FROM closing_gen WHERE closing_gen_id > " + lastClosing + ")");
+                        db.Update("DELETE FROM closing_gen WHERE closing_gen_id > " + lastClosing);
+                    }
                 });
             }
 
