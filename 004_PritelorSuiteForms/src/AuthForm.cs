@@ -94,7 +94,6 @@ namespace Pritelor.Suite.Forms
 			this.workFlowPanel.Name = "workFlowPanel";
 			this.workFlowPanel.Size = new System.Drawing.Size(192, 566);
 			this.workFlowPanel.TabIndex = 1;
-			this.workFlowPanel.Visible = false;
 			// 
 			// lblComments
 			// 
@@ -162,7 +161,7 @@ namespace Pritelor.Suite.Forms
 			set { workFlowId = value; }
 		}
 
-		/// <summary>Shows the panel with the comment and the accept and reject buttons.</summary>
+		/// <summary>Shows the panel with the comment and the accept and reject buttons (shown unless set false).</summary>
 		public bool ShowWorkFlowPanel
 		{
 			get { return workFlowPanel.Visible; }
