@@ -1141,8 +1141,11 @@ namespace Pritelor.Suite.Erp.Forms
 			{
 				GetMissedMovs();
 			}
-			tabCtrlBanksConciliation.TabPages.Remove(tabPageConciliation);
+			// The report page is added and shown before the other goes: under Mono a tab control
+			// whose only page is removed keeps it selected and fails to paint.
 			tabCtrlBanksConciliation.TabPages.Add(tabPageReport);
+			tabCtrlBanksConciliation.SelectedTab = tabPageReport;
+			tabCtrlBanksConciliation.TabPages.Remove(tabPageConciliation);
 		}
 
 		/// <summary>
@@ -1151,8 +1154,9 @@ namespace Pritelor.Suite.Erp.Forms
 		/// </summary>
 		private void btnBack_Click(object sender, EventArgs e)
 		{
-			tabCtrlBanksConciliation.TabPages.Remove(tabPageReport);
 			tabCtrlBanksConciliation.TabPages.Add(tabPageConciliation);
+			tabCtrlBanksConciliation.SelectedTab = tabPageConciliation;
+			tabCtrlBanksConciliation.TabPages.Remove(tabPageReport);
 			if (!isDetail)
 			{
 				mskTxtBankAccConciliatedBalance.Text = "$0.00";
@@ -1227,10 +1231,12 @@ namespace Pritelor.Suite.Erp.Forms
 		/// Half of each size change goes to each of the two side-by-side (or stacked) boxes.
 		/// Example: widening by 200 makes both boxes 100 wider and moves the bank box 100 to the
 		/// right. A change that would shrink a box to zero width or height is skipped for that box.
+		/// Mono scales the form to its font when it shows, before InitializeControls takes the sizes:
+		/// that change is no resize (the boxes scale with the form).
 		/// </summary>
 		private void BankingConciliationStdForm_SizeChanged(object sender, EventArgs e)
 		{
-			if (base.WindowState != FormWindowState.Minimized)
+			if (base.WindowState != FormWindowState.Minimized && lastWidth != 0)
 			{
 				int widthDelta = (base.Width - lastWidth) / 2;
 				int heightDelta = (base.Height - lastHeight) / 2;

@@ -219,15 +219,61 @@ namespace Pritelor.Next.Windows.Forms
 			}
 		}
 
-		/// <summary>Adds a column of combo boxes listing the table's rows (their display member), holding the value member.</summary>
+		/// <summary>
+		/// Adds a column of combo boxes listing the table's rows (their display member), holding the
+		/// value member in the column of the grid's table named as its caption (the screens read it there).
+		/// </summary>
 		public void SetComboBoxColumn(DataTable table, string displayMember, string valueMember, string caption)
 		{
 			DataGridViewComboBoxColumn column = new DataGridViewComboBoxColumn();
 			column.HeaderText = caption;
+			column.DataPropertyName = caption;
 			column.DataSource = table;
 			column.DisplayMember = displayMember;
 			column.ValueMember = valueMember;
 			Columns.Add(column);
+		}
+
+		/// <summary>
+		/// Combo box cells hold the value member of the item chosen and show its display member, as
+		/// the framework parses and formats them: Mono leaves the text chosen in the cell and shows
+		/// the value held. The change is raised once the cell holds the value member.
+		/// </summary>
+		protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
+		{
+			DataGridViewComboBoxColumn column;
+			DataRow item = ComboItem(e.ColumnIndex, e.RowIndex >= 0 ? Rows[e.RowIndex].Cells[e.ColumnIndex].Value : null, true, out column);
+			if (item != null && Convert.ToString(item[column.ValueMember]) != Convert.ToString(item[column.DisplayMember]))
+			{
+				Rows[e.RowIndex].Cells[e.ColumnIndex].Value = item[column.ValueMember];
+				return;
+			}
+			base.OnCellValueChanged(e);
+		}
+
+		protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+		{
+			DataGridViewComboBoxColumn column;
+			DataRow item = ComboItem(e.ColumnIndex, e.Value, false, out column);
+			if (item != null)
+			{
+				e.Value = item[column.DisplayMember];
+				e.FormattingApplied = true;
+			}
+			base.OnCellFormatting(e);
+		}
+
+		/// <summary>The item of a combo box column's table whose display (or value) member reads as the value; null when none.</summary>
+		private DataRow ComboItem(int columnIndex, object value, bool byDisplay, out DataGridViewComboBoxColumn column)
+		{
+			column = columnIndex >= 0 ? Columns[columnIndex] as DataGridViewComboBoxColumn : null;
+			DataTable items = column != null ? column.DataSource as DataTable : null;
+			if (items == null || column.DisplayMember == "" || column.ValueMember == "" || value == null || value == DBNull.Value)
+				return null;
+			foreach (DataRow item in items.Rows)
+				if (Convert.ToString(item[byDisplay ? column.DisplayMember : column.ValueMember]) == Convert.ToString(value))
+					return item;
+			return null;
 		}
 
 		public void SetRowBackgroundColor(Color color, int rowIndex)
