@@ -626,9 +626,9 @@ namespace Pritelor.Next.Windows
                 if (FindNode((MenuTreeNode)prmMtnNode.Parent))
                 {
                     // MenuPriority is the position among the parent's children and must parse to a
-                    // value from 0 to the current child count. For a parent with three children,
-                    // "1" makes the copy the second child.
-                    FoundNode.Nodes.Insert(int.Parse(prmMtnNode.MenuPriority), mtAux);
+                    // number. For a parent with three children, "1" makes the copy the second child;
+                    // a number past the children appends it (.NET clamps the index; Mono throws).
+                    FoundNode.Nodes.Insert(Math.Min(int.Parse(prmMtnNode.MenuPriority), FoundNode.Nodes.Count), mtAux);
                     htCurrentNodes.Add(mtAux.MenuId, mtAux);
                     return true;
                 }
