@@ -83,6 +83,8 @@ namespace Pritelor.Suite.Erp.Forms.Catalogos
 			DataTable table = dataGridVariables.DataSource as DataTable;
 			if (table == null)
 				return;
+			// Under Mono the row typed last stays a pending new row of the list until committed here.
+			BindingContext[table].EndCurrentEdit();
 			Pritelor.Next.Collections.Hashtable values = new Pritelor.Next.Collections.Hashtable();
 			values.Add("@store_id@", storeId, false);
 			bool saved = DataHelper.Begin() && DataHelper.Update("delete from store_variables where store_id = @store_id@", values);
