@@ -87,10 +87,11 @@ INSERT INTO stores_payment_type (store_id, payment_type_id)
 -- Credit is paid with the code of the customer's account as its reference
 UPDATE payment_type SET has_reference = 1 WHERE payment_type_id = 2 AND has_reference IS NULL;
 
--- A customer's credit account, paid with by its code (CTA-5801), and a seller
+-- A customer's credit account, paid with by its code (CTA-5801), and a seller; a charge account
+-- (type 1) is its own super account, which the charges' report joins
 INSERT INTO customer_accounts (customer_account_id, customer_id, code, name, type, credit_limit, available_credit, balance,
-                               check_online, activated, deleted, created)
-  VALUES (5801, 5701, 'CTA-5801', 'Comercial del Norte', 1, 1000.00, 1000.00, 0, 0, 1, 0, CURRENT_TIMESTAMP) ON CONFLICT DO NOTHING;
+                               check_online, activated, deleted, created, super_account_id)
+  VALUES (5801, 5701, 'CTA-5801', 'Comercial del Norte', 1, 1000.00, 1000.00, 0, 0, 1, 0, CURRENT_TIMESTAMP, 5801) ON CONFLICT DO NOTHING;
 INSERT INTO employee_type_relation (employee_id, employee_type_id, created)
   SELECT 1, 0, CURRENT_TIMESTAMP WHERE NOT EXISTS (SELECT 1 FROM employee_type_relation WHERE employee_id = 1 AND employee_type_id = 0);
 
