@@ -104,6 +104,34 @@ namespace Pritelor.Suite.Tests.Screens.Admin
         }
 
         [Fact]
+        public void PrintedBalancesAndIncomesListTheRegisteredIncome()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().TreasuryPrints();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void AccountsShowTheirCheckBoxColumn()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Accounts();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void GroupTakesABranchOfTheMenuWithItsScreens()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().GroupBranch();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void StoreVariableTypedLastIsSaved()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().StoreVariables();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void StoreIsAddedWithItsWarehouse()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Store();
@@ -405,7 +433,10 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         auth.InitializeForm(Parent());
                         for (int i = 0; i < 50 && auth.AppSession == null; i++)
                             Application.DoEvents();
-                        Call(auth, "btnAccept_Click");
+                        // The workflow panel shows its Autorizar, which the authoriser clicks.
+                        Button accept = (Button)Field(auth, "btnAccept");
+                        Assert.True(accept.Visible);
+                        accept.PerformClick();
                         Assert.Equal("3", Scalar("SELECT treasury_outcome_status_id FROM treasury_outcomes WHERE treasury_outcomes_id = " + outcome));
                         Assert.Equal(origin - 300, Convert.ToDecimal(Available(1)));
                         Assert.Equal(destination + 300, Convert.ToDecimal(Available(2)));
@@ -537,24 +568,23 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                 {
                     try
                     {
-                        Assert.True(db.Update("INSERT INTO customer_accounts (customer_account_id, name, code, type, super_account_id) VALUES " +
-                            "(990100, 'Retiro prueba', 'RET-1', 1, 990100), (990101, 'Cuenta prueba', 'CTA-1', 1, 990100)"), db.exception.Message);
+                        // Two credit sales of March 2001 charged to the seed's account CTA-5801, as the point of sale writes them.
                         Assert.True(db.Update("INSERT INTO charges (customer_account_id, payment_amt, payment_type_id, store_id, applied, created) VALUES " +
-                            "(990101, 20, 2, 1, 0, CURRENT_TIMESTAMP), (990101, 30, 2, 1, 0, CURRENT_TIMESTAMP)"), db.exception.Message);
+                            "(5801, 20, 2, 1, 0, '2001-03-10 12:00'), (5801, 30, 2, 1, 0, '2001-03-10 13:00')"), db.exception.Message);
                         Form screen = Open("AccountReportForm");
                         Call(screen, "buttonSearch_Click");
-                        DataRow[] rows = Table(Field(screen, "dataGridResult")).Select("customer_account_id = 990101");
+                        DataRow[] rows = Table(Field(screen, "dataGridResult")).Select("customer_account_id = 5801 AND month = 3");
                         Assert.Equal(1, rows.Length);
                         Assert.Equal(50m, Convert.ToDecimal(rows[0]["payment_amt"]));
+                        Assert.Equal("CTA-5801", rows[0]["super"]);
                         Call(screen, "buttonApply_Click");
                         Assert.Contains("Se aplicaron", Messages);
-                        Assert.Equal("0", Scalar("SELECT COUNT(*) FROM charges WHERE customer_account_id = 990101 AND (applied = 0 OR applied_date IS NULL)"));
+                        Assert.Equal("0", Scalar("SELECT COUNT(*) FROM charges WHERE customer_account_id = 5801 AND created < '2002-01-01' AND (applied = 0 OR applied_date IS NULL)"));
                         Done(screen);
                     }
                     finally
                     {
-                        db.Update("DELETE FROM charges WHERE customer_account_id = 990101");
-                        db.Update("DELETE FROM customer_accounts WHERE customer_account_id IN (990100, 990101)");
+                        db.Update("DELETE FROM charges WHERE customer_account_id = 5801 AND created < '2002-01-01'");
                     }
                 });
             }
@@ -647,12 +677,17 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         Done(income);
                         string id = Scalar("SELECT max(treasury_incomes_id) FROM treasury_incomes WHERE amount = 500");
 
-                        // The bank's statement: the same deposit.
+                        // The bank's statement: the same deposit, and the bank's fee that the books lack.
                         string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "estado-" + id + ".csv");
+                        string bank = Scalar("SELECT name FROM banks WHERE bank_id = 1");
                         System.IO.File.WriteAllText(file, "Fecha,Tipo,Monto,Moneda,Banco,Cuenta Bancaria,Id Moneda\n2001-05-10,Ingreso,500,MXN," +
-                            Scalar("SELECT name FROM banks WHERE bank_id = 1") + ",0001,1\n");
+                            bank + ",0001,1\n2001-05-10,Egreso,15,MXN," + bank + ",0001,1\n");
 
                         Form screen = Open("BankingConciliationStdForm");
+                        // Cargar Archivo lies inside the window as it shows.
+                        Button load = (Button)Field(screen, "btnLoadBanksAccFile");
+                        System.Drawing.Rectangle shown = screen.RectangleToClient(load.RectangleToScreen(load.ClientRectangle));
+                        Assert.True(screen.ClientRectangle.Contains(shown), "Cargar Archivo at " + shown + ", the window " + screen.ClientRectangle);
                         Select(screen, "cmbEnterprise", 1);
                         Select(screen, "cmbBanksAcc", 1);
                         DateTimePicker from = (DateTimePicker)Field(screen, "dtPickerInitialContaDate"), to = (DateTimePicker)Field(screen, "dtPickerEndContaDate");
@@ -664,12 +699,29 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         Assert.Equal(1, Table(Field(screen, "dgdBanksMovs")).Rows.Count);
                         AnswerFileDialog(screen, file);
                         Call(screen, "btnLoadBanksAccFile_Click");
-                        Assert.Equal(1, Table(Field(screen, "dgdBankAcc")).Rows.Count);
+                        Assert.Equal(2, Table(Field(screen, "dgdBankAcc")).Rows.Count);
                         Call(screen, "btnAutoConciliate_Click");
                         Call(screen, "btnNext_Click");
+
+                        // The fee's reason chosen in its list.
+                        DataGridView fees = (DataGridView)Field(screen, "dgdBANKBankMovs");
+                        fees.CurrentCell = fees.Rows[0].Cells[""];
+                        fees.BeginEdit(true);
+                        ((ComboBox)fees.EditingControl).SelectedIndex = 0;
+                        fees.NotifyCurrentCellDirty(true);
+                        fees.EndEdit();
                         Call(screen, "btnSave_Click");
                         Assert.Equal("1", Scalar("SELECT is_conciliated FROM treasury_incomes WHERE treasury_incomes_id = " + id));
                         Assert.Equal("1", Scalar("SELECT count(*) FROM banking_conciliated_lines l JOIN banking_conciliations c ON c.banking_conciliation_id = l.banking_conciliation_id WHERE c.banking_conciliation_id > " + conciliations));
+                        Assert.Equal("Egreso|15|1", Scalar("SELECT type || '|' || amount || '|' || reason_id FROM banking_not_conciliated_lines WHERE is_erp_line = 0 AND banking_conciliation_id > " + conciliations));
+
+                        // Its report: the matched deposit and the fee left.
+                        string printed = AppDomain.CurrentDomain.BaseDirectory + "../Common/reports/source/html/TreasuryBankConciliation.html";
+                        System.IO.File.Delete(printed);
+                        Call(screen, "btnPrint_Click");
+                        string report = System.IO.File.ReadAllText(printed);
+                        Assert.Contains("<td width='100'>Ingreso</td><td width='90'>500</td>", report);
+                        Assert.Contains("<td width='100'>Egreso</td><td width='90'>15</td>", report);
                         Done(screen);
                         System.IO.File.Delete(file);
                     }
@@ -678,6 +730,141 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         db.Update("DELETE FROM banking_conciliated_lines WHERE banking_conciliation_id > " + conciliations);
                         db.Update("DELETE FROM banking_not_conciliated_lines WHERE banking_conciliation_id > " + conciliations);
                         db.Update("DELETE FROM banking_conciliations WHERE banking_conciliation_id > " + conciliations);
+                    }
+                });
+            }
+
+            public string TreasuryPrints()
+            {
+                return Run(delegate
+                {
+                    Form income = IncomeOf("1250.50", "Cliente de mostrador");
+                    Call(income, "btnRegistry_Click");
+                    Done(income);
+                    string html = AppDomain.CurrentDomain.BaseDirectory + "../Common/reports/source/html/";
+                    System.IO.File.Delete(html + "TreasuryBalances.html");
+                    System.IO.File.Delete(html + "TreasuryIncomes.html");
+
+                    Form screen = Open("TreasuryBanksStdForm");
+                    Select(screen, "cmbBalEnterprise", 1);
+                    Call(screen, "btnSearchBalances_Click");
+                    Call(screen, "btnPrintBalances_Click");
+                    string balances = System.IO.File.ReadAllText(html + "TreasuryBalances.html");
+                    Assert.Contains("<td width='100'>Ingreso</td><td width='90'>1250.5", balances);
+
+                    Select(screen, "cmbIncEnterprise", 1);
+                    Call(screen, "btnSearchIncomes_Click");
+                    Call(screen, "btnIncPrintReport_Click");
+                    string incomes = System.IO.File.ReadAllText(html + "TreasuryIncomes.html");
+                    Assert.Contains("<td width='200'>Cobro a clientes</td><td width='90'>1250.5", incomes);
+                    Assert.DoesNotContain("@", incomes);
+                    Done(screen);
+                });
+            }
+
+            public string Accounts()
+            {
+                return Run(delegate
+                {
+                    try
+                    {
+                        Sale("2001-03-10 12:00:00");
+                        Form screen = Open("AccAdmForm");
+                        Select(screen, "cbStore", 1);
+                        ((DateTimePicker)Field(screen, "dtpInitialDate")).Value = new DateTime(2001, 3, 10);
+                        ((DateTimePicker)Field(screen, "dtpFinalDate")).Value = new DateTime(2001, 3, 10);
+                        Call(screen, "btnSearch_Click");
+                        System.Windows.Forms.DataGrid grid = (System.Windows.Forms.DataGrid)Field(screen, "dgdAccounts");
+                        Assert.Equal(1, Table(grid).Rows.Count);
+                        int width = 0;
+                        foreach (DataGridTableStyle style in grid.TableStyles)
+                            if (style.GridColumnStyles.Contains("bool"))
+                                width = style.GridColumnStyles["bool"].Width;
+                        Assert.True(width > 0, "check box column " + width + " wide");
+                        Done(screen);
+                    }
+                    finally
+                    {
+                        RemoveSales();
+                    }
+                });
+            }
+
+            private static TreeNode NodeOf(TreeNodeCollection nodes, string text)
+            {
+                foreach (TreeNode node in nodes)
+                {
+                    TreeNode found = node.Text == text ? node : NodeOf(node.Nodes, text);
+                    if (found != null)
+                        return found;
+                }
+                return null;
+            }
+
+            public string GroupBranch()
+            {
+                return Run(delegate
+                {
+                    try
+                    {
+                        Form screen = Open("UserProfilesAdministrator");
+                        Call(screen, "buttonAdd_Click");
+                        string group = ((Control)Field(screen, "mskTxtNPProfileId")).Text;
+                        Set(screen, "mskTxtNPName", "Tesoreros");
+                        // The branch Tesorería with its screens, into the group's empty side menu.
+                        TreeView menu = (TreeView)Field(screen, "tvwNPMenu");
+                        menu.SelectedNode = NodeOf(menu.Nodes, "Tesorería");
+                        Call(screen, "btnNPAddAll_Click");
+                        Call(screen, "btnNPSave_Click");
+                        Assert.Equal(Scalar("SELECT count(*) FROM access_tree_nodes WHERE activated = 1 AND (acc_tree_node_id = 109 OR acc_tree_node_owner = 109)"),
+                            Scalar("SELECT count(*) FROM group_tree_nodes WHERE ugroup_id = " + group));
+                        Assert.Equal("1", Scalar("SELECT count(*) FROM group_tree_nodes WHERE acc_tree_node_id = 1135 AND ugroup_id = " + group));
+                        Done(screen);
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM group_tree_nodes WHERE ugroup_id IN (SELECT ugroup_id FROM ugroups WHERE name = 'Tesoreros')");
+                        db.Update("DELETE FROM ugroups WHERE name = 'Tesoreros'");
+                    }
+                });
+            }
+
+            public string StoreVariables()
+            {
+                return Run(delegate
+                {
+                    Assert.True(db.Update("CREATE TEMP TABLE variables_seed AS SELECT * FROM store_variables WHERE store_id = 1"), db.exception.Message);
+                    try
+                    {
+                        Form stores = Open("StoreStdForm");
+                        Call(stores, "buttonSearch_Click");
+                        System.Windows.Forms.DataGrid list = (System.Windows.Forms.DataGrid)Field(stores, "dataGridResult");
+                        list.CurrentRowIndex = Table(list).Rows.IndexOf(Table(list).Select("store_id = 1")[0]);
+                        Call(stores, "buttonEdit_Click");
+                        Call(stores, "btnPrices_Click");
+                        Form screen = null;
+                        foreach (Form form in Application.OpenForms)
+                            if (form.GetType().Name == "StoreVariablesStdForm")
+                                screen = form;
+                        for (int i = 0; i < 50 && ((global::Pritelor.Suite.Forms.SuiteForm)screen).AppSession == null; i++)
+                            Application.DoEvents();
+
+                        // A variable typed in the row for new entries, saved without leaving the row.
+                        DataGridView grid = (DataGridView)Field(screen, "dataGridVariables");
+                        grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["name"];
+                        grid.BeginEdit(true);
+                        grid.EditingControl.Text = "showDiscountByLineOptions";
+                        grid.NotifyCurrentCellDirty(true);
+                        Call(screen, "buttonSave_Click");
+                        Assert.Contains("se guardaron", Messages);
+                        Assert.Equal("1", Scalar("SELECT count(*) FROM store_variables WHERE store_id = 1 AND name = 'showDiscountByLineOptions'"));
+                        Done(stores);
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM store_variables WHERE store_id = 1");
+                        db.Update("INSERT INTO store_variables SELECT * FROM variables_seed");
+                        db.Update("DROP TABLE variables_seed");
                     }
                 });
             }
