@@ -8,7 +8,9 @@ namespace Pritelor.Next.Windows.Forms
 	/// <summary>
 	/// DataGrid column that edits its cells with a combo box filled from a table: a cell holds a
 	/// value of valueMember and shows the displayMember of the table's row with that value; the
-	/// combo box shown over the cell being edited writes back the value chosen.
+	/// combo box shown over the cell being edited writes back the value chosen, as it is chosen:
+	/// the column is edited unless it is itself read-only, and Mono's grid drops the edit of a
+	/// read-only grid as the cell is left (the stock screen makes its grid read-only on a click).
 	/// </summary>
 	public class ComboBoxColumn : DataGridTextBoxColumn
 	{
@@ -17,6 +19,8 @@ namespace Pritelor.Next.Windows.Forms
 		private string displayMember;
 		private string valueMember;
 		private bool isEditing;
+		private CurrencyManager editedSource;
+		private int editedRow;
 
 		public ComboBoxColumn(DataTable dataSource, string displayMember, string valueMember)
 		{
@@ -25,6 +29,8 @@ namespace Pritelor.Next.Windows.Forms
 			this.valueMember = valueMember;
 			comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
 			comboBox.Visible = false;
+			// Mono fills a list bound before it has a binding context with no items: it gets its own.
+			comboBox.BindingContext = new BindingContext();
 			comboBox.DataSource = dataSource;
 			comboBox.DisplayMember = displayMember;
 			comboBox.ValueMember = valueMember;
@@ -47,11 +53,13 @@ namespace Pritelor.Next.Windows.Forms
 
 		protected override void Edit(CurrencyManager source, int rowNum, Rectangle bounds, bool readOnly, string instantText, bool cellIsVisible)
 		{
-			if (readOnly || ReadOnly || !cellIsVisible)
+			if (ReadOnly || !cellIsVisible)
 			{
 				comboBox.Visible = false;
 				return;
 			}
+			editedSource = source;
+			editedRow = rowNum;
 			object value = GetColumnValueAtRow(source, rowNum);
 			comboBox.Bounds = bounds;
 			if (value != null && value != DBNull.Value)
@@ -123,6 +131,8 @@ namespace Pritelor.Next.Windows.Forms
 		{
 			isEditing = true;
 			ColumnStartedEditing(comboBox);
+			if (editedSource != null && editedRow < editedSource.Count)
+				SetColumnValueAtRow(editedSource, editedRow, comboBox.SelectedValue ?? DBNull.Value);
 		}
 
 		private void ComboBoxLeave(object sender, EventArgs e)

@@ -88,6 +88,9 @@ namespace Pritelor.Next.Windows.Forms
 			get { return base.DataSource; }
 			set
 			{
+				// Mono keeps the rows selected in the list shown before, and fails on them in a shorter one.
+				if (base.DataSource != null)
+					ResetSelection();
 				if (value is DataTable)
 				{
 					DataTable table = (DataTable)value;
@@ -1103,6 +1106,17 @@ namespace Pritelor.Next.Windows.Forms
 				column.SetValue(component, value is bool ? ((bool)value ? check.TrueValue : check.FalseValue) : value);
 			}
 
+			/// <summary>The column's own descriptor (the list's sort property) is this one: Mono finds the sorted column by it.</summary>
+			public override bool Equals(object other)
+			{
+				return other == this || column.Equals(other);
+			}
+
+			public override int GetHashCode()
+			{
+				return column.GetHashCode();
+			}
+
 			public override Type ComponentType { get { return column.ComponentType; } }
 			public override bool IsReadOnly { get { return column.IsReadOnly; } }
 			public override Type PropertyType { get { return typeof(bool); } }
@@ -1147,14 +1161,19 @@ namespace Pritelor.Next.Windows.Forms
 		/// <summary>
 		/// A click on the check box column ticks or clears the row's box, whatever the grid's
 		/// editing rules (VoidEdit and ReadOnly keep the other columns from being edited).
+		/// A click on another check box column ticks or clears the box once the screen's own
+		/// handlers have set the grid's editing rules, as the framework's grid does; Mono's
+		/// grid ticks only a cell already being edited and drops the tick when the grid is
+		/// read-only as the cell is left: the row takes the value at once.
 		/// </summary>
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
 			HitTestInfo hit = HitTest(e.X, e.Y);
-			DataGridTableStyle style = useCheckBoxColumn ? ShownStyle() : null;
+			DataGridTableStyle style = ShownStyle();
 			GridColumnStylesCollection columns = style != null ? style.GridColumnStyles : null;
-			if (columns != null && hit.Type == HitTestType.Cell && hit.Row >= 0 && hit.Row < view.Count
-				&& hit.Column >= 0 && hit.Column < columns.Count && columns[hit.Column].MappingName == CHECKBOX_COLUMN)
+			bool cell = columns != null && hit.Type == HitTestType.Cell && hit.Row >= 0 && hit.Row < view.Count
+				&& hit.Column >= 0 && hit.Column < columns.Count;
+			if (cell && useCheckBoxColumn && columns[hit.Column].MappingName == CHECKBOX_COLUMN)
 			{
 				// An edit of the cell (the grid starts one on its current cell) would show, and
 				// could write back, the box as it was: it is dropped first.
@@ -1165,6 +1184,24 @@ namespace Pritelor.Next.Windows.Forms
 				return;
 			}
 			base.OnMouseDown(e);
+			DataGridBoolColumn check = cell ? columns[hit.Column] as DataGridBoolColumn : null;
+			if (check != null && check.PropertyDescriptor != null && CurrentCell.RowNumber == hit.Row && CurrentCell.ColumnNumber == hit.Column
+				&& ShownStyle() == style && hit.Row < view.Count)
+			{
+				EndEdit(check, hit.Row, true);
+				if (!ReadOnly && !style.ReadOnly && !check.ReadOnly)
+				{
+					DataRow row = view[hit.Row].Row;
+					string value = Convert.ToString(row[check.MappingName], CultureInfo.InvariantCulture);
+					if (value == Convert.ToString(check.TrueValue, CultureInfo.InvariantCulture))
+						row[check.MappingName] = check.AllowNull ? check.NullValue ?? DBNull.Value : check.FalseValue;
+					else if (row[check.MappingName] == DBNull.Value && check.AllowNull)
+						row[check.MappingName] = check.FalseValue;
+					else
+						row[check.MappingName] = check.TrueValue;
+				}
+				Invalidate();
+			}
 		}
 
 		protected override void OnMouseUp(MouseEventArgs e)
@@ -1176,6 +1213,11 @@ namespace Pritelor.Next.Windows.Forms
 				for (int i = 0; i < view.Count; i++)
 					UnSelect(i);
 				Select(CurrentRowIndex);
+				// Mono's Select ends the edit of the current cell (a place's list shown over it
+				// closes): the cell is edited again.
+				DataGridTableStyle style = ShownStyle();
+				if (style != null && CurrentCell.ColumnNumber >= 0 && CurrentCell.ColumnNumber < style.GridColumnStyles.Count)
+					BeginEdit(style.GridColumnStyles[CurrentCell.ColumnNumber], CurrentRowIndex);
 			}
 		}
 	}
