@@ -1162,9 +1162,8 @@ namespace Pritelor.Next.Windows.Forms
 		/// A click on the check box column ticks or clears the row's box, whatever the grid's
 		/// editing rules (VoidEdit and ReadOnly keep the other columns from being edited).
 		/// A click on another check box column ticks or clears the box once the screen's own
-		/// handlers have set the grid's editing rules, as the framework's grid does; Mono's
-		/// grid ticks only a cell already being edited and drops the tick when the grid is
-		/// read-only as the cell is left: the row takes the value at once.
+		/// handlers have set the grid's editing rules, as the framework's grid does (Mono's
+		/// grid ticks only a cell already being edited): the row takes the value at once.
 		/// </summary>
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
@@ -1183,6 +1182,11 @@ namespace Pritelor.Next.Windows.Forms
 				Invalidate();
 				return;
 			}
+			// Mono ends the edit of the cell left after the screen's handlers of the click have
+			// run, and drops it when they made the grid read-only: it is ended first.
+			if (cell && !ReadOnly && (hit.Row != CurrentCell.RowNumber || hit.Column != CurrentCell.ColumnNumber)
+				&& CurrentCell.RowNumber < view.Count && CurrentCell.ColumnNumber < columns.Count)
+				EndEdit(columns[CurrentCell.ColumnNumber], CurrentCell.RowNumber, false);
 			base.OnMouseDown(e);
 			DataGridBoolColumn check = cell ? columns[hit.Column] as DataGridBoolColumn : null;
 			if (check != null && check.PropertyDescriptor != null && CurrentCell.RowNumber == hit.Row && CurrentCell.ColumnNumber == hit.Column
