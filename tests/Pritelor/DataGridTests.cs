@@ -107,12 +107,94 @@ namespace Pritelor.Suite.Tests.Pritelor
                 form.Close();
                 return Convert.ToString(table.Rows[1]["selected"]);
             }
+
+            /// <summary>
+            /// The payments' documents sorted by their check box column, a click on its header and
+            /// another (Mono found no sorted column and failed): the first row's value.
+            /// </summary>
+            public string SortByCheckBoxHeader()
+            {
+                DataTable table = new DataTable();
+                table.Columns.Add("selected");
+                table.Columns.Add("code");
+                table.Rows.Add("0", "A");
+                table.Rows.Add("1", "B");
+                Form form = new Form();
+                ShownGrid grid = Grid(form, table, false);
+                DataGridBoolColumn selected = new DataGridBoolColumn();
+                selected.MappingName = "selected";
+                selected.TrueValue = "1";
+                selected.FalseValue = "0";
+                GridColumnStylesCollection columns = grid.TableStyles[0].GridColumnStyles;
+                columns.Remove(columns["selected"]);
+                grid.InsertColumnAt(selected, 0);
+                ClickHeader(grid, 0);
+                ClickHeader(grid, 0);
+                form.Close();
+                return Convert.ToString(grid.View[0]["selected"]);
+            }
+
+            /// <summary>
+            /// The purchase orders' search: a row clicked in a list of five, then one clicked after a
+            /// search of two (Mono kept the rows selected before and failed on them): the current row.
+            /// </summary>
+            public int ClickAfterShorterList()
+            {
+                DataTable table = new DataTable();
+                table.Columns.Add("code");
+                for (int i = 0; i < 5; i++)
+                    table.Rows.Add("OC-" + i);
+                Form form = new Form();
+                ShownGrid grid = Grid(form, table, true);
+                ClickCell(grid, 4, 0);
+                DataTable shorter = table.Clone();
+                shorter.Rows.Add("OC-1");
+                shorter.Rows.Add("OC-2");
+                grid.DataSource = shorter;
+                ClickCell(grid, 1, 0);
+                form.Close();
+                return grid.CurrentRowIndex;
+            }
+        }
+
+        /// <summary>A click of the user on the grid's cell, pressed and released at its middle.</summary>
+        public static void ClickCell(System.Windows.Forms.DataGrid grid, int row, int column)
+        {
+            Rectangle cell = grid.GetCellBounds(row, column);
+            Click(grid, cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
+        }
+
+        /// <summary>A click on the header of the grid's column.</summary>
+        public static void ClickHeader(System.Windows.Forms.DataGrid grid, int column)
+        {
+            Rectangle cell = grid.GetCellBounds(0, column);
+            Click(grid, cell.X + cell.Width / 2, cell.Y - 4);
+        }
+
+        private static void Click(System.Windows.Forms.DataGrid grid, int x, int y)
+        {
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
+            foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(Control).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { click });
+            Application.DoEvents();
         }
 
         [Fact]
         public void ACheckBoxColumnOfTextValuesWritesItsTrueValue()
         {
             Assert.Equal("1", ProgramDomain.Create<GridProbe>().TickTextValues());
+        }
+
+        [Fact]
+        public void ACheckBoxColumnIsSortedByASecondClickOnItsHeader()
+        {
+            Assert.Equal("0", ProgramDomain.Create<GridProbe>().SortByCheckBoxHeader());
+        }
+
+        [Fact]
+        public void ARowIsClickedAfterAShorterList()
+        {
+            Assert.Equal(1, ProgramDomain.Create<GridProbe>().ClickAfterShorterList());
         }
 
         [Fact]

@@ -48,7 +48,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
         }
 
         [Fact]
-        public void TransferExitIsInTransitUntilItsEntryIsReceived()
+        public void TransferExitIsInTransitReviewedAndReceivedByItsEntry()
         {
             string failure = ProgramDomain.Create<Probe>().Transit();
             Assert.True(failure == "", failure);
@@ -207,6 +207,22 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                     Assert.True(from - 4 == Stock(db, 1, "CMP-004") && to == Stock(db, 2, "CMP-004"), joined);
                     Assert.Equal("0:4:0", TransitState(db, outCode));
                     exit.Close();
+
+                    // Reviewed in the products in transit: its line's box ticked with a click, Aplicar Cambios
+                    Form review = Open(parent, "TransitProductSearchForm");
+                    Select(review, "cmbWarehouseFrom", 1);
+                    Call(review, "buttonSearch_Click");
+                    global::Pritelor.Next.Windows.Forms.DataGrid grid = (global::Pritelor.Next.Windows.Forms.DataGrid)ProgramRun.Field(review, "dataGridResult");
+                    int row = 0;
+                    while (grid.View[row]["out_code"].ToString() != outCode)
+                        row++;
+                    GridColumnStylesCollection columns = grid.TableStyles[0].GridColumnStyles;
+                    grid.CurrentCell = new DataGridCell(row, columns.IndexOf(columns["checked"]));
+                    global::Pritelor.Suite.Tests.Pritelor.DataGridTests.ClickCell(grid, row, columns.IndexOf(columns["checked"]));
+                    global::Pritelor.Suite.Tests.Pritelor.DataGridTests.ClickCell(grid, row, 0);
+                    Call(review, "btnApplyChanges_Click");
+                    Assert.Equal("1", Scalar(db, "SELECT string_agg(DISTINCT t.checked::text, ',') FROM transit_products t JOIN inouts o ON o.inout_id = t.inout_id WHERE o.code = '" + outCode + "'"));
+                    review.Close();
 
                     Form entry = Open(parent, "AdvInStdForm");
                     Call(entry, "buttonAdd_Click");

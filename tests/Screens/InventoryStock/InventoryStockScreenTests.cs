@@ -62,7 +62,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
         }
 
         [Fact]
-        public void StockLineIsSplitBetweenPlacesOnlyWhole()
+        public void StockLinePlaceIsChangedInItsCellAndTheLineSplitBetweenPlacesOnlyWhole()
         {
             string failure = ProgramDomain.Create<Probe>().Relocation();
             Assert.True(failure == "", failure);
@@ -355,10 +355,26 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                 });
             }
 
+            /// <summary>The place the user picks in the list shown over the cell of the grid's place column, clicked.</summary>
+            private static void PickPlace(System.Windows.Forms.DataGrid grid, int row, string place)
+            {
+                GridColumnStylesCollection columns = grid.TableStyles[0].GridColumnStyles;
+                DataGridTests.ClickCell(grid, row, columns.IndexOf(columns["loctn_id"]));
+                ComboBox places = null;
+                foreach (Control shown in grid.Controls)
+                    if (shown is ComboBox && shown.Visible)
+                        places = (ComboBox)shown;
+                Assert.True(places != null && places.Items.Count > 0, "the place list is not shown");
+                places.SelectedIndex = places.FindStringExact(place);
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(places, new object[] { EventArgs.Empty });
+            }
+
             /// <summary>
-            /// A stock line of 6 rods (CMP-003) at 12.5 found on the stock screen of warehouse 1 and split
-            /// by its relocation: refused while its parts (5 in place 1, 2 in ENTRADAS) are not the line's
-            /// 6, then 4 stay in place 1 and 2 go to ENTRADAS.
+            /// A stock line of 6 rods (CMP-003) at 12.5 found on the stock screen of warehouse 1, moved to
+            /// ENTRADAS in its place cell (Guardar Loc.), and split by its relocation: refused while its
+            /// parts (5 in ENTRADAS, 2 in GENERAL) are not the line's 6, then 4 stay in ENTRADAS and 2 go
+            /// to GENERAL, picked in the list of the new part's place.
             /// </summary>
             public string Relocation()
             {
@@ -382,12 +398,16 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                             row = i;
                     Assert.True(row >= 0, string.Join(" | ", messages.ToArray()));
                     IntPtr handle = grid.Handle;
+                    PickPlace(grid, row, "ENTRADAS");
+                    Call(screen, "buttonApply_Click");
+                    Assert.Equal("-2", Scalar(db, "SELECT loctn_id FROM stock_lines WHERE stockln_id = " + line));
                     grid.CurrentRowIndex = row;
                     ArrayList failures = OnShown("ComplexRelocationForm", delegate(Form dialog)
                     {
                         DataTable parts = (DataTable)ProgramRun.Field(dialog, "DataTable");
                         parts.Rows[0]["quantity"] = 5;
-                        parts.Rows.Add(2, -2);
+                        parts.Rows.Add(2, DBNull.Value);
+                        PickPlace((System.Windows.Forms.DataGrid)ProgramRun.Field(dialog, "dgdDetail"), 1, "GENERAL");
                         Call(dialog, "btnAdmnOK_Click");
                         parts.Rows[0]["quantity"] = 4;
                         Call(dialog, "btnAdmnOK_Click");
@@ -395,8 +415,8 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     Call(screen, "complexRelocMenu_Click");
                     string all = string.Join(" | ", messages.ToArray()) + string.Join(" | ", failures.ToArray());
                     Assert.Contains("La suma de las cantidades a reubicar debe ser igual a '6'", all);
-                    Assert.True("4" == Scalar(db, "SELECT quantity::int FROM stock_lines WHERE stockln_id = " + line + " AND loctn_id = 1"), all);
-                    Assert.Equal("2", Scalar(db, "SELECT sum(quantity)::int FROM stock_lines WHERE loctn_id = -2 AND unitary_cost = 12.5 AND product_id = (SELECT product_id FROM products WHERE code = 'CMP-003')"));
+                    Assert.True("4" == Scalar(db, "SELECT quantity::int FROM stock_lines WHERE stockln_id = " + line + " AND loctn_id = -2"), all);
+                    Assert.Equal("2", Scalar(db, "SELECT sum(quantity)::int FROM stock_lines WHERE loctn_id = 1 AND unitary_cost = 12.5 AND product_id = (SELECT product_id FROM products WHERE code = 'CMP-003')"));
                     screen.Close();
                 });
             }

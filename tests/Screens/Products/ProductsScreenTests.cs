@@ -866,7 +866,14 @@ namespace Pritelor.Suite.Tests.Screens.Products
                                     unmatched = ((DataTable)Field(form, "dataTableSelected")).Rows.Count;
                                     Text(form, "mskTxtStoreName", "tienda");
                                     Call(form, "buttonSearch_Click");
-                                    ((DataTable)Field(form, "dataTableSelected")).Select("store_id = 1")[0]["select"] = "1";
+                                    System.Windows.Forms.DataGrid storeGrid = (System.Windows.Forms.DataGrid)Field(form, "dataGridResult");
+                                    DataView rows = (DataView)storeGrid.DataSource;
+                                    int row = 0;
+                                    while (rows[row]["store_id"].ToString() != "1")
+                                        row++;
+                                    GridColumnStylesCollection columns = storeGrid.TableStyles[0].GridColumnStyles;
+                                    DataGridTests.ClickCell(storeGrid, row, columns.IndexOf(columns["select"]));
+                                    DataGridTests.ClickCell(storeGrid, row, columns.IndexOf(columns["name"]));
                                     dialogFailure = "";
                                 }
                                 catch (Exception ex)

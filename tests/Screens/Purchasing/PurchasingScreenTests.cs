@@ -486,7 +486,6 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                         Assert.Equal(1, lines.Rows.Count);
                         lines.Rows[0]["min_qty_by_sup"] = 5;
                         lines.Rows[0]["unitary_price"] = quotation["name"].ToString() == "Tornillería Central" ? 88 : 90;
-                        lines.Rows[0]["is_quoted"] = "1";
                         Call(answer, "buttonClose_Click");
                     }
                     Assert.Equal("2", Convert.ToString(db.QueryScalar("SELECT count(*) FROM quotation_lines WHERE is_quoted = 1 AND qtn_local_code IN ('" +

@@ -298,9 +298,11 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                 Control(screen, "mskTxtAdmnReference").Text = reference;
                 DataTable documents = (DataTable)Field(screen, "DataTablePaymentLines");
                 Assert.Equal(1, documents.Rows.Count);
-                documents.Rows[0]["selected"] = "1";
+                // The invoice's box ticked with a click, then a cell of another column clicked
                 System.Windows.Forms.DataGrid grid = (System.Windows.Forms.DataGrid)Field(screen, "dgdAdmnPaymentLines");
-                grid.CurrentCell = new DataGridCell(0, 3);
+                GridColumnStylesCollection columns = grid.TableStyles[0].GridColumnStyles;
+                DataGridTests.ClickCell(grid, 0, columns.IndexOf(columns["selected"]));
+                DataGridTests.ClickCell(grid, 0, 3);
                 Control(screen, "mskTxtAdmnTotal").Text = total;
                 return screen;
             }
@@ -675,7 +677,10 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                         Call(screen, "btnDetCreateCreditNote_Click");
                         Assert.Contains(texts.ToArray(), t => ((string)t).StartsWith("Si desea crear una Nota de Crédito"));
                         DataTable lines = (DataTable)Field(screen, "dataTableLines");
-                        lines.Rows[0]["credit_note"] = "1";
+                        System.Windows.Forms.DataGrid marks = (System.Windows.Forms.DataGrid)Field(screen, "dgdOrderLines");
+                        GridColumnStylesCollection columns = marks.TableStyles[0].GridColumnStyles;
+                        DataGridTests.ClickCell(marks, 0, columns.IndexOf(columns["credit_note"]));
+                        DataGridTests.ClickCell(marks, 1, 0);
                         Call(screen, "btnDetCreateCreditNote_Click");
                         Assert.Equal(1, Convert.ToInt32(Scalar(db, "SELECT count(*) FROM pos_notes WHERE amount = 34.80 AND created > CURRENT_DATE")));
                         Assert.Equal("0", Convert.ToString(Scalar(db, "SELECT status FROM order_lines WHERE order_line_id = " + lines.Rows[0]["order_line_id"])));

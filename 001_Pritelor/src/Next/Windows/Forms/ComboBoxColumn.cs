@@ -131,8 +131,9 @@ namespace Pritelor.Next.Windows.Forms
 		{
 			isEditing = true;
 			ColumnStartedEditing(comboBox);
-			if (editedSource != null && editedRow < editedSource.Count)
-				SetColumnValueAtRow(editedSource, editedRow, comboBox.SelectedValue ?? DBNull.Value);
+			DataRowView row = editedSource != null && editedRow < editedSource.Count ? editedSource.List[editedRow] as DataRowView : null;
+			if (row != null)
+				row.Row[MappingName] = comboBox.SelectedValue ?? DBNull.Value;
 		}
 
 		private void ComboBoxLeave(object sender, EventArgs e)
