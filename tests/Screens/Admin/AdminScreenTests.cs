@@ -781,6 +781,12 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                             if (style.GridColumnStyles.Contains("bool"))
                                 width = style.GridColumnStyles["bool"].Width;
                         Assert.True(width > 0, "check box column " + width + " wide");
+                        // The account ticked with a click is disabled and saved
+                        GridColumnStylesCollection columns = grid.TableStyles[0].GridColumnStyles;
+                        global::Pritelor.Suite.Tests.Pritelor.DataGridTests.ClickCell(grid, 0, columns.IndexOf(columns["bool"]));
+                        Call(screen, "btnDisableAcc_Click");
+                        Call(screen, "btnSave_Click");
+                        Assert.Equal("1", Scalar("SELECT disabled FROM orders WHERE local_code = 'ADM-TEST'"));
                         Done(screen);
                     }
                     finally
