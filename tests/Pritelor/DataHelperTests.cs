@@ -49,6 +49,14 @@ namespace Pritelor.Suite.Tests.Pritelor
             Assert.True(helper.Next());
             Assert.Equal("Norte", helper.FieldValue("name").ToString());
             Assert.Equal(10.5, Convert.ToDouble(helper.FieldValue(2)));
+            // A query between (a list filled by a field's change) leaves the row reached; Next() walks its rows.
+            Assert.True(helper.Query("select name from zones where zone_id = 2"));
+            Assert.Equal("Norte", helper.FieldValue("name").ToString());
+            Assert.True(helper.Next());
+            Assert.Equal("Sur", helper.FieldValue("name").ToString());
+            Assert.False(helper.Next());
+            Assert.True(helper.Query("select zone_id, name, price from zones order by zone_id"));
+            Assert.True(helper.Next());
             Assert.True(helper.Next());
             Assert.Equal(2, Convert.ToInt32(helper.FieldValue("zone_id")));
             Assert.False(helper.Next());

@@ -9,6 +9,9 @@
  * SQL last sent. Query and ExecuteCommand leave their rows in DataTable (the last result that has
  * columns), which Next() walks and FieldValue() reads; recordsAffected holds the rows that the
  * statement inserted, updated or deleted. Begin, Commit and Rollback run one transaction.
+ * Next() walks the rows of the last result from the first call after it; FieldValue() reads the
+ * row it reached, which a later query not walked (a list that a field's change fills) leaves as
+ * it was.
  *
  * Bxsql files (Common/Bxsql/<type name>.bxsql) hold the named commands of ExecuteCommand:
  *
@@ -75,6 +78,8 @@ namespace Pritelor.Api.Database
 		private XmlDocument bxsqlDocument;
 		private DataTable dataTable = new DataTable();
 		private Pritelor.Next.Collections.Hashtable columnHashTable = new Pritelor.Next.Collections.Hashtable();
+		private DataTable rows = null;
+		private bool newRows = true;
 		private int position = -1;
 
 		private DbConnection connection;
@@ -153,7 +158,7 @@ namespace Pritelor.Api.Database
 			set
 			{
 				dataTable = value;
-				position = -1;
+				newRows = true;
 			}
 		}
 
@@ -467,29 +472,38 @@ namespace Pritelor.Api.Database
 		/// <summary>Moves to the next row of DataTable; false past the last one.</summary>
 		public bool Next()
 		{
-			if (dataTable == null || position + 1 >= dataTable.Rows.Count)
+			if (newRows)
 			{
-				position = dataTable == null ? -1 : dataTable.Rows.Count;
+				rows = dataTable ?? new DataTable();
+				newRows = false;
+				position = -1;
+			}
+			if (position + 1 >= rows.Rows.Count)
+			{
+				position = rows.Rows.Count;
 				return false;
 			}
 			position++;
 			return true;
 		}
 
+		/// <summary>The field of the row Next() reached.</summary>
 		public object FieldValue(string field)
 		{
-			return dataTable.Rows[position][field];
+			return (rows ?? dataTable).Rows[position][field];
 		}
 
 		public object FieldValue(int field)
 		{
-			return dataTable.Rows[position][field];
+			return (rows ?? dataTable).Rows[position][field];
 		}
 
 		/// <summary>Ends the walk over the rows: Next() returns false until the next query.</summary>
 		public void CloseReader()
 		{
-			position = dataTable == null ? -1 : dataTable.Rows.Count;
+			rows = dataTable ?? new DataTable();
+			newRows = false;
+			position = rows.Rows.Count;
 		}
 
 		#endregion
