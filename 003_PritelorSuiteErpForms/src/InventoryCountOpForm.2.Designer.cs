@@ -551,7 +551,6 @@ namespace Pritelor.Suite.Erp.Forms
             this.cmbAdmnStatus.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             this.cmbAdmnStatus.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cmbAdmnStatus.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbAdmnStatus.Enabled = false;
             this.cmbAdmnStatus.Location = new System.Drawing.Point(364, 53);
             this.cmbAdmnStatus.Name = "cmbAdmnStatus";
             this.cmbAdmnStatus.Size = new System.Drawing.Size(140, 21);

@@ -114,6 +114,8 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     DataTable counts = ProgramRun.Table(ProgramRun.Field(screen, "dataGridResult"));
                     Assert.Equal("Iniciado", counts.Rows[0]["status_name"]);
 
+                    // Closed by the user: Cerrado chosen in the count's status list, then Guardar.
+                    Assert.True(((Control)ProgramRun.Field(screen, "cmbAdmnStatus")).Enabled);
                     Select(screen, "cmbAdmnStatus", 2);
                     Call(screen, "btnSave_Click");
                     all = string.Join(" | ", messages.ToArray());
