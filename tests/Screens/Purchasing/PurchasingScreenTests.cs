@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Pritelor.Api.Database;
@@ -78,6 +79,27 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
         }
 
         [Fact]
+        public void SavedPurchaseIsEditedWithItsHeader()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().PurchaseEdition();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void PurchaseExpensesAreAddedEditedDeletedAndShownInItsDetail()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Expenses();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void CancelledOrderTakesTheCancelledStatus()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().OrderCancellation();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void QuotationsAreAskedAnsweredComparedAndTheWinnerOrdered()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Quotation();
@@ -104,7 +126,7 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
             private static readonly string[] Added = {
                 "notifications.notification_id", "workflow_history.wrk_flw_id", "workflow_parameters.wrk_flw_id", "workflows.wrk_flw_id",
                 "sync_stock_lines.sync_stockln_id", "stock_lines.stockln_id", "inout_totals.inout_id", "inout_lines.inout_id", "inouts.inout_id", "po_inorder_lines.po_inorder_id", "po_inorders.po_inorder_id",
-                "pch_order_lines.pch_order_id", "pch_orders.pch_order_id", "purchases.purchase_id", "preporder_lines.preporder_id", "preporders.preporder_id",
+                "pch_order_lines.pch_order_id", "pch_orders.pch_order_id", "expenses.expense_id", "purchases.purchase_id", "preporder_lines.preporder_id", "preporders.preporder_id",
                 "quotation_lines.quotation_id", "quotations.quotation_id", "quotation_processes.qt_proc_id",
                 "requisition_lines.requisition_id", "requisitions.requisition_id" };
 
@@ -430,6 +452,143 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                     }
                 });
             }
+            /// <summary>A purchase's header saved on the purchases screen (supplier 3, status Abierta, type Nacional); returns its id.</summary>
+            private static string NewPurchase(DataHelper db, Form screen)
+            {
+                string before = Convert.ToString(db.QueryScalar("SELECT COALESCE(max(purchase_id), 0) FROM purchases"));
+                Call(screen, "buttonAdd_Click");
+                ((global::Pritelor.Next.Windows.Forms.ComboBox)Field(screen, "cmbNPSupplier")).SelectedValue = "3";
+                ((global::Pritelor.Next.Windows.Forms.ComboBox)Field(screen, "cmbNPStatus")).SelectedValue = "1";
+                ((global::Pritelor.Next.Windows.Forms.ComboBox)Field(screen, "cmbNPType")).SelectedValue = "1";
+                Call(screen, "btnNPSave_Click");
+                string purchase = Convert.ToString(db.QueryScalar("SELECT max(purchase_id) FROM purchases WHERE bpartner_id = 3 AND purchase_id > " + before));
+                Assert.NotEqual("", purchase);
+                return purchase;
+            }
+
+            /// <summary>The purchases found, the row of the purchase made current.</summary>
+            private static void SelectPurchase(Form screen, string purchase)
+            {
+                Call(screen, "buttonSearch_Click");
+                global::Pritelor.Next.Windows.Forms.DataGrid found = (global::Pritelor.Next.Windows.Forms.DataGrid)Field(screen, "dataGridResult");
+                IntPtr handle = found.Handle;
+                found.CurrentRowIndex = Table(found).Rows.IndexOf(Table(found).Select("purchase_id = " + purchase)[0]);
+            }
+
+            /// <summary>A saved purchase found and edited: its header comes back into the edition page.</summary>
+            public string PurchaseEdition()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages();
+                    Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.PurchaseStdForm");
+                    string purchase = NewPurchase(db, screen);
+                    SelectPurchase(screen, purchase);
+                    Call(screen, "buttonEdit_Click");
+                    Assert.Contains((TabPage)Field(screen, "tabPageNew"), ((TabControl)Field(screen, "tabControlContent")).TabPages.Cast<TabPage>());
+                    Assert.Equal(Convert.ToString(db.QueryScalar("SELECT code FROM purchases WHERE purchase_id = " + purchase)), ((Control)Field(screen, "mskTxtNPCodigo")).Text);
+                    Assert.Equal("3", ((global::Pritelor.Next.Windows.Forms.ComboBox)Field(screen, "cmbNPSupplier")).SelectedValue.ToString());
+                    Assert.Equal("edit", Field(screen, "pOtoPurchases").GetType().GetProperty("CurrentWorkingMode").GetValue(Field(screen, "pOtoPurchases"), null));
+                    screen.Close();
+                });
+            }
+
+            /// <summary>
+            /// Gastos Derivados of a purchase opens its expenses: two added, the first edited, the second deleted;
+            /// the purchase's detail then lists the one left.
+            /// </summary>
+            public string Expenses()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages("eliminar", "Yes");
+                    Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.PurchaseStdForm");
+                    string purchase = NewPurchase(db, screen);
+                    string expense = "SELECT string_agg(code || ':' || amount::numeric(10,2) || ':' || is_import || ':' || deleted, '|' ORDER BY expense_id) FROM expenses WHERE purchase_id = " + purchase;
+                    string failure = null, seen = null;
+                    Timer timer = new Timer();
+                    timer.Interval = 200;
+                    timer.Tick += delegate
+                    {
+                        foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                            if (form.GetType().Name == "ExpensesStdForm" && form.Visible && seen == null)
+                            {
+                                timer.Stop();
+                                try
+                                {
+                                    Assert.Equal(purchase, ((Control)Field(form, "mskTxtPurchaseIdSch")).Text);
+                                    foreach (string[] line in new[] { new[] { "FLE-1", "Flete", "1500" }, new[] { "MAN-1", "Maniobras", "400" } })
+                                    {
+                                        Call(form, "buttonAdd_Click");
+                                        ((Control)Field(form, "mskTxtCode")).Text = line[0];
+                                        ((Control)Field(form, "mskTxtName")).Text = line[1];
+                                        ((Control)Field(form, "mskTxtAmount")).Text = line[2];
+                                        ((global::Pritelor.Next.Windows.Forms.ComboBox)Field(form, "cmbCurrency")).SelectedValue = "1";
+                                        Call(form, "btnAcept_Click");
+                                    }
+                                    Assert.Equal("FLE-1:1500.00:0:0|MAN-1:400.00:0:0", Convert.ToString(db.QueryScalar(expense)));
+                                    global::Pritelor.Next.Windows.Forms.DataGrid grid = (global::Pritelor.Next.Windows.Forms.DataGrid)Field(form, "dataGridResult");
+                                    IntPtr handle = grid.Handle;
+                                    grid.CurrentRowIndex = 0;
+                                    Call(form, "buttonEdit_Click");
+                                    Assert.Equal("Flete", ((Control)Field(form, "mskTxtName")).Text);
+                                    ((Control)Field(form, "mskTxtAmount")).Text = "1750";
+                                    ((CheckBox)Field(form, "chkBoxIsImport")).Checked = true;
+                                    Call(form, "btnAcept_Click");
+                                    grid.CurrentRowIndex = 1;
+                                    Call(form, "buttonDelete_Click");
+                                    seen = Convert.ToString(db.QueryScalar(expense));
+                                    Assert.Equal(1, Table(grid).Rows.Count);
+                                }
+                                catch (Exception ex)
+                                {
+                                    failure = ex.ToString();
+                                }
+                                seen = seen ?? "";
+                                Call(form, "buttonCancel_Click");
+                            }
+                    };
+                    timer.Start();
+                    ((global::Pritelor.Next.Windows.Forms.LabelButton)Field(screen, "lblBtnNPExpenses")).ForceClick();
+                    Assert.True(failure == null, failure);
+                    Assert.Equal("FLE-1:1750.00:1:0|MAN-1:400.00:0:1", seen);
+
+                    SelectPurchase(screen, purchase);
+                    Call(screen, "buttonDetail_Click");
+                    DataTable shown = Table(Field(screen, "dgdDPExpenses"));
+                    Assert.Equal(1, shown.Rows.Count);
+                    Assert.Equal("FLE-1", shown.Rows[0]["code"]);
+                    Assert.Equal(1750m, Convert.ToDecimal(shown.Rows[0]["amount"]));
+                    screen.Close();
+                });
+            }
+
+            /// <summary>An order asked for authorisation, found and cancelled: it takes status 3 (Cancelada).</summary>
+            public string OrderCancellation()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages("cancelar la Orden", "Yes");
+                    using (ProgramRun.StartNotifier())
+                    {
+                        Form screen = OrderOf(Parent(), 10);
+                        Assert.True(db.Query("SELECT pch_order_id, code FROM pch_orders ORDER BY pch_order_id DESC LIMIT 1"));
+                        DataRow order = db.DataTable.Rows[0];
+                        ((Control)Field(screen, "mskTxtBFCode")).Text = order["code"].ToString();
+                        Call(screen, "buttonSearch_Click");
+                        System.Windows.Forms.DataGrid found = (System.Windows.Forms.DataGrid)Field(screen, "dataGridResult");
+                        IntPtr handle = found.Handle;
+                        found.CurrentRowIndex = 0;
+                        Call(screen, "buttonCancel_Click");
+                        Assert.Equal("3", Convert.ToString(db.QueryScalar("SELECT status FROM pch_orders WHERE pch_order_id = " + order["pch_order_id"])));
+                        screen.Close();
+                    }
+                });
+            }
+
             /// <summary>The quotation wizard, once shown, given every supplier of the requisition's brand and applied.</summary>
             private static void AskEverySupplier()
             {
