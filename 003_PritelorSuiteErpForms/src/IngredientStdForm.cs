@@ -1074,7 +1074,7 @@ namespace Pritelor.Suite.Erp.Forms {
                 a = new string[DataHelper.DataTable.Columns.Count, 2];
 
                 for(i = 0; i < DataHelper.DataTable.Columns.Count; i++) {
-                    dt.Columns.Add(DataHelper.DataTable.Columns[i].ColumnName, DataHelper.DataTable.Columns[i].DataType.GetType());
+                    dt.Columns.Add(DataHelper.DataTable.Columns[i].ColumnName, DataHelper.DataTable.Columns[i].DataType);
                 }
 
                 for(i = 0; i < DataHelper.DataTable.Rows[dataGridResult.CurrentRowIndex].ItemArray.Length; i++) {

@@ -939,6 +939,8 @@ namespace Pritelor.Suite.Erp.Forms {
 				LoadPriceLists();
 				LoadLanguageLists();
 				LoadTaxLists();
+				prod.LoadProduct(id);
+				LoadRelatedProducts();
 				MessageBox.Show("El producto " + id + " fue agregado.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			} else {
 				MessageBox.Show("No se pudo agregar el producto. " + DataHelper.exception.Message, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);

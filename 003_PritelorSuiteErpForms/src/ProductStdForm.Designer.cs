@@ -1378,6 +1378,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.rbdAdmnUtilityPercentage.TabIndex = 102;
             this.rbdAdmnUtilityPercentage.TabStop = true;
             this.rbdAdmnUtilityPercentage.Text = "Porcentaje de Utilidad";
+            this.rbdAdmnUtilityPercentage.CheckedChanged += new System.EventHandler(this.rbdAdmnUtilityPercentage_CheckedChanged);
             // 
             // rbdAdmnFixedAmt
             // 
@@ -1386,6 +1387,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.rbdAdmnFixedAmt.Size = new System.Drawing.Size(80, 16);
             this.rbdAdmnFixedAmt.TabIndex = 102;
             this.rbdAdmnFixedAmt.Text = "Monto Fijo";
+            this.rbdAdmnFixedAmt.CheckedChanged += new System.EventHandler(this.rbdAdmnFixedAmt_CheckedChanged);
             // 
             // dgdAdmnPriceLists
             // 
@@ -1420,6 +1422,9 @@ namespace Pritelor.Suite.Erp.Forms
             this.dgdAdmnPriceLists.Size = new System.Drawing.Size(552, 152);
             this.dgdAdmnPriceLists.SqlCommand = null;
             this.dgdAdmnPriceLists.TabIndex = 153;
+            this.dgdAdmnPriceLists.Leave += new System.EventHandler(this.dgdAdmnPriceLists_Leave);
+            this.dgdAdmnPriceLists.CurrentCellChanged += new System.EventHandler(this.dgdAdmnPriceLists_CurrentCellChanged);
+            this.dgdAdmnPriceLists.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dgdAdmnPriceLists_MouseDown);
         }
     }
 }

@@ -35,6 +35,27 @@ namespace Pritelor.Suite.Tests.Screens.Products
         }
 
         [Fact]
+        public void AListsMarginOrFixedAmountGivesTheProductsPriceOnThatList()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().PriceListMargin();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void AProductJustAddedTakesASubstitute()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().SubstituteOfANewProduct();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void TheIngredientsScreenTakesTheRecipeChosen()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().IngredientsRecipe();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void RecipeIsMadeOfItsIngredientsCostedAndPrinted()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Recipe();
@@ -924,6 +945,106 @@ namespace Pritelor.Suite.Tests.Screens.Products
                     Assert.Equal(id, Scalar(db, "SELECT product_id FROM products WHERE code = '" + code + "'"));
                     Assert.Equal(Scalar(db, "SELECT count(*) FROM prices WHERE COALESCE(deleted, 0) <> 1"),
                         Scalar(db, "SELECT count(*) FROM price_lists WHERE price_amt = 12 AND product_id = " + id));
+                    screen.Close();
+                });
+            }
+
+            /// <summary>A drink added in the screen (Agregar, its fields, Guardar) at that list price; its id.</summary>
+            private static string Added(DataHelper db, Form screen, string code, string name, string price)
+            {
+                Call(screen, "buttonAdd_Click");
+                Text(screen, "mskTxtAdmnCode", code);
+                Text(screen, "mskTxtAdmnName", name + " " + code);
+                Select(screen, "cmbAdmnCategoryID", Scalar(db, "SELECT category_id FROM categories WHERE code = 'BEB'"));
+                Select(screen, "cmbAdmnUnitID", 1);
+                Select(screen, "cmbAdmnTaxType", 1);
+                Select(screen, "cmbAdmnCurrencyId", 1);
+                Text(screen, "mskTxtAdmnUnitaryCostExample", price);
+                Call(screen, "btnAdmnSave_Click");
+                string id = Control(screen, "mskTxtAdmnProductID").Text;
+                Assert.Equal(id, Scalar(db, "SELECT product_id FROM products WHERE code = '" + code + "'"));
+                return id;
+            }
+
+            /// <summary>The product's lists opened, a list's margin (or fixed amount) typed and its cell left, as the user does.</summary>
+            public string PriceListMargin()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Database();
+                    AnswerMessages();
+                    Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.ProductStdForm");
+                    string id = Added(db, screen, Unique("MRG"), "Jugo de mango", "10");
+                    ((TabControl)Field(screen, "tabAdmnControl")).SelectedTab = (TabPage)Field(screen, "tabPagePOS");
+                    Show();
+                    System.Windows.Forms.DataGrid lists = (System.Windows.Forms.DataGrid)Field(screen, "dgdAdmnPriceLists");
+
+                    // 30% on its cost of 10 gives the list 13 once the cell is left.
+                    DataTable prices = (DataTable)Field(screen, "DataTablePriceLists");
+                    string list = prices.Rows[0]["price_list_id"].ToString();
+                    prices.Rows[0]["utility_or_fixed_amt"] = 30;
+                    lists.CurrentCell = new DataGridCell(1, 0);
+                    Assert.Equal(13m, Convert.ToDecimal(prices.Rows[0]["suggested_price"]));
+                    Call(screen, "btnAdmnSave_Click");
+                    Assert.Equal("13.00/30/0", Scalar(db, "SELECT price_amt::numeric(10,2) || '/' || utility::int || '/' || suggested_price_by FROM price_lists "
+                        + "WHERE product_id = " + id + " AND price_list_id = " + list));
+
+                    // By a fixed amount the lists show their fixed amounts: 5 more than its cost gives 15.
+                    ((RadioButton)Field(screen, "rbdAdmnFixedAmt")).Checked = true;
+                    Show();
+                    prices = (DataTable)Field(screen, "DataTablePriceLists");
+                    Assert.Equal("0", Convert.ToDecimal(prices.Rows[0]["utility_or_fixed_amt"]).ToString("0"));
+                    prices.Rows[0]["utility_or_fixed_amt"] = 5;
+                    lists.CurrentCell = new DataGridCell(2, 0);
+                    Call(screen, "btnAdmnSave_Click");
+                    Assert.Equal("15.00/5/1", Scalar(db, "SELECT price_amt::numeric(10,2) || '/' || fixed_amt::int || '/' || suggested_price_by FROM price_lists "
+                        + "WHERE product_id = " + id + " AND price_list_id = " + list));
+                    screen.Close();
+                });
+            }
+
+            public string SubstituteOfANewProduct()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Database();
+                    AnswerMessages();
+                    string code = Unique("NSU");
+                    string other = NewProduct(db, Unique("SUS"), "Agua de tamarindo " + code, 18);
+                    Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.ProductStdForm");
+                    string id = Added(db, screen, code, "Agua de piña", "15");
+
+                    // Saved, and not opened again, it takes a substitute.
+                    ((TabControl)Field(screen, "tabAdmnControl")).SelectedTab = (TabPage)Field(screen, "tabPageSubstitutes");
+                    Show();
+                    Call(screen, "btnSPSearch_Click");
+                    object substitutes = Field(screen, "msSubstitutes");
+                    object left = substitutes.GetType().GetProperty("LeftDataContainer").GetValue(substitutes, null);
+                    DataTable candidates = (DataTable)left.GetType().GetProperty("DataSource").GetValue(left, null);
+                    Tick(left, candidates.Select("id = " + other)[0]);
+                    Call(substitutes, "AddOne_Click");
+                    Call(screen, "btnAdmnSave_Click");
+                    Assert.Equal(other, Scalar(db, "SELECT substitute_product_id FROM substitute_products WHERE base_product_id = " + id));
+                    screen.Close();
+                });
+            }
+
+            /// <summary>Ingredientes: the recipe found by its name and chosen is copied into the screen's recipe row.</summary>
+            public string IngredientsRecipe()
+            {
+                return Run(delegate
+                {
+                    Database();
+                    AnswerMessages();
+                    Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.IngredientStdForm");
+                    Text(screen, "mskTxtName", "Hot cakes");
+                    Call(screen, "buttonSearch_Click");
+                    CurrentRow(Field(screen, "dataGridResult"), "code", "REC-001");
+                    Call(screen, "buttonApply_Click");
+                    DataTable recipe = (DataTable)Field(screen, "dt");
+                    Assert.Single(recipe.Rows);
+                    Assert.Equal("REC-001", recipe.Rows[0]["code"]);
+                    Assert.Equal(typeof(decimal), recipe.Columns["purchase_base_price"].DataType);
                     screen.Close();
                 });
             }
