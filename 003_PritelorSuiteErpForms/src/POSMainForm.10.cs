@@ -143,7 +143,7 @@ namespace Pritelor.Suite.Erp.Forms
 			double articleCount = 0;
 			
 			if (showOrderNumberOnTicket) {
-				printer.Buffer.Add("ORDEN NO. " + pos.Basket.OrderNumber);
+				printer.Buffer.Add("ORDEN NO. " + locPrintBasket.OrderNumber);
 				printer.Buffer.Add("");
 			}
 			if (!printInPort)
@@ -602,7 +602,7 @@ namespace Pritelor.Suite.Erp.Forms
 				printer.Buffer.Add("      COPIA - REIMPRESION");
 				printer.Buffer.Add("");
 			}
-			printer.Buffer.Add("ORDEN NO. " + pos.Basket.OrderNumber);
+			printer.Buffer.Add("ORDEN NO. " + locPrintBasket.OrderNumber);
 			printer.Buffer.Add("");
 			printer.Buffer.Add("Folio:" + orderOperation.OrderID + "  Codigo Unico:" + orderOperation.LocalCode);
 			// Printing to go value if config setting is on

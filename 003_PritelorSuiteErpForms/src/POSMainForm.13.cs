@@ -125,6 +125,7 @@ namespace Pritelor.Suite.Erp.Forms
      			printPayment.Clear();
            		printBasket.Clear();
            		printBasket.Created = pos.Basket.Created;
+           		printBasket.OrderNumber = pos.Basket.OrderNumber;
            		
 	            foreach(PaymentLine paymentLine in pos.Payment)
     	        {

@@ -33,6 +33,9 @@ namespace Pritelor.Suite.Tests.Screens.Pos
         public void ASaleByCodePaidInCashGivesChangeTakesTheStockAndPrintsTheTicket() { Check(p => p.CashSale()); }
 
         [Fact]
+        public void TheTicketsCopyPrintsTheSalesOrderNumber() { Check(p => p.TicketCopy()); }
+
+        [Fact]
         public void AnEmptySaleAndAPaymentBelowTheTotalAreRefused() { Check(p => p.Refusals()); }
 
         [Fact]
@@ -326,6 +329,29 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                     Assert.Contains("Total", printed);
                     Assert.Contains("56.80", printed);
                     Assert.Contains("CINCUENTA Y SEIS PESOS 80/100 M.N.", printed);
+                });
+            }
+
+            /// <summary>The menu's "Copia del ticket" after a sale: the copy of its ticket with the sale's order number.</summary>
+            public string TicketCopy()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    File.Delete(Path.Combine(Environment.CurrentDirectory, "LPT1"));
+                    Form screen = Open("POSMainForm");
+                    Read(screen, "PV-001");
+                    Pay(screen, 1, "50", "");
+                    Call(screen, "butProcessOrder_Click");
+                    int order = (int)Scalar(db, "SELECT max(order_id) FROM orders");
+                    decimal number = Scalar(db, "SELECT order_number FROM orders WHERE order_id = " + order);
+                    Assert.True(number > 0);
+                    Call(screen, "lblOption04_Click");
+                    screen.Dispose();
+                    string printed = Ticket();
+                    int copy = printed.IndexOf("COPIA - REIMPRESION");
+                    Assert.True(copy > 0, printed);
+                    Assert.Contains("ORDEN NO. " + number, printed.Substring(copy));
                 });
             }
 
