@@ -176,8 +176,8 @@ namespace Pritelor.Suite.Erp.Forms
                         panelPurchaseOrderEdit.Enabled = true;
                         panelPurchaseOrderEdit.Visible = true;
 
-                        tabControlEdit.TabPages.Remove(tabPageEditHeader);
                         tabControlEdit.SelectedTab = tabPageEditDetails;
+                        tabControlEdit.TabPages.Remove(tabPageEditHeader);
 
                         panelEditHomeDeliv.Visible = true;
 
@@ -201,8 +201,8 @@ namespace Pritelor.Suite.Erp.Forms
                         panelPurchaseOrderNew.Enabled = true;
                         panelPurchaseOrderNew.Visible = true;
 
-                        tabControlNew.TabPages.Remove(tabPageNewHeader);
                         tabControlNew.SelectedTab = tabPageDetails;
+                        tabControlNew.TabPages.Remove(tabPageNewHeader);
 
                         panelHomeDelivery.Visible = true;
 

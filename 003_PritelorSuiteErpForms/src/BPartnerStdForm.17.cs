@@ -622,7 +622,7 @@ namespace Pritelor.Suite.Erp.Forms {
         //mandamos a llamar la lista de colonias (distritos)
         SqlHelper.ComboBoxDataRow(cmbEHDDistricts, "select d.name, d.district_id from district d inner join district_sector_store dss on d.district_id = dss.district_id and dss.store_id=" + storeID + " where d.city_id=" + cmbEHDCities.SelectedValue.ToString() +
                                      " and d.state_id=" + cmbEHDStates.SelectedValue.ToString()
-                                      + " and d.activated='1' and d.deleted='0' group by d.name, d.district_id ORDER BY name ASC", "d.district_id", "d.name", "-1");
+                                      + " and d.activated='1' and d.deleted='0' group by d.name, d.district_id ORDER BY name ASC", "district_id", "name", "-1");
 
         // Add "Otra" with district_id -1 after the query load. Both district handlers test for -1
         // to unlock free-text neighborhood entry.

@@ -1098,6 +1098,7 @@ public class ZonesStdForm : Pritelor.Suite.Forms.TemplateForm
 
 	private void btnAdmnSave_Click(object sender, EventArgs e)
 	{
+		if (ValidateFields() == false) return;
 		if (adding == true)
 		{
 			AddZone();

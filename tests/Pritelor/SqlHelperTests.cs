@@ -52,6 +52,27 @@ namespace Pritelor.Suite.Tests.Pritelor
         }
 
         [Fact]
+        public void AListsComboKeepsItsItemWhenARowIsAddedToItsList()
+        {
+            using (System.Windows.Forms.Form form = new System.Windows.Forms.Form())
+            {
+                global::Pritelor.Next.Windows.Forms.ComboBox combo = new global::Pritelor.Next.Windows.Forms.ComboBox();
+                form.Controls.Add(combo);
+                form.Show();
+                sqlHelper.ComboBoxDataRow(combo, "select name, store_id from stores order by store_id", "store_id", "name", "-1");
+                Assert.Equal(0, combo.SelectedIndex);
+                // The screens add an entry of their own once the list is bound (the districts' "Otra")
+                System.Data.DataTable list = (System.Data.DataTable)combo.DataSource;
+                System.Data.DataRow other = list.NewRow();
+                other["name"] = "Otra";
+                other["store_id"] = -1;
+                list.Rows.Add(other);
+                Assert.Equal(0, combo.SelectedIndex);
+                Assert.Equal("-1", Convert.ToString(combo.SelectedValue));
+            }
+        }
+
+        [Fact]
         public void NextValueDrawsFromTheSequence()
         {
             Assert.Equal(1, sqlHelper.NextValue("sq_stores"));

@@ -31,6 +31,13 @@ namespace Pritelor.Suite.Tests.Screens.Partners
         }
 
         [Fact]
+        public void TheCustomersSearchEditsACustomerAndAddsOneInThePartnersDialog()
+        {
+            string failure = ProgramDomain.Create<Probe>().CustomerSearchEditAndAdd();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void TheFollowUpKeepsTheCustomersNotes()
         {
             string failure = ProgramDomain.Create<Probe>().Notes();
@@ -155,6 +162,59 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                     finally
                     {
                         Screens.Remove(db, "code = '" + code + "'");
+                    }
+                });
+            }
+
+            /// <summary>The dialog its label button opens over the screen (OpenToReturn), started.</summary>
+            private static Form Dialog(string typeName, Form opener)
+            {
+                Type type = Type.GetType(typeName + ", Pritelor.Suite.Erp.Forms", true);
+                global::Pritelor.Suite.Forms.SuiteForm dialog = (global::Pritelor.Suite.Forms.SuiteForm)Activator.CreateInstance(type);
+                dialog.InitializeForm((global::Pritelor.Suite.Forms.SuiteForm)opener);
+                for (int i = 0; i < 50 && dialog.AppSession == null; i++)
+                    Application.DoEvents();
+                return dialog;
+            }
+
+            /// <summary>Búsqueda de clientes: Editar opens the customer in the partners' dialog, Agregar its empty fields.</summary>
+            public string CustomerSearchEditAndAdd()
+            {
+                return Screens.Run(delegate
+                {
+                    DataHelper db = Screens.Connect();
+                    string code = Screens.Account(db, 0m);
+                    string phone = "555" + code.Substring(3).PadLeft(7, '0');
+                    Assert.True(db.Update("UPDATE business_partners SET phones = '" + phone + "' WHERE code = '" + code + "'"), db.exception.Message);
+                    try
+                    {
+                        ArrayList texts = Screens.Answer("Yes");
+                        Form search = Screens.Open("Pritelor.Suite.Erp.Forms.CustomerSearchForm");
+                        Set(search, "mskTxtSearchCustomerName", "Cliente " + code);
+                        ((ComboBox)ProgramRun.Field(search, "cmbSearchSellerID")).SelectedIndex = 0;
+                        Screens.Call(search, "buttonSearch_Click");
+                        Screens.Call(search, "lblBtnAdmnCustomerEditID_Click");
+                        Form edit = Dialog("Pritelor.Suite.Erp.Forms.BPartnerStdForm", search);
+                        Assert.True(((Control)ProgramRun.Field(edit, "panelEditHomeDeliv")).Visible);
+                        Assert.Equal("Cliente " + code, ((Control)ProgramRun.Field(edit, "mskTxtEHDName")).Text);
+                        Set(edit, "mskTxtEHDName", "Cliente editado " + code);
+                        Screens.Call(edit, "buttonEPSave_Click");
+                        Assert.Equal("Cliente editado " + code, db.QueryScalar("SELECT name FROM customers WHERE code = '" + code + "'"));
+                        edit.Close();
+
+                        Screens.Call(search, "lblBtnAdmnCustomerNewID_Click");
+                        Form add = Dialog("Pritelor.Suite.Erp.Forms.BPartnerStdForm", search);
+                        Assert.True(((Control)ProgramRun.Field(add, "panelHomeDelivery")).Visible);
+                        Set(add, "mskTxtHDPhone", phone.Substring(0, 9) + "9");
+                        Screens.Call(add, "btnHDAddPhone_Click");
+                        Set(add, "mskTxtName", "Cliente nuevo " + code);
+                        Set(add, "mskTxtAddress", "Calle Luna 5");
+                        Screens.Call(add, "buttonNPSave_Click");
+                        Assert.Equal("1", Convert.ToString(db.QueryScalar("SELECT count(*) FROM customers WHERE name = 'Cliente nuevo " + code + "'")));
+                    }
+                    finally
+                    {
+                        Screens.Remove(db, "code = '" + code + "' OR name = 'Cliente nuevo " + code + "'");
                     }
                 });
             }

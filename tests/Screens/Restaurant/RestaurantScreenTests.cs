@@ -54,6 +54,9 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
         public void ADeliveryOrderIsGivenToTheDeliveryPersonDeliveredAndPaidAtHisCut() { Check(p => p.Delivery()); }
 
         [Fact]
+        public void AnUnknownPhoneOpensTheNewCustomersFormAndItsCustomerTakesTheOrder() { Check(p => p.DeliveryNewCustomer()); }
+
+        [Fact]
         public void AnOrderPickedUpIsPaidAtTheCounterAndAnotherIsCancelled() { Check(p => p.DeliveryPaidAndCancelled()); }
 
         [Fact]
@@ -485,7 +488,14 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
 
                     SuiteForm states = Open("ZonesStdForm");
                     Call(states, "buttonAdd_Click");
+                    // A zone is refused without its name, then without a state
+                    string kept = Text("SELECT count(*) FROM zones");
+                    Call(states, "btnAdmnSave_Click");
+                    Assert.True(Said("Necesita llenar el campo de Nombre de la Zona"), string.Join("|", (string[])messages.ToArray(typeof(string))));
                     Key(states, "mskTxtAdmnZoneName", "Norte " + name);
+                    Call(states, "btnAdmnSave_Click");
+                    Assert.True(Said("Necesita asignar por lo menos un Estado a la Zona"), string.Join("|", (string[])messages.ToArray(typeof(string))));
+                    Assert.Equal(kept, Text("SELECT count(*) FROM zones"));
                     Call(states, "btnAdd_Click");
                     Call(states, "btnAdmnSave_Click");
                     Assert.Equal("1", Text("SELECT count(s.state_id) FROM zones z JOIN zone_states s ON s.zone_id = z.zone_id WHERE z.name = 'Norte " + name + "'"));
@@ -862,6 +872,7 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                     people = DeliveryPeople(delivery);
                     Call(people, "lblBtnDelivPersonCut_Click");
                     SuiteForm cut = Open("DeliveryPersonExpensesCut", people);
+                    Assert.Equal(170m, Convert.ToDecimal(Table(Field(cut, "dgdOrders")).Select("customer_account = " + account)[0]["total"]));
                     answer = "OK";
                     Call(cut, "lblBtnDelivPersonCut_Click");
                     answer = "";
@@ -870,6 +881,41 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                     Assert.Equal("T/170", Text("SELECT a.status || '/' || (SELECT sum(p.grand_total) FROM payment_lines p WHERE p.order_id = a.order_id) " +
                         "FROM restaurant_customer_account a WHERE a.account_id = " + account));
                     Assert.Equal("0", Text("SELECT count(*) FROM restaurant_registers WHERE employee_id = 5903 AND closed = 0"));
+                });
+            }
+
+            /// <summary>Nuevo Pedido with a phone no customer has: the new customer's form, its customer saved and taken by the order.</summary>
+            public string DeliveryNewCustomer()
+            {
+                return Run(delegate
+                {
+                    string phone = "55588" + tag + "321";
+                    string name = "Rosa Díaz " + tag;
+                    try
+                    {
+                        SuiteForm delivery = Open("HomeDeliveryForm");
+                        Call(delivery, "lblBtnNewOrder_Click");
+                        SuiteForm order = Open("HomeDeliveryGlobalOrder", delivery);
+                        Key(order, "mskTxtPhoneNum", phone);
+                        Call(order, "lblBtnSearchClient_Click");
+                        SuiteForm customer = Open("BPartnerStdForm", order);
+                        Assert.True(((Control)Field(customer, "panelHomeDelivery")).Visible);
+                        Assert.Equal(phone, ((Control)Field(customer, "mskTxtHDPhone")).Text);
+                        Call(customer, "btnHDAddPhone_Click");
+                        Key(customer, "mskTxtName", name);
+                        Key(customer, "mskTxtAddress", "Calle Sol " + tag);
+                        Choose(customer, "cmbDistricts", "1");
+                        Call(customer, "buttonNPSave_Click");
+                        customer.Close();
+                        Pump(3);
+                        Call(order, "lblBtnSearchClient_OpenToReturn");
+                        Assert.Equal("1", Text("SELECT count(*) FROM customers c JOIN business_partners b ON b.bpartner_id = c.bpartner_id WHERE c.name = '" + name + "' AND b.phones = '" + phone + "'"));
+                        Assert.StartsWith(name, ((Control)Field(order, "mskTxtClientInfo")).Text);
+                    }
+                    finally
+                    {
+                        global::Pritelor.Suite.Tests.Screens.Partners.Screens.Remove(Db, "phones = '" + phone + "'");
+                    }
                 });
             }
 

@@ -65,6 +65,18 @@ namespace Pritelor.Next.Windows.Forms
 			set { base.SelectedIndex = value == -1 && DataSource != null && base.SelectedIndex >= 0 ? base.SelectedIndex : value; }
 		}
 
+		/// <summary>
+		/// The items again from the bound list once it changed (a row added to its table): the
+		/// framework's combo keeps the list's current item selected; Mono's selects none.
+		/// </summary>
+		protected override void SetItemsCore(System.Collections.IList value)
+		{
+			int index = base.SelectedIndex;
+			base.SetItemsCore(value);
+			if (index >= 0 && base.SelectedIndex == -1 && DataManager != null && DataManager.Position >= 0 && DataManager.Position < Items.Count)
+				base.SelectedIndex = DataManager.Position;
+		}
+
 		/// <summary>The table row of the item selected, null when none is.</summary>
 		public DataRow GetSelectedDataRow()
 		{
