@@ -1124,9 +1124,11 @@ namespace Pritelor.Suite.Erp.Forms {
 			
 			}else{
 				// Without the complex mode, only the single-serial entry is shown, and switching
-				// to the list is hidden.
+				// to the list is hidden. The form is as wide as the entry's panel (its designer's 296
+				// and the borders): Mono has widened the layout to its font by now, and a width of
+				// 304 pixels left Guardar past the form's right edge.
 				this.Height = 100;
-				this.Width = 304;
+				this.Width = this.panelSimpleMode.Width + 8;
 				this.panelMultiModeProductData.Visible = false;
 				this.panelMultiMode.SendToBack();
 				this.btnMultiMode.Visible = false;

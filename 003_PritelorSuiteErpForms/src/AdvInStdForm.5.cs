@@ -15,6 +15,32 @@ namespace Pritelor.Suite.Erp.Forms
 	/// </summary>
 	public partial class AdvInStdForm : TemplateForm
 	{
+		/// <summary>
+		/// Reads boxFieldsVisible and lays out the line's fields for it. The constructor calls it,
+		/// before the form loads: the places below are the designer's, Mono widens the whole
+		/// layout to its font as the form loads, and places set later (in InitializeControls) left
+		/// the line's Atendida buttons outside its panel.
+		/// </summary>
+		private void LayOutBoxFields()
+		{
+			boxFieldsVisible = Convert.ToBoolean(ThemeConfig.GetValue("boxFieldsVisible", typeof(string))); lblAdmnBoxCode.Visible = boxFieldsVisible; mskTxtAdmnBoxCode.Visible = boxFieldsVisible;
+
+			if (!boxFieldsVisible)
+			{
+				// With the box code fields hidden, the quantity, cost, currency, status and
+				// condition controls move up into the freed space and the item panels shrink;
+				// these coordinates assume the designer layout.
+				lblAdmnProductQtyDelivered.Location = new Point(264, 31); mskTxtAdmnQtyDelivered.Location = new Point(364, 29);
+				lblAdmnUnitaryCost.Location = new Point(264, 55); mskTxtAdmnUnitaryCost.Location = new Point(364, 53);
+				cmbAdmnCurrencyID.Location = new Point(448, 53);
+				lblAdmnProductStatusID.Location = new Point(264, 79); cmbAdmnProductStatusID.Location = new Point(364, 77);
+				lblAdmnProductConditionStatus.Location = new Point(516, 31); cmbAdmnProductConditionStatus.Location = new Point(616, 29);
+				this.panelAdmnItemsTop.Size = new Size(778, 312); this.panelAdmnItemsButtom.Location = new Point(0, 312);
+				this.panelAdmnItemsButtom.Size = new Size(778, 128); this.btnAdmnCleanLineFields.Location = new Point(12, 102);
+				this.btnAdmnCancelLine.Location = new Point(592, 102); this.btnAdmnSaveLine.Location = new Point(680, 102);
+			}
+		}
+
 		protected override void InitializeControls()
 		{
             base.InitializeControls();
@@ -105,23 +131,7 @@ namespace Pritelor.Suite.Erp.Forms
                 sourceWarehouseEnabled = Convert.ToBoolean(ThemeConfig.GetValue("sourceWarehouseEnabled", typeof(string)));
 				destinationWarehouseEnabled = Convert.ToBoolean(ThemeConfig.GetValue("destinationWarehouseEnabled", typeof(string)));
 				showDeleteInBtn = Convert.ToBoolean(ThemeConfig.GetValue("showDeleteInBtn", typeof(string))); buttonDelete.Visible = showDeleteInBtn;
-				boxFieldsVisible = Convert.ToBoolean(ThemeConfig.GetValue("boxFieldsVisible", typeof(string))); lblAdmnBoxCode.Visible = boxFieldsVisible; mskTxtAdmnBoxCode.Visible = boxFieldsVisible;
-
-				// BOXFIELDSVISIBLE
-				if (!boxFieldsVisible)
-				{
-					// With the box code fields hidden, the quantity, cost, currency, status and
-					// condition controls move up into the freed space and the item panels shrink;
-					// these coordinates assume the designer layout.
-					lblAdmnProductQtyDelivered.Location = new Point(264, 31); mskTxtAdmnQtyDelivered.Location = new Point(364, 29);
-					lblAdmnUnitaryCost.Location = new Point(264, 55); mskTxtAdmnUnitaryCost.Location = new Point(364, 53);
-                    cmbAdmnCurrencyID.Location = new Point(448, 53);
-					lblAdmnProductStatusID.Location = new Point(264, 79); cmbAdmnProductStatusID.Location = new Point(364, 77);
-					lblAdmnProductConditionStatus.Location = new Point(516, 31); cmbAdmnProductConditionStatus.Location = new Point(616, 29);
-					this.panelAdmnItemsTop.Size = new Size(778, 312); this.panelAdmnItemsButtom.Location = new Point(0, 312);
-					this.panelAdmnItemsButtom.Size = new Size(778, 128); this.btnAdmnCleanLineFields.Location = new Point(12, 102);
-					this.btnAdmnCancelLine.Location = new Point(592, 102); this.btnAdmnSaveLine.Location = new Point(680, 102);
-				}
+				// BOXFIELDSVISIBLE: read and laid out before the form loads (LayOutBoxFields).
 
 				// SHOWINTERNALDOCUMENT
 				showInternalDocument = Convert.ToBoolean(ThemeConfig.GetValue("showInternalDocument", typeof(string)));

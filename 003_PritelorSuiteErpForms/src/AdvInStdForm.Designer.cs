@@ -14,6 +14,7 @@ namespace Pritelor.Suite.Erp.Forms
 			DataTableLines = new System.Data.DataTable();
 			DataTableTotalLines = new System.Data.DataTable();
 			DataTableReceivedQty = new System.Data.DataTable();
+			LayOutBoxFields();
 		}
 
 		/// <summary>

@@ -178,9 +178,11 @@ namespace Pritelor.Suite.Erp.Forms
 
         }
 
-                // When the form opened straight into the detail view, printing also closes it. The
-                // close warning is skipped because closingPrinted is already true.
-                if (showDetailOnOpen)
+                // When the form opened straight into the detail view, or can't be cancelled (the
+                // closing the cash count opens, which its save closes), printing also closes it:
+                // without a Cerrar it stayed open for good after the save and the print. The close
+                // warning is skipped because closingPrinted is already true.
+                if (showDetailOnOpen || !canCancel)
                     this.Close();
             }
 

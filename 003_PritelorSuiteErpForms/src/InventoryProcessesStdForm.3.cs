@@ -680,8 +680,9 @@ namespace Pritelor.Suite.Erp.Forms
 			// 
 			// panelAdmnAction
 			// 
-			this.panelAdmnAction.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
+			// Not held to the page's foot: on a page higher than the designer's it grew over the
+			// save and cancel buttons under it (panelAdmonButton keeps its place from the top).
+			this.panelAdmnAction.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.panelAdmnAction.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.panelAdmnAction.Controls.Add(this.tabControlAdmnProcessProducts);
@@ -1999,8 +2000,8 @@ namespace Pritelor.Suite.Erp.Forms
 			// 
 			// panelDetHeader
 			// 
-			this.panelDetHeader.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
+			// Not held to the page's foot either, so as not to grow over Aceptar (panelDetAccept).
+			this.panelDetHeader.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.panelDetHeader.Controls.Add(this.panelDetAction);
 			this.panelDetHeader.Controls.Add(this.panelDetData);

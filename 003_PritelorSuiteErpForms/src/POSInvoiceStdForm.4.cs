@@ -309,8 +309,13 @@ namespace Pritelor.Suite.Erp.Forms
 			CleanSearchFields();
 			LoadAccountingInfo();
 			
+			// Hidden too: Mono gives a docked panel of no width its designer's width back when its
+			// page is laid out again (back from the invoice page).
 			if (!globalInvoice)
+			{
 				panelBtnGlobalInvoice.Width = 0;
+				panelBtnGlobalInvoice.Visible = false;
+			}
 
 			if (!showTipOption)
 				panelDetail.Height += 68;

@@ -50,7 +50,11 @@ namespace Pritelor.Suite.Erp.Forms
 
         private void btnCancelInvoice_Click(object sender, System.EventArgs e)
         {
-            tabControlInvoice.TabPages.Add(tabPageSearch);
+            // As the invoice page takes its place (LoadInvoiceTabPage): put first, selected, then
+            // the other page goes.
+            tabControlInvoice.TabPages.Insert(0, tabPageSearch);
+            tabControlInvoice.SelectedIndex = 1;
+            tabControlInvoice.SelectedIndex = 0;
             tabControlInvoice.TabPages.Remove(tabPageInvoice);
             invoiceReloaded = false;
             firstReload = false;

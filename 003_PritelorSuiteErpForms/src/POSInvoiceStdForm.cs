@@ -493,8 +493,13 @@ namespace Pritelor.Suite.Erp.Forms
                 {
                     // The invoice page takes the search page's place, so only one page stays
                     // and the user cannot switch back to search without a separate action (the
-                    // page is added first: Mono's tab control fails when its last page goes).
-                    tabControlInvoice.TabPages.Add(tabPageInvoice);
+                    // page is put first and selected before the other goes: Mono's tab control
+                    // fails when its last page goes or a page before the selected one goes, and
+                    // shows none of a page that only moves up into the selection; it keeps the
+                    // index selected when a page is put before, hence the two selections).
+                    tabControlInvoice.TabPages.Insert(0, tabPageInvoice);
+                    tabControlInvoice.SelectedIndex = 1;
+                    tabControlInvoice.SelectedIndex = 0;
                     tabControlInvoice.TabPages.Remove(tabPageSearch);
 
                     SetEditionComponents();
@@ -502,7 +507,9 @@ namespace Pritelor.Suite.Erp.Forms
             }
             else
             {
-                tabControlInvoice.TabPages.Add(tabPageInvoice);
+                tabControlInvoice.TabPages.Insert(0, tabPageInvoice);
+                tabControlInvoice.SelectedIndex = 1;
+                tabControlInvoice.SelectedIndex = 0;
                 tabControlInvoice.TabPages.Remove(tabPageSearch);
 
                 SetNewComponents();

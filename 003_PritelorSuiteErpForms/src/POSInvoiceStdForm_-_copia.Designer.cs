@@ -251,7 +251,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.btnCancel.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
             this.btnCancel.Location = new System.Drawing.Point(6, 9);
             this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new System.Drawing.Size(88, 24);
+            this.btnCancel.Size = new System.Drawing.Size(88, 25);
             this.btnCancel.TabIndex = 4;
             this.btnCancel.Text = "Cerrar";
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
@@ -270,7 +270,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.btnGlobalInvoice.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
             this.btnGlobalInvoice.Location = new System.Drawing.Point(13, 9);
             this.btnGlobalInvoice.Name = "btnGlobalInvoice";
-            this.btnGlobalInvoice.Size = new System.Drawing.Size(126, 24);
+            this.btnGlobalInvoice.Size = new System.Drawing.Size(126, 25);
             this.btnGlobalInvoice.TabIndex = 5;
             this.btnGlobalInvoice.Text = "Factura Global";
             this.btnGlobalInvoice.Click += new System.EventHandler(this.btnGlobalInvoice_Click);
@@ -280,7 +280,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.btnRefresh.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
             this.btnRefresh.Location = new System.Drawing.Point(24, 587);
             this.btnRefresh.Name = "btnRefresh";
-            this.btnRefresh.Size = new System.Drawing.Size(88, 24);
+            this.btnRefresh.Size = new System.Drawing.Size(88, 25);
             this.btnRefresh.TabIndex = 5;
             this.btnRefresh.Text = "Actualizar";
             this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
@@ -290,7 +290,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.btnNew.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
             this.btnNew.Location = new System.Drawing.Point(666, 587);
             this.btnNew.Name = "btnNew";
-            this.btnNew.Size = new System.Drawing.Size(88, 24);
+            this.btnNew.Size = new System.Drawing.Size(88, 25);
             this.btnNew.TabIndex = 3;
             this.btnNew.Text = "Nueva";
             this.btnNew.Click += new System.EventHandler(this.btnNew_Click);
@@ -300,7 +300,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.btnDetail.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
             this.btnDetail.Location = new System.Drawing.Point(767, 587);
             this.btnDetail.Name = "btnDetail";
-            this.btnDetail.Size = new System.Drawing.Size(88, 24);
+            this.btnDetail.Size = new System.Drawing.Size(88, 25);
             this.btnDetail.TabIndex = 2;
             this.btnDetail.Text = "Detalle";
             this.btnDetail.Click += new System.EventHandler(this.btnDetail_Click);
@@ -598,7 +598,7 @@ namespace Pritelor.Suite.Erp.Forms
             // 
             this.btnClean.Location = new System.Drawing.Point(24, 152);
             this.btnClean.Name = "btnClean";
-            this.btnClean.Size = new System.Drawing.Size(88, 24);
+            this.btnClean.Size = new System.Drawing.Size(88, 25);
             this.btnClean.TabIndex = 1;
             this.btnClean.Text = "Limpiar";
             this.btnClean.Click += new System.EventHandler(this.btnClean_Click);
@@ -607,7 +607,7 @@ namespace Pritelor.Suite.Erp.Forms
             // 
             this.btnSearch.Location = new System.Drawing.Point(768, 152);
             this.btnSearch.Name = "btnSearch";
-            this.btnSearch.Size = new System.Drawing.Size(88, 24);
+            this.btnSearch.Size = new System.Drawing.Size(88, 25);
             this.btnSearch.TabIndex = 0;
             this.btnSearch.Text = "Buscar";
             this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
@@ -665,7 +665,7 @@ namespace Pritelor.Suite.Erp.Forms
             // 
             this.lblLocalCodeSch.Location = new System.Drawing.Point(8, 8);
             this.lblLocalCodeSch.Name = "lblLocalCodeSch";
-            this.lblLocalCodeSch.Size = new System.Drawing.Size(124, 16);
+            this.lblLocalCodeSch.Size = new System.Drawing.Size(124, 17);
             this.lblLocalCodeSch.TabIndex = 259;
             this.lblLocalCodeSch.Text = "Código de Venta:";
             this.lblLocalCodeSch.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -701,7 +701,7 @@ namespace Pritelor.Suite.Erp.Forms
             // 
             this.lblSchInvoicedByID.Location = new System.Drawing.Point(320, 28);
             this.lblSchInvoicedByID.Name = "lblSchInvoicedByID";
-            this.lblSchInvoicedByID.Size = new System.Drawing.Size(112, 16);
+            this.lblSchInvoicedByID.Size = new System.Drawing.Size(112, 17);
             this.lblSchInvoicedByID.TabIndex = 260;
             this.lblSchInvoicedByID.Text = "Facturada por:";
             this.lblSchInvoicedByID.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -733,7 +733,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.lblBtnSchCustomerID.Location = new System.Drawing.Point(16, 92);
             this.lblBtnSchCustomerID.Name = "lblBtnSchCustomerID";
             this.lblBtnSchCustomerID.ParentForm = this;
-            this.lblBtnSchCustomerID.Size = new System.Drawing.Size(104, 24);
+            this.lblBtnSchCustomerID.Size = new System.Drawing.Size(104, 25);
             this.lblBtnSchCustomerID.TabIndex = 3;
             this.lblBtnSchCustomerID.Text = "RFC Cliente";
             this.lblBtnSchCustomerID.OpenToReturn += new System.EventHandler(this.lblBtnSchCustomerID_OpenToReturn);
@@ -752,7 +752,7 @@ namespace Pritelor.Suite.Erp.Forms
             // 
             this.lblSchSaleOrderCode.Location = new System.Drawing.Point(16, 61);
             this.lblSchSaleOrderCode.Name = "lblSchSaleOrderCode";
-            this.lblSchSaleOrderCode.Size = new System.Drawing.Size(112, 16);
+            this.lblSchSaleOrderCode.Size = new System.Drawing.Size(112, 17);
             this.lblSchSaleOrderCode.TabIndex = 258;
             this.lblSchSaleOrderCode.Text = "Folio de Venta:";
             this.lblSchSaleOrderCode.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -777,7 +777,7 @@ namespace Pritelor.Suite.Erp.Forms
             // 
             this.lblSchCode.Location = new System.Drawing.Point(16, 25);
             this.lblSchCode.Name = "lblSchCode";
-            this.lblSchCode.Size = new System.Drawing.Size(112, 16);
+            this.lblSchCode.Size = new System.Drawing.Size(112, 17);
             this.lblSchCode.TabIndex = 252;
             this.lblSchCode.Text = "Folio Factura:";
             this.lblSchCode.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -786,7 +786,7 @@ namespace Pritelor.Suite.Erp.Forms
             // 
             this.lblSchStatus.Location = new System.Drawing.Point(320, 64);
             this.lblSchStatus.Name = "lblSchStatus";
-            this.lblSchStatus.Size = new System.Drawing.Size(72, 16);
+            this.lblSchStatus.Size = new System.Drawing.Size(72, 17);
             this.lblSchStatus.TabIndex = 253;
             this.lblSchStatus.Text = "Estatus:";
             this.lblSchStatus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -795,7 +795,7 @@ namespace Pritelor.Suite.Erp.Forms
             // 
             this.lblSchInvoicedDateMin.Location = new System.Drawing.Point(600, 24);
             this.lblSchInvoicedDateMin.Name = "lblSchInvoicedDateMin";
-            this.lblSchInvoicedDateMin.Size = new System.Drawing.Size(104, 16);
+            this.lblSchInvoicedDateMin.Size = new System.Drawing.Size(104, 17);
             this.lblSchInvoicedDateMin.TabIndex = 256;
             this.lblSchInvoicedDateMin.Text = "Fecha Mínima:";
             // 
@@ -825,7 +825,7 @@ namespace Pritelor.Suite.Erp.Forms
             // 
             this.lblSchInvoicedDateMax.Location = new System.Drawing.Point(600, 60);
             this.lblSchInvoicedDateMax.Name = "lblSchInvoicedDateMax";
-            this.lblSchInvoicedDateMax.Size = new System.Drawing.Size(108, 16);
+            this.lblSchInvoicedDateMax.Size = new System.Drawing.Size(108, 17);
             this.lblSchInvoicedDateMax.TabIndex = 257;
             this.lblSchInvoicedDateMax.Text = "Fecha Máxima:";
             // 
@@ -853,7 +853,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.lblBtnInvoiceCancel.Location = new System.Drawing.Point(16, 591);
             this.lblBtnInvoiceCancel.Name = "lblBtnInvoiceCancel";
             this.lblBtnInvoiceCancel.ParentForm = this;
-            this.lblBtnInvoiceCancel.Size = new System.Drawing.Size(136, 24);
+            this.lblBtnInvoiceCancel.Size = new System.Drawing.Size(136, 25);
             this.lblBtnInvoiceCancel.TabIndex = 2;
             this.lblBtnInvoiceCancel.Text = "Cancelar Factura";
             this.lblBtnInvoiceCancel.Visible = false;
@@ -865,7 +865,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.btnCancelInvoice.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
             this.btnCancelInvoice.Location = new System.Drawing.Point(696, 591);
             this.btnCancelInvoice.Name = "btnCancelInvoice";
-            this.btnCancelInvoice.Size = new System.Drawing.Size(75, 24);
+            this.btnCancelInvoice.Size = new System.Drawing.Size(75, 25);
             this.btnCancelInvoice.TabIndex = 1;
             this.btnCancelInvoice.Text = "Cancelar";
             this.btnCancelInvoice.Click += new System.EventHandler(this.btnCancelInvoice_Click);
@@ -875,7 +875,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.btnPrintInvoice.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
             this.btnPrintInvoice.Location = new System.Drawing.Point(792, 591);
             this.btnPrintInvoice.Name = "btnPrintInvoice";
-            this.btnPrintInvoice.Size = new System.Drawing.Size(75, 24);
+            this.btnPrintInvoice.Size = new System.Drawing.Size(75, 25);
             this.btnPrintInvoice.TabIndex = 0;
             this.btnPrintInvoice.Text = "Imprimir";
             this.btnPrintInvoice.Click += new System.EventHandler(this.btnPrintInvoice_Click);
@@ -885,7 +885,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.btnPolicy.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
             this.btnPolicy.Location = new System.Drawing.Point(552, 591);
             this.btnPolicy.Name = "btnPolicy";
-            this.btnPolicy.Size = new System.Drawing.Size(120, 24);
+            this.btnPolicy.Size = new System.Drawing.Size(120, 25);
             this.btnPolicy.TabIndex = 3;
             this.btnPolicy.Text = "Consultar Póliza";
             this.btnPolicy.Visible = false;
@@ -942,7 +942,7 @@ namespace Pritelor.Suite.Erp.Forms
             // 
             this.btnLoadGlobalInvoice.Location = new System.Drawing.Point(494, 7);
             this.btnLoadGlobalInvoice.Name = "btnLoadGlobalInvoice";
-            this.btnLoadGlobalInvoice.Size = new System.Drawing.Size(75, 24);
+            this.btnLoadGlobalInvoice.Size = new System.Drawing.Size(75, 25);
             this.btnLoadGlobalInvoice.TabIndex = 4;
             this.btnLoadGlobalInvoice.Text = "Cargar";
             this.btnLoadGlobalInvoice.UseVisualStyleBackColor = true;
@@ -953,7 +953,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.lblEndDate.AutoSize = true;
             this.lblEndDate.Location = new System.Drawing.Point(249, 12);
             this.lblEndDate.Name = "lblEndDate";
-            this.lblEndDate.Size = new System.Drawing.Size(89, 16);
+            this.lblEndDate.Size = new System.Drawing.Size(89, 17);
             this.lblEndDate.TabIndex = 3;
             this.lblEndDate.Text = "Fecha Final:";
             // 
@@ -962,7 +962,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.lblInitialDate.AutoSize = true;
             this.lblInitialDate.Location = new System.Drawing.Point(7, 12);
             this.lblInitialDate.Name = "lblInitialDate";
-            this.lblInitialDate.Size = new System.Drawing.Size(94, 16);
+            this.lblInitialDate.Size = new System.Drawing.Size(94, 17);
             this.lblInitialDate.TabIndex = 2;
             this.lblInitialDate.Text = "Fecha Inicio:";
             // 
@@ -1044,7 +1044,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.lblBtnLoadCustomerInfo.Location = new System.Drawing.Point(312, 72);
             this.lblBtnLoadCustomerInfo.Name = "lblBtnLoadCustomerInfo";
             this.lblBtnLoadCustomerInfo.ParentForm = this;
-            this.lblBtnLoadCustomerInfo.Size = new System.Drawing.Size(112, 24);
+            this.lblBtnLoadCustomerInfo.Size = new System.Drawing.Size(112, 25);
             this.lblBtnLoadCustomerInfo.TabIndex = 5;
             this.lblBtnLoadCustomerInfo.Text = "Cargar Cliente";
             this.lblBtnLoadCustomerInfo.OpenToReturn += new System.EventHandler(this.lblBtnLoadCustomerInfo_OpenToReturn);
@@ -1054,7 +1054,7 @@ namespace Pritelor.Suite.Erp.Forms
             // 
             this.btnLoadSaleOrder.Location = new System.Drawing.Point(752, 12);
             this.btnLoadSaleOrder.Name = "btnLoadSaleOrder";
-            this.btnLoadSaleOrder.Size = new System.Drawing.Size(112, 24);
+            this.btnLoadSaleOrder.Size = new System.Drawing.Size(112, 25);
             this.btnLoadSaleOrder.TabIndex = 2;
             this.btnLoadSaleOrder.Text = "Cargar Venta";
             this.btnLoadSaleOrder.Click += new System.EventHandler(this.btnLoadSaleOrder_Click);
@@ -1078,7 +1078,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.lblBtnCustomerRFC.Location = new System.Drawing.Point(16, 72);
             this.lblBtnCustomerRFC.Name = "lblBtnCustomerRFC";
             this.lblBtnCustomerRFC.ParentForm = this;
-            this.lblBtnCustomerRFC.Size = new System.Drawing.Size(108, 24);
+            this.lblBtnCustomerRFC.Size = new System.Drawing.Size(108, 25);
             this.lblBtnCustomerRFC.TabIndex = 3;
             this.lblBtnCustomerRFC.Text = "R.F.C.";
             this.lblBtnCustomerRFC.OpenToReturn += new System.EventHandler(this.lblBtnCustomerRFC_OpenToReturn);
@@ -1129,7 +1129,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.lblBtnEditCustomer.Location = new System.Drawing.Point(752, 72);
             this.lblBtnEditCustomer.Name = "lblBtnEditCustomer";
             this.lblBtnEditCustomer.ParentForm = this;
-            this.lblBtnEditCustomer.Size = new System.Drawing.Size(112, 24);
+            this.lblBtnEditCustomer.Size = new System.Drawing.Size(112, 25);
             this.lblBtnEditCustomer.TabIndex = 6;
             this.lblBtnEditCustomer.Text = "Editar Cliente";
             this.lblBtnEditCustomer.OpenToReturn += new System.EventHandler(this.lblBtnEditCustomer_OpenToReturn);
@@ -1253,7 +1253,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.btnDeleteInvoiceLine.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
             this.btnDeleteInvoiceLine.Location = new System.Drawing.Point(16, 76);
             this.btnDeleteInvoiceLine.Name = "btnDeleteInvoiceLine";
-            this.btnDeleteInvoiceLine.Size = new System.Drawing.Size(112, 24);
+            this.btnDeleteInvoiceLine.Size = new System.Drawing.Size(112, 25);
             this.btnDeleteInvoiceLine.TabIndex = 1;
             this.btnDeleteInvoiceLine.TabStop = false;
             this.btnDeleteInvoiceLine.Text = "Eliminar Línea";
@@ -1693,7 +1693,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.lblTaxAcc.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.lblTaxAcc.Location = new System.Drawing.Point(48, 72);
             this.lblTaxAcc.Name = "lblTaxAcc";
-            this.lblTaxAcc.Size = new System.Drawing.Size(96, 16);
+            this.lblTaxAcc.Size = new System.Drawing.Size(96, 17);
             this.lblTaxAcc.TabIndex = 31;
             this.lblTaxAcc.Text = "Cuenta IVA:";
             // 
@@ -1713,7 +1713,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.lblSaleAcc.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.lblSaleAcc.Location = new System.Drawing.Point(48, 40);
             this.lblSaleAcc.Name = "lblSaleAcc";
-            this.lblSaleAcc.Size = new System.Drawing.Size(112, 16);
+            this.lblSaleAcc.Size = new System.Drawing.Size(112, 17);
             this.lblSaleAcc.TabIndex = 29;
             this.lblSaleAcc.Text = "Cuenta Ventas:";
             // 
@@ -1722,7 +1722,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.lblClientAcc.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.lblClientAcc.Location = new System.Drawing.Point(456, 40);
             this.lblClientAcc.Name = "lblClientAcc";
-            this.lblClientAcc.Size = new System.Drawing.Size(112, 16);
+            this.lblClientAcc.Size = new System.Drawing.Size(112, 17);
             this.lblClientAcc.TabIndex = 30;
             this.lblClientAcc.Text = "Cuenta Cliente:";
             // 
@@ -1753,7 +1753,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.lblClientCenter.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.lblClientCenter.Location = new System.Drawing.Point(456, 72);
             this.lblClientCenter.Name = "lblClientCenter";
-            this.lblClientCenter.Size = new System.Drawing.Size(112, 16);
+            this.lblClientCenter.Size = new System.Drawing.Size(112, 17);
             this.lblClientCenter.TabIndex = 35;
             this.lblClientCenter.Text = "Centro Cliente:";
             // 
@@ -1779,6 +1779,9 @@ namespace Pritelor.Suite.Erp.Forms
             this.AutoScaleBaseSize = new System.Drawing.Size(7, 16);
             this.ClientSize = new System.Drawing.Size(892, 666);
             this.Controls.Add(this.tabControlInvoice);
+            // With this font (DejaVu Sans where Verdana is missing) Mono draws no text in a label
+            // lower than 17 pixels or a button lower than 25: the labels of 16 and the buttons of
+            // 24 are one pixel higher than the designer made them.
             this.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;

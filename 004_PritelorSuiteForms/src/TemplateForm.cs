@@ -55,14 +55,15 @@ namespace Pritelor.Suite.Forms
 
 		/// <summary>
 		/// A screen places the filter's Search button for its own width before the form takes that
-		/// width, which with the button's right anchor leaves it past the panel's edge: Search and
-		/// Clear are brought back to the panel's right end, where the anchor then keeps them.
+		/// width, which with the button's right anchor leaves it past the panel's edge (a wider
+		/// screen) or under Clear (a narrower one): Search and Clear are brought back to the
+		/// panel's right end, where the anchor then keeps them.
 		/// </summary>
 		protected override void OnLoad(EventArgs e)
 		{
 			base.OnLoad(e);
 			int right = panelFilterBottom.ClientSize.Width - 8;
-			if (buttonSearch.Right > right)
+			if (buttonSearch.Right > right || buttonSearch.Bounds.IntersectsWith(buttonClear.Bounds))
 			{
 				buttonSearch.Left = right - buttonSearch.Width;
 				if (buttonClear.Right > buttonSearch.Left - 8)

@@ -230,6 +230,26 @@ namespace Pritelor.Suite.Tests.Shell
             Post(control, delegate { typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty }); });
         }
 
+        /// <summary>
+        /// Whether the pointer reaches the control on its form as laid out: at its middle, inside the
+        /// form, the topmost visible control (down through the containers) is the control or a part
+        /// of it, not one over it, and no container cuts it off.
+        /// </summary>
+        public static bool Reachable(Form form, Control control)
+        {
+            Application.DoEvents();
+            System.Drawing.Point middle = control.PointToScreen(new System.Drawing.Point(control.Width / 2, control.Height / 2));
+            if (!control.Visible || !form.ClientRectangle.Contains(form.PointToClient(middle)))
+                return false;
+            Control at = form;
+            for (Control child = form; child != null; child = at.GetChildAtPoint(at.PointToClient(middle), GetChildAtPointSkip.Invisible))
+                at = child;
+            for (; at != null; at = at.Parent)
+                if (at == control)
+                    return true;
+            return false;
+        }
+
         public static DataHelper Connect()
         {
             DataSourceManager dataSources = new DataSourceManager();

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -1462,10 +1462,10 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
             ShowButtonDetail = false;
             ShowButtonEdit = false;
             ShowDataGridResult = false;
-            // These are the height and width for the income view. CambiaPestaniaHija resizes the
-            // form when tabs change.
+            // This is the height for the income view. CambiaPestaniaHija resizes the form when
+            // tabs change. The width stays the designer's, as the form loaded it (Mono widens the
+            // layout to its font then, and the designer's width in pixels cut off Guardar).
             Height = 208;
-            Width = 696;
             ShowButtonAdd = false;
             ShowButtonCancel = false;
             ShowButtonDelete = false;

@@ -131,6 +131,7 @@ namespace Pritelor.Suite.Tests.Core.Pos
                         "@updated_by@", "1", "False", "@created_by@", "1", "False", "@updated@", "now()", "False", "@created@", "now()", "False",
                         "@deleted@", "0", "True", "@local_code@", localCode, "True", "@payment_type_id@", "1", "False"));
                     facts.Add("counted=" + closing.GetTotalCash2("getTotalCash2", Values("@pos_id@", pos.ToString(), "False")).ToString("0.00"));
+                    facts.Add("countedCash=" + closing.GetTotalCash(Values("@pos_id@", pos.ToString(), "False", "@dateFrom@", from, "True", "@dateTo@", to, "True")).ToString("0.00"));
 
                     // Saving the closing (ClosingStdForm.btnSave_Click).
                     string closingId = PosData.Scalar(helper, "select nextval('sq_closings')").ToString();
@@ -210,10 +211,12 @@ namespace Pritelor.Suite.Tests.Core.Pos
             Assert.Equal("Peso mexicano/348.00/20.00/368.00", facts["totalPayments"]);
             Assert.Equal("Total/3/348.00", facts["totalProducts"]);
             Assert.Equal("48.00", facts["tax"]);
-            Assert.Equal("176.00", facts["cash"]);
+            // The closing's counted cash: none before the count, then the count's 170.
+            Assert.Equal("0.00", facts["cash"]);
             Assert.Equal("True/True", facts["denominations"]);
             Assert.Equal("176.00", facts["expected"]);
             Assert.Equal("170.00", facts["counted"]);
+            Assert.Equal("170.00", facts["countedCash"]);
             // The closing takes the count: it is no longer active.
             Assert.Equal("True/0.00", facts["inactive"]);
             Assert.Equal("No Exception", facts["header"]);

@@ -27,6 +27,13 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
         }
 
         [Fact]
+        public void EntrySavedNotReceivedHasItsLinesNotAttendedAndLeavesTheStock()
+        {
+            string failure = ProgramDomain.Create<Probe>().EntryNotReceived();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void ExitTakesItsLinesOutOfTheStock()
         {
             string failure = ProgramDomain.Create<Probe>().Exit(5, true);
@@ -318,6 +325,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                     grid.CurrentRowIndex = 0;
                     ArrayList failures = OnShown("AdvAddSerialToLinesForm", delegate(Form dialog)
                     {
+                        Assert.True(ProgramRun.Reachable(dialog, (Control)ProgramRun.Field(dialog, "btnSimpleModeSave")), "Guardar out of reach");
                         for (int i = 1; i <= 2; i++)
                         {
                             Text(dialog, "mskTxtSerialNumber", serial + i);
@@ -331,6 +339,40 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                     all = string.Join(" | ", messages.ToArray());
                     Assert.True("2" == Scalar(db, "SELECT count(*) FROM stock_lines s JOIN serial_numbers n ON n.serial_id = s.serial_id " +
                         "WHERE s.wrhs_id = 1 AND s.quantity = 1 AND n.serial_number LIKE '" + serial + "%'"), all);
+                    screen.Close();
+                });
+            }
+
+            /// <summary>An entry saved "No recibida" (status 0): its line marked not attended (Atendida No).</summary>
+            public string EntryNotReceived()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    ArrayList messages = AnswerMessages();
+                    decimal before = Stock(db, 1, "CMP-002");
+                    string last = Scalar(db, "SELECT COALESCE(max(inout_id), 0) FROM inouts");
+                    Form screen = Open(Parent(), "AdvInStdForm");
+                    Call(screen, "buttonAdd_Click");
+                    Select(screen, "cmbAdmnType", 3);
+                    Text(screen, "mskTxtAdmnSourceID", Scalar(db, "SELECT min(bpartner_id) FROM suppliers"));
+                    Text(screen, "mskTxtAdmnInvoiceCode", "F-102");
+                    Select(screen, "cmbAdmnStatus", 0);
+                    TabControl pages = (TabControl)ProgramRun.Field(screen, "tabControlAdmnIn");
+                    pages.SelectedTab = (TabPage)ProgramRun.Field(screen, "tabPageAdmnProductDetail");
+                    Call(screen, "btnAdmnAddLine_Click");
+                    Text(screen, "mskTxtAdmnProductCode", "CMP-002");
+                    Call(screen, "mskTxtAdmnProductCode_Leave");
+                    Text(screen, "mskTxtAdmnQtyDelivered", "5");
+                    Text(screen, "mskTxtAdmnUnitaryCost", "1.5");
+                    RadioButton notAttended = (RadioButton)ProgramRun.Field(screen, "rdbAdmnLineAttended2");
+                    Assert.True(ProgramRun.Reachable(screen, notAttended), "Atendida No out of reach");
+                    notAttended.Checked = true;
+                    Call(screen, "btnAdmnSaveLine_Click");
+                    Call(screen, "btnAdmnSave_Click");
+                    string all = string.Join(" | ", messages.ToArray());
+                    Assert.True("0 0" == Scalar(db, "SELECT i.status || ' ' || l.status FROM inouts i JOIN inout_lines l ON l.inout_id = i.inout_id WHERE i.inout_id > " + last), all);
+                    Assert.Equal(before, Stock(db, 1, "CMP-002"));
                     screen.Close();
                 });
             }

@@ -328,6 +328,8 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
                     Form screen = Open(parent, "InventoryProcessesStdForm");
                     Call(screen, "buttonAdd_Click");
+                    Assert.True(ProgramRun.Reachable(screen, (Control)ProgramRun.Field(screen, "btnAdmnSave"))
+                        && ProgramRun.Reachable(screen, (Control)ProgramRun.Field(screen, "btnAdmnCancel")), "save and cancel out of reach");
                     string id = (string)ProgramRun.Field(screen, "procId");
                     Select(screen, "cmbAdmnType", 0);
                     Text(screen, "mskTxtAdmnName", "Varilla a alambre");

@@ -48,6 +48,9 @@ namespace Pritelor.Suite.Tests.Screens.Pos
         public void AnInvoiceWithoutFolioOrCustomerATakenFolioAndATicketInvoicedAgainAreRefused() { Check(p => p.InvoiceRefusals()); }
 
         [Fact]
+        public void AHeldSaleIsListedInPendientesUnderItsNameOnArtItCanBeReadOn() { Check(p => p.HeldSale()); }
+
+        [Fact]
         public void GoodsAreTransferredFromTheBranchWarehouseToThePointOfSales() { Check(p => p.Transfer()); }
 
         [Fact]
@@ -408,6 +411,7 @@ namespace Pritelor.Suite.Tests.Screens.Pos
             {
                 SuiteForm invoice = Open("POSInvoiceStdForm");
                 Call(invoice, "btnNew_Click");
+                Assert.True(Reachable(invoice, (Control)Field(invoice, "btnPrintInvoice")), "the invoice page shows nothing");
                 Set(invoice, "mskTxtSaleCode", order.ToString());
                 Call(invoice, "btnLoadSaleOrder_Click");
                 Set(invoice, "mskTxtCustomerRFC", taxCode);
@@ -481,6 +485,26 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                     Assert.True(dialogs.Saw("ya ha sido facturado en su totalidad"));
                     invoice.Dispose();
                     Assert.Equal(invoices + 1, Scalar(db, "SELECT count(*) FROM sale_invoices"));
+                });
+            }
+
+            public string HeldSale()
+            {
+                return Run(delegate
+                {
+                    Form screen = Open("POSMainForm");
+                    Read(screen, "PV-001");
+                    dialogs.On("POSAmtChangeForm", delegate (Form form) { Set(form, "txtValue", "Mesa 4"); Call(form, "butAccept_Click"); });
+                    Call(screen, "butTicketSave_Click");
+                    Assert.True(dialogs.Saw("La venta ha sido guardada en PENDIENTES"), string.Join(" | ", dialogs.Texts()));
+
+                    // The first held sale's button: its name, drawn in its blue over its picture
+                    Label held = (Label)Field(screen, "butHold");
+                    Assert.Equal("Mesa 4", held.Text);
+                    System.Drawing.Color under = ((System.Drawing.Bitmap)held.Image).GetPixel(held.Image.Width / 2, held.Image.Height / 2);
+                    Assert.True(under.A == 255 && Math.Abs(under.GetBrightness() - held.ForeColor.GetBrightness()) > 0.4f,
+                        "the name is drawn in " + held.ForeColor + " over " + under);
+                    screen.Dispose();
                 });
             }
 

@@ -78,6 +78,18 @@ namespace Pritelor.Suite.Tests.Screens.Sales
         }
 
         [Fact]
+        public void TheCashCountsClosingTakesTheCountedCashAndClosesOnceSavedAndPrinted()
+        {
+            Check(ProgramDomain.Create<ScreenProbe>().CountedClosing());
+        }
+
+        [Fact]
+        public void TheDaysSalesAreCountedPerHourByTheTransactionsReport()
+        {
+            Check(ProgramDomain.Create<ScreenProbe>().Transactions());
+        }
+
+        [Fact]
         public void PaymentAppliedToAnInvoicePaysItAndItsCancellationFreesIt()
         {
             Check(ProgramDomain.Create<ScreenProbe>().Payment());
@@ -403,6 +415,7 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                         // An entry of 500 to the fund, saved once the authorisation (PermisionCheckForm) said yes
                         ArrayList texts = Answer();
                         Form screen = Open("Pritelor.Suite.Erp.Forms.Ventas.PettyCashForm");
+                        Assert.True(Reachable(screen, Control(screen, "lblBtnSaveIncome")), "Guardar out of reach");
                         Control(screen, "mskAmount").Text = "500";
                         ((ComboBox)Field(screen, "cmbConcept")).SelectedValue = "1";
                         Call(screen, "btnSaveIncome_Click");
@@ -812,6 +825,88 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                         Assert.Contains("La factura ya esta cancelada", texts.ToArray());
                         screen.Close();
                     });
+                });
+            }
+
+            /// <summary>
+            /// The closing as the cash count opens it (MoneyCounterForm, closing version 1: saved on
+            /// opening, not to be cancelled) after a count of 120: saved, kept open to print, printed.
+            /// </summary>
+            public string CountedClosing()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    string last = Convert.ToString(Scalar(db, "SELECT COALESCE(max(closing_id), 0) FROM closings"));
+                    string lastCount = Convert.ToString(Scalar(db, "SELECT COALESCE(max(cash_denomination_id), 0) FROM cash_denominations"));
+                    int order = Sale(db, 116m, 1);
+                    int count = Convert.ToInt32(Scalar(db, "SELECT nextval('sq_cash_denominations')"));
+                    Assert.True(db.Update("INSERT INTO cash_denominations (cash_denomination_id, amount_on_cash, amount_on_account, pos_id, usr_id, local_code, " +
+                        "activated, deleted, created) VALUES (" + count + ", 120, 116, 1, 1, '1-T-" + count + "', 1, 0, CURRENT_TIMESTAMP)"), db.exception.Message);
+                    try
+                    {
+                        ArrayList texts = Answer("no ha realizado la impresión", "Cancel");
+                        Type type = Type.GetType("Pritelor.Suite.Erp.Forms.ClosingStdForm, Pritelor.Suite.Erp.Forms", true);
+                        global::Pritelor.Suite.Forms.SuiteForm screen = (global::Pritelor.Suite.Forms.SuiteForm)Activator.CreateInstance(type, true, true);
+                        type.GetField("localCode").SetValue(screen, "1-T-" + count);
+                        type.GetField("denomID").SetValue(screen, count);
+                        type.GetField("canCancel").SetValue(screen, false);
+                        screen.InitializeForm(Parent());
+                        for (int i = 0; i < 50 && screen.AppSession == null; i++)
+                            Application.DoEvents();
+                        Application.DoEvents();
+
+                        // The cash counted is the count's, beside the cash the sales give
+                        DataTable payments = Table(Field(screen, "dgdPayments"));
+                        DataRow cash = payments.Select("payment_type_id = 1")[0];
+                        Assert.Equal(120m, Convert.ToDecimal(cash[3]));
+                        Assert.True(Convert.ToDecimal(cash["sum"]) >= 116m);
+
+                        Control(screen, "mskComments").Text = "Cuatro pesos de más";
+                        Call(screen, "btnSave_Click");
+                        Assert.Contains("El corte de caja ha sido guardado exitosamente", texts.ToArray());
+                        Assert.Equal(120m, Convert.ToDecimal(Scalar(db, "SELECT total_registered FROM closings WHERE closing_id > " + last)));
+                        Assert.False(screen.IsDisposed, "closed before its print: " + All(texts));
+                        Call(screen, "btnPrint_Click");
+                        Assert.True(screen.IsDisposed, "the closing stays open, not to be closed: " + All(texts));
+                    }
+                    finally
+                    {
+                        foreach (string table in new string[] { "closing_payments_total", "closing_payments", "closing_lines", "closings" })
+                            db.Update("DELETE FROM " + table + " WHERE closing_id > " + last);
+                        db.Update("DELETE FROM cash_denominations WHERE cash_denomination_id > " + lastCount);
+                        Delete(db, order);
+                    }
+                });
+            }
+
+            /// <summary>A sale of today counted in its hour by Transacciones por hora of store 1.</summary>
+            public string Transactions()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    int order = Sale(db, 116m, 1);
+                    try
+                    {
+                        Form screen = Open("Pritelor.Suite.Erp.Forms.Reportes.TransactionsReport");
+                        Assert.True(Reachable(screen, Control(screen, "buttonSearch")), "Generar out of reach");
+                        ListBox stores = (ListBox)Field(screen, "lbxStore");
+                        for (int i = 0; i < stores.Items.Count; i++)
+                            if (((DataRowView)stores.Items[i]).Row["store_id"].ToString() == "1")
+                                stores.SelectedIndex = i;
+                        ((DateTimePicker)Field(screen, "dtpTimeInit")).Value = DateTime.Today;
+                        ((DateTimePicker)Field(screen, "dtpTimeEnd")).Value = DateTime.Today.AddDays(1).AddSeconds(-1);
+                        Call(screen, "buttonSearch_Click");
+                        DataTable hours = (DataTable)Field(screen, "dtResult");
+                        int hour = Convert.ToInt32(Scalar(db, "SELECT EXTRACT(HOUR FROM created)::int FROM orders WHERE order_id = " + order));
+                        Assert.True(Convert.ToInt32(hours.Rows[0][hour + ":00 a " + (hour == 12 ? 1 : hour + 1) + ":00"]) >= 1);
+                        screen.Close();
+                    }
+                    finally
+                    {
+                        Delete(db, order);
+                    }
                 });
             }
 
