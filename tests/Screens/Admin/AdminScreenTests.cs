@@ -840,6 +840,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                 return Run(delegate
                 {
                     Assert.True(db.Update("CREATE TEMP TABLE variables_seed AS SELECT * FROM store_variables WHERE store_id = 1"), db.exception.Message);
+                    db.Update("DELETE FROM store_variables WHERE store_id = 1");
                     try
                     {
                         Form stores = Open("StoreStdForm");
