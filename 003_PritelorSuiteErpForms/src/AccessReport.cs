@@ -1129,7 +1129,7 @@ namespace Pritelor.Suite.Erp.Forms
 		{
 			this.tabControlContent.Controls.Remove(this.tabPageNewNote);
 			this.tabControlContent.Controls.Remove(this.tabPageDetail);
-			SqlHelper.ComboBox(cmbStore, "employees", "employee_id", "name", null, "employee_id = employee_type_relation.employee_id and employee_type_relation.employee_type_id = 1  and deleted != '1'", "ORDER BY name");
+			SqlHelper.ComboBox(cmbStore, "employees,employee_type_relation", "employees.employee_id", "name", null, "employees.employee_id = employee_type_relation.employee_id and employee_type_relation.employee_type_id = 1  and deleted != '1'", "ORDER BY name");
 			AppSession = ParentForm.AppSession;
 			// Only the session taken from the parent form is used.
 			String DeviceVariable = AppSession.UserId.ToString();

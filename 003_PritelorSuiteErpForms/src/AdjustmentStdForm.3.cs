@@ -381,10 +381,11 @@ namespace Pritelor.Suite.Erp.Forms
         {
             if (cmbAdmnWarehouseID.SelectedValue.ToString() != "-1" && mskTxtAdmnProductID.Text != "" && mskTxtAdmnProductCode.Text != "" && cmbAdmnProductStatusID.SelectedValue.ToString() != "-1" && cmbAdmnLocationID.SelectedValue.ToString() != "-1" && cmbAdmnConditionID.SelectedValue.ToString() != "-1" && mskTxtAdmnUnitaryCost.Text != "" && cmbAdmnCurrencyID.SelectedValue.ToString() != "-1")
             {
-                string extraCond = "";
+                string extraCond = "", extraFrom = "";
 
                 if (mskTxtAdmnSerialNumber.Text != "")
                 {
+                    extraFrom = ",serial_numbers";
                     extraCond += " AND stock_lines.serial_id = serial_numbers.serial_id AND serial_numbers.serial_number = '" + mskTxtAdmnSerialNumber.Text.Replace("'", "''") + "'";
                 }
 
@@ -421,7 +422,7 @@ namespace Pritelor.Suite.Erp.Forms
                     extraCond += " AND stock_lines.import_duty_code = '" + importDutyCode.Replace("'", "''") + "'";
                 }
 
-                string Command = "SELECT SUM(quantity) AS quantity FROM stock_lines,products,product_status WHERE stock_lines.product_id = products.product_id AND stock_lines.prod_status_id = product_status.prod_status_id AND stock_lines.condition_id = '" + cmbAdmnConditionID.SelectedValue.ToString().Replace("'", "''") + "' AND stock_lines.wrhs_id = '" + cmbAdmnWarehouseID.SelectedValue.ToString().Replace("'", "''") + "' AND stock_lines.product_id = '" + mskTxtAdmnProductID.Text.Replace("'", "''") + "' AND stock_lines.prod_status_id = '" + cmbAdmnProductStatusID.SelectedValue.ToString().Replace("'", "''") + "' AND stock_lines.loctn_id = '" + cmbAdmnLocationID.SelectedValue.ToString().Replace("'", "''") + "'" + extraCond;
+                string Command = "SELECT SUM(quantity) AS quantity FROM stock_lines,products,product_status" + extraFrom + " WHERE stock_lines.product_id = products.product_id AND stock_lines.prod_status_id = product_status.prod_status_id AND stock_lines.condition_id = '" + cmbAdmnConditionID.SelectedValue.ToString().Replace("'", "''") + "' AND stock_lines.wrhs_id = '" + cmbAdmnWarehouseID.SelectedValue.ToString().Replace("'", "''") + "' AND stock_lines.product_id = '" + mskTxtAdmnProductID.Text.Replace("'", "''") + "' AND stock_lines.prod_status_id = '" + cmbAdmnProductStatusID.SelectedValue.ToString().Replace("'", "''") + "' AND stock_lines.loctn_id = '" + cmbAdmnLocationID.SelectedValue.ToString().Replace("'", "''") + "'" + extraCond;
 
                 DataHelper.Query(Command);
 

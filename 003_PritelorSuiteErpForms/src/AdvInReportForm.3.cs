@@ -86,7 +86,7 @@ namespace Pritelor.Suite.Erp.Forms
 				Mail sender =new Mail();
 				sender.Filename = "InMailDoc.config";
 			
-				string _warehouseCode= DataHelper.QueryScalar("SELECT code FROM warehouses WHERE wrhs_id = inouts.wrhs_id AND inouts.inout_id = '" + docId.Replace("'", "''") + "'").ToString();
+				string _warehouseCode= DataHelper.QueryScalar("SELECT warehouses.code FROM warehouses, inouts WHERE warehouses.wrhs_id = inouts.wrhs_id AND inouts.inout_id = '" + docId.Replace("'", "''") + "'").ToString();
 				string _projectId = DataHelper.QueryScalar("SELECT project_id FROM inouts WHERE inout_id = '" + docId.Replace("'", "''") + "'").ToString();
 				string _projectName = "";
 				// A project id of "-1" means the receipt has no project, so the subject carries

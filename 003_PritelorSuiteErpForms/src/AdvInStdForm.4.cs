@@ -268,7 +268,7 @@ namespace Pritelor.Suite.Erp.Forms
                 // becomes empty.
                 string safeDocId = (docId ?? "").Replace("'", "''");
                 // The warehouse code is looked up through the inouts row for this document.
-                string wrhsCode = (base.DataHelper.QueryScalar("SELECT code FROM warehouses WHERE wrhs_id = inouts.wrhs_id AND inouts.inout_id = '" + safeDocId + "'")).ToString();
+                string wrhsCode = (base.DataHelper.QueryScalar("SELECT warehouses.code FROM warehouses, inouts WHERE warehouses.wrhs_id = inouts.wrhs_id AND inouts.inout_id = '" + safeDocId + "'")).ToString();
                 string projectId = (base.DataHelper.QueryScalar("SELECT project_id FROM inouts WHERE inout_id = '" + safeDocId + "'")).ToString();
                 string project = "";
                 // A project id of -1 means no project, so the subject then shows only the

@@ -215,7 +215,7 @@ namespace Pritelor.Suite.Erp.Forms {
                 Pritelor.Next.Net.Mail mail = new Pritelor.Next.Net.Mail();
 
                 // The subject needs the warehouse code of the movement.
-                string _wrhsCode = DataHelper.QueryScalar("SELECT code FROM warehouses WHERE wrhs_id = inouts.wrhs_id AND inouts.inout_id = '" + EscapeSql(docId) +"'").ToString();
+                string _wrhsCode = DataHelper.QueryScalar("SELECT warehouses.code FROM warehouses, inouts WHERE warehouses.wrhs_id = inouts.wrhs_id AND inouts.inout_id = '" + EscapeSql(docId) +"'").ToString();
                 string _project_id = DataHelper.QueryScalar("SELECT project_id FROM inouts WHERE inout_id = '" + EscapeSql(docId) + "'").ToString();
                 string _project_name = "";
                 // "-1" means the movement has no project, so the project name is left out of the
@@ -267,7 +267,7 @@ namespace Pritelor.Suite.Erp.Forms {
             SqlHelper.ComboBox(this.cmbSchProductStatusID, "product_status", "prod_status_id", "name", null, "activated = '1'", "ORDER BY prod_status_id");
             SqlHelper.ComboBox(this.cmbSchProductConditionID, "product_condition_status", "prod_cond_status_id", "name", null, "activated = '1'", "ORDER BY prod_cond_status_id");
             SqlHelper.ComboBox(this.cmbSchTransportID, "transports", "trnprt_id", "name", null, "trnprt_id != '-1'", "ORDER BY name");
-            SqlHelper.ComboBox(this.cmbSchSalesAgent, "employees", "bpartner_id", "name", null, "employee_id = employee_type_relation.employee_id and employee_type_relation.employee_type_id = 1  and deleted != '1'", "ORDER BY name");
+            SqlHelper.ComboBox(this.cmbSchSalesAgent, "employees,employee_type_relation", "bpartner_id", "name", null, "employees.employee_id = employee_type_relation.employee_id and employee_type_relation.employee_type_id = 1  and deleted != '1'", "ORDER BY name");
             SqlHelper.ComboBox(this.cmbSchCustomer, "customers", "customer_id", "name", null, "deleted != '1'", "ORDER BY name");
 
 			SqlHelper.ComboBox(this.cmbDetTransportID, "transports", "trnprt_id", "name", null, "trnprt_id != '-1'", "ORDER BY name");
@@ -275,7 +275,7 @@ namespace Pritelor.Suite.Erp.Forms {
 			SqlHelper.ComboBox(this.cmbDetSourceWarehouseID, "warehouses", "wrhs_id", "name", null, "deleted != '1' AND wrhs_id IN (" + AppSession.UserAppPermissions.CsvAllowedWrhsView + ")", "ORDER BY name");
 			SqlHelper.ComboBox(this.cmbDetDestinatedWarehouseID, "warehouses", "wrhs_id", "name", null, "deleted != '1' AND wrhs_id IN (" + AppSession.UserAppPermissions.CsvAllowedWrhsOut + ")", "ORDER BY name");
 			SqlHelper.ComboBox(this.cmbDetStatus, "inout_status", "inout_status_id", "name", null, "type = '1'", "ORDER BY inout_status_id");
-            SqlHelper.ComboBox(this.cmbDetSalesAgent, "employees", "bpartner_id", "name", null, "employee_id = employee_type_relation.employee_id and employee_type_relation.employee_type_id = 1  and deleted != '1'", "ORDER BY name");
+            SqlHelper.ComboBox(this.cmbDetSalesAgent, "employees,employee_type_relation", "bpartner_id", "name", null, "employees.employee_id = employee_type_relation.employee_id and employee_type_relation.employee_type_id = 1  and deleted != '1'", "ORDER BY name");
             try {
                 // The session's default warehouse becomes the preselected source warehouse for the
                 // search.

@@ -441,7 +441,7 @@ namespace Pritelor.Suite.Erp.Forms
                 // OutMailDoc.config and sent.
                 outRep.PrintOutMailDoc(docId, name);
                 Pritelor.Next.Net.Mail email = new Pritelor.Next.Net.Mail();
-                string wrhs = (DataHelper.QueryScalar("SELECT code FROM warehouses WHERE wrhs_id = inouts.wrhs_id AND inouts.inout_id = '" + docId.Replace("'", "''") + "'")).ToString();
+                string wrhs = (DataHelper.QueryScalar("SELECT warehouses.code FROM warehouses, inouts WHERE warehouses.wrhs_id = inouts.wrhs_id AND inouts.inout_id = '" + docId.Replace("'", "''") + "'")).ToString();
                 string proj = (DataHelper.QueryScalar("SELECT project_id FROM inouts WHERE inout_id = '" + docId.Replace("'", "''") + "'")).ToString();
                 string projName = "";
                 // A project_id of "-1" means there is no project, so the subject carries the

@@ -1076,7 +1076,7 @@ namespace Pritelor.Suite.Erp.Forms
 		{
 			tabControlContent.Controls.Remove(tabPageNewNote);
 			tabControlContent.Controls.Remove(tabPageDetail);
-			SqlHelper.ComboBox(cmbStore, "employees", "employee_id", "name", null, "employee_id = employee_type_relation.employee_id and employee_type_relation.employee_type_id = 1  and deleted != '1'"  , "ORDER BY name");
+			SqlHelper.ComboBox(cmbStore, "employees,employee_type_relation", "employees.employee_id", "name", null, "employees.employee_id = employee_type_relation.employee_id and employee_type_relation.employee_type_id = 1  and deleted != '1'"  , "ORDER BY name");
 
 			AppSession = ParentForm.AppSession;
 			string _user_id = AppSession.UserId.ToString();

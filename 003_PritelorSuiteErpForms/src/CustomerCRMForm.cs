@@ -1204,7 +1204,7 @@ namespace Pritelor.Suite.Erp.Forms {
 			this.tabControlContent.Controls.Remove(this.tabPageNewNote);
 			this.tabControlContent.Controls.Remove(this.tabPageDetail);
 			// Fills cmbStore with employees. The stores call below fills the same combo again.
-			base.SqlHelper.ComboBox(this.cmbStore, "employees", "employee_id","name", null, "employee_id = employee_type_relation.employee_id and employee_type_relation.employee_type_id = 1  and deleted != '1'", "ORDER BY name");
+			base.SqlHelper.ComboBox(this.cmbStore, "employees,employee_type_relation", "employees.employee_id","name", null, "employees.employee_id = employee_type_relation.employee_id and employee_type_relation.employee_type_id = 1  and deleted != '1'", "ORDER BY name");
 			base.AppSession = base.ParentForm.AppSession;
 			string userId = base.AppSession.UserId.ToString();
 			

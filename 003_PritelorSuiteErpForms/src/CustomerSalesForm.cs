@@ -1076,7 +1076,7 @@ namespace Pritelor.Suite.Erp.Forms
 			// This fills cmbStore again, from employees of type 1 that are not deleted and ordered
 			// by name, so whichever of this and InitializeControls runs last decides the list, and
 			// the "-1" check in PrepareSearchParameters applies to that list.
-			SqlHelper.ComboBox( cmbStore, "employees", "employee_id", "name", null, "employee_id = employee_type_relation.employee_id and employee_type_relation.employee_type_id = 1  and deleted != '1'", "ORDER BY name");
+			SqlHelper.ComboBox( cmbStore, "employees,employee_type_relation", "employees.employee_id", "name", null, "employees.employee_id = employee_type_relation.employee_id and employee_type_relation.employee_type_id = 1  and deleted != '1'", "ORDER BY name");
 
 			// The session comes from the parent form, so the form must be opened with a parent
 			// that has one.

@@ -1989,7 +1989,7 @@ namespace Pritelor.Suite.Erp.Forms
 			SqlHelper.ComboBox( this.cmbSearchCustomerCity,
 				"cities", "city_id", "city_name", null, "state_id=1", "ORDER BY city_name" );
 			SqlHelper.ComboBox( this.cmbSearchSellerID,
-                    "employees", "employee_id", "name", null, "employee_id = employee_type_relation.employee_id and employee_type_relation.employee_type_id = 0  and deleted != '1'", "ORDER BY name" );
+                    "employees,employee_type_relation", "employees.employee_id", "name", null, "employees.employee_id = employee_type_relation.employee_id and employee_type_relation.employee_type_id = 0  and deleted != '1'", "ORDER BY name" );
 
             if (!Convert.ToBoolean(AppSession.EnvVariables["saleOrderIsCounter"].ToString()))
             {

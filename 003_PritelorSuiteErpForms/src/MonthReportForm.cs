@@ -976,7 +976,7 @@ namespace Pritelor.Suite.Erp.Forms
 
             // This refills cmbStore from employees of type 1 who are not deleted. The search then
             // uses the selected value as the store id.
-            this.SqlHelper.ComboBox(this.cmbStore, "employees", "employee_id", "name", null, "employee_id = employee_type_relation.employee_id and employee_type_relation.employee_type_id = 1  and deleted != '1'", "ORDER BY name");
+            this.SqlHelper.ComboBox(this.cmbStore, "employees,employee_type_relation", "employees.employee_id", "name", null, "employees.employee_id = employee_type_relation.employee_id and employee_type_relation.employee_type_id = 1  and deleted != '1'", "ORDER BY name");
             this.AppSession = ParentForm.AppSession;
             String userId = AppSession.UserId.ToString();
 		}

@@ -461,8 +461,8 @@ namespace Pritelor.Suite.Erp.Forms
 				this.cmbFilterStore.SelectedValue = -1;
 			}
 			this.SqlHelper.ComboBox(this.cmbCustomerType,"customer_type","customer_type_id","name",null,null,"ORDER BY customer_type_id");
-			this.SqlHelper.ComboBox(this.cmbSalesRepID,"employees","employee_id","name",null ,"employee_id = employee_type_relation.employee_id and employee_type_relation.employee_type_id = 1  and deleted != '1'","ORDER BY name");
-			this.SqlHelper.ComboBox(this.cmbSellerID,"employees","employee_id","name",null,"employee_id = employee_type_relation.employee_id and employee_type_relation.employee_type_id = 0  and deleted != '1'","ORDER BY name");
+			this.SqlHelper.ComboBox(this.cmbSalesRepID,"employees,employee_type_relation","employees.employee_id","name",null ,"employees.employee_id = employee_type_relation.employee_id and employee_type_relation.employee_type_id = 1  and deleted != '1'","ORDER BY name");
+			this.SqlHelper.ComboBox(this.cmbSellerID,"employees,employee_type_relation","employees.employee_id","name",null,"employees.employee_id = employee_type_relation.employee_id and employee_type_relation.employee_type_id = 0  and deleted != '1'","ORDER BY name");
 			this.SqlHelper.ComboBox(this.cmbCurrency,"currency","currency_id","code",null,"deleted != '1' AND activated = '1'","ORDER BY currency_id");
 			
 			// The date ranges get defaults, but every picker is left unchecked, so no date filter

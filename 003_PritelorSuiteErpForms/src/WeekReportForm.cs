@@ -998,7 +998,7 @@ namespace Pritelor.Suite.Erp.Forms {
             // This fills cmbStore from the employees table and replaces the list loaded from
             // stores in InitializeControls if that ran first. The values then compared against
             // "-1" are employee ids.
-            this.SqlHelper.ComboBox(this.cmbStore, "employees", "employee_id", "name", null, "employee_id = employee_type_relation.employee_id and employee_type_relation.employee_type_id = 1  and deleted != '1'", "ORDER BY name");
+            this.SqlHelper.ComboBox(this.cmbStore, "employees,employee_type_relation", "employees.employee_id", "name", null, "employees.employee_id = employee_type_relation.employee_id and employee_type_relation.employee_type_id = 1  and deleted != '1'", "ORDER BY name");
             // AppSession is taken from the parent form, so this form must be opened with a
             // ParentForm that has a session.
             this.AppSession = this.ParentForm.AppSession;

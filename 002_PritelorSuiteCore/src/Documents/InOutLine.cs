@@ -640,15 +640,15 @@ namespace Pritelor.Suite.Core.Documents
 				string sql = "SELECT inoutln_id,inouts.wrhs_id as wrhs_id,inouts.wrhs_to_id as wrhs_to_id,";
 				sql += "inouts.bpartner_id as bpartner_id,inouts.prom_recep_date as prom_recep_date,";
 				sql += "inouts.updated as departure_date,inouts.trnprt_id,inouts.trnprt_doc_num,inouts.inout_type,";
-				sql += "product_id,qty_delivered,loctn_id,prod_status_id,condition_id,line_index,unitary_cost,box_code,";
-				sql += "currency_id,serial_id,expiration_date,inout_lines.created_by,inout_lines.updated_by,import_doc_code,import_duty_code ";
-				sql += "FROM inout_lines,inouts ";
+				sql += "inout_lines.product_id,qty_delivered,inout_lines.loctn_id,inout_lines.prod_status_id,inout_lines.condition_id,line_index,inout_lines.unitary_cost,inout_lines.box_code,";
+				sql += "inout_lines.currency_id,inout_lines.serial_id,inout_lines.expiration_date,inout_lines.created_by,inout_lines.updated_by,inout_lines.import_doc_code,inout_lines.import_duty_code ";
+				sql += "FROM inout_lines,inouts" + (extraParams != null && extraParams.Contains("importDocCodes") ? ",stock_lines " : " ");
 				sql += "WHERE inout_lines.inout_id = inouts.inout_id AND inout_lines.activated = '0' AND inout_lines.status = '" + statusId + "' ";
 				sql += "AND inout_lines.inout_id = '" + inoutId + "' ";
 				if(extraParams != null && extraParams.Contains("importDocCodes"))
 				{
 					sql += "AND stock_lines.import_doc_code notnull AND stock_lines.wrhs_id = inouts.wrhs_id ";
-					sql += "AND stock_lines.product_id = product_id ";
+					sql += "AND stock_lines.product_id = inout_lines.product_id ";
 					sql += "AND stock_lines.import_doc_code IN (" + extraParams["importDocCodes"].ToString() + ") ";
 				}
 				sql += "ORDER BY qty_delivered ASC";

@@ -395,12 +395,13 @@ namespace Pritelor.Suite.Core.General
                 if (quantity > 0.0)
 				{
                     double quantityToRemove = quantity;
-					string query="",queryWhere="";
+					string query="",queryWhere="",queryFrom="";
 					int stockManageId=GetStockManage(productId.ToString());
                     
                     if (serialNumber != null && serialNumber != "")
                     {
-                        queryWhere = queryWhere + " AND serial_id = serial_numbers.serial_id AND serial_numbers.serial_number = '" + EscapeSql(serialNumber) + "'";
+                        queryFrom = ",serial_numbers";
+                        queryWhere = queryWhere + " AND stock_lines.serial_id = serial_numbers.serial_id AND serial_numbers.serial_number = '" + EscapeSql(serialNumber) + "'";
 
                     }
                     if (unitaryCost >= 0)
@@ -428,7 +429,7 @@ namespace Pritelor.Suite.Core.General
                     {
                         queryWhere = queryWhere + "AND import_doc_code = '" + EscapeSql(importDocCodes) + "'";
                     }
-                    query = "SELECT * FROM stock_lines WHERE wrhs_id = " + wrhsId + " AND product_id = '" + productId + "' ";
+                    query = "SELECT stock_lines.* FROM stock_lines" + queryFrom + " WHERE wrhs_id = " + wrhsId + " AND stock_lines.product_id = '" + productId + "' ";
 					query = query + "AND condition_id = '" + conditionId + "' AND prod_status_id = '" + prodStatusId + "' " +queryWhere;
                     if (stockManageId == 3)
                         query = query + " ORDER BY created,expiration_date,incoming_date,serial_id,quantity DESC,unitary_cost DESC";

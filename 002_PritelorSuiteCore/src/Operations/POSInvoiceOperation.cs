@@ -156,7 +156,7 @@ namespace Pritelor.Suite.Core.Operations {
         public bool UpdateSOInvoicesTotals(string soId) {
             // Finds every invoice whose invoice_doc_code equals the order's code; totals are then
             // recomputed one invoice at a time.
-            string query = "SELECT sale_invoice_id FROM sale_invoices WHERE invoice_doc_code = sale_orders.code AND sale_orders.sale_order_id = '" + EscapeSql(soId) + "'";
+            string query = "SELECT sale_invoice_id FROM sale_invoices, sale_orders WHERE invoice_doc_code = sale_orders.code AND sale_orders.sale_order_id = '" + EscapeSql(soId) + "'";
 
             DataHelper.Query(query);
             // Walks a copy, not DataHelper.DataTable itself, so commands run through the same
@@ -186,14 +186,14 @@ namespace Pritelor.Suite.Core.Operations {
         /// </summary>
         public bool DeleteStockFromSOInvoice(string soId) {
             try {
-                string query = "SELECT DISTINCT wrhs_id FROM sale_invoices WHERE invoice_doc_code = sale_orders.code AND sale_orders.sale_order_id = '" + EscapeSql(soId) + "'";
+                string query = "SELECT DISTINCT sale_invoices.wrhs_id FROM sale_invoices, sale_orders WHERE invoice_doc_code = sale_orders.code AND sale_orders.sale_order_id = '" + EscapeSql(soId) + "'";
                 // All stock lines are matched in this single warehouse, read from the order's
                 // invoices.
                 string wrhsId = DataHelper.QueryScalar(query).ToString();
 
                 // For each invoiced line, in_port_id and import_doc_code are what pick the stock
                 // lot it came from.
-                query = "SELECT product_id,qty_invoiced,in_port_id,import_doc_code FROM sale_invoice_lines WHERE sale_invoice_id = sale_invoices.sale_invoice_id AND sale_invoices.invoice_doc_code = sale_orders.code AND sale_orders.sale_order_id = '" + EscapeSql(soId) + "'";
+                query = "SELECT product_id,qty_invoiced,in_port_id,import_doc_code FROM sale_invoice_lines, sale_invoices, sale_orders WHERE sale_invoice_lines.sale_invoice_id = sale_invoices.sale_invoice_id AND sale_invoices.invoice_doc_code = sale_orders.code AND sale_orders.sale_order_id = '" + EscapeSql(soId) + "'";
 
                 DataHelper.Query(query);
                 DataTable dt = DataHelper.DataTable.Copy();

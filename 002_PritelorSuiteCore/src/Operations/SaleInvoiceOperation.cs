@@ -363,11 +363,11 @@ namespace Pritelor.Suite.Core.Operations
 			try
 			{
 				string query;
-				query = "SELECT DISTINCT wrhs_id FROM sale_invoices WHERE invoice_doc_code = sale_orders.code AND sale_orders.sale_order_id = '"+EscapeSql(soId)+"'" ;
+				query = "SELECT DISTINCT sale_invoices.wrhs_id FROM sale_invoices, sale_orders WHERE invoice_doc_code = sale_orders.code AND sale_orders.sale_order_id = '"+EscapeSql(soId)+"'" ;
 				string wrhsId = DataHelper.QueryScalar(query).ToString();
 
-                query = "SELECT product_id,qty_invoiced,in_port_id,import_doc_code FROM sale_invoice_lines WHERE ";
-				query += "sale_invoice_id = sale_invoices.sale_invoice_id AND sale_invoices.invoice_doc_code = sale_orders.code ";
+                query = "SELECT product_id,qty_invoiced,in_port_id,import_doc_code FROM sale_invoice_lines, sale_invoices, sale_orders WHERE ";
+				query += "sale_invoice_lines.sale_invoice_id = sale_invoices.sale_invoice_id AND sale_invoices.invoice_doc_code = sale_orders.code ";
 				query += "AND sale_orders.sale_order_id = '"+EscapeSql(soId)+"'" ;
 				DataHelper.Query(query);
 				// The table is copied because every later DataHelper query replaces

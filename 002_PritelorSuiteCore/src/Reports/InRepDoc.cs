@@ -59,7 +59,7 @@ namespace Pritelor.Suite.Core.Reports
 				//Transferencia
 
 				source_name = this.DataHelper.QueryScalar
-					("SELECT name FROM warehouses WHERE wrhs_id = inouts.wrhs_from_id AND inouts.inout_id = '" + EscapeSql(InId) + "'").ToString();
+					("SELECT name FROM warehouses, inouts WHERE warehouses.wrhs_id = inouts.wrhs_from_id AND inouts.inout_id = '" + EscapeSql(InId) + "'").ToString();
 			}
 			// Types 1 and 2 get the transfer caption. Convert.ToInt32 throws if the inout row is
 			// missing, since QueryScalar then yields null.
@@ -329,7 +329,7 @@ namespace Pritelor.Suite.Core.Reports
 			{
 				//Transferencia
 				source_name = this.DataHelper.QueryScalar
-					("SELECT name FROM warehouses WHERE wrhs_id = inouts.wrhs_from_id AND inouts.inout_id = '" + EscapeSql(InId) + "'").ToString();
+					("SELECT name FROM warehouses, inouts WHERE warehouses.wrhs_id = inouts.wrhs_from_id AND inouts.inout_id = '" + EscapeSql(InId) + "'").ToString();
 			}
 
 			scalar = this.DataHelper.QueryScalar("SELECT inout_type FROM inouts WHERE inout_id = '" + EscapeSql(InId) + "'");

@@ -47,7 +47,7 @@ namespace Pritelor.Suite.Core.Reports
 			{
 				// The warehouse lookup runs only when the document has no business partner; if no
 				// row is found, destinationName stays "".
-				DataHelper.Query("SELECT name FROM warehouses WHERE wrhs_id = inouts.wrhs_to_id AND inouts.inout_id = '" + EscapeSql(OutId) + "'");
+				DataHelper.Query("SELECT name FROM warehouses, inouts WHERE warehouses.wrhs_id = inouts.wrhs_to_id AND inouts.inout_id = '" + EscapeSql(OutId) + "'");
 				if (DataHelper.Next())
 				{
 					destinationName = DataHelper.FieldValue("name").ToString();
@@ -283,7 +283,7 @@ namespace Pritelor.Suite.Core.Reports
                 }
                 else
                 {
-                    DataHelper.Query("SELECT name FROM warehouses WHERE wrhs_id = inouts.wrhs_to_id AND inouts.inout_id = '" + EscapeSql(OutId) + "'");
+                    DataHelper.Query("SELECT name FROM warehouses, inouts WHERE warehouses.wrhs_id = inouts.wrhs_to_id AND inouts.inout_id = '" + EscapeSql(OutId) + "'");
                     if (DataHelper.Next())
                     {
                         destinationName = DataHelper.FieldValue("name").ToString();
@@ -472,7 +472,7 @@ namespace Pritelor.Suite.Core.Reports
 			}
 			else
 			{
-                destinationName = DataHelper.QueryScalar("SELECT name FROM warehouses WHERE wrhs_id = inouts.wrhs_to_id AND inouts.inout_id = '" + EscapeSql(OutId) + "'").ToString();
+                destinationName = DataHelper.QueryScalar("SELECT name FROM warehouses, inouts WHERE warehouses.wrhs_id = inouts.wrhs_to_id AND inouts.inout_id = '" + EscapeSql(OutId) + "'").ToString();
             }
 
 			//get certain data to print before header line leters
