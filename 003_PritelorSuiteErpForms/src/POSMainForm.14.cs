@@ -473,6 +473,8 @@ namespace Pritelor.Suite.Erp.Forms
 		/// </summary>
 		private void AssignSerialNumber(string productCode, int serialId, string serialNumber, Hashtable hashtable)
 		{
+			// The basket holds the code without dashes (AddProduct).
+			productCode = productCode.Replace("-", "");
 			int i = -1;
 			BasketLine bl;
 			foreach (BasketLine basketLine in pos.Basket)

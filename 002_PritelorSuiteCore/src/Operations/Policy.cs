@@ -1103,14 +1103,14 @@ namespace Pritelor.Suite.Core.Operations
                     hsParams.Add("@status@", this.Status.Id.ToString(), "False");
                     hsParams.Add("@number@", this.Id.ToString(), "False");
                     hsParams.Add("@description@", description.ToString(), "True");
-                    hsParams.Add("@journal_date@", this.Date.ToString(), "True");
+                    hsParams.Add("@journal_date@", this.Date.ToString("yyyy/MM/dd HH:mm:ss"), "True");
                     hsParams.Add("@total_debit@", this.TotalIn.ToString(), "False");
                     hsParams.Add("@total_credit@", this.TotalOut.ToString(), "False");
-                    hsParams.Add("@updated@", this.Updated.ToString(), "True");
+                    hsParams.Add("@updated@", this.Updated.ToString("yyyy/MM/dd HH:mm:ss"), "True");
                     hsParams.Add("@parent_journal_id@", "0", "False");
                     hsParams.Add("@document_id@", this.DocumentId, "False");
                     hsParams.Add("@document_description@", this.DocumentDescription.ToString(), "True");
-                    hsParams.Add("@document_date@", this.DocumentDate.ToString(), "True");
+                    hsParams.Add("@document_date@", this.DocumentDate.ToString("yyyy/MM/dd HH:mm:ss"), "True");
                     hsParams.Add("@screen_name@", this.DocumentScreen.ToString(), "True");
                     hsParams.Add("@document_dll@", this.DocumentDll, "True");
 

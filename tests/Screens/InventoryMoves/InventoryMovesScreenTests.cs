@@ -34,6 +34,13 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
         }
 
         [Fact]
+        public void ExitOfASerialTakesTheStockLineOfThatSerialAndPrintsItsDestination()
+        {
+            string failure = ProgramDomain.Create<Probe>().SerialExit();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void ExitOfMoreThanTheStockIsRefused()
         {
             string failure = ProgramDomain.Create<Probe>().Exit(100000, false);
@@ -111,6 +118,45 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                     Assert.True((taken ? before - qty : before) == Stock(db, 1, "CMP-001"), joined);
                     if (!taken)
                         Assert.Contains("no corresponde con la que hay disponible", joined);
+                    screen.Close();
+                });
+            }
+
+            /// <summary>
+            /// An exit to production of one phone (PV-003) from warehouse 1 to warehouse 2, its line given the
+            /// serial IMEI-358002 as the serials' dialog gives it: that serial's stock line is taken, the other
+            /// serials stay; the exit printed names the warehouse it goes to.
+            /// </summary>
+            public string SerialExit()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    ArrayList messages = AnswerMessages();
+                    string serial = Scalar(db, "SELECT serial_id FROM serial_numbers WHERE serial_number = 'IMEI-358002'");
+                    string others = Scalar(db, "SELECT sum(quantity) FROM stock_lines WHERE product_id = 5803 AND serial_id <> " + serial);
+                    Unprint("OutRepDoc.html");
+                    Form screen = Open(Parent(), "AdvOutStdForm");
+                    Call(screen, "buttonAdd_Click");
+                    Select(screen, "cmbAdmnType", 3);
+                    Select(screen, "cmbAdmnSourceWarehouseID", 1);
+                    Select(screen, "cmbAdmnDestinatedWarehouseID", 2);
+                    Call(screen, "btnAdmnAddLine_Click");
+                    Text(screen, "mskTxtAdmnProductCode", "PV-003");
+                    Call(screen, "mskTxtAdmnProductCode_Leave");
+                    Select(screen, "cmbAdmnLocationID", -2);
+                    Select(screen, "cmbAdmnCurrencyID", 1);
+                    Text(screen, "mskTxtAdmnQtyDelivered", "1");
+                    Text(screen, "mskTxtAdmnUnitaryCost", "1500");
+                    Call(screen, "btnAdmnSaveLine_Click");
+                    DataTable lines = (DataTable)ProgramRun.Field(screen, "DataTableLines");
+                    Assert.True(1 == lines.Rows.Count, string.Join(" | ", messages.ToArray()));
+                    Assert.True((bool)Call(screen, "AddSerialLine", lines.Rows[0]["inoutln_id"].ToString(), serial));
+                    Call(screen, "btnAdmnSave_Click");
+                    string joined = string.Join(" | ", messages.ToArray());
+                    Assert.True("0" == Scalar(db, "SELECT quantity::int FROM stock_lines WHERE serial_id = " + serial), joined);
+                    Assert.Equal(others, Scalar(db, "SELECT sum(quantity) FROM stock_lines WHERE product_id = 5803 AND serial_id <> " + serial));
+                    Assert.Contains("<td>Destino:</td><td>Sucursal</td>", Printed("OutRepDoc.html"));
                     screen.Close();
                 });
             }

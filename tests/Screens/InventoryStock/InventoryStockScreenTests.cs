@@ -27,6 +27,13 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
         }
 
         [Fact]
+        public void QuantityAdjustmentOfASerialReadsAndTakesTheStockLineOfThatSerial()
+        {
+            string failure = ProgramDomain.Create<Probe>().SerialAdjustment();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void CountOfLessThanTheStockTakesTheDifferenceOut()
         {
             string failure = ProgramDomain.Create<Probe>().Count();
@@ -229,6 +236,44 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                 Text(screen, "mskTxtAdmnFinalQuantity", final);
                 Call(screen, "btnAdmnSaveAndExecute_Click");
                 screen.Close();
+            }
+
+            /// <summary>
+            /// A quantity adjustment of the phone IMEI-358001 (PV-003, place ENTRADAS of warehouse 1) to 0: the
+            /// screen reads the one piece of that serial (not the three phones), and executed it takes that
+            /// serial's stock line; the other serials stay.
+            /// </summary>
+            public string SerialAdjustment()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    ArrayList messages = AnswerMessages();
+                    string serial = Scalar(db, "SELECT serial_id FROM serial_numbers WHERE serial_number = 'IMEI-358001'");
+                    string others = Scalar(db, "SELECT sum(quantity) FROM stock_lines WHERE product_id = 5803 AND serial_id <> " + serial);
+                    Form screen = Open(Parent(), "AdjustmentStdForm");
+                    Call(screen, "buttonAdd_Click");
+                    Select(screen, "cmbAdmnType", 0);
+                    Call(screen, "cmbAdmnType_SelectedIndexChanged");
+                    Select(screen, "cmbAdmnMotiveID", 1);
+                    Select(screen, "cmbAdmnWarehouseID", 1);
+                    Call(screen, "cmbAdmnWarehouseID_SelectedIndexChanged");
+                    Text(screen, "mskTxtAdmnProductCode", "PV-003");
+                    Call(screen, "mskTxtAdmnProductCode_Leave");
+                    Select(screen, "cmbAdmnConditionID", 0);
+                    Select(screen, "cmbAdmnProductStatusID", 0);
+                    Select(screen, "cmbAdmnLocationID", -2);
+                    Text(screen, "mskTxtAdmnUnitaryCost", "1500");
+                    Select(screen, "cmbAdmnCurrencyID", 1);
+                    Text(screen, "mskTxtAdmnSerialNumber", "IMEI-358001");
+                    Call(screen, "GetAvailableStock");
+                    Assert.Equal("1", Convert.ToDecimal(((Control)ProgramRun.Field(screen, "mskTxtAdmnQuantityAvailable")).Text).ToString("0.##"));
+                    Text(screen, "mskTxtAdmnFinalQuantity", "0");
+                    Call(screen, "btnAdmnSaveAndExecute_Click");
+                    Assert.True("0" == Scalar(db, "SELECT quantity::int FROM stock_lines WHERE serial_id = " + serial), string.Join(" | ", messages.ToArray()));
+                    Assert.Equal(others, Scalar(db, "SELECT sum(quantity) FROM stock_lines WHERE product_id = 5803 AND serial_id <> " + serial));
+                    screen.Close();
+                });
             }
 
             /// <summary>

@@ -145,8 +145,14 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         ArrayList texts = Screens.Answer("OK");
                         Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.CustomerSearchForm");
                         Set(screen, "mskTxtSearchCustomerName", "Cliente " + code);
-                        // The sellers' list holds only "Seleccione" (its query names employee_type_relation outside its FROM).
-                        ((ComboBox)ProgramRun.Field(screen, "cmbSearchSellerID")).SelectedIndex = 0;
+                        // The sellers' list holds the employees that sell (kind 0) and starts on the user's own;
+                        // "Seleccione" searches the customers of every seller.
+                        ComboBox sellers = (ComboBox)ProgramRun.Field(screen, "cmbSearchSellerID");
+                        Assert.Equal(1 + Convert.ToInt32(db.QueryScalar("SELECT count(*) FROM employees e JOIN employee_type_relation r ON r.employee_id = e.employee_id "
+                            + "WHERE r.employee_type_id = 0 AND e.deleted <> 1")), sellers.Items.Count);
+                        Assert.Equal(Convert.ToString(db.QueryScalar("SELECT e.employee_id FROM employees e JOIN users u ON u.bpartner_id = e.bpartner_id WHERE u.login_name = 'admin'")),
+                            Convert.ToString(sellers.SelectedValue));
+                        sellers.SelectedIndex = 0;
                         Screens.Call(screen, "buttonSearch_Click");
                         DataTable found = ProgramRun.Table(ProgramRun.Field(screen, "dataGridResult"));
                         Assert.Single(found.Rows);

@@ -33,6 +33,9 @@ namespace Pritelor.Suite.Tests.Screens.Pos
         public void ASaleByCodePaidInCashGivesChangeTakesTheStockAndPrintsTheTicket() { Check(p => p.CashSale()); }
 
         [Fact]
+        public void ASerialProductSoldRecordsTheSerialTickedOnItsLineAndTakesThatSerialsStockLine() { Check(p => p.SerialSale()); }
+
+        [Fact]
         public void AnEmptySaleAndAPaymentBelowTheTotalAreRefused() { Check(p => p.Refusals()); }
 
         [Fact]
@@ -326,6 +329,34 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                     Assert.Contains("Total", printed);
                     Assert.Contains("56.80", printed);
                     Assert.Contains("CINCUENTA Y SEIS PESOS 80/100 M.N.", printed);
+                });
+            }
+
+            /// <summary>
+            /// The phone (PV-003, a code with a dash) read and the second of its serials ticked in the serials'
+            /// dialog: the sale's line records that serial, whose stock line is taken; the others stay.
+            /// </summary>
+            public string SerialSale()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    decimal serial = Scalar(db, "SELECT serial_id FROM serial_numbers WHERE serial_number = 'IMEI-358002'");
+                    decimal others = Scalar(db, "SELECT sum(quantity) FROM stock_lines WHERE product_id = 5803 AND serial_id <> " + serial);
+                    dialogs.On("POSSerialNumberForm", delegate(Form form)
+                    {
+                        System.Data.DataTable serials = (System.Data.DataTable)Field(form, "dataTable");
+                        int row = serials.Rows.IndexOf(serials.Select("serial_id = " + serial)[0]);
+                        serials.Rows[row]["selected"] = "1";
+                        System.Windows.Forms.DataGrid grid = (System.Windows.Forms.DataGrid)Field(form, "dataGridResult");
+                        IntPtr handle = grid.Handle; // a grid takes its current row once it has its window
+                        grid.CurrentRowIndex = row;
+                        Call(form, "buttonApply_Click");
+                    });
+                    int order = Sale(db, "3000", "PV-003");
+                    Assert.Equal(serial, Scalar(db, "SELECT serial_id FROM order_lines WHERE order_id = " + order));
+                    Assert.Equal(0m, Scalar(db, "SELECT quantity FROM stock_lines WHERE serial_id = " + serial));
+                    Assert.Equal(others, Scalar(db, "SELECT sum(quantity) FROM stock_lines WHERE product_id = 5803 AND serial_id <> " + serial));
                 });
             }
 
