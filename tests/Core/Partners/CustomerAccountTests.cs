@@ -203,7 +203,7 @@ namespace Pritelor.Suite.Tests.Core.Partners
                     Assert.Equal(1, db.Helper.DataTable.Rows.Count);
                     DataRow row = db.Helper.DataTable.Rows[0];
                     Assert.Equal(customerId, row["customer_id"].ToString());
-                    Assert.Equal("Nombre", ((System.Collections.ArrayList)db.Helper.ColumnHashTable["name"])[0]);
+                    Assert.Equal("Nombre", ((System.Collections.ArrayList)db.Helper.ColumnHashTable["customer_name"])[0]);
 
                     int bpartnerId = operation.GetBpartnerIDByCustomerID(Convert.ToInt32(customerId));
                     Assert.Equal(row["bpartner_id"].ToString(), bpartnerId.ToString());

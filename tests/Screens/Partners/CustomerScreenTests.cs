@@ -17,21 +17,21 @@ namespace Pritelor.Suite.Tests.Screens.Partners
     public class CustomerScreenTests
     {
         [Fact]
-        public void ACustomerIsAddedFoundAndEditedAndOneWithoutNameRefused()
+        public void ACustomerIsAddedWithItsAccountFoundAndEditedAndOneWithoutNameRefused()
         {
             string failure = ProgramDomain.Create<Probe>().Customer();
             Assert.True(failure == "", failure);
         }
 
         [Fact]
-        public void TheCustomersSearchFindsACustomerByName()
+        public void TheCustomersSearchFindsACustomerByNameAndHandsItToItsOpener()
         {
             string failure = ProgramDomain.Create<Probe>().CustomerSearch();
             Assert.True(failure == "", failure);
         }
 
         [Fact]
-        public void TheFollowUpKeepsTheCustomersNotes()
+        public void TheFollowUpTotalsTheCustomersSalesAndKeepsItsNotes()
         {
             string failure = ProgramDomain.Create<Probe>().Notes();
             Assert.True(failure == "", failure);
@@ -116,6 +116,15 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         string partner = Convert.ToString(db.QueryScalar("SELECT bpartner_id FROM customers WHERE name = '" + name + "' AND store_id = 1"));
                         Assert.Equal("(81)83445566", db.QueryScalar("SELECT phones FROM business_partners WHERE bpartner_id = " + partner));
                         Assert.Equal("980", Convert.ToString(db.QueryScalar("SELECT city_id FROM bpartner_addresses WHERE address1 = 'Av Juarez 45' AND bpartner_id = " + partner)));
+                        // The new customer has its account, through which the follow-up finds it
+                        string customer = Convert.ToString(db.QueryScalar("SELECT customer_id FROM customers WHERE bpartner_id = " + partner));
+                        Assert.Equal(1L, Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM customer_accounts WHERE credit_limit = 0 AND balance = 0 AND customer_id = " + customer)));
+                        Form followUp = Screens.Open("Pritelor.Suite.Erp.Forms.CustomerCRMForm");
+                        Set(followUp, "mskTxtSchCustomerID", customer);
+                        Screens.Call(followUp, "mskTxtSchCustomerID_Leave");
+                        Assert.DoesNotContain("El cliente no existe", texts.ToArray());
+                        Assert.Equal(name.ToUpper(), ((Control)ProgramRun.Field(followUp, "mskTxtCustomerName")).Text);
+                        followUp.Close();
 
                         Set(screen, "mskTxtSearchCustomerName", name);
                         Screens.Call(screen, "buttonSearch_Click");
@@ -151,6 +160,13 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         DataTable found = ProgramRun.Table(ProgramRun.Field(screen, "dataGridResult"));
                         Assert.Single(found.Rows);
                         Assert.Equal(code, found.Rows[0]["code"]);
+                        // Aceptar hands the customer to the screen that asked for it (the point of sale's Ctrl+L)
+                        System.Collections.Hashtable asked = ((global::Pritelor.Suite.Forms.SuiteForm)screen).ParentForm.Variables;
+                        asked["customer_id"] = 0;
+                        asked["customer_name"] = "";
+                        Screens.Call(screen, "buttonApply_Click");
+                        Assert.Equal(found.Rows[0]["customer_id"].ToString(), asked["customer_id"].ToString());
+                        Assert.Equal("Cliente " + code, asked["customer_name"]);
                     }
                     finally
                     {
@@ -168,6 +184,10 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                     string customer = Convert.ToString(db.QueryScalar("SELECT customer_id FROM customers WHERE code = '" + code + "'"));
                     Assert.True(db.Update("INSERT INTO bpartner_fingerprints (bpartner_id, customer_id, created) SELECT bpartner_id, customer_id, CURRENT_TIMESTAMP FROM customers WHERE customer_id = " + customer), db.exception.Message);
                     Sale(db, customer, 2, 50);
+                    // Another customer's sale, which is not this customer's
+                    string other = Screens.Account(db, 0m);
+                    string otherCustomer = Convert.ToString(db.QueryScalar("SELECT customer_id FROM customers WHERE code = '" + other + "'"));
+                    Sale(db, otherCustomer, 1, 30);
                     try
                     {
                         ArrayList texts = Screens.Answer("OK");
@@ -176,6 +196,9 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         Screens.Call(screen, "mskTxtSchCustomerID_Leave");
                         Assert.True(texts.Count == 0, string.Join(" | ", (string[])texts.ToArray(typeof(string))));
                         Assert.Single(ProgramRun.Table(ProgramRun.Field(screen, "dataGridResult")).Rows);
+                        // The totals are the customer's: one customer, one order of 50
+                        DataRow totals = ProgramRun.Table(ProgramRun.Field(screen, "dgdAdmnTotals")).Rows[0];
+                        Assert.Equal("1 1 50", Convert.ToInt64(totals["customers"]) + " " + Convert.ToInt64(totals["orders"]) + " " + Convert.ToDecimal(totals["total"]).ToString("0"));
                         Set(screen, "txtComments", "Prefiere entrega a domicilio");
                         screen.Close();
                         Assert.Equal("Prefiere entrega a domicilio", db.QueryScalar("SELECT comments FROM bpartner_fingerprints WHERE customer_id = " + customer));
@@ -190,6 +213,8 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         Forget(db, customer);
                         db.Update("DELETE FROM bpartner_fingerprints WHERE customer_id = " + customer);
                         Screens.Remove(db, "code = '" + code + "'");
+                        Forget(db, otherCustomer);
+                        Screens.Remove(db, "code = '" + other + "'");
                     }
                 });
             }

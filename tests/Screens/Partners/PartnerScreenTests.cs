@@ -68,6 +68,8 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         Assert.True(partner != "", "not saved: " + string.Join(" | ", (string[])texts.ToArray(typeof(string))));
                         Assert.Equal("Av. México 120", db.QueryScalar("SELECT address1 FROM bpartner_addresses WHERE bpartner_id = " + partner));
                         Assert.Equal(name, db.QueryScalar("SELECT name FROM customers WHERE bpartner_id = " + partner));
+                        // One account: the one the screen opens takes the place of the one the customer's insert opened
+                        Assert.Equal(1L, Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM customer_accounts WHERE customer_id IN (SELECT customer_id FROM customers WHERE bpartner_id = " + partner + ")")));
 
                         ((Control)ProgramRun.Field(screen, "mskTxtBFName")).Text = name;
                         Screens.Call(screen, "buttonSearch_Click");
