@@ -47,10 +47,10 @@ CREATE TABLE IF NOT EXISTS dispatch_order_lines (dispatch_order_line_id integer 
 -- The number printed on each sale's ticket
 CREATE SEQUENCE IF NOT EXISTS sq_order_number;
 
--- Discount codes read at the point of sale (D command), each used once
+-- Discount codes read at the point of sale (D command) with the percent each takes off, each used once
 CREATE SEQUENCE IF NOT EXISTS sq_discount_codes;
 CREATE TABLE IF NOT EXISTS discount_codes (discount_code_id integer PRIMARY KEY DEFAULT nextval('sq_discount_codes'),
-  discount_code varchar, used varchar DEFAULT '0', date_used timestamp, created timestamp DEFAULT CURRENT_TIMESTAMP);
+  discount_code varchar, discount_pct numeric, used varchar DEFAULT '0', date_used timestamp, created timestamp DEFAULT CURRENT_TIMESTAMP);
 
 -- Statuses and kinds of the points of sale
 CREATE TABLE IF NOT EXISTS pos_status (pos_status_id integer PRIMARY KEY, name varchar);

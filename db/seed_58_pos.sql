@@ -94,10 +94,10 @@ INSERT INTO customer_accounts (customer_account_id, customer_id, code, name, typ
 INSERT INTO employee_type_relation (employee_id, employee_type_id, created)
   SELECT 1, 0, CURRENT_TIMESTAMP WHERE NOT EXISTS (SELECT 1 FROM employee_type_relation WHERE employee_id = 1 AND employee_type_id = 0);
 
--- Lines waiting to be dispatched at point of sale 1, and a discount code
+-- Lines waiting to be dispatched at point of sale 1, and a discount code of 15%
 INSERT INTO dispatch_order_lines (dispatch_order_line_id, pos_id, code, name, qty, isweightable, processed) VALUES
   (5801, 1, 'PV-002', 'Queso fresco kg', 1.5, 1, 0), (5802, 1, 'PV-005', 'Pan dulce', 6, 0, 0) ON CONFLICT DO NOTHING;
-INSERT INTO discount_codes (discount_code_id, discount_code, used) VALUES (5801, '1015', '0') ON CONFLICT DO NOTHING;
+INSERT INTO discount_codes (discount_code_id, discount_code, discount_pct, used) VALUES (5801, '1015', 15, '0') ON CONFLICT DO NOTHING;
 
 -- The ticket of store 1: three lines of heading, then each amount printed (rows 9 to 18)
 INSERT INTO ticket (ticket_id, row_id, store_id, name, description, activated, deleted)

@@ -33,6 +33,9 @@ namespace Pritelor.Suite.Tests.Screens.Pos
         public void ASaleByCodePaidInCashGivesChangeTakesTheStockAndPrintsTheTicket() { Check(p => p.CashSale()); }
 
         [Fact]
+        public void ADiscountCodeTakesItsPercentOffTheSaleOnce() { Check(p => p.DiscountCode()); }
+
+        [Fact]
         public void AnEmptySaleAndAPaymentBelowTheTotalAreRefused() { Check(p => p.Refusals()); }
 
         [Fact]
@@ -326,6 +329,36 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                     Assert.Contains("Total", printed);
                     Assert.Contains("56.80", printed);
                     Assert.Contains("CINCUENTA Y SEIS PESOS 80/100 M.N.", printed);
+                });
+            }
+
+            public string DiscountCode()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    try
+                    {
+                        // The seed's code 1015 takes 15 % off the coffee's 29.00
+                        Form screen = Open("POSMainForm");
+                        Read(screen, "PV-001", "D*1015");
+                        Pay(screen, 1, "30", "");
+                        Call(screen, "butProcessOrder_Click");
+                        screen.Dispose();
+                        int order = (int)Scalar(db, "SELECT max(order_id) FROM orders");
+                        Assert.Equal(24.60m, Scalar(db, "SELECT grand_total FROM orders WHERE order_id = " + order));
+                        Assert.Equal("1", db.QueryScalar("SELECT used FROM discount_codes WHERE discount_code = '1015'"));
+
+                        // Used once, it is no longer valid
+                        screen = Open("POSMainForm");
+                        Read(screen, "PV-001", "D*1015");
+                        Assert.True(dialogs.Saw("Introducir código de descuento válido"), string.Join(" | ", dialogs.Texts()));
+                        screen.Dispose();
+                    }
+                    finally
+                    {
+                        db.Update("UPDATE discount_codes SET used = '0', date_used = NULL WHERE discount_code = '1015'");
+                    }
                 });
             }
 
