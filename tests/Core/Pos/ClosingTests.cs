@@ -63,6 +63,9 @@ namespace Pritelor.Suite.Tests.Core.Pos
                     // One unit paid in cash; two paid by card with a tip of 20 and a cancelled line that counts for nothing.
                     Sale(helper, pos, productId, pos + "-A-" + code, 1, null, 1, 0m);
                     Sale(helper, pos, productId, pos + "-B-" + code, 2, "9", card, 20m);
+                    // A third, of two units paid in cash, cancelled (order status 0): it counts for nothing but its folio.
+                    Sale(helper, pos, productId, pos + "-C-" + code, 2, null, 1, 0m);
+                    PosData.Run(helper, "update orders set status = 0 where local_code = '" + pos + "-C-" + code + "'");
 
                     // Petty cash (PettyCashForm): 100 in, 50 out of which 10 came back as change.
                     PettyCash petty = new PettyCash();
@@ -194,14 +197,15 @@ namespace Pritelor.Suite.Tests.Core.Pos
         }
 
         [Fact]
-        public void ClosingCountsSalesPaymentsAndPettyCashAndIsSavedAndReadBack()
+        public void ClosingCountsSalesPaymentsAndPettyCashButNoCancelledSaleAndIsSavedAndReadBack()
         {
             Facts facts = new Facts(ProgramDomain.Create<ClosingProbe>().CloseThePointOfSale());
             Assert.Equal("True", facts["income"]);
             Assert.Equal("True", facts["outcome"]);
             // 100 in and 40 out leave 60: an expense of 50 fits, one of 60 does not.
             Assert.Equal("True/False", facts["haveMoney"]);
-            Assert.Equal("1", facts["orders"]);
+            // The folios run from the first to the last, the cancelled sale's included.
+            Assert.Equal("2", facts["orders"]);
             Assert.Equal("2", facts["transactions"]);
             // Cash: the cash sale (116) plus the petty cash's net 60; then the card and the petty cash's rows.
             Assert.Equal("Efectivo:176.00,Tarjeta:232.00,Entradas a caja:100.00,Salidas de caja:40.00", facts["payments"]);
@@ -219,7 +223,7 @@ namespace Pritelor.Suite.Tests.Core.Pos
             Assert.Equal("No Exception", facts["header"]);
             Assert.Equal("True", facts["paymentsTotal"]);
             Assert.Equal("1/True", facts["search"]);
-            Assert.Equal("1", facts["savedRange"]);
+            Assert.Equal("2", facts["savedRange"]);
             Assert.Equal("2", facts["savedTransactions"]);
             Assert.Equal("4/176.00", facts["savedPayments"]);
             Assert.Equal("348.00", facts["savedTotal"]);
