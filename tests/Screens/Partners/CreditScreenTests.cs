@@ -49,7 +49,7 @@ namespace Pritelor.Suite.Tests.Screens.Partners
         }
 
         [Fact]
-        public void TheReceivableAccountsOfACustomerAreItsOpenInvoices()
+        public void TheReceivableAccountsOfACustomerAreItsOpenInvoicesAndArePrinted()
         {
             string failure = ProgramDomain.Create<Probe>().ReceivableAccounts();
             Assert.True(failure == "", failure);
@@ -276,6 +276,13 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         Assert.Single(found.Rows);
                         Assert.Equal("F" + code, found.Rows[0]["code"]);
                         Assert.Equal(500m, Convert.ToDecimal(found.Rows[0]["balance"]));
+                        // Imprimir: the invoice, its kind and date of creation, and the totals
+                        ArrayList texts = Screens.Answer("OK");
+                        Screens.Call(screen, "btnPrint_Click");
+                        Assert.Contains("El documento de impresion esta siendo generado", texts.ToArray());
+                        string printed = System.IO.File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "../Common/reports/source/html/ReceivableAccountRep.html", System.Text.Encoding.GetEncoding("ISO-8859-1"));
+                        Assert.Contains("<tr><td>Factura</td><td>F" + code + "</td><td>" + customer + "</td>", printed);
+                        Assert.Contains("<tr><td>1</td><td>580</td><td>80</td><td>500</td></tr>", printed);
                         screen.Close();
                     }
                     finally
