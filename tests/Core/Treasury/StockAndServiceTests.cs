@@ -155,7 +155,8 @@ namespace Pritelor.Suite.Tests.Core.Treasury
             drinks.Add("@name@", "%" + key + "%", "True");
             Assert.True(special.selectDrinks(drinks), dh.exception.Message);
             Assert.Single(dh.DataTable.Rows.Cast<DataRow>());
-            Assert.Equal(0, Convert.ToInt32(dh.DataTable.Rows[0]["bool"]));
+            // Its check box column ("bool") is the grid's, as for the dishes
+            Assert.False(dh.DataTable.Columns.Contains("bool"));
             dh.DataTable.Columns.Add("cantidad");
             ((ArrayList)((ArrayList)((System.Collections.Hashtable)dh.ColumnHashTable)["cantidad"])[1])[0] = "0";
 
