@@ -4,7 +4,8 @@
 INSERT INTO sat_catalog (code, name) VALUES
   ('01010101', 'No existe en el catálogo'),
   ('50202306', 'Refrescos'),
-  ('72151500', 'Servicios de instalación')
+  ('72151500', 'Servicios de instalación'),
+  ('90101501', 'Restaurantes')
   ON CONFLICT DO NOTHING;
 
 INSERT INTO order_status (order_status_id, name) VALUES (1, 'Venta realizada'), (2, 'Cotización'), (3, 'Entregada')
@@ -61,6 +62,10 @@ INSERT INTO customers (customer_id, bpartner_id, code, name, type, credit_days, 
 UPDATE sale_invoice_config SET cer_serie = '30001000000400002434', timbrado_user = 'LAN7008173R5', timbrado_password = 'pruebas',
   cer_data = 'MIIDozCCAougAwIBAgIUMzAwMDEwMDAwMDA0MDAwMDI0MzQwDQYJKoZIhvcNAQELBQAwYTEjMCEGA1UEAwwaRU1QUkVTQSBERSBQUlVFQkEgU0EgREUgQ1YxIzAhBgNVBAoMGkVNUFJFU0EgREUgUFJVRUJBIFNBIERFIENWMRUwEwYDVQQtDAxMQU43MDA4MTczUjUwHhcNMjYxMjEzMTU0MDIxWhcNMzYxMjEwMTU0MDIxWjBhMSMwIQYDVQQDDBpFTVBSRVNBIERFIFBSVUVCQSBTQSBERSBDVjEjMCEGA1UECgwaRU1QUkVTQSBERSBQUlVFQkEgU0EgREUgQ1YxFTATBgNVBC0MDExBTjcwMDgxNzNSNTCCASIwDQYJKoZIhvcNAQEBBQADggEPADCCAQoCggEBAOzCWSEWnSL6UuiveZrg21a0mhIYStV7kBth0wvHqvmA7WaF4G5oVoSOC3Zd6//VDW1aEiRbVGBTBjcXla3OQEBj/96NZNn02amK3mUhKKTVxNdtxflF3N3wcaRzbMl8S+HQyoBzwPzy66/ZuzoVCF1KnWbPbHKNsZQEHDzh4kWUF5gv82l+nJwXxF+VCoFuC7ffvg3BQw2Yji4FyVAEm1RyM/LULT0YPtIRFOD46ch5JQyLTzS5a2fOkct8NH+oiLydohXrGqItBUVF6QDTyN6kO8/cEMp8voxBqQyOP64JGW1PsgFC2Nfy35GwjKd6ZPxLhy7AlHSwCNWXZgmI/VMCAwEAAaNTMFEwHQYDVR0OBBYEFGWjIKmMhAyPAeg0aj2i5yhlRAIVMB8GA1UdIwQYMBaAFGWjIKmMhAyPAeg0aj2i5yhlRAIVMA8GA1UdEwEB/wQFMAMBAf8wDQYJKoZIhvcNAQELBQADggEBABB+CTITZ1vulOxOcP2bmj73Mk76PrsyGLTjKkslRawn/Jy4PYe+OZkih1ZKQ1tLuRRtNxFVUaShH8EaOQQUTRBZtSLWQZpEXBo0m5Gmqkp+bgjfDPDEJVsAZQDYhPIDmDzvD+8iGl1/lAj2JFs67O/lti7q3vuNmOifnXen2tSYnSUGeQwi07FOnWYl2WMRlQBTRveReMhb37sRuuzwamBq8WjMeSGjsk899rty+5WiYTj4AYtSZJZZNap5e4Wq0zCyWiz8nQa9pBplaQuKQWhfBDyBkEVBtAeCPBxTQHaR0NVvQmF6tR8XYA80FFdL9otK6SZB5SvITrSwX2gSWuQ='
  WHERE COALESCE(cer_data, '') = '';
+-- The same certificate and key as the cancellation reads them from Common/cfd: the certificate (DER) and the
+-- key encrypted with its password (PKCS#8, DER), as the issuer's .cer and .key files are
+UPDATE sale_invoice_config SET cer_route = 'LAN7008173R5.cer', key_route = 'LAN7008173R5.key', csd_password = '12345678a'
+ WHERE COALESCE(cer_route, '') = '';
 
 -- Shipments: a transport, its driver (Pedro Ruiz, 5903), the shipment's statuses (7 on the way,
 -- 8 delivered) and an order of customer 5701 ready to ship (status 6) by that transport

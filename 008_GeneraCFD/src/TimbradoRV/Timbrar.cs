@@ -144,6 +144,7 @@ namespace TimbradoRV
                 firma.ComputeSignature();
                 cancelacion.AppendChild(doc.ImportNode(firma.GetXml(), true));
 
+                rutaXML = CarpetaExistente(rutaXML);
                 File.WriteAllText(rutaXML, doc.OuterXml, new UTF8Encoding(false));
                 rutaCancelacion = rutaXML;
             }
@@ -151,6 +152,36 @@ namespace TimbradoRV
             {
                 MensajeDeError = "Error al crear el XML de cancelación: " + e.Message;
             }
+        }
+
+        /// <summary>
+        /// The path with '/' for '\' where the file system's separator is '/', and where its folder doesn't
+        /// exist as written (the screens upper-case the program's folder, as Windows takes it), in the
+        /// folder whose names match ignoring case (each one is tried, as two may differ in case alone).
+        /// </summary>
+        private static string CarpetaExistente(string ruta)
+        {
+            if (Path.DirectorySeparatorChar == '/')
+                ruta = ruta.Replace('\\', '/');
+            string carpeta = Path.GetDirectoryName(ruta);
+            if (string.IsNullOrEmpty(carpeta) || Directory.Exists(carpeta))
+                return ruta;
+            string[] partes = carpeta.Split(new[] { Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries);
+            string encontrada = Carpeta(Path.IsPathRooted(carpeta) ? Path.GetPathRoot(carpeta) : Directory.GetCurrentDirectory(), partes, 0);
+            return encontrada == null ? ruta : Path.Combine(encontrada, Path.GetFileName(ruta));
+        }
+
+        private static string Carpeta(string carpeta, string[] partes, int indice)
+        {
+            if (indice == partes.Length)
+                return carpeta;
+            string siguiente = Path.Combine(carpeta, partes[indice]);
+            string encontrada = Directory.Exists(siguiente) ? Carpeta(siguiente, partes, indice + 1) : null;
+            if (encontrada == null && Directory.Exists(carpeta))
+                foreach (string entrada in Directory.GetDirectories(carpeta))
+                    if (encontrada == null && entrada != siguiente && string.Equals(Path.GetFileName(entrada), partes[indice], StringComparison.OrdinalIgnoreCase))
+                        encontrada = Carpeta(entrada, partes, indice + 1);
+            return encontrada;
         }
 
         public void ConsumirServicio()
@@ -175,7 +206,7 @@ namespace TimbradoRV
                 }
                 else
                 {
-                    string xml = File.ReadAllText(rutaCancelacion, Encoding.UTF8);
+                    string xml = File.ReadAllText(CarpetaExistente(rutaCancelacion), Encoding.UTF8);
                     StructCancel acuse = servicio.CancelTicket(Convert.ToBase64String(Encoding.UTF8.GetBytes(xml)), Produccion);
                     if (acuse.state != 0)
                         MensajeDeError = acuse.state + " - " + acuse.Descripcion;

@@ -42,7 +42,7 @@ namespace Pritelor.Suite.Tests.Screens.Sales
         }
 
         [Fact]
-        public void OrderSearchFindsTheSaleShowsItsDetailReprintsAndCancelsIt()
+        public void OrderSearchFindsTheSaleShowsItsDetailReprintsReportsAndCancelsIt()
         {
             Check(ProgramDomain.Create<ScreenProbe>().OrderSearch());
         }
@@ -72,6 +72,12 @@ namespace Pritelor.Suite.Tests.Screens.Sales
         }
 
         [Fact]
+        public void StampedInvoiceOfAConsumptionIsSavedAtOnceAndCancelledThroughTheStampingService()
+        {
+            Check(ProgramDomain.Create<ScreenProbe>().StampedInvoiceCancel());
+        }
+
+        [Fact]
         public void ClosingCountsThePointOfSalesSalesBetweenTwoDates()
         {
             Check(ProgramDomain.Create<ScreenProbe>().Closing());
@@ -81,6 +87,12 @@ namespace Pritelor.Suite.Tests.Screens.Sales
         public void PaymentAppliedToAnInvoicePaysItAndItsCancellationFreesIt()
         {
             Check(ProgramDomain.Create<ScreenProbe>().Payment());
+        }
+
+        [Fact]
+        public void PaymentOfAnInvoicePaidInPartsIsSavedWithItsStampedPaymentComplement()
+        {
+            Check(ProgramDomain.Create<ScreenProbe>().PaymentComplement());
         }
 
         [Fact]
@@ -99,6 +111,12 @@ namespace Pritelor.Suite.Tests.Screens.Sales
         public void PettyCashExitOfUnevenAmountsOrUnauthorisedIsRefused()
         {
             Check(ProgramDomain.Create<ScreenProbe>().PettyCashRules());
+        }
+
+        [Fact]
+        public void TheServicesPrintMovesTheTickedDrinksWithTheirQuantity()
+        {
+            Check(ProgramDomain.Create<ScreenProbe>().ServiceDrinks());
         }
 
         [Fact]
@@ -346,6 +364,44 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                         Call(screen, "btnSchCancel_Click");
                         Assert.Contains("No se puede cancelar un Pago con estatus de Cancelado", texts.ToArray());
                         screen.Close();
+                    });
+                });
+            }
+
+            public string PaymentComplement()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    Undone(db, delegate
+                    {
+                        // An invoice paid in parts (PPD), stamped
+                        Invoice(db);
+                        string invoiceUuid = Guid.NewGuid().ToString().ToUpper();
+                        Assert.True(db.Update("UPDATE sale_invoices SET pay_method_cond = 'PPD', uuid = '" + invoiceUuid + "' WHERE code = 'F-PAGO'"), db.exception.Message);
+                        using (RvlTimbrado.Servidor stamping = global::Pritelor.Suite.Tests.CYVEVIK.DatosDePrueba.IniciarServicio())
+                        {
+                            global::GeneraCFD.Properties.Settings.Default["GeneraCFD_ServiceTimbrado_Service"] = global::Pritelor.Suite.Tests.CYVEVIK.DatosDePrueba.UrlServicio(stamping);
+                            ArrayList texts = Answer("no podrá hacerle más cambios", "Yes", "CFDi de Pago Generado", "OK", "desea enviarlo", "Cancel");
+                            Form screen = NewPayment(db, "1160", "TRF-PPD");
+                            Call(screen, "btnAdmnSave_Click");
+                            Assert.True(db.Query("SELECT sale_payment_id, status, uuid FROM sale_payments WHERE reference = 'TRF-PPD'"), db.exception.Message);
+                            DataTable payment = db.DataTable;
+                            Assert.True(payment.Rows.Count == 1, All(texts));
+                            Assert.Equal("2", payment.Rows[0]["status"].ToString());
+                            string uuid = payment.Rows[0]["uuid"].ToString();
+                            Assert.NotEqual("", uuid);
+                            Assert.Equal("1160 1 4", Convert.ToString(Scalar(db, "SELECT round(paid_amt) || ' ' || is_paid || ' ' || status FROM sale_invoices WHERE code = 'F-PAGO'")));
+
+                            // Its printed receipt (TemplatePago.html filled in): the payment's folio fiscal and the invoice it pays
+                            string[] receipt = Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory + "../common/cfd/xml/pagos/", "*-" + payment.Rows[0]["sale_payment_id"] + ".html");
+                            Assert.Single(receipt);
+                            string html = File.ReadAllText(receipt[0]);
+                            Assert.Contains("Folio fiscal: " + uuid, html);
+                            Assert.Contains("<td class=\"variable\" valign=\"top\">" + invoiceUuid + "</td>", html);
+                            Assert.DoesNotContain("@", html);
+                            screen.Close();
+                        }
                     });
                 });
             }
@@ -632,7 +688,14 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                         Assert.Contains("COPIA - REIMPRESION", ticket);
                         Assert.Contains("$34.80", ticket);
 
-                        ArrayList texts = Answer("cancelar la venta", "Yes");
+                        // The report of the sales found, with each sale's code and date
+                        ArrayList texts = Answer("siendo generado", "OK");
+                        Call(screen, "btnPrintReport_Click");
+                        string report = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "../Common/reports/source/html/OrderReport.html", System.Text.Encoding.GetEncoding("ISO-8859-1"));
+                        Assert.Contains("<td width='100'>T" + order + "</td><td width='100'>" + Convert.ToDateTime(Scalar(db, "SELECT created FROM orders WHERE order_id = " + order)).ToString("dd/MM/yyyy"), report);
+                        Assert.Contains("<td width='90'>$34.80</td>", report);
+
+                        texts = Answer("cancelar la venta", "Yes");
                         Call(screen, "btnCancelSale_Click");
                         Assert.Equal("0", Convert.ToString(Scalar(db, "SELECT status FROM orders WHERE order_id = " + order)));
                         // A cancelled sale is neither cancelled again nor reprinted
@@ -709,11 +772,11 @@ namespace Pritelor.Suite.Tests.Screens.Sales
             }
 
             /// <summary>The invoice screen with the order loaded product by product and its form, use and method of payment.</summary>
-            private static Form InvoiceOf(int order)
+            private static Form InvoiceOf(int order, bool consumption = false)
             {
                 Form screen = Open("Pritelor.Suite.Erp.Forms.InvoiceStdForm");
                 Control(screen, "mskTxtLoadSOData").Text = order.ToString();
-                ((CheckBox)Field(screen, "chkConsume")).Checked = false;
+                ((CheckBox)Field(screen, "chkConsume")).Checked = consumption;
                 Call(screen, "btnLoadSOData_Click");
                 Application.DoEvents();
                 ((ComboBox)Field(screen, "cmbPayMethod")).SelectedValue = "01";
@@ -812,6 +875,61 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                         Assert.Contains("La factura ya esta cancelada", texts.ToArray());
                         screen.Close();
                     });
+                });
+            }
+
+            public string StampedInvoiceCancel()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    Undone(db, delegate
+                    {
+                        int order = Sale(db, 58m, 5701);
+                        using (RvlTimbrado.Servidor stamping = global::Pritelor.Suite.Tests.CYVEVIK.DatosDePrueba.IniciarServicio())
+                        {
+                            global::GeneraCFD.Properties.Settings.Default["GeneraCFD_ServiceTimbrado_Service"] = global::Pritelor.Suite.Tests.CYVEVIK.DatosDePrueba.UrlServicio(stamping);
+                            ArrayList texts = Answer("Desea generar el CFDI", "OK", "Es correcta", "Yes", "desea enviarlo", "Cancel", "sera cancelada", "Yes");
+                            // Invoiced as consumption: one line of the SAT's code 90101501, saved with one Guardar
+                            Form screen = InvoiceOf(order, true);
+                            Assert.Equal("90101501", Table(Field(screen, "dgdInvoiceDetail")).Rows[0]["sat_code"].ToString());
+                            string folio = Control(screen, "mskTxtInvoiceId").Text;
+                            Call(screen, "btnSave_Click");
+                            Assert.DoesNotContain(texts.ToArray(), t => ((string)t).Contains("catálogo del SAT"));
+                            string uuid = Convert.ToString(Scalar(db, "SELECT uuid FROM sale_invoices WHERE code = '" + folio + "' AND type = 1"));
+                            Assert.True(uuid != "", All(texts));
+
+                            // The stamped invoice is cancelled through the stamping service with the issuer's certificate and key
+                            Control(screen, "mskTxtSchInvoiceId").Text = folio;
+                            Call(screen, "btnSchInvoices_Click");
+                            DataGridView invoices = (DataGridView)Field(screen, "dgdInvoices");
+                            invoices.CurrentCell = invoices.Rows[0].Cells["code"];
+                            Call(screen, "btnCancelInvoice_Click");
+                            Assert.Contains("La cancelación se realizó exitosamente", texts.ToArray());
+                            Assert.Equal("5", Convert.ToString(Scalar(db, "SELECT status FROM sale_invoices WHERE code = '" + folio + "' AND type = 1")));
+                            Assert.Equal("", Convert.ToString(Scalar(db, "SELECT invoice_code FROM orders WHERE order_id = " + order)));
+                            screen.Close();
+                        }
+                    });
+                });
+            }
+
+            public string ServiceDrinks()
+            {
+                return Run(delegate
+                {
+                    Form screen = Open("Pritelor.Suite.Erp.Forms.Ventas.Components.ServiceOptPrintForm");
+                    DataTable drinks = Table(Field(screen, "dgDrinks"));
+                    // The drinks' grid has its check box column, as the dishes' has; a click on it ticks the row
+                    Assert.Equal(typeof(bool), drinks.Columns["bool"].DataType);
+                    drinks.Select("code = 'VTA-001'")[0]["bool"] = true;
+                    Control(screen, "mskqty").Text = "3";
+                    Call(screen, "btnDriAdd_Click");
+                    DataTable chosen = Table(Field(screen, "dgDrinkSel"));
+                    Assert.Single(chosen.Rows);
+                    Assert.Equal("VTA-001 3", chosen.Rows[0]["code"] + " " + chosen.Rows[0]["cantidad"]);
+                    Assert.Empty(drinks.Select("code = 'VTA-001'"));
+                    screen.Close();
                 });
             }
 
