@@ -42,7 +42,7 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
         public void TheCashierGivesAWaiterSlipsMovesHisTableAndCutsHimOnlyWithNoOpenAccount() { Check(p => p.WaiterAdministration()); }
 
         [Fact]
-        public void AnAccountIsDiscountedLeftPendingAndPaid() { Check(p => p.AccountPaid()); }
+        public void AnAccountIsDiscountedPrintedWithItsBoldLinesLeftPendingAndPaid() { Check(p => p.AccountPaid()); }
 
         [Fact]
         public void AProductIsCancelledAnotherChangedTheAccountMovedToAnotherTableAndCancelled() { Check(p => p.AccountCancelled()); }
@@ -655,8 +655,23 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                     Call(discount, "lblAceptar_Click");
                     Call(screen, "lblBtnAccDiscount_OpenToReturn");
                     Assert.Equal(210.4m, Held(account));
-                    PrintToPending(screen);
+                    // The account's ticket, here on the ticket printer's port: its marks turn bold on and off (ESC E)
+                    string port = System.IO.Path.Combine(Environment.CurrentDirectory, "LPT1");
+                    System.IO.File.Delete(port);
+                    object printer = screen.AppSession.EnvVariables["printTicketLPT"];
+                    screen.AppSession.EnvVariables["printTicketLPT"] = "True";
+                    try
+                    {
+                        PrintToPending(screen);
+                    }
+                    finally
+                    {
+                        screen.AppSession.EnvVariables["printTicketLPT"] = printer;
+                    }
                     Assert.Equal("P", Text("SELECT status FROM restaurant_customer_account WHERE account_id = " + account));
+                    string ticket = System.IO.File.ReadAllText(port, System.Text.Encoding.Default);
+                    Assert.DoesNotContain("@Bold", ticket);
+                    Assert.Contains("\u001bE\u0001______________________________________\r\n\u001bE\u0000", ticket);
 
                     SuiteForm payment = PaymentScreen(account);
                     AddPayment(payment, "Efectivo", "300");

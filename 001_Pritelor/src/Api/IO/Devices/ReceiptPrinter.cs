@@ -44,7 +44,9 @@ namespace Pritelor.Api.IO.Devices
 	/// fonts on a page of the printer, whose driver feeds and cuts the paper at the job's end (with no
 	/// printer installed, on page images: PageImages).
 	/// Style applies to the lines added after it, as the fonts do: on the local port through the
-	/// printer's double-height command, on a page with a font twice as large.
+	/// printer's double-height command, on a page with a font twice as large. The lines between
+	/// the buffer's marks "@BoldOn@" and "@BoldOff@" print bold (the printer's emphasis command, a
+	/// bold font on a page); the marks themselves print nothing.
 	/// </summary>
 	public class ReceiptPrinter
 	{
@@ -56,6 +58,8 @@ namespace Pritelor.Api.IO.Devices
 		private static readonly byte[] EpsonCut = { 0x1D, 0x56, 0x42, 0x00 };
 		private static readonly byte[] DoubleHeightOn = { 0x1B, 0x68, 0x01 };
 		private static readonly byte[] DoubleHeightOff = { 0x1B, 0x68, 0x00 };
+		private static readonly byte[] BoldOn = { 0x1B, 0x45, 0x01 };
+		private static readonly byte[] BoldOff = { 0x1B, 0x45, 0x00 };
 
 		/// <summary>The print server's printer that ChangeDefaultPrinter named, for every ticket.</summary>
 		private static string defaultPrinter;
@@ -67,7 +71,7 @@ namespace Pritelor.Api.IO.Devices
 		private Style style = Style.Normal;
 		/// <summary>Font changes: [line of the buffer they start at, name, size].</summary>
 		private ArrayList fonts = new ArrayList();
-		/// <summary>The stored ticket: [text, font name, font size] per line.</summary>
+		/// <summary>The stored ticket: [text, font name, font size, style, bold] per line.</summary>
 		private ArrayList ticket = new ArrayList();
 		private int printed;
 
@@ -127,9 +131,16 @@ namespace Pritelor.Api.IO.Devices
 			string name = "Courier New";
 			float size = 9;
 			Style lineStyle = Style.Normal;
+			bool bold = false;
 			int change = 0;
 			for (int i = 0; i < buffer.Count; i++)
 			{
+				// The marks "@BoldOn@" and "@BoldOff@" of the buffer make the lines after them bold or not.
+				if (buffer[i] is string && ((string)buffer[i] == "@BoldOn@" || (string)buffer[i] == "@BoldOff@"))
+				{
+					bold = (string)buffer[i] == "@BoldOn@";
+					continue;
+				}
 				while (change < fonts.Count && (int)((object[])fonts[change])[0] <= i)
 				{
 					name = (string)((object[])fonts[change])[1];
@@ -137,7 +148,7 @@ namespace Pritelor.Api.IO.Devices
 					lineStyle = (Style)((object[])fonts[change])[3];
 					change++;
 				}
-				ticket.Add(new object[] { buffer[i] == null ? "" : buffer[i].ToString(), name, size, lineStyle });
+				ticket.Add(new object[] { buffer[i] == null ? "" : buffer[i].ToString(), name, size, lineStyle, bold });
 			}
 		}
 
@@ -150,10 +161,15 @@ namespace Pritelor.Api.IO.Devices
 				foreach (object[] line in ticket)
 				{
 					bool tall = (Style)line[3] == Style.DoubleHeight;
+					bool bold = (bool)line[4];
 					if (tall)
 						text.Write(DoubleHeightOn, 0, DoubleHeightOn.Length);
+					if (bold)
+						text.Write(BoldOn, 0, BoldOn.Length);
 					byte[] bytes = Encoding.Default.GetBytes((string)line[0] + "\r\n");
 					text.Write(bytes, 0, bytes.Length);
+					if (bold)
+						text.Write(BoldOff, 0, BoldOff.Length);
 					if (tall)
 						text.Write(DoubleHeightOff, 0, DoubleHeightOff.Length);
 				}
@@ -175,7 +191,7 @@ namespace Pritelor.Api.IO.Devices
 			while (printed < ticket.Count)
 			{
 				object[] line = (object[])ticket[printed];
-				using (Font font = new Font((string)line[1], (float)line[2] * ((Style)line[3] == Style.DoubleHeight ? 2 : 1)))
+				using (Font font = new Font((string)line[1], (float)line[2] * ((Style)line[3] == Style.DoubleHeight ? 2 : 1), (bool)line[4] ? FontStyle.Bold : FontStyle.Regular))
 				{
 					float height = font.GetHeight(e.Graphics);
 					if (y + height > e.MarginBounds.Bottom && y > e.MarginBounds.Top)
