@@ -49,7 +49,7 @@ namespace Pritelor.Suite.Tests.Screens.Partners
         }
 
         [Fact]
-        public void TheReceivableAccountsOfACustomerAreItsOpenInvoices()
+        public void TheReceivableAccountsOfACustomerAreItsOpenInvoicesAndArePrinted()
         {
             string failure = ProgramDomain.Create<Probe>().ReceivableAccounts();
             Assert.True(failure == "", failure);
@@ -279,6 +279,13 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         // Cobrar hands the payment the row's customer and currency
                         Screens.Call(screen, "lblBtnReceive_Click");
                         Assert.Equal(customer + "/1", ((global::Pritelor.Suite.Forms.SuiteForm)screen).Variables["customerID"] + "/" + ((global::Pritelor.Suite.Forms.SuiteForm)screen).Variables["currencyID"]);
+                        // Imprimir: the invoice, its kind and date of creation, and the totals
+                        ArrayList texts = Screens.Answer("OK");
+                        Screens.Call(screen, "btnPrint_Click");
+                        Assert.Contains("El documento de impresion esta siendo generado", texts.ToArray());
+                        string printed = System.IO.File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "../Common/reports/source/html/ReceivableAccountRep.html", System.Text.Encoding.GetEncoding("ISO-8859-1"));
+                        Assert.Contains("<tr><td>Factura</td><td>F" + code + "</td><td>" + customer + "</td>", printed);
+                        Assert.Contains("<tr><td>1</td><td>580</td><td>80</td><td>500</td></tr>", printed);
                         screen.Close();
                     }
                     finally
