@@ -93,8 +93,10 @@ namespace Pritelor.Suite.Core.Reports
 			}
 			LoadTemplate("TransactionRepDocHeader.html", values);
 
-			DataHelper.Query("SELECT p.code AS product_code, p.name AS product_name, tl.qty_delivered, tl.unitary_cost, " +
-				"COALESCE(tl.extended_cost, tl.qty_delivered * tl.unitary_cost) AS extended_cost, k.code AS currency_code, '' AS line_order " +
+			// The quantity a transfer moves is its lines' ordered one: executing it delivers that
+			// (Transaction.Execute), while the lines' qty_delivered stays as the screen saved it (0).
+			DataHelper.Query("SELECT p.code AS product_code, p.name AS product_name, tl.qty_ordered AS qty_delivered, tl.unitary_cost, " +
+				"COALESCE(tl.extended_cost, tl.qty_ordered * tl.unitary_cost) AS extended_cost, k.code AS currency_code, '' AS line_order " +
 				"FROM transaction_lines tl INNER JOIN products p ON p.product_id = tl.product_id LEFT JOIN currency k ON k.currency_id = tl.currency_id " +
 				"WHERE tl.transac_id = @transac_id@ ORDER BY k.code, tl.line_index, tl.transacln_id", parameters);
 			DataTable lines = DataHelper.DataTable.Copy();
