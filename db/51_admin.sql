@@ -24,8 +24,10 @@ CREATE TABLE IF NOT EXISTS forms (
   form_id integer, frm_nemonic varchar PRIMARY KEY, bns_mdl_id integer, description varchar,
   documentation_file varchar, "GROUP" integer, category integer, executable_file varchar, class varchar,
   frm_group_id integer, deleted smallint DEFAULT 0, created timestamp, updated timestamp,
-  created_by integer, updated_by integer);
+  created_by integer, updated_by integer, activated smallint DEFAULT 1);
 CREATE OR REPLACE VIEW form AS SELECT * FROM forms;
+-- A new group (UserProfilesAdministrator's insert names no deleted) is listed: the search takes deleted != '1'
+ALTER TABLE ugroups ALTER COLUMN deleted SET DEFAULT 0;
 ALTER TABLE user_tree_nodes ADD COLUMN IF NOT EXISTS ugroup_id integer;
 ALTER TABLE user_tree_nodes ADD COLUMN IF NOT EXISTS deleted smallint DEFAULT 0;
 
@@ -58,6 +60,8 @@ CREATE TABLE IF NOT EXISTS company_franchise (
   created_by integer, updated_by integer, deleted smallint DEFAULT 0);
 CREATE TABLE IF NOT EXISTS store_status (store_status_id integer PRIMARY KEY, name varchar, deleted smallint DEFAULT 0);
 CREATE TABLE IF NOT EXISTS store_type (store_type_id integer PRIMARY KEY, name varchar, deleted smallint DEFAULT 0);
+CREATE TABLE IF NOT EXISTS warehouse_type (wrhs_type_id integer PRIMARY KEY, name varchar);
+CREATE TABLE IF NOT EXISTS warehouse_status (wrhs_status_id integer PRIMARY KEY, name varchar);
 
 -- Summary reports (the kinds of order and the cards are db/52's and db/57's): the kinds of customer account of the charges,
 -- and the policy number that applying the pending charges stamps on them.

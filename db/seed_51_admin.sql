@@ -12,10 +12,17 @@ INSERT INTO forms (form_id, frm_nemonic, bns_mdl_id, description, documentation_
 
 INSERT INTO store_status (store_status_id, name) VALUES (1, 'Activa'), (2, 'Inactiva') ON CONFLICT DO NOTHING;
 INSERT INTO store_type (store_type_id, name) VALUES (1, 'Tienda'), (2, 'Restaurante'), (3, 'Almacén') ON CONFLICT DO NOTHING;
+INSERT INTO warehouse_type (wrhs_type_id, name) VALUES (0, 'Principal'), (1, 'Respaldo') ON CONFLICT DO NOTHING;
+INSERT INTO warehouse_status (wrhs_status_id, name) VALUES (0, 'Activo'), (1, 'Inactivo') ON CONFLICT DO NOTHING;
 INSERT INTO customer_account_type (cacc_type_id, name) VALUES (1, 'Crédito'), (2, 'Subsidio') ON CONFLICT DO NOTHING;
 INSERT INTO service_type (service_type_id, name) VALUES (1, 'Entrega'), (2, 'Instalación') ON CONFLICT DO NOTHING;
 SELECT setval('sq_companies', (SELECT COALESCE(max(company_id), 0) + 1 FROM companies), false);
 SELECT setval('sq_franchises', (SELECT COALESCE(max(franchise_id), 0) + 1 FROM franchises), false);
+-- The base seed's company and franchise get their creator, as the catalogues list only rows with one
+UPDATE companies SET created_by = u.usr_id, updated_by = u.usr_id, created = CURRENT_TIMESTAMP, updated = CURRENT_TIMESTAMP
+  FROM users u WHERE u.login_name = 'admin' AND companies.company_id = 1 AND companies.created_by IS NULL;
+UPDATE franchises SET created_by = u.usr_id, updated_by = u.usr_id, created = CURRENT_TIMESTAMP, updated = CURRENT_TIMESTAMP
+  FROM users u WHERE u.login_name = 'admin' AND franchises.franchise_id = 1 AND franchises.created_by IS NULL;
 INSERT INTO tbl_efevo (id, amount) VALUES (1, 0) ON CONFLICT DO NOTHING;
 
 -- The screens of the slice in the navigation pane
@@ -64,6 +71,12 @@ INSERT INTO group_tree_nodes (acc_tree_node_id, ugroup_id, permissions, activate
 -- A second bank account of the company, for transfers between accounts
 INSERT INTO bank_accounts (bank_account_id, bank_id, company_id, currency_id, account, description, activated, deleted)
   SELECT 2, 1, 1, 1, '0002', 'Cuenta de inversión', 1, 0 WHERE NOT EXISTS (SELECT 1 FROM bank_accounts WHERE bank_account_id = 2);
+
+-- A project, which an outcome (Egresos) requires
+INSERT INTO projects (project_id, code, name, description, status, activated, deleted, created, updated)
+  SELECT 1, 'PRY-001', 'Proyecto general', 'Gastos generales de la empresa', 1, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP
+  WHERE NOT EXISTS (SELECT 1 FROM projects WHERE project_id = 1);
+SELECT setval('sq_projects', (SELECT COALESCE(max(project_id), 0) + 1 FROM projects), false);
 
 -- The authorisation of treasury outcomes and transfers (SelectableProcessType 10)
 INSERT INTO workflow_processes (process_id, name, form_name, ugroup_id)
