@@ -44,6 +44,12 @@ INSERT INTO products (product_id, code, name, description, sat_code, tax_id, uni
 INSERT INTO groups_products (group_id, product_id)
   SELECT 5801, p.product_id FROM products p WHERE p.product_id BETWEEN 5801 AND 5806
      AND NOT EXISTS (SELECT 1 FROM groups_products g WHERE g.group_id = 5801 AND g.product_id = p.product_id);
+-- Their category (the sales by product join the products' categories)
+INSERT INTO categories (category_id, code, name, description, activated, deleted, created, created_by, updated, updated_by)
+  SELECT nextval('sq_categories'), 'MOS', 'Mostrador', 'Productos del punto de venta', 1, 0, CURRENT_TIMESTAMP, u.usr_id, CURRENT_TIMESTAMP, u.usr_id
+    FROM users u WHERE u.login_name = 'admin' AND NOT EXISTS (SELECT 1 FROM categories WHERE code = 'MOS');
+UPDATE products SET category_id = (SELECT category_id FROM categories WHERE code = 'MOS')
+ WHERE product_id BETWEEN 5801 AND 5806 AND category_id IS NULL;
 -- Prices hold the tax apart (the point of sale adds it): 25.00 + 16% is 29.00 at the counter
 INSERT INTO price_lists (price_list_id, product_id, store_id, currency_id, actual_price, price_amt, deleted)
   SELECT 1, p.product_id, 1, 1, p.base_price, p.base_price, 0 FROM products p
