@@ -15,13 +15,16 @@ namespace Pritelor.Suite.Decissions
 	/// A printed report of the screens: LoadFile reads a document that a report of
 	/// Pritelor.Suite.Core.Reports saved in Common/reports/source/html/ (ISO-8859-1), Print prints
 	/// it and PrintPreview shows its preview. The document prints as text: each paragraph or
-	/// table row on a line, a table's cells at tab stops. Without a printer the pages go to
+	/// table row on a line, a table's cells in columns that share the page's width in proportion
+	/// to their longest text (each cell cut at its column). Without a printer the pages go to
 	/// images, as Reports.PagePrinter does.
 	/// </summary>
 	public class Report
 	{
 		private string name = "";
 		private ArrayList lines = new ArrayList();
+		// The share of the page's width of each column, for each line of a table (null otherwise)
+		private ArrayList shares = new ArrayList();
 		private int printed;
 
 		public static string Folder
@@ -47,9 +50,51 @@ namespace Pritelor.Suite.Decissions
 			{
 				string text = line.Trim(' ', '\t');
 				if (text != "" || (lines.Count > 0 && (string)lines[lines.Count - 1] != ""))
-					lines.Add(Regex.Replace(line.TrimStart(' ').TrimEnd(), @" *\t *", "\t"));
+				{
+					// Each cell ends in a tab: the last one is dropped, the cells left empty stay.
+					string cells = Regex.Replace(line.Trim(' '), @" *\t *", "\t");
+					lines.Add(cells.EndsWith("\t") ? cells.Substring(0, cells.Length - 1) : cells);
+				}
 			}
+			SizeColumns();
 			return true;
+		}
+
+		/// <summary>
+		/// Gives the lines of each table (the lines with cells, up to the next line without) the
+		/// share of the page's width of each column, after the longest text of the column.
+		/// </summary>
+		private void SizeColumns()
+		{
+			shares.Clear();
+			int start = 0;
+			for (int i = 0; i <= lines.Count; i++)
+			{
+				if (i < lines.Count && ((string)lines[i]).IndexOf('\t') >= 0)
+					continue;
+				ArrayList longest = new ArrayList();
+				for (int j = start; j < i; j++)
+				{
+					string[] cells = ((string)lines[j]).Split('\t');
+					for (int k = 0; k < cells.Length; k++)
+					{
+						if (k == longest.Count)
+							longest.Add(2);
+						longest[k] = Math.Max((int)longest[k], cells[k].Trim().Length + 2);
+					}
+				}
+				float total = 0;
+				foreach (int length in longest)
+					total += length;
+				float[] block = new float[longest.Count];
+				for (int k = 0; k < block.Length; k++)
+					block[k] = (int)longest[k] / total;
+				for (int j = start; j < i; j++)
+					shares.Add(block);
+				if (i < lines.Count)
+					shares.Add(null);
+				start = i + 1;
+			}
 		}
 
 		private PrintDocument Document()
@@ -96,11 +141,19 @@ namespace Pritelor.Suite.Decissions
 			{
 				float height = font.GetHeight(e.Graphics);
 				float y = e.MarginBounds.Top;
-				StringFormat format = new StringFormat();
-				format.SetTabStops(0, new float[] { 110 });
+				StringFormat format = new StringFormat(StringFormatFlags.NoWrap);
+				format.Trimming = StringTrimming.EllipsisCharacter;
 				while (printed < lines.Count && y + height <= e.MarginBounds.Bottom)
 				{
-					e.Graphics.DrawString((string)lines[printed], font, Brushes.Black, new RectangleF(e.MarginBounds.Left, y, e.MarginBounds.Width, height), format);
+					string[] cells = ((string)lines[printed]).Split('\t');
+					float[] share = (float[])shares[printed];
+					float x = e.MarginBounds.Left;
+					for (int k = 0; k < cells.Length; k++)
+					{
+						float width = share == null ? e.MarginBounds.Width : e.MarginBounds.Width * share[k];
+						e.Graphics.DrawString(cells[k], font, Brushes.Black, new RectangleF(x, y, width, height), format);
+						x += width;
+					}
 					y += height;
 					printed++;
 				}
