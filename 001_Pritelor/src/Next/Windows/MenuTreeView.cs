@@ -625,10 +625,11 @@ namespace Pritelor.Next.Windows
                 MenuTreeNode mtAux = new MenuTreeNode(prmMtnNode.MenuId, prmMtnNode.MenuOwnerId, prmMtnNode.Text, prmMtnNode.MenuPriority, prmMtnNode.MenuType, prmMtnNode.Checked);
                 if (FindNode((MenuTreeNode)prmMtnNode.Parent))
                 {
-                    // MenuPriority is the position among the parent's children and must parse to a
-                    // value from 0 to the current child count. For a parent with three children,
-                    // "1" makes the copy the second child.
-                    FoundNode.Nodes.Insert(int.Parse(prmMtnNode.MenuPriority), mtAux);
+                    // MenuPriority is the position among the parent's children. For a parent with
+                    // three children, "1" makes the copy the second child; one past the children
+                    // (priorities leave gaps) makes it the last, as the framework's Insert does
+                    // (Mono's throws).
+                    FoundNode.Nodes.Insert(Math.Min(int.Parse(prmMtnNode.MenuPriority), FoundNode.Nodes.Count), mtAux);
                     htCurrentNodes.Add(mtAux.MenuId, mtAux);
                     return true;
                 }
