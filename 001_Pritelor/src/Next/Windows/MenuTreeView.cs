@@ -625,10 +625,9 @@ namespace Pritelor.Next.Windows
                 MenuTreeNode mtAux = new MenuTreeNode(prmMtnNode.MenuId, prmMtnNode.MenuOwnerId, prmMtnNode.Text, prmMtnNode.MenuPriority, prmMtnNode.MenuType, prmMtnNode.Checked);
                 if (FindNode((MenuTreeNode)prmMtnNode.Parent))
                 {
-                    // MenuPriority is the position among the parent's children. For a parent with
-                    // three children, "1" makes the copy the second child; one past the children
-                    // (priorities leave gaps) makes it the last, as the framework's Insert does
-                    // (Mono's throws).
+                    // MenuPriority is the position among the parent's children and must parse to a
+                    // number. For a parent with three children, "1" makes the copy the second child;
+                    // a number past the children appends it (.NET clamps the index; Mono throws).
                     FoundNode.Nodes.Insert(Math.Min(int.Parse(prmMtnNode.MenuPriority), FoundNode.Nodes.Count), mtAux);
                     htCurrentNodes.Add(mtAux.MenuId, mtAux);
                     return true;
