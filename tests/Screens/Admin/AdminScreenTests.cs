@@ -124,6 +124,41 @@ namespace Pritelor.Suite.Tests.Screens.Admin
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void WeeklyAccessReportListsEachDaysEntriesExitsAndTotals()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().WeeklyAccess();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void FormIsEdited()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().FormEdited();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void WarehouseIsAddedWithItsKindAndStatus()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Warehouse();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void OutcomeIsRegisteredOnlyWithItsProject()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().Outcome();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void QuickUpdateListsTheCommercialConditionsWithTheirCustomerAndService()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().QuickUpdate();
+            Assert.True(failure == "", failure);
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             private DataHelper db;
@@ -431,6 +466,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
 
                     // The list the save searched again holds it; deleted from there.
                     System.Windows.Forms.DataGrid grid = (System.Windows.Forms.DataGrid)Field(screen, "dataGridResult");
+                    Assert.Single(Table(grid).Select("company_id = 1 AND name = 'Empresa'"));
                     int row = Table(grid).Rows.IndexOf(Table(grid).Select("company_id = " + company)[0]);
                     grid.CurrentRowIndex = row;
                     grid.Select(row);
@@ -522,6 +558,14 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         DataTable rows = Table(Field(products, "dataGridResult"));
                         Assert.Equal(2, rows.Rows.Count);
                         Assert.Equal(6m, Convert.ToDecimal(rows.Rows[0]["cantidad"]));
+
+                        // A point of sale's seed product sold in the month is listed with its category.
+                        Assert.True(db.Update("INSERT INTO order_lines (order_line_id, order_id, product_id, product_code, qty_ordered, total_line, status, mode, created) " +
+                            "SELECT nextval('sq_order_lines'), min(o.order_id), 5801, 'PV-001', 4, 100, 1, 0, min(o.created) FROM orders o " +
+                            "WHERE o.local_code = 'ADM-TEST' AND o.date_ordered < '2001-04-01'"), db.exception.Message);
+                        Call(products, "buttonSearch_Click");
+                        rows = Table(Field(products, "dataGridResult"));
+                        Assert.Single(rows.Select("product_code = 'PV-001' AND cat = 'Mostrador'"));
                         Done(products);
                     }
                     finally
@@ -592,6 +636,9 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         Assert.Equal("Tesoreros", Scalar("SELECT name FROM ugroups WHERE ugroup_id = " + group));
                         Assert.Equal(Scalar("SELECT count(*) FROM access_tree_nodes WHERE activated = 1"),
                             Scalar("SELECT count(*) FROM group_tree_nodes WHERE ugroup_id = " + group));
+                        // The groups' search lists it (not deleted).
+                        Call(screen, "buttonSearch_Click");
+                        Assert.Single(Table(Field(screen, "dataGridResult")).Select("ugroup_id = " + group));
                         Done(screen);
 
                         // A user of only that group reaches, after logging in, the panes of the whole menu.
@@ -722,6 +769,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         Set(screen, "mskTxtAdmnExchangeRate", "17.25");
                         Call(screen, "btnAdmnSave_Click");
                         Assert.Equal("0", Scalar("SELECT count(*) FROM exchange_rates WHERE exchange_rate = 17.25"));
+                        Assert.Contains("La moneda fuente y la moneda destino deben ser diferentes.", Messages);
                         Select(screen, "cmbAdmnDestCurrencyId", 1);
                         Call(screen, "btnAdmnSave_Click");
                         Assert.Equal("2|1", Scalar("SELECT source_currency_id || '|' || currency_id FROM exchange_rates WHERE exchange_rate = 17.25"));
@@ -730,6 +778,156 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                     finally
                     {
                         db.Update("DELETE FROM exchange_rates WHERE exchange_rate = 17.25");
+                    }
+                });
+            }
+
+            /// <summary>
+            /// The weekly access report of a week in which Juan Pérez (employee 5901) came in and left on
+            /// Monday and Tuesday: his rows of entries and exits by day, then his totals by day and week.
+            /// </summary>
+            public string WeeklyAccess()
+            {
+                return Run(delegate
+                {
+                    try
+                    {
+                        Assert.True(db.Update("INSERT INTO employee_access (employee_access_id, employee_id, bpartner_id, access_date, type, activated) " +
+                            "SELECT nextval('sq_employee_access'), 5901, 5901, a.at::timestamp, a.type, 1 FROM (VALUES ('2001-03-05 09:00', 1), ('2001-03-05 17:30', 2), " +
+                            "('2001-03-06 08:00', 1), ('2001-03-06 12:00', 2)) AS a (at, type)"), db.exception.Message);
+                        Form screen = Open("AccessReport");
+                        DateTimePicker from = (DateTimePicker)Field(screen, "dtpSchCreatedDateMin"), to = (DateTimePicker)Field(screen, "dtpSchCreatedDateMax");
+                        from.Checked = true;
+                        from.Value = new DateTime(2001, 3, 5);
+                        to.Checked = true;
+                        to.Value = new DateTime(2001, 3, 11, 23, 59, 0);
+                        ((CheckBox)Field(screen, "chkDetail")).Checked = false;
+                        Call(screen, "buttonSearch_Click");
+                        DataTable week = Table(Field(screen, "dataGridResult"));
+                        Assert.Equal(11, week.Columns.Count);
+                        DataRow[] rows = week.Select("Empleado = '5901'");
+                        Assert.Equal(2, rows.Length);
+                        Assert.Equal("E", rows[0][2]);
+                        Assert.Equal("S", rows[1][2]);
+                        DataRow total = week.Rows[week.Rows.IndexOf(rows[1]) + 1];
+                        Assert.Equal("T|08:30:00|04:00:00|12:30:00", total[2] + "|" + total[3] + "|" + total[4] + "|" + total[10]);
+                        Done(screen);
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM employee_access WHERE access_date BETWEEN '2001-03-05' AND '2001-03-07'");
+                    }
+                });
+            }
+
+            /// <summary>A form of the catalogue found, its detail loaded for editing (with its activated mark) and its description saved.</summary>
+            public string FormEdited()
+            {
+                return Run(delegate
+                {
+                    string description = Scalar("SELECT description FROM forms WHERE frm_nemonic = 'USRADM'");
+                    try
+                    {
+                        Form screen = Open("FormsAdministrator");
+                        Call(screen, "buttonSearch_Click");
+                        System.Windows.Forms.DataGrid grid = (System.Windows.Forms.DataGrid)Field(screen, "dataGridResult");
+                        IntPtr handle = grid.Handle;
+                        grid.CurrentRowIndex = Table(grid).Rows.IndexOf(Table(grid).Select("frm_nemonic = 'USRADM'")[0]);
+                        Call(screen, "buttonEdit_Click");
+                        Assert.True(((CheckBox)Field(screen, "chkDPActivated")).Checked);
+                        Set(screen, "mskTxtDPDescription", "Usuarios, grupos y permisos");
+                        Call(screen, "btnSave_Click");
+                        Assert.Equal("Usuarios, grupos y permisos", Scalar("SELECT description FROM forms WHERE frm_nemonic = 'USRADM'"));
+                        Done(screen);
+                    }
+                    finally
+                    {
+                        global::Pritelor.Next.Collections.Hashtable values = new global::Pritelor.Next.Collections.Hashtable();
+                        values.Add("@description@", description, true);
+                        db.Update("UPDATE forms SET description = @description@ WHERE frm_nemonic = 'USRADM'", values);
+                    }
+                });
+            }
+
+            /// <summary>A warehouse added with a kind and a status of their lists (Respaldo, Activo).</summary>
+            public string Warehouse()
+            {
+                return Run(delegate
+                {
+                    try
+                    {
+                        Form screen = Open("WarehouseStdForm");
+                        Assert.Equal(3, ((ComboBox)Field(screen, "cmbAdmnType")).Items.Count);
+                        Call(screen, "buttonAdd_Click");
+                        Set(screen, "mskTxtAdmnName", "Bodega Norte");
+                        Set(screen, "mskTxtAdmnCode", "BOD-N");
+                        Select(screen, "cmbAdmnType", 1);
+                        Select(screen, "cmbAdmnStatus", 0);
+                        Call(screen, "btnDetOK_Click");
+                        Assert.Equal("Bodega Norte|1|0", Scalar("SELECT name || '|' || type || '|' || status FROM warehouses WHERE code = 'BOD-N'"));
+                        Done(screen);
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM warehouses WHERE code = 'BOD-N'");
+                    }
+                });
+            }
+
+            /// <summary>
+            /// An outcome of bank account 1 to a supplier: refused while no project is chosen, registered
+            /// (status 1) with the seed's project.
+            /// </summary>
+            public string Outcome()
+            {
+                return Run(delegate
+                {
+                    Form screen = Open("OutcomeStdForm");
+                    Select(screen, "cmbEnterprise", 1);
+                    Select(screen, "cmbBankAcc", 1);
+                    Select(screen, "cmbPaymentType", 9);
+                    Select(screen, "cmbCurrency", 1);
+                    Select(screen, "cmbConcept", 1);
+                    Set(screen, "mskTxtOutcomeAmt", "250");
+                    Set(screen, "mskTxtBeneficiary", "Aceros del Norte");
+                    DataTable documents = new DataTable();
+                    documents.Columns.Add("id");
+                    // The affected documents, as their dialog hands them back (none here).
+                    ((global::Pritelor.Next.Windows.Forms.DataGrid)Field(screen, "dgdAffectedDocs")).DataSource = documents;
+                    string count = Scalar("SELECT count(*) FROM treasury_outcomes");
+                    Call(screen, "btnRegistry_Click");
+                    Assert.Contains("Favor de seleccionar un proyecto.", Messages);
+                    Assert.Equal(count, Scalar("SELECT count(*) FROM treasury_outcomes"));
+                    Select(screen, "cmbProject", 1);
+                    Call(screen, "btnRegistry_Click");
+                    Assert.Equal("1|250|1", Scalar("SELECT project_id || '|' || amount::int || '|' || treasury_outcome_status_id FROM treasury_outcomes ORDER BY treasury_outcomes_id DESC LIMIT 1"));
+                    Done(screen);
+                });
+            }
+
+            /// <summary>
+            /// The commercial conditions searched on the quick update: each with its customer's and its
+            /// service's lists beside their ids, the customer's list at column 5 and the service's at 8.
+            /// </summary>
+            public string QuickUpdate()
+            {
+                return Run(delegate
+                {
+                    try
+                    {
+                        Assert.True(db.Update("INSERT INTO commercial_conditions (customer_id, service_type, description, amount, discount_pct) VALUES (1, 2, 'Instalación con descuento', 1500, 10)"), db.exception.Message);
+                        Form screen = Open("QuickUpdate");
+                        Call(screen, "buttonSearch_Click");
+                        System.Windows.Forms.DataGridView grid = (System.Windows.Forms.DataGridView)Field(screen, "dataGridResult");
+                        Assert.Equal("custname", grid.Columns[5].Name);
+                        Assert.Equal("servtype", grid.Columns[8].Name);
+                        Assert.Equal("Instalación con descuento", grid.Rows[0].Cells["description"].Value);
+                        Assert.Equal("1|2", grid.Rows[0].Cells["custname"].Value + "|" + grid.Rows[0].Cells["servtype"].Value);
+                        Done(screen);
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM commercial_conditions WHERE description = 'Instalación con descuento'");
                     }
                 });
             }

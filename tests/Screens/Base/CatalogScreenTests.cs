@@ -63,6 +63,13 @@ namespace Pritelor.Suite.Tests.Screens.Base
         }
 
         [Fact]
+        public void PrintedTablesColumnsAllFitTheirPage()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().WideTablePrinted();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void PointOfSalesSupervisorAuthorisesOpeningTheDrawer()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Supervisor();
@@ -361,6 +368,75 @@ namespace Pritelor.Suite.Tests.Screens.Base
                         Assert.True(dark > 500, "the first page holds no text");
                     }
                 });
+            }
+
+            /// <summary>
+            /// A document whose table has eight columns (as the printed purchase order's lines) printed by
+            /// the screens' report to a page image: its row shows eight texts side by side, none of them
+            /// lost past the margin or printed over another.
+            /// </summary>
+            public string WideTablePrinted()
+            {
+                return Run(delegate
+                {
+                    string name = "WideTableDoc";
+                    string image = global::Pritelor.Api.IO.Devices.PageImages.Folder + name + "-1.png";
+                    string cells = "";
+                    for (int i = 1; i <= 8; i++)
+                        cells += "<td width='100'>Col" + i + "-XXXX</td>";
+                    System.IO.File.WriteAllText(global::Pritelor.Suite.Decissions.Report.Folder + name + ".html",
+                        "<html><body><table class='list'><tr>" + cells + "</tr></table></body></html>", System.Text.Encoding.GetEncoding("ISO-8859-1"));
+                    try
+                    {
+                        global::Pritelor.Suite.Decissions.Report report = new global::Pritelor.Suite.Decissions.Report();
+                        Assert.True(report.LoadFile(name + ".html"));
+                        report.Print();
+                        using (System.Drawing.Bitmap page = new System.Drawing.Bitmap(image))
+                        {
+                            // The runs of ink along the first line of text, parted by more than 8 blank pixels.
+                            int top = 100;
+                            while (top < 200 && !Inked(page, top, top + 1))
+                                top++;
+                            int runs = 0, blank = 9;
+                            for (int x = 100; x < 750; x++)
+                            {
+                                if (Inked(page, x, top, top + 10))
+                                {
+                                    if (blank > 8)
+                                        runs++;
+                                    blank = 0;
+                                }
+                                else
+                                    blank++;
+                            }
+                            Assert.Equal(8, runs);
+                        }
+                    }
+                    finally
+                    {
+                        System.IO.File.Delete(global::Pritelor.Suite.Decissions.Report.Folder + name + ".html");
+                        if (System.IO.File.Exists(image))
+                            System.IO.File.Delete(image);
+                    }
+                });
+            }
+
+            /// <summary>Whether a row of the page holds ink between the columns 100 and 750.</summary>
+            private static bool Inked(System.Drawing.Bitmap page, int y, int end)
+            {
+                for (int x = 100; x < 750; x++)
+                    if (Inked(page, x, y, end))
+                        return true;
+                return false;
+            }
+
+            /// <summary>Whether the column x of the page holds ink between the rows y and end.</summary>
+            private static bool Inked(System.Drawing.Bitmap page, int x, int y, int end)
+            {
+                for (; y < end; y++)
+                    if (page.GetPixel(x, y).GetBrightness() < 0.5)
+                        return true;
+                return false;
             }
 
             /// <summary>

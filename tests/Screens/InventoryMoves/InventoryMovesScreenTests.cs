@@ -75,6 +75,20 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void ExitsReportFindsAndPrintsTheExitsOfTheFolioTyped()
+        {
+            string failure = ProgramDomain.Create<Probe>().ExitsByFolio();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void EntriesAreFoundByTheirInvoiceFolioProductAndSerial()
+        {
+            string failure = ProgramDomain.Create<Probe>().EntriesByFolioProductAndSerial();
+            Assert.True(failure == "", failure);
+        }
+
         public class Probe : MarshalByRefObject
         {
             private static decimal Stock(DataHelper db, int warehouse, string product)
@@ -146,9 +160,12 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                     Text(screen, "mskTxtAdmnQtyOrdered", "5");
                     Text(screen, "mskTxtAdmnUnitaryCost", "10");
                     Call(screen, "btnAdmnSaveLine_Click");
+                    Unprint("TransactionRepDoc.html");
                     Call(screen, "btnAdmnSaveAndExecute_Click");
                     string joined = string.Join(" | ", messages.ToArray());
                     string code = Scalar(db, "SELECT code FROM transactions ORDER BY transac_id DESC LIMIT 1");
+                    // Printed as the screen offers once it is executed: the quantity it moved.
+                    Assert.Contains("<tr><td>Cantidad total:</td><td>5</td></tr>", Printed("TransactionRepDoc.html"));
                     Assert.True(from - 5 == Stock(db, 1, "CMP-003") && to + 5 == Stock(db, 2, "CMP-003"), joined);
                     Assert.Equal("1", Scalar(db, "SELECT processed FROM transactions WHERE code = '" + code + "'"));
                     // Executing it made the exit of warehouse 1 and the entry of warehouse 2.
@@ -171,6 +188,11 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                     Assert.Equal("CMP-003", found.Rows[0]["product_code"]);
                     Call(report, "buttonApply_Click");
                     Assert.True(System.IO.File.Exists(SessionProbe.Common + "reports/source/html/TransactionReport.html"));
+                    // Both tables filled, the totals with the one row the screen computes.
+                    string printed = Printed("TransactionReport.html");
+                    Assert.DoesNotContain("<report:", printed);
+                    Assert.Contains("<td width='60'>MXN</td><td width='100'>1</td><td width='100'>5</td>", printed);
+                    Assert.Equal(2, printed.Split(new string[] { "<td width='60'>" }, StringSplitOptions.None).Length - 1);
                     report.Close();
                 });
             }
@@ -285,6 +307,10 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                         Assert.True(expected == found.Rows.Count.ToString(), string.Join(" | ", messages.ToArray()));
                         Call(screen, "buttonAdd_Click");
                         Assert.True(System.IO.File.Exists(list), list);
+                        // Each currency's list is followed by its totals, once.
+                        string printed = Printed(screens[i, 3] + ".html");
+                        Assert.Equal(printed.Split(new string[] { "<table class=\"list\"" }, StringSplitOptions.None).Length,
+                            printed.Split(new string[] { "Cantidad total:" }, StringSplitOptions.None).Length);
                         screen.Close();
                     }
                 });
@@ -331,6 +357,92 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                     all = string.Join(" | ", messages.ToArray());
                     Assert.True("2" == Scalar(db, "SELECT count(*) FROM stock_lines s JOIN serial_numbers n ON n.serial_id = s.serial_id " +
                         "WHERE s.wrhs_id = 1 AND s.quantity = 1 AND n.serial_number LIKE '" + serial + "%'"), all);
+                    screen.Close();
+                });
+            }
+
+            /// <summary>
+            /// An entry (type 0) or exit (type 1) of warehouse 1 with the invoice folio given and one line of
+            /// 2 pieces of the product, with the serial given (none when null); its code.
+            /// </summary>
+            private static string Document(DataHelper db, int type, string folio, string product, string serial)
+            {
+                string code = (type == 0 ? "IO-T" : "OO-T") + DateTime.Now.Ticks;
+                Assert.True(db.Update("INSERT INTO inouts (inout_id, code, type, inout_type, status, wrhs_id, wrhs_to_id, invoice_code, deleted, created) " +
+                    "VALUES (nextval('sq_inouts'), '" + code + "', " + type + ", 3, " + (type == 0 ? 2 : 5) + ", 1, 1, '" + folio + "', 0, CURRENT_TIMESTAMP)"), db.exception.Message);
+                string serialId = "-1";
+                if (serial != null)
+                {
+                    Assert.True(db.Update("INSERT INTO serial_numbers (serial_id, product_id, serialnum_status_id, deleted, serial_number) " +
+                        "SELECT nextval('sq_serial_numbers'), product_id, 0, 0, '" + serial + "' FROM products WHERE code = '" + product + "'"), db.exception.Message);
+                    serialId = "currval('sq_serial_numbers')";
+                }
+                Assert.True(db.Update("INSERT INTO inout_lines (inoutln_id, inout_id, product_id, qty_ordered, qty_delivered, unitary_cost, currency_id, line_index, serial_id, loctn_id, status, activated) " +
+                    "SELECT nextval('sq_inout_lines'), currval('sq_inouts'), product_id, 2, 2, 3, 1, 1, " + serialId + ", 1, 2, 1 FROM products WHERE code = '" + product + "'"), db.exception.Message);
+                return code;
+            }
+
+            private static ArrayList Codes(Form screen)
+            {
+                ArrayList codes = new ArrayList();
+                foreach (DataRow row in ProgramRun.Table(ProgramRun.Field(screen, "dataGridResult")).Rows)
+                    codes.Add(row["code"].ToString());
+                return codes;
+            }
+
+            /// <summary>
+            /// The exits' report searched by an invoice folio (the screen takes digits only) finds the exit
+            /// of that folio and not one whose folio only begins with it; its printed list holds that one.
+            /// </summary>
+            public string ExitsByFolio()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    ArrayList messages = AnswerMessages();
+                    string folio = "7" + (DateTime.Now.Ticks % 1000000);
+                    string ours = Document(db, 1, folio, "CMP-001", null), other = Document(db, 1, folio + "1", "CMP-001", null);
+                    Form screen = Open(Parent(), "AdvOutReportForm");
+                    Text(screen, "mskTxtSchInvoiceCode", folio);
+                    Call(screen, "buttonSearch_Click");
+                    ArrayList codes = Codes(screen);
+                    Assert.True(codes.Count == 1 && codes.Contains(ours), string.Join(" | ", messages.ToArray()) + " found " + string.Join(",", codes.ToArray()));
+                    Unprint("OutRepList.html");
+                    Call(screen, "buttonAdd_Click");
+                    string printed = Printed("OutRepList.html");
+                    Assert.Contains(ours, printed);
+                    Assert.DoesNotContain(other, printed);
+                    screen.Close();
+                });
+            }
+
+            /// <summary>
+            /// The entries' search by the invoice folio, the product and the serial number of a line: each
+            /// finds the entry that has it and not the other.
+            /// </summary>
+            public string EntriesByFolioProductAndSerial()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    ArrayList messages = AnswerMessages();
+                    string tag = DateTime.Now.Ticks.ToString();
+                    string withSerial = Document(db, 0, "FA-" + tag, "CMP-001", "SN-" + tag), plain = Document(db, 0, "FB-" + tag, "CMP-002", null);
+                    Form screen = Open(Parent(), "AdvInStdForm");
+                    Text(screen, "mskTxtSchInvoiceCode", "fa-" + tag);
+                    Call(screen, "buttonSearch_Click");
+                    ArrayList codes = Codes(screen);
+                    Assert.True(codes.Contains(withSerial) && !codes.Contains(plain), string.Join(" | ", messages.ToArray()) + " folio found " + string.Join(",", codes.ToArray()));
+                    Text(screen, "mskTxtSchInvoiceCode", "");
+                    Text(screen, "mskTxtSchProductID", Scalar(db, "SELECT product_id FROM products WHERE code = 'CMP-002'"));
+                    Call(screen, "buttonSearch_Click");
+                    codes = Codes(screen);
+                    Assert.True(codes.Contains(plain) && !codes.Contains(withSerial), "product found " + string.Join(",", codes.ToArray()));
+                    Text(screen, "mskTxtSchProductID", "");
+                    Text(screen, "mskTxtSchSerialNumber", "SN-" + tag);
+                    Call(screen, "buttonSearch_Click");
+                    codes = Codes(screen);
+                    Assert.True(codes.Count == 1 && codes.Contains(withSerial), "serial found " + string.Join(",", codes.ToArray()));
                     screen.Close();
                 });
             }

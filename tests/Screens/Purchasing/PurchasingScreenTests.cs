@@ -71,7 +71,7 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
         }
 
         [Fact]
-        public void AuthorisedOrderIsTakenIntoAPurchase()
+        public void AuthorisedOrderIsTakenIntoAPurchaseAndAMailedOneOffered()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Purchase();
             Assert.True(failure == "", failure);
@@ -407,6 +407,11 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                         string order = Convert.ToString(db.QueryScalar("SELECT pch_order_id FROM pch_orders ORDER BY pch_order_id DESC LIMIT 1"));
                         Decide(parent, "POrderAuthForm", Convert.ToString(db.QueryScalar("SELECT max(wrk_flw_id) FROM workflows WHERE process_id = 42")), true);
                         Assert.Equal("5", Convert.ToString(db.QueryScalar("SELECT status FROM pch_orders WHERE pch_order_id = " + order)));
+                        // A copy of it as mailing it to the supplier leaves it (status 10, POrderAuthForm), offered too.
+                        Assert.True(db.Update("CREATE TEMP TABLE mailed AS SELECT * FROM pch_orders WHERE pch_order_id = " + order +
+                            "; UPDATE mailed SET pch_order_id = nextval('sq_pch_orders'), code = code || '-M', status = 10; INSERT INTO pch_orders SELECT * FROM mailed"), db.exception.Message);
+                        string mailed = Convert.ToString(db.QueryScalar("SELECT pch_order_id FROM mailed"));
+                        db.Update("DROP TABLE mailed");
 
                         // The purchase's header (supplier, status Abierta, type Nacional), then the supplier's authorised order taken into it.
                         string before = Convert.ToString(db.QueryScalar("SELECT COALESCE(max(purchase_id), 0) FROM purchases"));
@@ -422,6 +427,7 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                         Call(orders, "btnSearchPO_Click");
                         DataRow[] found = ((DataTable)Field(orders, "dtAvailablePO")).Select("pch_order_id = " + order);
                         Assert.Equal(1, found.Length);
+                        Assert.Single(((DataTable)Field(orders, "dtAvailablePO")).Select("pch_order_id = " + mailed));
                         found[0]["selected"] = "1";
                         Call(orders, "buttonAdd_Click");
                         Assert.Equal(purchase + "|1", Convert.ToString(db.QueryScalar("SELECT purchase_id || '|' || is_assigned FROM pch_orders WHERE pch_order_id = " + order)));
