@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -75,6 +76,12 @@ namespace Pritelor.Suite.Tests.Screens.Sales
         public void ClosingCountsThePointOfSalesSalesBetweenTwoDates()
         {
             Check(ProgramDomain.Create<ScreenProbe>().Closing());
+        }
+
+        [Fact]
+        public void ClosingOfTheSecondVersionKeepsItsCashCountAndIsFoundByStoreAndPointOfSale()
+        {
+            Check(ProgramDomain.Create<ScreenProbe>().ClosingVer2());
         }
 
         [Fact]
@@ -298,9 +305,11 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                 Control(screen, "mskTxtAdmnReference").Text = reference;
                 DataTable documents = (DataTable)Field(screen, "DataTablePaymentLines");
                 Assert.Equal(1, documents.Rows.Count);
-                documents.Rows[0]["selected"] = "1";
+                // The invoice's box ticked with a click, then a cell of another column clicked
                 System.Windows.Forms.DataGrid grid = (System.Windows.Forms.DataGrid)Field(screen, "dgdAdmnPaymentLines");
-                grid.CurrentCell = new DataGridCell(0, 3);
+                GridColumnStylesCollection columns = grid.TableStyles[0].GridColumnStyles;
+                DataGridTests.ClickCell(grid, 0, columns.IndexOf(columns["selected"]));
+                DataGridTests.ClickCell(grid, 0, 3);
                 Control(screen, "mskTxtAdmnTotal").Text = total;
                 return screen;
             }
@@ -675,7 +684,10 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                         Call(screen, "btnDetCreateCreditNote_Click");
                         Assert.Contains(texts.ToArray(), t => ((string)t).StartsWith("Si desea crear una Nota de Crédito"));
                         DataTable lines = (DataTable)Field(screen, "dataTableLines");
-                        lines.Rows[0]["credit_note"] = "1";
+                        System.Windows.Forms.DataGrid marks = (System.Windows.Forms.DataGrid)Field(screen, "dgdOrderLines");
+                        GridColumnStylesCollection columns = marks.TableStyles[0].GridColumnStyles;
+                        DataGridTests.ClickCell(marks, 0, columns.IndexOf(columns["credit_note"]));
+                        DataGridTests.ClickCell(marks, 1, 0);
                         Call(screen, "btnDetCreateCreditNote_Click");
                         Assert.Equal(1, Convert.ToInt32(Scalar(db, "SELECT count(*) FROM pos_notes WHERE amount = 34.80 AND created > CURRENT_DATE")));
                         Assert.Equal("0", Convert.ToString(Scalar(db, "SELECT status FROM order_lines WHERE order_line_id = " + lines.Rows[0]["order_line_id"])));
@@ -737,6 +749,8 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                             global::GeneraCFD.Properties.Settings.Default["GeneraCFD_ServiceTimbrado_Service"] = global::Pritelor.Suite.Tests.CYVEVIK.DatosDePrueba.UrlServicio(stamping);
                             ArrayList texts = Answer("Desea generar el CFDI", "OK", "Es correcta", "Yes", "desea enviarlo", "Cancel");
                             Form screen = InvoiceOf(order);
+                            // Enter in a box of the invoice, with the form's accept button on the hidden customer search, does nothing
+                            Assert.True((bool)typeof(global::Pritelor.Suite.Forms.SuiteForm).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { Keys.Enter }));
                             // The sale's two lines of one product at one price are one line of the invoice
                             DataTable lines = Table(Field(screen, "dgdInvoiceDetail"));
                             Assert.Equal(1, lines.Rows.Count);
@@ -812,6 +826,40 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                         Assert.Contains("La factura ya esta cancelada", texts.ToArray());
                         screen.Close();
                     });
+                });
+            }
+
+            public string ClosingVer2()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    int lastClosing = Convert.ToInt32(Scalar(db, "SELECT COALESCE(max(closing_gen_id), 0) FROM closing_gen"));
+                    try
+                    {
+                        Undone(db, delegate
+                        {
+                            Sale(db, 116m, 1);
+                            ArrayList texts = Answer("Desea imprimir", "Cancel");
+                            Form screen = Open("Pritelor.Suite.Erp.Forms.Ventas.ClosingStdFormVer2");
+                            Call(screen, "btnSave_Click");
+                            Assert.True(db.Query("SELECT g.closing_gen_id, d.local_code FROM closing_gen g JOIN cash_denominations d ON d.cash_denomination_id = g.denomination_id " +
+                                "WHERE g.closing_gen_id > " + lastClosing), db.exception.Message);
+                            Assert.True(db.DataTable.Rows.Count == 1, All(texts));
+                            string closing = db.DataTable.Rows[0]["closing_gen_id"].ToString();
+
+                            Form search = Open("Pritelor.Suite.Erp.Forms.Ventas.ClosingSearchFormVer2");
+                            ((ComboBox)Field(search, "cmbStore")).SelectedValue = 1;
+                            ((ComboBox)Field(search, "cmbPos")).SelectedValue = 1;
+                            Call(search, "btnSearch_Click");
+                            Assert.Contains(Table(Field(search, "dgdResults")).Rows.Cast<DataRow>(), r => r["closing_id"].ToString() == closing);
+                        });
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM cash_denominations WHERE cash_denomination_id IN (SELECT denomination_id FROM closing_gen WHERE closing_gen_id > " + lastClosing + ")");
+                        db.Update("DELETE FROM closing_gen WHERE closing_gen_id > " + lastClosing);
+                    }
                 });
             }
 
