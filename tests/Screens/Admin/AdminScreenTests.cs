@@ -695,6 +695,8 @@ namespace Pritelor.Suite.Tests.Screens.Admin
             /// <summary>Picks the file in the open file dialog of the screen once it shows.</summary>
             private static void AnswerFileDialog(Form screen, string file)
             {
+                // Mono's file dialog opens on the desktop folder and opens no file while that folder is missing.
+                System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
                 FileDialog dialog = (FileDialog)Field(screen, "openFileDialog");
                 Timer timer = new Timer();
                 timer.Interval = 300;
