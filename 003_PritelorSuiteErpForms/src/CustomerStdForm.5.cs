@@ -71,6 +71,7 @@ namespace Pritelor.Suite.Erp.Forms
 				dtpBirthDate.Value = businessPartner.BirthDate == System.DateTime.MinValue ? System.DateTime.Now : businessPartner.BirthDate;
 				mskTxtNewID.Text = customerRole.Code;
 				cmbNewStoreID.SelectedValue = customerRole.StoreID;
+				cmbNewSalesRep.SelectedValue = customerRole.SalesRepID;
 				mskTxtNewRecommendation.Text = customerRole.RecommendedBy;
 			}
 			// The picture is loaded even when LoadBPartner returns false, so the photo box can

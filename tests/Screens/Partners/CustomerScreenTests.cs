@@ -115,6 +115,7 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         Choose(screen, "cmbNewCity", "980");
                         ((DateTimePicker)ProgramRun.Field(screen, "dtpBirthDate")).Value = new DateTime(1990, 5, 4);
                         Choose(screen, "cmbNewStoreID", "1");
+                        Choose(screen, "cmbNewSalesRep", "1");
                         Choose(screen, "cmbNewSkinTone", "1");
                         Set(screen, "mskTxtNewWeight", "70");
                         Set(screen, "mskTxtNewHeight", "1.70");
@@ -141,6 +142,8 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         Set(screen, "mskTxtNewAddress", "Calle Hidalgo 300");
                         Screens.Call(screen, "btnSaveNew_Click");
                         Assert.Equal("Calle Hidalgo 300", db.QueryScalar("SELECT address1 FROM bpartner_addresses WHERE deleted = 0 AND bpartner_id = " + partner));
+                        // Edited, it keeps its seller
+                        Assert.Equal("1", Convert.ToString(db.QueryScalar("SELECT sales_rep_id FROM customers WHERE bpartner_id = " + partner)));
                         Assert.Equal(1L, Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM customers WHERE bpartner_id = " + partner)));
                     }
                     finally
