@@ -50,12 +50,7 @@ namespace Pritelor.Suite.Erp.Forms
 
         private void btnCancelInvoice_Click(object sender, System.EventArgs e)
         {
-            // As the invoice page takes its place (LoadInvoiceTabPage): put first, selected, then
-            // the other page goes.
-            tabControlInvoice.TabPages.Insert(0, tabPageSearch);
-            tabControlInvoice.SelectedIndex = 1;
-            tabControlInvoice.SelectedIndex = 0;
-            tabControlInvoice.TabPages.Remove(tabPageInvoice);
+            SwapPage(tabPageSearch, tabPageInvoice);
             invoiceReloaded = false;
             firstReload = false;
             CleanSearchFields();

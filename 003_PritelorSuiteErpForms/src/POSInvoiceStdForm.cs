@@ -492,25 +492,15 @@ namespace Pritelor.Suite.Erp.Forms
                 if (LoadDetailMode())
                 {
                     // The invoice page takes the search page's place, so only one page stays
-                    // and the user cannot switch back to search without a separate action (the
-                    // page is put first and selected before the other goes: Mono's tab control
-                    // fails when its last page goes or a page before the selected one goes, and
-                    // shows none of a page that only moves up into the selection; it keeps the
-                    // index selected when a page is put before, hence the two selections).
-                    tabControlInvoice.TabPages.Insert(0, tabPageInvoice);
-                    tabControlInvoice.SelectedIndex = 1;
-                    tabControlInvoice.SelectedIndex = 0;
-                    tabControlInvoice.TabPages.Remove(tabPageSearch);
+                    // and the user cannot switch back to search without a separate action.
+                    SwapPage(tabPageInvoice, tabPageSearch);
 
                     SetEditionComponents();
                 }
             }
             else
             {
-                tabControlInvoice.TabPages.Insert(0, tabPageInvoice);
-                tabControlInvoice.SelectedIndex = 1;
-                tabControlInvoice.SelectedIndex = 0;
-                tabControlInvoice.TabPages.Remove(tabPageSearch);
+                SwapPage(tabPageInvoice, tabPageSearch);
 
                 SetNewComponents();
 
@@ -520,6 +510,20 @@ namespace Pritelor.Suite.Erp.Forms
             // This runs whether or not the detail load succeeded, so the global options panel
             // follows the caller's flag even when the tab did not change.
             panelGlobalInvoiceOptions.Visible = isGlobalInvoice;
+        }
+
+        /// <summary>
+        /// The page shown takes the other's place: it is put first and selected before the other
+        /// goes (Mono's tab control fails when its last page goes or a page before the selected one
+        /// goes, and shows none of a page that only moves up into the selection; it keeps the index
+        /// selected when a page is put before, hence the two selections).
+        /// </summary>
+        private void SwapPage(TabPage shown, TabPage gone)
+        {
+            tabControlInvoice.TabPages.Insert(0, shown);
+            tabControlInvoice.SelectedIndex = 1;
+            tabControlInvoice.SelectedIndex = 0;
+            tabControlInvoice.TabPages.Remove(gone);
         }
 
         /// <summary>
