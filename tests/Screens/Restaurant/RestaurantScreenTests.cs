@@ -68,6 +68,9 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
         [Fact]
         public void AnAccountIsNotPaidBelowItsTotalNorLeftPendingWithNoProducts() { Check(p => p.AccountRefusals()); }
 
+        [Fact]
+        public void LiberarMesaFreesTheTableOfAnEmptyAccountAndRefusesOneWithProductsOrInUse() { Check(p => p.TableFreed()); }
+
         public class ScreenProbe : MarshalByRefObject
         {
             private readonly ArrayList messages = new ArrayList();
@@ -1122,6 +1125,32 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                     Assert.True(Said("No se puede imprimir una cuenta que no tiene productos"));
                     Assert.Equal("A", Text("SELECT status FROM restaurant_customer_account WHERE account_id = " + empty));
                     Free(3);
+                });
+            }
+
+            /// <summary>Liberar Mesa of the cashier's administration, on the account of the active accounts' list.</summary>
+            public string TableFreed()
+            {
+                return Run(delegate
+                {
+                    Free(8, 160);
+                    int account = Order(8, 160, "RE-003");
+                    SuiteForm cashier = Open("POSCashierAdmin");
+                    Row(Field(cashier, "dgdActiveAcc"), "account_id", account.ToString());
+                    Call(cashier, "btnCancelAcc_Click");
+                    Assert.True(Said("La cuenta seleccionada tiene productos"));
+                    Db.Update("UPDATE holded_order_lines SET mode = 9 WHERE holded_order_id IN (SELECT holded_order_id FROM holded_orders WHERE account_id = " + account + ")");
+                    Call(cashier, "btnCancelAcc_Click");
+                    Assert.True(Said("La cuenta seleccionada esta activa"));
+                    Assert.Equal("A", Text("SELECT status FROM restaurant_customer_account WHERE account_id = " + account));
+
+                    // As an account split off is: not marked in use by the waiter screen
+                    Db.Update("UPDATE restaurant_customer_account SET in_use = NULL WHERE account_id = " + account);
+                    Call(cashier, "btnCancelAcc_Click");
+                    Assert.True(Said("La cuenta seleccionada ha sido liberada"), string.Join(" | ", messages.ToArray()));
+                    Assert.Equal("L", Text("SELECT status FROM restaurant_customer_account WHERE account_id = " + account));
+                    Assert.Equal("0/-1", Text("SELECT selected || '/' || usr_id FROM restaurant_tables WHERE store_id = 1 AND table_number = 8"));
+                    Assert.Equal(-1, Table(Field(cashier, "dgdActiveAcc")).Rows.Cast<DataRow>().ToList().FindIndex(r => r["account_id"].ToString() == account.ToString()));
                 });
             }
         }
