@@ -1150,7 +1150,7 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                     Assert.True(Said("La cuenta seleccionada ha sido liberada"), string.Join(" | ", messages.ToArray()));
                     Assert.Equal("L", Text("SELECT status FROM restaurant_customer_account WHERE account_id = " + account));
                     Assert.Equal("0/-1", Text("SELECT selected || '/' || usr_id FROM restaurant_tables WHERE store_id = 1 AND table_number = 8"));
-                    Assert.Equal(-1, Table(Field(cashier, "dgdActiveAcc")).Rows.Cast<DataRow>().ToList().FindIndex(r => r["account_id"].ToString() == account.ToString()));
+                    Assert.DoesNotContain(Table(Field(cashier, "dgdActiveAcc")).Rows.Cast<DataRow>(), r => r["account_id"].ToString() == account.ToString());
                 });
             }
         }
