@@ -90,9 +90,9 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
         }
 
         [Fact]
-        public void ExitsReportFindsAndPrintsTheExitsOfTheFolioTyped()
+        public void EntriesAndExitsReportsFindAndPrintTheDocumentsOfTheFolioTyped()
         {
-            string failure = ProgramDomain.Create<Probe>().ExitsByFolio();
+            string failure = ProgramDomain.Create<Probe>().EntriesAndExitsByFolio();
             Assert.True(failure == "", failure);
         }
 
@@ -495,28 +495,35 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
             }
 
             /// <summary>
-            /// The exits' report searched by an invoice folio (the screen takes digits only) finds the exit
-            /// of that folio and not one whose folio only begins with it; its printed list holds that one.
+            /// The entries' and the exits' reports searched by an invoice folio (the screens take digits
+            /// only) find the document of that folio and not one whose folio only begins with it; their
+            /// printed lists hold that one.
             /// </summary>
-            public string ExitsByFolio()
+            public string EntriesAndExitsByFolio()
             {
                 return Run(delegate
                 {
                     DataHelper db = Connect();
                     ArrayList messages = AnswerMessages();
-                    string folio = "7" + (DateTime.Now.Ticks % 1000000);
-                    string ours = Document(db, 1, folio, "CMP-001", null), other = Document(db, 1, folio + "1", "CMP-001", null);
-                    Form screen = Open(Parent(), "AdvOutReportForm");
-                    Text(screen, "mskTxtSchInvoiceCode", folio);
-                    Call(screen, "buttonSearch_Click");
-                    ArrayList codes = Codes(screen);
-                    Assert.True(codes.Count == 1 && codes.Contains(ours), string.Join(" | ", messages.ToArray()) + " found " + string.Join(",", codes.ToArray()));
-                    Unprint("OutRepList.html");
-                    Call(screen, "buttonAdd_Click");
-                    string printed = Printed("OutRepList.html");
-                    Assert.Contains(ours, printed);
-                    Assert.DoesNotContain(other, printed);
-                    screen.Close();
+                    string[] screens = { "AdvInReportForm", "InRepList", "AdvOutReportForm", "OutRepList" };
+                    for (int type = 0; type < 2; type++)
+                    {
+                        string folio = "7" + (DateTime.Now.Ticks % 1000000);
+                        string ours = Document(db, type, folio, "CMP-001", null), other = Document(db, type, folio + "1", "CMP-001", null);
+                        Form screen = Open(Parent(), screens[2 * type]);
+                        if (type == 0)
+                            Select(screen, "cmbSchDestinatedWarehouseID", 1);
+                        Text(screen, "mskTxtSchInvoiceCode", folio);
+                        Call(screen, "buttonSearch_Click");
+                        ArrayList codes = Codes(screen);
+                        Assert.True(codes.Count == 1 && codes.Contains(ours), string.Join(" | ", messages.ToArray()) + " found " + string.Join(",", codes.ToArray()));
+                        Unprint(screens[2 * type + 1] + ".html");
+                        Call(screen, "buttonAdd_Click");
+                        string printed = Printed(screens[2 * type + 1] + ".html");
+                        Assert.Contains(ours, printed);
+                        Assert.DoesNotContain(other, printed);
+                        screen.Close();
+                    }
                 });
             }
 
