@@ -31,6 +31,13 @@ namespace Pritelor.Suite.Tests.Screens.Partners
         }
 
         [Fact]
+        public void TheCustomersSearchFindsACustomerAddedInClientesByTheSellerItOpensOn()
+        {
+            string failure = ProgramDomain.Create<Probe>().CustomerSearchBySeller();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void TheCustomersSearchEditsACustomerAndAddsOneInThePartnersDialog()
         {
             string failure = ProgramDomain.Create<Probe>().CustomerSearchEditAndAdd();
@@ -187,6 +194,47 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                     finally
                     {
                         Screens.Remove(db, "code = '" + code + "'");
+                    }
+                });
+            }
+
+            /// <summary>Clientes adds a customer with seller Administrador; the search, opened as admin on its seller, finds it.</summary>
+            public string CustomerSearchBySeller()
+            {
+                return Screens.Run(delegate
+                {
+                    DataHelper db = Screens.Connect();
+                    string name = "Cliente Vendedor " + db.QueryScalar("SELECT nextval('sq_business_partners')");
+                    try
+                    {
+                        ArrayList texts = Screens.Answer("OK");
+                        Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.CustomerStdForm");
+                        Screens.Call(screen, "buttonAdd_Click");
+                        Set(screen, "mskTxtNewName", name);
+                        Set(screen, "mskTxtNewAddress", "Av Juarez 45");
+                        Set(screen, "mskTxtNewNeighborhood", "Centro");
+                        Set(screen, "mskTxtNewAreaCode", "81");
+                        Set(screen, "mskTxtNewPhone", "83445566");
+                        Choose(screen, "cmbNewState", "18");
+                        Choose(screen, "cmbNewCity", "980");
+                        Choose(screen, "cmbNewStoreID", "1");
+                        Choose(screen, "cmbNewSalesRep", Convert.ToString(db.QueryScalar("SELECT usr_id FROM users WHERE login_name = 'admin'")));
+                        Choose(screen, "cmbNewSkinTone", "1");
+                        Set(screen, "mskTxtNewWeight", "70");
+                        Set(screen, "mskTxtNewHeight", "1.70");
+                        Screens.Call(screen, "btnSaveNew_Click");
+                        Assert.True(texts.Contains("El registro ha sido guardado con éxito"), string.Join(" | ", (string[])texts.ToArray(typeof(string))));
+
+                        Form search = Screens.Open("Pritelor.Suite.Erp.Forms.CustomerSearchForm");
+                        Set(search, "mskTxtSearchCustomerName", name);
+                        Screens.Call(search, "buttonSearch_Click");
+                        DataTable found = ProgramRun.Table(ProgramRun.Field(search, "dataGridResult"));
+                        Assert.Single(found.Rows);
+                        Assert.Equal(name.ToUpper(), Convert.ToString(found.Rows[0]["customer_name"]).ToUpper());
+                    }
+                    finally
+                    {
+                        Screens.Remove(db, "upper(name) = upper('" + name + "')");
                     }
                 });
             }
