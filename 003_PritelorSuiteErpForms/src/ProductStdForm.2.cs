@@ -961,6 +961,7 @@ namespace Pritelor.Suite.Erp.Forms {
 				SaveSuppliers();
 				if (DataTableMaxMinValues != null)
 					EditMinMax();
+				prod.LoadProduct(id);
 				MessageBox.Show("El producto fue modificado.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			} else {
 				MessageBox.Show("No se pudo modificar el producto. " + DataHelper.exception.Message, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);

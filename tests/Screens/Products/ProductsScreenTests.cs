@@ -49,6 +49,13 @@ namespace Pritelor.Suite.Tests.Screens.Products
         }
 
         [Fact]
+        public void AProductSavedAgainKeepsItsRelatedProductsAndOpens()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().RelatedProductsSavedAgain();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void TheIngredientsScreenTakesTheRecipeChosen()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().IngredientsRecipe();
@@ -1032,6 +1039,53 @@ namespace Pritelor.Suite.Tests.Screens.Products
                     Call(substitutes, "AddOne_Click");
                     Call(screen, "btnAdmnSave_Click");
                     Assert.Equal(other, Scalar(db, "SELECT substitute_product_id FROM substitute_products WHERE base_product_id = " + id));
+                    screen.Close();
+                });
+            }
+
+            /// <summary>The products with those ids ticked among the candidates of the tab's selector (its search button) and added.</summary>
+            private static void Relate(Form screen, string tab, string search, string selector, params string[] ids)
+            {
+                ((TabControl)Field(screen, "tabAdmnControl")).SelectedTab = (TabPage)Field(screen, tab);
+                Show();
+                Call(screen, search);
+                object chosen = Field(screen, selector);
+                object left = chosen.GetType().GetProperty("LeftDataContainer").GetValue(chosen, null);
+                DataTable candidates = (DataTable)left.GetType().GetProperty("DataSource").GetValue(left, null);
+                foreach (string id in ids)
+                    Tick(left, candidates.Select("id = " + id)[0]);
+                Call(chosen, "AddOne_Click");
+            }
+
+            /// <summary>Two substitutes, a similar and a supplementary product, saved three times: they are stored once, and the product opens again.</summary>
+            public string RelatedProductsSavedAgain()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Database();
+                    AnswerMessages();
+                    string code = Unique("REL");
+                    string one = NewProduct(db, Unique("SUS"), "Agua de melón " + code, 18);
+                    string two = NewProduct(db, Unique("SUS"), "Agua de sandía " + code, 18);
+                    Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.ProductStdForm");
+                    string id = Added(db, screen, code, "Agua de pepino", "15");
+                    Relate(screen, "tabPageSubstitutes", "btnSPSearch_Click", "msSubstitutes", one, two);
+                    Relate(screen, "tabPageSimilar", "btnSimilarSearch_Click", "msSimilars", one);
+                    Relate(screen, "tabPageSupplementary", "btnSupplementary_Click", "msSupplementary", two);
+                    Call(screen, "btnAdmnSave_Click");
+                    Call(screen, "btnAdmnSave_Click");
+                    Assert.Equal("2 1 1", Scalar(db, "SELECT (SELECT count(*) FROM substitute_products WHERE base_product_id = " + id + ") || ' ' || (SELECT count(*) FROM similar_products WHERE base_product_id = "
+                        + id + ") || ' ' || (SELECT count(*) FROM supplementary_products WHERE base_product_id = " + id + ")"));
+
+                    Call(screen, "btnAdmnCancel_Click");
+                    Text(screen, "mskTxtCode", code);
+                    Call(screen, "buttonSearch_Click");
+                    CurrentRow(Field(screen, "dataGridResult"), "product_id", id);
+                    Call(screen, "buttonEdit_Click");
+                    Assert.Equal(id, Control(screen, "mskTxtAdmnProductID").Text);
+                    object substitutes = Field(screen, "msSubstitutes");
+                    object right = substitutes.GetType().GetProperty("RightDataContainer").GetValue(substitutes, null);
+                    Assert.Equal(2, ((DataTable)right.GetType().GetProperty("DataSource").GetValue(right, null)).Rows.Count);
                     screen.Close();
                 });
             }
