@@ -70,6 +70,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.cmbCurrency = new Pritelor.Next.Windows.Forms.ComboBox();
             this.mskTxtOutcomeAmt = new Pritelor.Next.Windows.Forms.MaskedTextBox();
             this.lblOutcomeAmt = new System.Windows.Forms.Label();
+            this.lblBtnAccountantPolicy = new Pritelor.Next.Windows.Forms.LabelButton();
             this.btnGetAuthorization = new System.Windows.Forms.Button();
             this.btnRegistry = new System.Windows.Forms.Button();
             this.btnCancelOutcome = new System.Windows.Forms.Button();
@@ -524,6 +525,23 @@ namespace Pritelor.Suite.Erp.Forms
             this.lblOutcomeAmt.TabIndex = 16;
             this.lblOutcomeAmt.Text = "La Cantidad de:";
             // 
+            // lblBtnAccountantPolicy
+            // 
+            this.lblBtnAccountantPolicy.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblBtnAccountantPolicy.Cancel = false;
+            this.lblBtnAccountantPolicy.Control = null;
+            this.lblBtnAccountantPolicy.DialogAssemblyClass = "PolicyIntegrationForm";
+            this.lblBtnAccountantPolicy.DialogAssemblyFile = "Pritelor.Suite.Erp.Forms.dll";
+            this.lblBtnAccountantPolicy.DialogAssemblyMethod = "OpenToReturn";
+            this.lblBtnAccountantPolicy.Location = new System.Drawing.Point(12, 382);
+            this.lblBtnAccountantPolicy.Name = "lblBtnAccountantPolicy";
+            this.lblBtnAccountantPolicy.ParentForm = this;
+            this.lblBtnAccountantPolicy.Size = new System.Drawing.Size(110, 23);
+            this.lblBtnAccountantPolicy.TabIndex = 7;
+            this.lblBtnAccountantPolicy.Text = "Póliza Contable";
+            this.lblBtnAccountantPolicy.UseVisualStyleBackColor = true;
+            this.lblBtnAccountantPolicy.OpenToReturn += new System.EventHandler(this.lblBtnAccountantPolicy_OpenToReturn);
+            // 
             // btnGetAuthorization
             // 
             this.btnGetAuthorization.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
@@ -590,6 +608,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.Controls.Add(this.btnCancelOutcome);
             this.Controls.Add(this.btnRegistry);
             this.Controls.Add(this.btnGetAuthorization);
+            this.Controls.Add(this.lblBtnAccountantPolicy);
             this.Controls.Add(this.gbxOutcomes);
             this.Controls.Add(this.gbxOutcomesGralData);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -640,6 +659,7 @@ namespace Pritelor.Suite.Erp.Forms
         private Pritelor.Next.Windows.Forms.LabelButton lblBtnAfectedDocs;
         private Pritelor.Next.Windows.Forms.ComboBox cmbConcept;
         private System.Windows.Forms.Label lblConcept;
+        private Pritelor.Next.Windows.Forms.LabelButton lblBtnAccountantPolicy;
         private System.Windows.Forms.Button btnGetAuthorization;
         private System.Windows.Forms.Button btnRegistry;
         private System.Windows.Forms.Button btnCancelOutcome;
