@@ -46,8 +46,8 @@ INSERT INTO journal_type (jnl_type_id, name, activated, deleted) VALUES
   (1, 'Diario', 1, 0), (2, 'Ingresos', 1, 0), (3, 'Egresos', 1, 0)
   ON CONFLICT DO NOTHING;
 
--- Chart of accounts: customers (debit), taxes and sales (credit), each a major account with one
--- detail account
+-- Chart of accounts: customers and banks (debit), taxes, suppliers and sales (credit), each a major
+-- account with one detail account
 INSERT INTO accounts (account_id, par_act_id, company_id, acc_cat_id, acc_class_id, account_cat_flow_type_id, type, code, name,
                       description, has_parent, is_leaf, has_cc, activated, deleted, created) VALUES
   (1, NULL, 1, 1, 1, 1, 2, '1000', 'Activo', 'Activo', 0, 0, 0, 1, 0, CURRENT_TIMESTAMP),
@@ -58,7 +58,11 @@ INSERT INTO accounts (account_id, par_act_id, company_id, acc_cat_id, acc_class_
   (6, 5, 1, 2, 2, 1, 1, '2101', 'IVA trasladado 16%', 'IVA trasladado 16%', 1, 1, 0, 1, 0, CURRENT_TIMESTAMP),
   (7, NULL, 1, 4, 1, 1, 1, '4000', 'Ingresos', 'Ingresos', 0, 0, 0, 1, 0, CURRENT_TIMESTAMP),
   (8, 7, 1, 4, 1, 1, 1, '4100', 'Ventas', 'Ventas', 1, 0, 0, 1, 0, CURRENT_TIMESTAMP),
-  (9, 8, 1, 4, 2, 1, 1, '4101', 'Ventas de mostrador', 'Ventas de mostrador', 1, 1, 0, 1, 0, CURRENT_TIMESTAMP)
+  (9, 8, 1, 4, 2, 1, 1, '4101', 'Ventas de mostrador', 'Ventas de mostrador', 1, 1, 0, 1, 0, CURRENT_TIMESTAMP),
+  (10, 1, 1, 1, 1, 1, 2, '1200', 'Bancos', 'Bancos', 1, 0, 0, 1, 0, CURRENT_TIMESTAMP),
+  (11, 10, 1, 1, 2, 1, 2, '1201', 'Bancos nacionales', 'Bancos nacionales', 1, 1, 0, 1, 0, CURRENT_TIMESTAMP),
+  (12, 4, 1, 2, 1, 1, 1, '2200', 'Proveedores', 'Proveedores', 1, 0, 0, 1, 0, CURRENT_TIMESTAMP),
+  (13, 12, 1, 2, 2, 1, 1, '2201', 'Proveedores nacionales', 'Proveedores nacionales', 1, 1, 0, 1, 0, CURRENT_TIMESTAMP)
   ON CONFLICT DO NOTHING;
 INSERT INTO accounting_variables (accounting_variable_id, company_id, name, description, center_id, parent_account_id,
                                   child_account_id, activated, deleted) VALUES
