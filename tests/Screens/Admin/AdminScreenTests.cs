@@ -181,6 +181,20 @@ namespace Pritelor.Suite.Tests.Screens.Admin
         }
 
         [Fact]
+        public void OutcomesPolicyLetsItsAuthorisationBeRequestedAndTheAuthorisedMoneyLeavesTheAccount()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().OutcomePolicy();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
+        public void PolicyWithoutLinesOrWithUnbalancedLinesIsRefused()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().PolicyRefused();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void QuickUpdateListsTheCommercialConditionsWithTheirCustomerAndService()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().QuickUpdate();
@@ -199,7 +213,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                 return helper;
             }
 
-            /// <summary>Runs the job; the companies, incomes, outcomes and workflows it made are removed after it.</summary>
+            /// <summary>Runs the job; the companies, incomes, outcomes, workflows and journals it made are removed after it.</summary>
             private string Run(Action body)
             {
                 string[] last = new string[0];
@@ -209,7 +223,8 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                     last = new string[] { Scalar("SELECT COALESCE(max(company_id), 0) FROM companies"),
                         Scalar("SELECT COALESCE(max(treasury_incomes_id), 0) FROM treasury_incomes"),
                         Scalar("SELECT COALESCE(max(treasury_outcomes_id), 0) FROM treasury_outcomes"),
-                        Scalar("SELECT COALESCE(max(wrk_flw_id), 0) FROM workflows") };
+                        Scalar("SELECT COALESCE(max(wrk_flw_id), 0) FROM workflows"),
+                        Scalar("SELECT COALESCE(max(journal_id), 0) FROM journals") };
                     AnswerMessages();
                     body();
                     return "";
@@ -239,6 +254,8 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         db.Update("DELETE FROM treasury_outcomes WHERE treasury_outcomes_id > " + last[2]);
                         foreach (string table in new string[] { "notifications", "workflow_parameters", "workflow_history", "workflows" })
                             db.Update("DELETE FROM " + table + " WHERE wrk_flw_id > " + last[3]);
+                        db.Update("DELETE FROM journal_lines WHERE journal_id > " + last[4]);
+                        db.Update("DELETE FROM journals WHERE journal_id > " + last[4]);
                     }
                     if (db != null)
                         db.Disconnect();
@@ -460,24 +477,28 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                             "WHERE w.process_id = 10 AND p.name = 'treasury_outcomes_id' AND p.value = '" + outcome + "'");
                         Assert.NotEqual("", workFlow);
                         Done(screen);
-
-                        // The task's form, as the main form opens it for the authoriser.
-                        Type authType = Type.GetType("Pritelor.Suite.Erp.Forms.OutcomeAuthorizationStdForm, Pritelor.Suite.Erp.Forms", true);
-                        global::Pritelor.Suite.Forms.AuthForm auth = (global::Pritelor.Suite.Forms.AuthForm)Activator.CreateInstance(authType);
-                        auth.WorkFlowId = Convert.ToInt32(workFlow);
-                        auth.InitializeForm(Parent());
-                        for (int i = 0; i < 50 && auth.AppSession == null; i++)
-                            Application.DoEvents();
-                        // The workflow panel shows its Autorizar, which the authoriser clicks.
-                        Button accept = (Button)Field(auth, "btnAccept");
-                        Assert.True(accept.Visible);
-                        accept.PerformClick();
+                        Authorise(workFlow);
                         Assert.Equal("3", Scalar("SELECT treasury_outcome_status_id FROM treasury_outcomes WHERE treasury_outcomes_id = " + outcome));
                         Assert.Equal(origin - 300, Convert.ToDecimal(Available(1)));
                         Assert.Equal(destination + 300, Convert.ToDecimal(Available(2)));
-                        Done(auth);
                     }
                 });
+            }
+
+            /// <summary>The workflow's task form, as the main form opens it for the authoriser, authorised with its Autorizar.</summary>
+            private static void Authorise(string workFlow)
+            {
+                Type authType = Type.GetType("Pritelor.Suite.Erp.Forms.OutcomeAuthorizationStdForm, Pritelor.Suite.Erp.Forms", true);
+                global::Pritelor.Suite.Forms.AuthForm auth = (global::Pritelor.Suite.Forms.AuthForm)Activator.CreateInstance(authType);
+                auth.WorkFlowId = Convert.ToInt32(workFlow);
+                auth.InitializeForm(Parent());
+                for (int i = 0; i < 50 && auth.AppSession == null; i++)
+                    Application.DoEvents();
+                // The workflow panel shows its Autorizar, which the authoriser clicks.
+                Button accept = (Button)Field(auth, "btnAccept");
+                Assert.True(accept.Visible);
+                accept.PerformClick();
+                Done(auth);
             }
 
             public string Company()
@@ -1070,6 +1091,24 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                 });
             }
 
+            /// <summary>The outcome screen with an outcome of that amount of bank account 1 to a supplier, its project not chosen.</summary>
+            private static Form OutcomeOf(string amount)
+            {
+                Form screen = Open("OutcomeStdForm");
+                Select(screen, "cmbEnterprise", 1);
+                Select(screen, "cmbBankAcc", 1);
+                Select(screen, "cmbPaymentType", 9);
+                Select(screen, "cmbCurrency", 1);
+                Select(screen, "cmbConcept", 1);
+                Set(screen, "mskTxtOutcomeAmt", amount);
+                Set(screen, "mskTxtBeneficiary", "Aceros del Norte");
+                DataTable documents = new DataTable();
+                documents.Columns.Add("id");
+                // The affected documents, as their dialog hands them back (none here).
+                ((global::Pritelor.Next.Windows.Forms.DataGrid)Field(screen, "dgdAffectedDocs")).DataSource = documents;
+                return screen;
+            }
+
             /// <summary>
             /// An outcome of bank account 1 to a supplier: refused while no project is chosen, registered
             /// (status 1) with the seed's project.
@@ -1078,18 +1117,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
             {
                 return Run(delegate
                 {
-                    Form screen = Open("OutcomeStdForm");
-                    Select(screen, "cmbEnterprise", 1);
-                    Select(screen, "cmbBankAcc", 1);
-                    Select(screen, "cmbPaymentType", 9);
-                    Select(screen, "cmbCurrency", 1);
-                    Select(screen, "cmbConcept", 1);
-                    Set(screen, "mskTxtOutcomeAmt", "250");
-                    Set(screen, "mskTxtBeneficiary", "Aceros del Norte");
-                    DataTable documents = new DataTable();
-                    documents.Columns.Add("id");
-                    // The affected documents, as their dialog hands them back (none here).
-                    ((global::Pritelor.Next.Windows.Forms.DataGrid)Field(screen, "dgdAffectedDocs")).DataSource = documents;
+                    Form screen = OutcomeOf("250");
                     string count = Scalar("SELECT count(*) FROM treasury_outcomes");
                     Call(screen, "btnRegistry_Click");
                     Assert.Contains("Favor de seleccionar un proyecto.", Messages);
@@ -1098,6 +1126,125 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                     Call(screen, "btnRegistry_Click");
                     Assert.Equal("1|250|1", Scalar("SELECT project_id || '|' || amount::int || '|' || treasury_outcome_status_id FROM treasury_outcomes ORDER BY treasury_outcomes_id DESC LIMIT 1"));
                     Done(screen);
+                });
+            }
+
+            /// <summary>
+            /// Clicks the screen's policy button; in the policy dialog it opens (modal) the journal's type is
+            /// chosen, each line (account, debit, credit) added and the policy saved, which closes it.
+            /// </summary>
+            private static void MakePolicy(Form screen, string button, int type, params int[] lines)
+            {
+                string failure = "";
+                Timer typing = new Timer();
+                typing.Interval = 200;
+                typing.Tick += delegate
+                {
+                    foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                    {
+                        if (form.GetType().Name != "PolicyIntegrationForm" || ((global::Pritelor.Suite.Forms.SuiteForm)form).AppSession == null)
+                            continue;
+                        typing.Stop();
+                        try
+                        {
+                            Select(form, "cmbType", type);
+                            for (int i = 0; i < lines.Length; i += 3)
+                            {
+                                Select(form, "cmbAccount", lines[i]);
+                                Set(form, "mskTxtDebit", lines[i + 1].ToString());
+                                Set(form, "mskTxtCredit", lines[i + 2].ToString());
+                                Call(form, "btnAddLine_Click");
+                            }
+                            Call(form, "btnSave_Click");
+                        }
+                        catch (Exception ex)
+                        {
+                            failure = ex.ToString();
+                        }
+                        if (!Messages.Contains("La póliza contable ha sido guardada."))
+                        {
+                            failure += "\nThe policy was not saved. Messages: " + Messages;
+                            form.Close();
+                        }
+                    }
+                };
+                typing.Start();
+                ((global::Pritelor.Next.Windows.Forms.LabelButton)Field(screen, button)).ForceClick();
+                typing.Stop();
+                Assert.True(failure == "", failure);
+            }
+
+            /// <summary>
+            /// An outcome registered: its authorisation is refused until its policy (suppliers to banks) is
+            /// made from its Póliza Contable; then requested (status 2) and, authorised, its amount leaves the
+            /// bank account's available balance.
+            /// </summary>
+            public string OutcomePolicy()
+            {
+                return Run(delegate
+                {
+                    using (global::Pritelor.Suite.Tests.Shell.ProgramRun.StartNotifier())
+                    {
+                        decimal before = Convert.ToDecimal(Available(1));
+                        Form screen = OutcomeOf("250");
+                        Select(screen, "cmbProject", 1);
+                        Call(screen, "btnRegistry_Click");
+                        string outcome = Scalar("SELECT max(treasury_outcomes_id) FROM treasury_outcomes");
+                        Call(screen, "btnGetAuthorization_Click");
+                        Assert.Contains("sin haber generado una Póliza Contable", Messages);
+                        Assert.Equal("1", Scalar("SELECT treasury_outcome_status_id FROM treasury_outcomes WHERE treasury_outcomes_id = " + outcome));
+
+                        // Type 3 (Egresos): 2201 Proveedores nacionales debited, 1201 Bancos nacionales credited.
+                        MakePolicy(screen, "lblBtnAccountantPolicy", 3, 13, 250, 0, 11, 0, 250);
+                        Assert.Equal("1", Scalar("SELECT has_accountant_policy FROM treasury_outcomes WHERE treasury_outcomes_id = " + outcome));
+                        Assert.Equal("3|Egresos|250|250|13:250-0,11:0-250", Scalar("SELECT j.type || '|' || j.document_description || '|' || j.total_debit::int || '|' || j.total_credit::int || '|' || " +
+                            "(SELECT string_agg(l.account_id || ':' || l.debit::int || '-' || l.credit::int, ',' ORDER BY l.row_number) FROM journal_lines l WHERE l.journal_id = j.journal_id) " +
+                            "FROM journals j ORDER BY j.journal_id DESC LIMIT 1"));
+
+                        Call(screen, "btnGetAuthorization_Click");
+                        Assert.Contains("La autorización ha sido solicitada correctamente.", Messages);
+                        Assert.Equal("2", Scalar("SELECT treasury_outcome_status_id FROM treasury_outcomes WHERE treasury_outcomes_id = " + outcome));
+                        string workFlow = Scalar("SELECT max(w.wrk_flw_id) FROM workflows w JOIN workflow_parameters p ON p.wrk_flw_id = w.wrk_flw_id " +
+                            "WHERE w.process_id = 10 AND p.name = 'treasury_outcomes_id' AND p.value = '" + outcome + "'");
+                        Assert.NotEqual("", workFlow);
+                        Done(screen);
+                        Authorise(workFlow);
+                        Assert.Equal("3", Scalar("SELECT treasury_outcome_status_id FROM treasury_outcomes WHERE treasury_outcomes_id = " + outcome));
+                        Assert.Equal(before - 250, Convert.ToDecimal(Available(1)));
+                    }
+                });
+            }
+
+            /// <summary>
+            /// The policy dialog over an income, as its Póliza Contable opens it: saving it without lines, or
+            /// with debits (100) that its credits (90) don't equal, is refused and saves no journal.
+            /// </summary>
+            public string PolicyRefused()
+            {
+                return Run(delegate
+                {
+                    string journals = Scalar("SELECT count(*) FROM journals");
+                    Form income = IncomeOf("100", "Cliente de mostrador");
+                    Type type = Type.GetType("Pritelor.Suite.Erp.Forms.PolicyIntegrationForm, Pritelor.Suite.Erp.Forms", true);
+                    global::Pritelor.Suite.Forms.SuiteForm policy = (global::Pritelor.Suite.Forms.SuiteForm)Activator.CreateInstance(type);
+                    policy.InitializeForm((global::Pritelor.Suite.Forms.SuiteForm)income);
+                    for (int i = 0; i < 50 && policy.AppSession == null; i++)
+                        Application.DoEvents();
+                    Select(policy, "cmbType", 2);
+                    Call(policy, "btnSave_Click");
+                    Assert.Contains("Favor de agregar los movimientos de la póliza.", Messages);
+                    Select(policy, "cmbAccount", 11);
+                    Set(policy, "mskTxtDebit", "100");
+                    Call(policy, "btnAddLine_Click");
+                    Select(policy, "cmbAccount", 3);
+                    Set(policy, "mskTxtCredit", "90");
+                    Call(policy, "btnAddLine_Click");
+                    Call(policy, "btnSave_Click");
+                    Assert.Contains("La suma de los cargos no es igual a la suma de los abonos.", Messages);
+                    Assert.Equal(journals, Scalar("SELECT count(*) FROM journals"));
+                    Assert.False(policy.IsDisposed);
+                    Done(policy);
+                    Done(income);
                 });
             }
 
