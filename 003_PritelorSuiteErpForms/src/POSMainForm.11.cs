@@ -28,14 +28,10 @@ namespace Pritelor.Suite.Erp.Forms
         {
             appliedPromotions = new ArrayList();
 
-            // The first time, the order is saved before promotions are queried, so the search by
-            // held order id works on the current basket.
-            if (firstManual)
-            {
-                // Grabamos la orden con el registro ya en blanco.
-                SaveHoldedOrder();
-                firstManual = false;
-            }
+            // The order is saved before promotions are queried, each time, so the search by held
+            // order id works on the current basket (products read after an earlier search too).
+            // Grabamos la orden con el registro ya en blanco.
+            SaveHoldedOrder();
 
             // Account -1 is passed as the account filter. False here means the search failed and a
             // warning was already shown.

@@ -28,7 +28,6 @@ namespace Pritelor.Suite.Erp.Forms
                 }
                 gotBack = true;
                 manualApplied = false;
-                firstManual = true;
                 this.notApplyWithOthers = false;
                 // The promotion list is reset on the outgoing basket before it is replaced. Both
                 // list views are then pointed at the new basket so they stop showing the old one.

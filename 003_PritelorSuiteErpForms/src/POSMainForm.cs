@@ -491,7 +491,6 @@ namespace Pritelor.Suite.Erp.Forms
         private bool gotBack = true;
         private bool leaveHolded = false;
         private bool manualApplied = false;
-        private bool firstManual = true;
         private bool showTotals = false;
         private Panel panelOption1;
         private Panel panelOption2;

@@ -77,6 +77,9 @@ namespace Pritelor.Suite.Tests.Screens.Pos
         [Fact]
         public void ALineDiscountWithinTheStoresLimitIsGivenAndOneAboveItRefused() { Check(p => p.LineDiscount()); }
 
+        [Fact]
+        public void APromotionIsOfferedWithCtrlMOnTheSaleAsReadSinceAnEarlierSearchAndItsDiscountSaved() { Check(p => p.Promotion()); }
+
         public class ScreenProbe : MarshalByRefObject
         {
             private static readonly ArrayList helpers = new ArrayList();
@@ -93,7 +96,9 @@ namespace Pritelor.Suite.Tests.Screens.Pos
             private static readonly string[] Written = { "charges", "customer_accounts", "daily_stock_value", "dispatch_order_lines",
                 "holded_combo_lines", "holded_combos", "holded_order_lines", "holded_orders", "inout_lines", "inouts", "order_lines",
                 "orders", "payment_lines", "petty_cash_expense", "point_of_sales", "pos_props", "sale_invoice_lines", "sale_invoices", "stock_lines",
-                "stock_order_lines", "supervisor_log", "sync_stock_lines", "ticket", "transaction_lines", "transactions", "transit_products" };
+                "stock_order_lines", "supervisor_log", "sync_stock_lines", "ticket", "transaction_lines", "transactions", "transit_products",
+                "applied_promotions", "restaurant_product_groups_promotions", "restaurant_product_promotions", "restaurant_promotion_configurations",
+                "restaurant_promotion_stores", "restaurant_promotions" };
 
             private string Run(Action body)
             {
@@ -767,6 +772,42 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                     Call(screen, "btnDiscAmtLine_Click");
                     Assert.Contains("21.00", ((Control)Field(screen, "lblSubtotalMny")).Text);
                     screen.Dispose();
+                });
+            }
+
+            /// <summary>
+            /// A promotion as Promociones saves it (10 % on two coffees, chosen by the cashier, store 1): a coffee read
+            /// and Ctrl+M (nothing yet), a second coffee and Ctrl+M again; the promotion is applied to the sale as it
+            /// now is and its discount goes with the sale.
+            /// </summary>
+            public string Promotion()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    Assert.True(db.Update("INSERT INTO restaurant_promotions (promotion_id, promotion_type_id, name, description, starting_date, end_date, starting_hour, end_hour,"
+                        + " monday, tuesday, wednesday, thursday, friday, saturday, sunday, t_operator, amount, amount_promotion_available, amount_promotion_per_account,"
+                        + " amount_promotion_per_day, automatic_validation, amount_discount, percentage_discount, discount_percent_in_ticket, discount_only_in_config,"
+                        + " multiple_selection, payment_type, user_feedback_message, additional_cost, activated, deleted, created) VALUES ('PV10', 2, 'Cafe 10', 'Dos cafes',"
+                        + " CURRENT_DATE, CURRENT_DATE + 30, '00:00:00', '23:59:59', 1, 1, 1, 1, 1, 1, 1, 'Seleccione', 0, -1, -1, -1, 0, 0, 10, 0, 0, 1, 9999, '', 0, 1, 0, now());"
+                        + " INSERT INTO restaurant_promotion_configurations VALUES ('PV10-01', 'PV10', 1, 0, 0);"
+                        + " INSERT INTO restaurant_product_promotions VALUES (5890, 'PV10-01', 2); INSERT INTO restaurant_product_groups_promotions VALUES (5890, 5801);"
+                        + " INSERT INTO restaurant_promotion_stores VALUES ('PV10', 1, -1)"), db.exception.Message);
+
+                    Form screen = Open("POSMainForm");
+                    foreach (string code in new string[] { "PV-001", "PV-001" })
+                    {
+                        Read(screen, code);
+                        Call(screen, "POSMainForm_KeyDown", screen, new KeyEventArgs(Keys.Control | Keys.ControlKey));
+                        Call(screen, "POSMainForm_KeyDown", screen, new KeyEventArgs(Keys.Control | Keys.M));
+                    }
+                    Assert.Contains("5.80", ((Control)Field(screen, "lblDiscountMny")).Text);
+                    Pay(screen, 1, "60", "");
+                    Call(screen, "butProcessOrder_Click");
+                    screen.Dispose();
+                    int order = (int)Scalar(db, "SELECT max(order_id) FROM orders");
+                    Assert.Equal(52.20m, Scalar(db, "SELECT grand_total FROM orders WHERE order_id = " + order));
+                    Assert.Equal(1m, Scalar(db, "SELECT count(*) FROM applied_promotions WHERE promotion_id = 'PV10' AND order_id = " + order));
                 });
             }
 
