@@ -711,13 +711,12 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                         Assert.Contains("$34.80", ticket);
 
                         // The report of the sales found, with each sale's code and date
-                        ArrayList texts = Answer("siendo generado", "OK");
+                        ArrayList texts = Answer("siendo generado", "OK", "cancelar la venta", "Yes");
                         Call(screen, "btnPrintReport_Click");
                         string report = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "../Common/reports/source/html/OrderReport.html", System.Text.Encoding.GetEncoding("ISO-8859-1"));
                         Assert.Contains("<td width='100'>T" + order + "</td><td width='100'>" + Convert.ToDateTime(Scalar(db, "SELECT created FROM orders WHERE order_id = " + order)).ToString("dd/MM/yyyy"), report);
                         Assert.Contains("<td width='90'>$34.80</td>", report);
 
-                        texts = Answer("cancelar la venta", "Yes");
                         Call(screen, "btnCancelSale_Click");
                         Assert.Equal("0", Convert.ToString(Scalar(db, "SELECT status FROM orders WHERE order_id = " + order)));
                         // A cancelled sale is neither cancelled again nor reprinted
@@ -951,11 +950,13 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                     string last = Convert.ToString(Scalar(db, "SELECT COALESCE(max(closing_id), 0) FROM closings"));
                     string lastCount = Convert.ToString(Scalar(db, "SELECT COALESCE(max(cash_denomination_id), 0) FROM cash_denominations"));
                     int order = Sale(db, 116m, 1);
-                    int count = Convert.ToInt32(Scalar(db, "SELECT nextval('sq_cash_denominations')"));
-                    Assert.True(db.Update("INSERT INTO cash_denominations (cash_denomination_id, amount_on_cash, amount_on_account, pos_id, usr_id, local_code, " +
-                        "activated, deleted, created) VALUES (" + count + ", 120, 116, 1, 1, '1-T-" + count + "', 1, 0, CURRENT_TIMESTAMP)"), db.exception.Message);
                     try
                     {
+                        int count = Convert.ToInt32(Scalar(db, "SELECT nextval('sq_cash_denominations')"));
+                        Assert.True(db.Update("INSERT INTO cash_denominations (cash_denomination_id, amount_on_cash, amount_on_account, pos_id, usr_id, local_code, " +
+                            "activated, deleted, created) VALUES (" + count + ", 120, 116, 1, 1, '1-T-" + count + "', 1, 0, CURRENT_TIMESTAMP)"), db.exception.Message);
+                        // the closing runs to the database's current second (ActualDate): the sale is made a second before it
+                        Thread.Sleep(1100);
                         ArrayList texts = Answer("no ha realizado la impresión", "Cancel");
                         Type type = Type.GetType("Pritelor.Suite.Erp.Forms.ClosingStdForm, Pritelor.Suite.Erp.Forms", true);
                         global::Pritelor.Suite.Forms.SuiteForm screen = (global::Pritelor.Suite.Forms.SuiteForm)Activator.CreateInstance(type, true, true);
