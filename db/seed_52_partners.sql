@@ -43,10 +43,6 @@ INSERT INTO countries (country_id, country_name) VALUES (1, 'México') ON CONFLI
 INSERT INTO states (state_id, country_id, state_name, state_code) VALUES (18, 1, 'Nayarit', 'NAY') ON CONFLICT DO NOTHING;
 INSERT INTO cities (city_id, country_id, state_id, city_name, country_name, state_name)
   VALUES (980, 1, 18, 'Tepic', 'México', 'Nayarit') ON CONFLICT DO NOTHING;
-INSERT INTO district (district_id, name, city_id, state_id, activated, deleted, created, updated)
-  VALUES (1, 'Centro', 980, 18, 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP) ON CONFLICT DO NOTHING;
-INSERT INTO district_sector_store (district_sector_store_id, district_id, delivery_sector_id, store_id, activated, created, updated)
-  VALUES (1, 1, 1, 1, 1, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP) ON CONFLICT DO NOTHING;
 SELECT setval('sq_district', (SELECT max(district_id) FROM district));
 SELECT setval('sq_district_sector_store', (SELECT max(district_sector_store_id) FROM district_sector_store));
 

@@ -108,7 +108,7 @@ INSERT INTO price_lists (price_list_id, product_id, store_id, currency_id, actua
 -- customer there (found by the phone 5551234567)
 INSERT INTO delivery_sector (delivery_sector_id, name, delivery_avg_time, price, activated, deleted, created, created_by) VALUES
   (5901, 'Centro', 30, 25, 1, 0, CURRENT_TIMESTAMP, 1) ON CONFLICT DO NOTHING;
-INSERT INTO district (district_id, name, state_id, activated, created, created_by) VALUES (5901, 'Centro', 18, 1, CURRENT_TIMESTAMP, 1) ON CONFLICT DO NOTHING;
+INSERT INTO district (district_id, name, city_id, state_id, activated, created, created_by) VALUES (5901, 'Centro', 980, 18, 1, CURRENT_TIMESTAMP, 1) ON CONFLICT DO NOTHING;
 INSERT INTO district_sector_store (district_sector_store_id, district_id, delivery_sector_id, store_id, activated, created, created_by) VALUES
   (5901, 5901, 5901, 1, 1, CURRENT_TIMESTAMP, 1) ON CONFLICT DO NOTHING;
 INSERT INTO business_partners (bpartner_id, code, name, legal_name, phones, activated, deleted, created, updated) VALUES

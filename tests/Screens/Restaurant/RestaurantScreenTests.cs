@@ -54,7 +54,7 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
         public void ADeliveryOrderIsGivenToTheDeliveryPersonDeliveredAndPaidAtHisCut() { Check(p => p.Delivery()); }
 
         [Fact]
-        public void AnUnknownPhoneOpensTheNewCustomersFormAndItsCustomerTakesTheOrder() { Check(p => p.DeliveryNewCustomer()); }
+        public void AnUnknownPhoneOpensTheNewCustomersFormItsCustomersOrderTakesTheSectorsFeeAndIsListedAtItsAddress() { Check(p => p.DeliveryNewCustomer()); }
 
         [Fact]
         public void AnOrderPickedUpIsPaidAtTheCounterAndAnotherIsCancelled() { Check(p => p.DeliveryPaidAndCancelled()); }
@@ -823,6 +823,12 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                 Call(order, "lblBtnSearchClient_Click");
                 ((ComboBox)Field(order, "cmbDeliveryType")).SelectedIndex = type;
                 Pump(3);
+                return Ordered(delivery, order, slip, codes);
+            }
+
+            /// <summary>The products (by code) on the order's slip and the order accepted; returns the account.</summary>
+            private int Ordered(SuiteForm delivery, SuiteForm order, int slip, params string[] codes)
+            {
                 foreach (string code in codes)
                 {
                     Key(order, "mskTxtCommandNum", slip.ToString());
@@ -846,6 +852,36 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                 return Open("DeliveryPeopleAdmin", delivery);
             }
 
+            /// <summary>The delivery person 5903 starts his shift, in the last zone listed.</summary>
+            private void StartShift(SuiteForm delivery)
+            {
+                SuiteForm people = DeliveryPeople(delivery);
+                ComboBox zones = (ComboBox)Field(people, "cmbZones");
+                zones.SelectedIndex = zones.Items.Count - 1;
+                Call(people, "lblBtnActiveDelivPerson_Click");
+                Authorise(people);
+                Call(people, "lblBtnActiveDelivPerson_OpenToReturn");
+                people.Close();
+            }
+
+            /// <summary>The account ticked in the grid of that screen (Asignar or Entregar Pedidos), for the first delivery person, and accepted; returns its address as listed.</summary>
+            private string Ticked(SuiteForm delivery, string screenName, string grid, string accept, int account)
+            {
+                SuiteForm screen = Open(screenName, delivery);
+                ((ComboBox)Field(screen, "cmbDeliveryPersons")).SelectedIndex = 0;
+                Pump(3);
+                string address = null;
+                foreach (DataRow row in Table(Field(screen, grid)).Rows)
+                {
+                    bool ticked = row["customer_account"].ToString() == account.ToString();
+                    row["bool"] = ticked;
+                    if (ticked)
+                        address = row["address"].ToString();
+                }
+                Call(screen, accept);
+                return address;
+            }
+
             private static void FreeDelivery(params int[] slips)
             {
                 DataHelper db = Db;
@@ -866,32 +902,16 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                     Assert.Equal("RE-001x1:1,RE-003x1:1", Lines(account));
 
                     // The delivery person starts his shift
-                    SuiteForm people = DeliveryPeople(delivery);
-                    ComboBox zones = (ComboBox)Field(people, "cmbZones");
-                    zones.SelectedIndex = zones.Items.Count - 1;
-                    Call(people, "lblBtnActiveDelivPerson_Click");
-                    Authorise(people);
-                    Call(people, "lblBtnActiveDelivPerson_OpenToReturn");
-                    people.Close();
+                    StartShift(delivery);
                     Assert.Equal("1", Text("SELECT count(*) FROM restaurant_registers WHERE employee_id = 5903 AND closed = 0"));
 
-                    SuiteForm assign = Open("AssignHoldedOrder", delivery);
-                    ((ComboBox)Field(assign, "cmbDeliveryPersons")).SelectedIndex = 0;
-                    foreach (DataRow row in Table(Field(assign, "dgdNotAssignedOrders")).Rows)
-                        row["bool"] = row["customer_account"].ToString() == account.ToString();
-                    Call(assign, "btnAceptAssignOrders_Click");
+                    Ticked(delivery, "AssignHoldedOrder", "dgdNotAssignedOrders", "btnAceptAssignOrders_Click", account);
                     Assert.Equal("A/5903", Text("SELECT status || '/' || employee_id FROM restaurant_customer_account WHERE account_id = " + account));
-
-                    SuiteForm delivered = Open("DeliveredOrders", delivery);
-                    ((ComboBox)Field(delivered, "cmbDeliveryPersons")).SelectedIndex = 0;
-                    Pump(3);
-                    foreach (DataRow row in Table(Field(delivered, "dgdNotDelivOrders")).Rows)
-                        row["bool"] = row["customer_account"].ToString() == account.ToString();
-                    Call(delivered, "btnAceptDelivOrders_Click");
+                    Ticked(delivery, "DeliveredOrders", "dgdNotDelivOrders", "btnAceptDelivOrders_Click", account);
                     Assert.Equal("P/true", Text("SELECT status || '/' || (delivered_date IS NOT NULL) FROM restaurant_customer_account WHERE account_id = " + account));
 
                     // His cut: the orders he delivered paid with the delivery fee, his shift closed
-                    people = DeliveryPeople(delivery);
+                    SuiteForm people = DeliveryPeople(delivery);
                     Call(people, "lblBtnDelivPersonCut_Click");
                     SuiteForm cut = Open("DeliveryPersonExpensesCut", people);
                     Assert.Equal(170m, Convert.ToDecimal(Table(Field(cut, "dgdOrders")).Select("customer_account = " + account)[0]["total"]));
@@ -906,13 +926,17 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                 });
             }
 
-            /// <summary>Nuevo Pedido with a phone no customer has: the new customer's form, its customer saved and taken by the order.</summary>
+            /// <summary>
+            /// Nuevo Pedido with a phone no customer has: the new customer's form, its customer saved and taken by the order, which
+            /// takes the fee of its district's sector; Asignar and Entregar Pedidos list it with the address typed.
+            /// </summary>
             public string DeliveryNewCustomer()
             {
                 return Run(delegate
                 {
                     string phone = "55588" + tag + "321";
                     string name = "Rosa Díaz " + tag;
+                    FreeDelivery(904);
                     try
                     {
                         SuiteForm delivery = Open("HomeDeliveryForm");
@@ -926,13 +950,18 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                         Call(customer, "btnHDAddPhone_Click");
                         Key(customer, "mskTxtName", name);
                         Key(customer, "mskTxtAddress", "Calle Sol " + tag);
-                        Choose(customer, "cmbDistricts", "1");
+                        Choose(customer, "cmbDistricts", "5901");
                         Call(customer, "buttonNPSave_Click");
                         customer.Close();
                         Pump(3);
                         Call(order, "lblBtnSearchClient_OpenToReturn");
                         Assert.Equal("1", Text("SELECT count(*) FROM customers c JOIN business_partners b ON b.bpartner_id = c.bpartner_id WHERE c.name = '" + name + "' AND b.phones = '" + phone + "'"));
                         Assert.StartsWith(name, ((Control)Field(order, "mskTxtClientInfo")).Text);
+                        int account = Ordered(delivery, order, 904, "RE-002");
+                        Assert.Equal(25m, Convert.ToDecimal(Scalar("SELECT delivery_amt FROM holded_orders WHERE activated = 1 AND account_id = " + account)));
+                        StartShift(delivery);
+                        Assert.Equal("Calle Sol " + tag + ", Centro", Ticked(delivery, "AssignHoldedOrder", "dgdNotAssignedOrders", "btnAceptAssignOrders_Click", account));
+                        Assert.Equal("Calle Sol " + tag + ", Centro", Ticked(delivery, "DeliveredOrders", "dgdNotDelivOrders", "btnAceptDelivOrders_Click", account));
                     }
                     finally
                     {
