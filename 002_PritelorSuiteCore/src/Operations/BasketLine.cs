@@ -263,6 +263,17 @@ namespace Pritelor.Suite.Core.Operations
             return row.Table.Columns.Contains(column) && row[column] != DBNull.Value;
         }
 
+        /// <summary>
+        /// An amount changed on the line (a discount given) shows in its row too, where the row has
+        /// that column: the basket's lists are made from its lines' rows and read back from them.
+        /// </summary>
+        private void ToRow(string column, double value)
+        {
+            if (lineRow != null && lineRow.RowState != DataRowState.Detached && lineRow.RowState != DataRowState.Deleted
+                && lineRow.Table.Columns.Contains(column))
+                lineRow[column] = value;
+        }
+
         private static int ToInt(DataRow row, string column, int missing)
         {
             return Has(row, column) ? Convert.ToInt32(row[column]) : missing;
@@ -380,7 +391,7 @@ namespace Pritelor.Suite.Core.Operations
         public double SubCost
         {
             get { return subCost; }
-            set { subCost = value; }
+            set { subCost = value; ToRow("final_price", value); }
         }
 
         public double FinalPrice
@@ -393,7 +404,7 @@ namespace Pritelor.Suite.Core.Operations
         public double TotalCost
         {
             get { return totalCost; }
-            set { totalCost = value; }
+            set { totalCost = value; ToRow("total_line", value); }
         }
 
         public int TaxID
@@ -412,13 +423,13 @@ namespace Pritelor.Suite.Core.Operations
         public double Tax
         {
             get { return tax; }
-            set { tax = value; }
+            set { tax = value; ToRow("tax_amt", value); }
         }
 
         public double Discount
         {
             get { return discount; }
-            set { discount = value; }
+            set { discount = value; ToRow("discount_amount", value); }
         }
 
         public double DiscountPercent

@@ -51,6 +51,9 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
         public void AnAccountSplitInTwoKeepsItsLinesAndTotal() { Check(p => p.AccountSplit()); }
 
         [Fact]
+        public void AnAccountWithAGlobalDiscountSplitInTwoKeepsEachPartsShareOfTheDiscount() { Check(p => p.AccountSplitDiscounted()); }
+
+        [Fact]
         public void ADeliveryOrderIsGivenToTheDeliveryPersonDeliveredAndPaidAtHisCut() { Check(p => p.Delivery()); }
 
         [Fact]
@@ -778,38 +781,60 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                     Free(3, 111);
                     int account = Order(3, 111, "RE-001", "RE-002", "RE-004");
                     decimal before = Held(account);
-                    SuiteForm screen = AccountScreen(account);
-                    Call(screen, "lblBtnSplitAcc_Click");
-                    SuiteForm quantity = Open("SplitQuantity", screen);
-                    Key(quantity, "mskTxtSplitQty", "2");
-                    Call(quantity, "lblBtnAccept_Click");
-                    SuiteForm split = Open("SplitAcc", quantity);
-                    object lines = Field(split, "dgdInitAccount");
-                    Table(lines).Rows[0]["bool"] = true;
-                    Call(split, "btnGreat_Click");
-                    ((System.Windows.Forms.DataGrid)Field(split, "dgdAccounts")).CurrentRowIndex = 1;
-                    Call(split, "InitializeAccBasket");
-                    foreach (DataRow row in Table(lines).Rows)
-                        row["bool"] = true;
-                    Call(split, "btnGreat_Click");
-                    Call(split, "btnAccept_Click");
-                    Call(quantity, "lblBtnAccept_OpenToReturn");
-                    Call(screen, "lblBtnSplitAcc_OpenToReturn");
-
-                    DataHelper db = Db;
-                    db.Query("SELECT a.account_id, a.status FROM restaurant_customer_account a WHERE a.table_id = (SELECT table_id FROM restaurant_customer_account " +
-                        "WHERE account_id = " + account + ") AND a.status IN ('A', 'P') ORDER BY a.account_id");
-                    DataTable accounts = db.DataTable;
-                    Assert.Equal(2, accounts.Rows.Count);
-                    decimal sum = 0;
-                    foreach (DataRow row in accounts.Rows)
-                    {
-                        Assert.Equal("P", row["status"].ToString());
-                        Assert.True(Held(Convert.ToInt32(row["account_id"])) > 0);
-                        sum += Held(Convert.ToInt32(row["account_id"]));
-                    }
-                    Assert.Equal(before, sum);
+                    Assert.Equal(before, SplitInTwo(AccountScreen(account), account).Sum());
                     Assert.Equal("RE-001x1:1", Lines(account));
+                    Free(3);
+                });
+            }
+
+            /// <summary>Separar in two accounts: the first line to the first, the rest to the second; the held totals of the table's accounts.</summary>
+            private decimal[] SplitInTwo(SuiteForm screen, int account)
+            {
+                Call(screen, "lblBtnSplitAcc_Click");
+                SuiteForm quantity = Open("SplitQuantity", screen);
+                Key(quantity, "mskTxtSplitQty", "2");
+                Call(quantity, "lblBtnAccept_Click");
+                SuiteForm split = Open("SplitAcc", quantity);
+                object lines = Field(split, "dgdInitAccount");
+                Table(lines).Rows[0]["bool"] = true;
+                Call(split, "btnGreat_Click");
+                ((System.Windows.Forms.DataGrid)Field(split, "dgdAccounts")).CurrentRowIndex = 1;
+                Call(split, "InitializeAccBasket");
+                foreach (DataRow row in Table(lines).Rows)
+                    row["bool"] = true;
+                Call(split, "btnGreat_Click");
+                Call(split, "btnAccept_Click");
+                Call(quantity, "lblBtnAccept_OpenToReturn");
+                Call(screen, "lblBtnSplitAcc_OpenToReturn");
+
+                DataHelper db = Db;
+                db.Query("SELECT a.account_id, a.status FROM restaurant_customer_account a WHERE a.table_id = (SELECT table_id FROM restaurant_customer_account " +
+                    "WHERE account_id = " + account + ") AND a.status IN ('A', 'P') ORDER BY a.account_id");
+                DataTable accounts = db.DataTable;
+                Assert.Equal(2, accounts.Rows.Count);
+                foreach (DataRow row in accounts.Rows)
+                {
+                    Assert.Equal("P", row["status"].ToString());
+                    Assert.True(Held(Convert.ToInt32(row["account_id"])) > 0);
+                }
+                return accounts.Rows.Cast<DataRow>().Select(r => Held(Convert.ToInt32(r["account_id"]))).ToArray();
+            }
+
+            /// <summary>An account of 142.68 given a global discount of 12 (the amount box takes three characters), then Separar: each part keeps its share of the discount.</summary>
+            public string AccountSplitDiscounted()
+            {
+                return Run(delegate
+                {
+                    Free(3, 116);
+                    int account = Order(3, 116, "RE-001", "RE-004");
+                    SuiteForm screen = AccountScreen(account);
+                    Call(screen, "lblBtnAccDiscount_Click");
+                    SuiteForm discount = Open("ActiveAccDiscountSelect", screen);
+                    Key(discount, "mskDiscAmt", "12");
+                    Call(discount, "lblAceptar_Click");
+                    Call(screen, "lblBtnAccDiscount_OpenToReturn");
+                    Assert.Equal(130.68m, Held(account));
+                    Assert.Equal(new decimal[] { 100.93m, 29.75m }, SplitInTwo(screen, account));
                     Free(3);
                 });
             }
