@@ -1057,7 +1057,10 @@ namespace Pritelor.Suite.Tests.Screens.Products
                 Call(chosen, "AddOne_Click");
             }
 
-            /// <summary>Two substitutes, a similar and a supplementary product, saved three times: they are stored once, and the product opens again.</summary>
+            /// <summary>
+            /// Two substitutes, a similar and a supplementary product, saved three times: they are stored once, and the
+            /// product opens again; a substitute taken back is deleted.
+            /// </summary>
             public string RelatedProductsSavedAgain()
             {
                 return Run(delegate
@@ -1085,7 +1088,14 @@ namespace Pritelor.Suite.Tests.Screens.Products
                     Assert.Equal(id, Control(screen, "mskTxtAdmnProductID").Text);
                     object substitutes = Field(screen, "msSubstitutes");
                     object right = substitutes.GetType().GetProperty("RightDataContainer").GetValue(substitutes, null);
-                    Assert.Equal(2, ((DataTable)right.GetType().GetProperty("DataSource").GetValue(right, null)).Rows.Count);
+                    DataTable chosen = (DataTable)right.GetType().GetProperty("DataSource").GetValue(right, null);
+                    Assert.Equal(2, chosen.Rows.Count);
+
+                    // One taken back (the list loaded holds a price the candidates' list lacks) and saved: one is left.
+                    Tick(right, chosen.Select("id = " + one)[0]);
+                    Call(substitutes, "RemoveOne_Click");
+                    Call(screen, "btnAdmnSave_Click");
+                    Assert.Equal(two, Scalar(db, "SELECT string_agg(substitute_product_id::varchar, ',') FROM substitute_products WHERE base_product_id = " + id));
                     screen.Close();
                 });
             }

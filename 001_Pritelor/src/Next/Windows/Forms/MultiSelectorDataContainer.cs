@@ -61,8 +61,7 @@ namespace Pritelor.Next.Windows.Forms
 
 		public void InsertOneRow(DataRow row)
 		{
-			DataSource.Rows.Add(row.ItemArray);
-			OnModifyDataSource();
+			InsertRange(new ArrayList(new DataRow[] { row }));
 		}
 
 		public void DeleteOneRow(DataRow row)
@@ -77,11 +76,25 @@ namespace Pritelor.Next.Windows.Forms
 			InsertRange(new ArrayList(table.Rows));
 		}
 
-		/// <summary>Adds a copy of every row (DataRow) of the list.</summary>
+		/// <summary>
+		/// Adds a copy of every row (DataRow) of the list. The two sides' queries may return other
+		/// columns (a price only one side lists): each column takes the row's value of its name, or
+		/// else of its place.
+		/// </summary>
 		public void InsertRange(ArrayList rows)
 		{
 			foreach (DataRow row in rows)
-				DataSource.Rows.Add(row.ItemArray);
+			{
+				DataRow copy = DataSource.NewRow();
+				for (int i = 0; i < DataSource.Columns.Count; i++)
+				{
+					if (row.Table.Columns.Contains(DataSource.Columns[i].ColumnName))
+						copy[i] = row[DataSource.Columns[i].ColumnName];
+					else if (i < row.Table.Columns.Count)
+						copy[i] = row[i];
+				}
+				DataSource.Rows.Add(copy);
+			}
 			OnModifyDataSource();
 		}
 
