@@ -275,7 +275,15 @@ namespace Pritelor.Suite.Tests.Shell
                             if (Run.Open(typeof(TaskForm)) != null)
                                 return false;
                             run.Fact("after accept", form.Accepted);
-                            run.Fact("pending", Item(process) != null);
+                            return true;
+                        })
+                        .Then("off the pending list", delegate
+                        {
+                            // The list is made again from the notifier once the workflow's close
+                            // reaches it, which a busy machine takes a moment longer to do.
+                            if (Item(process) != null)
+                                return false;
+                            run.Fact("pending", false);
                             Select("Tareas", "Historial");
                             run.Fact("history", Item(process) != null);
                             return true;
