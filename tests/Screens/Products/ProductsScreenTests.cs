@@ -77,6 +77,13 @@ namespace Pritelor.Suite.Tests.Screens.Products
         }
 
         [Fact]
+        public void ComboTakesTheProductTickedWithAClickAndNotOneTickedTwice()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().ComboTickedByClicks();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void PromotionIsMadeFoundChangedAndMatchesAnAccount()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Promotion();
@@ -536,6 +543,41 @@ namespace Pritelor.Suite.Tests.Screens.Products
                     Call(change, "btnAdd_Click");
                     Call(change, "btnSave_Click");
                     Assert.Equal(3m, Convert.ToDecimal(db.QueryScalar("SELECT extra_cost FROM changes WHERE deleted = 0 AND product_id = " + water + " AND change_product_id = " + group)));
+                });
+            }
+
+            /// <summary>
+            /// The combo's elements ticked with clicks on their boxes in the products' list (whose
+            /// screen ticks the box on the click's release): the burger's box clicked once, the
+            /// soda's twice.
+            /// </summary>
+            public string ComboTickedByClicks()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Database();
+                    AnswerMessages();
+                    string code = Unique("CMC");
+                    string combo = NewProduct(db, code + "0", "Paquete " + code, 99);
+                    string burger = NewProduct(db, code + "1", "Hamburguesa " + code, 60);
+                    string soda = NewProduct(db, code + "2", "Refresco " + code, 25);
+                    Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.ComboStdForm");
+                    object selector = Field(screen, "selectedProducts");
+                    Pick(selector, code, combo);
+                    Call(screen, "btnNewCombo_Click");
+                    Pick(selector, code);
+                    global::Pritelor.Next.Windows.Forms.DataGrid grid = (global::Pritelor.Next.Windows.Forms.DataGrid)Field(selector, "dgdProductSearch");
+                    Show();
+                    foreach (string product in new[] { burger, soda, soda })
+                    {
+                        int row = 0;
+                        while (grid.View[row]["product_id"].ToString() != product)
+                            row++;
+                        global::Pritelor.Suite.Tests.Pritelor.DataGridTests.ClickCell(grid, row, 0);
+                    }
+                    Call(screen, "btnAdd_Click");
+                    Call(screen, "btnSave_Click");
+                    Assert.Equal(burger, Scalar(db, "SELECT string_agg(product_default_id::text, ',') FROM combos WHERE deleted = 0 AND product_id = " + combo));
                 });
             }
 

@@ -50,6 +50,10 @@ namespace Pritelor.Next.Windows.Forms
 		private MenuItem exportItem;
 		private MenuItem importItem;
 		private int printedRows;
+		private DataRow tickedRow;
+		private string tickedColumn;
+		private object tickedValue;
+		private object untickedValue;
 
 		public DataGrid()
 		{
@@ -1167,6 +1171,7 @@ namespace Pritelor.Next.Windows.Forms
 		/// </summary>
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
+			tickedRow = null;
 			HitTestInfo hit = HitTest(e.X, e.Y);
 			DataGridTableStyle style = ShownStyle();
 			GridColumnStylesCollection columns = style != null ? style.GridColumnStyles : null;
@@ -1178,7 +1183,7 @@ namespace Pritelor.Next.Windows.Forms
 				// could write back, the box as it was: it is dropped first.
 				EndEdit(columns[hit.Column], hit.Row, true);
 				DataRow row = view[hit.Row].Row;
-				row[CHECKBOX_COLUMN] = !(row[CHECKBOX_COLUMN] is bool && (bool)row[CHECKBOX_COLUMN]);
+				Tick(row, CHECKBOX_COLUMN, !(row[CHECKBOX_COLUMN] is bool && (bool)row[CHECKBOX_COLUMN]));
 				Invalidate();
 				return;
 			}
@@ -1198,19 +1203,42 @@ namespace Pritelor.Next.Windows.Forms
 					DataRow row = view[hit.Row].Row;
 					string value = Convert.ToString(row[check.MappingName], CultureInfo.InvariantCulture);
 					if (value == Convert.ToString(check.TrueValue, CultureInfo.InvariantCulture))
-						row[check.MappingName] = check.AllowNull ? check.NullValue ?? DBNull.Value : check.FalseValue;
+						Tick(row, check.MappingName, check.AllowNull ? check.NullValue ?? DBNull.Value : check.FalseValue);
 					else if (row[check.MappingName] == DBNull.Value && check.AllowNull)
-						row[check.MappingName] = check.FalseValue;
+						Tick(row, check.MappingName, check.FalseValue);
 					else
-						row[check.MappingName] = check.TrueValue;
+						Tick(row, check.MappingName, check.TrueValue);
 				}
 				Invalidate();
 			}
 		}
 
+		/// <summary>Writes the value of a click's tick into the row's column, and keeps what it held.</summary>
+		private void Tick(DataRow row, string column, object value)
+		{
+			tickedRow = row;
+			tickedColumn = column;
+			tickedValue = value;
+			untickedValue = row[column];
+			row[column] = value;
+		}
+
+		/// <summary>
+		/// A screen that ticks its check box column itself on the click (its MouseUp or Click
+		/// handler) has put back the value the grid's tick changed: the tick is written again, and
+		/// the click ticks the box once on either kind of screen.
+		/// </summary>
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
 			base.OnMouseUp(e);
+			DataRow row = tickedRow;
+			tickedRow = null;
+			if (row != null && row.RowState != DataRowState.Deleted && row.RowState != DataRowState.Detached
+				&& Equals(row[tickedColumn], untickedValue))
+			{
+				row[tickedColumn] = tickedValue;
+				Invalidate();
+			}
 			if (singleSelect && view != null && CurrentRowIndex >= 0 && CurrentRowIndex < view.Count
 				&& HitTest(e.X, e.Y).Type == HitTestType.Cell)
 			{
