@@ -27,6 +27,13 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
         }
 
         [Fact]
+        public void NewEntryAfterASavedOneShowsNoLineAndTakesATab()
+        {
+            string failure = ProgramDomain.Create<Probe>().NewEntryAfterASavedOne();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void EntrySavedNotReceivedHasItsLinesNotAttendedAndLeavesTheStock()
         {
             string failure = ProgramDomain.Create<Probe>().EntryNotReceived();
@@ -547,6 +554,44 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                     Call(screen, "buttonSearch_Click");
                     codes = Codes(screen);
                     Assert.True(codes.Count == 1 && codes.Contains(withSerial), "serial found " + string.Join(",", codes.ToArray()));
+                    screen.Close();
+                });
+            }
+
+            /// <summary>
+            /// An entry saved with a line, then Agregar: the new entry's lines grids show no editor of
+            /// the saved line, and its empty lines grid takes a Tab.
+            /// </summary>
+            public string NewEntryAfterASavedOne()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    ArrayList messages = AnswerMessages();
+                    Form screen = Open(Parent(), "AdvInStdForm");
+                    Call(screen, "buttonAdd_Click");
+                    Select(screen, "cmbAdmnType", 3);
+                    Text(screen, "mskTxtAdmnSourceID", Scalar(db, "SELECT min(bpartner_id) FROM suppliers"));
+                    Text(screen, "mskTxtAdmnInvoiceCode", "F-103");
+                    TabControl pages = (TabControl)ProgramRun.Field(screen, "tabControlAdmnIn");
+                    pages.SelectedTab = (TabPage)ProgramRun.Field(screen, "tabPageAdmnProductDetail");
+                    Call(screen, "btnAdmnAddLine_Click");
+                    Text(screen, "mskTxtAdmnProductCode", "CMP-002");
+                    Call(screen, "mskTxtAdmnProductCode_Leave");
+                    Text(screen, "mskTxtAdmnQtyDelivered", "5");
+                    Text(screen, "mskTxtAdmnUnitaryCost", "1.5");
+                    Call(screen, "btnAdmnSaveLine_Click");
+                    Call(screen, "btnAdmnSave_Click");
+                    Call(screen, "buttonAdd_Click");
+                    pages.SelectedTab = (TabPage)ProgramRun.Field(screen, "tabPageAdmnProductDetail");
+                    Application.DoEvents();
+                    foreach (string name in new[] { "dgdAdmnProductDetail", "dgdAdmnProductTotal" })
+                        foreach (Control editor in ((Control)ProgramRun.Field(screen, name)).Controls)
+                            Assert.False(editor is TextBox && editor.Visible, name + " shows " + editor.Text);
+                    pages.SelectedTab = (TabPage)ProgramRun.Field(screen, "tabPageAdmnHeader");
+                    Control lines = (Control)ProgramRun.Field(screen, "dgdAdmnProductListTemp");
+                    lines.Focus();
+                    Call(lines, "ProcessDialogKey", Keys.Tab);
                     screen.Close();
                 });
             }

@@ -93,8 +93,17 @@ namespace Pritelor.Next.Windows.Forms
 			set
 			{
 				// Mono keeps the rows selected in the list shown before, and fails on them in a shorter one.
+				// It puts the editor of the cell edited away only while the grid is shown: a grid on a
+				// page not shown would show that cell of the list before over the new one.
+				DataGridTableStyle shown = ShownStyle();
 				if (base.DataSource != null)
 					ResetSelection();
+				if (shown != null && !Visible)
+				{
+					foreach (DataGridColumnStyle column in shown.GridColumnStyles)
+						if (column is DataGridTextBoxColumn)
+							((DataGridTextBoxColumn)column).TextBox.Hide();
+				}
 				if (value is DataTable)
 				{
 					DataTable table = (DataTable)value;
@@ -322,6 +331,21 @@ namespace Pritelor.Next.Windows.Forms
 			catch (IndexOutOfRangeException)
 			{
 			}
+		}
+
+		/// <summary>
+		/// Mono's grid moves its current cell on the keys (row 0 at least) whatever the rows it
+		/// shows, and fails on a row or list the grid lacks: a grid with no rows, or no list, has no
+		/// cell to move to, and Tab goes on to the next control.
+		/// </summary>
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			if (base.DataSource == null || view != null && view.Count == 0 && !(view.AllowNew && !ReadOnly))
+			{
+				Form form = FindForm();
+				return (keyData & Keys.KeyCode) == Keys.Tab && form != null && form.SelectNextControl(this, (keyData & Keys.Shift) == 0, true, true, true);
+			}
+			return base.ProcessDialogKey(keyData);
 		}
 
 		protected override void OnLeave(EventArgs e)
