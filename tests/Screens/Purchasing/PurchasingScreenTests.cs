@@ -107,6 +107,13 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
         }
 
         [Fact]
+        public void EmptyQuotationsOfANewRequisitionAfterAQuotedOneAreEntered()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().QuotationsWithoutProcess();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void ReplenishmentListsTheStockBesideTheLevels()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Replenishment();
@@ -669,6 +676,38 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                     screen.Close();
                 });
             }
+            /// <summary>
+            /// A requisition quoted (its quotations listed), then a new one, with no quotation process:
+            /// its Cotizaciones page, the empty quotations' grid entered and a click on its header.
+            /// </summary>
+            public string QuotationsWithoutProcess()
+            {
+                return Run(delegate
+                {
+                    AnswerMessages();
+                    AskEverySupplier();
+                    Form screen = RequisitionOf(Parent(), 12);
+                    Assert.True((bool)Call(screen, "SaveRequisition"));
+                    Call(screen, "btnQuote_Click");
+                    object process = Field(screen, "quoteProcess");
+                    ((global::Pritelor.Next.Windows.Forms.ComboBox)Field(process, "cmbType")).SelectedValue = "1";
+                    ((global::Pritelor.Next.Windows.Forms.ComboBox)Field(process, "cmbCurrency")).SelectedValue = "1";
+                    Call(process, "buttonApply_Click");
+                    Assert.Equal(2, Table(Field(screen, "dgdQuotations")).Rows.Count);
+
+                    Call(screen, "btnNew_Click");
+                    TabControl pages = (TabControl)Field(screen, "tabControl");
+                    pages.SelectedTab = (TabPage)Field(screen, "tabPageRequisition");
+                    pages.SelectedTab = (TabPage)Field(screen, "tabPageQuotes");
+                    Application.DoEvents();
+                    Control quotations = (Control)Field(screen, "dgdQuotations");
+                    Assert.Null(((System.Windows.Forms.DataGrid)quotations).DataSource);
+                    Call(quotations, "OnEnter", EventArgs.Empty);
+                    DataGridTests.ClickHeader((System.Windows.Forms.DataGrid)quotations, 0);
+                    screen.Close();
+                });
+            }
+
             public string Replenishment()
             {
                 return Run(delegate

@@ -320,7 +320,8 @@ namespace Pritelor.Next.Windows.Forms
 
 		/// <summary>
 		/// Entering the grid starts editing its current cell, leaving it ends the edit. Mono's grid
-		/// then reaches for a row that a grid with nothing to show lacks; there is no cell to edit.
+		/// then reaches for a row that a grid with nothing to show lacks, or for the list of a grid
+		/// that has none; there is no cell to edit.
 		/// </summary>
 		protected override void OnEnter(EventArgs e)
 		{
@@ -329,6 +330,9 @@ namespace Pritelor.Next.Windows.Forms
 				base.OnEnter(e);
 			}
 			catch (IndexOutOfRangeException)
+			{
+			}
+			catch (ArgumentNullException) when (base.DataSource == null)
 			{
 			}
 		}
@@ -1216,7 +1220,14 @@ namespace Pritelor.Next.Windows.Forms
 			if (cell && !ReadOnly && (hit.Row != CurrentCell.RowNumber || hit.Column != CurrentCell.ColumnNumber)
 				&& CurrentCell.RowNumber < view.Count && CurrentCell.ColumnNumber < columns.Count)
 				EndEdit(columns[CurrentCell.ColumnNumber], CurrentCell.RowNumber, false);
-			base.OnMouseDown(e);
+			try
+			{
+				base.OnMouseDown(e);
+			}
+			catch (NullReferenceException) when (base.DataSource == null)
+			{
+				// Mono sorts, on a click of the headers it still shows, the list of a grid that has none.
+			}
 			DataGridBoolColumn check = cell ? columns[hit.Column] as DataGridBoolColumn : null;
 			if (check != null && check.PropertyDescriptor != null && CurrentCell.RowNumber == hit.Row && CurrentCell.ColumnNumber == hit.Column
 				&& ShownStyle() == style && hit.Row < view.Count)
