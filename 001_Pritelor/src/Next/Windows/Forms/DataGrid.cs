@@ -50,6 +50,10 @@ namespace Pritelor.Next.Windows.Forms
 		private MenuItem exportItem;
 		private MenuItem importItem;
 		private int printedRows;
+		private DataRow tickedRow;
+		private string tickedColumn;
+		private object tickedValue;
+		private object untickedValue;
 
 		public DataGrid()
 		{
@@ -89,8 +93,17 @@ namespace Pritelor.Next.Windows.Forms
 			set
 			{
 				// Mono keeps the rows selected in the list shown before, and fails on them in a shorter one.
+				// It puts the editor of the cell edited away only while the grid is shown: a grid on a
+				// page not shown would show that cell of the list before over the new one.
+				DataGridTableStyle shown = ShownStyle();
 				if (base.DataSource != null)
 					ResetSelection();
+				if (shown != null && !Visible)
+				{
+					foreach (DataGridColumnStyle column in shown.GridColumnStyles)
+						if (column is DataGridTextBoxColumn)
+							((DataGridTextBoxColumn)column).TextBox.Hide();
+				}
 				if (value is DataTable)
 				{
 					DataTable table = (DataTable)value;
@@ -307,7 +320,8 @@ namespace Pritelor.Next.Windows.Forms
 
 		/// <summary>
 		/// Entering the grid starts editing its current cell, leaving it ends the edit. Mono's grid
-		/// then reaches for a row that a grid with nothing to show lacks; there is no cell to edit.
+		/// then reaches for a row that a grid with nothing to show lacks, or for the list of a grid
+		/// that has none; there is no cell to edit.
 		/// </summary>
 		protected override void OnEnter(EventArgs e)
 		{
@@ -318,6 +332,24 @@ namespace Pritelor.Next.Windows.Forms
 			catch (IndexOutOfRangeException)
 			{
 			}
+			catch (ArgumentNullException) when (base.DataSource == null)
+			{
+			}
+		}
+
+		/// <summary>
+		/// Mono's grid moves its current cell on the keys (row 0 at least) whatever the rows it
+		/// shows, and fails on a row or list the grid lacks: a grid with no rows, or no list, has no
+		/// cell to move to, and Tab goes on to the next control.
+		/// </summary>
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			if (base.DataSource == null || view != null && view.Count == 0 && !(view.AllowNew && !ReadOnly))
+			{
+				Form form = FindForm();
+				return (keyData & Keys.KeyCode) == Keys.Tab && form != null && form.SelectNextControl(this, (keyData & Keys.Shift) == 0, true, true, true);
+			}
+			return base.ProcessDialogKey(keyData);
 		}
 
 		protected override void OnLeave(EventArgs e)
@@ -1167,6 +1199,7 @@ namespace Pritelor.Next.Windows.Forms
 		/// </summary>
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
+			tickedRow = null;
 			HitTestInfo hit = HitTest(e.X, e.Y);
 			DataGridTableStyle style = ShownStyle();
 			GridColumnStylesCollection columns = style != null ? style.GridColumnStyles : null;
@@ -1178,7 +1211,7 @@ namespace Pritelor.Next.Windows.Forms
 				// could write back, the box as it was: it is dropped first.
 				EndEdit(columns[hit.Column], hit.Row, true);
 				DataRow row = view[hit.Row].Row;
-				row[CHECKBOX_COLUMN] = !(row[CHECKBOX_COLUMN] is bool && (bool)row[CHECKBOX_COLUMN]);
+				Tick(row, CHECKBOX_COLUMN, !(row[CHECKBOX_COLUMN] is bool && (bool)row[CHECKBOX_COLUMN]));
 				Invalidate();
 				return;
 			}
@@ -1187,7 +1220,14 @@ namespace Pritelor.Next.Windows.Forms
 			if (cell && !ReadOnly && (hit.Row != CurrentCell.RowNumber || hit.Column != CurrentCell.ColumnNumber)
 				&& CurrentCell.RowNumber < view.Count && CurrentCell.ColumnNumber < columns.Count)
 				EndEdit(columns[CurrentCell.ColumnNumber], CurrentCell.RowNumber, false);
-			base.OnMouseDown(e);
+			try
+			{
+				base.OnMouseDown(e);
+			}
+			catch (NullReferenceException) when (base.DataSource == null)
+			{
+				// Mono sorts, on a click of the headers it still shows, the list of a grid that has none.
+			}
 			DataGridBoolColumn check = cell ? columns[hit.Column] as DataGridBoolColumn : null;
 			if (check != null && check.PropertyDescriptor != null && CurrentCell.RowNumber == hit.Row && CurrentCell.ColumnNumber == hit.Column
 				&& ShownStyle() == style && hit.Row < view.Count)
@@ -1198,19 +1238,42 @@ namespace Pritelor.Next.Windows.Forms
 					DataRow row = view[hit.Row].Row;
 					string value = Convert.ToString(row[check.MappingName], CultureInfo.InvariantCulture);
 					if (value == Convert.ToString(check.TrueValue, CultureInfo.InvariantCulture))
-						row[check.MappingName] = check.AllowNull ? check.NullValue ?? DBNull.Value : check.FalseValue;
+						Tick(row, check.MappingName, check.AllowNull ? check.NullValue ?? DBNull.Value : check.FalseValue);
 					else if (row[check.MappingName] == DBNull.Value && check.AllowNull)
-						row[check.MappingName] = check.FalseValue;
+						Tick(row, check.MappingName, check.FalseValue);
 					else
-						row[check.MappingName] = check.TrueValue;
+						Tick(row, check.MappingName, check.TrueValue);
 				}
 				Invalidate();
 			}
 		}
 
+		/// <summary>Writes the value of a click's tick into the row's column, and keeps what it held.</summary>
+		private void Tick(DataRow row, string column, object value)
+		{
+			tickedRow = row;
+			tickedColumn = column;
+			tickedValue = value;
+			untickedValue = row[column];
+			row[column] = value;
+		}
+
+		/// <summary>
+		/// A screen that ticks its check box column itself on the click (its MouseUp or Click
+		/// handler) has put back the value the grid's tick changed: the tick is written again, and
+		/// the click ticks the box once on either kind of screen.
+		/// </summary>
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
 			base.OnMouseUp(e);
+			DataRow row = tickedRow;
+			tickedRow = null;
+			if (row != null && row.RowState != DataRowState.Deleted && row.RowState != DataRowState.Detached
+				&& Equals(row[tickedColumn], untickedValue))
+			{
+				row[tickedColumn] = tickedValue;
+				Invalidate();
+			}
 			if (singleSelect && view != null && CurrentRowIndex >= 0 && CurrentRowIndex < view.Count
 				&& HitTest(e.X, e.Y).Type == HitTestType.Cell)
 			{
