@@ -473,11 +473,8 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         string outcome = Scalar("SELECT max(treasury_outcomes_id) FROM treasury_outcomes WHERE bank_account_id = 1 AND amount = 300");
                         Assert.Equal("2", Scalar("SELECT treasury_outcome_status_id FROM treasury_outcomes WHERE treasury_outcomes_id = " + outcome));
                         Assert.Equal(origin, Convert.ToDecimal(Available(1)));
-                        string workFlow = Scalar("SELECT max(w.wrk_flw_id) FROM workflows w JOIN workflow_parameters p ON p.wrk_flw_id = w.wrk_flw_id " +
-                            "WHERE w.process_id = 10 AND p.name = 'treasury_outcomes_id' AND p.value = '" + outcome + "'");
-                        Assert.NotEqual("", workFlow);
                         Done(screen);
-                        Authorise(workFlow);
+                        Authorise(outcome);
                         Assert.Equal("3", Scalar("SELECT treasury_outcome_status_id FROM treasury_outcomes WHERE treasury_outcomes_id = " + outcome));
                         Assert.Equal(origin - 300, Convert.ToDecimal(Available(1)));
                         Assert.Equal(destination + 300, Convert.ToDecimal(Available(2)));
@@ -485,9 +482,15 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                 });
             }
 
-            /// <summary>The workflow's task form, as the main form opens it for the authoriser, authorised with its Autorizar.</summary>
-            private static void Authorise(string workFlow)
+            /// <summary>
+            /// The outcome's authorisation workflow (process 10) found, and its task form, as the main form opens it
+            /// for the authoriser, authorised with its Autorizar.
+            /// </summary>
+            private void Authorise(string outcome)
             {
+                string workFlow = Scalar("SELECT max(w.wrk_flw_id) FROM workflows w JOIN workflow_parameters p ON p.wrk_flw_id = w.wrk_flw_id " +
+                    "WHERE w.process_id = 10 AND p.name = 'treasury_outcomes_id' AND p.value = '" + outcome + "'");
+                Assert.NotEqual("", workFlow);
                 Type authType = Type.GetType("Pritelor.Suite.Erp.Forms.OutcomeAuthorizationStdForm, Pritelor.Suite.Erp.Forms", true);
                 global::Pritelor.Suite.Forms.AuthForm auth = (global::Pritelor.Suite.Forms.AuthForm)Activator.CreateInstance(authType);
                 auth.WorkFlowId = Convert.ToInt32(workFlow);
@@ -1204,11 +1207,8 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         Call(screen, "btnGetAuthorization_Click");
                         Assert.Contains("La autorización ha sido solicitada correctamente.", Messages);
                         Assert.Equal("2", Scalar("SELECT treasury_outcome_status_id FROM treasury_outcomes WHERE treasury_outcomes_id = " + outcome));
-                        string workFlow = Scalar("SELECT max(w.wrk_flw_id) FROM workflows w JOIN workflow_parameters p ON p.wrk_flw_id = w.wrk_flw_id " +
-                            "WHERE w.process_id = 10 AND p.name = 'treasury_outcomes_id' AND p.value = '" + outcome + "'");
-                        Assert.NotEqual("", workFlow);
                         Done(screen);
-                        Authorise(workFlow);
+                        Authorise(outcome);
                         Assert.Equal("3", Scalar("SELECT treasury_outcome_status_id FROM treasury_outcomes WHERE treasury_outcomes_id = " + outcome));
                         Assert.Equal(before - 250, Convert.ToDecimal(Available(1)));
                     }
