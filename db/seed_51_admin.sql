@@ -32,7 +32,7 @@ INSERT INTO access_tree_nodes (acc_tree_node_id, acc_tree_node_owner, priority, 
   (1110, 101, 11, 1), (1111, 101, 12, 1), (1112, 101, 13, 1), (1113, 101, 14, 1),
   (1115, 101, 16, 1), (1116, 101, 17, 1),
   (1120, 110, 1, 1), (1121, 110, 2, 1), (1122, 110, 3, 1), (1123, 110, 4, 1), (1124, 110, 5, 1),
-  (1130, 109, 1, 1), (1131, 109, 2, 1), (1132, 109, 3, 1), (1133, 109, 4, 1), (1134, 109, 5, 1),
+  (1130, 109, 1, 1), (1131, 109, 2, 1), (1132, 109, 3, 1), (1134, 109, 5, 1),
   (1135, 109, 6, 1), (1136, 109, 7, 1), (1137, 109, 8, 1);
 INSERT INTO menu_items (acc_tree_node_id, type, label, url, image) VALUES
   ('1100', 2, 'Usuarios y permisos', 'OpenForm|s:Pritelor.Suite.Erp.Forms.UserProfilesAdministrator', NULL),
@@ -58,7 +58,6 @@ INSERT INTO menu_items (acc_tree_node_id, type, label, url, image) VALUES
   ('1130', 2, 'Bancos', 'OpenForm|s:Pritelor.Suite.Erp.Forms.TreasuryBanksStdForm', NULL),
   ('1131', 2, 'Ingresos', 'OpenForm|s:Pritelor.Suite.Erp.Forms.IncomeStdForm', NULL),
   ('1132', 2, 'Egresos', 'OpenForm|s:Pritelor.Suite.Erp.Forms.OutcomeStdForm', NULL),
-  ('1133', 2, 'Egresos por documento', 'OpenForm|s:Pritelor.Suite.Erp.Forms.OutcomeDocumentsStdForm', NULL),
   ('1134', 2, 'Autorizar egresos', 'OpenForm|s:Pritelor.Suite.Erp.Forms.MassiveOutcomeAuthorizationStdForm', NULL),
   ('1135', 2, 'Traspasos entre cuentas', 'OpenForm|s:Pritelor.Suite.Erp.Forms.TransferBtwnBankingAccountsStdForm', NULL),
   ('1136', 2, 'Conciliación bancaria', 'OpenForm|s:Pritelor.Suite.Erp.Forms.BankingConciliationStdForm', NULL),

@@ -705,6 +705,8 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         Assert.True(session.LoginLocal("tesorero", "clave"));
                         Assert.True(session.LoadSessionLocal());
                         Assert.NotNull(session.XmlNavigationPane.SelectSingleNode("//Pane[@Label='Tesorería']/Items/Item[@Label='Traspasos entre cuentas']"));
+                        // Egresos' documents dialog is reached from Egresos, not from the pane.
+                        Assert.Null(session.XmlNavigationPane.SelectSingleNode("//Item[contains(@Url, 'OutcomeDocumentsStdForm')]"));
                     }
                     finally
                     {
