@@ -196,8 +196,8 @@ namespace Pritelor.Suite.Erp.Forms
 		// ReturnFromDetail
 		private void ReturnFromDetail()
 		{
-			this.tabControlContent.Controls.Remove(this.tabPageDetail);
 			this.tabControlContent.Controls.Add(this.tabPageMaster);
+			this.tabControlContent.Controls.Remove(this.tabPageDetail);
 			this.tabControlContent.SelectedTab = this.tabPageMaster;
 		}
 

@@ -466,6 +466,16 @@ namespace Pritelor.Suite.Tests.Screens.Products
                     Assert.Equal(22m, Convert.ToDecimal(Control(history, "mskTxtCurrentPrice").Text));
                     Assert.Equal(2, Table(Field(history, "dgProductHistory")).Rows.Count);
 
+                    // Aceptar shows the search again, and it paints.
+                    string thrown = "";
+                    System.Threading.ThreadExceptionEventHandler keep = delegate(object sender, System.Threading.ThreadExceptionEventArgs e) { thrown += e.Exception.Message; };
+                    Application.ThreadException += keep;
+                    Call(history, "buttonAccept_Click");
+                    Show();
+                    Application.ThreadException -= keep;
+                    Assert.Equal("", thrown);
+                    Assert.Same(Field(history, "tabPageMaster"), ((TabControl)Field(history, "tabControlContent")).SelectedTab);
+
                     // The last purchase's price becomes the product's cost.
                     string order = Scalar(db, "SELECT nextval('sq_pch_orders')");
                     Assert.True(db.Update("INSERT INTO pch_orders (pch_order_id, code, status, created, updated) VALUES (" + order + ", 'OC-" + order + "', 9, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP)"));
