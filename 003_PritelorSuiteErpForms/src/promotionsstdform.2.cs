@@ -147,11 +147,6 @@ namespace Pritelor.Suite.Erp.Forms {
         /// Edit (buttonEditDetails) unlocks them as the promotion's type allows.
         /// </summary>
         private void SetComponentsToEditMode() {
-            if (editmode) {
-                enableEditMode();
-                buttonDetailsAccept.Enabled = true;
-                return;
-            }
             foreach (TextBox field in new TextBox[] { mskTxtPromoNameDet, mskTxtPromoShortDescDet, mskTxtPromoLongDescDet,
                 mskTxtUserMsgDet, mskTxtAmountDet, mskTxtQtyPerAccDet, mskTxtQtyTotalPromoDet, mskTxtQtyPerDayDet, mskTxtDiscAmtDet,
                 mskTxtPercDiscDet, mskTxtFolioFromDet, mskTxtFolioToDet })
@@ -161,7 +156,6 @@ namespace Pritelor.Suite.Erp.Forms {
                 chkBoxSundayDet, chkBoxEveryDaysDet, cmbOperatorDet, chkBoxAutoDet, chkBoxMultPromoDet, chkBoxDiscOnlyConfigDet,
                 btnDelConfigDet, btnCDAddConfig, btnCDNewConfig, brandsAssignationDetail })
                 control.Enabled = false;
-            buttonDetailsAccept.Enabled = false;
         }
 
         private static string DayFlag(CheckBox day) {

@@ -98,6 +98,13 @@ namespace Pritelor.Suite.Tests.Screens.Products
         }
 
         [Fact]
+        public void PromotionIsChangedAfterEditAndCancelLeavesItsDetailLocked()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().PromotionEdit();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void UploadAddsAndUpdatesProductsAndSetsAsideTheRowsThatFail()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Upload();
@@ -709,6 +716,32 @@ namespace Pritelor.Suite.Tests.Screens.Products
                     Assert.True(db.Update("UPDATE holded_order_lines SET qty_ordered = 2 WHERE holded_order_id = " + account));
                     Assert.True(promotions.AutomaticSearch(values), db.exception.Message);
                     Assert.Single(db.DataTable.Select("promotion_id = '" + code + "'"));
+                });
+            }
+
+            public string PromotionEdit()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Database();
+                    AnswerMessages();
+                    string code = Unique("PRM");
+                    Assert.True(db.Update("INSERT INTO restaurant_promotions (promotion_id, promotion_type_id, name, starting_date, end_date, starting_hour, end_hour) "
+                        + "VALUES ('" + code + "', 2, 'Cuenta " + code + "', CURRENT_DATE, CURRENT_DATE + 30, '08:00', '20:00')"));
+                    Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.PromotionsStdForm");
+                    Text(screen, "mskTxtSIdPromotion", code);
+                    Call(screen, "buttonSearch_Click");
+                    CurrentRow(Field(screen, "dataGridResult"), "promotion_id", code);
+                    Call(screen, "buttonDetail_Click");
+                    Call(screen, "buttonEditDetails_Click");
+                    Assert.True(Control(screen, "buttonDetailsAccept").Enabled);
+                    Text(screen, "mskTxtPromoNameDet", "Cuenta cambiada " + code);
+                    Call(screen, "buttonDetailsAccept_Click");
+                    Assert.Contains("La promoción fue modificada.", messages.ToArray());
+                    Assert.Equal("Cuenta cambiada " + code, Scalar(db, "SELECT name FROM restaurant_promotions WHERE promotion_id = '" + code + "'"));
+                    Call(screen, "buttonEditDetails_Click");
+                    Call(screen, "buttonCancelDetails_Click");
+                    Assert.True(((TextBox)Control(screen, "mskTxtPromoNameDet")).ReadOnly);
                 });
             }
 
