@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using Pritelor.Suite.Core.Reports;
 using Xunit;
@@ -120,6 +121,33 @@ namespace Pritelor.Suite.Tests.Core.Reports
             Assert.Contains("Foraneas:</td><td>0</td>", totals);
             Assert.Contains("Subtotal:</td><td>1,500</td>", totals);
             Assert.Contains("Total:</td><td>1,740</td>", totals);
+        }
+
+        [Fact]
+        public void PromisesAndClinicReportsFillEveryFieldTheirCallersHand()
+        {
+            string html = ReportProbe.Run(helper =>
+            {
+                DataTable promises = new DataTable();
+                foreach (string column in new[] { "customer_id", "customer_name", "created", "promised", "description" })
+                    promises.Columns.Add(column);
+                promises.Rows.Add("1", "Público en General", "01/02/2026", "15/02/2026", "Pago parcial");
+                CustomerPromisesRep promisesReport = new CustomerPromisesRep();
+                promisesReport.DataHelper = helper;
+                promisesReport.PrintCustomerPromisesRep(promises, "Administrador");
+                // The clinic's appointments (header only) and sales, whose totals go to the footer.
+                POSClinicRep clinic = new POSClinicRep();
+                clinic.AppointmentPrint(null, "Administrador", DateTime.Today, DateTime.Today, "Matriz", "Matriz");
+                DataTable sales = new DataTable();
+                foreach (string column in new[] { "code", "date_invoiced", "customer_name", "grand_total", "paid_amt", "balance" })
+                    sales.Columns.Add(column);
+                clinic.PrintSales(sales, "Administrador", "01/02/2026", "28/02/2026", "Matriz", "Matriz", "$1,160.00", "$160.00");
+                return ReportProbe.Html("CustomerPromisesRep.html") + ReportProbe.Html("POSClinicAppointmentsRep.html") + ReportProbe.Html("POSClinicSalesRep.html");
+            });
+
+            Assert.Contains("<td>Pago parcial</td>", html);
+            Assert.Contains("Pagado:</td><td>$160.00", html);
+            Assert.DoesNotMatch("@\\w+@", html);
         }
     }
 }

@@ -111,6 +111,13 @@ namespace Pritelor.Suite.Tests.Screens.Admin
         }
 
         [Fact]
+        public void IncomeAndTransferPrintTheValuesTheirScreensHand()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().TreasuryVouchers();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void AccountsShowTheirCheckBoxColumn()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Accounts();
@@ -832,6 +839,33 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                     Assert.Contains("<td width='200'>Cobro a clientes</td><td width='90'>1250.5", incomes);
                     Assert.DoesNotContain("@", incomes);
                     Done(screen);
+                });
+            }
+
+            public string TreasuryVouchers()
+            {
+                return Run(delegate
+                {
+                    string html = AppDomain.CurrentDomain.BaseDirectory + "../Common/reports/source/html/";
+                    System.IO.File.Delete(html + "TreasurySingleIncome.html");
+                    System.IO.File.Delete(html + "TreasuryTransfer.html");
+                    Form income = IncomeOf("1250.50", "Cliente de mostrador");
+                    Call(income, "btnPrint_Click");
+                    string printed = System.IO.File.ReadAllText(html + "TreasurySingleIncome.html");
+                    Assert.Contains("<td>Cliente de mostrador</td>", printed);
+                    Assert.DoesNotMatch("@\\w+@", printed);
+                    Done(income);
+
+                    Form transfer = Open("TransferBtwnBankingAccountsStdForm");
+                    Select(transfer, "cmbEnterprise", 1);
+                    Select(transfer, "cmbOriginBankAcc", 1);
+                    Select(transfer, "cmbDestBankAcc", 2);
+                    Set(transfer, "mskTxtOriginAmt", "300");
+                    Call(transfer, "btnPrint_Click");
+                    printed = System.IO.File.ReadAllText(html + "TreasuryTransfer.html");
+                    Assert.Contains("<td>Banco 0002</td>", printed);
+                    Assert.DoesNotMatch("@\\w+@", printed);
+                    Done(transfer);
                 });
             }
 
