@@ -42,6 +42,9 @@ namespace Pritelor.Suite.Tests.Screens.Pos
         public void ADiscountCodeTakesItsPercentOffTheSaleOnce() { Check(p => p.DiscountCode()); }
 
         [Fact]
+        public void TheTicketsOfADiscountCodesSaleAndOfTheSaleAfterItKeepTheirHeadingWhileADroppedDialogIsCollected() { Check(p => p.TicketsWhileADroppedDialogIsCollected()); }
+
+        [Fact]
         public void AnEmptySaleAndAPaymentBelowTheTotalAreRefused() { Check(p => p.Refusals()); }
 
         [Fact]
@@ -430,6 +433,58 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                     {
                         db.Update("UPDATE discount_codes SET used = '0', date_used = NULL WHERE discount_code = '1015'");
                     }
+                });
+            }
+
+            /// <summary>
+            /// The bread with D*10, then alone in the same window, whose ticket is read while the first sale's seller dialog
+            /// (which shares the window's helper), dropped, is collected: both tickets keep their heading, total and change.
+            /// </summary>
+            public string TicketsWhileADroppedDialogIsCollected()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    Form screen = Open("POSMainForm");
+                    Form dropped = null;
+                    // the sellers' dialogs answered as steps, which keep no hold of them; the test holds the first one
+                    for (int i = 0; i < 2; i++)
+                        dialogs.On("POSSellerForm", delegate (Form form)
+                        {
+                            dropped = dropped ?? form;
+                            ComboBox sellers = (ComboBox)Field(form, "cmbSeller");
+                            sellers.SelectedIndex = sellers.Items.Count - 1;
+                            Call(form, "butAccept_Click");
+                        });
+                    System.Threading.Thread collector = new System.Threading.Thread(delegate ()
+                    {
+                        // once the second ticket's rows are asked for (held back by the lock), the first dialog is let go
+                        DataHelper watch = SessionProbe.Connect();
+                        for (int t = 0; t < 500 && Convert.ToInt32(watch.QueryScalar("SELECT count(*) FROM pg_stat_activity WHERE wait_event_type = 'Lock' AND query ILIKE '%from ticket%'")) == 0; t++)
+                            System.Threading.Thread.Sleep(20);
+                        watch.Disconnect();
+                        dropped = null;
+                        GC.Collect();
+                        System.Threading.Thread.Sleep(500);
+                        db.Commit();
+                    });
+                    for (int i = 0; i < 2; i++)
+                    {
+                        File.Delete(Path.Combine(Environment.CurrentDirectory, "LPT1"));
+                        Read(screen, i == 0 ? new[] { "PV-005", "D*10" } : new[] { "PV-005" });
+                        Pay(screen, 1, "20", "");
+                        if (i == 1)
+                        {
+                            db.Begin();
+                            db.Update("LOCK TABLE ticket IN ACCESS EXCLUSIVE MODE");
+                            collector.Start();
+                        }
+                        Call(screen, "butProcessOrder_Click");
+                        string printed = Ticket();
+                        Assert.True(printed.Contains("RFC EMP010101AAA") && printed.Contains("Total") && printed.Contains("Cambio"), "sale " + i + ":\n" + printed);
+                    }
+                    collector.Join();
+                    screen.Dispose();
                 });
             }
 

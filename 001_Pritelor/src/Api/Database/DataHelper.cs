@@ -82,6 +82,7 @@ namespace Pritelor.Api.Database
 		private DataTable rows = null;
 		private bool newRows = true;
 		private int position = -1;
+		private readonly System.Threading.Thread owner = System.Threading.Thread.CurrentThread;
 
 		private DbConnection connection;
 		private DbTransaction transaction;
@@ -106,7 +107,10 @@ namespace Pritelor.Api.Database
 
 		/// <summary>
 		/// The helper's state. Disposed (a form sets it when it closes) gives its connection back,
-		/// unless a transaction is open on it; a later statement connects again.
+		/// unless a transaction is open on it or it is set on another thread than the helper's: a
+		/// form left undisposed (a dialog shown and dropped) sets it from the finalizer's thread,
+		/// while the form that shares the helper may be reading through it. A later statement
+		/// connects again.
 		/// </summary>
 		public Status Status
 		{
@@ -114,7 +118,7 @@ namespace Pritelor.Api.Database
 			set
 			{
 				status = value;
-				if (value == Status.Disposed && transaction == null)
+				if (value == Status.Disposed && transaction == null && System.Threading.Thread.CurrentThread == owner)
 					Disconnect();
 			}
 		}
