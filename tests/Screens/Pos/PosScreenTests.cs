@@ -45,6 +45,9 @@ namespace Pritelor.Suite.Tests.Screens.Pos
         public void TheTicketsOfADiscountCodesSaleAndOfTheSaleAfterItKeepTheirHeadingWhileADroppedDialogIsCollected() { Check(p => p.TicketsWhileADroppedDialogIsCollected()); }
 
         [Fact]
+        public void TheSalesTotalIsDrawnInItsBox() { Check(p => p.TotalDrawn()); }
+
+        [Fact]
         public void AnEmptySaleAndAPaymentBelowTheTotalAreRefused() { Check(p => p.Refusals()); }
 
         [Fact]
@@ -484,6 +487,29 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                         Assert.True(printed.Contains("RFC EMP010101AAA") && printed.Contains("Total") && printed.Contains("Cambio"), "sale " + i + ":\n" + printed);
                     }
                     collector.Join();
+                    screen.Dispose();
+                });
+            }
+
+            /// <summary>The sale's total, in its box under Subtotal and Descuentos, drawn (its font fits the box's height).</summary>
+            public string TotalDrawn()
+            {
+                return Run(delegate
+                {
+                    Form screen = Open("POSMainForm");
+                    Read(screen, "PV-001");
+                    Label total = (Label)Field(screen, "lblTotalMny");
+                    Assert.Contains("29.00", total.Text);
+                    int ink = 0;
+                    using (System.Drawing.Bitmap drawn = new System.Drawing.Bitmap(total.Width, total.Height))
+                    {
+                        total.DrawToBitmap(drawn, new System.Drawing.Rectangle(0, 0, total.Width, total.Height));
+                        for (int x = 0; x < drawn.Width; x++)
+                            for (int y = 0; y < drawn.Height; y++)
+                                if (drawn.GetPixel(x, y).ToArgb() != total.BackColor.ToArgb())
+                                    ink++;
+                    }
+                    Assert.True(ink > 100, "the total drawn in " + ink + " pixels");
                     screen.Dispose();
                 });
             }
