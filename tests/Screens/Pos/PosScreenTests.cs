@@ -36,6 +36,9 @@ namespace Pritelor.Suite.Tests.Screens.Pos
         public void TheTicketsCopyPrintsTheSalesOrderNumber() { Check(p => p.TicketCopy()); }
 
         [Fact]
+        public void TheTicketsAccentsReachThePortInLatin1() { Check(p => p.TicketAccents()); }
+
+        [Fact]
         public void ASerialProductSoldRecordsTheSerialTickedOnItsLineAndTakesThatSerialsStockLine() { Check(p => p.SerialSale()); }
 
         [Fact]
@@ -378,6 +381,21 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                     int copy = printed.IndexOf("COPIA - REIMPRESION");
                     Assert.True(copy > 0, printed);
                     Assert.Contains("ORDEN NO. " + number, printed.Substring(copy));
+                });
+            }
+
+            /// <summary>The ticket goes to the port in ISO-8859-1, whatever the host's locale: one byte per accented letter.</summary>
+            public string TicketAccents()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    File.Delete(Path.Combine(Environment.CurrentDirectory, "LPT1"));
+                    Sale(db, "50", "PV-001");
+                    byte[] printed = File.ReadAllBytes(Path.Combine(Environment.CurrentDirectory, "LPT1"));
+                    string text = System.Text.Encoding.GetEncoding("ISO-8859-1").GetString(printed);
+                    Assert.Contains("Av. Juárez 100, Centro", text);
+                    Assert.Contains("Café americano", text);
                 });
             }
 

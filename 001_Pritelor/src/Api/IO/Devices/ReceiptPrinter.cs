@@ -166,7 +166,7 @@ namespace Pritelor.Api.IO.Devices
 						text.Write(DoubleHeightOn, 0, DoubleHeightOn.Length);
 					if (bold)
 						text.Write(BoldOn, 0, BoldOn.Length);
-					byte[] bytes = Encoding.Default.GetBytes((string)line[0] + "\r\n");
+					byte[] bytes = Encoding.GetEncoding("ISO-8859-1").GetBytes((string)line[0] + "\r\n");
 					text.Write(bytes, 0, bytes.Length);
 					if (bold)
 						text.Write(BoldOff, 0, BoldOff.Length);
