@@ -1155,6 +1155,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.txtPayAmount.RangeValidator = false;
             this.txtPayAmount.Size = new System.Drawing.Size(128, 22);
             this.txtPayAmount.TabIndex = 4;
+            this.txtPayAmount.TextChanged += new System.EventHandler(this.txtPayAmount_TextChanged);
             // 
             // lblCommandNum
             // 

@@ -509,6 +509,8 @@ namespace Pritelor.Suite.Erp.Forms
 				null, 
 				account.AccountId.ToString(), 
 				null)) return false;
+			// The held order keeps 'Cambio de' as PaidAmount (freight_amount): it shows again in its box.
+			if (basket.PaidAmount > 0) txtPayAmount.Text = basket.PaidAmount.ToString();
 			
 			if (!RefreshOrderProdInfo()) return false;
 			RefreshTotals();

@@ -182,6 +182,22 @@ namespace Pritelor.Suite.Erp.Forms
         {
         }
 
+        private void txtPayAmount_TextChanged(object sender, EventArgs e)
+        {
+            // 'Cambio de' is what the customer pays with: the basket's PaidAmount, from which the
+            // change is shown, kept with the held order and printed on the ticket. A blank or
+            // partial amount counts as 0.
+            try
+            {
+                basket.PaidAmount = Convert.ToDouble(this.txtPayAmount.Text);
+            }
+            catch(Exception)
+            {
+                basket.PaidAmount = 0;
+            }
+            RefreshTotals();
+        }
+
         private void mskTxtPhoneNum_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Pressing Enter in the phone box runs the customer search.

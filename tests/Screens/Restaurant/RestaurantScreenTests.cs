@@ -63,6 +63,9 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
         public void AnOrderPickedUpIsPaidAtTheCounterAndAnotherIsCancelled() { Check(p => p.DeliveryPaidAndCancelled()); }
 
         [Fact]
+        public void ADeliveryOrdersCambioDeGivesItsChangeOnScreenOnItsTicketAndWhenTakenBack() { Check(p => p.DeliveryChange()); }
+
+        [Fact]
         public void TheReportsGiveThePaidAccountsOfTheDay() { Check(p => p.Reports()); }
 
         [Fact]
@@ -1023,6 +1026,52 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                     Call(cancel, "lblBtnAcept_OpenToReturn");
                     Call(delivery, "lblBtnCancelHoldedOrder_OpenToReturn");
                     Assert.Equal("C", Text("SELECT status FROM restaurant_customer_account WHERE account_id = " + cancelled));
+                });
+            }
+
+            /// <summary>
+            /// An order of 100.40 (RE-002 and the sector's fee of 25) with Cambio de 200: the change of 99.60 on screen, on the
+            /// ticket of Enviar a Pedidos Pendientes and on the order taken back from Pedidos Pendientes (Editar Pedido).
+            /// </summary>
+            public string DeliveryChange()
+            {
+                return Run(delegate
+                {
+                    FreeDelivery(905);
+                    SuiteForm delivery = Open("HomeDeliveryForm");
+                    Call(delivery, "lblBtnNewOrder_Click");
+                    SuiteForm order = Open("HomeDeliveryGlobalOrder", delivery);
+                    Key(order, "mskTxtPhoneNum", "5551234567");
+                    Call(order, "lblBtnSearchClient_Click");
+                    Key(order, "mskTxtCommandNum", "905");
+                    Key(order, "mskTxtCodeProd", "RE-002");
+                    Call(order, "mskTxtCodeProd_Leave");
+                    Call(order, "btnAddProduct_Click");
+                    Key(order, "txtPayAmount", "200");
+                    Assert.Equal("$100.40/$99.60", ((Control)Field(order, "lblTotalPriceValue")).Text + "/" + ((Control)Field(order, "lblChangeAmt")).Text);
+
+                    string port = System.IO.Path.Combine(Environment.CurrentDirectory, "LPT1");
+                    System.IO.File.Delete(port);
+                    object printer = order.AppSession.EnvVariables["printTicketLPT"];
+                    order.AppSession.EnvVariables["printTicketLPT"] = "True";
+                    int account = (int)Prop(Field(order, "account"), "AccountId");
+                    try
+                    {
+                        Call(order, "btnAceptOrder_Click");
+                    }
+                    finally
+                    {
+                        order.AppSession.EnvVariables["printTicketLPT"] = printer;
+                    }
+                    Call(delivery, "lblBtnNewOrder_OpenToReturn");
+                    string ticket = System.IO.File.ReadAllText(port, System.Text.Encoding.Default);
+                    Assert.True(System.Text.RegularExpressions.Regex.IsMatch(ticket, @"Paga +\$200\.00\s+Cambio +\$99\.60"), ticket);
+                    Assert.Equal(200m, Convert.ToDecimal(Scalar("SELECT freight_amount FROM holded_orders WHERE activated = 1 AND account_id = " + account)));
+
+                    Row(Field(delivery, "dgdHoldedOrders"), "customer_account", account.ToString());
+                    Call(delivery, "lblBtnEditHoldedOrder_Click");
+                    SuiteForm back = Open("HomeDeliveryGlobalOrder", delivery);
+                    Assert.Equal("200/$99.60", ((Control)Field(back, "txtPayAmount")).Text + "/" + ((Control)Field(back, "lblChangeAmt")).Text);
                 });
             }
 
