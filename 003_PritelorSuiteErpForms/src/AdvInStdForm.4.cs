@@ -777,7 +777,7 @@ namespace Pritelor.Suite.Erp.Forms
             // A quantity typed in the grid changes the line's cost and the totals.
             foreach (DataRow line in DataTableLines.Rows)
             {
-                if (line.RowState == DataRowState.Modified)
+                if (line.RowState == DataRowState.Modified || line.RowState == DataRowState.Added)
                 {
                     line["extended_cost"] = Convert.ToDouble(line["qty_delivered"]) * Convert.ToDouble(line["unitary_cost"]);
                     linesChange = true;

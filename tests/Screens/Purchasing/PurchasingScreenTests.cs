@@ -127,6 +127,13 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void PartOfAnOrderTypedInTheEntryCostsWhatWasReceived()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().PartialReception();
+            Assert.True(failure == "", failure);
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             /// <summary>The rows a job adds (key column of each table, rows above its highest key when the job started), deleted in this order.</summary>
@@ -775,6 +782,33 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                         Assert.Equal("10|8", Convert.ToString(db.QueryScalar(received)));
                         // A reception for each save.
                         Assert.Equal("3", Convert.ToString(db.QueryScalar("SELECT count(*) FROM po_inorders WHERE pch_order_id = " + order.Rows[0]["pch_order_id"])));
+                        entry.Close();
+                    }
+                });
+            }
+
+            /// <summary>15 of the 20 pieces of an authorised order typed in the entry's lines grid and saved: the line costs the 15 at its unit cost (106.72, the order line's total over its 20 pieces).</summary>
+            public string PartialReception()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    AnswerMessages("correo", "No", "imprimir", "No");
+                    using (ProgramRun.StartNotifier())
+                    {
+                        global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
+                        OrderOf(parent, 20).Close();
+                        string code = Convert.ToString(db.QueryScalar("SELECT code FROM pch_orders ORDER BY pch_order_id DESC LIMIT 1"));
+                        Decide(parent, "POrderAuthForm", Convert.ToString(db.QueryScalar("SELECT max(wrk_flw_id) FROM workflows WHERE process_id = 42")), true);
+                        Form entry = Open(parent, "Pritelor.Suite.Erp.Forms.AdvInStdForm");
+                        Call(entry, "buttonAdd_Click");
+                        ((Control)Field(entry, "mskTxtAdmnIODocCode")).Text = code;
+                        Call(entry, "btnAdmnLoadFromDocument_Click");
+                        ((DataTable)Field(entry, "DataTableLines")).Rows[0]["qty_delivered"] = 15;
+                        Call(entry, "dgdAdmnProductListTemp_CurrentCellChanged");
+                        ((Control)Field(entry, "mskTxtAdmnInvoiceCode")).Text = "F-" + code;
+                        Call(entry, "btnAdmnSave_Click");
+                        Assert.Equal("15|1600.80", Convert.ToString(db.QueryScalar("SELECT qty_delivered::int || '|' || round(extended_cost, 2) FROM inout_lines WHERE inout_id = (SELECT max(inout_id) FROM inouts)")));
                         entry.Close();
                     }
                 });
