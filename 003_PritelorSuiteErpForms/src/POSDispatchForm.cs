@@ -1968,7 +1968,7 @@ namespace Pritelor.Suite.Erp.Forms {
 			this.lblTotalMny.Location = new System.Drawing.Point(24, 592);
 			this.lblTotalMny.Name = "lblTotalMny";
 			this.lblTotalMny.RightToLeft = System.Windows.Forms.RightToLeft.No;
-			this.lblTotalMny.Size = new System.Drawing.Size(304, 40);
+			this.lblTotalMny.Size = new System.Drawing.Size(304, 42);
 			this.lblTotalMny.TabIndex = 16;
 			this.lblTotalMny.Text = "$ 0.00";
 			this.lblTotalMny.TextAlign = System.Drawing.ContentAlignment.BottomCenter;

@@ -44,8 +44,11 @@ namespace Pritelor.Suite.Tests.Screens.Pos
         [Fact]
         public void TheTicketsOfADiscountCodesSaleAndOfTheSaleAfterItKeepTheirHeadingWhileADroppedDialogIsCollected() { Check(p => p.TicketsWhileADroppedDialogIsCollected()); }
 
-        [Fact]
-        public void TheSalesTotalIsDrawnInItsBox() { Check(p => p.TotalDrawn()); }
+        [Theory]
+        [InlineData("POSMainForm")]
+        [InlineData("POSWeightForm")]
+        [InlineData("POSDispatchForm")]
+        public void TheSalesTotalIsDrawnInItsBox(string screen) { Check(p => p.TotalDrawn(screen)); }
 
         [Fact]
         public void AnEmptySaleAndAPaymentBelowTheTotalAreRefused() { Check(p => p.Refusals()); }
@@ -491,15 +494,15 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                 });
             }
 
-            /// <summary>The sale's total, in its box under Subtotal and Descuentos, drawn (its font fits the box's height).</summary>
-            public string TotalDrawn()
+            /// <summary>The sale's total, in its box under Subtotal and Descuentos, drawn (its font fits the box's height); Venta por peso weighs at 0 here.</summary>
+            public string TotalDrawn(string name)
             {
                 return Run(delegate
                 {
-                    Form screen = Open("POSMainForm");
+                    Form screen = Open(name);
                     Read(screen, "PV-001");
                     Label total = (Label)Field(screen, "lblTotalMny");
-                    Assert.Contains("29.00", total.Text);
+                    Assert.Contains(name == "POSWeightForm" ? "0.00" : "29.00", total.Text);
                     int ink = 0;
                     using (System.Drawing.Bitmap drawn = new System.Drawing.Bitmap(total.Width, total.Height))
                     {
