@@ -553,10 +553,9 @@ namespace Pritelor.Suite.Erp.Forms
                     traslado +
                     "</cfdi:Traslados></cfdi:Impuestos></cfdi:Comprobante>";
             }
-            // Every ampersand in the finished document becomes &amp;, including ones in customer
-            // names, descriptions and addresses. So no value put into the string above may already
-            // hold an XML entity, or it would be escaped twice.
-            xml = xml.Replace("&", "&amp;");
+            // Every ampersand in the finished document becomes &amp; (an RFC may hold one), but for
+            // the entities CleanString writes (&amp;, &quot;, &lt;, &gt;), which stay as they are.
+            xml = System.Text.RegularExpressions.Regex.Replace(xml, "&(?!(amp|quot|lt|gt);)", "&amp;");
 
             // WRITING THE XML
             FileStream fs = new FileStream("../common/cfd/xml/" + folioSerie2 + ".xml", FileMode.Create, FileAccess.Write);
@@ -956,15 +955,16 @@ namespace Pritelor.Suite.Erp.Forms
         {
             return str.Replace("é", "e").Replace("á", "a").Replace("í", "i").Replace("ó", "o").Replace("ú", "u").
                 Replace("ñ", "n").Replace("É", "E").Replace("Á", "A").Replace("Í", "I").Replace("Ó", "O").Replace("Ú", "U").Replace("Ñ", "N")
-                .Replace("ü", "u").Replace("Ü", "U");
+                .Replace("ü", "u").Replace("Ü", "U")
+                .Replace("&", "&amp;").Replace("\"", "&quot;").Replace("<", "&lt;").Replace(">", "&gt;");
         }
 
         /// <summary>
-        /// CleanString, and the characters that break the CFD's attributes (#, °, quotes, &amp;, &lt;, &gt;) removed.
+        /// CleanString of the text with the characters #, °, quotes, &amp;, &lt; and &gt; removed first.
         /// </summary>
         private string CleanStringn(string str)
         {
-            return System.Text.RegularExpressions.Regex.Replace(CleanString(str), "[#°\"'&<>]", "");
+            return CleanString(System.Text.RegularExpressions.Regex.Replace(str, "[#°\"'&<>]", ""));
         }
 
         /// <summary>

@@ -67,6 +67,12 @@ namespace Pritelor.Suite.Tests.Screens.Sales
         }
 
         [Fact]
+        public void InvoiceOfAProductWithAQuoteToACustomerWithAnAmpersandIsStampedWithTheNamesWhole()
+        {
+            Check(ProgramDomain.Create<ScreenProbe>().InvoiceQuoteAmpersand());
+        }
+
+        [Fact]
         public void UnstampedInvoiceIsCancelledAndItsOrderFreedButAnOrderIsInvoicedOnce()
         {
             Check(ProgramDomain.Create<ScreenProbe>().InvoiceCancel());
@@ -250,8 +256,8 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                 return db.QueryScalar(sql);
             }
 
-            /// <summary>A sale of store 1 and point of sale 1 today: two lines of product VTA-001 paid in cash.</summary>
-            private static int Sale(DataHelper db, decimal total, int customer)
+            /// <summary>A sale of store 1 and point of sale 1 today: two lines of product VTA-001 (or the one named) paid in cash.</summary>
+            private static int Sale(DataHelper db, decimal total, int customer, string product = "VTA-001")
             {
                 int order = Convert.ToInt32(db.QueryScalar("SELECT nextval('sq_orders')"));
                 string code = "T" + order;
@@ -263,7 +269,7 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                     Assert.True(db.Update("INSERT INTO order_lines (order_line_id, order_id, product_id, product_code, name, qty_ordered, list_price, final_price, tax_amt, tax_percent, " +
                         "total_line, mode, local_code, line_local_code, date_ordered, status, deleted) SELECT nextval('sq_order_lines'), " + order + ", product_id, code, name, 1, " +
                         (subtotal / 2) + ", " + (total / 2) + ", " + ((total - subtotal) / 2) + ", 0.16, " + (total / 2) + ", 1, '" + code + "', '" + code + "-" + i +
-                        "', CURRENT_TIMESTAMP, 1, 0 FROM products WHERE code = 'VTA-001'"), db.exception.Message);
+                        "', CURRENT_TIMESTAMP, 1, 0 FROM products WHERE code = '" + product + "'"), db.exception.Message);
                 Assert.True(db.Update("INSERT INTO payment_lines (payment_line_id, order_id, payment_type_id, grand_total, local_code, created, status, deleted) VALUES " +
                     "(nextval('sq_payment_lines'), " + order + ", 1, " + total + ", '" + code + "', CURRENT_TIMESTAMP, 1, 0)"), db.exception.Message);
                 return order;
@@ -859,6 +865,50 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                             screen.Close();
                         }
                     });
+                });
+            }
+
+            /// <summary>
+            /// An invoice of CMP-003 (Varilla 3/8") to a customer whose name holds an ampersand: sealed
+            /// and stamped, its CFDI reads back the description with its quote and the name with its
+            /// ampersand.
+            /// </summary>
+            public string InvoiceQuoteAmpersand()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    Assert.True(db.Update("UPDATE business_partners SET legal_name = replace(legal_name, ' SA de CV', ' & Asociados SA de CV') WHERE bpartner_id = 5701"), db.exception.Message);
+                    try
+                    {
+                        Undone(db, delegate
+                        {
+                            int order = Sale(db, 232m, 5701, "CMP-003");
+                            using (RvlTimbrado.Servidor stamping = global::Pritelor.Suite.Tests.CYVEVIK.DatosDePrueba.IniciarServicio())
+                            {
+                                global::GeneraCFD.Properties.Settings.Default["GeneraCFD_ServiceTimbrado_Service"] = global::Pritelor.Suite.Tests.CYVEVIK.DatosDePrueba.UrlServicio(stamping);
+                                ArrayList texts = Answer("Desea generar el CFDI", "OK", "Es correcta", "Yes", "desea enviarlo", "Cancel");
+                                Form screen = InvoiceOf(order);
+                                string folio = Control(screen, "mskTxtInvoiceId").Text;
+                                // The product has no SAT code: the first Guardar gives it 01010101, the second saves
+                                Call(screen, "btnSave_Click");
+                                Call(screen, "btnSave_Click");
+                                Assert.True("1" == Convert.ToString(Scalar(db, "SELECT sat_authorization FROM sale_invoices WHERE code = '" + folio + "' AND type = 1")), All(texts));
+
+                                System.Xml.XmlDocument cfdi = new System.Xml.XmlDocument();
+                                cfdi.Load(AppDomain.CurrentDomain.BaseDirectory + "../common/cfd/xml/A-" + folio + ".xml");
+                                System.Xml.XmlNamespaceManager ns = new System.Xml.XmlNamespaceManager(cfdi.NameTable);
+                                ns.AddNamespace("cfdi", "http://www.sat.gob.mx/cfd/3");
+                                Assert.Equal("Varilla 3/8\"", cfdi.SelectSingleNode("//cfdi:Concepto/@Descripcion", ns).Value);
+                                Assert.Equal("Comercial del Norte & Asociados SA de CV", cfdi.SelectSingleNode("//cfdi:Receptor/@Nombre", ns).Value);
+                                screen.Close();
+                            }
+                        });
+                    }
+                    finally
+                    {
+                        db.Update("UPDATE business_partners SET legal_name = replace(legal_name, ' & Asociados', '') WHERE bpartner_id = 5701");
+                    }
                 });
             }
 
