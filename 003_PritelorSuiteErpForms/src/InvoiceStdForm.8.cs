@@ -431,11 +431,11 @@ namespace Pritelor.Suite.Erp.Forms
             // prompt later on.
             if (!(autoAdjustment))
             {
-                if (System.Windows.Forms.MessageBox.Show("La dirección es:\nCalle: " + calle +
+                if (System.Windows.Forms.MessageBox.Show(System.Net.WebUtility.HtmlDecode("La dirección es:\nCalle: " + calle +
                     "\nNo: " + noExt + "\n" + field + ": " + noInt +
                     "\nCol: " + col + "\nCiudad: " + city +
                     "\nEstado: " + state + "\nCP: " + postalCode +
-                    "\n\nEs correcta?", "Dirección", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Information) == System.Windows.Forms.DialogResult.No)
+                    "\n\nEs correcta?"), "Dirección", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Information) == System.Windows.Forms.DialogResult.No)
                 {
                     this.Cursor = System.Windows.Forms.Cursors.Default;
                     return;
