@@ -17,8 +17,20 @@ END $$;
 
 -- Users and permissions: the forms catalogue (FormsAdministrator), groups' nodes taken by users,
 -- employees' entry and exit (AccessControl, AccessReport; their fingerprints are db/52's).
-CREATE TABLE IF NOT EXISTS bussines_models (bns_mdl_id integer PRIMARY KEY, name varchar);
-CREATE TABLE IF NOT EXISTS form_groups (frm_group_id integer PRIMARY KEY, name varchar);
+-- Business models, form categories and buildings are catalogues (CatalogStdForm) that the label
+-- buttons of Formas and Almacenes open.
+CREATE SEQUENCE IF NOT EXISTS sq_bussines_models;
+CREATE SEQUENCE IF NOT EXISTS sq_form_groups;
+CREATE SEQUENCE IF NOT EXISTS sq_buildings;
+CREATE TABLE IF NOT EXISTS bussines_models (bns_mdl_id integer PRIMARY KEY, name varchar, code varchar,
+  description varchar, activated smallint, deleted smallint, created timestamp, updated timestamp,
+  created_by integer, updated_by integer);
+CREATE TABLE IF NOT EXISTS form_groups (frm_group_id integer PRIMARY KEY, name varchar, code varchar,
+  description varchar, activated smallint, deleted smallint, created timestamp, updated timestamp,
+  created_by integer, updated_by integer);
+ALTER TABLE buildings ADD COLUMN IF NOT EXISTS code varchar, ADD COLUMN IF NOT EXISTS activated smallint,
+  ADD COLUMN IF NOT EXISTS created timestamp, ADD COLUMN IF NOT EXISTS updated timestamp,
+  ADD COLUMN IF NOT EXISTS created_by integer, ADD COLUMN IF NOT EXISTS updated_by integer;
 CREATE SEQUENCE IF NOT EXISTS sq_forms;
 CREATE TABLE IF NOT EXISTS forms (
   form_id integer, frm_nemonic varchar PRIMARY KEY, bns_mdl_id integer, description varchar,

@@ -4,6 +4,13 @@
 INSERT INTO bussines_models (bns_mdl_id, name) VALUES (1, 'ERP'), (2, 'Punto de venta') ON CONFLICT DO NOTHING;
 INSERT INTO form_groups (frm_group_id, name) VALUES
   (1, 'Catálogos'), (2, 'Administración'), (3, 'Tesorería'), (4, 'Informes') ON CONFLICT DO NOTHING;
+-- Their catalogue dialogs list only rows not deleted with a creator; new ids follow the seed's
+UPDATE bussines_models SET activated = 1, deleted = 0, created_by = u.usr_id, updated_by = u.usr_id, created = CURRENT_TIMESTAMP,
+  updated = CURRENT_TIMESTAMP FROM users u WHERE u.login_name = 'admin' AND bussines_models.created_by IS NULL;
+UPDATE form_groups SET activated = 1, deleted = 0, created_by = u.usr_id, updated_by = u.usr_id, created = CURRENT_TIMESTAMP,
+  updated = CURRENT_TIMESTAMP FROM users u WHERE u.login_name = 'admin' AND form_groups.created_by IS NULL;
+SELECT setval('sq_bussines_models', (SELECT max(bns_mdl_id) FROM bussines_models));
+SELECT setval('sq_form_groups', (SELECT max(frm_group_id) FROM form_groups));
 INSERT INTO forms (form_id, frm_nemonic, bns_mdl_id, description, documentation_file, "GROUP", category,
     executable_file, class, frm_group_id, deleted, created, updated)
   VALUES (nextval('sq_forms'), 'USRADM', 1, 'Usuarios y permisos', 'doc.dll', 2, 1, 'Pritelor.Suite.Erp.Forms.dll',

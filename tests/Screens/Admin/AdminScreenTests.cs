@@ -208,6 +208,16 @@ namespace Pritelor.Suite.Tests.Screens.Admin
             Assert.True(failure == "", failure);
         }
 
+        [Theory]
+        [InlineData("WarehouseStdForm", "lblBtnAdmnBuildingID", "cmbAdmnBuildingID", "buildings")]
+        [InlineData("FormsAdministrator", "lblBtnDPBusModel", "cmbDPBusModel", "bussines_models")]
+        [InlineData("FormsAdministrator", "lblBtnDPGroup", "cmbDPGroup", "form_groups")]
+        public void LabelButtonsCatalogueAddsARowThatItsComboShows(string screen, string button, string combo, string table)
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().CatalogueDialog(screen, button, combo, table);
+            Assert.True(failure == "", failure);
+        }
+
         public class ScreenProbe : MarshalByRefObject
         {
             private DataHelper db;
@@ -1126,6 +1136,59 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                     finally
                     {
                         db.Update("DELETE FROM warehouses WHERE code = 'BOD-N'");
+                    }
+                });
+            }
+
+            /// <summary>
+            /// The screen's label button opens its catalogue (modal): a row Norte added there, chosen and
+            /// applied, is what the screen's combo then shows.
+            /// </summary>
+            public string CatalogueDialog(string type, string button, string combo, string table)
+            {
+                return Run(delegate
+                {
+                    try
+                    {
+                        Form screen = Open(type);
+                        Call(screen, "buttonAdd_Click");
+                        string failure = "";
+                        Timer typing = new Timer();
+                        typing.Interval = 200;
+                        typing.Tick += delegate
+                        {
+                            foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                            {
+                                if (form.GetType().BaseType.Name != "CatalogStdForm" || ((global::Pritelor.Suite.Forms.SuiteForm)form).AppSession == null)
+                                    continue;
+                                typing.Stop();
+                                try
+                                {
+                                    Call(form, "buttonAdd_Click");
+                                    Set(form, "mskNameNew", "Norte");
+                                    Set(form, "mskDescriptionNew", "Agregado desde " + type);
+                                    Call(form, "btnSave_Click");
+                                    System.Windows.Forms.DataGrid grid = (System.Windows.Forms.DataGrid)Field(form, "dataGridResult");
+                                    grid.CurrentRowIndex = Table(grid).Rows.IndexOf(Table(grid).Select("name = 'Norte'")[0]);
+                                    Call(form, "buttonApply_Click");
+                                }
+                                catch (Exception ex)
+                                {
+                                    failure = ex.ToString();
+                                    form.Close();
+                                }
+                            }
+                        };
+                        typing.Start();
+                        ((global::Pritelor.Next.Windows.Forms.LabelButton)Field(screen, button)).ForceClick();
+                        typing.Stop();
+                        Assert.True(failure == "", failure + "\nMessages: " + Messages);
+                        Assert.Equal("Norte", ((ComboBox)Field(screen, combo)).Text);
+                        Done(screen);
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM " + table + " WHERE name = 'Norte'");
                     }
                 });
             }
