@@ -1034,7 +1034,7 @@ namespace Pritelor.Suite.Erp.Forms
 
 		private void butTicketPay_Click(object sender, EventArgs e)
 		{
-			print.Print();
+			PageImages.Print(print, print_PrintPage);
 
 			ClearSale();
 		}

@@ -87,6 +87,9 @@ namespace Pritelor.Suite.Tests.Screens.Pos
         public void ProductsReadOnTheScaleAreWeighedPricedAndHeldForTheCashier() { Check(p => p.WeighedSale()); }
 
         [Fact]
+        public void TheWeightSalesSlipIsPrintedToAPageImageWithNoPrinterAndTheSaleCleared() { Check(p => p.WeighedSlip()); }
+
+        [Fact]
         public void ALineDiscountWithinTheStoresLimitIsGivenAndOneAboveItRefused() { Check(p => p.LineDiscount()); }
 
         [Fact]
@@ -855,6 +858,25 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                             File.WriteAllText(settings, shipped);
                         }
                     }
+                });
+            }
+
+            /// <summary>Venta por peso's Imprimir with no printer installed: the slip is a page image and the sale is cleared.</summary>
+            public string WeighedSlip()
+            {
+                return Run(delegate
+                {
+                    string image = global::Pritelor.Api.IO.Devices.PageImages.Folder + "printDocument-1.png";
+                    if (File.Exists(image))
+                        File.Delete(image);
+                    Form screen = Open("POSWeightForm");
+                    Read(screen, "PV-001", "PV-005");
+                    ICollection basket = (ICollection)Field(screen, "pos").GetType().GetProperty("Basket").GetValue(Field(screen, "pos"), null);
+                    Assert.Equal(2, basket.Count);
+                    Call(screen, "butTicketPay_Click");
+                    Assert.True(File.Exists(image), string.Join(" | ", dialogs.Texts()));
+                    Assert.Equal(0, basket.Count);
+                    screen.Dispose();
                 });
             }
 
