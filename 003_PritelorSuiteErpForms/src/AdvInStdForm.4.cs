@@ -245,6 +245,11 @@ namespace Pritelor.Suite.Erp.Forms
             labelDT = tmpDT.Copy();
 
             printIndex = 0;
+            if (PrinterSettings.InstalledPrinters.Count == 0)
+            {
+                PagePrinter.Print(print, print_PrintPage);
+                return;
+            }
             printPreviewDialog.Document = print;
             printPreviewDialog.Size = new Size(800, 600);
             printPreviewDialog.FormBorderStyle = FormBorderStyle.Fixed3D;

@@ -110,6 +110,13 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void EntrysLabelsArePrintedToPageImagesWithNoPrinter()
+        {
+            string failure = ProgramDomain.Create<Probe>().Labels();
+            Assert.True(failure == "", failure);
+        }
+
         public class Probe : MarshalByRefObject
         {
             private static decimal Stock(DataHelper db, int warehouse, string product)
@@ -561,6 +568,28 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                     Call(screen, "buttonSearch_Click");
                     codes = Codes(screen);
                     Assert.True(codes.Count == 1 && codes.Contains(withSerial), "serial found " + string.Join(",", codes.ToArray()));
+                    screen.Close();
+                });
+            }
+
+            /// <summary>Imp. Etiqueta on the detail of an entry of 2 pieces, with no printer installed: a page image per label.</summary>
+            public string Labels()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    ArrayList messages = AnswerMessages();
+                    string folio = "FL-" + DateTime.Now.Ticks, image = global::Pritelor.Api.IO.Devices.PageImages.Folder + "Impresion-2.png";
+                    if (System.IO.File.Exists(image))
+                        System.IO.File.Delete(image);
+                    Assert.True(db.Update("UPDATE inouts SET prom_recep_date = CURRENT_DATE WHERE code = '" + Document(db, 0, folio, "CMP-001", null) + "'"), db.exception.Message);
+                    OnShown("PrintPreviewDialog", delegate (Form preview) { });
+                    Form screen = Open(Parent(), "AdvInStdForm");
+                    Text(screen, "mskTxtSchInvoiceCode", folio);
+                    Call(screen, "buttonSearch_Click");
+                    Call(screen, "buttonDetail_Click");
+                    Call(screen, "btnDetPrintLabels_Click");
+                    Assert.True(System.IO.File.Exists(image), string.Join(" | ", messages.ToArray()));
                     screen.Close();
                 });
             }
