@@ -2787,8 +2787,7 @@ namespace Pritelor.Suite.Erp.Forms {
 		}
 		
 		private void butTicketPay_Click(object sender, System.EventArgs e) {
-			print.Print();
-			ClearSale();
+			butPanelPayAccept_Click(sender, e);
 		}
 		
 		private void butBackOrder_Click(object sender, System.EventArgs e){

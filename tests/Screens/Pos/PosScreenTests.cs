@@ -801,13 +801,16 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                     Call(screen, "tmrWeight_Tick");
                     Assert.Equal(0, ((System.Data.DataTable)Field(screen, "dispatchTable")).Rows.Count);
 
-                    // The processed lines go to the basket and their ticket is printed
+                    // The processed lines go to the basket; Imprimir prints their ticket and clears the sale, Ctrl+R its copy
                     Call(screen, "butProcessOrder_Click");
-                    Call(screen, "butPanelPayAccept_Click");
+                    Call(screen, "butTicketPay_Click");
+                    Assert.Equal("$0.00", ((Control)Field(screen, "lblTotalMny")).Text);
+                    Call(screen, "lblPrintCopy_Click");
                     screen.Dispose();
                     string printed = Ticket();
                     Assert.Contains("Queso", printed);
                     Assert.Contains("Pan dulce", printed);
+                    Assert.Contains("COPIA - REIMPRESION", printed);
                 });
             }
             /// <summary>
