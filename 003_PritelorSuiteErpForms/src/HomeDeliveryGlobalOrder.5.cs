@@ -445,6 +445,7 @@ namespace Pritelor.Suite.Erp.Forms
 						Variables.Add("account_id", Convert.ToInt32(dgdProducts.GetCurrentCellValue("account_id")));
 						Variables.Add("name", dgdProducts.GetCurrentCellValue("name"));
 						Variables.Add("holded_order_id", dgdProducts.GetCurrentCellValue("holded_order_id"));
+						Variables.Add("holded_order_line_id", dgdProducts.GetCurrentCellValue("holded_order_line_id"));
 						Variables.Add("basket",basket);
 					
 						lblBtnCancDevProduct.Cancel = false;

@@ -197,6 +197,7 @@ namespace Pritelor.Suite.Core.Operations
                     // The line id is drawn from the sequence before the insert, so the denied,
                     // combo and combo line rows below can point at the same holded_order_line_id.
                     lineaOrden = sentenciasAuxiliares.NextValue("sq_holded_order_lines");
+                    linea.HoldedOrderLineID = lineaOrden;
 
                     hashtableOrdenLinea.Clear();
                     hashtableOrdenLinea.Add("@holded_order_id@", ordenMaxima, "True");

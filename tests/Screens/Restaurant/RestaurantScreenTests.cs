@@ -66,6 +66,9 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
         public void ADeliveryOrdersCambioDeGivesItsChangeOnScreenOnItsTicketAndWhenTakenBack() { Check(p => p.DeliveryChange()); }
 
         [Fact]
+        public void ADeliveryOrdersProductIsRemovedOnTheGlobalTabAnotherCancelledAndAnotherReturned() { Check(p => p.DeliveryProductsRemovedCancelledAndReturned()); }
+
+        [Fact]
         public void TheReportsGiveThePaidAccountsOfTheDay() { Check(p => p.Reports()); }
 
         [Fact]
@@ -1072,6 +1075,48 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                     Call(delivery, "lblBtnEditHoldedOrder_Click");
                     SuiteForm back = Open("HomeDeliveryGlobalOrder", delivery);
                     Assert.Equal("200/$99.60", ((Control)Field(back, "txtPayAmount")).Text + "/" + ((Control)Field(back, "lblChangeAmt")).Text);
+                });
+            }
+
+            /// <summary>An order of three products: one removed on the Global tab, one cancelled and one returned (Cancelación/Devolución).</summary>
+            public string DeliveryProductsRemovedCancelledAndReturned()
+            {
+                return Run(delegate
+                {
+                    FreeDelivery(906, 907, 908);
+                    SuiteForm delivery = Open("HomeDeliveryForm");
+                    Call(delivery, "lblBtnNewOrder_Click");
+                    SuiteForm order = Open("HomeDeliveryGlobalOrder", delivery);
+                    Key(order, "mskTxtPhoneNum", "5551234567");
+                    Call(order, "lblBtnSearchClient_Click");
+                    foreach (string code in new[] { "RE-001", "RE-002", "RE-003" })
+                    {
+                        Key(order, "mskTxtCommandNum", "906");
+                        Key(order, "mskTxtCodeProd", code);
+                        Call(order, "mskTxtCodeProd_Leave");
+                        Call(order, "btnAddProduct_Click");
+                    }
+                    int account = (int)Prop(Field(order, "account"), "AccountId");
+                    Row(Field(order, "dgdGlobal"), "code", "RE-002");
+                    answer = "OK";
+                    Call(order, "btnDeleteProduct_Click");
+                    answer = "";
+                    Assert.False(Said("Error al tratar"), string.Join(" | ", messages.ToArray()));
+                    foreach (string[] step in new[] { new[] { "RE-003", "907" }, new[] { "RE-001", "908" } })
+                    {
+                        Row(Field(order, "dgdProducts"), "code", step[0]);
+                        Call(order, "lblBtnCancDevProduct_Click");
+                        SuiteForm cancel = Open("ActiveAccOrderCancel", order);
+                        ((RadioButton)Field(cancel, step[0] == "RE-003" ? "rdbProductCancel" : "rdbProductChange")).Checked = true;
+                        ((ComboBox)Field(cancel, "cmbProductReason")).SelectedIndex = 1;
+                        Key(cancel, "mskTxtCommandNum", step[1]);
+                        Call(cancel, "lblAceptar_Click");
+                        Authorise(cancel);
+                        Call(cancel, "lblAceptar_OpenToReturn");
+                        Call(order, "lblBtnCancDevProduct_OpenToReturn");
+                    }
+                    Assert.Equal("RE-001x1:10,RE-003x1:9,RE-001x1:1", Lines(account));
+                    Assert.Equal(110.2m, Held(account));
                 });
             }
 
