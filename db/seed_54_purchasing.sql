@@ -69,6 +69,6 @@ INSERT INTO replenishes (product_id, wrhs_id, level_min, level_max, activated, d
     JOIN products p ON p.code = r.code
   WHERE NOT EXISTS (SELECT 1 FROM replenishes x WHERE x.product_id = p.product_id AND x.wrhs_id = 1);
 INSERT INTO stock_lines (stockln_id, wrhs_id, product_id, quantity, initial_quantity, unitary_cost, currency_id, condition_id, prod_status_id,
-    loctn_id, serial_id, in_port_id, incoming_date, deleted)
-  SELECT nextval('sq_stock_lines'), 1, p.product_id, s.qty, s.qty, p.purchase_base_price, 1, 0, 0, 1, -1, -1, CURRENT_TIMESTAMP, 0
+    loctn_id, serial_id, in_port_id, incoming_date, deleted, created, purchase_cost)
+  SELECT nextval('sq_stock_lines'), 1, p.product_id, s.qty, s.qty, p.purchase_base_price, 1, 0, 0, 1, -1, -1, CURRENT_TIMESTAMP, 0, CURRENT_TIMESTAMP, p.purchase_base_price
   FROM (VALUES ('CMP-001', 120), ('CMP-002', 80), ('CMP-003', 25), ('CMP-004', 12)) AS s(code, qty) JOIN products p ON p.code = s.code;

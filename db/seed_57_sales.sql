@@ -45,8 +45,8 @@ INSERT INTO price_lists (price_list_id, product_id, store_id, currency_id, actua
 
 -- Stock of the sold product in warehouse 1 (the sales location, -2, of the point of sale's stock)
 INSERT INTO stock_lines (product_id, wrhs_id, quantity, initial_quantity, unitary_cost, currency_id, condition_id, prod_status_id, serial_id,
-                         loctn_id, status, deleted, created)
-  SELECT 5701, 1, 200, 200, 9.00, 1, 0, 0, -1, -2, 1, 0, CURRENT_TIMESTAMP
+                         loctn_id, status, deleted, created, purchase_cost)
+  SELECT 5701, 1, 200, 200, 9.00, 1, 0, 0, -1, -2, 1, 0, CURRENT_TIMESTAMP, 9.00
    WHERE NOT EXISTS (SELECT 1 FROM stock_lines WHERE product_id = 5701 AND wrhs_id = 1);
 
 INSERT INTO business_partners (bpartner_id, code, name, legal_name, legal_code, address, emails, activated, deleted, created, updated)

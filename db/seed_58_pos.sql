@@ -56,23 +56,23 @@ INSERT INTO price_lists (price_list_id, product_id, store_id, currency_id, actua
    WHERE p.product_id BETWEEN 5801 AND 5806
      AND NOT EXISTS (SELECT 1 FROM price_lists l WHERE l.price_list_id = 1 AND l.product_id = p.product_id);
 INSERT INTO stock_lines (product_id, wrhs_id, quantity, initial_quantity, unitary_cost, currency_id, condition_id, prod_status_id, serial_id,
-                         loctn_id, status, deleted, created)
-  SELECT p.product_id, 1, q.qty, q.qty, p.unitary_cost, 1, 0, 0, -1, -2, 1, 0, CURRENT_TIMESTAMP
+                         loctn_id, status, deleted, created, purchase_cost)
+  SELECT p.product_id, 1, q.qty, q.qty, p.unitary_cost, 1, 0, 0, -1, -2, 1, 0, CURRENT_TIMESTAMP, p.unitary_cost
     FROM products p, (VALUES (5801, 100), (5802, 25.5), (5805, 200), (5806, 50)) q(id, qty)
    WHERE p.product_id = q.id
      AND NOT EXISTS (SELECT 1 FROM stock_lines s WHERE s.product_id = p.product_id AND s.wrhs_id = 1);
 -- Tea in the store's second warehouse (Sucursal), for the point of sale's transfer between warehouses
 INSERT INTO stock_lines (product_id, wrhs_id, quantity, initial_quantity, unitary_cost, currency_id, condition_id, prod_status_id, serial_id,
-                         loctn_id, status, deleted, created)
-  SELECT 5806, 2, 30, 30, 6.00, 1, 0, 0, -1, 2, 1, 0, CURRENT_TIMESTAMP
+                         loctn_id, status, deleted, created, purchase_cost)
+  SELECT 5806, 2, 30, 30, 6.00, 1, 0, 0, -1, 2, 1, 0, CURRENT_TIMESTAMP, 6.00
    WHERE NOT EXISTS (SELECT 1 FROM stock_lines s WHERE s.product_id = 5806 AND s.wrhs_id = 2);
 INSERT INTO serial_numbers (serial_id, product_id, serial_number, serialnum_status_id, deleted, created) VALUES
   (5801, 5803, 'IMEI-358001', 0, 0, CURRENT_TIMESTAMP), (5802, 5803, 'IMEI-358002', 0, 0, CURRENT_TIMESTAMP),
   (5803, 5803, 'IMEI-358003', 0, 0, CURRENT_TIMESTAMP)
   ON CONFLICT DO NOTHING;
 INSERT INTO stock_lines (product_id, wrhs_id, quantity, initial_quantity, unitary_cost, currency_id, condition_id, prod_status_id, serial_id,
-                         loctn_id, status, deleted, created)
-  SELECT 5803, 1, 1, 1, 1500.00, 1, 0, 0, s.serial_id, -2, 1, 0, CURRENT_TIMESTAMP FROM serial_numbers s
+                         loctn_id, status, deleted, created, purchase_cost)
+  SELECT 5803, 1, 1, 1, 1500.00, 1, 0, 0, s.serial_id, -2, 1, 0, CURRENT_TIMESTAMP, 1500.00 FROM serial_numbers s
    WHERE s.product_id = 5803 AND NOT EXISTS (SELECT 1 FROM stock_lines l WHERE l.serial_id = s.serial_id);
 -- The combo: element 1 the coffee (changes to the tea), element 2 the bread
 INSERT INTO combos (combo_id, element_id, product_default_id, product_id, change_product_id, activated, deleted, created) VALUES

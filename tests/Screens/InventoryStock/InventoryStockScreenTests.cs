@@ -69,6 +69,13 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
         }
 
         [Fact]
+        public void CostAdjustmentOfASeedProductStartsFromItsLastPurchaseCost()
+        {
+            string failure = ProgramDomain.Create<Probe>().CostAdjustment();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void StockLinePlaceIsChangedInItsCellAndTheLineSplitBetweenPlacesOnlyWhole()
         {
             string failure = ProgramDomain.Create<Probe>().Relocation();
@@ -466,6 +473,23 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     Assert.Contains("La suma de las cantidades a reubicar debe ser igual a '6'", all);
                     Assert.True("4" == Scalar(db, "SELECT quantity::int FROM stock_lines WHERE stockln_id = " + line + " AND loctn_id = -2"), all);
                     Assert.Equal("2", Scalar(db, "SELECT sum(quantity)::int FROM stock_lines WHERE loctn_id = 1 AND unitary_cost = 12.5 AND product_id = (SELECT product_id FROM products WHERE code = 'CMP-003')"));
+                    screen.Close();
+                });
+            }
+
+            /// <summary>A product or cost adjustment of the seed's CMP-004 in warehouse 1 offers its purchase cost, 32, as the final cost.</summary>
+            public string CostAdjustment()
+            {
+                return Run(delegate
+                {
+                    Form screen = Open(Parent(), "AdjustmentStdForm");
+                    Call(screen, "buttonAdd_Click");
+                    Select(screen, "cmbAdmnType", 2);
+                    Call(screen, "cmbAdmnType_SelectedIndexChanged");
+                    Select(screen, "cmbAdmnWarehouseID", 1);
+                    Text(screen, "mskTxtAdmnProductCode", "CMP-004");
+                    Call(screen, "mskTxtAdmnProductCode_Leave");
+                    Assert.Equal("32", ((Control)ProgramRun.Field(screen, "mskTxtAdmnFinalUnitaryCost")).Text);
                     screen.Close();
                 });
             }
