@@ -177,7 +177,7 @@ namespace Pritelor.Suite.Erp.Forms
                         this.tbpNew.TabPages.Add(tbpSpecialPrice);
                         this.dgSProduct.AllowNewRow = false;
                     }
-                    if (Convert.ToInt16(workfloworder[5].ToString()) == finalworkflow)
+                    if (Convert.ToInt16(workfloworder[6].ToString()) == finalworkflow)
                     {
                         this.buttonNPSave.Visible = true;
                         this.buttonNext.Visible = false;

@@ -98,6 +98,13 @@ namespace Pritelor.Suite.Tests.Screens.Products
         }
 
         [Fact]
+        public void SpecialPricePromotionIsSavedFromItsLastPageWithItsLines()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().SpecialPricePromotion();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void PromotionIsChangedAfterEditAndCancelLeavesItsDetailLocked()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().PromotionEdit();
@@ -726,6 +733,42 @@ namespace Pritelor.Suite.Tests.Screens.Products
                     Assert.True(db.Update("UPDATE holded_order_lines SET qty_ordered = 2 WHERE holded_order_id = " + account));
                     Assert.True(promotions.AutomaticSearch(values), db.exception.Message);
                     Assert.Single(db.DataTable.Select("promotion_id = '" + code + "'"));
+                });
+            }
+
+            public string SpecialPricePromotion()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Database();
+                    AnswerMessages();
+                    string code = Unique("PRM");
+                    Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.PromotionsStdForm");
+                    Call(screen, "buttonAdd_Click");
+                    Show();
+                    Text(screen, "mskTxtBNPromotionId", code);
+                    Text(screen, "mskTxtBNName", "Precio especial " + code);
+                    Select(screen, "cmbBNPromoType", 4);
+                    Text(screen, "mskTxtBAPromAvailable", "100");
+                    Text(screen, "mskTxtBAPromAvailableperDay", "10");
+                    Text(screen, "mskTxtBNAPerAccount", "1");
+                    ((DateTimePicker)Field(screen, "dBNEndHour")).Value = DateTime.Today.AddHours(23);
+                    Call(screen, "buttonNext_Click");
+                    object stores = Field(screen, "brandsAssignation");
+                    Select(stores, "cmbZone", Scalar(db, "SELECT zone_id FROM stores WHERE store_id = 1"));
+                    Call(stores, "buttonAddZone_Click");
+                    Call(screen, "buttonNext_Click");
+                    Show();
+                    // Its special price's page is its last: Agregar (save) replaces Siguiente.
+                    Assert.True(Control(screen, "buttonNPSave").Visible);
+                    foreach (string product in new string[] { "5801", "5802" })
+                    {
+                        Text(screen, "mskTxtSPriceProdId", product);
+                        Text(screen, "mskTxtSPriceProductAmount", "9.5");
+                        Call(screen, "buttonAddSPriceProduct_Click");
+                    }
+                    Call(screen, "buttonNPSave_Click");
+                    Assert.Equal("5801:9.5,5802:9.5", Scalar(db, "SELECT string_agg(product_id || ':' || special_price, ',' ORDER BY product_id) FROM restaurant_special_prices WHERE promotion_id = '" + code + "'"));
                 });
             }
 
