@@ -80,7 +80,7 @@ INSERT INTO sale_orders (sale_order_id, code, customer_id, status, trnprt_id, cr
 INSERT INTO access_tree_nodes (acc_tree_node_id, acc_tree_node_owner, priority, activated) VALUES
   (1700, 106, 1, 1), (1701, 106, 2, 1), (1702, 106, 3, 1), (1703, 106, 4, 1), (1704, 106, 5, 1),
   (1706, 106, 7, 1), (1707, 106, 8, 1), (1708, 106, 9, 1), (1709, 106, 10, 1),
-  (1710, 106, 11, 1), (1711, 106, 12, 1), (1712, 106, 13, 1), (1713, 106, 14, 1), (1714, 106, 15, 1)
+  (1710, 106, 11, 1), (1711, 106, 12, 1), (1712, 106, 13, 1), (1713, 106, 14, 1)
   ON CONFLICT DO NOTHING;
 INSERT INTO menu_items (acc_tree_node_id, type, label, url, image) VALUES
   ('1700', 2, 'Órdenes y cotizaciones', 'OpenForm|s:Pritelor.Suite.Erp.Forms.OrderStdForm', NULL),
@@ -95,8 +95,7 @@ INSERT INTO menu_items (acc_tree_node_id, type, label, url, image) VALUES
   ('1710', 2, 'Búsqueda de cortes', 'OpenForm|s:Pritelor.Suite.Erp.Forms.Ventas.ClosingSearchFormVer2', NULL),
   ('1711', 2, 'Caja chica', 'OpenForm|s:Pritelor.Suite.Erp.Forms.Ventas.PettyCashForm', NULL),
   ('1712', 2, 'Agregados', 'OpenForm|s:Pritelor.Suite.Erp.Forms.AddingStdForm', NULL),
-  ('1713', 2, 'Embarques', 'OpenForm|s:Pritelor.Suite.Erp.Forms.ShipmentStdForm', NULL),
-  ('1714', 2, 'Impresión de servicios', 'OpenForm|s:Pritelor.Suite.Erp.Forms.Ventas.Components.ServiceOptPrintForm', NULL)
+  ('1713', 2, 'Embarques', 'OpenForm|s:Pritelor.Suite.Erp.Forms.ShipmentStdForm', NULL)
   ON CONFLICT DO NOTHING;
 INSERT INTO group_tree_nodes (acc_tree_node_id, ugroup_id, permissions, activated, deleted, created, updated)
   SELECT n.acc_tree_node_id, g.ugroup_id, '255', 1, 0, CURRENT_TIMESTAMP, CURRENT_TIMESTAMP

@@ -712,8 +712,8 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         Assert.True(session.LoginLocal("tesorero", "clave"));
                         Assert.True(session.LoadSessionLocal());
                         Assert.NotNull(session.XmlNavigationPane.SelectSingleNode("//Pane[@Label='Tesorería']/Items/Item[@Label='Traspasos entre cuentas']"));
-                        // Egresos' documents dialog is reached from Egresos, not from the pane; nor is the purchases' search dialog.
-                        Assert.Null(session.XmlNavigationPane.SelectSingleNode("//Item[contains(@Url, 'OutcomeDocumentsStdForm') or contains(@Url, 'PurchaseSearchForm')]"));
+                        // Egresos' documents dialog is reached from Egresos, not from the pane; nor are the purchases' search and the services' print dialogs.
+                        Assert.Null(session.XmlNavigationPane.SelectSingleNode("//Item[contains(@Url, 'OutcomeDocumentsStdForm') or contains(@Url, 'PurchaseSearchForm') or contains(@Url, 'ServiceOptPrintForm')]"));
                     }
                     finally
                     {
