@@ -195,6 +195,13 @@ namespace Pritelor.Suite.Tests.Screens.Admin
         }
 
         [Fact]
+        public void AuthorisedOutcomeTickedWithAClickIsTheOneItsChequeTakes()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().OutcomeCheque();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void PolicyWithoutLinesOrWithUnbalancedLinesIsRefused()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().PolicyRefused();
@@ -1248,6 +1255,35 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         Assert.Equal("3", Scalar("SELECT treasury_outcome_status_id FROM treasury_outcomes WHERE treasury_outcomes_id = " + outcome));
                         Assert.Equal(before - 250, Convert.ToDecimal(Available(1)));
                     }
+                });
+            }
+
+            /// <summary>An authorised outcome ticked with a click in Bancos' outcomes: Imprimir Cheque takes it.</summary>
+            public string OutcomeCheque()
+            {
+                return Run(delegate
+                {
+                    Form outcome = OutcomeOf("120");
+                    Select(outcome, "cmbProject", 1);
+                    Call(outcome, "btnRegistry_Click");
+                    Done(outcome);
+                    string id = Scalar("SELECT max(treasury_outcomes_id) FROM treasury_outcomes");
+                    Assert.True(db.Update("UPDATE treasury_outcomes SET treasury_outcome_status_id = 3 WHERE treasury_outcomes_id = " + id));
+                    Form screen = Open("TreasuryBanksStdForm");
+                    ((TabControl)Field(screen, "tabCtrlTreasuryBanks")).SelectedTab = (TabPage)Field(screen, "tabPageOutcomes");
+                    Select(screen, "cmbOutcEnterprise", 1);
+                    Call(screen, "btnSearchOutcomes_Click");
+                    System.Windows.Forms.DataGrid grid = (System.Windows.Forms.DataGrid)Field(screen, "dgdOutcomes");
+                    DataView view = (DataView)Field(grid, "view");
+                    int row = 0;
+                    while (view[row]["outcome_id"].ToString() != id)
+                        row++;
+                    GridColumnStylesCollection columns = grid.TableStyles[0].GridColumnStyles;
+                    global::Pritelor.Suite.Tests.Pritelor.DataGridTests.ClickCell(grid, row, columns.IndexOf(columns["bool"]));
+                    Call(screen, "lblBtnOutcPrintCheck_Click");
+                    Assert.DoesNotContain("Favor de seleccionar", Messages);
+                    Assert.Equal(id, ((global::Pritelor.Suite.Core.General.TreasuryOutcome)Field(screen, "outcomeToPrint")).ID.ToString());
+                    Done(screen);
                 });
             }
 
