@@ -72,6 +72,13 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
         }
 
         [Fact]
+        public void TheOrderLineClickedIsTheOneDeletedAndTheLinesStayUsable()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().OrderLineDeleted();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void AuthorisedOrderIsTakenIntoAPurchaseAndAMailedOneOffered()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Purchase();
@@ -430,6 +437,33 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                     screen.Close();
                 });
             }
+
+            /// <summary>A new order of the supplier's three products: the last line clicked and deleted (Borrar), Editar, then the first clicked and deleted.</summary>
+            public string OrderLineDeleted()
+            {
+                return Run(delegate
+                {
+                    AnswerMessages();
+                    Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.PurchaseOrderStd2Form");
+                    Call(screen, "buttonAdd_Click");
+                    ((global::Pritelor.Next.Windows.Forms.ComboBox)Field(screen, "cmbNPSupplier")).SelectedValue = "4";
+                    DataTable lines = (DataTable)Field(screen, "purchaseOrder").GetType().GetProperty("dtPOLines").GetValue(Field(screen, "purchaseOrder"), null);
+                    Assert.Equal(3, lines.Rows.Count);
+                    string middle = lines.Rows[1]["code"].ToString();
+                    ((TabControl)Field(screen, "tabControlNew")).SelectedTab = (TabPage)Field(screen, "tabPageNewLineList");
+                    Application.DoEvents();
+                    System.Windows.Forms.DataGrid grid = (System.Windows.Forms.DataGrid)Field(screen, "dgdNP");
+                    DataGridTests.ClickCell(grid, 2, 4);
+                    Call(screen, "buttonEPDelete_Click");
+                    Call(screen, "buttonNPEdit_Click");
+                    Call(screen, "buttonNLPCancel_Click");
+                    DataGridTests.ClickCell(grid, 0, 4);
+                    Call(screen, "buttonEPDelete_Click");
+                    Assert.Equal(middle, string.Join(" ", lines.Rows.Cast<DataRow>().Select(r => r["code"])));
+                    screen.Close();
+                });
+            }
+
             public string Purchase()
             {
                 return Run(delegate

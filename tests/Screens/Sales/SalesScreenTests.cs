@@ -43,6 +43,12 @@ namespace Pritelor.Suite.Tests.Screens.Sales
         }
 
         [Fact]
+        public void TheOrderLineSelectedIsTheOneRemoved()
+        {
+            Check(ProgramDomain.Create<ScreenProbe>().OrderLineRemoved());
+        }
+
+        [Fact]
         public void OrderSearchFindsTheSaleShowsItsDetailReprintsReportsAndCancelsIt()
         {
             Check(ProgramDomain.Create<ScreenProbe>().OrderSearch());
@@ -671,6 +677,21 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                     Call(screen, "buttonSaveNew_Click");
                     Assert.Contains("Debe indicar fecha de entrega ", texts.ToArray());
                     Assert.Equal(quotes, Convert.ToInt32(Scalar(db, "SELECT count(*) FROM orders_quote")));
+                    screen.Close();
+                });
+            }
+
+            /// <summary>Three lines, the first selected, Eliminar Producto: the order's lines are the other two.</summary>
+            public string OrderLineRemoved()
+            {
+                return Run(delegate
+                {
+                    Answer();
+                    Form screen = NewOrder(Parent(), "Tres líneas", "5701", true, "5701", "3", "5702", "1", "7", "1");
+                    DataGridView lines = (DataGridView)Field(screen, "dgdOrderLineList");
+                    lines.CurrentCell = lines.Rows[0].Cells[1];
+                    Call(screen, "btnDelProd_Click");
+                    Assert.Equal("5702 7", string.Join(" ", ((DataTable)Field(screen, "dtProd")).Rows.Cast<DataRow>().Select(r => r[0])));
                     screen.Close();
                 });
             }

@@ -123,6 +123,7 @@ namespace Pritelor.Next.Windows.Forms
 					view.ListChanged += new ListChangedEventHandler(ViewListChanged);
 					ApplyViewRules();
 					base.DataSource = view;
+					view.ListChanged += new ListChangedEventHandler(ViewRowDeleted);
 					if (useCheckBoxColumn)
 						SetColumnFormat();
 				}
@@ -1068,6 +1069,21 @@ namespace Pritelor.Next.Windows.Forms
 			if (e.ListChangedType == ListChangedType.ItemAdded && sender == view && view.Count == 1
 				&& !(view.AllowNew && !ReadOnly))
 				Rebind();
+		}
+
+		/// <summary>
+		/// The current row deleted was the last: the one before it becomes current, as in the
+		/// framework's grid. Mono's keeps a current row past its rows and fails on it as the next
+		/// row is made current (a click, or the keys then do nothing): the view is bound again
+		/// first. This handler joins the view after the grid's list manager.
+		/// </summary>
+		private void ViewRowDeleted(object sender, ListChangedEventArgs e)
+		{
+			if (e.ListChangedType == ListChangedType.ItemDeleted && sender == view && view.Count > 0 && base.CurrentRowIndex >= view.Count)
+			{
+				Rebind();
+				base.CurrentRowIndex = view.Count - 1;
+			}
 		}
 
 		/// <summary>

@@ -87,6 +87,30 @@ namespace Pritelor.Next.Windows.Forms
 			}
 		}
 
+		/// <summary>
+		/// A row removed from a grid bound to a list deletes its item of the list, as the framework
+		/// does: Mono takes only the grid's row away, and the rows left read the list by their place.
+		/// </summary>
+		protected override DataGridViewRowCollection CreateRowsInstance()
+		{
+			return new BoundRows(this);
+		}
+
+		private class BoundRows : DataGridViewRowCollection
+		{
+			public BoundRows(System.Windows.Forms.DataGridView grid) : base(grid)
+			{
+			}
+
+			public override void Remove(DataGridViewRow row)
+			{
+				if (DataGridView.DataSource != null && !row.IsNewRow)
+					((CurrencyManager)DataGridView.BindingContext[DataGridView.DataSource, DataGridView.DataMember]).RemoveAt(row.Index);
+				else
+					base.Remove(row);
+			}
+		}
+
 		public DataHelper DataHelper
 		{
 			get { return dataHelper; }
