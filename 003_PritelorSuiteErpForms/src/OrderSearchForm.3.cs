@@ -378,7 +378,7 @@ namespace Pritelor.Suite.Erp.Forms
         /// </summary>
         private void AddSelectedColumn(Pritelor.Next.Windows.Forms.DataGrid grid)
         {
-            DataTable table = grid.DataSource as DataTable;
+            DataTable table = grid.View == null ? null : grid.View.Table;
             if (table == null) return;
             if (!table.Columns.Contains("selected"))
             {

@@ -79,9 +79,21 @@ namespace Pritelor.Suite.Tests.Screens.Sales
         }
 
         [Fact]
-        public void StampedInvoiceOfAConsumptionIsSavedAtOnceAndCancelledThroughTheStampingService()
+        public void StampedInvoiceOfAConsumptionIsSavedAtOnceCancelledThroughTheStampingServiceAndItsReceiptWritten()
         {
             Check(ProgramDomain.Create<ScreenProbe>().StampedInvoiceCancel());
+        }
+
+        [Fact]
+        public void NoteOfLinesTypedWithNoOrderIsSaved()
+        {
+            Check(ProgramDomain.Create<ScreenProbe>().TypedNote());
+        }
+
+        [Fact]
+        public void TheMarkedSalesAreInvoicedFromTheOrderSearch()
+        {
+            Check(ProgramDomain.Create<ScreenProbe>().MarkedSalesInvoice());
         }
 
         [Fact]
@@ -1102,8 +1114,77 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                             Assert.Contains("La cancelación se realizó exitosamente", texts.ToArray());
                             Assert.Equal("5", Convert.ToString(Scalar(db, "SELECT status FROM sale_invoices WHERE code = '" + folio + "' AND type = 1")));
                             Assert.Equal("", Convert.ToString(Scalar(db, "SELECT invoice_code FROM orders WHERE order_id = " + order)));
+
+                            // Status Cancela: the receipt names the invoice, its UUID and the issuer's RFC (the request is
+                            // written in the program's folder with "BIN" made "COMMON\CFD\XML": the tests' folder has no BIN)
+                            string canc = AppDomain.CurrentDomain.BaseDirectory + "../common/cfd/xml/A-" + folio + "-CANC";
+                            File.Copy(AppDomain.CurrentDomain.BaseDirectory + "A-" + folio + "-CANC", canc, true);
+                            Call(screen, "btnSchInvoices_Click");
+                            invoices.CurrentCell = invoices.Rows[0].Cells["code"];
+                            Call(screen, "btnStatus_Click");
+                            string receipt = File.ReadAllText(canc + ".html");
+                            Assert.Contains("Factura: A-" + folio + "<br>RFC del emisor: LAN7008173R5", receipt);
+                            Assert.Contains(uuid, receipt);
                             screen.Close();
                         }
+                    });
+                });
+            }
+
+            /// <summary>A note of two lines typed in the grid, with no order loaded, for customer 5701 found with Buscar Cliente.</summary>
+            public string TypedNote()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    Undone(db, delegate
+                    {
+                        ArrayList texts = Answer();
+                        Form screen = Open("Pritelor.Suite.Erp.Forms.InvoiceStdForm");
+                        ((ComboBox)Field(screen, "cmbType")).SelectedValue = "2";
+                        Call(screen, "btnSuggestCode_Click");
+                        Control(screen, "mskTxtSchCustomer").Text = "Comercial del Norte";
+                        Call(screen, "btnCustomerSearch_Click");
+                        Call(screen, "btnSchApplyCustomer_Click");
+                        DataTable lines = Table(Field(screen, "dgdInvoiceDetail"));
+                        lines.Rows.Add("P-1", 2, "Servicio uno", 50, 100, "SERV", "90101501", "E48", 16);
+                        lines.Rows.Add("P-2", 1, "Servicio dos", 30, 30, "SERV", "90101501", "E48", 16);
+                        Application.DoEvents();
+                        ((ComboBox)Field(screen, "cmbPayMethod")).SelectedValue = "01";
+                        ((ComboBox)Field(screen, "cmbUsage")).SelectedValue = "G03";
+                        ((ComboBox)Field(screen, "cmbPMethod")).SelectedValue = "PUE";
+                        screen.GetType().GetMethod("tmr_Tick").Invoke(screen, new object[] { null, EventArgs.Empty });
+                        string folio = Control(screen, "mskTxtInvoiceId").Text;
+                        Call(screen, "btnSave_Click");
+                        Assert.True("5701 true 2" == Convert.ToString(Scalar(db, "SELECT i.customer_id || ' ' || (i.project_id IS NULL) || ' ' || count(l.*) FROM sale_invoices i " +
+                            "JOIN sale_invoice_lines l ON l.sale_invoice_id = i.sale_invoice_id WHERE i.code = '" + folio + "' AND i.type = 2 GROUP BY i.sale_invoice_id")), All(texts));
+                        screen.Close();
+                    });
+                });
+            }
+
+            /// <summary>Two sales of today marked in Búsqueda de ventas (Seleccionar todas), Facturar: the invoice screen holds both.</summary>
+            public string MarkedSalesInvoice()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SessionProbe.Connect();
+                    Undone(db, delegate
+                    {
+                        int[] orders = { Sale(db, 116m, 1), Sale(db, 58m, 1) };
+                        ArrayList texts = Answer();
+                        Form screen = Open("Pritelor.Suite.Erp.Forms.OrderSearchForm");
+                        ((ComboBox)Field(screen, "cmbStore")).SelectedValue = "1";
+                        Call(screen, "buttonSearch_Click");
+                        ((CheckBox)Field(screen, "chkInvoice")).Checked = true;
+                        Call(screen, "btnInvoice_Click");
+                        Form invoice = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "InvoiceStdForm");
+                        Assert.True(invoice != null, All(texts));
+                        Application.DoEvents();
+                        ListBox notes = (ListBox)Field(invoice, "lstNotes");
+                        Assert.Empty(orders.Select(o => o.ToString()).Except(notes.Items.Cast<object>().Select(o => o.ToString())));
+                        invoice.Close();
+                        screen.Close();
                     });
                 });
             }
