@@ -1321,7 +1321,10 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                 });
             }
 
-            /// <summary>An authorised outcome ticked with a click in Bancos' outcomes: Imprimir Cheque takes it.</summary>
+            /// <summary>
+            /// An authorised outcome ticked with a click in Bancos' outcomes: Imprimir Cheque takes it, asks its
+            /// number (000123) and prints the cheque, with no printer a page image with the number at its place.
+            /// </summary>
             public string OutcomeCheque()
             {
                 return Run(delegate
@@ -1343,9 +1346,30 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         row++;
                     GridColumnStylesCollection columns = grid.TableStyles[0].GridColumnStyles;
                     global::Pritelor.Suite.Tests.Pritelor.DataGridTests.ClickCell(grid, row, columns.IndexOf(columns["bool"]));
-                    Call(screen, "lblBtnOutcPrintCheck_Click");
+                    string image = global::Pritelor.Api.IO.Devices.PageImages.Folder + "Impresion de Prueba-1.png", taken = "";
+                    System.IO.File.Delete(image);
+                    // In the cheque number's dialog 000123 is typed and accepted; then the print dialog is accepted.
+                    Timer typing = new Timer();
+                    typing.Interval = 200;
+                    typing.Tick += delegate
+                    {
+                        foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                            if (taken == "" && form.GetType().Name == "SerialCheckValidationStdForm" && ((global::Pritelor.Suite.Forms.SuiteForm)form).AppSession != null)
+                            {
+                                taken = ((global::Pritelor.Suite.Core.General.TreasuryOutcome)Field(screen, "outcomeToPrint")).ID.ToString();
+                                Set(form, "mskTxtCheckNumber", "000123");
+                                Call(form, "btnAccept_Click");
+                            }
+                            else if (taken != "" && form.Modal && form.AcceptButton != null)
+                                form.AcceptButton.PerformClick();
+                    };
+                    typing.Start();
+                    ((global::Pritelor.Next.Windows.Forms.LabelButton)Field(screen, "lblBtnOutcPrintCheck")).ForceClick();
+                    typing.Stop();
                     Assert.DoesNotContain("Favor de seleccionar", Messages);
-                    Assert.Equal(id, ((global::Pritelor.Suite.Core.General.TreasuryOutcome)Field(screen, "outcomeToPrint")).ID.ToString());
+                    Assert.Equal(id, taken);
+                    Assert.True(System.IO.File.Exists(image), "no cheque printed. Messages: " + Messages);
+                    Assert.True(global::Pritelor.Suite.Tests.Core.Reports.ReportProbe.Inked(image, 440, 104), "no cheque number at its place");
                     Done(screen);
                 });
             }
