@@ -1167,10 +1167,20 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                         Control(screen, "mskTxtSchCustomer").Text = "Comercial del Norte";
                         Call(screen, "btnCustomerSearch_Click");
                         Call(screen, "btnSchApplyCustomer_Click");
-                        DataTable lines = Table(Field(screen, "dgdInvoiceDetail"));
-                        lines.Rows.Add("P-1", 2, "Servicio uno", 50, 100, "SERV", "90101501", "E48", 16);
-                        lines.Rows.Add("P-2", 1, "Servicio dos", 30, 30, "SERV", "90101501", "E48", 16);
-                        Application.DoEvents();
+                        // Each line typed in the row for new entries, cell after cell
+                        DataGridView grid = (DataGridView)Field(screen, "dgdInvoiceDetail");
+                        foreach (string line in new string[] { "P-1|2|Servicio uno|50|||90101501||16", "P-2|1|Servicio dos|30|||90101501||16" })
+                            for (int c = 0; c < 9; c++)
+                            {
+                                grid.CurrentCell = grid.Rows[c == 0 ? grid.NewRowIndex : grid.CurrentRow.Index].Cells[c];
+                                if (line.Split('|')[c] == "")
+                                    continue;
+                                grid.BeginEdit(true);
+                                grid.EditingControl.Text = line.Split('|')[c];
+                                grid.NotifyCurrentCellDirty(true);
+                                Application.DoEvents();
+                            }
+                        grid.EndEdit();
                         ((ComboBox)Field(screen, "cmbPayMethod")).SelectedValue = "01";
                         ((ComboBox)Field(screen, "cmbUsage")).SelectedValue = "G03";
                         ((ComboBox)Field(screen, "cmbPMethod")).SelectedValue = "PUE";

@@ -27,6 +27,8 @@ namespace Pritelor.Next.Windows.Forms
 		private bool allowExport;
 		private DataTable boundTable;
 		private bool newRowTaken;
+		private bool cellEnded;
+		private bool userAdding;
 
 		public DataGridView()
 		{
@@ -72,7 +74,7 @@ namespace Pritelor.Next.Windows.Forms
 
 		private void BoundTableRowChanging(object sender, DataRowChangeEventArgs e)
 		{
-			if (e.Action != DataRowAction.Add || !AllowUserToAddRows || IsCurrentCellInEditMode
+			if (e.Action != DataRowAction.Add || !AllowUserToAddRows || IsCurrentCellInEditMode || userAdding
 				|| (CurrentRow != null && CurrentRow.IsNewRow && IsCurrentRowDirty))
 				return;
 			AllowUserToAddRows = false;
@@ -85,6 +87,33 @@ namespace Pritelor.Next.Windows.Forms
 					AllowUserToAddRows = true;
 				}));
 			}
+		}
+
+		/// <summary>
+		/// The row for new entries holds one new item of the list while it is typed in, as the
+		/// framework does: Mono adds the item with the current cell still on the row it takes away,
+		/// then cancels and adds it again, and each cell ended there moves to a further new row
+		/// and adds another item. The current cell is cleared before the item is added (a typed
+		/// item this commits is no row of a screen's to show), and the move after a cell ended
+		/// in that row adds none (the row stays, with the new row below).
+		/// </summary>
+		protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+		{
+			if (cellEnded)
+			{
+				cellEnded = false;
+				return;
+			}
+			CurrentCell = null;
+			userAdding = true;
+			base.OnUserAddedRow(e);
+			userAdding = false;
+		}
+
+		protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+		{
+			cellEnded = DataSource != null && e.RowIndex == NewRowIndex;
+			base.OnCellEndEdit(e);
 		}
 
 		/// <summary>
