@@ -16,17 +16,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.TableName = "bussines_models";
 			this.Text = "Modelos de negocio";
 			this.ShowButtonApply = true;
-			this.buttonApply.Click += new EventHandler(this.buttonApply_Click);
-		}
-
-		private void buttonApply_Click(object sender, EventArgs e)
-		{
-			if (dataGridResult.DataSource != null && dataGridResult.SelectedDataRows.Count != 0)
-			{
-				SqlHelper.ComboBox((Pritelor.Next.Windows.Forms.ComboBox) Control, TableName, PrimaryKey, "name", "-1", null, "ORDER BY name");
-				((Pritelor.Next.Windows.Forms.ComboBox) Control).SelectedValue = dataGridResult.GetCurrentRowId(PrimaryKey);
-				Close();
-			}
+			this.buttonApply.Click += new EventHandler(this.ApplyToCombo);
 		}
 	}
 }

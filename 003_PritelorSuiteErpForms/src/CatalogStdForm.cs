@@ -1154,6 +1154,20 @@ namespace Pritelor.Suite.Erp.Forms {
 			this.Save();
 		}
 
+		/// <summary>
+		/// Aplicar of a catalogue that a label button opens for its combo: the combo is filled again
+		/// from the catalogue's table and shows the row chosen.
+		/// </summary>
+		protected void ApplyToCombo(object sender, EventArgs e)
+		{
+			if (dataGridResult.DataSource != null && dataGridResult.SelectedDataRows.Count != 0)
+			{
+				SqlHelper.ComboBox((Pritelor.Next.Windows.Forms.ComboBox) Control, TableName, PrimaryKey, "name", "-1", null, "ORDER BY name");
+				((Pritelor.Next.Windows.Forms.ComboBox) Control).SelectedValue = dataGridResult.GetCurrentRowId(PrimaryKey);
+				Close();
+			}
+		}
+
 		private void CatalogStdForm_Load(object sender, System.EventArgs e)
 		{
 			this.DontShowCode(this.showCode);

@@ -1177,7 +1177,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                                     Call(form, "btnSave_Click");
                                     System.Windows.Forms.DataGrid grid = (System.Windows.Forms.DataGrid)Field(form, "dataGridResult");
                                     grid.CurrentRowIndex = Table(grid).Rows.IndexOf(Table(grid).Select("name = 'Norte'")[0]);
-                                    Call(form, "buttonApply_Click");
+                                    ((Button)Field(form, "buttonApply")).PerformClick();
                                 }
                                 catch (Exception ex)
                                 {
