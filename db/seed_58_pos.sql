@@ -50,11 +50,11 @@ INSERT INTO categories (category_id, code, name, description, activated, deleted
     FROM users u WHERE u.login_name = 'admin' AND NOT EXISTS (SELECT 1 FROM categories WHERE code = 'MOS');
 UPDATE products SET category_id = (SELECT category_id FROM categories WHERE code = 'MOS')
  WHERE product_id BETWEEN 5801 AND 5806 AND category_id IS NULL;
--- Prices hold the tax apart (the point of sale adds it): 25.00 + 16% is 29.00 at the counter
+-- Prices hold the tax apart (the point of sale adds it): 25.00 + 16% is 29.00 at the counter; list 12 (the orders screen's) holds them too
 INSERT INTO price_lists (price_list_id, product_id, store_id, currency_id, actual_price, price_amt, deleted)
-  SELECT 1, p.product_id, 1, 1, p.base_price, p.base_price, 0 FROM products p
+  SELECT v.id, p.product_id, 1, 1, p.base_price, p.base_price, 0 FROM products p, (VALUES (1), (12)) v(id)
    WHERE p.product_id BETWEEN 5801 AND 5806
-     AND NOT EXISTS (SELECT 1 FROM price_lists l WHERE l.price_list_id = 1 AND l.product_id = p.product_id);
+     AND NOT EXISTS (SELECT 1 FROM price_lists l WHERE l.price_list_id = v.id AND l.product_id = p.product_id);
 INSERT INTO stock_lines (product_id, wrhs_id, quantity, initial_quantity, unitary_cost, currency_id, condition_id, prod_status_id, serial_id,
                          loctn_id, status, deleted, created, purchase_cost)
   SELECT p.product_id, 1, q.qty, q.qty, p.unitary_cost, 1, 0, 0, -1, -2, 1, 0, CURRENT_TIMESTAMP, p.unitary_cost

@@ -82,7 +82,7 @@ INSERT INTO restaurant_commands_range (command_range_id, initial_range, end_rang
   (5903, 900, 999, -20, 'A', 1, 1, CURRENT_TIMESTAMP, 0)
   ON CONFLICT DO NOTHING;
 
--- The dishes and drinks, in the group Restaurante of store 1 and price list 1 (prices without tax;
+-- The dishes and drinks, in the group Restaurante of store 1 and price lists 1 and 12 (prices without tax;
 -- the dishes print in the kitchen)
 INSERT INTO groups (group_id, code, name, description, activated, deleted, created) VALUES
   (5901, 'RE', 'Restaurante', 'Platillos y bebidas', 1, 0, CURRENT_TIMESTAMP) ON CONFLICT DO NOTHING;
@@ -100,9 +100,9 @@ INSERT INTO groups_products (group_id, product_id)
   SELECT 5901, p.product_id FROM products p WHERE p.product_id BETWEEN 5901 AND 5904
      AND NOT EXISTS (SELECT 1 FROM groups_products g WHERE g.group_id = 5901 AND g.product_id = p.product_id);
 INSERT INTO price_lists (price_list_id, product_id, store_id, currency_id, actual_price, price_amt, deleted)
-  SELECT 1, p.product_id, 1, 1, p.base_price, p.base_price, 0 FROM products p
+  SELECT v.id, p.product_id, 1, 1, p.base_price, p.base_price, 0 FROM products p, (VALUES (1), (12)) v(id)
    WHERE p.product_id BETWEEN 5901 AND 5904
-     AND NOT EXISTS (SELECT 1 FROM price_lists l WHERE l.price_list_id = 1 AND l.product_id = p.product_id);
+     AND NOT EXISTS (SELECT 1 FROM price_lists l WHERE l.price_list_id = v.id AND l.product_id = p.product_id);
 
 -- Home delivery: the sector Centro (30 minutes, $25) of the district Centro at store 1, and a
 -- customer there (found by the phone 5551234567)

@@ -46,6 +46,8 @@ namespace Pritelor.Suite.Decissions
 			html = Regex.Replace(html, @"<br\s*/?>|</(p|div|tr|h\d|li|table|caption)>", "\n", RegexOptions.IgnoreCase);
 			html = Regex.Replace(html, @"</t[dh]>", "\t", RegexOptions.IgnoreCase);
 			html = Regex.Replace(html, @"<[^>]+>", "");
+			// The reports write "&nbsp" without its ";" where a value is empty; browsers read it as a space.
+			html = Regex.Replace(html, "&nbsp(?!;)", "&nbsp;");
 			foreach (string line in WebUtility.HtmlDecode(html).Split('\n'))
 			{
 				string text = line.Trim(' ', '\t');

@@ -11,14 +11,14 @@ namespace Pritelor.Suite.Tests.Core.Partners
     public class WarehouseTests
     {
         /// <summary>A warehouse as the warehouses' screen adds it in a single-company setup; its id.</summary>
-        private static int NewWarehouse(PartnersDb db, string code)
+        private static int NewWarehouse(PartnersDb db, string code, string buildingId = "-1")
         {
             string wrhsId = db.Next("sq_warehouses");
             Hashtable variables = new Hashtable();
             variables.Add("@wrhs_id@", wrhsId, "True");
             variables.Add("@code@", code, "True");
             variables.Add("@name@", "Almacén " + code, "True");
-            variables.Add("@building_id@", "-1", "True");
+            variables.Add("@building_id@", buildingId, "True");
             variables.Add("@description@", "", "True");
             variables.Add("@type@", "1", "True");
             variables.Add("@status@", "2", "True");
@@ -73,6 +73,26 @@ namespace Pritelor.Suite.Tests.Core.Partners
 
                     Assert.True(warehouse.Erase(wrhsId));
                     Assert.Equal(2L, db.Scalar("SELECT (SELECT deleted FROM warehouses WHERE wrhs_id = " + wrhsId + ") + (SELECT deleted FROM wrhs_locations WHERE wrhs_id = " + wrhsId + ")::bigint"));
+                }
+            });
+        }
+
+        [Fact]
+        public void WarehousesAreListedWithTheNameOfTheirBuilding()
+        {
+            InProgram.Run(() =>
+            {
+                using (PartnersDb db = new PartnersDb())
+                {
+                    string buildingId = db.Next("sq_buildings");
+                    db.Run("INSERT INTO buildings (building_id, code, name, description, activated, deleted) VALUES (" + buildingId + ", 'PN', 'Planta Norte', 'Nave de la carretera norte', 1, 0)");
+                    int wrhsId = NewWarehouse(db, PartnersDb.Code("A"), buildingId);
+                    Hashtable search = new Hashtable();
+                    search.Add("@wrhs_id@", wrhsId.ToString(), "False");
+                    InventoryOperation warehouses = new InventoryOperation();
+                    warehouses.DataHelper = db.Helper;
+                    Assert.True(warehouses.SearchWarehouse(search), db.Helper.exception.Message);
+                    Assert.Equal("Planta Norte", db.Helper.DataTable.Rows[0]["building"]);
                 }
             });
         }

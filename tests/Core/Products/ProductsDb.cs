@@ -17,8 +17,6 @@ namespace Pritelor.Suite.Tests.Core.Products
     /// </summary>
     internal static class ProductsDb
     {
-        private static readonly Lazy<TestRunner> runner = new Lazy<TestRunner>(ProgramDomain.Create<TestRunner>);
-
         /// <summary>
         /// Outside the program's domain, runs the calling test there and returns true; in it,
         /// returns false so that the test goes on.
@@ -27,14 +25,14 @@ namespace Pritelor.Suite.Tests.Core.Products
         {
             if (AppDomain.CurrentDomain.BaseDirectory.EndsWith(Path.DirectorySeparatorChar.ToString()))
                 return false;
-            string failure = runner.Value.Run(test.GetType().FullName, method);
+            string failure = ProgramDomain.Create<TestRunner>().Run(test.GetType().FullName, method);
             Assert.True(failure == null, failure);
             return true;
         }
 
         public class TestRunner : MarshalByRefObject
         {
-            /// <summary>The runner lives as long as the tests do (the default lease ends after minutes unused).</summary>
+            /// <summary>The runner lives as long as its test does (the default lease ends after minutes unused).</summary>
             public override object InitializeLifetimeService()
             {
                 return null;

@@ -373,7 +373,8 @@ namespace Pritelor.Suite.Tests.Screens.Base
             /// <summary>
             /// A document whose table has eight columns (as the printed purchase order's lines) printed by
             /// the screens' report to a page image: its row shows eight texts side by side, none of them
-            /// lost past the margin or printed over another.
+            /// lost past the margin or printed over another; a ninth cell of "&nbsp" (an empty value, as
+            /// the reports write it) prints blank.
             /// </summary>
             public string WideTablePrinted()
             {
@@ -384,6 +385,7 @@ namespace Pritelor.Suite.Tests.Screens.Base
                     string cells = "";
                     for (int i = 1; i <= 8; i++)
                         cells += "<td width='100'>Col" + i + "-XXXX</td>";
+                    cells += "<td>&nbsp</td>";
                     System.IO.File.WriteAllText(global::Pritelor.Suite.Decissions.Report.Folder + name + ".html",
                         "<html><body><table class='list'><tr>" + cells + "</tr></table></body></html>", System.Text.Encoding.GetEncoding("ISO-8859-1"));
                     try

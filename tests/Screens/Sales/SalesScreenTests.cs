@@ -598,12 +598,12 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                     {
                         global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
                         ArrayList texts = Answer("desea guardar", "OK", "Desea facturar", "No");
-                        Form screen = NewOrder(parent, "Cena de prueba", "5701", true, "5701", "2", "5702", "1");
-                        Assert.Equal(2, ((DataGridView)Field(screen, "dgdOrderLineList")).Rows.Count);
-                        // Subtotal: 2 x 17.40 + 500 = 534.80; VAT 16 %: 85.57; total 620.37
-                        Assert.Equal("$534.80", Control(screen, "mskSubTotalDet").Text);
-                        Assert.Equal("$85.57", Control(screen, "mskTaxDet").Text);
-                        Assert.Equal("$620.37", Control(screen, "mskTotalDet").Text);
+                        Form screen = NewOrder(parent, "Cena de prueba", "5701", true, "5701", "2", "5702", "1", "5805", "1");
+                        Assert.Equal(3, ((DataGridView)Field(screen, "dgdOrderLineList")).Rows.Count);
+                        // Subtotal: 2 x 17.40 + 500 + 12 (Pan dulce, of the point of sale's seed) = 546.80; VAT 16 %: 87.49; total 634.29
+                        Assert.Equal("$546.80", Control(screen, "mskSubTotalDet").Text);
+                        Assert.Equal("$87.49", Control(screen, "mskTaxDet").Text);
+                        Assert.Equal("$634.29", Control(screen, "mskTotalDet").Text);
 
                         Call(screen, "buttonSaveNew_Click");
                         Assert.Contains("La cotización fue agregada exitosamente", texts.ToArray());
@@ -613,23 +613,23 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                         saved = db.DataTable;
                         Assert.Equal("Cena de prueba", saved.Rows[0]["name"]);
                         Assert.Equal("2", saved.Rows[0]["status"].ToString());
-                        Assert.Equal(534.80m, Math.Round(Convert.ToDecimal(saved.Rows[0]["subtotal"]), 2));
-                        Assert.Equal(85.57m, Math.Round(Convert.ToDecimal(saved.Rows[0]["tax_amt"]), 2));
-                        Assert.Equal(620.37m, Math.Round(Convert.ToDecimal(saved.Rows[0]["grand_total"]), 2));
-                        Assert.Equal(2, Convert.ToInt32(Scalar(db, "SELECT count(*) FROM order_lines_quote WHERE order_id = " + quote)));
+                        Assert.Equal(546.80m, Math.Round(Convert.ToDecimal(saved.Rows[0]["subtotal"]), 2));
+                        Assert.Equal(87.49m, Math.Round(Convert.ToDecimal(saved.Rows[0]["tax_amt"]), 2));
+                        Assert.Equal(634.29m, Math.Round(Convert.ToDecimal(saved.Rows[0]["grand_total"]), 2));
+                        Assert.Equal(3, Convert.ToInt32(Scalar(db, "SELECT count(*) FROM order_lines_quote WHERE order_id = " + quote)));
 
                         // The quotation printed: its document (its PDF is made beside the program's folder,
                         // build/Bin), then made a sale when its status becomes "Venta realizada"
                         Call(screen, "btnPrint_Click");
                         string quoteFile = AppDomain.CurrentDomain.BaseDirectory + "../common/quotes/C-" + quote;
-                        Assert.Contains("$620.37", File.ReadAllText(quoteFile + ".html"));
+                        Assert.Contains("$634.29", File.ReadAllText(quoteFile + ".html"));
                         ((ComboBox)Field(screen, "cmbStatusDet")).SelectedValue = "1";
                         Application.DoEvents();
                         Assert.Contains("La venta fue agregada exitosamente", texts.ToArray());
                         string sale = Control(screen, "mskIDDet").Text;
                         Assert.Equal(quote, Convert.ToString(Scalar(db, "SELECT quote_id FROM orders WHERE order_id = " + sale)));
                         Assert.Equal(sale, Convert.ToString(Scalar(db, "SELECT quote_id FROM orders_quote WHERE order_id = " + quote)));
-                        Assert.Equal(620.37m, Math.Round(Convert.ToDecimal(Scalar(db, "SELECT grand_total FROM orders WHERE order_id = " + sale)), 2));
+                        Assert.Equal(634.29m, Math.Round(Convert.ToDecimal(Scalar(db, "SELECT grand_total FROM orders WHERE order_id = " + sale)), 2));
                         screen.Close();
 
                         // The process screen lists the sale due today and marks it processed
@@ -641,7 +641,7 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                                 row = i;
                         Assert.True(row >= 0, "the sale is not among the orders to process");
                         orders.CurrentCell = orders.Rows[row].Cells["order_id"];
-                        Assert.Equal(2, Table(Field(process, "dgdProducts")).Rows.Count);
+                        Assert.Equal(3, Table(Field(process, "dgdProducts")).Rows.Count);
                         Call(process, "btnSave_Click");
                         Assert.Equal("1", Convert.ToString(Scalar(db, "SELECT is_processed FROM orders WHERE order_id = " + sale)));
                         process.Close();
