@@ -45,6 +45,9 @@ namespace Pritelor.Suite.Tests.Security
                     bool found = global::Pritelor.Suite.Security.Update.FindUpdates(server);
                     string version = (string)Registry.LocalMachine.OpenSubKey("SOFTWARE\\Aurora\\ERPAurora").GetValue("version");
                     bool stillNewer = global::Pritelor.Suite.Security.Update.CheckUpdateVersion(server);
+                    // Mono writes the key's file later, at the latest when the domain is unloaded: now,
+                    // while its folder is there.
+                    key.Flush();
                     return new[] {
                         "newer=" + newer, "unreachable=" + unreachable, "found=" + found, "version=" + version, "after=" + stillNewer,
                         File.ReadAllText(updates + "Bin/PritelorSuite.exe.config"),
