@@ -1170,16 +1170,19 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                         // Each line typed in the row for new entries, cell after cell
                         DataGridView grid = (DataGridView)Field(screen, "dgdInvoiceDetail");
                         foreach (string line in new string[] { "P-1|2|Servicio uno|50|||90101501||16", "P-2|1|Servicio dos|30|||90101501||16" })
-                            for (int c = 0; c < 9; c++)
+                        {
+                            string[] cells = line.Split('|');
+                            for (int c = 0; c < cells.Length; c++)
                             {
                                 grid.CurrentCell = grid.Rows[c == 0 ? grid.NewRowIndex : grid.CurrentRow.Index].Cells[c];
-                                if (line.Split('|')[c] == "")
+                                if (cells[c] == "")
                                     continue;
                                 grid.BeginEdit(true);
-                                grid.EditingControl.Text = line.Split('|')[c];
+                                grid.EditingControl.Text = cells[c];
                                 grid.NotifyCurrentCellDirty(true);
                                 Application.DoEvents();
                             }
+                        }
                         grid.EndEdit();
                         ((ComboBox)Field(screen, "cmbPayMethod")).SelectedValue = "01";
                         ((ComboBox)Field(screen, "cmbUsage")).SelectedValue = "G03";
