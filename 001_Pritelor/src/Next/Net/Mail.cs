@@ -527,7 +527,7 @@ namespace Pritelor.Next.Net
 					}
 
 					// As with ishtml, only an empty port node falls back to "587"; with no node
-					// port stays null and Convert.ToInt32 turns it into 0.
+					// port stays null and the client's default port is kept.
 					if (port == "")
 					{
 						port = "587";
@@ -575,10 +575,8 @@ namespace Pritelor.Next.Net
 
 			AlternateView plainView;
 			AlternateView htmlView;
-			// Only the exact lowercase "true" adds the HTML view, while Convert.ToBoolean also
-			// accepts "True"; such a value marks the body as HTML but attaches only the plain
-			// view.
-			if (ishtml == "true")
+			// The HTML view is added whenever the body is flagged as HTML.
+			if (mail.IsBodyHtml)
 			{
 				htmlView = AlternateView.CreateAlternateViewFromString(body, System.Text.Encoding.UTF8, "text/html");
 				// The plain view carries the same raw text as the HTML view, markup included, and
@@ -595,7 +593,14 @@ namespace Pritelor.Next.Net
 			mail.Body = body;
 			SmtpClient smtp = new SmtpClient();
 			smtp.Host = smtpMailServer;
-			smtp.Port = Convert.ToInt32(port);
+			if (!String.IsNullOrEmpty(port))
+			{
+				smtp.Port = Convert.ToInt32(port);
+			}
+			if (!String.IsNullOrEmpty(connectionTimeOut))
+			{
+				smtp.Timeout = Convert.ToInt32(connectionTimeOut);
+			}
 			smtp.EnableSsl = Convert.ToBoolean(enableSSL);
 
 			if (smtp.EnableSsl)
