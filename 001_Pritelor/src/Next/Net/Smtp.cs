@@ -41,6 +41,20 @@ namespace Pritelor.Next.Net
             return value.StartsWith(".") ? "." + value : value;
         }
 
+        static void ExpectReply(StreamReader sr, char code)
+        {
+            // Reads one reply, including continuation lines, and checks its first digit.
+            string line;
+            do
+            {
+                line = sr.ReadLine();
+                if (line == null)
+                    throw new InvalidOperationException("Connection closed by server.");
+            } while (line.Length > 3 && line[3] == '-');
+            if (line.Length == 0 || line[0] != code)
+                throw new InvalidOperationException(line);
+        }
+
         public bool SendMail(string from, string to, string subject, string message)
         {
             // The connection opens here, outside the try, so connect failures throw. Inside the
@@ -55,28 +69,34 @@ namespace Pritelor.Next.Net
             {
                 NetworkStream ns = tcp.GetStream();
                 StreamReader sr = new StreamReader(tcp.GetStream());
+                ExpectReply(sr, '2');
 
-                temp = "HELLO server " + Enter;
+                temp = "HELO " + Environment.MachineName + Enter;
                 // ASCII encoding turns any non-ASCII character into '?'.
                 data = Encoding.ASCII.GetBytes(temp.ToCharArray());
                 ns.Write(data, 0, data.Length);
 
+                ExpectReply(sr, '2');
                 temp = "MAIL FROM: <" + StripLineBreaks(from) + ">" + Enter;
                 data = Encoding.ASCII.GetBytes(temp.ToCharArray());
                 ns.Write(data, 0, data.Length);
 
+                ExpectReply(sr, '2');
                 temp = "RCPT TO: <" + StripLineBreaks(to) + ">" + Enter;
                 data = Encoding.ASCII.GetBytes(temp.ToCharArray());
                 ns.Write(data, 0, data.Length);
 
+                ExpectReply(sr, '2');
                 temp = "DATA " + Enter;
                 data = Encoding.ASCII.GetBytes(temp.ToCharArray());
                 ns.Write(data, 0, data.Length);
 
-                temp = "SUBJECT: " + StripLineBreaks(subject) + Enter + StuffDots(message) + Enter + "." + Enter;
+                ExpectReply(sr, '3');
+                temp = "SUBJECT: " + StripLineBreaks(subject) + Enter + Enter + StuffDots(message) + Enter + "." + Enter;
                 data = Encoding.ASCII.GetBytes(temp.ToCharArray());
                 ns.Write(data, 0, data.Length);
 
+                ExpectReply(sr, '2');
                 temp = "QUIT " + Enter;
                 data = Encoding.ASCII.GetBytes(temp.ToCharArray());
                 ns.Write(data, 0, data.Length);
