@@ -452,7 +452,7 @@ namespace Pritelor.Next.Windows.Forms
 			// The vertical step is the hidden height (panel height + 21, minus the visible height
 			// above the horizontal bar) divided by the reachable steps, then rounded up by one
 			// when not exact.
-			int speed = ((categoriesPanel.Height + 21) - (this.Bottom - (hs.Height + 1))) / (vs.Maximum - 9);
+			int speed = ((categoriesPanel.Height + 21) - (this.Height - (hs.Height + 1))) / (vs.Maximum - 9);
 
 			if (speed % (vs.Maximum - 9) != 0)
 				speed++;
@@ -461,7 +461,7 @@ namespace Pritelor.Next.Windows.Forms
 			{
 				// dif is how far the rows' bottom still lies below the visible bottom. A final
 				// step smaller than speed moves by exactly dif and pins the bar.
-				int dif = categoriesPanel.Bottom - (this.Bottom - (hs.Height + 1));
+				int dif = categoriesPanel.Bottom - (this.Height - (hs.Height + 1));
 				if (dif < speed)
 				{
 					vs.Value = vs.Maximum - 9;
@@ -469,7 +469,7 @@ namespace Pritelor.Next.Windows.Forms
 
 				}
 
-				if ((this.Bottom - (hs.Height + 1)) < categoriesPanel.Bottom)
+				if ((this.Height - (hs.Height + 1)) < categoriesPanel.Bottom)
 				{
 					categoriesPanel.Location = new System.Drawing.Point(categoriesPanel.Location.X, categoriesPanel.Location.Y - speed);
 
@@ -493,7 +493,7 @@ namespace Pritelor.Next.Windows.Forms
 
 			if (e.Type.ToString() == "LargeIncrement")
 			{
-				int dif = categoriesPanel.Bottom - (this.Bottom - (hs.Height + 1));
+				int dif = categoriesPanel.Bottom - (this.Height - (hs.Height + 1));
 				if (dif < speed * 10)
 				{
 					vs.Value = vs.Maximum - 9;
@@ -501,9 +501,9 @@ namespace Pritelor.Next.Windows.Forms
 
 				}
 
-				if ((this.Bottom - (hs.Height + 1)) < categoriesPanel.Bottom)
+				if ((this.Height - (hs.Height + 1)) < categoriesPanel.Bottom)
 				{
-					categoriesPanel.Location = new System.Drawing.Point(categoriesPanel.Location.X, categoriesPanel.Location.Y - speed);
+					categoriesPanel.Location = new System.Drawing.Point(categoriesPanel.Location.X, categoriesPanel.Location.Y - speed * 10);
 
 				}
 			}
@@ -528,11 +528,11 @@ namespace Pritelor.Next.Windows.Forms
 					{
 						// At the end value the panel is placed so its bottom (plus the same 21 px)
 						// lines up with the visible bottom.
-						categoriesPanel.Location = new System.Drawing.Point(categoriesPanel.Location.X, -((categoriesPanel.Height + 21) - (this.Bottom - (hs.Height + 1))));
+						categoriesPanel.Location = new System.Drawing.Point(categoriesPanel.Location.X, -((categoriesPanel.Height + 21) - (this.Height - (hs.Height + 1))));
 						vs.Value = vs.Maximum - 9;
 					}
 
-					if ((this.Bottom - (hs.Height + 1)) < categoriesPanel.Bottom)
+					if ((this.Height - (hs.Height + 1)) < categoriesPanel.Bottom)
 					{
 						categoriesPanel.Location = new System.Drawing.Point(categoriesPanel.Location.X, categoriesPanel.Location.Y - speed);
 
@@ -801,8 +801,8 @@ namespace Pritelor.Next.Windows.Forms
 		}
 
 		/// <summary>
-		/// Used for date sorting. It does not compare dates. It reverses the current order of each
-		/// category, so repeated clicks flip the order. Only Text is copied back into the existing
+		/// Used by a column's second click. It does not compare dates. It reverses the current order
+		/// of each category, so repeated clicks flip the order. Only Text is copied back into the existing
 		/// item controls; images and widths stay where they were.
 		/// </summary>
 		internal void Reverse()
@@ -991,10 +991,10 @@ namespace Pritelor.Next.Windows.Forms
 				}
 
 			}
-			for (int j = resizingIndex + 1; j < categories.Count; j++)
+			for (int j = 0; j < categories.Count; j++)
 			{
 
-				x = ((CollapsableListViewColumn)titleColumns[j - 1]).Location.X + ((CollapsableListViewColumn)titleColumns[j - 1]).Width;
+				x = ((CollapsableListViewColumn)titleColumns[resizingIndex]).Location.X + ((CollapsableListViewColumn)titleColumns[resizingIndex]).Width;
 				//actualizo las posiciones de las columnas de la categoria
 				if (categories[j].Items.Count != 0)
 				{
@@ -1118,8 +1118,8 @@ namespace Pritelor.Next.Windows.Forms
 			}
 			else
 			{
-				Title.Width = this.Width;
-				categoriesPanel.Width = this.Width;
+				Title.Width = x;
+				categoriesPanel.Width = x;
 			}
 		}
 
@@ -1478,7 +1478,11 @@ namespace Pritelor.Next.Windows.Forms
 			{
 				foreach (CollapsableListViewItem item in category.items)
 				{
-					item.ContextMenu.MenuItems.Remove(menuItem);
+					for (int m = item.ContextMenu.MenuItems.Count - 1; m >= 0; m--)
+					{
+						if (item.ContextMenu.MenuItems[m] == menuItem || item.ContextMenu.MenuItems[m].Text == menuItem.Text)
+							item.ContextMenu.MenuItems.RemoveAt(m);
+					}
 				}
 			}
 		}
@@ -1705,7 +1709,7 @@ namespace Pritelor.Next.Windows.Forms
 								PaintWithKey(selectedCategory.children.Controls.Count - 1, categoryIndex);
 							}
 							else
-								if (!itemSelected && aux == 0)
+								if (!itemSelected && aux == 0 && categoryIndex > 0)
 								{
 									PaintWithKey(categoryIndex - 1, -1);
 								}
@@ -1791,7 +1795,12 @@ namespace Pritelor.Next.Windows.Forms
 			{
 				case 1:
 					{
-						this.Reverse();
+						for (int i = 0, k = items.Count - 1; i < k; i++, k--)
+						{
+							CollapsableListViewItem swap = items[i];
+							items[i] = items[k];
+							items[k] = swap;
+						}
 						break;
 					}
 				case 2:
