@@ -41,8 +41,10 @@ namespace Pritelor.Next.Windows.Forms
 		/// </summary>
 		public void  DataBind()
 		{
+			rowss=null;
 			if(column.Count!=0)
 			{
+				int start=this.Items.Count;
 				//Fill en la columna principal
 				for(int j=0;j<table.Rows.Count;j++)
 				{
@@ -56,9 +58,9 @@ namespace Pritelor.Next.Windows.Forms
 				{
 					for(int s=1;s<column.Count;s++)
 					{
-						for(int j=0;j<this.Items.Count;j++)
+						for(int j=0;j<table.Rows.Count;j++)
 						{
-							this.Items[j].SubItems.Add(table.Rows[j].ItemArray [table.Columns[column[s].ColumnName].Ordinal].ToString());
+							this.Items[start+j].SubItems.Add(table.Rows[j].ItemArray [table.Columns[column[s].ColumnName].Ordinal].ToString());
 						}
 					}
 				}
@@ -209,8 +211,8 @@ namespace Pritelor.Next.Windows.Forms
 				if (this.SelectedItems.Count>0)
 				{
 					SelectedIndexCollection selectedindex=this.SelectedIndices;
-					// Once a search has run, rowss stays set, so later selections map through the
-					// last search result and not the full table.
+					// Once a search has run, rowss stays set until the next DataBind, so selections
+					// map through the last search result and not the full table.
 					if (rowss!=null)
 						return rowss[selectedindex[0]].ItemArray[table.Columns[valueMember].Ordinal].ToString () ;
 					else
