@@ -60,6 +60,7 @@ namespace Pritelor.Suite.Tests.Pritelor
                     "<Item Label=\"Clientes\" Url=\"OpenCatalog|i:5|s:Clientes|b:True|d:2.5|p:7|x:zz|i:no\" />" +
                     "<Item Label=\"Reportes\"><Items><Item Label=\"Diario\" Url=\"OpenCatalog\" /></Items></Item>" +
                     "<Item Label=\"Proveedores\" Url=\"OpenCatalog|s:Proveedores\" />" +
+                    "<Item Label=\"Compras\" />" +
                     "</Items></Pane>" +
                     "</Panes></MenuData>");
 
@@ -90,6 +91,18 @@ namespace Pritelor.Suite.Tests.Pritelor
                 result.Add(bar.NavigationPane.SelectedPane.Text);
                 form.Close();
                 return (string[])result.ToArray(typeof(string));
+            }
+
+            /// <summary>Picks a leaf with no Url: a folder none of whose nodes the user reaches.</summary>
+            public int SelectLeafWithoutUrl()
+            {
+                CommandForm form = new CommandForm();
+                NavigationBar bar = Bar(form);
+                TreeView tree = (TreeView)bar.NavigationPane.Controls[0].Controls[0];
+                form.Show();
+                tree.SelectedNode = tree.Nodes[3];
+                form.Close();
+                return form.Calls.Count;
             }
 
             /// <summary>Clicks the third node of a tree that has the focus elsewhere and no node selected.</summary>
@@ -131,6 +144,12 @@ namespace Pritelor.Suite.Tests.Pritelor
                 "OpenCatalog()",
                 "Clientes",
                 "Ventas" }, result);
+        }
+
+        [Fact]
+        public void ALeafWithoutUrlCallsNothing()
+        {
+            Assert.Equal(0, ProgramDomain.Create<NavigationProbe>().SelectLeafWithoutUrl());
         }
 
         [Fact]

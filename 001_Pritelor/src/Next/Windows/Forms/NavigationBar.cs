@@ -662,7 +662,7 @@ namespace Pritelor.Next.Windows.Forms
 			if (tn!=null)
             {
                 // Branch nodes carry only the marker; only leaves carry a command url.
-                if ((string) tn.Tag != "HasChildren")
+                if (tn.Tag != null && (string) tn.Tag != "HasChildren")
                 {
                     // and what about parameters
                     System.Collections.ArrayList _params = UrlFunctionParameters((string) tn.Tag);
