@@ -128,11 +128,13 @@ namespace Pritelor.Next.Windows.Forms
 				dataSource = value;
 				// The type checks are exact, so subclasses of DataTable or DataSet are not picked
 				// up. The value must not be null, because GetType is called on it. A table is
-				// wrapped in a new DataSet, and only its first table is ever read.
+				// wrapped in a new DataSet (as a copy when it already belongs to one), and only
+				// its first table is ever read.
 				if (dataSource.GetType() == typeof(System.Data.DataTable))
 				{
 					dataSet = new System.Data.DataSet();
-					dataSet.Tables.Add((System.Data.DataTable)dataSource);
+					System.Data.DataTable table = (System.Data.DataTable)dataSource;
+					dataSet.Tables.Add(table.DataSet == null ? table : table.Copy());
 				}
 
 				if (dataSource.GetType() == typeof(System.Data.DataSet))
@@ -253,7 +255,8 @@ namespace Pritelor.Next.Windows.Forms
 			{
 				// Moves forward a page only while rows remain past the current page. For example,
 				// with 10 rows, 4 buttons and DataIndex 4, 4 + 4 < 10, so DataIndex becomes 8.
-				if (this.Count <= dataSet.Tables[0].Rows.Count && (this.DataIndex + this.Count) < dataSet.Tables[0].Rows.Count)
+				this.UpdateDataView();
+				if (this.Count <= dataView.Count && (this.DataIndex + this.Count) < dataView.Count)
 				{
 					this.DataIndex += this.PageSize;
 					this.Refresh();
@@ -272,17 +275,12 @@ namespace Pritelor.Next.Windows.Forms
 			try
 			{
 				//in here we need to work how many pages we can handle
-				if (Count <= dataSet.Tables[0].Rows.Count && dataSet.Tables[0].Rows.Count > pageSize)
+				this.UpdateDataView();
+				if (Count <= dataView.Count && dataView.Count > pageSize)
 				{
-					//get fraction off count and pagesize
-					double fraction = (Convert.ToDouble(dataSet.Tables[0].Rows.Count) % Convert.ToDouble(this.PageSize)) / Convert.ToDouble(this.PageSize);
-					// The row count is divided by PageSize as integers before conversion. For
-					// example, with 10 rows and PageSize 4, fraction is 0.5, so DataIndex becomes
-					// (2 - 1) * 4 = 4.
-					if (fraction < 0.5)
-						DataIndex = (int)Math.Ceiling(Convert.ToDouble(dataSet.Tables[0].Rows.Count / this.PageSize)) * PageSize;
-					else
-						DataIndex = (int)(Math.Ceiling(Convert.ToDouble(dataSet.Tables[0].Rows.Count / this.PageSize)) - 1) * PageSize;
+					// The last page starts at the multiple of PageSize that holds the last row. For
+					// example, with 10 rows and PageSize 4, DataIndex becomes (9 / 4) * 4 = 8.
+					DataIndex = ((dataView.Count - 1) / this.PageSize) * PageSize;
 					this.Refresh();
 				}
 			}
@@ -547,7 +545,7 @@ namespace Pritelor.Next.Windows.Forms
 		{
 			get
 			{
-				return this.DataSource.Rows[this.dgdData.CurrentCell.RowNumber];
+				return this.View[this.dgdData.CurrentCell.RowNumber].Row;
 			}
 		}
 
