@@ -8,6 +8,7 @@ namespace Pritelor.Next.Windows.Forms
 	{
 		private bool useNegativeRed;
 		public SpecialTextBoxColumn(System.ComponentModel.PropertyDescriptor pcol, bool negativeRed)
+			: base(pcol)
 		{
 			this.useNegativeRed = negativeRed;
 		}
