@@ -429,7 +429,10 @@ namespace Pritelor.Next.Windows.Forms
 		{
 			// Url format: "MethodName|t:value|t:value". The first element is the method name and
 			// the rest are the typed arguments.
-			ArrayList functionParameters = this.UrlFunctionParameters(this.hash[(MenuItem)sender].ToString());
+			object url = this.hash[(MenuItem)sender];
+			if (url == null)
+				return;
+			ArrayList functionParameters = this.UrlFunctionParameters(url.ToString());
 			if (functionParameters.Count == 0)
 				return;
 			
