@@ -470,7 +470,8 @@ namespace Pritelor.Next.Windows
             // while its parent is itself still queued; otherwise it is dropped and never shown.
             // Example: rows C(owner B), B(owner A), A(owner 0) leave [C, B] after the first pass.
             // C is requeued behind B, B attaches under A, then C attaches under B.
-            while (parents.Count > 0) //cuando queden elementos en la cola se requiere buscar sus padres.
+            int stalled = 0;
+            while (parents.Count > 0 && stalled < parents.Count) //cuando queden elementos en la cola se requiere buscar sus padres.
             {
                 MenuTreeNode mtnTemp = (MenuTreeNode)parents.Dequeue();
                 if (this.FindNodeAux(mtnTemp.MenuOwnerId) == true)
@@ -484,6 +485,7 @@ namespace Pritelor.Next.Windows
                     catch
                     {
                     }
+                    stalled = 0;
                     continue;
                 }
                 else
@@ -499,7 +501,10 @@ namespace Pritelor.Next.Windows
                         }
                     }
                     if (blnExists == true) //si existe el padre en la cola se envuelve el nodo dentro de la misma.
+                    {
                         parents.Enqueue(mtnTemp);
+                        stalled++;
+                    }
                 }
             }
             allowCheck = allowCheckTemp;
