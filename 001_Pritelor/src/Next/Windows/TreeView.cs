@@ -8,7 +8,7 @@ namespace Pritelor.Next.Windows
 	/// </summary>
 	public class TreeView : System.Windows.Forms.TreeView
 	{
-        private bool allowCheck = false;
+        private bool allowCheck = true;
         public TreeView()
 			: base()
 		{
@@ -47,7 +47,7 @@ namespace Pritelor.Next.Windows
 
 		protected override void OnBeforeCheck(TreeViewCancelEventArgs e)
 		{
-			if (allowCheck)
+			if (!allowCheck)
 			{
                 e.Cancel = true;
 			}
@@ -59,9 +59,17 @@ namespace Pritelor.Next.Windows
 		
 		public TreeNode FindStringNode(string strValue)
 		{
-			// An empty tree returns null; otherwise the search walks depth-first from Nodes[0].
+			// An empty tree returns null; otherwise the search walks depth-first from each root node in order.
 			if (this.Nodes.Count > 0)
-				return FindStringNodeAux(strValue,this.Nodes[0]);
+			{
+				foreach (TreeNode rootNode in this.Nodes)
+				{
+					TreeNode rootFound = FindStringNodeAux(strValue, rootNode);
+					if (rootFound != null)
+						return rootFound;
+				}
+				return null;
+			}
 			else
 				return null;
 		}
