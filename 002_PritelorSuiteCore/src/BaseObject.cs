@@ -30,10 +30,9 @@ namespace Pritelor.Suite.Core
 				Type type1 = objetosInfo.FieldType.GetInterface("ICloneable", true);
 				if (type1 != null)
 				{
-					// A null field of a cloneable type reaches Clone here and throws
-					// NullReferenceException.
+					// A null field of a cloneable type is copied as null.
 					ICloneable cloneable1 = (ICloneable) objetosInfo.GetValue(this);
-					miembrosVentas[n].SetValue(clon, cloneable1.Clone());
+					miembrosVentas[n].SetValue(clon, cloneable1 == null ? null : cloneable1.Clone());
 				}
 				else
 				{
@@ -43,7 +42,7 @@ namespace Pritelor.Suite.Core
 				// Strings implement IEnumerable as well as ICloneable, so every collection-typed
 				// field passes through both the clone step above and this element pass.
 				Type type2 = objetosInfo.FieldType.GetInterface("IEnumerable", true);
-				if (type2 != null)
+				if (type2 != null && objetosInfo.GetValue(this) != null)
 				{
 					IEnumerable enumProp = (IEnumerable) objetosInfo.GetValue(this);
 					Type type3 = miembrosVentas[n].FieldType.GetInterface("IList", true);
@@ -55,9 +54,16 @@ namespace Pritelor.Suite.Core
 						// replaced in place at the same position j; elements that are not
 						// cloneable keep the shared reference.
 						IList lista = (IList) miembrosVentas[n].GetValue(clon);
+						if (object.ReferenceEquals(lista, enumProp))
+						{
+							lista = (IList) Activator.CreateInstance(lista.GetType());
+							foreach (object elemento in enumProp)
+								lista.Add(elemento);
+							miembrosVentas[n].SetValue(clon, lista);
+						}
                         foreach (object obj in enumProp)
 						{
-							type1 = obj.GetType().GetInterface("ICloneable", true);
+							type1 = obj == null ? null : obj.GetType().GetInterface("ICloneable", true);
 							if (type1 != null)
 							{
 								ICloneable prop = (ICloneable) obj;
@@ -69,11 +75,18 @@ namespace Pritelor.Suite.Core
 					else if (type4 != null)
 					{
 						IDictionary diccionario = (IDictionary) miembrosVentas[n].GetValue(clon);
+						if (object.ReferenceEquals(diccionario, enumProp))
+						{
+							diccionario = (IDictionary) Activator.CreateInstance(diccionario.GetType());
+							foreach (DictionaryEntry entrada in (IDictionary) enumProp)
+								diccionario.Add(entrada.Key, entrada.Value);
+							miembrosVentas[n].SetValue(clon, diccionario);
+						}
 						j = 0;
 
-						foreach (DictionaryEntry miDE in enumProp)
+						foreach (DictionaryEntry miDE in (IDictionary) enumProp)
 						{
-							type1 = miDE.Value.GetType().GetInterface("ICloneable", true);
+							type1 = miDE.Value == null ? null : miDE.Value.GetType().GetInterface("ICloneable", true);
 							if (type1 != null)
 							{
 								ICloneable ICloneableObject = (ICloneable) miDE.Value;
