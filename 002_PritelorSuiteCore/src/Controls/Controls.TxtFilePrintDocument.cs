@@ -33,6 +33,7 @@ namespace Pritelor.Suite.Core.Controls
         {
             base.OnBeginPrint(ev);
             printFont = new Font("Courier New", 10); 
+            printedLines = 0;
         }
 
         protected override void OnPrintPage(PrintPageEventArgs ev)
@@ -57,17 +58,20 @@ namespace Pritelor.Suite.Core.Controls
             if (Convert.ToBoolean(listOfLines.Count))
             {
                 tempFont = printFont;
-                // printedLines carries over between pages and is reset only in the constructors,
+                yPos = topMargin;
+                // printedLines carries over between pages and is reset when printing begins,
                 // so each page resumes after the last line drawn.
-                while (count < linesPerPage && printedLines < listOfLines.Count)
+                while (printedLines < listOfLines.Count)
                 {
                     // Entries are [text, FontStyle, size], the order in which AddLine stores them.
                     line = (String) ((ArrayList) listOfLines[printedLines])[0];
                     tempFont = new Font("Courier New", (int) ((ArrayList) listOfLines[printedLines])[2],
                         (FontStyle) ((ArrayList) listOfLines[printedLines])[1],  
                         GraphicsUnit.Pixel);
-                    yPos = topMargin + count * tempFont.GetHeight(ev.Graphics);
+                    if (count > 0 && yPos + tempFont.GetHeight(ev.Graphics) > ev.MarginBounds.Bottom)
+                        break;
                     ev.Graphics.DrawString(line, tempFont, Brushes.Black, leftMargin, yPos, new StringFormat());
+                    yPos += tempFont.GetHeight(ev.Graphics);
                     count++;
                     printedLines++;
                 }
