@@ -391,9 +391,9 @@ namespace Pritelor.Suite.Core.Documents{
                 sql.DataHelper = DataHelper;
                 Operations.InventoryOperation op = new Operations.InventoryOperation();
                 op.DataHelper = DataHelper;
-                // The return value is ignored; if the load fails, the insert still runs with the
-                // reset fields.
-                this.LoadInOut(Convert.ToInt32(outId));
+                // If the load fails, nothing is inserted and false is returned.
+                if (!this.LoadInOut(Convert.ToInt32(outId)))
+                    return false;
                 // The transfer's destination becomes the new document's wrhs_id and its own
                 // warehouse becomes wrhs_from_id, which turns the outgoing document into the
                 // matching inbound one (type 0).
@@ -559,7 +559,7 @@ namespace Pritelor.Suite.Core.Documents{
             selectQuery += "INNER JOIN currency b ON (a.currency_id = b.currency_id) ";
             // Dates are compared as yyyy/MM/dd text, which sorts in date order, so the newest rate
             // updated on or before the date is picked for target currency 1.
-            selectQuery += "WHERE a.source_currency_id = '"+Escape(sourceCurrencyId)+"' AND b.currency_id = '1' AND '" + date.ToString("yyyy/MM/dd") + "' >= TO_CHAR(a.updated,'yyyy/MM/dd') ";
+            selectQuery += "WHERE a.source_currency_id = '"+Escape(sourceCurrencyId)+"' AND b.currency_id = '1' AND '" + date.ToString("yyyy'/'MM'/'dd") + "' >= TO_CHAR(a.updated,'yyyy/MM/dd') ";
             selectQuery += "ORDER BY a.updated DESC LIMIT 1 ";
             DataHelper.Query(selectQuery);
             if (DataHelper.Next())
