@@ -170,13 +170,16 @@ namespace Pritelor.Suite.Core.Documents
             try
             {
                 // Lines are inserted only after the header insert succeeds. If the line insert
-                // then fails, the header row stays and the method still returns false.
+                // then fails, the header row is erased and the method returns false.
                 if (DataHelper.ExecuteCommand("insertSimpleInvoice", hash))
                 {
                     if (AddInvoiceLines(SOID, selectedLotId, description))
                         return true;
                     else
+                    {
+                        DataHelper.Update("DELETE FROM sale_invoices WHERE sale_invoice_id = @sale_invoice_id@", hash);
                         return false;
+                    }
                 }
                 else
                     return false;
