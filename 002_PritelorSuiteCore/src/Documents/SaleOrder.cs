@@ -570,11 +570,9 @@ namespace Pritelor.Suite.Core.Documents {
 						cityId = -1;
 
 					address = this.DataHelper.FieldValue("address").ToString();
-					// These columns go through Convert.ToInt16, so a value outside -32768..32767
-					// throws and the load returns false. For example, 40000 fails even though the
-					// fields are int.
-					priceListId = Convert.ToInt16(this.DataHelper.FieldValue("price_list_id").ToString());
-					trnprtId = Convert.ToInt16(this.DataHelper.FieldValue("trnprt_id").ToString());
+					// These columns go through Convert.ToInt32, matching the int fields.
+					priceListId = Convert.ToInt32(this.DataHelper.FieldValue("price_list_id").ToString());
+					trnprtId = Convert.ToInt32(this.DataHelper.FieldValue("trnprt_id").ToString());
 
 					// The raw value is converted, not its string. Anything unconvertible,
 					// including null, becomes the current time instead of failing the load.
@@ -586,10 +584,10 @@ namespace Pritelor.Suite.Core.Documents {
 
 					deliveryType = Convert.ToInt16(this.DataHelper.FieldValue("delivery_type").ToString());
 					trnprtPayment = Convert.ToInt16(this.DataHelper.FieldValue("trnprt_payment").ToString());
-					costCenter = Convert.ToInt16(this.DataHelper.FieldValue("cost_center").ToString());
-					benefitCenter = Convert.ToInt16(this.DataHelper.FieldValue("benefit_center").ToString());
-					saleCostAccount = Convert.ToInt16(this.DataHelper.FieldValue("sale_cost_account").ToString());
-					saleAccount = Convert.ToInt16(this.DataHelper.FieldValue("sale_account").ToString());
+					costCenter = Convert.ToInt32(this.DataHelper.FieldValue("cost_center").ToString());
+					benefitCenter = Convert.ToInt32(this.DataHelper.FieldValue("benefit_center").ToString());
+					saleCostAccount = Convert.ToInt32(this.DataHelper.FieldValue("sale_cost_account").ToString());
+					saleAccount = Convert.ToInt32(this.DataHelper.FieldValue("sale_account").ToString());
 					rexpTrnprtId = Convert.ToInt16(this.DataHelper.FieldValue("rexp_trnprt_id").ToString());	
 					
 					if(this.DataHelper.FieldValue("business_type") != DBNull.Value)
