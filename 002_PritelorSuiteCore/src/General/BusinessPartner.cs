@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
 using Pritelor.Api.Database;
 using Pritelor.Api.IO;
 using Pritelor.Suite.Core.Operations;
@@ -277,8 +278,8 @@ namespace Pritelor.Suite.Core.General
             if (CreatedBy != null) hashtable.Add("@created_by@", CreatedBy, "True");
             // DateTime.MinValue means the date is unset. Timestamps are sent as text such as
             // "2024/03/05 14:07:09", while the birthdate below keeps only the date part.
-            if (Updated != DateTime.MinValue) hashtable.Add("@updated@", Updated.ToString("yyyy/MM/dd HH:mm:ss"), "True");
-            if (Created != DateTime.MinValue) hashtable.Add("@created@", Created.ToString("yyyy/MM/dd HH:mm:ss"), "True");
+            if (Updated != DateTime.MinValue) hashtable.Add("@updated@", Updated.ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture), "True");
+            if (Created != DateTime.MinValue) hashtable.Add("@created@", Created.ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture), "True");
             if (_legalcode != null) hashtable.Add("@legal_code@", _legalcode, "True");
             if (_legalname != null) hashtable.Add("@legal_name@", _legalname, "True");
             if (_cityname != null) hashtable.Add("@city_name@", _cityname, "True");
@@ -305,7 +306,7 @@ namespace Pritelor.Suite.Core.General
             if (_skintypeid != 0) hashtable.Add("@skin_type_id@", _skintypeid, "False");
             if (_height != null) hashtable.Add("@height@", _height, "True");
             if (_weight != null) hashtable.Add("@weight@", _weight, "True");
-            if (_birthdate != DateTime.MinValue) hashtable.Add("@birthdate@", _birthdate.ToString("yyyy/MM/dd"), "True");
+            if (_birthdate != DateTime.MinValue) hashtable.Add("@birthdate@", _birthdate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture), "True");
             hashtable.Add("@activated@", _activated ? 1 : 0, "False");
             hashtable.Add("@deleted@", _deleted ? 1 : 0, "False");
             
