@@ -587,6 +587,9 @@ namespace Pritelor.Suite.Core.General
       paymentType.HasArrangementt = this.HasArrangementt;
       paymentType.IsDocument = this.IsDocument;
       paymentType.HasReferenceName = this.hasReferenceName;
+      paymentType.BankComisionPct = this.BankComisionPct;
+      paymentType.ExtraComisioinPct = this.ExtraComisioinPct;
+      paymentType.UseFormula = this.UseFormula;
 
       return paymentType;
     }
