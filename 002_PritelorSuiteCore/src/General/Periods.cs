@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Pritelor.Api.Database;
 using System.Data;
 using Pritelor.Next.Collections;
@@ -61,8 +62,8 @@ namespace Pritelor.Suite.Core.General
                 htPeriods.Add("@year_desc@", year_desc, "True");
                 // Dates are passed as text in yyyy/MM/dd form, so 5 March 2024 becomes
                 // "2024/03/05".
-                htPeriods.Add("@mindate@", minDate.ToString("yyyy/MM/dd"), "True");
-                htPeriods.Add("@maxdate@", maxDate.ToString("yyyy/MM/dd"), "True");
+                htPeriods.Add("@mindate@", minDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture), "True");
+                htPeriods.Add("@maxdate@", maxDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture), "True");
                 htPeriods.Add("@created_by@", created_by, "False");
                 htPeriods.Add("@updated_by@", created_by, "False");
 
@@ -87,8 +88,8 @@ namespace Pritelor.Suite.Core.General
 
                 htPeriods.Add("@period_id@", period_id, "False");
                 htPeriods.Add("@year_desc@", year_desc, "True");
-                htPeriods.Add("@mindate@", minDate.ToString("yyyy/MM/dd"), "True");
-                htPeriods.Add("@maxdate@", maxDate.ToString("yyyy/MM/dd"), "True");
+                htPeriods.Add("@mindate@", minDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture), "True");
+                htPeriods.Add("@maxdate@", maxDate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture), "True");
                 htPeriods.Add("@active@", active, "True");
                 htPeriods.Add("@created_by@", created_by, "False");
                 htPeriods.Add("@updated_by@", created_by, "False");
@@ -293,7 +294,7 @@ namespace Pritelor.Suite.Core.General
                 LoadSqlTemplate();
                 htPeriods.Clear();
 
-                htPeriods.Add("@mydate@", dteParam.ToString("yyyy/MM/dd"), "True");
+                htPeriods.Add("@mydate@", dteParam.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture), "True");
 
                 if (DataHelper.ExecuteCommand("FindPeriodFromDate", htPeriods) && DataHelper.DataTable.Rows.Count > 0)
                 {
