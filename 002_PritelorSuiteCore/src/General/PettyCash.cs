@@ -143,10 +143,10 @@ namespace Pritelor.Suite.Core.General
             {
                 LoadSqlTemplate();
                 DataHelper.ExecuteCommand("haveMoneyForProduct", wrhsValues);	
-                // Passes while the stored amount minus newVal is above -1, so a shortfall under
-                // one unit still counts as enough: stored 10.00, newVal 10.50 gives -0.50 and
+                // Passes while the stored amount minus newVal is zero or more, so an expense may
+                // use up exactly the remaining balance: stored 10.00, newVal 10.00 gives 0 and
                 // returns true.
-                if ((Convert.ToDecimal(DataHelper.DataTable.Rows[0].ItemArray[0].ToString())-newVal) > -1)   
+                if ((Convert.ToDecimal(DataHelper.DataTable.Rows[0].ItemArray[0].ToString())-newVal) >= 0)   
                     return true;
                 return false;
             }
