@@ -49,8 +49,8 @@ namespace Pritelor.Suite.Core.General
 				if(	(startTime > StartLunchHour && startTime < EndLunchHour ) ||
 					(endTime > StartLunchHour && endTime < EndLunchHour ) )
 					return false;
-				// This rejects a slot that starts before lunch and ends after it.
-				if(	startTime < StartLunchHour && endTime > EndLunchHour)
+				// This rejects a slot that covers the whole lunch break.
+				if(	startTime <= StartLunchHour && endTime >= EndLunchHour)
 					return false;
 			}
 			return true;
