@@ -301,6 +301,8 @@ namespace Pritelor.Suite.Core.General
             // Starts as true but every path below assigns it before it is read, so the initial
             // value has no effect on the outcome.
             bool resultado = true;
+            // The status an existing serial had, put back if a later step fails.
+            Hashtable previous = new Hashtable();
             
             LoadSqlTemplate();
             try
@@ -310,6 +312,11 @@ namespace Pritelor.Suite.Core.General
                 // needs.
                 if (serialExist)
                 {
+                    if (DataHelper.Query("SELECT serialnum_status_id FROM serial_numbers WHERE serial_id = @serial_id@", values) && DataHelper.Next())
+                    {
+                        previous.Add("@serial_id@", values.GetValue("@serial_id@"), "True");
+                        previous.Add("@serialnum_status_id@", DataHelper.FieldValue("serialnum_status_id"), "False");
+                    }
                     resultado = DataHelper.ExecuteCommand("changeSerialStatus", values);
                 }
                 else
@@ -348,20 +355,34 @@ namespace Pritelor.Suite.Core.General
                         }
                         else
                         {
-                            // Undo runs in reverse order: stock is recovered first, then the
-                            // serial is dropped. Their results are ignored, so a failed undo still
-                            // returns false with no further signal.
+                            // Undo runs in reverse order: stock is recovered first, then a newly
+                            // inserted serial is dropped, or an existing one gets its status back.
+                            // Their results are ignored, so a failed undo still returns false with
+                            // no further signal.
                             RecoverStockForSerial(values);
-                            DropSerial(values);
+                            if (serialExist)
+                            {
+                                ChangeSerialStatus(previous);
+                            }
+                            else
+                            {
+                                DropSerial(values);
+                            }
                             return false;
                         }
                     }
                     else
                     {
                         // Only the serial registration is undone here, since stock was never
-                        // discounted. For a serial that already existed, this drops it rather than
-                        // restoring its old status.
-                        DropSerial(values);
+                        // discounted. A serial that already existed is kept with its old status.
+                        if (serialExist)
+                        {
+                            ChangeSerialStatus(previous);
+                        }
+                        else
+                        {
+                            DropSerial(values);
+                        }
                         return false;
                     }
                 }
