@@ -194,6 +194,7 @@ namespace Pritelor.Suite.Core.General
 			projectName="";
 			salePaymentID=-1;
 			taxAmountBaseCurrency = 0;
+			bpartnerId = null;
 		}
 
 		public int CompanyID 
