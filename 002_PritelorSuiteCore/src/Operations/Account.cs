@@ -415,7 +415,7 @@ namespace Pritelor.Suite.Core.Operations
                             
                             // With DeepLevel 0 no further query runs: Parent stays a blank Account
                             // and Childs an empty list.
-                            Parent = GetParentOf(Convert.ToInt32(registro.ItemArray[7]),deepLevel);
+                            Parent = GetParentOf(Convert.ToInt32(registro.ItemArray[8]),deepLevel);
                             Childs = GetChildsOf(Id, deepLevel);
                             saveStatus = 2;
 
@@ -817,7 +817,7 @@ namespace Pritelor.Suite.Core.Operations
                                 errorMessage = account.ErrorMessage;
                             Type = account;
                             
-                            Parent = GetParentOf(Convert.ToInt32(registro.ItemArray[7]), deepLevel);
+                            Parent = GetParentOf(Convert.ToInt32(registro.ItemArray[8]), deepLevel);
                             Childs = GetChildsOf(Id, deepLevel);
                             saveStatus = 2;
 
@@ -963,7 +963,7 @@ namespace Pritelor.Suite.Core.Operations
                                 errorMessage = account.ErrorMessage;
                             Type = account;
 
-                            Parent = GetParentOf(Convert.ToInt32(registro.ItemArray[7]), deepLevel);
+                            Parent = GetParentOf(Convert.ToInt32(registro.ItemArray[9]), deepLevel);
                             Childs = GetChildsOf(Id, deepLevel);
                             saveStatus = 2;
 
@@ -1036,7 +1036,7 @@ namespace Pritelor.Suite.Core.Operations
                                 errorMessage = account.ErrorMessage;
                             Type = account;
 
-                            Parent = GetParentOf(Convert.ToInt32(registro.ItemArray[7]), deepLevel);
+                            Parent = GetParentOf(Convert.ToInt32(registro.ItemArray[9]), deepLevel);
                             Childs = GetChildsOf(Id, deepLevel);
                             saveStatus = 2;
 
@@ -1109,7 +1109,7 @@ namespace Pritelor.Suite.Core.Operations
                                 errorMessage = account.ErrorMessage;
                             Type = account;
 
-                            Parent = GetParentOf(Convert.ToInt32(registro.ItemArray[7]), deepLevel);
+                            Parent = GetParentOf(Convert.ToInt32(registro.ItemArray[9]), deepLevel);
                             Childs = GetChildsOf(Id, deepLevel);
                             saveStatus = 2;
 
@@ -1182,7 +1182,7 @@ namespace Pritelor.Suite.Core.Operations
                                 errorMessage = account.ErrorMessage;
                             Type = account;
 
-                            Parent = GetParentOf(Convert.ToInt32(registro.ItemArray[7]), deepLevel);
+                            Parent = GetParentOf(Convert.ToInt32(registro.ItemArray[9]), deepLevel);
                             Childs = GetChildsOf(Id, deepLevel);
                             saveStatus = 2;
 
