@@ -386,9 +386,9 @@ namespace Pritelor.Suite.Core.Operations
             {
                 DataHelper.ExecuteCommand("saveClosingHeaderNew", closingParams);
                 // When an exception message is recorded, the same template runs a second time with
-                // unchanged parameters.
+                // unchanged parameters; the header is saved only when one of them ran.
                 if (!DataHelper.exception.Message.Equals("No Exception")) DataHelper.ExecuteCommand("saveClosingHeaderNew", closingParams); 
-                return true;
+                return DataHelper.exception.Message.Equals("No Exception");
             }
             catch(Exception ex)
             {
