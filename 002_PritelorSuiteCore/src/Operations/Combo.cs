@@ -312,9 +312,9 @@ namespace Pritelor.Suite.Core.Operations
         {
           if(c.ElementID==elementID)
           {
-            // The add-on table may be shared with other lines, so clearing its rows also empties
-            // theirs.
-            c.DTAddingLines.Rows.Clear();
+            // The add-on table may be shared with other lines, so this line is given its own
+            // empty copy.
+            c.DTAddingLines=c.DTAddingLines.Clone();
             c.Clear();
             c.ElementID=Convert.ToInt32(dt.Rows[i]["element_id"]);
             c.ProductID=Convert.ToInt32(dt.Rows[i]["product_id"]);
@@ -334,7 +334,7 @@ namespace Pritelor.Suite.Core.Operations
 
               
             }
-            this.DataHelper.Query("select p.name,included_product_id as product_id,0 as extra_cost,p.code,1 as active, 1 as ord,1 as ingredient,p.remote_print from complex_products cp, products p where p.product_id=cp.included_product_id and base = '0' and cp.product_id="+c.ProductID+" UNION select x.name,a.product_id,extra_cost,x.code,'0' as active, 2 as ord, 0 as ingredient,x.remote_print from addings a inner join products x on a.product_id = x.product_id, products p, groups_products gp where p.product_id=gp.product_id and a.group_id=gp.group_id and a.deleted<>'1' and p.deleted<>'1' and p.product_id="+c.ProductID+" order by ord");
+            this.DataHelper.Query("select p.name,included_product_id as product_id,0 as extra_cost,p.code,1 as active, 1 as ord,1 as ingredient,p.remote_print from complex_products cp, products p where p.product_id=cp.included_product_id and base = '0' and cp.product_id="+c.ProductID+" UNION select x.name,a.product_id,extra_cost,x.code,'0' as active, 2 as ord, 0 as ingredient,x.remote_print from addings a inner join products x on a.product_id = x.product_id, products p, groups_products gp where p.product_id=gp.product_id and a.group_id=gp.group_id and a.deleted<>'1' and x.deleted<>'1' and p.product_id="+c.ProductID+" order by ord");
             this.dtAdding=this.DataHelper.DataTable;
 
             c.DTAddingLines=this.dtAdding;
