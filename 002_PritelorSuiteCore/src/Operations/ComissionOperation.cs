@@ -199,9 +199,10 @@ namespace Pritelor.Suite.Core.Operations
 			double result=0;
 			// pct is rounded to two places first, so a value such as 12.345 is matched as 12.35
 			// against the inclusive min_val/max_val bounds. The double goes into the SQL through
-			// the current culture's number format. If no range matches, or pct is empty, the
+			// the invariant culture's number format. If no range matches, or pct is empty, the
 			// result is 0.
-			DataHelper.Query("SELECT pct FROM rh_comission_range WHERE type_id = '"+comissionRangeId+"' AND min_val <= "+pct+" AND max_val >= "+pct);
+			string pctSql=pct.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			DataHelper.Query("SELECT pct FROM rh_comission_range WHERE type_id = '"+comissionRangeId+"' AND min_val <= "+pctSql+" AND max_val >= "+pctSql);
 			if(DataHelper.Next()){
 				if(DataHelper.FieldValue("pct").ToString() != "")
 					result=Convert.ToDouble(DataHelper.FieldValue("pct"));
