@@ -190,7 +190,9 @@ namespace Pritelor.Suite.Core.Operations
                     // This receives whatever parameter set was built last: only the company id
                     // when there are no accounts, otherwise the last account's parameters, which
                     // also include its company id.
-                    if (firstResult &= DataHelper.ExecuteCommand("DeleteCenters", fieldsValuesList))
+                    bool centersDeleted = DataHelper.ExecuteCommand("DeleteCenters", fieldsValuesList);
+                    firstResult &= centersDeleted;
+                    if (centersDeleted)
                     {
                         // Insert CostCenters related.
                         foreach (Object cc in this.CostCenters)
