@@ -206,7 +206,7 @@ namespace Pritelor.Suite.Core.Operations
                     }
                 }
 
-                if (searchTable.Rows.Count > 0)
+                if (control && searchTable.Rows.Count > 0)
                 {
                     foreach (DataRow dataRow in searchTable.Rows)
                     {
@@ -252,6 +252,7 @@ namespace Pritelor.Suite.Core.Operations
             {
                 e.ToString();
                 control = false;
+                try { this.DataHelper.Rollback(); } catch (Exception) { }
             }
 
             return control;
