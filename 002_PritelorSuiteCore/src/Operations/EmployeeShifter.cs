@@ -444,7 +444,7 @@ namespace Pritelor.Suite.Core.Operations
 
                 // The last row of dtTotalPayments is taken as the Total row; its column 4 holds
                 // the summed exchanged total.
-                parms.Add("@total_payment@", dtTotalPayments.Rows[dtTotalPayments.Rows.Count-1][4].ToString(), "False");
+                parms.Add("@total_payment@", dtTotalPayments.Rows.Count > 0 ? dtTotalPayments.Rows[dtTotalPayments.Rows.Count-1][4].ToString() : "0", "False");
                 parms.Add("@total_registered@","0", "False");
                 parms.Add("@total_qty@", dtTotals.Rows[0][2].ToString(), "False");
                 parms.Add("@total_line@", dtTotals.Rows[0][3].ToString(), "False");
