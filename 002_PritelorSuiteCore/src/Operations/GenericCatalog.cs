@@ -112,6 +112,7 @@ namespace Pritelor.Suite.Core.Operations
                         TempCatalog.id         = Convert.ToInt32(dataRow.ItemArray[0]);
                         TempCatalog.Name       = Convert.ToString(dataRow.ItemArray[1]);
                         TempCatalog.active     = Convert.ToBoolean(dataRow.ItemArray[2]);
+                        iPos = 3;
                         if (this.UseTypeColumn)
                         {
                             TempCatalog.Type = Convert.ToInt32(dataRow.ItemArray[iPos]);
@@ -166,6 +167,7 @@ namespace Pritelor.Suite.Core.Operations
                         TempCatalog.id         = Convert.ToInt32(dataRow.ItemArray[0]);
                         TempCatalog.Name       = Convert.ToString(dataRow.ItemArray[1]);
                         TempCatalog.active     = Convert.ToBoolean(dataRow.ItemArray[2]);
+                        iPos = 3;
                         if (this.UseTypeColumn)
                         {
                             TempCatalog.Type   = Convert.ToInt32(dataRow.ItemArray[iPos]);
@@ -525,7 +527,7 @@ namespace Pritelor.Suite.Core.Operations
 			{
 				bResult = (DataHelper.Update(strSql));
 				this.active = false;
-                if (DependChild != null) DependChild.ActivateAll(); 
+                if (DependChild != null) DependChild.DeactivateAll(); 
 			}
 			catch (Exception ex) 
 			{
