@@ -1413,14 +1413,14 @@ namespace Pritelor.Suite.Core.Operations
 			String returnValue = "0";
 			
 			// Incoming stock is ordered quantity minus (sale backorders minus POS backorders) plus
-			// in-transit quantity, for the warehouse and product. COALESCE turns an all-null sum
-			// into 0.
-			String query = "SELECT COALESCE((SUM(b.qty_ordered)-(SUM(c.qty_saled)-SUM(d.qty_saled)))+SUM(e.qty_delivered),0) AS qty ";
+			// in-transit quantity, for the warehouse and product. COALESCE turns each null sum
+			// into 0; the joined tables are summed per warehouse and product before joining.
+			String query = "SELECT COALESCE(SUM(b.qty_ordered),0)-(COALESCE(MAX(c.qty_saled),0)-COALESCE(MAX(d.qty_saled),0))+COALESCE(MAX(e.qty_delivered),0) AS qty ";
 				   query += "FROM pch_orders a ";
 				   query += "INNER JOIN pch_order_lines b ON (a.pch_order_id = b.pch_order_id) ";
-				   query += "LEFT JOIN sale_backorders c ON (a.wrhs_id = c.wrhs_id AND b.product_id = c.product_id) ";
-				   query += "LEFT JOIN pos_backorders d ON (a.wrhs_id = d.wrhs_id AND b.product_id = d.product_id) ";
-				   query += "LEFT JOIN transit_products e ON (a.wrhs_id = e.wrhs_to_id AND b.product_id = e.product_id) ";
+				   query += "LEFT JOIN (SELECT wrhs_id, product_id, SUM(qty_saled) AS qty_saled FROM sale_backorders GROUP BY wrhs_id, product_id) c ON (a.wrhs_id = c.wrhs_id AND b.product_id = c.product_id) ";
+				   query += "LEFT JOIN (SELECT wrhs_id, product_id, SUM(qty_saled) AS qty_saled FROM pos_backorders GROUP BY wrhs_id, product_id) d ON (a.wrhs_id = d.wrhs_id AND b.product_id = d.product_id) ";
+				   query += "LEFT JOIN (SELECT wrhs_to_id, product_id, SUM(qty_delivered) AS qty_delivered FROM transit_products GROUP BY wrhs_to_id, product_id) e ON (a.wrhs_id = e.wrhs_to_id AND b.product_id = e.product_id) ";
 				   query += "WHERE a.wrhs_id = '" + EscapeSql(warehouseId) + "' AND b.product_id = '" + EscapeSql(productId) + "'";
 				   // Only purchase orders in status 5, 10 or 11 count as incoming.
 				   query += "AND a.status IN (5,10,11) ";

@@ -62,6 +62,30 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
                     return db.Result();
                 }
             }
+
+            /// <summary>The minimum-stock alert an adjustment sends (CheckMinStock): 2 left of a minimum of 5, with an order of 10 pending.</summary>
+            public string[] MinimumStockAlert()
+            {
+                int product;
+                string[] facts;
+                using (global::Pritelor.Suite.Tests.Shell.ProgramRun.StartNotifier())
+                using (PurchasingData db = new PurchasingData())
+                {
+                    product = db.Product(5);
+                    db.Stock(1, product, 2, 5);
+                    db.Exec("INSERT INTO replenishes (product_id, wrhs_id, activated, deleted, level_min, level_max) VALUES (" + product + ", 1, 1, 0, 5, 20)");
+                    int order = db.Next("sq_pch_orders");
+                    db.Exec("INSERT INTO pch_orders (pch_order_id, wrhs_id, status) VALUES (" + order + ", 1, 5)");
+                    db.Exec("INSERT INTO pch_order_lines (pch_order_id, product_id, qty_ordered) VALUES (" + order + ", " + product + ", 10)");
+                    InventoryOperation inventory = new InventoryOperation();
+                    inventory.DataHelper = db.Helper;
+                    inventory.CheckMinStock("AD-" + product, "1", "1", product.ToString(), "1");
+                    db.Fact("ordered", db.Scalar("SELECT substring(max(body) from 'Pedidos: [0-9.]*') FROM notifications WHERE body LIKE 'AD-" + product + "%'"));
+                    facts = db.Result();
+                }
+                global::Pritelor.Suite.Tests.Shell.ProgramRun.Execute("DELETE FROM notifications WHERE body LIKE 'AD-" + product + "%'");
+                return facts;
+            }
         }
 
         [Fact]
@@ -74,6 +98,13 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
             Assert.Equal("0", f["pending_after"]);
             Assert.Equal("1:-2", f["report"]);
             Assert.Equal("0", f["other_report"]);
+        }
+
+        [Fact]
+        public void MinimumStockAlertCountsTheOrderedQuantity()
+        {
+            Facts f = new Facts(ProgramDomain.Create<Probe>().MinimumStockAlert());
+            Assert.Equal("Pedidos: 10", f["ordered"]);
         }
     }
 }
