@@ -635,6 +635,7 @@ namespace Pritelor.Suite.Core.Operations{
 				if(!(retValue = this.DataHelper.ExecuteCommand(commandValue,transactionCamps)))
 					errorMessage = "Ha ocurrido un error al intentar guardar el asiento : "+this.DataHelper.exception.Message;
 				else{
+					this.saveStatus = 2;
 					// A failed balance adjust makes Save return false even though the line is
 					// already stored, and the message comes from the account.
 					retValue &= this.Account.Adjust();
