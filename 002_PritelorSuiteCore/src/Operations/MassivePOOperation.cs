@@ -121,13 +121,16 @@ namespace Pritelor.Suite.Core.Operations
                 // The five commands share one transaction; the order matters because totals are
                 // computed from the prices and quantities written just before.
                 DataHelper.Begin();
-                // ExecuteCommand results are not checked here; only a thrown exception skips
-                // Commit and triggers the rollback below.
-                DataHelper.ExecuteCommand("UpdatePchOrderLinesQuantities", productInfo);
-                DataHelper.ExecuteCommand("UpdatePchOrderLinesPrices", productInfo);
-                DataHelper.ExecuteCommand("UpdatePchOrderLinesTotals", productInfo);
-                DataHelper.ExecuteCommand("UpdatePchOrdersTotals", productInfo);
-                DataHelper.ExecuteCommand("UpdateSupplierProductPrice", productInfo);
+                // A false ExecuteCommand result or a thrown exception skips Commit and rolls back.
+                if (!(DataHelper.ExecuteCommand("UpdatePchOrderLinesQuantities", productInfo)
+                    && DataHelper.ExecuteCommand("UpdatePchOrderLinesPrices", productInfo)
+                    && DataHelper.ExecuteCommand("UpdatePchOrderLinesTotals", productInfo)
+                    && DataHelper.ExecuteCommand("UpdatePchOrdersTotals", productInfo)
+                    && DataHelper.ExecuteCommand("UpdateSupplierProductPrice", productInfo)))
+                {
+                    DataHelper.Rollback();
+                    return false;
+                }
                 DataHelper.Commit();
 
 
@@ -154,10 +157,14 @@ namespace Pritelor.Suite.Core.Operations
                 LoadSqlTemplate();
 
                 DataHelper.Begin();
-                DataHelper.ExecuteCommand("UpdatePchOrderLinesPrices", productInfo);
-                DataHelper.ExecuteCommand("UpdatePchOrderLinesTotals", productInfo);
-                DataHelper.ExecuteCommand("UpdatePchOrdersTotals", productInfo);
-                DataHelper.ExecuteCommand("UpdateSupplierProductPrice", productInfo);
+                if (!(DataHelper.ExecuteCommand("UpdatePchOrderLinesPrices", productInfo)
+                    && DataHelper.ExecuteCommand("UpdatePchOrderLinesTotals", productInfo)
+                    && DataHelper.ExecuteCommand("UpdatePchOrdersTotals", productInfo)
+                    && DataHelper.ExecuteCommand("UpdateSupplierProductPrice", productInfo)))
+                {
+                    DataHelper.Rollback();
+                    return false;
+                }
                 DataHelper.Commit();
 
 
