@@ -573,6 +573,7 @@ namespace Pritelor.Suite.Core.Operations
                     // false result from the insert still fails the sale.
                     for (int i = 0; i < basket.AppliedPromotionsID.Count; i++)
                     {
+                        promotionParams.Clear();
                         promotionParams.Add(
                             "@promotion_id@",
                             ((object[])basket.AppliedPromotionsID[i])[0].ToString(),
