@@ -96,5 +96,24 @@ namespace Pritelor.Suite.Tests.Core
             pos.SetProduct(line, 0);
             Assert.Empty(pos.Basket);
         }
+
+        [Fact]
+        public void PointOfSaleDiscountedLineKeepsItsDiscountWhenItsQuantityChanges()
+        {
+            POS pos = new POS();
+            BasketLine line = Line(100, 2, 0.16);
+            line.ProductCode = "D1";
+            line.DiscountPercent = 0.1;
+            pos.Basket.Add(line);
+
+            Assert.True(pos.UpdateProduct("D1", 3));
+            Assert.Equal(270, line.SubCost, 2);
+            Assert.Equal(313.2, line.TotalCost, 2);
+
+            // Taking one unit off the line.
+            pos.RemoveProduct("D1", -1, 1);
+            Assert.Equal(180, line.SubCost, 2);
+            Assert.Equal(23.2, line.Discount, 2);
+        }
     }
 }

@@ -372,9 +372,10 @@ namespace Pritelor.Suite.Core.Operations
 				if (Combo.Type == 3) {
 					AddProduct(cline.ProductCode, basketLine.Quantity, currentPriceListID, hparam);
 				}
-				// count is not reset between combo lines. After the first line it holds a
-				// fraction, so later lines accumulate on top of that fraction.
+				// count is reset for each combo line, so every line counts only its own active
+				// additions.
 				if (Combo.Type == 4) {
+					count = 0;
 					foreach (AddingLine Additem in cline) 
 					{
 						if (!Additem.IsIngredient)
@@ -543,6 +544,8 @@ namespace Pritelor.Suite.Core.Operations
 
 				string comboValue = ValidateComboStock(productCode, quantityTemp);
 				errorTemp = comboValue.Split(',');
+				if (errorTemp.Length < 2)
+					errorTemp = new string[] { productCode, ValidateStock(productCode, quantityTemp).ToString() };
 				
 				//errorTemp[1].ToString() -> StockDisponible
 				//quantityTemp -> Cantidad Nueva
@@ -596,9 +599,9 @@ namespace Pritelor.Suite.Core.Operations
 			bool isPaq= false;
 			try
 			{
-				// Column 6 of the select list is a.remote_print. A product printed remotely is
+				// The remote_print column is read by name. A product printed remotely is
 				// never merged into an existing line.
-				if( DataHelper.DataTable.Rows[0].ItemArray.GetValue(6).ToString() == "1" )
+				if( DataHelper.DataTable.Rows[0]["remote_print"].ToString() == "1" )
 					isPaq= true;
 			}
 			catch (Exception)
@@ -1001,7 +1004,7 @@ namespace Pritelor.Suite.Core.Operations
 					item.Tax = Math.Round(item.SubCost * item.TaxPercent,2);
 					item.TotalCost = Math.Round(item.SubCost * (1 + item.TaxPercent),2);
 					this.Basket[i] = item;
-					if( item.Quantity==0 ) this.Basket.RemoveAt(i);
+					if( item.Quantity==0 ) { this.Basket.RemoveAt(i); i--; }
 				}
 			}	
 			return true;
@@ -1062,7 +1065,7 @@ namespace Pritelor.Suite.Core.Operations
 					item.TotalCost = Math.Round(item.SubCost * (1 + item.TaxPercent),2);
 					if( item.Quantity<0) item.Quantity=0;
 					this.Basket[i] = item;
-					if( item.Quantity==0 ) this.Basket.RemoveAt(i);
+					if( item.Quantity==0 ) { this.Basket.RemoveAt(i); i--; }
 				}
 			}
 			return true;
@@ -1086,6 +1089,7 @@ namespace Pritelor.Suite.Core.Operations
 				{
 					item.Quantity = quantity;
 					item.SubCost = item.UnitaryCost * item.Quantity;
+					CalculateLine(item);
 					item.Tax = Math.Round(item.SubCost * item.TaxPercent,2);
 					item.TotalCost = Math.Round(item.SubCost * (1 + item.TaxPercent),2);
 					this.Basket[i] = item;
@@ -1181,8 +1185,8 @@ namespace Pritelor.Suite.Core.Operations
 						}
 						else {
 							item.Quantity = item.Quantity - Math.Abs(quantity);
-							CalculateLine(item);
 							item.SubCost = item.UnitaryCost * item.Quantity;
+							CalculateLine(item);
 							item.Tax = Math.Round(item.SubCost * item.TaxPercent, 2);
 							item.TotalCost = Math.Round(item.SubCost * (1 + item.TaxPercent), 2);
 						}
@@ -1342,7 +1346,7 @@ namespace Pritelor.Suite.Core.Operations
 				((Hashtable)posParams).Clear();
 				if( DataHelper.DataTable.Rows.Count > 0 && DataHelper.DataTable.Rows.Count <= 2  )
 				{
-					for( int i=0; i < 2 ; i++ )
+					for( int i=0; i < DataHelper.DataTable.Rows.Count ; i++ )
 					{
 						System.Data.DataRow row=DataHelper.DataTable.Rows[i];
 						switch(i)

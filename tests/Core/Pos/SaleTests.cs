@@ -111,10 +111,10 @@ namespace Pritelor.Suite.Tests.Core.Pos
             Assert.StartsWith("True", facts["SaveOrder"]);
             // Two units of 100 net with 16% tax, paid with 250 and 18 of change.
             Assert.Equal("200.00/32.00/232.00/18.00", facts["order"]);
-            Assert.Equal("2/2", facts["lines"]);
+            Assert.Equal("1/2", facts["lines"]);
             Assert.Equal("250.00", facts["paid"]);
             Assert.Equal("True", facts["GetOrders"]);
-            Assert.Equal("True/2/232.00", facts["read"]);
+            Assert.Equal("True/1/232.00", facts["read"]);
             Assert.Equal("1/250", facts["readPayment"]);
         }
     }
