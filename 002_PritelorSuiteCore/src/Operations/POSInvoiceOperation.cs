@@ -210,17 +210,23 @@ namespace Pritelor.Suite.Core.Operations {
 
                     DataHelper.Query(query);
                     DataTable dtt = DataHelper.DataTable.Copy();
+                    double remaining = Convert.ToDouble(drdt["qty_invoiced"]);
                     foreach (DataRow drdtt in dtt.Rows) {
-                        // If the invoiced quantity covers the stock line, the row is deleted;
-                        // otherwise the quantity is reduced, prod_status_id is set to 9 and the
+                        if (remaining <= 0)
+                            break;
+                        // If the invoiced quantity still to take covers the stock line, the row is
+                        // deleted; otherwise the quantity is reduced, prod_status_id is set to 9 and the
                         // reservation is cleared. For example, 5 invoiced against 3 in stock
                         // deletes the row, while 2 against 3 leaves 1.
-                        if (Convert.ToDouble(drdt["qty_invoiced"]) >= Convert.ToDouble(drdtt["quantity"])) {
+                        double stockQty = Convert.ToDouble(drdtt["quantity"]);
+                        if (remaining >= stockQty) {
                             query = "DELETE FROM stock_lines WHERE stockln_id = '" + drdtt["stockln_id"] + "'";
                             DataHelper.Update(query);
+                            remaining -= stockQty;
                         } else {
-                            query = "UPDATE stock_lines SET quantity = quantity - '" + drdt["qty_invoiced"].ToString() + "', prod_status_id = '" + ((int)9).ToString() + "', so_id_separating = NULL WHERE stockln_id = '" + drdtt["stockln_id"] + "'";
+                            query = "UPDATE stock_lines SET quantity = quantity - '" + remaining.ToString() + "', prod_status_id = '" + ((int)9).ToString() + "', so_id_separating = NULL WHERE stockln_id = '" + drdtt["stockln_id"] + "'";
                             DataHelper.Update(query);
+                            remaining = 0;
                         }
                     }
                 }
