@@ -139,9 +139,10 @@ namespace Pritelor.Suite.Core.Operations
                             if (DataHelper.DataTable.Rows.Count > 1)
                             {
                                 CurrencyId = Convert.ToInt32(DataHelper.FieldValue("currency_id").ToString());
+                                TotalCost = 0;
                                 for (int i = 0; i < DataHelper.DataTable.Rows.Count; i++)
                                 {
-                                    TotalCost += Convert.ToDouble(DataHelper.FieldValue("cost").ToString());
+                                    TotalCost += Convert.ToDouble(DataHelper.DataTable.Rows[i]["cost"].ToString());
                                 }
                             }
                             else
