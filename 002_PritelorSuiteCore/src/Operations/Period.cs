@@ -133,7 +133,7 @@ namespace Pritelor.Suite.Core.Operations
                         }
                     }
                 }
-                catch (Exception ex) { this.errorMessage = "Ha ocurrido un error al intentar cargar un periodo o subperiodo con : " + ex.Message.ToString(); }
+                catch (Exception ex) { result = false; this.errorMessage = "Ha ocurrido un error al intentar cargar un periodo o subperiodo con : " + ex.Message.ToString(); }
             }
             return result;
         }
@@ -168,7 +168,7 @@ namespace Pritelor.Suite.Core.Operations
                         }
                     }
                 }
-                catch (Exception ex) { this.errorMessage = "Ha ocurrido un error al intentar cargar un periodo o subperiodo con : " + ex.Message.ToString(); }
+                catch (Exception ex) { result = false; this.errorMessage = "Ha ocurrido un error al intentar cargar un periodo o subperiodo con : " + ex.Message.ToString(); }
             }
             return result;
         }
@@ -204,7 +204,7 @@ namespace Pritelor.Suite.Core.Operations
                         }
                     }
                 }
-                catch (Exception ex) { this.errorMessage = "Ha ocurrido un error al intentar cargar un periodo o subperiodo con : " + ex.Message.ToString(); }
+                catch (Exception ex) { result = false; this.errorMessage = "Ha ocurrido un error al intentar cargar un periodo o subperiodo con : " + ex.Message.ToString(); }
             }
             return result;
         }
@@ -264,7 +264,7 @@ namespace Pritelor.Suite.Core.Operations
                     Pritelor.Next.Collections.Hashtable ht = new Hashtable();
                     ht.Add("@sub_period_id@", this.Id.ToString(), "False");
                     result = DataHelper.ExecuteCommand("OpenSubPeriod", ht);
-                    if (result) active = true;
+                    if (result) { active = true; closed = false; }
                 }
                 catch (Exception ex) { this.errorMessage = "Ha ocurrido un error al intentar abrir un subperiodo con : " + ex.Message.ToString(); }
             }
@@ -286,7 +286,7 @@ namespace Pritelor.Suite.Core.Operations
                     Pritelor.Next.Collections.Hashtable ht = new Hashtable();
                     ht.Add("@sub_period_id@", this.Id.ToString(), "False");
                     result = DataHelper.ExecuteCommand("CloseSubPeriod", ht);
-                    if (result) active = true;
+                    if (result) closed = true;
                 }
                 catch (Exception ex) { this.errorMessage = "Ha ocurrido un error al intentar cerrar un subperiodo con : " + ex.Message.ToString(); }
             }
@@ -363,6 +363,7 @@ namespace Pritelor.Suite.Core.Operations
                 ht.Add("@period_id@", this.Id.ToString(), "False");
                 if ((return_value = DataHelper.ExecuteCommand("GetSubPeriods", ht)))
                 {
+                    Subperiods.Clear();
                     foreach (System.Data.DataRow row in DataHelper.DataTable.Rows)
                     {
                         subperiod = new Period(DataHelper);
@@ -376,13 +377,13 @@ namespace Pritelor.Suite.Core.Operations
                         subperiod.FromDate = Convert.ToDateTime(row.ItemArray[3].ToString());
                         subperiod.ToDate = Convert.ToDateTime(row.ItemArray[4].ToString());
                         subperiod.saveStatus = 1;
-                        // Rows are appended without clearing the list first, so each extra call
-                        // adds the same subperiods again.
+                        // The list is cleared before the rows are read, so each call replaces
+                        // the subperiods rather than adding them again.
                         Subperiods.Add(subperiod);
                     }
                 }
             }
-            catch (Exception ex) { this.errorMessage = "Ha ocurrido un error al intentar cargar los subperiodos con : " + ex.Message.ToString(); }
+            catch (Exception ex) { return_value = false; this.errorMessage = "Ha ocurrido un error al intentar cargar los subperiodos con : " + ex.Message.ToString(); }
             return return_value;
         }
 
