@@ -861,7 +861,7 @@ namespace Pritelor.Suite.Core.Operations
                     {
                         this.id = Convert.ToInt32(drCurrent.ItemArray[0]);
                         if (drCurrent.ItemArray[1].ToString().Length > 1)
-                            this.CancelationOf.Load(drCurrent.ItemArray[7].ToString());
+                            this.CancelationOf.Load(drCurrent.ItemArray[1].ToString());
                         this.Date = Convert.ToDateTime(drCurrent.ItemArray[2]);
                         this.Description = Convert.ToString(drCurrent.ItemArray[3]);
                         this.LocalCode = Convert.ToString(drCurrent.ItemArray[7]);
@@ -1108,7 +1108,7 @@ namespace Pritelor.Suite.Core.Operations
                     hsParams.Add("@total_credit@", this.TotalOut.ToString(), "False");
                     hsParams.Add("@updated@", this.Updated.ToString("yyyy/MM/dd HH:mm:ss"), "True");
                     hsParams.Add("@parent_journal_id@", "0", "False");
-                    hsParams.Add("@document_id@", this.DocumentId, "False");
+                    hsParams.Add("@document_id@", this.DocumentId, "True");
                     hsParams.Add("@document_description@", this.DocumentDescription.ToString(), "True");
                     hsParams.Add("@document_date@", this.DocumentDate.ToString("yyyy/MM/dd HH:mm:ss"), "True");
                     hsParams.Add("@screen_name@", this.DocumentScreen.ToString(), "True");
@@ -1179,7 +1179,7 @@ namespace Pritelor.Suite.Core.Operations
                             Policy jacket = new Policy(this.EventPlaceId, this.DataHelper, this.companyId);
                             jacket.Id = Convert.ToInt32(drCurrent.ItemArray[0]);
                             if (drCurrent.ItemArray[1].ToString().Length > 0)
-                                jacket.CancelationOf.Load(drCurrent.ItemArray[7].ToString());
+                                jacket.CancelationOf.Load(drCurrent.ItemArray[1].ToString());
                             jacket.Date = Convert.ToDateTime(drCurrent.ItemArray[2]);
                             jacket.Description = Convert.ToString(drCurrent.ItemArray[3]);
                             jacket.LocalCode = Convert.ToString(drCurrent.ItemArray[7]);
@@ -1245,7 +1245,7 @@ namespace Pritelor.Suite.Core.Operations
                             Policy jacket = new Policy(this.EventPlaceId, this.DataHelper, this.companyId);
                             jacket.Id = Convert.ToInt32(drCurrent.ItemArray[0]);
                             if (drCurrent.ItemArray[1].ToString().Length > 0)
-                                jacket.CancelationOf.Load(drCurrent.ItemArray[7].ToString());
+                                jacket.CancelationOf.Load(drCurrent.ItemArray[1].ToString());
                             jacket.Date = Convert.ToDateTime(drCurrent.ItemArray[2]);
                             jacket.Description = Convert.ToString(drCurrent.ItemArray[3]);
                             jacket.LocalCode = Convert.ToString(drCurrent.ItemArray[7]);
