@@ -322,7 +322,7 @@ namespace Pritelor.Suite.Core.Operations
             }
             catch (System.Exception sex)
             {
-                sex.ToString();
+                DataHelper.exception = sex;
                 return new decimal(0);
             }
         }
