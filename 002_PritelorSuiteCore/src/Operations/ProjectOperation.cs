@@ -937,8 +937,11 @@ namespace Pritelor.Suite.Core.Operations
             query += "INNER JOIN project_process_mails_detail c ON (b.usr_id = c.user_id) ";
             query += "INNER JOIN project_process_mails d ON (c.project_process_mails_id = d.project_process_mails_id) ";
             query += "WHERE d.project_process_type_id = '" + EscapeSql(projectProcessType) + "'";
+            query += " AND d.store_id = @store_id@ ";
             query += "ORDER BY d.project_process_mails_id ";
-            DataHelper.Query(query);
+            Hashtable storeParams = new Hashtable();
+            storeParams.Add("@store_id@", projectStoreId, "True");
+            DataHelper.Query(query, storeParams);
             while (DataHelper.Next())
             {
                 if (mailsTo != "")
