@@ -389,23 +389,28 @@ namespace Pritelor.Suite.Core.Operations
 					
 					DataHelper.Query(query);
 					DataTable stock = DataHelper.DataTable.Copy();
+					double remaining = Convert.ToDouble(dr["qty_invoiced"]);
 					foreach(DataRow stk in stock.Rows)
 					{
+						if(remaining <= 0)
+							break;
 						// When the invoiced quantity covers the whole stock line it is marked
 						// deleted instead of going to zero or below.
-						if(Convert.ToDouble(dr["qty_invoiced"])>=Convert.ToDouble(stk["quantity"]))
+						if(remaining>=Convert.ToDouble(stk["quantity"]))
 						{
 							query = "UPDATE stock_lines SET deleted = '1' WHERE stockln_id = '"+EscapeSql(stk["stockln_id"].ToString())+"'";
 							DataHelper.Update(query);
+							remaining -= Convert.ToDouble(stk["quantity"]);
 						}
 						else
 						{
 							// Partial consumption subtracts the quantity and clears the
 							// reservation so the remainder is free again.
-							query = "UPDATE stock_lines SET quantity = quantity - '"+EscapeSql(dr["qty_invoiced"].ToString())+"', ";
+							query = "UPDATE stock_lines SET quantity = quantity - '"+remaining.ToString(CultureInfo.InvariantCulture)+"', ";
 							query += "prod_status_id = '9', so_id_separating = NULL ";
 							query += "WHERE stockln_id = '"+EscapeSql(stk["stockln_id"].ToString())+"'";
 							DataHelper.Update(query);
+							remaining = 0;
 						}
 					}
 				}
@@ -739,7 +744,7 @@ namespace Pritelor.Suite.Core.Operations
 					allinvoicesids += ",'"+EscapeSql(invoicesIds[c].ToString())+"'";
 				}
 			}
-			query = "SELECT COUNT(total_lines) AS total_lines,SUM(total_qty_saled) AS total_qty_saled,";
+			query = "SELECT SUM(total_lines) AS total_lines,SUM(total_qty_saled) AS total_qty_saled,";
 			query += "SUM(total_qty_invoiced) AS total_qty_invoiced,SUM(discount_amt) AS discount_amt,";
 			query += "SUM(tax_amt) AS tax_amt,SUM(subtotal) AS subtotal,SUM(grand_total) AS grand_total ";
 			query += "FROM sale_invoices WHERE sale_invoice_id IN ("+allinvoicesids+")";
@@ -881,12 +886,19 @@ namespace Pritelor.Suite.Core.Operations
 						charToEnd -= (serial.Length+1);
 						added = true;
 					}
-					else if((serial.Length+1) > charToEnd)
+					else if((serial.Length+1) > charToEnd && charToEnd < serialCols)
 					{
 						serialText += "\n";
 						charToEnd = serialCols;
 						c -= 1;
 						linesUsed += 1;
+					}
+					else
+					{
+						serialText += serial + ",\n";
+						charToEnd = serialCols;
+						linesUsed += 1;
+						added = true;
 					}
 					if(added)
 					{
