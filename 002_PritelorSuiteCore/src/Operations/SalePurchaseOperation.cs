@@ -244,14 +244,15 @@ namespace Pritelor.Suite.Core.Operations
                 {
                     //Agrega los totales de ventas y compras del año
                     string thisYear = (DataHelper.QueryScalar("SELECT to_char(current_date, 'yyyy');")).ToString();
-                    // This is the previous month, for example "05" gives 4 and "/04". In January
+                    // This is the previous month, for example "05" gives 4 and "/04", except in
+                    // December, where it is the current month "/12". In January
                     // it gives "/00", so the range matches no month.
-                    int lastMonthint = Convert.ToInt32(lastMonth)-1;
+                    int lastMonthint = lastMonth == "12" ? 12 : Convert.ToInt32(lastMonth)-1;
                     string lastMonthStr = Convert.ToString(lastMonthint);
                     if (lastMonthint < 10) { lastMonthStr = "/0"+lastMonthStr; } else { lastMonthStr = "/" + lastMonthStr; }
                     
                     // This sums cash and credit sales from January up to last month of this year,
-                    // leaving out the current month.
+                    // leaving out the current month except in December.
                     string qty = ((DataHelper.QueryScalar("SELECT SUM (qty_sale_cash + qty_sale_credit) FROM monthly_sales_purchases WHERE product_id = '" + productId.ToString().Replace("'", "''") + "' AND year_month >= '" + thisYear.ToString() + "/01' AND year_month <= '" + thisYear.ToString() + lastMonthStr + "'")).ToString());
                     searchParams.Add("@accum_year_sales@", qty.ToString(), "True");
                     UpdateYearSale(searchParams);
