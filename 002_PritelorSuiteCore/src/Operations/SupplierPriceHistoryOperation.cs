@@ -45,12 +45,12 @@ namespace Pritelor.Suite.Core.Operations {
             "from supplier_product_price_history where supplier_id = " + supplierID + " and product_id = " + productID + " " +
             "order by date_changed desc) as product_changes limit(1)";
 
-            return DataHelper.QueryScalar(sql).ToString();
+            return Convert.ToString(DataHelper.QueryScalar(sql));
         }
 
         /// <summary>
-        /// Reads accum_difference from the newest row only. lastIncrement runs the same query and
-        /// returns the same value.
+        /// Reads accum_difference from the newest row only. lastIncrement reads price_difference
+        /// from the same row instead.
         /// </summary>
         public double totalChange(int supplierID, int productID) {
             string sql = "Select accum_difference from " +
@@ -80,8 +80,8 @@ namespace Pritelor.Suite.Core.Operations {
         }
 
         public double lastIncrement(int supplierID, int productID) {
-            string sql = "Select accum_difference from " +
-                "(Select accum_difference, date_changed " +
+            string sql = "Select price_difference from " +
+                "(Select price_difference, date_changed " +
                 "from supplier_product_price_history where supplier_id = " + supplierID + " and product_id = " + productID + " " +
                 "order by date_changed desc) as product_changes limit(1)";
 

@@ -149,7 +149,7 @@ namespace Pritelor.Suite.Tests.Core.Partners
                     }
                     Assert.Equal(121, history.lastPrice(supplierId, Convert.ToInt32(productId)));
                     Assert.Equal(100, history.firstPrice(supplierId, Convert.ToInt32(productId)));
-                    Assert.Equal((121 - 100) * 100 / 110.0, history.lastIncrement(supplierId, Convert.ToInt32(productId)), 6);
+                    Assert.Equal((121 - 110) * 100 / 110.0, history.lastIncrement(supplierId, Convert.ToInt32(productId)), 6);
 
                     Hashtable search = new Hashtable();
                     search.Add("@supplier_id@", supplierId.ToString(), "False");
