@@ -330,10 +330,10 @@ namespace Pritelor.Suite.Core.Operations
             parameters.Add("@usr_id@", usrID, "true");
             parameters.Add("@frm_nemonic@", frmName, "True");
             string permission;
-            // The default answer is a single 255 byte, which all later bit checks read as every
+            // The default answer is a single 0 byte, which all later bit checks read as no
             // bit set. It is also what comes back on error.
             byte[] arreglo = new byte[1];
-            arreglo[0] = 255;
+            arreglo[0] = 0;
             try
             {
                 permission = "";
@@ -354,7 +354,7 @@ namespace Pritelor.Suite.Core.Operations
             catch (Exception e)
             {
                 e.ToString();
-                return arreglo;
+                return new byte[1];
             }
         }
 
@@ -363,10 +363,10 @@ namespace Pritelor.Suite.Core.Operations
             byte[] arreglo = GetUserPermissionbyForm(usrID, frmName);
             for (int i = 0; i < arreglo.Length; i++)
             {
-                // The byte is written in binary without leading zeros and character 4 is checked,
-                // so the bit tested depends on the byte's length. For example, 255 gives
-                // "11111111" and passes, while 8 gives "1000" and is too short.
-                string aux = Convert.ToString(arreglo[i], 2);
+                // The byte is written in binary padded to eight digits and character 4 is checked,
+                // so the same bit is tested for every value. For example, 255 gives
+                // "11111111" and passes, and 8 gives "00001000" and passes too.
+                string aux = Convert.ToString(arreglo[i], 2).PadLeft(8, '0');
                 if (aux.Length > 4 && aux[4] == '1')
                     return true;
             }

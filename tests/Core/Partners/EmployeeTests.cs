@@ -97,10 +97,15 @@ namespace Pritelor.Suite.Tests.Core.Partners
                     users.DataHelper = db.Helper;
                     // A user of Administradores has all on the kardex's node (1611, 255); its own row of read
                     // and edit (33) takes the place of its group's, without export.
+                    // Without a row of its own or of a group, it has none.
+                    Assert.False(users.GetUserExportPermision(Convert.ToInt32(userId), "ProductkardexForm"));
                     db.Run("INSERT INTO user_groups (ugroup_id, usr_id) SELECT ugroup_id, " + userId + " FROM ugroups WHERE name = 'Administradores'");
                     Assert.True(users.GetUserExportPermision(Convert.ToInt32(userId), "ProductkardexForm"));
                     db.Run("INSERT INTO user_tree_nodes (acc_tree_node_id, usr_id, permissions) VALUES (1611, " + userId + ", '33')");
                     Assert.False(users.GetUserExportPermision(Convert.ToInt32(userId), "ProductkardexForm"));
+                    // Read and export (9).
+                    db.Run("UPDATE user_tree_nodes SET permissions = '9' WHERE acc_tree_node_id = 1611 AND usr_id = " + userId);
+                    Assert.True(users.GetUserExportPermision(Convert.ToInt32(userId), "ProductkardexForm"));
                 }
             });
         }
