@@ -102,7 +102,7 @@ namespace Pritelor.Suite.Core.Reports
         {
             Hashtable values = new Hashtable();
             String str = address;
-            String[] direction = str.Split(',');
+            String[] direction = (str + ",,,").Split(',');
 
             values.Add("@id@", id);
             values.Add("@nombre@", name);
