@@ -42,7 +42,10 @@ namespace Pritelor.Suite.Core.Reports
 
             // The currency table must be captured in dt before the per-currency query runs,
             // because each query replaces DataHelper.DataTable.
-            ReportOutOrdersCurrencyCodes(outParam);
+            if (!ReportOutOrdersCurrencyCodes(outParam))
+            {
+                throw new InvalidOperationException("The currency query for the output list failed.");
+            }
             dt = DataHelper.DataTable;
 
             for (int i = 0; i < dt.Rows.Count; i++)
@@ -54,8 +57,12 @@ namespace Pritelor.Suite.Core.Reports
                 {
                     outParam.Add("@currency_id@", dt.Rows[i]["currency_id"].ToString(), true);
                 }
-                ReportOutOrdersToPrint(outParam, showProducts);
+                bool linesLoaded = ReportOutOrdersToPrint(outParam, showProducts);
                 outParam.Remove("@currency_id@");
+                if (!linesLoaded)
+                {
+                    throw new InvalidOperationException("The order query for the output list failed.");
+                }
 
                 DataSet ds = new DataSet();
                 // The lines table must be read right after the query, because the per-row scalar
