@@ -317,17 +317,18 @@ namespace Pritelor.Suite.Core.Reports
             // The tag must be spelled exactly this way to match the file.
             System.Xml.XmlNodeList printVars = xmld.GetElementsByTagName("printigDetails");
 
-            for (int i = 0; i < printVars[0].ChildNodes.Count; i++)
+            for (int i = 0; printVars.Count > 0 && i < printVars[0].ChildNodes.Count; i++)
             {
+                if (printVars[0].ChildNodes[i].Attributes == null) continue;
                 try
                 {
                     // An entry without a "value" attribute is stored as int.MinValue, the same as
-                    // an unset position. A duplicate key throws again inside the catch.
-                    PrintingVariables.Add(printVars[0].ChildNodes[i].Attributes["key"].Value, printVars[0].ChildNodes[i].Attributes["value"].Value);
+                    // an unset position. A duplicate key keeps the last value.
+                    PrintingVariables[printVars[0].ChildNodes[i].Attributes["key"].Value] = printVars[0].ChildNodes[i].Attributes["value"].Value;
                 }
                 catch
                 {
-                    PrintingVariables.Add(printVars[0].ChildNodes[i].Attributes["key"].Value, (int)int.MinValue);
+                    PrintingVariables[printVars[0].ChildNodes[i].Attributes["key"].Value] = (int)int.MinValue;
                 }
             }
 
@@ -400,9 +401,11 @@ namespace Pritelor.Suite.Core.Reports
             totalLetterY = this.ConvertIntOrNullToIntOrIntMin(this.PrintingVariables["totalLetterY"]);
             printingDateX = this.ConvertIntOrNullToIntOrIntMin(this.PrintingVariables["printingDateX"]);
             printingDateY = this.ConvertIntOrNullToIntOrIntMin(this.PrintingVariables["printingDateY"]);
-            // An unset margin becomes int.MinValue, which is added to every coordinate drawn.
+            // An unset margin becomes 0.
             leftMargin = this.ConvertIntOrNullToIntOrIntMin(this.PrintingVariables["leftMargin"]);
+            if (leftMargin == int.MinValue) leftMargin = 0;
             topMargin = this.ConvertIntOrNullToIntOrIntMin(this.PrintingVariables["topMargin"]);
+            if (topMargin == int.MinValue) topMargin = 0;
             // A missing key converts to false, which replaces the default of true.
             showInvoiceDate = Convert.ToBoolean(this.PrintingVariables["showInvoiceDate"]);
             showInvoiceCode = Convert.ToBoolean(this.PrintingVariables["showInvoiceCode"]);
@@ -460,7 +463,7 @@ namespace Pritelor.Suite.Core.Reports
             {
                 // The field is overwritten with the offset of the current copy. The configured
                 // spacing is kept in prevPixelsBtwn, so the multiplication uses the original value
-                // in every copy.
+                // in every copy, and is put back after the last copy for the next page.
                 this.pixelsBtwnPrintingInvoices = i * prevPixelsBtwn;
 
                 //Insert the invoice Date
@@ -646,6 +649,7 @@ namespace Pritelor.Suite.Core.Reports
                     }
                 }
             }
+            this.pixelsBtwnPrintingInvoices = prevPixelsBtwn;
             //Check whether we want to print another invoice
             invIndex++;
             if (invIndex < invoiceIds.Count)
