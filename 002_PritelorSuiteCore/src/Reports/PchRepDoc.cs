@@ -141,9 +141,8 @@ namespace Pritelor.Suite.Core.Reports
 					{
 						Hashtable hash_po = new System.Collections.Hashtable();
 						hash_po.Add("@po_code@", this.DataHelper.FieldValue("code").ToString().Length > 0 ? this.DataHelper.FieldValue("code").ToString() : "&nbsp;");
-						// The cast throws on a null date_ordered, and the outer catch then
-						// rethrows the error.
-						hash_po.Add("@date_ordered@", ((DateTime)this.DataHelper.FieldValue("date_ordered")).ToString("dd/MMM/yyyy"));
+						// A null date_ordered prints as a non-breaking space.
+						hash_po.Add("@date_ordered@", this.DataHelper.FieldValue("date_ordered") is DateTime ? ((DateTime)this.DataHelper.FieldValue("date_ordered")).ToString("dd/MMM/yyyy") : "&nbsp;");
 						hash_po.Add("@created_by@", this.DataHelper.FieldValue("created_by").ToString().Length > 0 ? this.DataHelper.FieldValue("created_by").ToString() : "&nbsp;");
 						hash_po.Add("@project_name@", this.DataHelper.FieldValue("project_name") != System.DBNull.Value ? this.DataHelper.FieldValue("project_name").ToString() : "&nbsp");
 						hash_po.Add("@warehouse@", this.DataHelper.FieldValue("warehouse").ToString().Length > 0 ? this.DataHelper.FieldValue("warehouse").ToString() : "&nbsp;");
@@ -186,11 +185,11 @@ namespace Pritelor.Suite.Core.Reports
 							float t = Convert.ToSingle((tmp.Rows[i]["qty_ordered"]) is DBNull ? "0.0" : tmp.Rows[i]["qty_ordered"].ToString());
 							tmp.Rows[i]["qty_ordered"] = t;
 
-							t = Convert.ToSingle((tmp.Rows[i]["unit_price"]) is DBNull ? "0.0" : tmp.Rows[i]["unit_price"].ToString());
-							tmp.Rows[i]["unit_price"] = t;
+							decimal m = (tmp.Rows[i]["unit_price"]) is DBNull ? 0m : Convert.ToDecimal(tmp.Rows[i]["unit_price"]);
+							tmp.Rows[i]["unit_price"] = m;
 
-							t = Convert.ToSingle((tmp.Rows[i]["total_price"]) is DBNull ? "0.0" : tmp.Rows[i]["total_price"].ToString());
-							tmp.Rows[i]["total_price"] = t;
+							m = (tmp.Rows[i]["total_price"]) is DBNull ? 0m : Convert.ToDecimal(tmp.Rows[i]["total_price"]);
+							tmp.Rows[i]["total_price"] = m;
 
 						}
             tmp.TableName = "pch_order_lines";
