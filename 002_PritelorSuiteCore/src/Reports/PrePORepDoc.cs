@@ -68,7 +68,7 @@ namespace Pritelor.Suite.Core.Reports
 				Data.Add("@prePO_warehouse_name@", this.DataHelper.FieldValue("prePO_warehouse_name").ToString());
 				Data.Add("@prePO_status@", this.DataHelper.FieldValue("prePO_status").ToString());
 				Data.Add("@prePO_type@", this.DataHelper.FieldValue("prePO_type").ToString());
-				Data.Add("@prePO_supplier_id@", dataHelper.FieldValue("prePO_supplier_id").ToString());
+				Data.Add("@prePO_supplier_id@", this.DataHelper.DataTable.Columns.Contains("prePO_supplier_id") ? Convert.ToString(dataHelper.FieldValue("prePO_supplier_id")) : string.Empty);
 
 				LoadTemplate("PrePORepDocHeader.html", Data);
 				#endregion
