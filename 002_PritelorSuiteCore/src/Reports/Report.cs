@@ -84,9 +84,9 @@ namespace Pritelor.Suite.Core.Reports
 					z3 = z4.Substring(z4.IndexOf("/>")+2);
 					z1 = z2 + z5 + z3;
 				}
-				// The loop repeats only while both kinds of tag were found in the same pass; a
-				// template with two table tags and no tdata tag expands just the first one.
-				again = a > -1 && b > -1;
+				// The loop repeats while either kind of tag was found in the same pass, so
+				// every tag of both kinds is expanded.
+				again = a > -1 || b > -1;
 			} while(again);
 			// Appends to any output already built, so templates loaded in sequence make one
 			// document in call order.
@@ -138,9 +138,9 @@ namespace Pritelor.Suite.Core.Reports
 					z3 = z4.Substring(z4.IndexOf("/>")+2);
 					reportHtml = z2 + z5 + z3;
 				}
-				// Same rule as the two-argument overload: another pass happens only when both tag
-				// kinds were seen.
-				again = a > -1 && b > -1;
+				// Same rule as the two-argument overload: another pass happens when either tag
+				// kind was seen.
+				again = a > -1 || b > -1;
 			} while(again);
 			// Almacenamos el reporte
 			strOutput += reportHtml;
