@@ -32,7 +32,10 @@ namespace Pritelor.Suite.Core.Reports
                 prmtReportHeader.Add("@sale_order_id@", SOIds[intnDocs].ToString(), "True");
 
                 //Load the header report.
-                SearchSORepHeader(prmtReportHeader);
+                if (!SearchSORepHeader(prmtReportHeader))
+                {
+                    throw new InvalidOperationException("The header of sale order " + SOIds[intnDocs].ToString() + " could not be loaded.");
+                }
                 // Only the first header row is used; the result of Next is not checked.
                 DataHelper.Next();
 
@@ -65,7 +68,10 @@ namespace Pritelor.Suite.Core.Reports
                 LoadTemplate("SaleOrderSeekingHeader.html", prms);
 
                 //Load the report's Body
-                SearchSORepLines(prmtReportHeader);
+                if (!SearchSORepLines(prmtReportHeader))
+                {
+                    throw new InvalidOperationException("The lines of sale order " + SOIds[intnDocs].ToString() + " could not be loaded.");
+                }
 
                 DataSet ds = new DataSet();
                 DataTable dt = DataHelper.DataTable;
