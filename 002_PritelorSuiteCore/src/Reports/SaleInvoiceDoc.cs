@@ -102,10 +102,11 @@ namespace Pritelor.Suite.Core.Reports
 				printValues.Clear();
 				String strTransportPayment="" ;
 				
-				// When a transport payment value is present, the text placed in the document is
-				// strTransportPayment, which is empty; only the empty case gets "&nbsp".
+				// When a transport payment value is present, that value is placed in the document;
+				// only the empty case gets "&nbsp".
 				if (DataHelper.FieldValue("transport_payment").ToString()!="")
 				{
+					strTransportPayment = DataHelper.FieldValue("transport_payment").ToString();
 					printValues.Add("@transport_payment@", strTransportPayment.ToString());
 				}
 				if (DataHelper.FieldValue("transport_payment").ToString()=="")
