@@ -33,9 +33,10 @@ namespace Pritelor.Suite.Core.Reports
             LoadTemplate("CreditRepHeader.html", prmtDefaultValue);
 
            
-            // The result is not checked; on failure the body is built from whatever table
-            // DataHelper still holds.
-            SearchInvoicesReport(prms);
+            // On failure the report stops, so no body is built from whatever table DataHelper
+            // still holds.
+            if (!SearchInvoicesReport(prms))
+                throw new InvalidOperationException("The invoice query for the credit invoice report failed.");
             DataSet dataSet = new DataSet();
             // This table is taken before the totals query runs, which replaces DataHelper's
             // current table.
