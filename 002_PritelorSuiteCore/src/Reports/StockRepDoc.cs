@@ -48,7 +48,10 @@ namespace Pritelor.Suite.Core.Reports
             LoadTemplate("StockRepDocHeader.html", repParams);
             
             // Primero se llaman a los códigos de monedas a imprimir. Cada moneda será impresa en un grupo, con sus totales al final del mismo
-            SearchStockCurrencyCodes(stockParam);
+            if (!SearchStockCurrencyCodes(stockParam))
+            {
+                throw new InvalidOperationException("The currency query for the stock report failed.");
+            }
             // DataHelper.DataTable holds the result of the last command, so the currency list must
             // be captured here before SearchStockToPrint replaces it.
             DataTable dtCurrencyCodes = DataHelper.DataTable;
@@ -62,10 +65,14 @@ namespace Pritelor.Suite.Core.Reports
                     // makes later passes use each row's currency.
                     stockParam.Add("@currency_id@", dtCurrencyCodes.Rows[c]["currency_id"].ToString(), "True");
                 }
-                SearchStockToPrint(stockParam);
+                bool linesLoaded = SearchStockToPrint(stockParam);
                 // Removing the key makes the Contains check false on the next pass, so the next
                 // currency can be added.
                 stockParam.Remove("@currency_id@");
+                if (!linesLoaded)
+                {
+                    throw new InvalidOperationException("The stock query for the stock report failed.");
+                }
 
                 // Ahora se crea un DataSet para el informe por moneda específico
                 DataSet ds = new DataSet();
@@ -73,9 +80,9 @@ namespace Pritelor.Suite.Core.Reports
                 // in place with display text below.
                 DataTable dtPreview = DataHelper.DataTable;
                 // The totals sum every row, including repeated rows that are later shown as "-".
-                float fTotalQty = 0;
-                float fTotalCost = 0;
-                float val;
+                decimal fTotalQty = 0;
+                decimal fTotalCost = 0;
+                decimal val;
                 // The code is kept here for this group's footer.
                 string prevCurrencyCode = dtCurrencyCodes.Rows[c]["currency_code"].ToString();
                 // The grouping key is reset for each currency, so a row is never hidden as a
@@ -92,10 +99,10 @@ namespace Pritelor.Suite.Core.Reports
                     dtPreview.Rows[p]["line_order"] = (p + 1).ToString();
 
                     // Sumatorias
-                    fTotalQty = fTotalQty + Convert.ToSingle(dtPreview.Rows[p]["quantity"].ToString());
+                    fTotalQty = fTotalQty + Convert.ToDecimal(dtPreview.Rows[p]["quantity"].ToString());
                     // The sums must read the raw numbers before the same cells are replaced by
                     // formatted text or "-".
-                    fTotalCost = fTotalCost + Convert.ToSingle(dtPreview.Rows[p]["extended_cost"].ToString());
+                    fTotalCost = fTotalCost + Convert.ToDecimal(dtPreview.Rows[p]["extended_cost"].ToString());
 
                     // Este es el campo que determina lo que se agrupa.
                     if ((dtPreview.Rows[p]["condition"].ToString() == cond) && (dtPreview.Rows[p]["loctn_code"].ToString() == locn) && (dtPreview.Rows[p]["product_status"].ToString() == status) && (dtPreview.Rows[p]["product_code"].ToString() == code) && (dtPreview.Rows[p]["quantity"].ToString() == quantity) && (dtPreview.Rows[p]["unitary_cost"].ToString() == unitCost))
@@ -126,14 +133,14 @@ namespace Pritelor.Suite.Core.Reports
                         unitCost = dtPreview.Rows[p]["unitary_cost"].ToString();
 
                         // Solo cuando la linea no alberga repetición se hace lo siguiente
-                        val = Convert.ToSingle(dtPreview.Rows[p]["quantity"].ToString());
+                        val = Convert.ToDecimal(dtPreview.Rows[p]["quantity"].ToString());
                         // With only optional "#" digits, 1234.5 prints as "1,234.5" and 0 prints
                         // as an empty string.
                         dtPreview.Rows[p]["quantity"] = val.ToString("###,###,###,###.##");
-                        val = Convert.ToSingle(dtPreview.Rows[p]["unitary_cost"].ToString());
+                        val = Convert.ToDecimal(dtPreview.Rows[p]["unitary_cost"].ToString());
                         // For example, 1234.5 prints as "$1,234.50" and 0.5 prints as "$.50".
                         dtPreview.Rows[p]["unitary_cost"] = val.ToString("$###,###,###,###.00");
-                        val = Convert.ToSingle(dtPreview.Rows[p]["extended_cost"].ToString());
+                        val = Convert.ToDecimal(dtPreview.Rows[p]["extended_cost"].ToString());
                         dtPreview.Rows[p]["extended_cost"] = val.ToString("$###,###,###,###.00");
                     }
                 }

@@ -109,5 +109,26 @@ namespace Pritelor.Suite.Tests.Core.Reports
             Assert.Contains("10", totals);
             Assert.Contains("$28.00", totals);
         }
+
+        [Fact]
+        public void StockDocumentPrintsCostsOfHundredsOfThousandsToTheCent()
+        {
+            string html = ReportProbe.Run(helper =>
+            {
+                Hashtable search = new Hashtable();
+                search.Add("@wrhs_id@", "1", "True");
+                search.Add("@product_id@", "990001", "False");
+                StockRepDoc report = new StockRepDoc();
+                report.DataHelper = helper;
+                report.PrintStockReport("Administrador", search);
+                return ReportProbe.Html("StockRepDoc.html");
+            },
+            "INSERT INTO products (product_id, code, name, deleted) VALUES (990001, 'REP-A', 'Tornillo', 0)",
+            "INSERT INTO stock_lines (stockln_id, wrhs_id, loctn_id, product_id, condition_id, prod_status_id, currency_id, quantity, unitary_cost, deleted) VALUES " +
+            "(990001, 1, 1, 990001, 0, 0, 1, 2, 61728.39, 0), (990002, 1, 1, 990001, 0, 0, 1, 1, 234567.89, 0)");
+
+            Assert.Contains("$123,456.78", ReportProbe.Between(html, "REP-A", "</table>"));
+            Assert.Contains("$358,024.67", ReportProbe.Between(html, "Cantidad total:", "</table>"));
+        }
     }
 }
