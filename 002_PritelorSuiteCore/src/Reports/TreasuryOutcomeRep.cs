@@ -43,15 +43,16 @@ namespace Pritelor.Suite.Core.Reports
 		private int 							checkCodeX = int.MinValue;
 		private int 							checkCodeY = int.MinValue;
 		/// <summary>
-		/// The margins are always overwritten by LoadXmlVariables, so these zeros only hold until
-		/// the constructor finishes.
+		/// The margins are overwritten by LoadXmlVariables, so these zeros only hold until the
+		/// constructor finishes, or when the file has no printigDetails element.
 		/// </summary>
 		private int 							leftMargin = 0;
 		private int 							topMargin = 0;
         private string                          checkDateStringFormat = "dd - MM - yyyy";
 		/// <summary>
 		/// This is the vertical gap between consecutive copies on the same page. PrintPage
-		/// overwrites the field with each copy's offset while it draws.
+		/// overwrites the field with each copy's offset while it draws and puts the gap back at
+		/// the end.
 		/// </summary>
 		private int								pixelsBtwnPrintingChecks = 0;
 		/// <summary>
@@ -190,21 +191,26 @@ namespace Pritelor.Suite.Core.Reports
 				MessageBox.Show(ex.StackTrace);
 			}
 			XmlNodeList		planos				= xmlDocument.GetElementsByTagName("printigDetails");
-			// Only the first printigDetails element is read. Each of its children must carry a key
-			// attribute.
+			// Without a printigDetails element every field stays unset and the margins stay 0.
+			if(planos.Count == 0)
+				return;
+			// Only the first printigDetails element is read. Each of its elements must carry a key
+			// attribute; comments are skipped.
 			for(int i=0; i<planos[0].ChildNodes.Count; i++)
 			{
+				if(planos[0].ChildNodes[i].Attributes == null)
+					continue;
 				try
 				{
 
 					// A child with no value attribute is stored as int.MinValue instead.
 					// Convert.ToInt32 returns that value unchanged, so the field ends up with the
-					// skip marker.
-					PrintingVariables.Add(planos[0].ChildNodes[i].Attributes["key"].Value, planos[0].ChildNodes[i].Attributes["value"].Value);
+					// skip marker. A duplicate key keeps the last value.
+					PrintingVariables[planos[0].ChildNodes[i].Attributes["key"].Value] = planos[0].ChildNodes[i].Attributes["value"].Value;
 				}
 				catch
 				{
-					PrintingVariables.Add(planos[0].ChildNodes[i].Attributes["key"].Value, int.MinValue);
+					PrintingVariables[planos[0].ChildNodes[i].Attributes["key"].Value] = int.MinValue;
 				}
 			}
 
@@ -311,6 +317,7 @@ namespace Pritelor.Suite.Core.Reports
 					ev.Graphics.DrawString(defaultText, printFont, sbrush , currentX, currentY, new StringFormat());
 				}
 			}
+			pixelsBtwnPrintingChecks = originalPixelsBtwnPrintingChecks;
 			sbrush.Dispose();
 		}
 
@@ -394,7 +401,7 @@ namespace Pritelor.Suite.Core.Reports
 					case 3: 
 						if(((uni+dec)==0) && (cen==1)) {main = "Millon ";}
 						else
-							if((cen>0)||(dec>0)||(uni>1)) {main = "Millones ";}
+							if((cen>0)||(dec>0)||(uni>0)) {main = "Millones ";}
 							else {main="";}
 						break;//siguiente 3 digitos
 					case 4:
