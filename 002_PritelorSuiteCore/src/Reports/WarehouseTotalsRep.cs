@@ -57,7 +57,7 @@ namespace Pritelor.Suite.Core.Reports
 			// body section.
 			for (int i = 0; i < dataTable.Rows.Count; i++)
 			{
-				if (!dataSource.Contains(dataTable.Rows[i]["currency_id"].ToString()))
+				if (dataTable.Rows[i].RowState != DataRowState.Deleted && !dataSource.Contains(dataTable.Rows[i]["currency_id"].ToString()))
 				{
 					dataSource.Add(dataTable.Rows[i]["currency_id"].ToString());
 				}
