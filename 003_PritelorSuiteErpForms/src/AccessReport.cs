@@ -268,7 +268,7 @@ namespace Pritelor.Suite.Erp.Forms
 							{
 								DataTableLines.Rows[iteratorMonth + rowLength][2] = "S"; ;
 								today += (Convert.ToDateTime(DataHelper.FieldValue("access_date")) - changeRow2);
-								allWeek += today;
+								allWeek += (Convert.ToDateTime(DataHelper.FieldValue("access_date")) - changeRow2);
 							}
 							// The time is shown in 12-hour form with AM/PM.
 							DataTableLines.Rows[iteratorMonth + rowLength][day] = Convert.ToDateTime(DataHelper.FieldValue("access_date")).ToString("hh:mm tt");
@@ -1206,11 +1206,12 @@ namespace Pritelor.Suite.Erp.Forms
 			// The maximum becomes the first Sunday after the minimum, stepping back at most 6 days
 			// from min + 7. A Monday minimum gives the next Sunday, 6 days later. A Wednesday
 			// minimum gives the Sunday 4 days later. A Sunday minimum gives the Sunday a week
-			// later.
+			// later. It ends at 23:59:59, so the whole Sunday is in the range.
 			this.dtpSchCreatedDateMax.Value = this.dtpSchCreatedDateMin.Value.AddDays(7);
 			for (int i = 0; i < 6; i++)
                 if (dtpSchCreatedDateMax.Value.DayOfWeek != DayOfWeek.Sunday) 
                     dtpSchCreatedDateMax.Value = dtpSchCreatedDateMax.Value.AddDays(-1);
+			dtpSchCreatedDateMax.Value = dtpSchCreatedDateMax.Value.Date.AddDays(1).AddSeconds(-1);
 		}
 	}
 }

@@ -167,6 +167,13 @@ namespace Pritelor.Suite.Tests.Screens.Admin
         }
 
         [Fact]
+        public void WeeklyAccessReportTotalsEachSpanOnceAndTakesTheWholeSunday()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().SundayAccess();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void FormIsEdited()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().FormEdited();
@@ -1089,6 +1096,40 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                     finally
                     {
                         db.Update("DELETE FROM employee_access WHERE access_date BETWEEN '2001-03-05' AND '2001-03-07'");
+                    }
+                });
+            }
+
+            /// <summary>
+            /// The week from Monday 5 March 2001, its end taken from its start: Juan Pérez (employee 5901) came in and left
+            /// twice on Sunday afternoon, 1 and 2 hours, which are that day's and that week's 3 hours.
+            /// </summary>
+            public string SundayAccess()
+            {
+                return Run(delegate
+                {
+                    try
+                    {
+                        Assert.True(db.Update("INSERT INTO employee_access (employee_access_id, employee_id, bpartner_id, access_date, type, activated) " +
+                            "SELECT nextval('sq_employee_access'), 5901, 5901, a.at::timestamp, a.type, 1 FROM (VALUES ('2001-03-11 13:00', 1), ('2001-03-11 14:00', 2), " +
+                            "('2001-03-11 15:00', 1), ('2001-03-11 17:00', 2)) AS a (at, type)"), db.exception.Message);
+                        Form screen = Open("AccessReport");
+                        DateTimePicker from = (DateTimePicker)Field(screen, "dtpSchCreatedDateMin");
+                        from.Checked = true;
+                        ((DateTimePicker)Field(screen, "dtpSchCreatedDateMax")).Checked = true;
+                        from.Value = new DateTime(2001, 3, 5);
+                        ((CheckBox)Field(screen, "chkDetail")).Checked = false;
+                        Call(screen, "buttonSearch_Click");
+                        DataTable week = Table(Field(screen, "dataGridResult"));
+                        DataRow[] rows = week.Select("Empleado = '5901'");
+                        Assert.Equal(4, rows.Length);
+                        DataRow total = week.Rows[week.Rows.IndexOf(rows[3]) + 1];
+                        Assert.Equal("T|03:00:00|03:00:00", total[2] + "|" + total[9] + "|" + total[10]);
+                        Done(screen);
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM employee_access WHERE access_date BETWEEN '2001-03-11' AND '2001-03-12'");
                     }
                 });
             }
