@@ -95,8 +95,8 @@ namespace Pritelor.Suite.Erp.Forms
                 {
                     // Dates are sent in 24-hour yyyy/MM/dd form, whatever 12-hour format the
                     // pickers display. BETWEEN includes both ends.
-                    sql = "select customer_accounts.name, count(charge_id) as quantity,sum(payment_amt) as total from customer_accounts, charges, order_lines where  charges.payment_type_id=" + payment_type + " and customer_accounts.customer_account_id=charges.customer_account_id and order_lines.order_id=charges.order_id and product_code='" +
-                        txtPrductCode.Text.Replace("'", "''") + "' and charges.created between '" + dteInitDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' AND '" + dteToDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' group by customer_accounts.name";
+                    sql = "select customer_accounts.name, count(charge_id) as quantity,sum(payment_amt) as total from customer_accounts, charges where  charges.payment_type_id=" + payment_type + " and customer_accounts.customer_account_id=charges.customer_account_id and exists (select 1 from order_lines where order_lines.order_id=charges.order_id and product_code='" +
+                        txtPrductCode.Text.Replace("'", "''") + "') and charges.created between '" + dteInitDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' AND '" + dteToDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' group by customer_accounts.name";
                 }
                 else
                 {
@@ -197,7 +197,7 @@ namespace Pritelor.Suite.Erp.Forms
                         type = "Creditec";
                     if (chkNom.Checked)
                     {
-                        sql = "select stores.name,charges.code,'" + type + "' as pay_type,c.name as nombre, count(charge_id) as quantity,sum(payment_amt) as total from stores, charges LEFT OUTER JOIN cards c ON c.code=charges.code where  charges.payment_type_id=" + payment_type + " and stores.store_id=charges.store_id and charges.created between '" + dteInitDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' AND '" + dteToDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' group by stores.name,charges.code,c.name";
+                        sql = "select stores.name,charges.code,'" + type + "' as pay_type,c.name as nombre, count(charge_id) as quantity,sum(payment_amt) as total from stores, charges LEFT OUTER JOIN cards c ON c.code=charges.code and c.payment_type_id=" + payment_type + " where  charges.payment_type_id=" + payment_type + " and stores.store_id=charges.store_id and charges.created between '" + dteInitDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' AND '" + dteToDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' group by stores.name,charges.code,c.name";
                     }
                     else
                     {
