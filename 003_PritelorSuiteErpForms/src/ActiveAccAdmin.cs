@@ -2998,7 +2998,7 @@ namespace Pritelor.Suite.Erp.Forms
 											// added.
 											FreeProduct = true;
 											applyDiscount = false;
-											applyDiscount = AddFreeProductToBasket(Convert.ToInt32(dataProdTable.Rows[p1]["product_id"]), Convert.ToInt32(dataProdTable.Rows[p1]["amount_free_product"]), Convert.ToDouble(dataProdTable.Rows[p1]["free_product_price_percent"]));
+											applyDiscount = AddFreeProductToBasket(Convert.ToInt32(dataProdTable.Rows[p1]["product_id"]), Convert.ToInt32(dataProdTable.Rows[p1]["amount_free_product"]), (dataProdTable.Rows[p1]["free_product_price_percent"] != System.DBNull.Value?Convert.ToDouble(dataProdTable.Rows[p1]["free_product_price_percent"]):0));
 											FreeProduct = false;
 										}
 											#endregion
@@ -3166,6 +3166,12 @@ namespace Pritelor.Suite.Erp.Forms
 
 			if (alProducts.Count > 0)
 			{
+				// With fewer units than the exchange takes, the basket is left as it is.
+				double units = 0;
+				foreach (BasketLine candidate in alProducts)
+					units += candidate.Quantity;
+				if (units < groupToChangeQty)
+					return false;
 				int minPricePos;
 				double minPrice;
 				// Each pass searches again, so a line drops out once it is removed and the next
