@@ -693,8 +693,8 @@ namespace Pritelor.Suite.Erp.Forms
                 // These are the defaults when the login dialog does not complete. OpenToReturn
                 // goes on only if "Result" has been changed to OK, and -1 marks that no
                 // authorizing user is known yet.
-                Variables.Add("Result", DialogResult.Cancel);
-                Variables.Add("auth_usr_id", -1);
+                Variables["Result"] = DialogResult.Cancel;
+                Variables["auth_usr_id"] = -1;
 
                 if (useValidationForm)//SI TIENE VALOR LA VARIABLE LLAMAR LA FORMA DE VALIDACION DE AUTORIZACION
                 {
