@@ -535,8 +535,8 @@ namespace Pritelor.Suite.Erp.Forms
 			}
 			else
 			{
-				DataView dtV = (DataView)this.dgdSearchResults.DataSource;
-				DataTable dt = dtV.Table;
+				DataView dtV = this.dgdSearchResults.DataSource as DataView;
+				DataTable dt = dtV != null ? dtV.Table : (DataTable)this.dgdSearchResults.DataSource;
 				// The row index is taken straight against the underlying table; sorting is
 				// switched off on the grid, so its row order follows the table.
 				DataRow newProductRow = dt.Rows[index];
