@@ -113,7 +113,7 @@ namespace Pritelor.Suite.Erp.Forms {
 
         private void btnDetPrint_Click(object sender, System.EventArgs e)
         {
-            PrintDocument(mskTxtDetCode.ToString());
+            PrintDocument(mskTxtDetCode.Text);
         }
 
         private void cmbSchWarehouseID_SelectedIndexChanged(object sender, System.EventArgs e)
