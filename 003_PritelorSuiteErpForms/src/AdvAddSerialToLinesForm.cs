@@ -461,7 +461,7 @@ namespace Pritelor.Suite.Erp.Forms {
 
 					concatenate = false;
 
-					if (serialId.Length + 1 == cols || serialId.Length + 1 == cols) {
+					if (serialId.Length + 1 == cols || (serialId.Length + 1 > cols && cols == this.InvoiceSerialCols)) {
 						serials = serials + serialId + ",\n";
 						cols = this.InvoiceSerialCols;
 						lines = lines + 1;
