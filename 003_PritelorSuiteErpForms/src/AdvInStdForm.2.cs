@@ -119,9 +119,10 @@ namespace Pritelor.Suite.Erp.Forms
 
 
                     for ( int i = 0; i < CurrencyOfDetail.Count; i++ ) {
+                        Single currencyStartCost = totalCost;
                         for ( int j = 0; j < DataTableTotalLines.Rows.Count; j++ ) {
                             if ( DataTableTotalLines.Rows[j].RowState == DataRowState.Deleted ) continue;
-                            if ( DataTableLines.Rows[j]["currency_id"].ToString() == CurrencyOfDetail[i].ToString() ) {
+                            if ( DataTableTotalLines.Rows[j]["currency_id"].ToString() == CurrencyOfDetail[i].ToString() ) {
                                 //Los totales de lineas, son controles para el usuario.
                                 totalQty += Convert.ToSingle( DataTableTotalLines.Rows[j]["total_qty_delivered"].ToString() );
                                 totalLines += Convert.ToSingle( DataTableTotalLines.Rows[j]["total_lines"].ToString() );
@@ -145,7 +146,7 @@ namespace Pritelor.Suite.Erp.Forms
                         totalBoxes = htGroupBoxes.Count;
 
                         //Convirtiendo totales base a divisa del movimiento.
-                        double amountCost = totalCost;
+                        double amountCost = totalCost - currencyStartCost;
                         
                         if ( ( dgdAdmnProductTotal.CurrentRowIndex != -1 ) ) {
                             string detailCurrency =  DataTableTotalLines.Rows[0]["currency_id"].ToString();
@@ -180,7 +181,9 @@ namespace Pritelor.Suite.Erp.Forms
                                     }
                                 }
                             }
-                        } catch( Exception error ) { error.ToString(); }
+                        } catch( Exception error ) {
+                            MessageBox.Show( "No se pudo actualizar o crear la Orden de Compra relacionada.\n" + error.Message, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning );
+                        }
                     }
 
 
@@ -327,14 +330,16 @@ namespace Pritelor.Suite.Erp.Forms
             int lineStatus = Convert.ToInt32( cmbAdmnStatus.SelectedValue.ToString() );
 
             int attendedCount = 0;
+            int lineCount = 0;
             foreach ( DataRow drLine in DataTableLines.Rows ) {
                 if ( drLine.RowState == DataRowState.Deleted ) continue;
+                lineCount++;
                 if ( drLine["attended"].ToString() == "Si" ) { attendedCount++; }
             }
 
             string statusName;
             if ( lineStatus == 2 ) {
-                if ( DataTableLines.Rows.Count != attendedCount ) {
+                if ( lineCount != attendedCount ) {
                     statusName ="";
                     DataHelper.Query( "SELECT name FROM inout_status WHERE inout_status_id = '" + lineStatus + "'" );
                     if ( DataHelper.Next() ) {
@@ -377,7 +382,7 @@ namespace Pritelor.Suite.Erp.Forms
 
             // Validando que el Documento Relacionado exista.
             if ( mskTxtAdmnIODocCode.Text != "" ) {
-                if ( mskTxtAdmnIODocCode.Text.Substring( 0, 3 ) == "PO-" ) {
+                if ( mskTxtAdmnIODocCode.Text.StartsWith( "PO-" ) ) {
                     // Valida que exista la orden de compra
                     if ( !invOp.ValidatePurchaseOrder( mskTxtAdmnIODocCode.Text ) ) {
                         MessageBox.Show( "La orden de compra que proporcionó como \ndocumento relacionado no existe ", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning );
@@ -385,21 +390,21 @@ namespace Pritelor.Suite.Erp.Forms
                         mskTxtAdmnIODocCode.Select( 0, mskTxtAdmnIODocCode.Text.Length );
                         return false;
                     }
-                } else if ( mskTxtAdmnIODocCode.Text.Substring( 0, 3 ) == "TR-" ) {
+                } else if ( mskTxtAdmnIODocCode.Text.StartsWith( "TR-" ) ) {
                     if ( !invOp.ValidateTransaction( mskTxtAdmnIODocCode.Text ) ) {
                         MessageBox.Show( "La Orden de Compra que proporcionó como documento relacionado no existe ", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning );
                         mskTxtAdmnIODocCode.Focus();
                         mskTxtAdmnIODocCode.Select( 0, mskTxtAdmnIODocCode.Text.Length );
                         return false;
                     }
-                } else if ( mskTxtAdmnIODocCode.Text.Substring( 0, 3 ) == "OO-" ) {
+                } else if ( mskTxtAdmnIODocCode.Text.StartsWith( "OO-" ) ) {
                     if ( !invOp.ValidateOut( mskTxtAdmnIODocCode.Text ) ) {
                         MessageBox.Show( "La Salida que proporcionó como documento relacionado no existe ", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning );
                         mskTxtAdmnIODocCode.Focus();
                         mskTxtAdmnIODocCode.Select( 0, mskTxtAdmnIODocCode.Text.Length );
                         return false;
                     }
-                } else if ( mskTxtAdmnIODocCode.Text.Substring( 0, 3 ) == "EX-" ) {
+                } else if ( mskTxtAdmnIODocCode.Text.StartsWith( "EX-" ) ) {
                     if ( !invOp.ValidateExtraction( mskTxtAdmnIODocCode.Text ) ) {
                         MessageBox.Show( "La Extracción que proporcionó como documento relacionado no existe ", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning );
                         mskTxtAdmnIODocCode.Focus();
