@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Pritelor.Suite.Forms;
@@ -91,13 +92,13 @@ namespace Pritelor.Suite.Erp.Forms
                             rdbAdmnLineAttended1.Checked = true;
                         }
 
-                        // The expiry date comes from inOutLine, not from the selected row. If
+                        // The expiry date comes from the selected row. If
                         // reading or assigning it throws, the picker is left unchecked, which
                         // later means no expiry date.
                         try
                         {
                             dtpAdmnExpirationDate.Checked = true;
-                            dtpAdmnExpirationDate.Value = inOutLine.ExpirationDate;
+                            dtpAdmnExpirationDate.Value = Convert.ToDateTime(DataTableLines.Rows[idx]["expiration_date"].ToString());
                         }
                         catch (Exception ex1)
                         {
@@ -170,6 +171,7 @@ namespace Pritelor.Suite.Erp.Forms
                             {
                                 //Le suma la cantidad que le asigno a la linea original dejandola como unica
                                 DataTableLines.Rows[l]["qty_delivered"] = (double)((double)Convert.ToDouble(DataTableLines.Rows[l]["qty_delivered"].ToString()) + Convert.ToDouble(mskTxtAdmnQtyDelivered.Text));
+                                DataTableLines.Rows[l]["extended_cost"] = Convert.ToDouble(DataTableLines.Rows[l]["unitary_cost"].ToString()) * Convert.ToDouble(DataTableLines.Rows[l]["qty_delivered"].ToString());
                                 
                                 //se elimina de la Pantalla la linea que se realizo o el intento de duplicar
                                 for (int line = 0; line < DataTableLines.Rows.Count; line++)
@@ -179,9 +181,10 @@ namespace Pritelor.Suite.Erp.Forms
                                         ResetAdmnLineFields();
                                         ShowAdmnLineFields(false);
                                         // The row being edited is deleted once its qty has been
-                                        // merged. The return skips the totals recalculation and
+                                        // merged. The return skips
                                         // the success message further down.
                                         DataTableLines.Rows[line].Delete();
+                                        CalculateTotalLines();
                                         linesChange = true;
                                         return;
                                     }
@@ -354,8 +357,11 @@ namespace Pritelor.Suite.Erp.Forms
                 mskTxtAdmnIODocCode.Text = mskTxtAdmnIODocCode.Text.ToUpper();
                 cmbAdmnProjectID.Enabled = true;
                 //Borra las posibles líneas que se hayan agregado con otra orden de compra
-                DataTableLines.Clear();
-                DataTableTotalLines.Clear();
+                if (!(pchOrderLoaded && pchOrderCode != mskTxtAdmnIODocCode.Text && mskTxtAdmnIODocCode.Text.Substring(0, 3) == "PO-"))
+                {
+                    DataTableLines.Clear();
+                    DataTableTotalLines.Clear();
+                }
 
                 //Checa si el código ingresado manualmente corresponde a un Orden de Compra
                 if (mskTxtAdmnIODocCode.Text.Substring(0, 3) == "PO-" || mskTxtAdmnIODocCode.Text.Substring(0, 3) == "TR-" || mskTxtAdmnIODocCode.Text.Substring(0, 3) == "OO-" || mskTxtAdmnIODocCode.Text.Substring(0, 3) == "EX-")
@@ -369,8 +375,8 @@ namespace Pritelor.Suite.Erp.Forms
                         if (tempObj != null)
                         {
                             // Loading a different order over one already loaded needs
-                            // confirmation. If the user declines, the old code is put back, but
-                            // the lines were already cleared above.
+                            // confirmation. If the user declines, the old code is put back and
+                            // its lines are kept.
                             if (pchOrderLoaded && pchOrderCode != mskTxtAdmnIODocCode.Text)
                             {
                                 if (MessageBox.Show("Si carga una nueva Orden de Compra \nperderá la Orden de compra que se encuentra cargada\n¿Desea continuar?", "Advertencia", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
@@ -471,8 +477,8 @@ namespace Pritelor.Suite.Erp.Forms
                                         {
                                             // The array is sized by the count of short lines. When
                                             // an entry already exists, the query below reads every
-                                            // line with qty_ordered > 0, and more rows than that
-                                            // count would overflow the array.
+                                            // line with qty_ordered > 0, and then the array is
+                                            // rebuilt from the rows read.
                                             int[] selectedLines = new int[lineCount];
 
                                             if (existIn)
@@ -483,11 +489,13 @@ namespace Pritelor.Suite.Erp.Forms
                                                 strQuery = strQuery + "ORDER BY line_index";
                                                 DataHelper.Query(strQuery);
                                                 int countMe = 0;
+                                                List<int> foundLines = new List<int>();
                                                 while (DataHelper.Next())
                                                 {
-                                                    selectedLines[countMe] = Convert.ToInt32(DataHelper.FieldValue("pch_order_line_id").ToString());
+                                                    foundLines.Add(Convert.ToInt32(DataHelper.FieldValue("pch_order_line_id").ToString()));
                                                     countMe++;
                                                 }
+                                                selectedLines = foundLines.ToArray();
                                             }
                                             else
                                             {
