@@ -392,6 +392,8 @@ namespace Pritelor.Suite.Erp.Forms
 					{
 						msg = "Hubo un error cargando el registro de la base de datos";
 						MessageBox.Show(msg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+						this.watching = false;
 					}
 				}
 				else
