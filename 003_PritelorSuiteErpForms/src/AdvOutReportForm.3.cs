@@ -57,12 +57,11 @@ namespace Pritelor.Suite.Erp.Forms {
 			float total_qty_ordered = 0.0f;
 			float total_qty_delivered = 0.0f;
 			float total_cost = 0.0f;
-            // Not reset per currency, so each currency row shows the running box count of all
-            // currencies processed so far, not its own.
+            // Reset per currency, so each currency row shows its own box count.
             int total_boxes = 0;
-            // Stays empty and is never reassigned here, so every non-empty box code on a matching
-            // line adds one box.
-            string boxCodeAux = "";
+            // Holds the box codes counted in the current currency, so lines sharing a box code add
+            // one box.
+            ArrayList boxCodes = new ArrayList();
 
             // Currency codes are collected once each, skipping deleted rows, whose values cannot
             // be read without an exception.
@@ -81,6 +80,8 @@ namespace Pritelor.Suite.Erp.Forms {
                 total_qty_ordered = 0.0f;
                 total_qty_delivered = 0.0f;
                 total_cost = 0.0f;
+                total_boxes = 0;
+                boxCodes.Clear();
                 for (int i = 0; i < DataTableDetLines.Rows.Count; i++) {
                     if (DataTableDetLines.Rows[i].RowState != DataRowState.Deleted && DataTableDetLines.Rows[i]["currency_code"].ToString() == monedasArray[k].ToString()) {
                         total_lines++;
@@ -91,8 +92,9 @@ namespace Pritelor.Suite.Erp.Forms {
                         // Cost uses the delivered quantity, not the ordered one: 3 delivered at
                         // 2.50 adds 7.50.
                         total_cost += (System.Convert.ToSingle(DataTableDetLines.Rows[i]["qty_delivered"].ToString()) * System.Convert.ToSingle(DataTableDetLines.Rows[i]["unitary_cost"].ToString()));
-                        if (DataTableDetLines.Rows[i].RowState != DataRowState.Deleted && !(DataTableDetLines.Rows[i]["box_code"] is DBNull) && DataTableDetLines.Rows[i]["box_code"].ToString() != "" && DataTableDetLines.Rows[i]["box_code"].ToString() != boxCodeAux) {
+                        if (DataTableDetLines.Rows[i].RowState != DataRowState.Deleted && !(DataTableDetLines.Rows[i]["box_code"] is DBNull) && DataTableDetLines.Rows[i]["box_code"].ToString() != "" && !boxCodes.Contains(DataTableDetLines.Rows[i]["box_code"].ToString())) {
                             total_boxes++;
+                            boxCodes.Add(DataTableDetLines.Rows[i]["box_code"].ToString());
                         }
                     }
                 }
