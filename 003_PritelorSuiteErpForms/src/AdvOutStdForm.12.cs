@@ -387,7 +387,7 @@ namespace Pritelor.Suite.Erp.Forms {
                 // SelectedValue is read before the data source is cleared, because setting
                 // DataSource to null drops the current selection; the saved value is re-applied
                 // after the reload.
-                string selectedSchLocation = this.cmbSchLocationID.SelectedValue.ToString();
+                string selectedSchLocation = System.Convert.ToString(this.cmbSchLocationID.SelectedValue);
                 // ** Vaciar 
                 this.cmbSchLocationID.DataSource = null;
                  // The list of locations is rebuilt each time this tab is shown so that it only
@@ -409,7 +409,7 @@ namespace Pritelor.Suite.Erp.Forms {
             if (this.tabControlAdmnOut.SelectedTab == this.tabPageAdmnProductDetail) {
                 // Same as the search tab: the current location is kept before clearing, because
                 // clearing the data source loses the selection.
-                string selectedAdmnLocation = this.cmbAdmnLocationID.SelectedValue.ToString();
+                string selectedAdmnLocation = System.Convert.ToString(this.cmbAdmnLocationID.SelectedValue);
                 // ** Vaciar
                 this.cmbAdmnLocationID.DataSource = null;
                  // The location list for the order line is limited to the source warehouse chosen
