@@ -167,7 +167,7 @@ namespace Pritelor.Suite.Erp.Forms
                     {
                         for (int i = 0; i < DataTableTotalLines.Rows.Count; i++)
                         {
-                            if (DataTableTotalLines.Rows[i].RowState != DataRowState.Deleted && DataTableLines.Rows[i]["currency_id"].ToString() == aCurr[o2].ToString())
+                            if (DataTableTotalLines.Rows[i].RowState != DataRowState.Deleted && DataTableTotalLines.Rows[i]["currency_id"].ToString() == aCurr[o2].ToString())
                             {
                                 totalQtyDelivered += Convert.ToSingle(DataTableTotalLines.Rows[i]["total_qty_delivered"].ToString());
                                 totalLines += Convert.ToSingle(DataTableTotalLines.Rows[i]["total_lines"].ToString());
@@ -185,7 +185,7 @@ namespace Pritelor.Suite.Erp.Forms
                     }
 
                     DataHelper.Update("UPDATE inouts SET total_cost = '" + totalCost + "', total_qty = '" + totalQtyDelivered + "', total_lines = '" + totalLines + "' WHERE inout_id = '" + outId + "'");
-                    dgdAdmnProductTotal.InsertCommand = "INSERT INTO inout_totals (inout_id,inout_total_id,currency_id,total_cost,total_qty,total_boxes,total_lines) VALUES('" + outId + "',NEXTVAL('sq_inout_totals'),@currency_id@," + totalCost + ",@total_qty_delivered@,@boxes_number@,@total_lines@)";
+                    dgdAdmnProductTotal.InsertCommand = "INSERT INTO inout_totals (inout_id,inout_total_id,currency_id,total_cost,total_qty,total_boxes,total_lines) VALUES('" + outId + "',NEXTVAL('sq_inout_totals'),@currency_id@,@total_cost@,@total_qty_delivered@,@boxes_number@,@total_lines@)";
                     dgdAdmnProductTotal.DataHelper = DataHelper;
                     dgdAdmnProductTotal.UpdateData();
 
