@@ -311,6 +311,7 @@ namespace Pritelor.Suite.Erp.Forms
                                 dataTableTemp = dataViewTemp.Table;
                                 for (int i = 0; i < dataTableTemp.Rows.Count; i++)
                                 {
+                                    if (dataTableTemp.Rows[i].RowState == System.Data.DataRowState.Deleted) continue;
                                     this.DataHelper.Query("select customer_id from products where product_id='" + SqlText(dataTableTemp.Rows[i]["product_id"]) + "'");
                                     // The customer comparison runs only when the data helper
                                     // reports "No Exception" for the product query.
