@@ -406,8 +406,12 @@ namespace Pritelor.Suite.Erp.Forms
 				{
 					strMessage = "Hubo un error cargando el registro de la base de datos";
 					MessageBox.Show(strMessage, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-					// Returning here on a failed first load leaves watching true and any removed
-					// edit or new tab out of the control.
+					// A failed first load clears watching and puts back any removed edit or new
+					// tab before returning.
+					watching = false;
+					detOutId = "";
+					if (editing) tabControlContent.Controls.Add(tabPageEditOut);
+					if (adding) tabControlContent.Controls.Add(tabPageNewOut);
 					return;
 				}
 				if (editing)
@@ -624,9 +628,8 @@ namespace Pritelor.Suite.Erp.Forms
 							totalQtyDelivered += Convert.ToDouble(DataTableDetLines.Rows[row]["qty_delivered"].ToString());
 							// Cost is summed per line as delivered quantity times unit cost, so
 							// ordered-but-undelivered quantity adds nothing; unit_cost goes
-							// through Convert.ToSingle, so the product carries single-precision
-							// rounding of the cost.
-							totalCost += Convert.ToDouble(DataTableDetLines.Rows[row]["qty_delivered"].ToString()) * Convert.ToSingle(DataTableDetLines.Rows[row]["unitary_cost"].ToString());
+							// through Convert.ToDouble like the quantity.
+							totalCost += Convert.ToDouble(DataTableDetLines.Rows[row]["qty_delivered"].ToString()) * Convert.ToDouble(DataTableDetLines.Rows[row]["unitary_cost"].ToString());
 							// The repeated Deleted check is already implied by the outer test; the
 							// real filter is box_code: null, empty or already-seen codes are
 							// skipped, so boxes count distinct codes per currency (codes A, A, B
