@@ -316,9 +316,9 @@ namespace Pritelor.Suite.Erp.Forms
 					if (long.TryParse(mskTxtAdmnProductID.Text, out productId))
 					{
 						DataHelper.Query("select customer_id from products where product_id=" + productId);
-						// The row is read only when the query reports "No Exception". If the
-						// product has no row, Rows[0] throws.
-						if (DataHelper.exception.Message == "No Exception")
+						// The row is read only when the query reports "No Exception" and returns
+						// a row. If the product has no row, this check is skipped.
+						if (DataHelper.exception.Message == "No Exception" && DataHelper.DataTable.Rows.Count > 0)
 							if (DataHelper.DataTable.Rows[0]["customer_id"].ToString() != cmbAdmnCustomer.SelectedValue.ToString())
 							{
 								MessageBox.Show("El producto seleccionado no esta asignado al cliente.",
