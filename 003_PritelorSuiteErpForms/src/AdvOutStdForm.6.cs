@@ -367,11 +367,19 @@ namespace Pritelor.Suite.Erp.Forms {
 		            if (MessageBox.Show(
 		                "Ya hay otra linea con los mismos datos que la que desea agregar. ¿Desea sumar los productos a la linea ya existente?",
 		                "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
-		                // The merge here adds qty_ordered, not qty_delivered, and does not recheck
-		                // stock or recompute extended_cost or totals.
+		                // The merge adds qty_delivered, rechecks the merged total against stock and
+		                // recomputes extended_cost; totals are recalculated after the delete below.
+		                if (Convert.ToDouble(DataTableLines.Rows[i]["qty_delivered"].ToString()) +
+		                    Convert.ToDouble(mskTxtAdmnQtyDelivered.Text) > Convert.ToSingle(qtyAvailable)) {
+		                    MessageBox.Show(
+		                        "La cantidad que se quiere sacar del Inventario no corresponde con la que hay disponible actualmente. Por favor verifique los datos de la mercancia que quiere sacar",
+		                        "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+		                    return;
+		                }
 		                DataTableLines.Rows[i]["qty_delivered"] =
 		                    Convert.ToDouble(DataTableLines.Rows[i]["qty_delivered"].ToString()) +
-		                    Convert.ToDouble(mskTxtAdmnQtyOrdered.Text);
+		                    Convert.ToDouble(mskTxtAdmnQtyDelivered.Text);
+		                DataTableLines.Rows[i]["extended_cost"] = Convert.ToDouble(DataTableLines.Rows[i]["qty_delivered"].ToString()) * Convert.ToDouble(DataTableLines.Rows[i]["unitary_cost"].ToString());
 		                // Once the other line has absorbed the quantity, the edited line is
 		                // deleted and the edit closes.
 		                for (var j = 0; j < DataTableLines.Rows.Count; j++) {
@@ -381,6 +389,7 @@ namespace Pritelor.Suite.Erp.Forms {
 		                        ShowAdmnLineFields(false);
 
 		                        DataTableLines.Rows[j].Delete();
+		                        CalculateTotalLines();
 
 		                        linesChange = true;
 		                        return;
