@@ -40,10 +40,10 @@ namespace Pritelor.Suite.Erp.Forms
                 supplier_id = DataHelper.DataTable.Rows[0]["supplier_id"].ToString();
             }
 
-            if (this.AppSession.SystemVariables[BPartnerStdForm.SYSTEM_VAR_BOOL_MULTI_ENTERPRISE].ToString() != "False")
+            if (this.AppSession.SystemVariables[BPartnerStdForm.SYSTEM_VAR_BOOL_MULTI_ENTERPRISE].ToString() != "False" && supplier_id != "")
             {
                 paramsHT.Clear();
-                paramsHT.Add("@supplier_id@", DataHelper.DataTable.Rows[0]["supplier_id"].ToString(), "False");
+                paramsHT.Add("@supplier_id@", supplier_id, "False");
                 CompanyOperation companyOperation = new CompanyOperation();
                 companyOperation.DataHelper = this.DataHelper;
                 companyOperation.LoadSqlTemplate();
@@ -139,10 +139,10 @@ namespace Pritelor.Suite.Erp.Forms
                 customer_id = DataHelper.DataTable.Rows[0]["customer_id"].ToString();
             }
             
-            if (this.AppSession.SystemVariables[BPartnerStdForm.SYSTEM_VAR_BOOL_MULTI_ENTERPRISE].ToString() != "False")
+            if (this.AppSession.SystemVariables[BPartnerStdForm.SYSTEM_VAR_BOOL_MULTI_ENTERPRISE].ToString() != "False" && customer_id != "")
             {
                 paramsHT.Clear();
-                paramsHT.Add("@customer_id@", DataHelper.DataTable.Rows[0]["customer_id"].ToString(), "False");
+                paramsHT.Add("@customer_id@", customer_id, "False");
                 CompanyOperation companyOperation = new CompanyOperation();
                 companyOperation.DataHelper = this.DataHelper;
                 companyOperation.LoadSqlTemplate();
