@@ -168,6 +168,7 @@ namespace Pritelor.Suite.Erp.Forms {
                   DataHelper.FileQuery("insert into bpartner_fingerprints(bpartner_id,customer_id,created,fingerprint)values(" + customer.BPartnerID + "," +
                       customer.CustomerID + ",current_timestamp,:picture)", fileParams);
 
+                  if (DataHelper.exception.Message.ToString() != "No Exception") throw new Exception(DataHelper.exception.ToString());
                   var query = "SELECT customer_id,fingerprint FROM bpartner_fingerprints where bpartner_id = " + customer.BPartnerID + " ";
                   DataHelper.Query(query);
                   if (DataHelper.Next())
