@@ -345,7 +345,7 @@ namespace Pritelor.Suite.Erp.Forms
 						foreach(DataRow company in lstCompanies)
 						{
 
-							if(company[COLUMN_NAME_COMPANY_ID].ToString() == warehouse[COLUMN_NAME_COMPANY_ID].ToString() && (warehouse[DB_FIELD_ALLOW_WRHS_VIEW].ToString()=="1" || warehouse[DB_FIELD_ALLOW_WRHS_IN].ToString() =="1" || warehouse[DB_FIELD_ALLOW_WRHS_OUT].ToString() == "1") )
+							if(company[COLUMN_NAME_COMPANY_ID].ToString() == warehouse[COLUMN_NAME_COMPANY_ID].ToString() && (warehouse[DB_FIELD_ALLOW_WRHS_VIEW].ToString()=="1" || warehouse[DB_FIELD_ALLOW_WRHS_IN].ToString() =="1" || warehouse[DB_FIELD_ALLOW_WRHS_OUT].ToString() == "1") && !lstWarehouses.Contains(warehouse))
 								lstWarehouses.Add(warehouse);
 						}
 					}
