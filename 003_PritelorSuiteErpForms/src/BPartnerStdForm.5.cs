@@ -279,7 +279,8 @@ namespace Pritelor.Suite.Erp.Forms
                 CustomerHashTable.Add("@exclusive_payment@", "0", "True");
                 CustomerHashTable.Add("@credit_balance@", "0", "True");
 
-                customerOperation.InsertCustomerAccount(CustomerHashTable);
+                if (!customerOperation.InsertCustomerAccount(CustomerHashTable))
+                    throw customerOperation.DataHelper.exception;
 
                 return true;
             }
