@@ -101,7 +101,7 @@ namespace Pritelor.Suite.Erp.Forms
                 }
                 else
                 {
-                    htSaveEBPartner.Add("@state@", "NULL", "False");
+                    htBpartnerAddress.Add("@state@", "NULL", "False");
                     htSaveEBPartner.Add("@state_name@", "NULL", "False");
                 }
                 if(mskTxtEPBPartnerPostalCode.Text !="")
@@ -668,8 +668,8 @@ namespace Pritelor.Suite.Erp.Forms
                                 foreach (DataRow ent in userEnterprises)
                                 {
                                     if ((ent[COLUMN_NAME_COMPANY_ID].ToString() == dtr[COLUMN_NAME_COMPANY_ID].ToString()) &&
-                                        ((dtr[DB_FIELD_ALLOW_WRHS_VIEW].ToString() == "1") ||
-                                        (dtr[DB_FIELD_ALLOW_WRHS_IN].ToString() == "1") ||
+                                        (dtr[DB_FIELD_ALLOW_WRHS_VIEW].ToString() != "1") &&
+                                        ((dtr[DB_FIELD_ALLOW_WRHS_IN].ToString() == "1") ||
                                         (dtr[DB_FIELD_ALLOW_WRHS_OUT].ToString() == "1")))
                                         userEnterpriseWarehouses.Add(dtr);
                                 }
