@@ -191,6 +191,8 @@ namespace Pritelor.Suite.Erp.Forms {
                 hh_Customer.Add("@customer_id@", customer.CustomerID.ToString(), "True");
                 hh_Customer.Add("@counter_price_list_id@", cmbEHDPriceLists.SelectedValue.ToString(), "True");
                 hh_Customer.Add("@order_price_list_id@", cmbEHDPriceLists.SelectedValue.ToString(), "True");
+                if (!customerOperation.UpdateCustomerAccount(hh_Customer))
+                    throw customerOperation.DataHelper.exception;
                 MessageBox.Show("El registro de la persona ha sido guardado exitosamente", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return true;
             } catch (Exception ex) {
