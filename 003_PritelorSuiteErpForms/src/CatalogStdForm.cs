@@ -938,7 +938,7 @@ namespace Pritelor.Suite.Erp.Forms {
 			this.DataHelper.Query(mySql);
 			this.DataHelper.Next();
 			dataTable = this.DataHelper.DataTable;
-			this.DbRecords = dataTable.Rows.Count;
+			this.DbRecords = dataTable != null ? dataTable.Rows.Count : 0;
 			
 			if(this.DataHelper.DataTable != null && this.DataHelper.DataTable.Rows.Count !=0)
 			{
