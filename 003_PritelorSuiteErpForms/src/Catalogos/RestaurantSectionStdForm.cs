@@ -503,6 +503,8 @@ namespace Pritelor.Suite.Erp.Forms.Catalogos
 
     private void cmbStore_SelectedIndexChanged( object sender, System.EventArgs e )
     {
+      if ( cmbStore.SelectedIndex == -1 )
+        return;
       SqlHelper.ComboBox( this.cmbZone, "restaurant_table_sections", "zone_number", "description", null, "deleted = '0' AND store_id = " + cmbStore.SelectedValue, " ORDER BY zone_number" );
     }
 
@@ -519,6 +521,8 @@ namespace Pritelor.Suite.Erp.Forms.Catalogos
 
     private void cmbStoreNew_SelectedIndexChanged_1( object sender, System.EventArgs e )
     {
+      if ( cmbStoreNew.SelectedIndex == -1 )
+        return;
       SqlHelper.ComboBox( this.cmbZoneNew, "restaurant_table_sections", "zone_number", "description", null, "deleted = '0' AND store_id = " + cmbStoreNew.SelectedValue, " ORDER BY zone_number" );
 
       if ( zoneValue != "" )
