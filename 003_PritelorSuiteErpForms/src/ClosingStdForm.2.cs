@@ -136,6 +136,8 @@ namespace Pritelor.Suite.Erp.Forms
 				this.ControlBox = false;
 			}
 
+            showTotals = Convert.ToBoolean(ThemeConfig.GetValue("ShowTaxedAndUnTaxedTotals", typeof(string)));
+
             if (ClosingOnOpen)
             {
                 btnClosing_Click(null, null);
@@ -145,8 +147,6 @@ namespace Pritelor.Suite.Erp.Forms
             ShowButtonAdd = false;
             ShowButtonDelete = false;
             ShowButtonEdit = false;
-
-            showTotals = Convert.ToBoolean(ThemeConfig.GetValue("ShowTaxedAndUnTaxedTotals", typeof(string)));
 
             // A non-zero drill-down id runs a search and opens the first result's detail directly.
             if (this.DrillDownId != null && this.DrillDownId.Length > 0 && this.DrillDownId != "0")
@@ -189,7 +189,7 @@ namespace Pritelor.Suite.Erp.Forms
 			else
 			{
 				string from = "";
-				if(DataHelper.Query("SELECT max(date_to) as ultfec FROM closings") && DataHelper.Next())
+				if(DataHelper.Query("SELECT max(date_to) as ultfec FROM closings" + (cmbPOSClosing.SelectedValue.ToString() != "-1" ? " WHERE pos_id = '" + Convert.ToInt32(cmbPOSClosing.SelectedValue.ToString()) + "'" : "")) && DataHelper.Next())
 					from = ((DataHelper.FieldValue("ultfec")).ToString() != "" ? Convert.ToDateTime(DataHelper.FieldValue("ultfec")).ToString("yyyy/MM/dd HH:mm:ss") : DateTime.MinValue.ToString("yyyy/MM/dd HH:mm:ss"));
 				prmtrs.Add("@ordered_datefrom@", from, "True");
 			}
@@ -447,6 +447,7 @@ namespace Pritelor.Suite.Erp.Forms
 					}
 				}
 
+				valAnt = null;
 				if(closing.GetTotalAdvancePayments(prmtrs))
 				{
 					totalAnticipoTable = DataHelper.DataTable.Copy();
@@ -470,7 +471,7 @@ namespace Pritelor.Suite.Erp.Forms
 						totalAnticipoTable.Rows[0][3] = intTotalPedidoConAnticipos - intTotalAnticipo;
 						valAnt[3] = Convert.ToSingle(totalAnticipoTable.Rows[0][3]).ToString("N2");										
 					}
-					if(intTotalPedidoConAnticipos - intTotalAnticipo > 0 )
+					if(valAnt != null && intTotalPedidoConAnticipos - intTotalAnticipo > 0 )
 					{
 						((DataView)dgdTotalProducts.DataSource).Table.Rows.Add(valAnt);
 						dgdTotalProducts.SetColumnSize(0, 110);
@@ -488,10 +489,10 @@ namespace Pritelor.Suite.Erp.Forms
 					Total[2] = row[2].ToString();
 
 					// The final total subtracts the pending advance in valAnt[3]. Example: 1200
-					// minus 200.00 gives 1,000.00. valAnt keeps the value from an earlier run if
+					// minus 200.00 gives 1,000.00. The pending advance counts as 0 if
 					// this run found no advances.
-					if (row[3].ToString() != null)
-						totalfinal = Convert.ToSingle(row[3].ToString()) - Convert.ToSingle(valAnt[3].ToString());
+					if (row[3].ToString() != "")
+						totalfinal = Convert.ToSingle(row[3].ToString()) - (valAnt != null ? Convert.ToSingle(valAnt[3].ToString()) : 0);
 					Total[3] = totalfinal.ToString("N2");
 				}
 				((DataView)dgdTotalProducts.DataSource).Table.Rows.Add(Total);
