@@ -174,6 +174,7 @@ namespace Pritelor.Suite.Erp.Forms
 		{
 			Hashtable prmtrs  = new Hashtable();
 			Hashtable prmtrs2 = new Hashtable();
+			intTotalAnticipo = 0;
 
 			if(cmbPOSClosing.SelectedValue.ToString() != "-1")
 				prmtrs.Add("@pos_id@", cmbPOSClosing.SelectedValue.ToString(), "False");

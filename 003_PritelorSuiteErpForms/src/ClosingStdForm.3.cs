@@ -66,6 +66,8 @@ namespace Pritelor.Suite.Erp.Forms
                     // From this point, every write up to the Commit or Rollback below belongs to
                     // one transaction.
                     DataHelper.Begin();
+                    try
+                    {
                     // The database clock, not the workstation clock, stamps every row of this
                     // closing. This keeps created and updated identical across the header and all
                     // lines.
@@ -302,6 +304,12 @@ namespace Pritelor.Suite.Erp.Forms
                         if (!closing.SaveClosingPaymentsTotal(ht))
                             canContinue = false;
                     }
+                    }
+                    catch
+                    {
+                        DataHelper.Rollback();
+                        throw;
+                    }
 
                     // Commit happens only if every step reported success. Otherwise everything is
                     // rolled back, including the cash count record and the inactivation.
@@ -455,6 +463,8 @@ namespace Pritelor.Suite.Erp.Forms
         public void buttonDetail_Click(object sender, EventArgs e)
         {
             closing.DataHelper = DataHelper;
+            intTotalAnticipo = 0;
+            valAnt = null;
 
             Hashtable ht = new Hashtable();
             Hashtable ht2 = new Hashtable();
@@ -528,7 +538,7 @@ namespace Pritelor.Suite.Erp.Forms
                 // comment box and the user as they were.
                 DataHelper.Next();
                 this.mskComments.Text = DataHelper.FieldValue("coments").ToString();
-                this.cmbUser.SelectedIndex = Convert.ToInt32(DataHelper.FieldValue("created_by"));
+                this.cmbUser.SelectedValue = Convert.ToInt32(DataHelper.FieldValue("created_by"));
             }
             catch { }
 
@@ -720,9 +730,9 @@ namespace Pritelor.Suite.Erp.Forms
                     dv[2] = dr3[2];
 
                     // The final total is the product total minus the advance amount in valAnt[3].
-                    // If valAnt was never set, this line throws.
-                    if (dr3[3].ToString() != null)
-                        totalfinal = Convert.ToSingle(dr3[3].ToString()) - Convert.ToSingle(valAnt[3].ToString());
+                    // If valAnt was never set, no amount is subtracted.
+                    if (dr3[3].ToString() != "")
+                        totalfinal = Convert.ToSingle(dr3[3].ToString()) - (valAnt != null && valAnt[3] != null && valAnt[3].ToString() != "" ? Convert.ToSingle(valAnt[3].ToString()) : 0);
 
                     // The total is formatted with two decimals for display only.
                     dv[3] = totalfinal.ToString("N2");
