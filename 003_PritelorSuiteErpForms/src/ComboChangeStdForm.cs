@@ -415,8 +415,10 @@ namespace Pritelor.Suite.Erp.Forms
             }   
          }
          else 
-         {
             SqlHelper.ComboBox( cmbProduct, "changes c, products p","c.change_id", "change_product_id  || CAST(' - ' AS VARCHAR) ||  name as name", null, "p.product_id=c.product_id AND c.deleted<>'1' AND c.activated='1' ","ORDER BY change_product_id,change_id"  );
+
+         if( productID == 0 || dtProd.Columns.Count == 0 )
+         {
       
             // Runs a one-row dummy query only to get a table with the product_id, code, name and
             // price columns; the rows are cleared once the grid has taken the column layout.
@@ -481,9 +483,9 @@ namespace Pritelor.Suite.Erp.Forms
                      { }	
 
                      // The price is written into the SELECT as a literal so it comes back as
-                     // price_amt next to the product's own columns; the decimal's text form
-                     // depends on the current culture.
-                     DataHelper.Query( "SELECT p.code,p.name," + precio + " as price_amt,p.product_id FROM products p WHERE "
+                     // price_amt next to the product's own columns; the decimal is written in
+                     // invariant form.
+                     DataHelper.Query( "SELECT p.code,p.name," + precio.ToString(System.Globalization.CultureInfo.InvariantCulture) + " as price_amt,p.product_id FROM products p WHERE "
                       +" p.activated= '1' AND p.deleted='0' AND p.product_id=" + productX );
                      
                      // Only active, non-deleted products get a row; others are silently skipped.
@@ -563,17 +565,20 @@ namespace Pritelor.Suite.Erp.Forms
 
                if( DataHelper.Next() )
                {
-                  DataHelper.Update("UPDATE changes set extra_cost=" + dtProd.Rows[x]["price"].ToString() 
+                  DataHelper.Update("UPDATE changes set extra_cost=" + Convert.ToString(dtProd.Rows[x]["price"], System.Globalization.CultureInfo.InvariantCulture) 
                                  +", updated=current_timestamp,deleted = '0' WHERE product_id=" 
                                  +dtProd.Rows[x]["product_id"].ToString()+" and change_product_id="+changeProductID );
+
+                  if( DataHelper.exception.Message.ToString() != "No Exception" ) 
+                     bandera = false;
                }
                else 
                {
                   DataHelper.Update("INSERT INTO changes (change_id,product_id,change_product_id,extra_cost,activated,updated_by,created_by,updated,created,deleted) " 
                               + " VALUES ( nextval('sq_changes')," + dtProd.Rows[x]["product_id"].ToString() + "," + changeProductID.ToString() 
-                              + ","+ dtProd.Rows[x]["price"].ToString() +",1," + AppSession.UserId + ","+ AppSession.UserId + ",current_timestamp,current_timestamp,0)" );
+                              + ","+ Convert.ToString(dtProd.Rows[x]["price"], System.Globalization.CultureInfo.InvariantCulture) +",1," + AppSession.UserId + ","+ AppSession.UserId + ",current_timestamp,current_timestamp,0)" );
 
-                  // Only inserts are checked for failure; a failed update still reports success.
+                  // Inserts and updates are both checked for failure.
                   if( DataHelper.exception.Message.ToString() != "No Exception" ) 
                      bandera = false;
 
