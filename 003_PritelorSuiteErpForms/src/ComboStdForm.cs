@@ -407,9 +407,8 @@ namespace Pritelor.Suite.Erp.Forms
 			selectedProducts.DataHelper=this.DataHelper;
 			selectedProducts.SqlHelper=this.SqlHelper;
 			selectedProducts.LoadComboBoxes();		
-			// Only type 3 products are listed, so a bundle saved as mixed (type 4) by Generar is
-			// not offered in this list.
-			this.SqlHelper.ComboBox(cmbProduct,"products","product_id","name",null,"type=3 and deleted<>'1' AND activated='1' ","ORDER BY name");
+			// Plain (type 3) and mixed (type 4) bundles are listed, so either can be chosen again.
+			this.SqlHelper.ComboBox(cmbProduct,"products","product_id","name",null,"type in (3,4) and deleted<>'1' AND activated='1' ","ORDER BY name");
 			
 			// If storeID is missing or the lookup fails, the exception is swallowed and
 			// currentPriceListID keeps its default of 12.
@@ -623,7 +622,7 @@ namespace Pritelor.Suite.Erp.Forms
 				if(chkCombinado.Checked) type="4";
 				// Type 4 marks a mixed bundle and type 3 a plain one.
 				DataHelper.Update("UPDATE products set type="+type+",updated=current_timestamp where product_id="+newCombo);
-				this.SqlHelper.ComboBox(cmbProduct,"products","product_id","name",null,"type=3 and deleted<>1 AND activated=1 ","ORDER BY name");
+				this.SqlHelper.ComboBox(cmbProduct,"products","product_id","name",null,"type in (3,4) and deleted<>1 AND activated=1 ","ORDER BY name");
 				// Selecting the product fires the selection handler, which loads the product's
 				// stored elements.
 				cmbProduct.SelectedValue=newCombo;
