@@ -134,12 +134,12 @@ namespace Pritelor.Suite.Erp.Forms
 		/// <param name="column">column to delete</param>
 		public void DeleteIteminDataTable(DataTable dt, string param, string column)
 		{
-			foreach(DataRow dr in dt.Rows)
+			foreach(DataRow dr in new ArrayList(dt.Rows))
 			{
 				if( dr[column].ToString() == param )
 				{
-					// Delete inside the foreach is followed by AcceptChanges, which removes the
-					// rows only after the loop finishes.
+					// The foreach walks a copy of the rows; Delete is followed by AcceptChanges,
+					// which removes the remaining deleted rows after the loop finishes.
 					dr.Delete();
 				}
 			}
