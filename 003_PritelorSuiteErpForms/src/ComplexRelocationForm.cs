@@ -100,11 +100,16 @@ namespace Pritelor.Suite.Erp.Forms
 			/// </summary>
 		private bool EvaluateComplexRelocation()
 		{
-			double totalNewReloc = 0;
+			decimal totalNewReloc = 0;
 			Hashtable hashLoctn = new Hashtable();
 
 			for(int i=0;i<DataTable.Rows.Count;i++)
 			{
+				if(DataTable.Rows[i].RowState == DataRowState.Deleted)
+				{
+					continue;
+				}
+
 				// An empty quantity cell arrives as DBNull and must be rejected before the
 				// conversion below, which would otherwise fail.
 				if(DataTable.Rows[i]["quantity"] is System.DBNull)
@@ -120,7 +125,13 @@ namespace Pritelor.Suite.Erp.Forms
 					return false;
 				}
 					
-				totalNewReloc = totalNewReloc + Convert.ToDouble(DataTable.Rows[i]["quantity"].ToString());
+				totalNewReloc = totalNewReloc + Convert.ToDecimal(Convert.ToDouble(DataTable.Rows[i]["quantity"].ToString()));
+
+				if(DataTable.Rows[i]["loctn_id"].ToString() == "")
+				{
+					MessageBox.Show("Todos los campos de Localización deben especificar un valor","Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
+					return false;
+				}
 
 				// Locations are compared by their string form; a second row with the same location
 				// aborts the check, so at most one row can match the original location later.
@@ -137,9 +148,8 @@ namespace Pritelor.Suite.Erp.Forms
 			}
 
 			// The sum of the parts must equal the quantity loaded for this stock line, compared
-			// with exact double equality, so amounts that differ only by floating-point rounding
-			// are rejected.
-			if(totalNewReloc != QtyAvailable)
+			// as decimals, so amounts that differ only by floating-point rounding are accepted.
+			if(totalNewReloc != Convert.ToDecimal(QtyAvailable))
 
 			{
 				MessageBox.Show("La suma de las cantidades a reubicar debe ser igual a '"+QtyAvailable+"' que es la cantidad que se tenia Originalmente.","Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
@@ -170,6 +180,10 @@ namespace Pritelor.Suite.Erp.Forms
 			// loop continues, so earlier writes stay applied.
 			for(int i=0;i<DataTable.Rows.Count;i++)
 			{
+				if(DataTable.Rows[i].RowState == DataRowState.Deleted)
+				{
+					continue;
+				}
 				string sql;
 				// A row whose location equals the one loaded at start updates the original record
 				// in place instead of creating a new one.
