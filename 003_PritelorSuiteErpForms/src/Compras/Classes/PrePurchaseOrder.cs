@@ -301,7 +301,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Classes
         {
             for (int i = dtPrePOLines.Rows.Count - 1; i >= 0; i--)
             {
-                // A null quantity is set to zero first so Convert.ToInt32 has a number to read,
+                // A null quantity is set to zero first so Convert.ToDecimal has a number to read,
                 // and the row then falls under the not-positive rule below.
                 if (dtPrePOLines.Rows[i]["qty_ordered"] == DBNull.Value)
                 {
@@ -310,7 +310,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Classes
 
                 // Keeps only rows whose quantity converts to more than zero; zero and negative
                 // quantities are deleted.
-                if (!(Convert.ToInt32(dtPrePOLines.Rows[i]["qty_ordered"]) > 0))
+                if (!(Convert.ToDecimal(dtPrePOLines.Rows[i]["qty_ordered"]) > 0))
                 {
                     dtPrePOLines.Rows[i].Delete();
                 }
