@@ -79,6 +79,13 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
         }
 
         [Fact]
+        public void ALineAddedToAnOrderTakesTheRateOfItsTax()
+        {
+            string failure = ProgramDomain.Create<ScreenProbe>().OrderLineAdded();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void AuthorisedOrderIsTakenIntoAPurchaseAndAMailedOneOffered()
         {
             string failure = ProgramDomain.Create<ScreenProbe>().Purchase();
@@ -460,6 +467,32 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                     DataGridTests.ClickCell(grid, 0, 4);
                     Call(screen, "buttonEPDelete_Click");
                     Assert.Equal(middle, string.Join(" ", lines.Rows.Cast<DataRow>().Select(r => r["code"])));
+                    screen.Close();
+                });
+            }
+
+            /// <summary>A new order to Aceros del Norte, a line of 10 CMP-004 at 30.50 added (Agregar) with VAT 16%: its tax is 16% of 305.</summary>
+            public string OrderLineAdded()
+            {
+                return Run(delegate
+                {
+                    AnswerMessages();
+                    Form screen = Open(Parent(), "Pritelor.Suite.Erp.Forms.PurchaseOrderStd2Form");
+                    Call(screen, "buttonAdd_Click");
+                    ((global::Pritelor.Next.Windows.Forms.ComboBox)Field(screen, "cmbNPSupplier")).SelectedValue = "3";
+                    object order = Field(screen, "purchaseOrder");
+                    DataTable lines = (DataTable)order.GetType().GetProperty("dtPOLines").GetValue(order, null);
+                    lines.Clear();
+                    Call(screen, "buttonNPAdd_Click");
+                    ((Control)Field(screen, "mskTxtNPProductCode")).Text = "CMP-004";
+                    Call(screen, "mskTxtNPProductCode_Leave");
+                    ((global::Pritelor.Next.Windows.Forms.ComboBox)Field(screen, "cmbNLPTaxesID")).SelectedValue = "1";
+                    ((ComboBox)Field(screen, "cmbNPLineStatus")).SelectedIndex = 1;
+                    ((Control)Field(screen, "mskTxtNPPrice")).Text = "30.50";
+                    ((Control)Field(screen, "mskTxtNPRequestedQty")).Text = "10";
+                    Call(screen, "buttonNLPAcept_Click");
+                    Assert.Equal(1, lines.Rows.Count);
+                    Assert.Equal(48.8m, Math.Round(Convert.ToDecimal(order.GetType().GetProperty("taxAmt").GetValue(order, null)), 2));
                     screen.Close();
                 });
             }

@@ -919,7 +919,10 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Classes
             else
             {
                 row["tax_amt"] = 1;
-                row["tax_percentage"] = 15;
+                Hashtable tax = new Hashtable();
+                tax.Add("@tax_id@", line.productTax, "False");
+                dataHelper.Query("Select tax_percent*100 from taxes where tax_id = @tax_id@", tax);
+                row["tax_percentage"] = Convert.ToDouble(dataHelper.DataTable.Rows[0][0]);
             }
             row["general_discount_amt"] = 0;
             row["pl_update"] = line.priceListUpdate ? "1" : "0";
@@ -1602,7 +1605,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Classes
                     POType = Convert.ToInt32(dataHelper.FieldValue("po_type_id"));
                     projectName = dataHelper.FieldValue("project_name").ToString();
                     projectID = dataHelper.FieldValue("project_id") == DBNull.Value ? 0 : Convert.ToInt32(dataHelper.FieldValue("project_id"));
-                    seasonName = dataHelper.FieldValue("season_id").ToString();
+                    seasonID = dataHelper.FieldValue("season_id") == DBNull.Value ? 0 : Convert.ToInt32(dataHelper.FieldValue("season_id"));
                     supplierName = dataHelper.FieldValue("supplier_name").ToString();
                     bpartnerID = Convert.ToInt32(dataHelper.FieldValue("bpartner_id"));
                     dateOrdered = Convert.ToDateTime(dataHelper.FieldValue("date_ordered"));
