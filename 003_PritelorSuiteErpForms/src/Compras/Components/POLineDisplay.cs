@@ -308,7 +308,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
                         return;
                     }
 
-                    discountAmount = System.Convert.ToDouble(mskTxtNPDiscountPcnt.Text) / 100 * (System.Convert.ToDouble(mskTxtNPRequestedQty.Text) * System.Convert.ToDouble(mskTxtNPPrice.Text));
+                    discountAmount = (mskTxtNPDiscountPcnt.Text.Trim().Length == 0 ? 0 : System.Convert.ToDouble(mskTxtNPDiscountPcnt.Text)) / 100 * (System.Convert.ToDouble(mskTxtNPRequestedQty.Text) * System.Convert.ToDouble(mskTxtNPPrice.Text));
 
                     // The host is notified only after every check passed and discountAmount was
                     // updated, so a handler reading ProductDiscount sees the value for this save.
