@@ -478,11 +478,11 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
 										porders.Add("@po_local_code@", "PO-" + this.terminal_id + "-" + filas[0]["code"].ToString() + System.DateTime.Now.ToString("yyMMdd") + "-" + pch_order_id.ToString(), "True");
 										porders.Add("@line_local_code@", "POLN-PO-" + this.terminal_id + "-" + filas[0]["code"].ToString() + System.DateTime.Now.ToString("yyMMdd") + "-" + pch_order_id.ToString() + "-" + pch_order_line_id, "True");
 
-										// Tax is 15% of price times quantity, only when the
-										// supplier type is "1". Example: price 10, quantity 4,
-										// type "1" gives tax 6.00 and total 46.00; any other type
-										// gives tax 0 and total 40.00.
-										double pch_order_line_TAX = (filas[0]["type"].ToString() != "1") ? 0.00 : (Convert.ToDouble(filasDetail["unitary_price"].ToString()) * Convert.ToDouble(filasDetail["qty_required"].ToString()) * 0.15);
+										// Tax is the rate of tax 1, the line's tax, on price times
+										// quantity, only when the supplier type is "1". Example:
+										// price 10, quantity 4, type "1" and 16% give tax 6.40 and
+										// total 46.40; any other type gives tax 0 and total 40.00.
+										double pch_order_line_TAX = (filas[0]["type"].ToString() != "1") ? 0.00 : (Convert.ToDouble(filasDetail["unitary_price"].ToString()) * Convert.ToDouble(filasDetail["qty_required"].ToString()) * Convert.ToDouble(dataHelper.QueryScalar("Select tax_percent from taxes where tax_id = 1")));
 										double pch_order_line_TOTAL = Convert.ToDouble(filasDetail["unitary_price"].ToString()) * Convert.ToDouble(filasDetail["qty_required"].ToString()) + pch_order_line_TAX;
 										
 										porders.Add("@total@", pch_order_line_TOTAL, "False");
@@ -654,12 +654,11 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
 				// and a derived type would not.
 				if (innerCell.GetType().ToString() == "Pritelor.Next.Windows.Forms.MatrixInnerCellCheckBox"){
 			
-					using (Pritelor.Next.Windows.Forms.MatrixInnerCellCheckBox checkbox = (Pritelor.Next.Windows.Forms.MatrixInnerCellCheckBox)innerCell){
-						// A cell with value "0", which is also the matrix NullValue, means no
-						// price was quoted, so it cannot be ticked.
-						if (innerCell.InnerCellValue.ToString() == "0"){
-							checkbox.AutoChecked = false;
-						}
+					Pritelor.Next.Windows.Forms.MatrixInnerCellCheckBox checkbox = (Pritelor.Next.Windows.Forms.MatrixInnerCellCheckBox)innerCell;
+					// A cell with value "0", which is also the matrix NullValue, means no
+					// price was quoted, so it cannot be ticked.
+					if (innerCell.InnerCellValue.ToString() == "0"){
+						checkbox.AutoChecked = false;
 					}
 				}
 			}
