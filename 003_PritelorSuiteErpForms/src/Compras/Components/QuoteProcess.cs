@@ -341,7 +341,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -378,7 +378,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -392,7 +392,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
             }
             catch (Exception ex)
             {
-                ex.ToString();
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion
