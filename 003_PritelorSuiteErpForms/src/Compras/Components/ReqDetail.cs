@@ -273,20 +273,19 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
         }
 
         /// <summary>
-        /// Example: products 4 and 9 give "(4,9)". Unlike GetAddedProductsCSV, this neither checks
-        /// for an empty table nor skips deleted rows. With no rows the Substring length is -1,
-        /// which throws.
+        /// Example: products 4 and 9 give "(4,9)". Like GetAddedProductsCSV, deleted rows are
+        /// skipped, and a table with no current rows gives "()".
         /// </summary>
         public string ProductsInReq
         {
             get {
                 string strWhereIn = "";
-                foreach (DataRow drRow in dtReqProds.Rows)
+                foreach (DataRow drRow in dtReqProds.Select())
                 {
                     strWhereIn += drRow["product_id"].ToString() + ",";
                 }
 
-                return "(" + strWhereIn.Substring(0, strWhereIn.Length - 1) + ")";
+                return "(" + (strWhereIn.Length > 0 ? strWhereIn.Substring(0, strWhereIn.Length - 1) : "") + ")";
             }
         }
 
@@ -608,9 +607,10 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
             try
             {
                 // A requisition with no lines is never valid.
-                if (dtReqProds.Rows.Count > 0)
+                DataRow[] liveRows = dtReqProds.Select();
+                if (liveRows.Length > 0)
                 {
-                    foreach (DataRow drRow in dtReqProds.Rows)
+                    foreach (DataRow drRow in liveRows)
                     {
                         if (Convert.ToDouble(drRow["qty_required"].ToString()) < 1)
                         {
