@@ -317,6 +317,9 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
             {
                 int qtysel = 0;
 
+                if (dtProducts == null)
+                    return qtysel;
+
                 foreach (DataRow dr in dtProducts.Rows)
                 {
                     if (dr["select"].ToString() != "0")
