@@ -637,6 +637,8 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
                 {
                     // The closed state is set before saving because SaveQuotationHeader writes
                     // only when is_Closed is true, and it writes this status value.
+                    int prev_status = status;
+                    string prev_status_text = mskTxtStatus.Text;
                     status = 2;
                     is_Closed = true;
                     mskTxtStatus.Text = "Cerrada";
@@ -645,6 +647,14 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
                     {
                         MessageBox.Show("La Cotización se guardo con exito.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         buttonApply.Enabled = false;
+                    }
+                    else
+                    {
+                        status = prev_status;
+                        is_Closed = false;
+                        mskTxtStatus.Text = prev_status_text;
+                        dtpPromised.Enabled = true;
+                        MessageBox.Show("Se genero un error al intentar guardar la cotización.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                 }
         }
@@ -761,7 +771,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
                             if (!dataHelper.Next())
                             {
                                 dataHelper.Query("INSERT INTO supplier_product_price (supplier_id, product_id, price, bpartner_id, currency_id, created) " +
-                                                 "VALUES(" + supplier_id + "," + row["product_id"].ToString() + "," + row["unitary_price"].ToString() + "," + bpartner_id + "," + currency_id.ToString() + ",CURRENT_TIMESTAMP)");
+                                                 "VALUES(" + supplier_id + "," + row["product_id"].ToString() + "," + Convert.ToString(row["unitary_price"], System.Globalization.CultureInfo.InvariantCulture) + "," + bpartner_id + "," + currency_id.ToString() + ",CURRENT_TIMESTAMP)");
                             }
                         }
                     }
