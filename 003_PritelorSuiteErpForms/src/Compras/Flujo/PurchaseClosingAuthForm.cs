@@ -699,7 +699,8 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Flujo{
 				sql = sql + " WHERE pch_order_id = (select pch_order_id from po_inorders where po_inorder_id = " + poioID+")";
 				DataHelper.Query(sql);
 			}catch(Exception error) {
-				error.ToString();
+				MessageBox.Show(error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				cancelEvent = true;
 			}
 		}
 	}
