@@ -270,12 +270,13 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Flujo
 		{
 			if(this.mskTxteMail.Text != "" )
 			{                                                
+                string partnerMails = this.mskTxteMail.Text;
                 if (this.mskTxtSalesPerson.Text != "") mskTxteMail.Text += "," + mskTxtSalesPerson.Text;   
 				ParentForm.Variables["accepted"] = "true";
 				
 				if(this.chkSaveAddress.Checked)
 				{
-                    DataHelper.Query( "Update business_partners set emails = '" + this.mskTxteMail.Text.Replace("'", "''") + "' where bpartner_id = " + Variables["bpartner_id"].ToString() );
+                    DataHelper.Query( "Update business_partners set emails = '" + partnerMails.Replace("'", "''") + "' where bpartner_id = " + Variables["bpartner_id"].ToString() );
 					ParentForm.Variables["email"] = this.mskTxteMail.Text;
 				}
 				else
