@@ -61,6 +61,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras
         private System.Windows.Forms.DataGridTableStyle dataGridTableStyle10;
         private System.Windows.Forms.DataGridTableStyle dataGridTableStyle11;
         private System.ComponentModel.IContainer components;
+        private string originalStatus = "";
 
         public RequisitionAuthForm()
         {
@@ -591,6 +592,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras
                     this.mskTxtAPType.Text = DataHelper.FieldValue("name1").ToString();
 
 
+                    this.originalStatus = DataHelper.FieldValue("status").ToString();
                     // Status 4 is what approval writes and 5 is what rejection writes. A
                     // requisition already in either state gets its buttons disabled, so it cannot
                     // be decided a second time.
@@ -751,11 +753,11 @@ namespace Pritelor.Suite.Erp.Forms.Compras
                         poOrderOP.DataHelper = this.DataHelper;
 
                         // By this point the requisition has already been set to status 4 by the
-                        // update at the top. This return only stops the conversion to orders.
+                        // update at the top. The outer catch restores the status read at load.
                         if (!poOrderOP.InsertOrder(htPO))
                         {
                             MessageBox.Show("Se genero un error al intentar convertir\nla Requisicion en Orden de Compra", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                            return;
+                            throw new Exception("Requisition to PO's error.");
                         }
                         //Insertar POL
                         Pritelor.Next.Collections.Hashtable htPOL = new Pritelor.Next.Collections.Hashtable();
@@ -838,7 +840,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras
                             if (!poOrderOP.InsertOrder(htPO))
                             {
                                 MessageBox.Show("Se genero un error al intentar convertir\nla Requisicion en Orden de Compra", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                return;
+                                throw new Exception("Requisition to PO's error.");
                             }
                             //Insertar POL
                             Pritelor.Next.Collections.Hashtable htPOL = new Pritelor.Next.Collections.Hashtable();
@@ -884,6 +886,15 @@ namespace Pritelor.Suite.Erp.Forms.Compras
             }
             catch (Exception ex)
             {
+                if (this.originalStatus != "")
+                {
+                    Pritelor.Next.Collections.Hashtable htStatus = new Pritelor.Next.Collections.Hashtable();
+                    htStatus.Add("@status@", Convert.ToInt64(this.originalStatus), "False");
+                    htStatus.Add("@requisition_id@", Convert.ToInt64(this.mskTxtAPRequisitionID.Text), "False");
+                    this.DataHelper.Query("UPDATE requisitions SET status = @status@, is_approved = '0' WHERE requisition_id = @requisition_id@", htStatus);
+                }
+                MessageBox.Show("Se genero un error al autorizar la Requisicion:\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                cancelEvent = true;
             }
 
 
@@ -910,7 +921,8 @@ namespace Pritelor.Suite.Erp.Forms.Compras
             }
             catch(Exception ex)
             {
-
+                MessageBox.Show("Se genero un error al rechazar la Requisicion:\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                cancelEvent = true;
             }
         }
     }
