@@ -18,6 +18,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Wizards
 		/// Variable del diseñador requerida.
 		/// </summary>
 		private System.ComponentModel.Container components = null;
+		private bool choiceMade = false;
 
 		public CustomMessageBox()
 		{
@@ -124,6 +125,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Wizards
 		{
 			if(!this.ParentForm.Variables.Contains("printingLanguage")) this.ParentForm.Variables.Add("printingLanguage", "Spanish");
 			else this.ParentForm.Variables["printingLanguage"] = "Spanish";
+			this.choiceMade = true;
 			this.Dispose();
 		}
 
@@ -131,6 +133,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Wizards
 		{
 			if(!this.ParentForm.Variables.Contains("printingLanguage")) this.ParentForm.Variables.Add("printingLanguage", "English");
 			else this.ParentForm.Variables["printingLanguage"] = "English";
+			this.choiceMade = true;
 			this.Dispose();
 		}
 
@@ -142,16 +145,18 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Wizards
 		{
 			if(!this.ParentForm.Variables.Contains("printingLanguage")) this.ParentForm.Variables.Add("printingLanguage", "Cancel");
 			else this.ParentForm.Variables["printingLanguage"] = "Cancel";
+			this.choiceMade = true;
 			this.Dispose();
 		}
 
 		/// <summary>
-		/// Fills in "Cancel" only when no choice has been recorded, so closing the window without
-		/// pressing a button counts as Cancel and an earlier button choice stands.
+		/// Fills in "Cancel" when no button was pressed in this dialog, so closing the window without
+		/// pressing a button counts as Cancel and a button choice made here stands.
 		/// </summary>
 		private void CustomMessageBox_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-			if(!this.ParentForm.Variables.Contains("printingLanguage")) this.ParentForm.Variables.Add("printingLanguage", "Cancel");
+			if(!this.choiceMade && !this.ParentForm.Variables.Contains("printingLanguage")) this.ParentForm.Variables.Add("printingLanguage", "Cancel");
+			else if(!this.choiceMade) this.ParentForm.Variables["printingLanguage"] = "Cancel";
 			this.Dispose();
 		}
 	}
