@@ -925,6 +925,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Wizzards
 			}
 			// Closing after storing means the parent finds the variables set as soon as this
 			// window is gone; Cancel closes without storing anything.
+			clickApply = true;
 			Close();
    	}
 
@@ -998,6 +999,8 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Wizzards
 					}
 					catch (Exception)
 					{
+						btnApply.Enabled = false;
+						MessageBox.Show("No se pudo cargar la requisición seleccionada.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					}
 				}
 				else
