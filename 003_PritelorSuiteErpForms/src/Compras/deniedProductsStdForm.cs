@@ -71,6 +71,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras
 		private bool dontFireTxt = false;
 		private bool dontFireCmb = false;
 		private bool calledFromButton = false;
+		private int editingId = -1;
 
 		public DeniedProductsStdForm()
 		{
@@ -1039,6 +1040,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras
 	
 			if(dndProd.LoadDeniedProduct(id_denied_product))
 			{
+				editingId                  = id_denied_product;
 				mskTxtAdmnName.Text        = dndProd.DataHelper.FieldValue("name").ToString();
 				mskTxtAdmnDescription.Text = dndProd.DataHelper.FieldValue("description").ToString();
 				int brandTemp = (int) dndProd.DataHelper.FieldValue("brand_id");
@@ -1076,10 +1078,9 @@ namespace Pritelor.Suite.Erp.Forms.Compras
 				Hashtable parameters       = new Hashtable();
 				dndProd.DataHelper   = DataHelper;
 
-				// The id comes from the grid's current row when saving, not when the record was
-				// loaded. If the selection changes while the panel is open, the changes go to
-				// whichever row is current.
-				int id_denied_product   = dataGridResult.GetCurrentRowId("denied_product_id");
+				// The id is the one loaded when editing began, so changing the grid selection
+				// while the panel is open does not change which record is saved.
+				int id_denied_product   = editingId;
 
 				parameters.Add("@denied_product_id@", id_denied_product                , "True");
 				parameters.Add("@name@",              mskTxtAdmnName.Text              , "True");
