@@ -455,7 +455,7 @@ namespace Pritelor.Suite.Erp.Forms
 		private static string SqlNumber(string value)
 		{
 			double number;
-			if(value != null && double.TryParse(value.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+			if(value != null && (double.TryParse(value.Trim(), NumberStyles.Float, CultureInfo.CurrentCulture, out number) || double.TryParse(value.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out number)))
 			{
 				return number.ToString("R", CultureInfo.InvariantCulture);
 			}
@@ -493,7 +493,7 @@ namespace Pritelor.Suite.Erp.Forms
 				sqlStatement = "INSERT INTO "+ TableName +" ("+ PrimaryKey +",code,name,description,updated,created,created_by,updated_by,activated,deleted, bank_card_code, commision, altern_commision,bank_id)" +
 					" VALUES ("+ id + ",'"+SqlText(mskCodeNew.Text) +"','"+SqlText(mskNameNew.Text) +"','"+SqlText(mskDescriptionNew.Text)+
 					 "',CURRENT_TIMESTAMP,CURRENT_TIMESTAMP,"+ AppSession.UserId + ","+ AppSession.UserId + ",'" + ConvertBooleanToCharString(chkActivatedNew.Checked) +
-					 "','0','" + SqlText(mskTxtBankCardCode.Text) + "'," + SqlNumber(mskTxtCommission.Text) + "," + SqlNumber(mskTxtAlternCom.Text) + "," + cmbBank.SelectedValue.ToString() + ")";
+					 "','0','" + SqlText(mskTxtBankCardCode.Text) + "'," + SqlNumber(mskTxtCommission.Text) + "," + SqlNumber(mskTxtAlternCom.Text) + "," + (cmbBank.SelectedValue == null ? "0" : cmbBank.SelectedValue.ToString()) + ")";
 					
 				if(DataHelper.Update(sqlStatement))
 				{
