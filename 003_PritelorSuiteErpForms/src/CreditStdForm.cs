@@ -1110,9 +1110,10 @@ namespace Pritelor.Suite.Erp.Forms
 
                             SQL = "update customer_accounts set available_credit=" + mskAvailableCredit.Text;
                             SQL += ",name='" + EscapeSql(mskNameNew.Text) + "'";
-                            // The charge account is cleared to null on every save; the charge
-                            // account selected in the detail panel is not stored here.
-                            SQL += ",super_account_id=null,type=" + cmbTypeNew.SelectedValue.ToString() + ", updated=current_timestamp, code='" + EscapeSql(mskCodeNew.Text) + "' where customer_account_id='" + mskIDNew.Text + "'";
+                            // The charge account selected in the detail panel is stored; -1 or no
+                            // selection stores null.
+                            SQL += ",super_account_id=" + ((cmbChargeAcctNew.SelectedValue == null || cmbChargeAcctNew.SelectedValue.ToString() == "-1") ? "null" : cmbChargeAcctNew.SelectedValue.ToString());
+                            SQL += ",type=" + cmbTypeNew.SelectedValue.ToString() + ", updated=current_timestamp, code='" + EscapeSql(mskCodeNew.Text) + "' where customer_account_id='" + mskIDNew.Text + "'";
                             DataHelper.Update(SQL);
                             if (DataHelper.exception.Message != "No Exception")
                                 throw new Exception(DataHelper.exception.Message, DataHelper.exception);
@@ -1159,11 +1160,12 @@ namespace Pritelor.Suite.Erp.Forms
                             buttonSearch.PerformClick();
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
-                        // The rollback is silent: the user gets no message and the fields keep
-                        // their edited values.
+                        // The user is told the save failed, and the fields keep their edited
+                        // values.
                         DataHelper.Rollback();
+                        MessageBox.Show("No se pudo guardar el registro:\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
                 #endregion
@@ -1476,12 +1478,15 @@ namespace Pritelor.Suite.Erp.Forms
             try
             {
                 // Shows the stored balance plus the amount typed, e.g. balance 500 and amount 150
-                // gives 650. Any text that does not parse (empty, a lone minus sign) leaves the
-                // available credit as it was, so a cleared amount does not reset the shown balance
-                // to the stored one.
+                // gives 650. A cleared amount shows the stored balance again; other text that does
+                // not parse (a lone minus sign) leaves the available credit as it was.
                 mskAvailableCredit.Text = (Convert.ToDouble(mskAmount.Text) + originalCredit).ToString();
             }
-            catch { }
+            catch
+            {
+                if (mskAmount.Text.Trim() == "" && mskAvailableCredit.Text != "")
+                    mskAvailableCredit.Text = originalCredit.ToString();
+            }
         }
     }
 }

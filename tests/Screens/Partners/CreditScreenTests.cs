@@ -232,6 +232,8 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                     string code = Screens.Account(db, 100m);
                     try
                     {
+                        // Its charge account (the seed's 5801) stays through the save
+                        Assert.True(db.Update("UPDATE customer_accounts SET super_account_id = 5801 WHERE code = '" + code + "'"), db.exception.Message);
                         Form screen = Screens.Open("Pritelor.Suite.Erp.Forms.CreditStdForm");
                         ((Control)ProgramRun.Field(screen, "mskCode")).Text = code;
                         Screens.Call(screen, "buttonSearch_Click");
@@ -246,6 +248,7 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         Assert.Equal(150m, Convert.ToDecimal(db.QueryScalar("SELECT available_credit FROM customer_accounts WHERE code = '" + code + "'")));
                         Assert.Equal(150m, Convert.ToDecimal(db.QueryScalar("SELECT credit_after - credit_before + 100 FROM credit_history WHERE code = '" + code + "'")));
                         Assert.Equal(1L, Convert.ToInt64(db.QueryScalar("SELECT count(*) FROM cards WHERE code = '" + code + "' AND payment_type_id = 6")));
+                        Assert.Equal("5801", Convert.ToString(db.QueryScalar("SELECT super_account_id FROM customer_accounts WHERE code = '" + code + "'")));
                         screen.Close();
                     }
                     finally
