@@ -186,10 +186,13 @@ namespace Pritelor.Suite.Erp.Forms {
 				try {
 					limite = Convert.ToInt32(this.mskLimit.Text);
 				} catch{}
-				// This assignment fires TextChanged, which sets changes. Any search that returns
-				// rows therefore makes OnClosing write the comments back, even if nobody typed.
+				// This assignment fires TextChanged, which sets changes, so changes is cleared
+				// afterwards and only typing marks the comments for saving on close.
 				if (this.DataTableLines.Rows.Count>0)
 					this.txtComments.Text = this.DataTableLines.Rows[0]["comments"].ToString();
+				else
+					this.txtComments.Text = "";
+				this.changes = false;
 
 				// Rows are walked from the last index down to 0. A row with product 109, 127, 129
 				// or 130 resets the counter, so the final count covers only rows with a lower
@@ -1223,7 +1226,7 @@ namespace Pritelor.Suite.Erp.Forms {
 			if (this.ParentForm.Variables.Contains("customerID"))
 			{
 				this.mskTxtSchCustomerID.Text = this.ParentForm.Variables["customerID"].ToString();
-				this.buttonSearch.PerformClick();
+				this.buttonSearch_Click(this.buttonSearch, EventArgs.Empty);
 				
 			}
 			

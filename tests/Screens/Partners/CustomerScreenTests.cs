@@ -324,11 +324,18 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         Set(screen, "mskTxtSchCustomerID", customer);
                         Screens.Call(screen, "mskTxtSchCustomerID_Leave");
                         Assert.Equal("Prefiere entrega a domicilio", ((Control)ProgramRun.Field(screen, "txtComments")).Text);
+                        // The other customer found next, with no sales: closing keeps his own notes
+                        Forget(db, otherCustomer);
+                        Assert.True(db.Update("INSERT INTO bpartner_fingerprints (bpartner_id, customer_id, comments, created) SELECT bpartner_id, customer_id, 'Sin notas', CURRENT_TIMESTAMP FROM customers WHERE customer_id = " + otherCustomer), db.exception.Message);
+                        Set(screen, "mskTxtSchCustomerID", otherCustomer);
+                        Screens.Call(screen, "mskTxtSchCustomerID_Leave");
+                        screen.Close();
+                        Assert.Equal("Sin notas", db.QueryScalar("SELECT comments FROM bpartner_fingerprints WHERE customer_id = " + otherCustomer));
                     }
                     finally
                     {
                         Forget(db, customer);
-                        db.Update("DELETE FROM bpartner_fingerprints WHERE customer_id = " + customer);
+                        db.Update("DELETE FROM bpartner_fingerprints WHERE customer_id IN (" + customer + ", " + otherCustomer + ")");
                         Screens.Remove(db, "code = '" + code + "'");
                         Forget(db, otherCustomer);
                         Screens.Remove(db, "code = '" + other + "'");
