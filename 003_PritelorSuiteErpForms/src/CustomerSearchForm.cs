@@ -354,7 +354,6 @@ namespace Pritelor.Suite.Erp.Forms
             }
 
             canSeeAllCustomers = userOp.UserHasSpecialPermission(1, Convert.ToInt32(AppSession.BpartnerId));
-            canSeeAllCustomers = true;
             mskTxtSearchCustomerName.Focus();
             mskCode.Focus();
             if (canSeeAllCustomers)
