@@ -717,7 +717,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.mskTxtEditCustomerCURP.Expression = "";
             this.mskTxtEditCustomerCURP.ForceValidation = false;
             this.mskTxtEditCustomerCURP.Location = new System.Drawing.Point(364, 53);
-            this.mskTxtEditCustomerCURP.Masked = Pritelor.Next.Windows.Forms.Mask.Currency;
+            this.mskTxtEditCustomerCURP.Masked = Pritelor.Next.Windows.Forms.Mask.Text;
             this.mskTxtEditCustomerCURP.Max = 1.7976931348623157E+308D;
             this.mskTxtEditCustomerCURP.MaxLength = 15;
             this.mskTxtEditCustomerCURP.Min = 0D;
