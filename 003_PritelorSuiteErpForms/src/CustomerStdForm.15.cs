@@ -42,10 +42,8 @@ namespace Pritelor.Suite.Erp.Forms
       SqlHelper.ComboBox(this.cmbSearchCustomerState, "states", "state_id", "state_name", null, null, "ORDER BY state_name");
       SqlHelper.ComboBox(this.cmbSearchCustomerCity, "cities", "city_id", "city_name", null, null, "ORDER BY city_name");
 
-      // Edit and detail lists are filled only when adding customers is disabled; when it is
-      // enabled only the new-customer lists are loaded, so the edit and detail combos stay empty
-      // in that mode.
-      if (!this.enableNewCustomer)
+      // Edit and detail lists are filled in both modes; when adding customers is enabled the
+      // new-customer lists are loaded as well and the Add button is shown again below.
       {
         this.ShowButtonAdd = false;
 
@@ -110,7 +108,7 @@ namespace Pritelor.Suite.Erp.Forms
         // list.
         SqlHelper.ComboBox(this.cmbDetSales, "employees a,employee_type_relation b", "a.employee_id", "a.name", null, "a.employee_id = b.employee_id AND b.employee_type_id = '" + 1 + "'", "ORDER BY a.name");
       }
-      else
+      if (this.enableNewCustomer)
       {
         this.ShowButtonAdd = true;
 
