@@ -36,11 +36,11 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 if (dr.RowState != DataRowState.Deleted)
                 {
-                    phone +=  dr[columnPhone].ToString();
-                    if(dataTablePhone.Rows.Count != index + 1)
+                    if (index > 0)
                         phone += ",";
+                    phone +=  dr[columnPhone].ToString();
+                    index++;
                 }
-                index++;
             }
             
             string fax = "";
@@ -49,11 +49,11 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 if (dr.RowState != DataRowState.Deleted)
                 {
-                    fax += dr[columnFax].ToString();
-                    if (dataTableFax.Rows.Count != index + 1)
+                    if (index > 0)
                         fax += ",";
+                    fax += dr[columnFax].ToString();
+                    index++;
                 }
-                index++;
             }
 
             string email = "";
@@ -62,11 +62,11 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 if (dr.RowState != DataRowState.Deleted)
                 {
-                    email += dr[columnEmail].ToString();
-                    if (dataTableEmail.Rows.Count != index + 1)
+                    if (index > 0)
                         email += ",";
+                    email += dr[columnEmail].ToString();
+                    index++;
                 }
-                index++;
             }
             if (addressType == "1" || addressType == "2") DataHelper.Query("UPDATE " + table + " SET " + columnPhone + " = '" + EscapeSql(phone.ToString()) + "', " + columnFax + " = '" + EscapeSql(fax.ToString()) + "', " + columnEmail + " = '" + EscapeSql(email.ToString()) + "' WHERE bpartner_id = '" + bpartnerId + "' AND type = '" + addressType + "' ");
             else DataHelper.Query("UPDATE " + table + " SET " + columnPhone + " = '" + EscapeSql(phone.ToString()) + "', " + columnFax + " = '" + EscapeSql(fax.ToString()) + "', " + columnEmail + " = '" + EscapeSql(email.ToString()) + "' WHERE bpartner_id = '" + bpartnerId + "' ");
