@@ -340,7 +340,7 @@ namespace Pritelor.Suite.Erp.Forms
 				cmbNewCity.Focus();
 				return false;
 			}
-			else if (dtpBirthDate.Value == System.DateTime.Now)
+			else if (dtpBirthDate.Value.Date == System.DateTime.Now.Date)
 			{
 				MessageBox.Show("Favor de seleccionar la fecha de nacimiento del cliente", "Aviso", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 				dtpBirthDate.Focus();

@@ -217,6 +217,7 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         Set(screen, "mskTxtNewPhone", "83445566");
                         Choose(screen, "cmbNewState", "18");
                         Choose(screen, "cmbNewCity", "980");
+                        ((DateTimePicker)ProgramRun.Field(screen, "dtpBirthDate")).Value = new DateTime(1990, 5, 4);
                         Choose(screen, "cmbNewStoreID", "1");
                         Choose(screen, "cmbNewSalesRep", Convert.ToString(db.QueryScalar("SELECT usr_id FROM users WHERE login_name = 'admin'")));
                         Choose(screen, "cmbNewSkinTone", "1");
