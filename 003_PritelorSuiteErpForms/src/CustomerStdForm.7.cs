@@ -867,8 +867,7 @@ namespace Pritelor.Suite.Erp.Forms {
             this.dataGridTableStyle62,
             this.dataGridTableStyle51,
             this.dataGridTableStyle27,
-            this.dataGridTableStyle18,
-            this.dataGridTableStyle19});
+            this.dataGridTableStyle18});
       this.dgdEditContacts.UpdateCommand = null;
       this.dgdEditContacts.UseCheckBoxColumn = false;
       this.dgdEditContacts.VoidEdit = false;
