@@ -465,6 +465,7 @@ namespace Pritelor.Suite.Erp.Forms
 
 					if (DataHelper.DataTable.Rows.Count > 0)
 					{
+						isEmpty = false;
 						dgdOrders.DataHelper = DataHelper;
 						// DataHelper is swapped here, and the first row is read for the header
 						// values shown below the grid.
