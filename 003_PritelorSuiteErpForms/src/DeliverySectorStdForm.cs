@@ -70,9 +70,10 @@ namespace Pritelor.Suite.Erp.Forms
     private static string SqlNumber(string value)
     {
       decimal number;
-      // Parsed with the invariant culture, so a comma decimal such as "12,5" does not parse as
-      // 12.5; anything that fails to parse is written as the SQL literal NULL.
-      if (decimal.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+      // Parsed with the invariant culture first and then with the current culture, so a value shown
+      // in the user's culture still parses; anything that fails to parse is written as the SQL literal NULL.
+      if (decimal.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out number)
+        || decimal.TryParse(value, NumberStyles.Float, CultureInfo.CurrentCulture, out number))
       {
         return number.ToString(CultureInfo.InvariantCulture);
       }
@@ -128,10 +129,9 @@ namespace Pritelor.Suite.Erp.Forms
 
       if (datagrid.CurrentRowIndex > -1)
       {
-        // The row is read from the underlying table by the grid's current index, so the grid must
-        // show rows in table order; a sorted or filtered view would load a different zone than the
-        // one clicked.
-        DataRow dataRow = ((DataView)this.dgdResults.DataSource).Table.Rows[datagrid.CurrentRowIndex];
+        // The row is read through the view by the grid's current index, so a sorted or filtered
+        // view still loads the zone that was clicked.
+        DataRow dataRow = ((DataView)this.dgdResults.DataSource)[datagrid.CurrentRowIndex].Row;
         this.mskTxtNewName.Text = dataRow.ItemArray[1].ToString();
         this.mskTxtPrice.Text = dataRow.ItemArray[2].ToString();
         this.mskTxtAvgTime.Text = dataRow.ItemArray[3].ToString();
