@@ -205,35 +205,6 @@ namespace Pritelor.Suite.Erp.Forms
 			// failed print does not undo the saved invoice.
 			bPrint = PrintDocument(invoicesIds);
 			this.Cursor = System.Windows.Forms.Cursors.Default;
-			if (bPrint) 
-			{
-				MessageBox.Show("Se mandó imprimir la Factura exitosamente.", "Confirmación", MessageBoxButtons.OK, MessageBoxIcon.Information);
-				if (!isGlobalInvoice)
-				{
-					toInvoice = totalToInvoice - Convert.ToDouble(lblTotal.Text.Remove(0, 1));
-					// Convert.ToInt32 rounds to the nearest integer, and halves go to the even
-					// one. A remainder of 0.5 or less therefore counts as nothing left, so 0.40
-					// and 0.50 both skip the prompt.
-					if (Convert.ToInt32(toInvoice) > 0) {
-						if (MessageBox.Show("Falta por facturar: " + toInvoice.ToString("c") + "\n¿Desea generar la factura?", "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Question)==DialogResult.Yes) {
-							// The customer's legal code is kept so that ReLoadCancelInvoice can
-							// reload the same customer for the remaining invoice.
-							sameRFC = customer.LegalCode;
-							ReLoadCancelInvoice(false);
-						}
-						else {
-							btnCancelInvoice.PerformClick();
-						}
-					}
-					else
-						btnCancelInvoice.PerformClick();
-				}
-				else
-					btnCancelInvoice.PerformClick();
-			}
-			else {
-				btnCancelInvoice.PerformClick();
-			}
 
 
 			// If user select accounts to generate policy, then insert
@@ -267,6 +238,36 @@ namespace Pritelor.Suite.Erp.Forms
 				{
 					MessageBox.Show("Seleccione las cuentas contables a afectar");
 				}
+			}
+
+			if (bPrint) 
+			{
+				MessageBox.Show("Se mandó imprimir la Factura exitosamente.", "Confirmación", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				if (!isGlobalInvoice)
+				{
+					toInvoice = totalToInvoice - Convert.ToDouble(lblTotal.Text.Remove(0, 1));
+					// Convert.ToInt32 rounds to the nearest integer, and halves go to the even
+					// one. A remainder of 0.5 or less therefore counts as nothing left, so 0.40
+					// and 0.50 both skip the prompt.
+					if (Convert.ToInt32(toInvoice) > 0) {
+						if (MessageBox.Show("Falta por facturar: " + toInvoice.ToString("c") + "\n¿Desea generar la factura?", "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Question)==DialogResult.Yes) {
+							// The customer's legal code is kept so that ReLoadCancelInvoice can
+							// reload the same customer for the remaining invoice.
+							sameRFC = customer.LegalCode;
+							ReLoadCancelInvoice(false);
+						}
+						else {
+							btnCancelInvoice.PerformClick();
+						}
+					}
+					else
+						btnCancelInvoice.PerformClick();
+				}
+				else
+					btnCancelInvoice.PerformClick();
+			}
+			else {
+				btnCancelInvoice.PerformClick();
 			}
 		}
 
@@ -574,9 +575,9 @@ namespace Pritelor.Suite.Erp.Forms
                         validate = false;
                         result = false;
 
-                        // The cell is cut to the characters that fit in the lines left before this
-                        // edit. Example: max 20, previous 15, width 30 gives 150 characters.
-                        dgdInvoice[lastCellComments] = cell.ToString().Substring(0, (maxLinesToInvoice - pLstValue) * conceptWidth);
+                        // The cell is cut to the characters that fit in the lines not taken by the
+                        // rest of the grid. Example: max 20, 17 taken elsewhere, width 30 gives 90 characters.
+                        dgdInvoice[lastCellComments] = cell.ToString().Substring(0, (more + cell.Length / conceptWidth + (cell.Length % conceptWidth != 0 ? 1 : 0)) * conceptWidth);
                     }
                     else
                     {
