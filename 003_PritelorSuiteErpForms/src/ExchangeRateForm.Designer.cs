@@ -173,7 +173,7 @@ namespace Pritelor.Suite.Erp.Forms
 				}
 
 				if (dtpSchMaxDate.Checked) {
-					sql += "AND a.updated <= '" + dtpSchMaxDate.Value.ToString("yyyy-MM-dd") + "' ";
+					sql += "AND a.updated < '" + dtpSchMaxDate.Value.Date.AddDays(1).ToString("yyyy-MM-dd") + "' ";
 				}
 
 				sql += "GROUP BY a.source_currency_id,b.code,b.name,a.currency_id,c.code,c.name,a.exchange_rate,a.updated ";
