@@ -106,6 +106,7 @@ namespace Pritelor.Suite.Erp.Forms
 		private System.Windows.Forms.Label lblAddress;
 		private bool BackOrderAtSaleOrder=false;
 		private int saleOrderStatus = -1;
+		private bool saleOrderApproved = false;
 		private System.Data.DataTable productDataTable = new DataTable();
 		private System.Windows.Forms.DataGridTableStyle dataGridTableStyle19;
 		private System.Windows.Forms.DataGridTableStyle dataGridTableStyle20;
@@ -1382,7 +1383,7 @@ namespace Pritelor.Suite.Erp.Forms
 				stateId = "-1";
 				cityId = "-1";	
 				// The workflow must supply customer_id and sale_order_id. A missing key throws
-				// here, and the empty catch leaves the form unloaded.
+				// here, and the catch leaves the form unloaded with the buttons disabled.
 				System.Collections.Hashtable parametersHash = base.GetParameters(workFlowId);
 				customerId = parametersHash["customer_id"].ToString();
 				saleOrderId = parametersHash["sale_order_id"].ToString();
@@ -1398,7 +1399,9 @@ namespace Pritelor.Suite.Erp.Forms
 				InitializeData();
 			}
 			catch
-			{}		
+			{
+				base.EnableButtons = false;
+			}		
 	}
 		private void InitializeData()
 		{
@@ -1537,7 +1540,7 @@ namespace Pritelor.Suite.Erp.Forms
 						// After a cancel, AfterAcceptWorkFlow is expected not to run.
 						cancelEvent = true;
 					}
-					else if(System.Convert.ToSingle(mskTxtNewAmount.Text) < saleAmount) // Si no alcanza el monto a liberar para liberar la orden de venta
+					else if(System.Convert.ToDouble(mskTxtNewAmount.Text) < saleAmount) // Si no alcanza el monto a liberar para liberar la orden de venta
 					{
 						message = "El EXCEDENTE es MAYOR a la cantidad de monto que se quiere aprobar. Si continúa, NO se aprobará está Orden de Venta. Si continúa, SOLAMENTE se aprobará esta cantdad, pero no es suficiente para aceptar la orden de venta. ¿Desea Continuar? ";
 						System.Windows.Forms.DialogResult answer=System.Windows.Forms.MessageBox.Show(message,"Aviso",System.Windows.Forms.MessageBoxButtons.OKCancel,System.Windows.Forms.MessageBoxIcon.Warning);
@@ -1549,6 +1552,7 @@ namespace Pritelor.Suite.Erp.Forms
 					else
 					{
 						base.DataHelper.Update(queryCommand);
+						saleOrderApproved = true;
 						// The entry is zeroed here, and AfterAcceptWorkFlow later writes that 0
 						// into extra_credit. The extra amount is therefore cleared once it has
 						// paid for this order.
@@ -1576,7 +1580,7 @@ namespace Pritelor.Suite.Erp.Forms
 						System.Windows.Forms.MessageBox.Show(message,"Aviso",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Asterisk);
 						cancelEvent = true;
 					}
-					else if(System.Convert.ToSingle(mskTxtNewCredit.Text) < newCreditLimit)
+					else if(System.Convert.ToDouble(mskTxtNewCredit.Text) < newCreditLimit)
 					{
 						message = "El EXCEDENTE es MAYOR a la cantidad de crédito que se quiere aprobar. Si continúa, SOLAMENTE se aprobará esta cantdad, pero no es suficiente para aceptar la orden de venta. ¿Desea Continuar? ";
 						System.Windows.Forms.DialogResult answer=System.Windows.Forms.MessageBox.Show(message,"Aviso",System.Windows.Forms.MessageBoxButtons.OKCancel,System.Windows.Forms.MessageBoxIcon.Warning);
@@ -1588,6 +1592,7 @@ namespace Pritelor.Suite.Erp.Forms
 					else
 					{
 						base.DataHelper.Update(queryCommand);
+						saleOrderApproved = true;
 						saleOrderOp.ChangeSOStockLineStatus(Int32.Parse(saleOrderId),1,2,BackOrderAtSaleOrder);
 						saleOrderOp.ChangeSOLinesStatus(Int32.Parse(saleOrderId),1,5);
 						Hashtable parametersHash = new Hashtable();
@@ -1608,6 +1613,7 @@ namespace Pritelor.Suite.Erp.Forms
 			else if(grpBoxCreditOptions.Visible == false)
 			{
 				base.DataHelper.Update(queryCommand);
+				saleOrderApproved = true;
 				saleOrderOp.ChangeSOStockLineStatus(Int32.Parse(saleOrderId),1,2,BackOrderAtSaleOrder);
 				saleOrderOp.ChangeSOLinesStatus(Int32.Parse(saleOrderId),1,5);
 				Hashtable parametersHash = new Hashtable();
@@ -1654,7 +1660,7 @@ namespace Pritelor.Suite.Erp.Forms
 			}
 			else
 			{
-				if (double.TryParse(mskTxtNewAmount.Text, out newValue))
+				if (grpBoxCreditOptions.Visible && double.TryParse(mskTxtNewAmount.Text, out newValue))
 					queryCommand = "UPDATE customer_accounts SET extra_credit= " + newValue.ToString(System.Globalization.CultureInfo.InvariantCulture) + " WHERE customer_id = " + customerKey;
 			}
 			// This runs after the limit update so that available_credit reflects the new
@@ -1666,18 +1672,18 @@ namespace Pritelor.Suite.Erp.Forms
 			customerOp.DataHelper = base.DataHelper;
 			customerOp.UpdateAvailableLimit(parametersHash);
 			saleOrderId_local = System.Convert.ToInt32(saleOrderId);
-			// Backorders are created only when the theme enables backorderAtSaleOrder and the
-			// order actually produces one.
-			if(BackOrderAtSaleOrder == true)
+			// Backorders are created only when the order was approved, the theme enables
+			// backorderAtSaleOrder and the order actually produces one.
+			if(saleOrderApproved && BackOrderAtSaleOrder == true)
 			{
 				if(saleOrderOp.GeneratesBackOrder(saleOrderId_local))
 				{
 					saleOrderOp.AddBackOrder(System.Convert.ToInt32(saleOrderId),BackOrderAtSaleOrder);
 				}
 			}
-			// Monthly sales are recorded on every accepted workflow, including approvals the user
-			// was told were not enough.
-			saleOrderOp.AddMonthlySales(saleOrderId_local,saleOrder.PaymentRule);
+			// Monthly sales are recorded only when the accepted workflow approved the order.
+			if(saleOrderApproved)
+				saleOrderOp.AddMonthlySales(saleOrderId_local,saleOrder.PaymentRule);
 		}
 
 		private void cmbState_SelectedValueChanged(object sender, System.EventArgs e)
