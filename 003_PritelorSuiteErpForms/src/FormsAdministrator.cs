@@ -817,7 +817,7 @@ namespace Pritelor.Suite.Erp.Forms
 			}
             if (cmbFPGroup.SelectedValue.ToString() != "-1")
             {
-                strQuery = strQuery + " and group="+ cmbFPGroup.SelectedValue.ToString();
+                strQuery = strQuery + " and \"GROUP\"="+ cmbFPGroup.SelectedValue.ToString();
             }
 			strQuery += " ORDER BY  form_id";
 			
@@ -826,7 +826,7 @@ namespace Pritelor.Suite.Erp.Forms
             
 			dataTable = DataHelper.DataTable;
 			
-			if (DataHelper.DataTable != null & DataHelper.DataTable.Rows.Count > 0)
+			if (DataHelper.DataTable != null && DataHelper.DataTable.Rows.Count > 0)
 			
 				{					
 					dataGridResult.DataSource = DataHelper.DataTable;
@@ -984,6 +984,8 @@ namespace Pritelor.Suite.Erp.Forms
 				strFieldsToFill = strFieldsToFill + strField;
 				bolFieldsFilled = false;
 			}
+			if (!bolFieldsFilled)
+				MessageBox.Show(strFieldsToFill, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return bolFieldsFilled;
         }
         #endregion
@@ -1103,7 +1105,7 @@ namespace Pritelor.Suite.Erp.Forms
 			{
 				if (MessageBox.Show ("El registro será eliminado permanentemente de la Base de Datos. ¿ Desea continuar ?", "Eliminar Registro", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
 				{
-                    string strQuery = "UPDATE " + tableName + " SET Deleted = '1' WHERE " + primaryKey + "=" + dataGridResult.GetCurrentRowId(primaryKey);
+                    string strQuery = "UPDATE " + tableName + " SET Deleted = '1' WHERE " + primaryKey + "='" + EscapeSqlText(Convert.ToString(dataGridResult.GetCurrentRowId(primaryKey))) + "'";
 					if (DataHelper.Update(strQuery))
 					{
 						MessageBox.Show("El registro ha sido eliminado exitosamente", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1183,7 +1185,8 @@ namespace Pritelor.Suite.Erp.Forms
 
         private void mskTxtDPName_TextChanged(object sender, EventArgs e)
         {
-            string query = "SELECT count(frm_nemonic) FROM form WHERE frm_nemonic='" + EscapeSqlText(this.mskTxtDPName.ToString()) + "'";
+            if (!adding || !this.mskTxtDPName.Enabled) return;
+            string query = "SELECT count(frm_nemonic) FROM " + tableName + " WHERE frm_nemonic='" + EscapeSqlText(this.mskTxtDPName.Text) + "'";
             this.DataHelper.Query(query);            
             if (this.DataHelper.Next())
             {
