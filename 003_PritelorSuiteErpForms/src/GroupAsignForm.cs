@@ -729,9 +729,9 @@ namespace Pritelor.Suite.Erp.Forms
 			if( this.dgdGroup.CurrentRowIndex != -1 )
 			{
 				bool existe = false;
-				// The grid row index is used directly as a row index into dataTableGroup, so the
-				// grid's rows must stay in the same order as the table's.
-				int currentRow = this.dgdGroup.CurrentRowIndex;
+				// The grid row index is mapped through the grid's own view to its row index in
+				// dataTableGroup, so the grid's sort order does not matter.
+				int currentRow = dataTableGroup.Rows.IndexOf( this.dgdGroup.View[ this.dgdGroup.CurrentRowIndex ].Row );
 				object [] rowValues = new object[3];
 
 				// Groups are matched by the first column compared as strings, so the same ID
@@ -796,7 +796,7 @@ namespace Pritelor.Suite.Erp.Forms
 		{
 			if( this.dgdAsignedGroup.CurrentRowIndex != -1 )
 			{
-				int currentRow = this.dgdAsignedGroup.CurrentRowIndex;
+				int currentRow = this.dataTableAsGroup.Rows.IndexOf( this.dgdAsignedGroup.View[ this.dgdAsignedGroup.CurrentRowIndex ].Row );
 				Hashtable apply = new Hashtable();
 				apply.Add( "@store_id@" , this.store.ID , "True" );
 				apply.Add( "@group_id@" , this.dataTableAsGroup.Rows [ currentRow ][0].ToString() , "True" );
