@@ -412,14 +412,15 @@ namespace Pritelor.Suite.Erp.Forms
 
         private void lblBtnAcept_OpenToReturn(object sender, System.EventArgs e)
         {
-            // The result of CancelAccount is not checked; the parent is told delete_status =
-            // "True" once the login returned OK.
+            // Once the login returned OK, the parent is told delete_status = "True" only if
+            // CancelAccount succeeded.
             if ((DialogResult)this.Variables["Result"] == DialogResult.OK)
             {
-                CancelAccount();
+                bool cancelled = CancelAccount();
                 this.ParentForm.Variables.Clear();
                 this.ParentForm.Variables.Add("account_id", this.lblAccNum.Text);
-                this.ParentForm.Variables.Add("delete_status", "True"); 
+                this.ParentForm.Variables.Add("delete_status", cancelled ? "True" : "False");
+
                 this.ParentForm.Variables.Add("comanda", this.objCmd);
                 this.Close();
             }
