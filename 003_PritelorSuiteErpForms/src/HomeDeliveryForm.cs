@@ -777,8 +777,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dataGridTableStyle8,
             this.dataGridTableStyle6,
             this.dataGridTableStyle4,
-            this.dataGridTableStyle1,
-            this.dataGridTableStyle2});
+            this.dataGridTableStyle1});
             this.dgdDeliveryPersons.UpdateCommand = null;
             this.dgdDeliveryPersons.UseCheckBoxColumn = false;
             this.dgdDeliveryPersons.VoidEdit = false;
@@ -1261,7 +1260,6 @@ namespace Pritelor.Suite.Erp.Forms
                     // with TaxTotal 16 gives an account SubTotal of 100 and TotalTax of 16.
                     this.account.SubTotal = Convert.ToDecimal(this.basket.SubTotal - this.basket.TaxTotal); 
                     this.account.TotalTax = Convert.ToDecimal(this.basket.TaxTotal); 
-                    this.account.Total = Convert.ToDecimal(this.basket.Total + this.zonePrice + this.basket.DiscountTotal); 
                     this.account.Type = Convert.ToInt32(this.dgdHoldedOrders.GetCurrentCellValue("tipo"));
                 }
                 else
@@ -1289,6 +1287,8 @@ namespace Pritelor.Suite.Erp.Forms
                         }
                     }
                 }
+
+                this.account.Total = Convert.ToDecimal(this.basket.Total + this.zonePrice); 
 
                 return true;
             }
