@@ -3112,6 +3112,7 @@ namespace Pritelor.Suite.Core.Operations
                 {
                     for (int i = 0; i < this.AppliedPromotionsID.Count; i++)
                     {
+                        promotionsParams.Clear();
                         promotionsParams.Add("@promotion_id@", ((object[])this.AppliedPromotionsID[i])[0].ToString(), true);
                         promotionsParams.Add("@store_id@", StoreID.ToString(), false);
                         promotionsParams.Add("@pos_id@", PosID.ToString(), false);
@@ -3460,6 +3461,7 @@ namespace Pritelor.Suite.Core.Operations
                 {
                     for (int i = 0; i < this.AppliedPromotionsID.Count; i++)
                     {
+                        promotionsParams.Clear();
                         promotionsParams.Add("@promotion_id@", ((object[])this.AppliedPromotionsID[i])[0].ToString(), true);
                         promotionsParams.Add("@store_id@", StoreID.ToString(), false);
                         promotionsParams.Add("@pos_id@", PosID.ToString(), false);

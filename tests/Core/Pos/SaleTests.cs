@@ -69,6 +69,9 @@ namespace Pritelor.Suite.Tests.Core.Pos
                     pos.AddProduct(code, 1, 1, new global::Pritelor.Next.Collections.Hashtable());
                     Payment payment = new Payment();
                     payment.Add(Cash(helper, 250));
+                    // Two promotions applied to the sale.
+                    pos.Basket.AppliedPromotionsID.Add(new object[] { "1", "PROMO1" });
+                    pos.Basket.AppliedPromotionsID.Add(new object[] { "2", "PROMO2" });
                     facts.Add("SaveOrder=" + pos.Basket.SaveOrder(payment, 1, 0, null, false, "0", "18", "0", true) + " " + helper.QueryCommand);
                     orderId = pos.Basket.OrderID;
                     string localCode = pos.Basket.LocalCode;
@@ -78,6 +81,7 @@ namespace Pritelor.Suite.Tests.Core.Pos
                         + "/" + Convert.ToDecimal(helper.FieldValue("grand_total")).ToString("0.00") + "/" + Convert.ToDecimal(helper.FieldValue("change_amt")).ToString("0.00") : "none"));
                     facts.Add("lines=" + PosData.Scalar(helper, "select count(*) from order_lines where local_code = '" + localCode + "'")
                         + "/" + PosData.Amount(helper, "select sum(qty_ordered) from order_lines where local_code = '" + localCode + "'").ToString("0"));
+                    facts.Add("promotions=" + PosData.Scalar(helper, "select count(*) from applied_promotions where local_code = '" + localCode + "'"));
                     facts.Add("paid=" + PosData.Amount(helper, "select sum(grand_total) from payment_lines where local_code = '" + localCode + "' and payment_type_id = 1").ToString("0.00"));
 
                     Basket read = new Basket();
@@ -92,6 +96,7 @@ namespace Pritelor.Suite.Tests.Core.Pos
                     if (orderId > 0)
                     {
                         helper.Update("delete from payment_lines where order_id = " + orderId);
+                        helper.Update("delete from applied_promotions where order_id = " + orderId);
                         helper.Update("delete from order_lines where order_id = " + orderId);
                         helper.Update("delete from orders where order_id = " + orderId);
                     }
@@ -112,6 +117,7 @@ namespace Pritelor.Suite.Tests.Core.Pos
             // Two units of 100 net with 16% tax, paid with 250 and 18 of change.
             Assert.Equal("200.00/32.00/232.00/18.00", facts["order"]);
             Assert.Equal("1/2", facts["lines"]);
+            Assert.Equal("2", facts["promotions"]);
             Assert.Equal("250.00", facts["paid"]);
             Assert.Equal("True", facts["GetOrders"]);
             Assert.Equal("True/1/232.00", facts["read"]);
