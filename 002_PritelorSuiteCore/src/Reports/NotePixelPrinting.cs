@@ -245,19 +245,20 @@ namespace Pritelor.Suite.Core.Reports
 			}
 
 			nodesValues = doc.GetElementsByTagName("printigDetails");
-			// The file must contain at least one "printigDetails" element, because the first match
-			// is read without a check.
-			for(int i = 0; i < nodesValues[0].ChildNodes.Count; i++)
+			// Without a "printigDetails" element every position stays unset; comments in it are
+			// skipped, and a duplicate key keeps the last value.
+			for(int i = 0; nodesValues.Count > 0 && i < nodesValues[0].ChildNodes.Count; i++)
 			{
 				#region Configuracion de impresion
 				
+				if(nodesValues[0].ChildNodes[i].Attributes == null) continue;
 				try
 				{
-					PrintingVariables.Add(nodesValues[0].ChildNodes[i].Attributes["key"].Value, nodesValues[0].ChildNodes[i].Attributes["value"].Value);
+					PrintingVariables[nodesValues[0].ChildNodes[i].Attributes["key"].Value] = nodesValues[0].ChildNodes[i].Attributes["value"].Value;
 				}
 				catch
 				{
-					PrintingVariables.Add(nodesValues[0].ChildNodes[i].Attributes["key"].Value, int.MinValue);
+					PrintingVariables[nodesValues[0].ChildNodes[i].Attributes["key"].Value] = int.MinValue;
 				}
 				#endregion
 			}
@@ -348,9 +349,12 @@ namespace Pritelor.Suite.Core.Reports
 			printingDateX = ConvertIntOrNullToIntOrIntMin(PrintingVariables["printingDateX"]);
 			printingDateY = ConvertIntOrNullToIntOrIntMin(PrintingVariables["printingDateY"]);
 
-			// Both margins are added to every text coordinate drawn on the page.
+			// Both margins are added to every text coordinate drawn on the page; an unset margin
+			// becomes 0.
 			leftMargin = ConvertIntOrNullToIntOrIntMin(PrintingVariables["leftMargin"]);
+			if(leftMargin == int.MinValue) leftMargin = 0;
 			topMargin = ConvertIntOrNullToIntOrIntMin(PrintingVariables["topMargin"]);
+			if(topMargin == int.MinValue) topMargin = 0;
 
 		}
 		#endregion
