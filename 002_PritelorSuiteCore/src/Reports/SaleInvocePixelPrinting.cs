@@ -270,21 +270,21 @@ namespace Pritelor.Suite.Core.Reports
 				MessageBox.Show(ex.StackTrace);
 			}
 
-			// The file must contain a printigDetails element. nodeList[0] is indexed without a
-			// check, and each child supplies a key and value attribute.
+			// Without a printigDetails element every position stays unset. Each element child
+			// supplies a key and value attribute; comments are skipped.
 			XmlNodeList nodeList = xDoc.GetElementsByTagName("printigDetails");
-			for(int i = 0; i < nodeList[0].ChildNodes.Count; i++)
+			for(int i = 0; nodeList.Count > 0 && i < nodeList[0].ChildNodes.Count; i++)
 			{
+				if(nodeList[0].ChildNodes[i].Attributes == null) continue;
 				try
 				{
 					// A child that has a key but no value attribute falls into the catch and is
-					// stored as int.MinValue. A duplicate key makes both Add calls throw, so the
-					// load stops.
-					PrintingVariables.Add(nodeList[0].ChildNodes[i].Attributes["key"].Value, nodeList[0].ChildNodes[i].Attributes["value"].Value);
+					// stored as int.MinValue. A duplicate key keeps the last value.
+					PrintingVariables[nodeList[0].ChildNodes[i].Attributes["key"].Value] = nodeList[0].ChildNodes[i].Attributes["value"].Value;
 				}
 				catch
 				{
-					PrintingVariables.Add(nodeList[0].ChildNodes[i].Attributes["key"].Value, int.MinValue);
+					PrintingVariables[nodeList[0].ChildNodes[i].Attributes["key"].Value] = int.MinValue;
 				}
 			}
 
@@ -396,9 +396,11 @@ namespace Pritelor.Suite.Core.Reports
 
 
 			// Both margins are added to every x and y position on the page. A missing margin value
-			// becomes int.MinValue.
+			// becomes 0.
 			leftMargin = this.ConvertIntOrNullToIntOrIntMin(PrintingVariables["leftMargin"]);
+			if(leftMargin == int.MinValue) leftMargin = 0;
 			topMargin = this.ConvertIntOrNullToIntOrIntMin(PrintingVariables["topMargin"]);
+			if(topMargin == int.MinValue) topMargin = 0;
 
 			// A missing key gives null, which Convert.ToBoolean turns into false. Text other than
 			// "true" or "false" throws.
