@@ -210,7 +210,7 @@ namespace Pritelor.Suite.Core.Reports
 			{
 				string file = this.printingFile;
 				// A load failure is only shown in message boxes. The empty document that follows
-				// has no "printigDetails" element, so Nodo[0] then fails.
+				// has no "printigDetails" element, so every position stays unset.
 				document.Load(file);
 			}
 			catch (Exception exc)
@@ -220,18 +220,19 @@ namespace Pritelor.Suite.Core.Reports
 				MessageBox.Show(exc.StackTrace);
 			}
 			
-			// The tag name must match the config file exactly as spelled. Each child needs a "key"
-			// attribute.
+			// The tag name must match the config file exactly as spelled. Each element child needs
+			// a "key" attribute; comments are skipped and a duplicate key keeps the last value.
 			XmlNodeList Nodo = document.GetElementsByTagName("printigDetails");
-			for(int i = 0; i < Nodo[0].ChildNodes.Count; i++)
+			for(int i = 0; Nodo.Count > 0 && i < Nodo[0].ChildNodes.Count; i++)
 			{
+				if(Nodo[0].ChildNodes[i].Attributes == null) continue;
 				try
 				{
-					this.PrintingVariables.Add(Nodo[0].ChildNodes[i].Attributes["key"].Value ,Nodo[0].ChildNodes[i].Attributes["value"].Value);
+					this.PrintingVariables[Nodo[0].ChildNodes[i].Attributes["key"].Value] = Nodo[0].ChildNodes[i].Attributes["value"].Value;
 				}
 				catch
 					{
-					this.PrintingVariables.Add(Nodo[0].ChildNodes[i].Attributes["key"].Value ,int.MinValue );
+					this.PrintingVariables[Nodo[0].ChildNodes[i].Attributes["key"].Value] = int.MinValue;
 				}
 			}
 
@@ -278,9 +279,11 @@ namespace Pritelor.Suite.Core.Reports
 			this.orderIdY = this.ConvertIntOrNullToIntOrIntMin(this.PrintingVariables["orderIdY"]);	
 			this.orderIdX2 = this.ConvertIntOrNullToIntOrIntMin(this.PrintingVariables["orderIdX2"]);	
 
-			// A missing margin key yields int.MinValue here, not the field's initial 0.
+			// A missing margin key leaves the margin at 0.
 			this.leftMargin = this.ConvertIntOrNullToIntOrIntMin(this.PrintingVariables["leftMargin"]);	
+			if(this.leftMargin == int.MinValue) this.leftMargin = 0;
 			this.topMargin = this.ConvertIntOrNullToIntOrIntMin(this.PrintingVariables["topMargin"]);	
+			if(this.topMargin == int.MinValue) this.topMargin = 0;
 		}
 
 		
