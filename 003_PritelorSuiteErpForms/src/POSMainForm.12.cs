@@ -56,8 +56,13 @@ namespace Pritelor.Suite.Erp.Forms
             if (prodsInBasketToChange.Count > 0)
             {
                 // Each pass takes one unit from the cheapest matching line, so groupToChangeQty
-                // units are exchanged, one per pass. If the basket holds fewer units than that,
-                // prodsInBasketToChange[0] eventually fails on an empty list.
+                // units are exchanged, one per pass. With fewer units than that in the basket,
+                // nothing is exchanged.
+                double units = 0;
+                foreach (BasketLine candidate in prodsInBasketToChange)
+                    units += candidate.Quantity;
+                if (units < groupToChangeQty)
+                    return false;
                 for (int j = 0; j < groupToChangeQty; j++)
                 {
                     // The scan starts from the first candidate and keeps the strictly lower cost,
