@@ -338,6 +338,7 @@ namespace Pritelor.Suite.Erp.Forms
                     {
                         message = "Hubo un error cargando el registro de la base de datos";
                         MessageBox.Show(message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        this.watching = false;
                     }
                 }
                 else
