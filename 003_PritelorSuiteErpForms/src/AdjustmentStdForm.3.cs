@@ -163,7 +163,7 @@ namespace Pritelor.Suite.Erp.Forms
                     else
                     {
                         MessageBox.Show("Hubo un error cargando el registro de la base de datos", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                        return;
+                        watching = false;
                     }
 
                     if (editing)
