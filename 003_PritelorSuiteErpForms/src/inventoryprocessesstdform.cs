@@ -49,9 +49,9 @@ namespace Pritelor.Suite.Erp.Forms {
 
                     message = "Hubo un error cargando el registro de la base de datos";
                     MessageBox.Show(message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    // The early return leaves watching set to true without a detail tab being
-                    // added. The edit and new tabs removed above are not put back either.
-                    return;
+                    // No detail tab was added, so watching is cleared; the edit and new tabs
+                    // removed above are put back below.
+                    watching = false;
 
                 }
 
