@@ -103,9 +103,8 @@ namespace Pritelor.Suite.Erp.Forms
 		{
 			string errMsg = "";
 			// On the first load, the detail tab is added to the tab control. Later loads reuse the
-			// tab and only reload when a different payment id is requested. A failure on a later
-			// load resets watching and removes the tab, while a failure on the first load leaves
-			// the state untouched.
+			// tab and only reload when a different payment id is requested. A failure resets
+			// watching, and on a later load also removes the tab.
 			if (!watching)
 			{
 				this.watching = true;
@@ -123,6 +122,7 @@ namespace Pritelor.Suite.Erp.Forms
 				{
 					errMsg = "Hubo un error cargando el registro de la base de datos";
 					MessageBox.Show(errMsg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+					this.watching = false;
 				}
 			}
 			else
