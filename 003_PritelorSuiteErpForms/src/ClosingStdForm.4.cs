@@ -146,9 +146,8 @@ namespace Pritelor.Suite.Erp.Forms
                     printer.Buffer.Add("Total Impuestos:      $"+this.taxAmtTable.Rows[0][3].ToString());
                     printer.Buffer.Add("Total Por Pagar:      $" + this.totalAnticipoTable.Rows[0][3].ToString());
 
-                    // ToString never yields null here, so totalfinal is always recomputed; a
-                    // non-numeric cell makes Convert.ToSingle throw.
-                    if (this.dataTable.Rows[0][3].ToString() != null)
+                    // An empty total keeps the final total worked out on screen.
+                    if (this.dataTable.Rows[0][3].ToString() != "")
                         totalfinal = Convert.ToSingle(this.dataTable.Rows[0][3].ToString()) - Convert.ToSingle(this.totalAnticipoTable.Rows[0][3].ToString());
                     printer.Buffer.Add("Total Final:          $" + totalfinal.ToString("N2")); 
                     printer.Buffer.Add ("Total Comisiones:     $"+this.totalComisionTable.Rows[0][3].ToString());
