@@ -538,13 +538,13 @@ namespace Pritelor.Suite.Erp.Forms.Compras
 		private void dgdProcesses_CurrentCellChanged(object sender, EventArgs e)
 		{
 			if (dgdProcesses.View != null && dgdProcesses.CurrentRowIndex >= 0)
-				LoadProcess(dgdProcesses.View.Table.Rows[dgdProcesses.CurrentRowIndex]);
+				LoadProcess(dgdProcesses.View[dgdProcesses.CurrentRowIndex].Row);
 		}
 
 		private void dgdQuotations_CurrentCellChanged(object sender, EventArgs e)
 		{
 			if (dgdQuotations.View != null && dgdQuotations.CurrentRowIndex >= 0)
-				reqQuotation.LoadQuotation(processLocalCode, dgdQuotations.View.Table.Rows[dgdQuotations.CurrentRowIndex]["local_code"].ToString());
+				reqQuotation.LoadQuotation(processLocalCode, dgdQuotations.View[dgdQuotations.CurrentRowIndex]["local_code"].ToString());
 		}
 
 		private void quoteProcess_OnButtonApply(object sender, EventArgs e)
