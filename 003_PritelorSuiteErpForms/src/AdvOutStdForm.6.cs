@@ -96,19 +96,8 @@ namespace Pritelor.Suite.Erp.Forms {
 		                if (MessageBox.Show(
 		                    "Ya hay otra linea con los mismos datos que la que desea agregar. ¿Desea sumar los productos a la linea ya existente?",
 		                    "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
-		                    // Checks the merged total against stock. Example: existing line 4, new
-		                    // entry 3, available 6 gives 7 > 6, so the merge is refused.
-		                    if (Convert.ToDouble(DataTableLines.Rows[i]["qty_delivered"].ToString()) +
-		                        Convert.ToDouble(mskTxtAdmnQtyDelivered.Text) > Convert.ToSingle(qtyAvailable)) {
-		                        MessageBox.Show(
-		                            "La cantidad que se quiere sacar del Inventario no corresponde con la que hay disponible actualmente. Por favor verifique los datos de la mercancia que quiere sacar",
-		                            "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+		                    if (!MergeIntoLine(DataTableLines.Rows[i], qtyAvailable))
 		                        return;
-		                    }
-		                    DataTableLines.Rows[i]["qty_delivered"] = Convert.ToDouble(DataTableLines.Rows[i]["qty_delivered"].ToString()) + Convert.ToDouble(mskTxtAdmnQtyDelivered.Text);
-		                    // Recomputed from the merged quantity so that extended_cost stays
-		                    // qty_delivered × unitary_cost.
-		                    DataTableLines.Rows[i]["extended_cost"] = Convert.ToDouble(DataTableLines.Rows[i]["qty_delivered"].ToString()) * Convert.ToDouble(DataTableLines.Rows[i]["unitary_cost"].ToString());
 
 		                    CalculateTotalLines();
 		                    ResetAdmnLineFields();
@@ -188,6 +177,25 @@ namespace Pritelor.Suite.Erp.Forms {
 		        ResetAdmnLineFields();
 		        linesChange = true;
 		    }
+		}
+
+		/// <summary>
+		/// Adds the entered quantity to an equal line and recomputes its extended_cost
+		/// (qty_delivered × unitary_cost). The merged total is checked against stock first: existing
+		/// line 4, new entry 3, available 6 gives 7 > 6, so the merge is refused with a message and
+		/// false is returned.
+		/// </summary>
+		private bool MergeIntoLine(DataRow line, string qtyAvailable) {
+		    if (Convert.ToDouble(line["qty_delivered"].ToString()) +
+		        Convert.ToDouble(mskTxtAdmnQtyDelivered.Text) > Convert.ToSingle(qtyAvailable)) {
+		        MessageBox.Show(
+		            "La cantidad que se quiere sacar del Inventario no corresponde con la que hay disponible actualmente. Por favor verifique los datos de la mercancia que quiere sacar",
+		            "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+		        return false;
+		    }
+		    line["qty_delivered"] = Convert.ToDouble(line["qty_delivered"].ToString()) + Convert.ToDouble(mskTxtAdmnQtyDelivered.Text);
+		    line["extended_cost"] = Convert.ToDouble(line["qty_delivered"].ToString()) * Convert.ToDouble(line["unitary_cost"].ToString());
+		    return true;
 		}
 
 		/// <summary>
@@ -367,19 +375,9 @@ namespace Pritelor.Suite.Erp.Forms {
 		            if (MessageBox.Show(
 		                "Ya hay otra linea con los mismos datos que la que desea agregar. ¿Desea sumar los productos a la linea ya existente?",
 		                "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
-		                // The merge adds qty_delivered, rechecks the merged total against stock and
-		                // recomputes extended_cost; totals are recalculated after the delete below.
-		                if (Convert.ToDouble(DataTableLines.Rows[i]["qty_delivered"].ToString()) +
-		                    Convert.ToDouble(mskTxtAdmnQtyDelivered.Text) > Convert.ToSingle(qtyAvailable)) {
-		                    MessageBox.Show(
-		                        "La cantidad que se quiere sacar del Inventario no corresponde con la que hay disponible actualmente. Por favor verifique los datos de la mercancia que quiere sacar",
-		                        "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+		                // The merge is that of AddLines; totals are recalculated after the delete below.
+		                if (!MergeIntoLine(DataTableLines.Rows[i], qtyAvailable))
 		                    return;
-		                }
-		                DataTableLines.Rows[i]["qty_delivered"] =
-		                    Convert.ToDouble(DataTableLines.Rows[i]["qty_delivered"].ToString()) +
-		                    Convert.ToDouble(mskTxtAdmnQtyDelivered.Text);
-		                DataTableLines.Rows[i]["extended_cost"] = Convert.ToDouble(DataTableLines.Rows[i]["qty_delivered"].ToString()) * Convert.ToDouble(DataTableLines.Rows[i]["unitary_cost"].ToString());
 		                // Once the other line has absorbed the quantity, the edited line is
 		                // deleted and the edit closes.
 		                for (var j = 0; j < DataTableLines.Rows.Count; j++) {
