@@ -1067,7 +1067,7 @@ namespace Pritelor.Suite.Core.General
             return value == null ? null : value.Replace("'", "''");
         }
 
-        private static string BuildInList(string values)
+        internal static string BuildInList(string values)
         {
             string list = values == null ? "" : values.Trim();
             if (list.StartsWith("(") && list.EndsWith(")"))

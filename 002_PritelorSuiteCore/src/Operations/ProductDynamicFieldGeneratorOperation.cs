@@ -122,7 +122,7 @@ namespace Pritelor.Suite.Core.Operations
             String theIds = "";
             bool first = true;
 
-            DataHelper.Query("SELECT product_listbox_id FROM product_listbox_values WHERE product_field_id = '" + SqlEscape(productFieldId) + "' AND name IN (" + SqlQuoteList(selectedValues) + ")");
+            DataHelper.Query("SELECT product_listbox_id FROM product_listbox_values WHERE product_field_id = '" + SqlEscape(productFieldId) + "' AND name IN " + Pritelor.Suite.Core.General.StockLine.BuildInList(selectedValues));
             
             while (DataHelper.Next())
             {
@@ -268,27 +268,6 @@ namespace Pritelor.Suite.Core.Operations
         private static String SqlEscape(String value)
         {
             return value == null ? null : value.Replace("'", "''");
-        }
-
-        private static String SqlQuoteList(String values)
-        {
-            if (values == null)
-            {
-                return "";
-            }
-
-            String[] parts = values.Split(',');
-            for (int i = 0; i < parts.Length; i++)
-            {
-                String part = parts[i].Trim();
-                if (part.Length >= 2 && part.StartsWith("'") && part.EndsWith("'"))
-                {
-                    part = part.Substring(1, part.Length - 2).Replace("''", "'");
-                }
-                parts[i] = "'" + SqlEscape(part) + "'";
-            }
-
-            return String.Join(",", parts);
         }
     }
 }
