@@ -45,6 +45,7 @@ namespace Pritelor.Suite.Erp.Forms
                     newBasketLine.CommandID = objCmd.CommandId;
                     newBasketLine.QtyOrdered = 1;
                     newBasketLine.Quantity = 1;
+                    bool added = false;
                     // Types 2, 3 and 4 are the product types handled through the combo
                     // configuration dialog.
                     if (newBasketLine.Type == 2 || newBasketLine.Type == 3 || newBasketLine.Type == 4)
@@ -90,6 +91,7 @@ namespace Pritelor.Suite.Erp.Forms
                             {
                                 basket.Add(newBasketLine);
                                 linesToAdd.Add(newBasketLine);
+                                added = true;
                                 // AddCombo receives objCombo, which for the first unit was
                                 // assigned just above, so every unit is priced with the first
                                 // unit's configuration.
@@ -106,9 +108,10 @@ namespace Pritelor.Suite.Erp.Forms
                     {
                         basket.Add(newBasketLine);
                         linesToAdd.Add(newBasketLine);
+                        added = true;
                     }
 
-                    if (dtPromotion.Rows.Count > 0)
+                    if (added && dtPromotion.Rows.Count > 0)
                     {
                         // The last basket line is the one just added, so its pre-discount SubCost
                         // is captured to test whether the promotion changed it.
@@ -196,7 +199,7 @@ namespace Pritelor.Suite.Erp.Forms
                 MessageBox.Show("Favor de seleccionar un producto para que pueda ser agregado.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 mskTxtCodeProd.Focus();
             }
-            else if (Convert.ToInt32(mskTxtQuantity.Text) < 1)
+            else if (ParseQuantity(mskTxtQuantity.Text) < 1)
             {
                 MessageBox.Show("Cantidad de producto no válida.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 mskTxtQuantity.Focus();
@@ -260,6 +263,12 @@ namespace Pritelor.Suite.Erp.Forms
         }
 
         #endregion
+
+        private static int ParseQuantity(string text)
+        {
+            int value;
+            return int.TryParse(text, out value) ? value : 0;
+        }
 
         #region ProductsAlreadyPrinted
 
@@ -441,8 +450,9 @@ namespace Pritelor.Suite.Erp.Forms
             parameters.Add("@total_tax@", basket.TaxTotal, "False");
             parameters.Add("@takeout@", basket.ToGoValue, "False");
             parameters.Add("@total@", basket.Total, "False");
-            // DeliveryAmount is only set inside SaveHoldedOrder, so when called first this stores
-            // the value left by the previous save.
+            // The zone delivery price is copied onto the basket first so the header stores the
+            // same amount as the saved order.
+            basket.DeliveryAmount = zonePrice;
             parameters.Add("@delivery_amt@", basket.DeliveryAmount, "False");
 
             return homeDeliv.UpdateHoldedOrdersTotals(parameters);
@@ -734,18 +744,18 @@ namespace Pritelor.Suite.Erp.Forms
                 for (int i = 0; i < linesToAdd.Count; i++)
                 {
                     line = basket.SearchLine(((BasketLine)linesToAdd[i]).CommandID.ToString(), ((BasketLine)linesToAdd[i]).ProductID.ToString(), null, ((BasketLine)linesToAdd[i]).ProductCode, null);
-                    if (newBasketLine != null)
+                    if (line != null)
                     {
-                        int comboID = objPos.ProductIDIsCombo(newBasketLine.ProductCode);
+                        int comboID = objPos.ProductIDIsCombo(line.ProductCode);
 
                         if (comboID != -1)
                         {
                             POSComboForm objComboForm = new POSComboForm();
                             objComboForm.ParentForm = this;
                             objComboForm.DataHelper = this.DataHelper;
-                            objComboForm.ProductID = newBasketLine.ProductID;
-                            objComboForm.ProductName = newBasketLine.ProductDescription;
-                            objComboForm.Combo.Type = newBasketLine.Type;
+                            objComboForm.ProductID = line.ProductID;
+                            objComboForm.ProductName = line.ProductDescription;
+                            objComboForm.Combo.Type = line.Type;
                             objComboForm.IsWaiter = true;
                             objComboForm.InitializeCombo();
 
@@ -754,10 +764,10 @@ namespace Pritelor.Suite.Erp.Forms
 
                             if (!objComboForm.Cancel)
                             {
-                                newBasketLine.Combo = objComboForm.Combo;
+                                line.Combo = objComboForm.Combo;
                                 try
                                 {
-                                    objPos.AddCombo(objComboForm.Combo, priceListID, basket, newBasketLine);
+                                    objPos.AddCombo(objComboForm.Combo, priceListID, basket, line);
                                 }
                                 catch
                                 {
