@@ -111,6 +111,9 @@ namespace Pritelor.Suite.Erp.Forms
 									MessageBox.Show("No se pudo guardar el pedido."+"\n"+"Faltó agregar la dirección del cliente.","Aviso",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 									if (POSForm!=null)
 										POSForm.Dispose();
+									isFirstTime = true;
+									this.Cursor=Cursors.Default;
+									e.Cancel = true;
 									return;
 								}
 
@@ -119,6 +122,9 @@ namespace Pritelor.Suite.Erp.Forms
 									MessageBox.Show("Falta agregar la Zona de Entrega a los datos del cliente.","Aviso",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 									if (POSForm!=null)
 										POSForm.Dispose();
+									isFirstTime = true;
+									this.Cursor=Cursors.Default;
+									e.Cancel = true;
 									return;
 								}
 								// ToGoValue is set to 2 before printing on this path. In
@@ -156,12 +162,15 @@ namespace Pritelor.Suite.Erp.Forms
 								bLine.AlreadyPrinted = 1;
 							}
 
-							SaveHoldedOrder();
-							SaveHoldedOrderTotals();
 							// A new account is created only when this is not an edit of an
-							// existing order. Unlike the other save paths, the result of these
-							// saves is not checked.
-							SaveAccount(!isEdition);
+							// existing order. A failed save keeps the form open.
+							if (!SaveHoldedOrder()||!SaveHoldedOrderTotals()||!SaveAccount(!isEdition))
+							{
+								this.Cursor=Cursors.Default;
+								MessageBox.Show("No se pudo guardar el Pedido.","Aviso",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+								e.Cancel = true;
+								return;
+							}
 
 							this.Cursor=Cursors.Default;
 						}
@@ -346,12 +355,13 @@ namespace Pritelor.Suite.Erp.Forms
 						bLine.AlreadyPrinted = 1;
 					}
 
-					// On a failed save the form closes, then execution continues: orderAcepted is
-					// still set and Close is called a second time.
+					// On a failed save the form is closed and the handler returns without marking
+					// the order as accepted.
 					if (!SaveHoldedOrder() || !SaveHoldedOrderTotals() || !SaveAccount(!isEdition) )
 					{
 						MessageBox.Show("No se pudo guardar el Pedido.","Aviso",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 						Close();
+						return;
 					}
 
 					// orderAcepted stops the Closing handler from asking again and overwriting the
@@ -596,9 +606,8 @@ namespace Pritelor.Suite.Erp.Forms
 				prodAllowDiscount=Convert.ToInt32(dRowNewProduct["allow_discount"]);
 				prodAllowCreditDiscount=Convert.ToInt32(dRowNewProduct["allow_discount_with_credit"]);
 									
-				// Quantity is forced to at least 1. Non-numeric text throws here, since the text
-				// is not validated first.
-				if(Convert.ToInt32(mskTxtQuantity.Text)<1 )
+				// Quantity is forced to at least 1; text that is not a whole number counts as 0.
+				if(ParseQuantity(mskTxtQuantity.Text)<1 )
 					mskTxtQuantity.Text="1";
 
 				// A new product starts with no discount, so the total is unit cost times quantity;
