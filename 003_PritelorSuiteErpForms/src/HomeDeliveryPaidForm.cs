@@ -1349,9 +1349,10 @@ namespace Pritelor.Suite.Erp.Forms
                     "Aviso",
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Warning);
+                return;
             }
 
-            // CleanOrder runs whether or not the save succeeded, and any exception is ignored.
+            // CleanOrder runs only after the save succeeded, and any exception is ignored.
             try
             {
                 HoldedOrderOperation holdedOrder = new HoldedOrderOperation();
@@ -1362,7 +1363,7 @@ namespace Pritelor.Suite.Erp.Forms
             {
             }
 
-            // orderPaid is set even when SaveOrder returned false. The Closing handler then
+            // orderPaid is set only after SaveOrder succeeded. The Closing handler then
             // reports it to the parent form.
             orderPaid = true;
 
@@ -1616,11 +1617,18 @@ namespace Pritelor.Suite.Erp.Forms
                     {
                         change = 0;
                     }
-                    // Removing a line takes back any change first, and only the rest returns to
-                    // the balance. For example, with change at 20 and a removed line of 100,
-                    // change becomes 0 and the balance rises by 80. With change at 30 and a
-                    // removed line of 10, change becomes 20 and the balance does not move.
-                    if (amount > change)
+                    // Only the last line can have produced change, so removing it while change is
+                    // shown returns its whole amount to the balance and clears the change.
+                    // Removing an earlier line takes back any change first, and only the rest
+                    // returns to the balance. For example, with change at 20 and a removed earlier
+                    // line of 100, change becomes 0 and the balance rises by 80. With change at 30
+                    // and a removed earlier line of 10, change becomes 20 and the balance does not move.
+                    if (change > 0 && id == lvwPayments.Items.Count)
+                    {
+                        balance += amount;
+                        change = 0;
+                    }
+                    else if (amount > change)
                     {
                         balance += amount - change;
                         change = 0;
