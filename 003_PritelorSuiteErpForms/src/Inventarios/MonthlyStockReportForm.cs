@@ -159,17 +159,17 @@ namespace Pritelor.Suite.Erp.Forms.Inventarios
 		}
 		private void FormatQuantities(DataTable dataTable)
 		{
-			float productsQty=0;
-			float piecesQty=0;
-			float total=0;
+			decimal productsQty=0;
+			decimal piecesQty=0;
+			decimal total=0;
 			foreach(DataRow row in dataTable.Rows)
 			{
 				// Reading fields of a row in the Deleted state throws, so such rows are skipped.
 				if(row.RowState != DataRowState.Deleted)
 				{
-					productsQty = Convert.ToSingle(row["products_qty"]);
-					piecesQty = Convert.ToSingle(row["pieces_qty"]);
-					total = Convert.ToSingle(row["total_cost"]);
+					productsQty = Convert.ToDecimal(row["products_qty"]);
+					piecesQty = Convert.ToDecimal(row["pieces_qty"]);
+					total = Convert.ToDecimal(row["total_cost"]);
 
 					// All placeholders are optional digits, so 1234567.5 becomes "1,234,567.5",
 					// and a zero renders as an empty string rather than "0".
