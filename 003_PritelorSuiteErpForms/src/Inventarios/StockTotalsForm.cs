@@ -214,6 +214,7 @@ namespace Pritelor.Suite.Erp.Forms.Inventarios
                     DataHelper.Query("SELECT exchange_rate FROM exchange_rates WHERE source_currency_id = '" +
                         EscapeSql(currenciesArray[cont].ToString()) + "' AND currency_id = '" + EscapeSql(baseCurrencyId) + "' ORDER BY updated DESC LIMIT 1");
 
+                    sqlQuery = currenciesArray[cont].ToString() == baseCurrencyId ? "1" : "0";
                     if (DataHelper.Next())
                     {
                         sqlQuery = DataHelper.FieldValue("exchange_rate").ToString();
@@ -323,16 +324,22 @@ namespace Pritelor.Suite.Erp.Forms.Inventarios
                         if (warehouseArray[cont].ToString() == dataRow["warehouse_id"].ToString())
                         {
                             // ValidateMonth runs only once per warehouse, because the break below
-                            // leaves the row loop after the first matching row. So the snapshot
-                            // header gets the quantities of that first row only, and lines for
-                            // every row come from SaveStockTotalLines.
+                            // leaves the row loop after the first matching row. The snapshot
+                            // header sums all rows of the warehouse, and lines for every row
+                            // come from SaveStockTotalLines.
                             if (ValidateMonth(warehouseArray[cont].ToString()))
                             {
-                                totalProducts = totalProducts + Convert.ToDouble(dataRow["product_qty"].ToString());
-                                totalPieces = totalPieces + Convert.ToDouble(dataRow["pieces_qty"].ToString());
-                                // Assigned rather than accumulated, so the header's total_cost is
-                                // the value of this single row.
-                                totalCost = Convert.ToDouble(dataRow["total_cost"].ToString());
+                                foreach (DataRow totalRow in dataTable.Rows)
+                                {
+                                    if (totalRow.RowState != DataRowState.Deleted && totalRow["warehouse_id"].ToString() == warehouseArray[cont].ToString())
+                                    {
+                                        totalProducts = totalProducts + Convert.ToDouble(totalRow["product_qty"].ToString());
+                                        totalPieces = totalPieces + Convert.ToDouble(totalRow["pieces_qty"].ToString());
+                                        // Accumulated, so the header's total_cost is the sum of
+                                        // all rows of the warehouse.
+                                        totalCost = totalCost + Convert.ToDouble(totalRow["total_cost"].ToString());
+                                    }
+                                }
 
                                 // After a confirmed overwrite, ValidateMonth has set exists to
                                 // true, so the existing header is updated. Otherwise a new header
