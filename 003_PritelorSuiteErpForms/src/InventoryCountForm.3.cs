@@ -197,6 +197,7 @@ namespace Pritelor.Suite.Erp.Forms
                 // that order.
                 int ColumnIndx = dgdAdmn.TableStyles[0].GridColumnStyles.IndexOf(dgdAdmn.TableStyles[0].GridColumnStyles["real_quantity"]);
                 dgdAdmn.TableStyles[0].GridColumnStyles.RemoveAt(ColumnIndx);
+                if (dgdAdmn.TableStyles[0].GridColumnStyles.Contains("system_quantity")) { dgdAdmn.TableStyles[0].GridColumnStyles.Remove(dgdAdmn.TableStyles[0].GridColumnStyles["system_quantity"]); }
                 DataGridTextBoxColumn colSystemQty = new DataGridTextBoxColumn();
                 colSystemQty.Width = -1;
                 colSystemQty.HeaderText = "Cant.Sistema";
@@ -507,12 +508,17 @@ namespace Pritelor.Suite.Erp.Forms
 
                     invOp.CheckMinStock(mskTxtAdmnCode.Text, AppSession.BpartnerId.ToString(), cmbWarehouseID.SelectedValue.ToString(), allOutPartIDs, AppSession.EnvVariables["userGroupToAlertOnMinimumStock"].ToString());
                 }
+                else
+                {
+                    outCode = "";
+                }
 
             }
             else
             {
                 string strMessage = "Lo sentimos, el registro no pudo ser guardado porque ya hay otra Orden de Salida con el Folio " + outCode;
                 MessageBox.Show(strMessage, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                outCode = "";
             }
         }
 
@@ -646,11 +652,16 @@ namespace Pritelor.Suite.Erp.Forms
                     // check follows, because entries only raise quantities.
                     inOutLine.BackupToStock(Convert.ToInt32(inId), true, null);
                 }
+                else
+                {
+                    inCode = "";
+                }
             }
             else
             {
                 string strMessage = "Lo sentimos, el registro no pudo ser guardado porque ya hay otra Orden de Entrada con el Folio " + inCode;
                 MessageBox.Show(strMessage, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                inCode = "";
             }
         }
 
