@@ -753,7 +753,7 @@ namespace Pritelor.Suite.Erp.Forms
 
     private void cmbDetWarehouseId_SelectedIndexChanged(object sender, EventArgs e)
     {
-      this.cmbLocationID.DataSource = null;
+      this.cmbDetLocationId.DataSource = null;
       SqlHelper.ComboBox(cmbDetLocationId, "wrhs_locations", "wrhs_loctn_id", "code,' ',coord_x,',',coord_y,',',coord_z", null, "deleted != '1' AND wrhs_id = '" + cmbDetWarehouseId.SelectedValue.ToString() + "'", "ORDER BY code");
     }
 
