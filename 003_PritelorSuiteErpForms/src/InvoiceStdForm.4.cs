@@ -91,7 +91,8 @@ namespace Pritelor.Suite.Erp.Forms
 					string query = "select '" + mskTxtLoadSOData.Text + "' as code, '1' as qty_delivered,'"+prod_name+"' as product_name, (subtotal) as unitary_cost, subtotal as extended_cost,upper('SERV') as unit,'90101501' as sat_code, upper('E48') as cve_unit,"+(Convert.ToDouble(tasaGeneral) * 100)+" as tax_percent from orders where order_id=" + mskTxtLoadSOData.Text + " ";
 					DataHelper.Query(query);
 					DataTable temp = DataHelper.DataTable;
-					lstNotes.Items.Add(mskTxtLoadSOData.Text);
+					if(!dontAsignOrder)
+						lstNotes.Items.Add(mskTxtLoadSOData.Text);
 					for (int i = 0; i < temp.Rows.Count; i++)
 					{
 						try
@@ -320,7 +321,10 @@ namespace Pritelor.Suite.Erp.Forms
                                         // reduced to its net value at this group's rate before
                                         // being subtracted from the net subtotal.
                                         if(iepsMonto>0)
+                                        {
                                             subt = Math.Round(Convert.ToDouble(temp.Rows[j]["subtotal"]) - iepsMonto / (1 + taxPercent / 100), 4);///tasa
+                                            iepsMonto -= Convert.ToDouble(temp.Rows[j]["subtotal"]) * (1 + taxPercent / 100);
+                                        }
                                     }
                                     // Groups fully covered by vouchers, or with a negative result,
                                     // produce no invoice line.
@@ -460,8 +464,8 @@ namespace Pritelor.Suite.Erp.Forms
 			{
 				plates = "PLACAS: " + DataHelper.FieldValue("plates");
 				eco = "";
-				if (DataHelper.FieldValue("eco") != DBNull.Value)
-					if (DataHelper.FieldValue("eco").ToString() != "")
+				if (DataHelper.FieldValue("eco_number") != DBNull.Value)
+					if (DataHelper.FieldValue("eco_number").ToString() != "")
 						eco = "NO. ECO: " + DataHelper.FieldValue("eco_number");
 				brand = DataHelper.FieldValue("brand_name").ToString();
 				vtype = DataHelper.FieldValue("type_name").ToString();
