@@ -206,6 +206,9 @@ public partial class InvoiceStdForm: TemplateForm2 {
                                 // With autoAdjustment a taken folio is replaced through
                                 // GetInvoiceID instead of stopping the save.
                                 GetInvoiceID();
+                                code=mskTxtInvoiceId.Text;
+                                prm.Remove("@code@");
+                                prm.Add("@code@", code,"True");
                             }
                             else{
                                 MessageBox.Show("El folio proporcionado ya existe. Favor de verificarlo");
