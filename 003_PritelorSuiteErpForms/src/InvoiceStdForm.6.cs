@@ -55,7 +55,7 @@ namespace Pritelor.Suite.Erp.Forms
             else
             {
                 MessageBox.Show("No hay facturas registradas con los filtros especificados");
-                dgdInvoiceLines.DataSource = "";
+                dgdInvoiceLines.DataSource = null;
             }
         }
 
