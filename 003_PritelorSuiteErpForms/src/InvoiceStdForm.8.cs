@@ -302,7 +302,7 @@ namespace Pritelor.Suite.Erp.Forms
                         double totalCT2 = Convert.ToDouble(importe) + Math.Round(Convert.ToDouble(importe) * (Convert.ToDouble(tax_val) / 100), 2);
                         double base_imp = 0;
                         string clave_imp = "002";
-                        if ((tax_val < 0 & tax_val < 16) & isAmigo)
+                        if ((tax_val > 0 & tax_val < 16) & isAmigo)
                         {
                             withIeps = true;
                             clave_imp = "003";
