@@ -16,7 +16,7 @@ namespace Pritelor.Suite.Erp.Forms
 		{
 			// Only invoices whose status reads "CANCELADA", in any letter case, get a cancellation
 			// receipt. Any other status just shows a message.
-			if (dgdInvoices.CurrentRow.Cells["status"].Value.ToString().ToUpper().Equals("CANCELADA"))
+			if (dgdInvoices.CurrentRow != null && dgdInvoices.CurrentRow.Cells["status"].Value.ToString().ToUpper().Equals("CANCELADA"))
 			{
 				try
 				{
@@ -240,13 +240,13 @@ namespace Pritelor.Suite.Erp.Forms
 
 						// The HTML and PDF are written next to the selected XML with the extension
 						// swapped.
-						File.WriteAllText(opd.FileName.Replace(".xml", ".html"), strTemplateHtml);
+						File.WriteAllText(Path.ChangeExtension(opd.FileName, ".html"), strTemplateHtml);
 						try
 						{
 							var oStartInfo = new System.Diagnostics.ProcessStartInfo();
 							oStartInfo.UseShellExecute = false;
 							oStartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory.ToString() + "wkhtmltopdf.exe";
-							oStartInfo.Arguments = "\"" + opd.FileName.Replace(".xml", ".html") + "\" \"" + opd.FileName.Replace(".xml", ".pdf") + "\"";
+							oStartInfo.Arguments = "\"" + Path.ChangeExtension(opd.FileName, ".html") + "\" \"" + Path.ChangeExtension(opd.FileName, ".pdf") + "\"";
 							using (var oProcess = System.Diagnostics.Process.Start(oStartInfo))
 							{
 								// Waiting for wkhtmltopdf means the PDF is complete before the
@@ -266,7 +266,7 @@ namespace Pritelor.Suite.Erp.Forms
 						var oStartInfo = new System.Diagnostics.ProcessStartInfo();
 						oStartInfo.UseShellExecute = false;
 						oStartInfo.FileName = AppDomain.CurrentDomain.BaseDirectory.ToString() + "wkhtmltopdf.exe";
-						oStartInfo.Arguments = "\"" + opd.FileName + "\" \"" + opd.FileName.Replace(".html", ".pdf") + "\"";
+						oStartInfo.Arguments = "\"" + opd.FileName + "\" \"" + Path.ChangeExtension(opd.FileName, ".pdf") + "\"";
 						using (var oProcess = System.Diagnostics.Process.Start(oStartInfo))
 						{
 							oProcess.WaitForExit();
