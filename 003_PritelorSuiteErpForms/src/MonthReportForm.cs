@@ -197,7 +197,7 @@ namespace Pritelor.Suite.Erp.Forms
                                 _rownewtotal["cant"] = _cantidadsubtotal;
                                 _rownewtotal["cant1"] = _cantidadsubtotal1;
                                 _rownewtotal["cant2"] = _cantidadsubtotal2;
-                                _rownewtotal["ticket"] = _ticketsubtotal;
+                                _rownewtotal["ticket"] = _trans > 0 ? _subtotaldia / _trans : _ticketsubtotal;
                                 _rownewtotal["trans"] = _trans;
                                 _datatablelineas.Rows.Add(_rownewtotal);
 
@@ -272,7 +272,7 @@ namespace Pritelor.Suite.Erp.Forms
                             _rownewtotal["cant"] = _cantidadsubtotal;
                             _rownewtotal["cant1"] = _cantidadsubtotal1;
                             _rownewtotal["cant2"] = _cantidadsubtotal2;
-                            _rownewtotal["ticket"] = _ticketsubtotal;
+                            _rownewtotal["ticket"] = _trans > 0 ? _subtotaldia / _trans : _ticketsubtotal;
                             _rownewtotal["trans"] = _trans;
                             _datatablelineas.Rows.Add(_rownewtotal);
 
