@@ -1338,6 +1338,13 @@ namespace Pritelor.Suite.Erp.Forms
             catch (Exception e2)
             {
                 result = false;
+                try
+                {
+                    DataHelper.Rollback();
+                }
+                catch
+                {
+                }
                 MessageBox.Show(e2.ToString());
             }
         }
@@ -1649,7 +1656,7 @@ namespace Pritelor.Suite.Erp.Forms
                         string customerName = "";
                         string placeDestination = "";
                         string piezas = "1";
-                        string surchargeValue = "";
+                        string surchargeValue = "0";
 
                         double guideCatalogue = 0;
                         double extraWeightCatalogueCost = 0;
@@ -1666,6 +1673,9 @@ namespace Pritelor.Suite.Erp.Forms
                         for (int i = 1; i <= rowCount; i++)
                         {
                             DataRow newRow = dataTable.NewRow();
+                            extraOOInvoice = 0;
+                            extraTBInvoice = 0;
+                            extraMAInvoice = 0;
                             OOPriceActual = 0;
                             YEPriceActual = 0;
                             TBPriceActual = 0;
