@@ -430,14 +430,14 @@ namespace Pritelor.Suite.Erp.Forms
 		{
 
 			// Requires a current row and no reload in progress; the order id is taken from the
-			// first selected row.
+			// current row.
 			if(this.dgdOrigProd.CurrentRow != null && !loading)
 			{
 			
 				if(MessageBox.Show("¿Esta seguro que va a marcar como procesada la orden?","Marcar Procesada",MessageBoxButtons.OKCancel,MessageBoxIcon.Asterisk) == DialogResult.OK)
 				{
 					Hashtable ht = new Hashtable();
-					ht.Add("@order_id@",this.dgdOrigProd.SelectedRows[0].Cells["order_id"].Value,"False");
+					ht.Add("@order_id@",this.dgdOrigProd.CurrentRow.Cells["order_id"].Value,"False");
 					ht.Add("@processed_by@",AppSession.UserId,"True");
 					// now() is passed unquoted so the database stamps the update time rather than
 					// the client clock.
@@ -462,6 +462,7 @@ namespace Pritelor.Suite.Erp.Forms
 			if (cmbWarehouseID.SelectedValue.ToString()  != "-1") ht1.Add("@wrhs_id@",cmbWarehouseID.SelectedValue.ToString(),"False");
 			ht1.Add("@is_processed@", "null", "False");
 			ht1.Add("@delivery_date@", System.DateTime.Today.ToString("yyyy-MM-dd"), "True");
+			ht1.Add("@is_processesable@", "1", "True");
 			this.orderOp.SearchOrderAdmin(ht1);
 
 			if(this.orderOp.DataHelper.exception.Message == "No Exception")
@@ -514,7 +515,7 @@ namespace Pritelor.Suite.Erp.Forms
 			if(this.dgdOrigProd.CurrentRow != null && !loading)
 			{
 				Hashtable ht = new Hashtable();
-				ht.Add("@order_id@", this.dgdOrigProd.SelectedRows[0].Cells["order_id"].Value, "True");
+				ht.Add("@order_id@", this.dgdOrigProd.CurrentRow.Cells["order_id"].Value, "True");
 				// The detail query reuses orderOp, whose DataHelper holds the last result, so the
 				// lines table is read right after this call.
 				this.orderOp.DataHelper = DataHelper;
