@@ -170,9 +170,9 @@ namespace Pritelor.Suite.Erp.Forms {
         DataTable dt = dataTable.Clone();
         object[] Source = new object[dataTable.Columns.Count];
         for (int i = 0; i < dataTable.Columns.Count; i++) {
-          // CurrentRowIndex is used as an index into dataTable directly. This relies on the grid
-          // rows being in the same order as the table rows.
-          Source[i] = dataTable.Rows[dataGridResult.CurrentRowIndex][i];
+          // CurrentRowIndex is used as an index into the grid's view, which follows the grid's
+          // current sort order.
+          Source[i] = dataGridResult.View[dataGridResult.CurrentRowIndex][i];
         }
         dt.Rows.Add(Source);
 
