@@ -72,7 +72,7 @@ namespace Pritelor.Suite.Erp.Forms
                 orderOp.DataHelper = DataHelper;
                 // The steps run in a fixed order and each one runs only if the one before it
                 // succeeded: cancel the lines, return them to stock, then write the note. A
-                // failure part way leaves the earlier steps done and shows no message.
+                // failure part way leaves the earlier steps done.
                 if (orderOp.CancelOrderLinesCreditNote(parameters))
                 {
                     stockLine.DataHelper = DataHelper;
@@ -100,23 +100,29 @@ namespace Pritelor.Suite.Erp.Forms
                             GetSelectedCreditNotes();
                             PrintCreditNote(amount.ToString());
                         }
+                        else
+                        {
+                            MessageBox.Show("No se pudo registrar la Nota de Crédito", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
 
                         // Check if all products with creditnote = 1, if so change order status
                         int count = 0;
+                        int activeCount = 0;
                         foreach (DataRow dr in dataTableLines.Rows)
                         {
                             if (dr.RowState != DataRowState.Deleted)
                             {
+                                activeCount++;
                                 if (dr["credit_note"].ToString() == "1")
                                 {
                                     count++;
                                 }
                             }
                         }
-                        // The order is cancelled only when every row in the table, deleted rows
-                        // included, is marked for credit. Rows skipped as deleted never add to
-                        // count, so one deleted row is enough to keep the order open.
-                        if (dataTableLines.Rows.Count == count)
+                        // The order is cancelled only when every row in the table that is not
+                        // deleted is marked for credit.
+                        if (activeCount == count)
                         {
                             orderOp.CancelOnlyOrder(parameters);
                         }
