@@ -582,13 +582,11 @@ namespace Pritelor.Suite.Erp.Forms {
 							if(locCombo.RemotePrint) {
 								foreach(Pritelor.Suite.Core.Operations.AddingLine locAddLine in locCombo) {
 									if(locAddLine.RemotePrint) {
-										// If neither branch applies, strLine still holds the
-										// previous row, but the check before adding the line stops
-										// a stale row from being printed for the cases that can
-										// reach the else path.
+										// Every extra gets its own row text here, and the check
+										// before adding the line decides which rows are printed.
 										if(!locAddLine.IsActive && locAddLine.IsIngredient)
 											strLine = "      SIN " + locAddLine.ProductDescription.ToString();
-										else if(locBLine.Type == 4)
+										else
 											strLine = "      " + locAddLine.ProductDescription.ToString();
 										while(!(strLine.Length > 35)) {
 											strLine = strLine + " ";
