@@ -94,7 +94,7 @@ namespace Pritelor.Suite.Erp.Forms
                 {
                     double qty = 0;
                     qty = Convert.ToDouble(kitProds.Rows[j]["qty"]);
-                    qty = qty * Convert.ToDouble(dgdOrderLineList.Rows[i].Cells["qty_ordered"].Value);
+                    qty = qty * Convert.ToDouble(dtProd.Rows[i]["qty_ordered"]);
                     int prid = Convert.ToInt32(kitProds.Rows[j]["included_product_id"]);
                     string pricnoig = kitProds.Rows[j]["base_price"].ToString();
                     float ppr = Convert.ToSingle(kitProds.Rows[j]["base_price"].ToString()) * Convert.ToSingle(qty);
@@ -102,7 +102,7 @@ namespace Pritelor.Suite.Erp.Forms
                     lines++;
                     total += Convert.ToSingle(ppr);
                     cost += Convert.ToSingle(pricnoig);
-                    DataHelper.Update("INSERT INTO inout_lines (inoutln_id,inout_id,product_id,qty_ordered,qty_delivered,line_index,prod_status_id,condition_id,unitary_cost,currency_id,loctn_id,serial_id,expiration_date,box_code,extended_cost,status,activated,created,created_by,updated,updated_by) VALUES(NEXTVAL('sq_inout_lines'),'" + outId + "'," + prid + "," + qty + "," + qty + ",1,0,0," + dtProd.Rows[i]["list_price"] + ",1," + wharehouseReverse + ",-1,null,null," + dtProd.Rows[i]["total_line"] + ",1,'0',CURRENT_TIMESTAMP," + user + ",CURRENT_TIMESTAMP," + user + ")");
+                    DataHelper.Update("INSERT INTO inout_lines (inoutln_id,inout_id,product_id,qty_ordered,qty_delivered,line_index,prod_status_id,condition_id,unitary_cost,currency_id,loctn_id,serial_id,expiration_date,box_code,extended_cost,status,activated,created,created_by,updated,updated_by) VALUES(NEXTVAL('sq_inout_lines'),'" + outId + "'," + prid + "," + qty + "," + qty + ",1,0,0," + pricnoig + ",1," + wharehouseReverse + ",-1,null,null," + ppr + ",1,'0',CURRENT_TIMESTAMP," + user + ",CURRENT_TIMESTAMP," + user + ")");
                     
                 }
 
@@ -313,7 +313,7 @@ namespace Pritelor.Suite.Erp.Forms
 
                     DataHelper.Query("select p.code,pl.price_amt as price,p.tax_id,t.tax_percent,pl.price_list_id,p.name,p.inventariable::boolean FROM products p INNER JOIN price_lists pl ON pl.product_id=p.product_id INNER JOIN taxes t ON t.tax_id=p.tax_id where pl.price_list_id=" + cmbPriceListDet.SelectedValue.ToString() + " and p.product_id=" + mskTxtProductID.Text);
 
-                    if (DataHelper.exception.Message == "No Exception")
+                    if (DataHelper.exception.Message == "No Exception" && DataHelper.DataTable.Rows.Count > 0)
                     {
                         object[] row = new object[14];
                         double unitPriceTax = Convert.ToDouble(DataHelper.DataTable.Rows[0]["price"]) * (1 + Convert.ToDouble(DataHelper.DataTable.Rows[0]["tax_percent"]));
@@ -459,6 +459,8 @@ namespace Pritelor.Suite.Erp.Forms
 
         private void buttonEdit_Click(object sender, EventArgs e)
         {
+            if (dataGridResult.SelectedRows.Count == 0)
+                return;
             tabControlContent.SelectedTab = tabPageDetail;
             Hashtable parameters = new Hashtable();
             parameters.Add("@order_id@", dataGridResult.SelectedRows[0].Cells["order_id"].Value, "True");
