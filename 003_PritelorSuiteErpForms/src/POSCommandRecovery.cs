@@ -498,6 +498,7 @@ namespace Pritelor.Suite.Erp.Forms
 			dataGridRanges.InsertCommand =  "INSERT INTO restaurant_commands_range (command_range_id,initial_range,end_range,usr_id,status,updated,deleted) " +
 											"VALUES (NEXTVAL('sq_restaurant_cmd_range'),@initial_range@,@end_range@,-1,'R',CURRENT_TIMESTAMP,0)";
 			dataGridRanges.UpdateCommand =  "UPDATE restaurant_commands_range SET status = 'R', usr_id = -1, initial_range = @initial_range@, end_range = @end_range@ WHERE command_range_id = @command_range_id@";
+			dataGridRanges.DeleteCommand =  "UPDATE restaurant_commands_range SET deleted = 1, updated = CURRENT_TIMESTAMP WHERE command_range_id = @command_range_id@";
 		}
 
 		private void btnClean_Click(object sender, System.EventArgs e)
@@ -533,6 +534,8 @@ namespace Pritelor.Suite.Erp.Forms
 					// Store and POS ids must be loaded before RecoverCommands, which passes them
 					// to every new command and range. If loading fails they stay at -1.
 					InitializeVariables();
+					if(storeId == -1 || posId == -1)
+						return;
 					RecoverCommands();
 					dataGridRanges.DataHelper = DataHelper;
 					dataGridRanges.UpdateData();
@@ -621,9 +624,10 @@ namespace Pritelor.Suite.Erp.Forms
 			// last holds the previous row's command_id, so a range closes at the row before the
 			// one that breaks the run.
 			int last = 0;
-			if(dt.Rows.Count > 0)
-                last = Convert.ToInt32(dt.Rows[0]["command_id"]);
-			foreach(DataRow row in dt.Rows)
+			DataRow[] sorted = dt.Select("", "command_id ASC");
+			if(sorted.Length > 0)
+                last = Convert.ToInt32(sorted[0]["command_id"]);
+			foreach(DataRow row in sorted)
 			{
 				// Only the first recovered row of a run sets initial. Later c1 rows just extend
 				// the run.
@@ -692,7 +696,7 @@ namespace Pritelor.Suite.Erp.Forms
 			// A run that reaches the last row is closed with that row's command_id.
 			if(initial != 0 && end == 0 && flag)
 			{
-				end = Convert.ToInt32(dt.Rows[dt.Rows.Count-1]["command_id"]);
+				end = Convert.ToInt32(sorted[sorted.Length-1]["command_id"]);
 				CreateNewCmdsRange(initial,end);
 				flag = false;
 				initial = 0;
@@ -806,12 +810,14 @@ namespace Pritelor.Suite.Erp.Forms
 				int cmd = Convert.ToInt32(mskCmd.Text);
 				foreach(DataRow rowcr in dtcr.Rows)
 				{
+					if(rowcr.RowState == DataRowState.Deleted)
+						continue;
 					if(cmd >= Convert.ToInt32(rowcr[1]) && cmd <= Convert.ToInt32(rowcr[2]))
 					{
 						// A range of one number is removed completely.
 						if(Convert.ToInt32(rowcr[1]) == Convert.ToInt32(rowcr[2]))
 						{
-							dtcr.Rows.Remove(rowcr);
+							rowcr.Delete();
 						}
 						else
 						{
