@@ -412,7 +412,7 @@ namespace Pritelor.Suite.Erp.Forms
                     objWaiter.DataHelper = DataHelper;
                     posParams = new Hashtable();
                     posParams.Add("@table_id@", tableId.ToString(), "False");
-                    if (objWaiter.SelectAccountInfo(posParams))
+                    if (objWaiter.SelectAccountInfo(posParams) && objWaiter.DataHelper.DataTable.Rows.Count > 0)
                     {
                         // Only the first row of the account query is used; the account is moved to
                         // the same user and table as the table itself.
@@ -453,6 +453,7 @@ namespace Pritelor.Suite.Erp.Forms
             catch(Exception ex)
             {
                 ex.ToString();
+                strRowError = strRowError + tableNumber.ToString() + ", ";
             }
         }
         #endregion
