@@ -611,6 +611,7 @@ namespace Pritelor.Suite.Erp.Forms
 
         private void btnNwCmdAcept_Click(object sender, System.EventArgs e)
         {
+            int initCmd, finalCmd;
             if(mskTxtInitCmd.Text=="")
             {
                 MessageBox.Show( "Favor de seleccionar un valor inicial valido para el nuevo rango.",
@@ -629,7 +630,7 @@ namespace Pritelor.Suite.Erp.Forms
                 mskTxtFinalCmd.Focus();
                 mskTxtFinalCmd.Text="";
             }
-            else if (Convert.ToInt32(mskTxtInitCmd.Text) <= 0)
+            else if (!int.TryParse(mskTxtInitCmd.Text, out initCmd) || initCmd <= 0 || initCmd > 99999)
             {
                 MessageBox.Show( "Favor de seleccionar un valor inicial valido para el nuevo rango (1 a 99999).",
 								 "Aviso",
@@ -638,7 +639,7 @@ namespace Pritelor.Suite.Erp.Forms
                 mskTxtInitCmd.Focus();
                 mskTxtInitCmd.Text="";
             }
-            else if (Convert.ToInt32(mskTxtFinalCmd.Text) > 99999)
+            else if (!int.TryParse(mskTxtFinalCmd.Text, out finalCmd) || finalCmd <= 0 || finalCmd > 99999 || finalCmd < initCmd)
             {
                 MessageBox.Show( "Favor de seleccionar un valor final valido para el rango (1 a 99999).",
 								 "Aviso",
