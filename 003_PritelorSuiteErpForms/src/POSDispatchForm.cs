@@ -2661,9 +2661,9 @@ namespace Pritelor.Suite.Erp.Forms {
 				jump = 0;
 				double totalPayment = pl.Amount;
 				// Cash payments are printed with the change added back, so the receipt shows the
-				// amount handed over. changePrint must parse as a number once " $ " is removed, or
-				// this throws.
-				if (payType.ToUpper() == "EFECTIVO") totalPayment = totalPayment + Convert.ToDouble(changePrint.Replace(" $ ",""));
+				// amount handed over. When set, changePrint must parse as a number once " $ " is
+				// removed, or this throws.
+				if (payType.ToUpper() == "EFECTIVO" && changePrint != "") totalPayment = totalPayment + Convert.ToDouble(changePrint.Replace(" $ ",""));
 				line = totalPayment.ToString("c");
 				jump = 35 - line.Length;
 				line = payType.ToUpper();
