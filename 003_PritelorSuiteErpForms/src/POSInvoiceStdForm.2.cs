@@ -291,10 +291,11 @@ namespace Pritelor.Suite.Erp.Forms
                                     {
                                         this.invoiceOp.DataHelper.Next();
                                         // If an earlier invoice already carried a commission,
-                                        // comissionAmt is set to 0. totalToInvoice was already
-                                        // raised on the line above and is not lowered here.
+                                        // it is taken off totalToInvoice again and comissionAmt
+                                        // is set to 0.
                                         if (Convert.ToDouble(this.invoiceOp.DataHelper.FieldValue("bank_comision_amt")) > 0)
                                         {
+                                            this.totalToInvoice -= this.comissionAmt;
                                             this.comissionAmt = 0;
                                             
                                         }
@@ -422,15 +423,15 @@ namespace Pritelor.Suite.Erp.Forms
                 if (this.serialNumber)
                 {
                     string serialNumber = "";
-                    // This uses the first returned line as the start of the first product group,
-                    // so the grouping needs at least one sale line. An empty result or a failed
-                    // search above makes this index throw.
-                    DataRow firstRecord = this.invoiceOp.DataHelper.DataTable.Rows[0];
+                    // The first eligible line holds the product group. With no eligible line,
+                    // no group line is built.
+                    DataRow firstRecord = null;
 
                     double quantity = 0;
                     double discount = 0;
                     double listPrice = 0;
                     double taxAmt = 0;
+                    bool hasGroup = false;
 
                     foreach (DataRow row1 in this.invoiceOp.DataHelper.DataTable.Rows)
                     {
@@ -445,6 +446,11 @@ namespace Pritelor.Suite.Erp.Forms
                             // lines are dropped.
                             if (Convert.ToInt32(rowTmp["mode"]) <= 1 || (Convert.ToInt32(rowTmp["mode"]) > 1 && Convert.ToDouble(rowTmp["total_line"]) > 0))
                             {
+                                if (!hasGroup)
+                                {
+                                    firstRecord = rowTmp;
+                                    hasGroup = true;
+                                }
                                 // Grouping works only when all lines of one product come next to
                                 // each other in the result. When the product_id changes, the
                                 // totals gathered so far are written as one invoice line for the
@@ -501,7 +507,7 @@ namespace Pritelor.Suite.Erp.Forms
 
                                     dtbl.Rows.Add(row);
 
-                                    // firstRecord points to the first row of the search result, so
+                                    // firstRecord points to the first eligible row of the result, so
                                     // this writes the current row's values into that row. It does
                                     // not make a separate copy. From here on it marks the product
                                     // of the group now being gathered.
@@ -535,6 +541,8 @@ namespace Pritelor.Suite.Erp.Forms
 
                     }
                     // Añadimos la última linea, q es la que viene después del último que se introdujo dentro del ciclo
+                    if (hasGroup)
+                    {
                     row = dtbl.NewRow();
                     row["Concepto"] = firstRecord["product_name"].ToString().Length > conceptWidth ? firstRecord["product_name"].ToString().Substring(0, conceptWidth) : firstRecord["product_name"].ToString();
                     row["Cantidad"] = quantity;
@@ -555,6 +563,7 @@ namespace Pritelor.Suite.Erp.Forms
                     // this check always fails.
                     if (this.maxLinesToInvoice <= 0 || cont <= this.maxLinesToInvoice)
                         dtbl.Rows.Add(row);
+                    }
 
                 }
                 else
