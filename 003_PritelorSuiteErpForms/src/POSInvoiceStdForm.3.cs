@@ -69,9 +69,9 @@ namespace Pritelor.Suite.Erp.Forms
 				int count = 0;
 				if(serialNumber) {
 					string serial_numbers = "";
-					// The first search row seeds the current group, so this branch needs at least
-					// one returned line. Indexing an empty result throws here.
-					DataRow rowLine = this.invoiceOp.DataHelper.DataTable.Rows[0];
+					// The first eligible search row seeds the current group. With no eligible
+					// lines, no group row is built.
+					DataRow rowLine = null;
 					double Quantity = 0.0;
 					double Discount = 0.0;
 					double final_price = 0.0;
@@ -87,6 +87,7 @@ namespace Pritelor.Suite.Erp.Forms
 									// Only consecutive lines with the same product_id merge into
 									// one invoice row. A product that shows up again after a
 									// different one starts a new row.
+									if(rowLine == null) rowLine = line;
 									if(rowLine["product_id"].ToString() != line["product_id"].ToString()) 
 									{
 										row = invoice.NewRow();
@@ -129,8 +130,8 @@ namespace Pritelor.Suite.Erp.Forms
 											break;
 										}
 										invoice.Rows.Add(row);
-										// Assigning ItemArray overwrites the first row of the
-										// search result table. That row then holds the new group's
+										// Assigning ItemArray overwrites the first eligible row of
+										// the search result table. That row then holds the new group's
 										// product, name and price.
 										rowLine.ItemArray = line.ItemArray;
 										serial_numbers = "";
@@ -152,6 +153,7 @@ namespace Pritelor.Suite.Erp.Forms
 							}
 						}
 					}
+					if(rowLine != null) {
 					row = invoice.NewRow();
 					row["Cantidad"] = Quantity;
 					row["Id Producto"] = rowLine["product_id"];
@@ -169,6 +171,7 @@ namespace Pritelor.Suite.Erp.Forms
 					// The last group is added only while it still fits within maxLinesToInvoice. A
 					// value of zero or less means no limit.
 					if(maxLinesToInvoice <=0 || count <=maxLinesToInvoice ) invoice.Rows.Add(row);
+					}
 				}
 				else {
 					foreach(DataRow line in this.invoiceOp.DataHelper.DataTable.Rows)
