@@ -104,10 +104,12 @@ namespace Pritelor.Suite.Erp.Forms {
             get { return defaultNumeric; }
             set {
                 defaultNumeric = value;
-                // The two panels overlap exactly, so z-order decides which one is on top. This
-                // does not change Visible, and the letter panel starts hidden.
+                // The two panels overlap exactly, so z-order decides which one is on top. Visible
+                // is also set so that only the chosen panel shows.
                 if (defaultNumeric) panelKeyboardNum.BringToFront();
                 else panelKeyboardAlfaNum.BringToFront();
+                panelKeyboardNum.Visible = defaultNumeric;
+                panelKeyboardAlfaNum.Visible = !defaultNumeric;
             }
         }
         private bool defaultNumeric = true;
