@@ -75,7 +75,7 @@ namespace Pritelor.Suite.Erp.Forms
 			{
 				this.listViewDataTable = value;
 				this.Clear();
-				this.aux = this.listViewDataTable.Rows.Count;
+				this.aux = this.listViewDataTable.Rows.Count - 1;
 				for (int i = 0; i < this.listViewDataTable.Rows.Count; i++)
 				{
 					POSListViewItem listViewItem = new POSListViewItem(1);
@@ -163,9 +163,9 @@ namespace Pritelor.Suite.Erp.Forms
 					items[(int)i].UnSelectItem();
 				}
 
+				this.selectedIndex = value;
 				if (value != -1)
 				{
-					this.selectedIndex = value;
 					// The selected index counts from the bottom of items, so index 0 selects the
 					// last element of the collection.
 					items[this.items.Count - 1 - value].SelectItem();
@@ -269,11 +269,12 @@ namespace Pritelor.Suite.Erp.Forms
 
 		public void MoveDown()
 		{
-			// The bounds check assumes selectedIndex is already a valid position. A value of -1,
-			// or equal to Count, makes the first UnSelectItem index out of range.
+			// A value of -1 means no row is selected, so nothing is unselected before moving to
+			// index 0.
 			if (this.selectedIndex < items.Count - 1)
 			{
-				this.items[this.items.Count - 1 - selectedIndex].UnSelectItem();
+				if (this.selectedIndex >= 0)
+					this.items[this.items.Count - 1 - selectedIndex].UnSelectItem();
 				this.selectedIndex++;
 				items[this.items.Count - 1 - this.selectedIndex].SelectItem();
 			}
@@ -311,7 +312,8 @@ namespace Pritelor.Suite.Erp.Forms
 		{
 			if (this.selectedIndex < items.Count - 1)
 			{
-				this.items[this.items.Count - 1 - selectedIndex].UnSelectItem();
+				if (this.selectedIndex >= 0)
+					this.items[this.items.Count - 1 - selectedIndex].UnSelectItem();
 				this.selectedIndex = this.items.Count - 1;
 				this.items[this.items.Count - 1 - selectedIndex].SelectItem();
 			}
