@@ -242,7 +242,7 @@ namespace Pritelor.Suite.Erp.Forms
 									// add the add line selected
 									if (!appendAddingLine.IsActive && appendAddingLine.IsIngredient)
 										stringToAdd = "  SIN " + appendAddingLine.ProductDescription.ToString();
-									else if (appendLine.Type == 4)
+									else
 										stringToAdd = "  " + appendAddingLine.ProductDescription.ToString();
 										
 									// padd with spaces exlcuding the totalcost
@@ -341,14 +341,13 @@ namespace Pritelor.Suite.Erp.Forms
 			}
 			
 			if (headerLines[10] == "True") {
-				stringToAdd = locPrintBasket.Total.ToString("c");
+				stringToAdd = ((locPrintBasket.Total) + (locPrintPayment.TotalBankComision)).ToString("c");
 				charAdd = maxCharQuantity-stringToAdd.Length;
 				stringToAdd = "     Total                         ";
-				// The printed figure is the total plus the bank commission, but charAdd and the
-				// Remove length below come from the total alone. When the commission changes the
-				// text's length, the column alignment can shift.
+				// The printed figure is the total plus the bank commission, and charAdd and the
+				// Remove length below come from that same figure.
 				stringToAdd = stringToAdd.Insert(charAdd, ((locPrintBasket.Total) + (locPrintPayment.TotalBankComision)).ToString("c"));
-				stringToAdd = stringToAdd.Remove(maxCharQuantity,locPrintBasket.Total.ToString("c").Length);;
+				stringToAdd = stringToAdd.Remove(maxCharQuantity,((locPrintBasket.Total) + (locPrintPayment.TotalBankComision)).ToString("c").Length);;
 				printer.Buffer.Add(stringToAdd);
 				printer.Buffer.Add("");
 				if (!printInPort)
