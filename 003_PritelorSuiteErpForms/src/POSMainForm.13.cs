@@ -176,7 +176,7 @@ namespace Pritelor.Suite.Erp.Forms
      						if(MessageBox.Show("Quiere que se imprima el ticket para esta venta?","Impresion de Ticket",MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
      						{
          						PrintReceipt(pos.Payment, pos.Basket);
-         						if(CanRemotePrint())
+         						if(CanRemotePrint() || manualCoasterEnable)
          						    RemotePrint(pos.Basket);
      						} 						
      					}
@@ -644,6 +644,11 @@ namespace Pritelor.Suite.Erp.Forms
 							}
 							catch {}
 							formCombo = null;
+						}
+						else
+						{
+							pos.changeLine = false;
+							return;
 						}
 					}
 					else
