@@ -83,7 +83,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.listViewHolded.Items.Clear();
 			// LIKE without wildcards matches the typed name exactly unless the cashier enters % or
 			// _. Only the first matching order is shown.
-			this.DataHelper.Query("SELECT holded_order_id from holded_orders where upper(name) like '" + this.txtHoldReader.Text.Replace("'", "''") + "'");
+			this.DataHelper.Query("SELECT holded_order_id from holded_orders where upper(name) like '" + this.txtHoldReader.Text.ToUpper().Replace("'", "''") + "'");
 			if (this.DataHelper.Next())
 			{
 				this.currentHoldedID = Convert.ToInt32(this.DataHelper.FieldValue("holded_order_id").ToString());
@@ -302,9 +302,9 @@ namespace Pritelor.Suite.Erp.Forms
 		{
 			Regex regex = new Regex("");
 			if (sender == mskTxtReference)
-				regex = new Regex(@"/d/d/d");
+				regex = new Regex(@"\d\d\d");
 			if (sender == mskExpirationDate)
-				regex = new Regex(@"/d/d-/d/d");
+				regex = new Regex(@"\d\d\d\d");
 
 			if (!regex.IsMatch(((Pritelor.Next.Windows.Forms.MaskedTextBox)sender).Text))
 			{
