@@ -575,14 +575,14 @@ namespace Pritelor.Suite.Erp.Forms
                 {
                     string[] ports = SerialPort.GetPortNames();
 
+                    if (string.IsNullOrEmpty(poleDisplayCOM))
                     for (int i = 0; i < ports.Length; i++)
                     {
                         poleDisplayCOM = ports[i];
                     }
-                    // The loop above overwrites the configured port with each port name in turn,
-                    // so the display opens on the last name SerialPort.GetPortNames returns, and
-                    // the poleDisplayCOM setting is only kept when no ports are found. With ports
-                    // COM1 and COM3 present, COM3 is opened.
+                    // The loop above keeps the configured port. Only when the poleDisplayCOM
+                    // setting is empty does the display open on the last name
+                    // SerialPort.GetPortNames returns.
                     COM = new System.IO.Ports.SerialPort(poleDisplayCOM);
                     COM.Open();
                     // The 0x0C byte is sent before the default message so the display is cleared
