@@ -20,6 +20,7 @@ namespace Pritelor.Suite.Erp.Forms {
 			lblPayRef2.Text = "";
 			checkOnline = false;
 			bool comisionChanged = false;
+			bool wasCredit = pos.IsCredit;
 			try {
 				double amount = System.Convert.ToDouble(amountText);
 				if(amountText!=""&amount>=0) {
@@ -188,7 +189,7 @@ namespace Pritelor.Suite.Erp.Forms {
 								line.CardName = "";
 								if(!payments.GivesCharge) {
 									if(payments.HasPeriodicy|payments.IsCredit) {
-										line.CardName = accountName.ToString();
+										line.CardName = System.Convert.ToString(accountName);
 									}
 								}
 								line.PaymentsQuantity = 1;
@@ -331,8 +332,13 @@ namespace Pritelor.Suite.Erp.Forms {
 				result = true;
 			}
 			catch(Exception ex) {
-				ex.ToString();
-				posMessageBox.Show("Sólo Números Decimales.");
+				if(!wasCredit&&pos.IsCredit) {
+					pos.IsCredit = false;
+					SetDiscount(0);
+					UpdateListViewProducts();
+					UpdateLabels();
+				}
+				posMessageBox.Show(ex is FormatException ? "Sólo Números Decimales." : ex.Message);
 			}
 			return result;
 		}
@@ -445,7 +451,7 @@ namespace Pritelor.Suite.Erp.Forms {
 				columns[1] = DataHelper.FieldValue("name").ToString();
 				columns[2] = System.Convert.ToDouble(DataHelper.FieldValue("price_amt")).ToString("n");
 				columns[3] = System.Convert.ToDouble(DataHelper.FieldValue("quantity")).ToString();
-				if(ClothingPOS) columns[4] = System.Convert.ToDouble(DataHelper.FieldValue("quantity2")).ToString();
+				if(ClothingPOS&&noConditions) columns[4] = System.Convert.ToDouble(DataHelper.FieldValue("quantity2")).ToString();
 				else columns[4] = "0.0";
 				listViewSearch.Items.Add(new ListViewItem(columns));
 			}
