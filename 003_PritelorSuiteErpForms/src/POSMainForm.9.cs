@@ -302,9 +302,11 @@ namespace Pritelor.Suite.Erp.Forms
                     catch { }
                     
 
-                    // Points are credited before the advance-payment block further down replaces
-                    // CustomerID. The customer checked here is therefore the one already on the
-                    // basket.
+                    // Points are computed before the advance-payment block further down replaces
+                    // CustomerID, and written only once the order is saved. The customer checked
+                    // here is therefore the one already on the basket.
+                    string pointsUpdateSql = null;
+                    string pointsHistorySql = null;
                     if (this.amountForPoints > 0 & this.pointAmount > 0 & this.pos.Basket.CustomerID != -1)
                     {
                         // The comparison is strict, so a total exactly equal to amountForPoints
@@ -331,7 +333,7 @@ namespace Pritelor.Suite.Erp.Forms
                             // The new balance is computed from the value read before the update
                             // below, so the history row shows both the before and after figures.
                             this.creditOnCard = lastAvailableCredit + pointstoGet;
-                            this.DataHelper.Update("update customer_accounts set available_credit= available_credit + " + pointstoGet + ", updated=current_timestamp where customer_id=" + this.pos.Basket.CustomerID);
+                            pointsUpdateSql = "update customer_accounts set available_credit= available_credit + " + pointstoGet + ", updated=current_timestamp where customer_id=" + this.pos.Basket.CustomerID;
                             int creditHistoryID = Convert.ToInt32(this.DataHelper.QueryScalar("SELECT NEXTVAL('sq_credit_history')"));
                             string sqlAdd = "";
                             sqlAdd = "insert into credit_history (credit_history_id,code,name, type, created_by, created,credit_before, credit_after, amount,customer_id,customer_account_id)";
@@ -342,7 +344,7 @@ namespace Pritelor.Suite.Erp.Forms
                             sqlAdd = sqlAdd + ",current_timestamp," + lastAvailableCredit;
                             sqlAdd = sqlAdd + "," + this.creditOnCard + "," + pointstoGet + "," + this.customerID;
                             sqlAdd = sqlAdd + "," + iCustomerAccount + ")";
-                            this.DataHelper.Update(sqlAdd);
+                            pointsHistorySql = sqlAdd;
                         }
                     }
                     
@@ -370,6 +372,11 @@ namespace Pritelor.Suite.Erp.Forms
                         if (orderOperation.SaveOrder(this.pos.Basket, this.pos.Payment, this.storeID, this.posID, this.wrhsID, AppSession.UserId, 
                             this.cardID, this.customerID, this.coasterID, this.madeDonation, this.centavos, this.cambio, "0", this.RemoteDataHelper))
                         {
+                            if (pointsUpdateSql != null)
+                            {
+                                this.DataHelper.Update(pointsUpdateSql);
+                                this.DataHelper.Update(pointsHistorySql);
+                            }
                             bool checkOpenCash = false;
                             try
                             {
@@ -409,6 +416,11 @@ namespace Pritelor.Suite.Erp.Forms
                         if (orderOperation.SaveOrder(this.pos.Basket, this.pos.Payment, this.storeID, this.posID, this.wrhsID, AppSession.UserId, 
                             this.cardID, this.customerID, this.coasterID, this.madeDonation, this.centavos, this.cambio, "0", null))
                         {
+                            if (pointsUpdateSql != null)
+                            {
+                                this.DataHelper.Update(pointsUpdateSql);
+                                this.DataHelper.Update(pointsHistorySql);
+                            }
                             bool checkOpenCash = false;
                             try
                             {
