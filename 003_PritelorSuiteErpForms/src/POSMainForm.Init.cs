@@ -406,6 +406,7 @@ namespace Pritelor.Suite.Erp.Forms
                     catch { }
                     if (enableOption == false)
                     {
+                        pos.SetProduct(line, qty);
 
                         POSComboForm posComboForm = new POSComboForm();
                         posComboForm.ParentForm = this;
@@ -685,6 +686,7 @@ namespace Pritelor.Suite.Erp.Forms
 
                             qty = Convert.ToDouble(hashtable["QTY"]);
                             if (!(comboForm.Combo.Type == 4 && comboForm.Combo.Count == 0))
+                            {
                                 AddProduct(hashtable["CODE"].ToString(), qty, currentPriceListID, hashkitchen);
 
                             ((BasketLine)pos.Basket[pos.Basket.Count - 1]).Combo = comboForm.Combo;
@@ -708,6 +710,7 @@ namespace Pritelor.Suite.Erp.Forms
                                 }
                                                     }
                             catch{}
+                            }
                             comboForm = null;
                         }
                     }
