@@ -71,11 +71,12 @@ namespace Pritelor.Suite.Erp.Forms
         /// AdjustTokenPrivileges by ref. Count must be 1 and the fields must stay in this order,
         /// because the native side reads them by position.
         /// </summary>
+        [StructLayout(LayoutKind.Sequential, Pack = 1)]
         internal struct TokPriv1Luid
         {
-            public long Count;
+            public int Count;
             public long Luid;
-            public long Attr;
+            public int Attr;
         }
 
         /// <summary>
