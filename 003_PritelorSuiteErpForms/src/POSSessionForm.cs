@@ -383,6 +383,8 @@ namespace Pritelor.Suite.Erp.Forms
 			// runs.
 			if (cmbPOS.SelectedValue.ToString() != "-1")
 				posses.Add("@pos_id@", cmbPOS.SelectedValue.ToString(), "True");
+			if (cmbUser.SelectedValue.ToString() != "-1")
+				posses.Add("@user_id@", cmbUser.SelectedValue.ToString(), "True");
 			// Each date bound is sent only when its picker's check box is ticked, so either end of
 			// the range can be left open.
 			if (dteInitDate.Checked)
