@@ -951,13 +951,12 @@ namespace Pritelor.Suite.Erp.Forms
                 ht.Add("@code@", mskCodeNew.Text, "True");
                 ht.Add("@name@",mskNameNew.Text, "True");
                 ht.Add("@description@", mskDescriptionNew.Text, "True");
-                // Keyword, type, remark and status are sent as fixed values, not read from the
-                // form, so the type and status combos in the detail panel do not affect what is
-                // saved.
-                ht.Add("@key_words@", "clave", "True");   
-                ht.Add("@type@", "1", "True");
+                // Remark is sent as a fixed value; keyword, type and status are read from the
+                // detail panel, with type and status falling back to 1 when nothing is chosen.
+                ht.Add("@key_words@", mskKeyWordNew.Text, "True");   
+                ht.Add("@type@", cmbTypeNew.SelectedIndex > 0 ? cmbTypeNew.SelectedValue.ToString() : "1", "True");
                 ht.Add("@remark@", "valor", "True");
-                ht.Add("@status@", "1", "True");
+                ht.Add("@status@", cmbStatusNew.SelectedIndex > 0 ? cmbStatusNew.SelectedValue.ToString() : "1", "True");
                 ht.Add("@version@", "1.0", "True");
                 ht.Add("@terminal_code@", "1", "True");
 
@@ -986,10 +985,10 @@ namespace Pritelor.Suite.Erp.Forms
                 ht.Add("@name@", mskNameNew.Text, "True");
                 ht.Add("@code@", mskCodeNew.Text, "True");
                 ht.Add("@description@", mskDescriptionNew.Text , "True");
-                ht.Add("@key_words@", "clave", "True");   
-                ht.Add("@type@", "1", "True");
+                ht.Add("@key_words@", mskKeyWordNew.Text, "True");   
+                ht.Add("@type@", cmbTypeNew.SelectedIndex > 0 ? cmbTypeNew.SelectedValue.ToString() : "1", "True");
                 ht.Add("@remark@", "valor", "True");
-                ht.Add("@status@", "1", "True");
+                ht.Add("@status@", cmbStatusNew.SelectedIndex > 0 ? cmbStatusNew.SelectedValue.ToString() : "1", "True");
                 // The update key is the text of the read-only ID box, which only the Edit button
                 // fills. If the box is empty, the update has no id to match.
                 ht.Add("@pos_id@", mskIDNew.Text, "True");
@@ -1107,6 +1106,8 @@ namespace Pritelor.Suite.Erp.Forms
 					else cmbStoreNew.SelectedValue = lblStore;
 
 					#endregion
+					cmbTypeNew.SelectedValue = pos.Type.ToString();
+					cmbStatusNew.SelectedValue = pos.Status.ToString();
 
 
                     detailPanelStatus(true);
