@@ -1000,12 +1000,12 @@ namespace Pritelor.Suite.Erp.Forms
                 parameters.Add("@code@", mskCodeNew.Text, "True");
                 parameters.Add("@name@", mskNameNew.Text, "True");
                 parameters.Add("@description@", mskDescriptionNew.Text, "True");
-                // key_words, type, remark, status, version and terminal_code are fixed values. The
-                // type and status combos in the panel are not read here.
-                parameters.Add("@key_words@", "clave", "True");
-                parameters.Add("@type@", "1", "True");
+                // remark, version and terminal_code are fixed values. Type and status fall back to
+                // "1" when no item is selected in their combos.
+                parameters.Add("@key_words@", mskKeyWordNew.Text, "True");
+                parameters.Add("@type@", cmbTypeNew.SelectedIndex > 0 ? cmbTypeNew.SelectedValue.ToString() : "1", "True");
                 parameters.Add("@remark@", "valor", "True");
-                parameters.Add("@status@", "1", "True");
+                parameters.Add("@status@", cmbStatusNew.SelectedIndex > 0 ? cmbStatusNew.SelectedValue.ToString() : "1", "True");
                 parameters.Add("@version@", "1.0", "True");
                 parameters.Add("@terminal_code@", "1", "True");
                 // With no store selected, the record is saved under store_id "1".
@@ -1040,10 +1040,10 @@ namespace Pritelor.Suite.Erp.Forms
                 parameters.Add("@name@", mskNameNew.Text, "True");
                 parameters.Add("@code@", mskCodeNew.Text, "True");
                 parameters.Add("@description@", mskDescriptionNew.Text, "True");
-                parameters.Add("@key_words@", "clave", "True");
-                parameters.Add("@type@", "1", "True");
+                parameters.Add("@key_words@", mskKeyWordNew.Text, "True");
+                parameters.Add("@type@", cmbTypeNew.SelectedIndex > 0 ? cmbTypeNew.SelectedValue.ToString() : "1", "True");
                 parameters.Add("@remark@", "valor", "True");
-                parameters.Add("@status@", "1", "True");
+                parameters.Add("@status@", cmbStatusNew.SelectedIndex > 0 ? cmbStatusNew.SelectedValue.ToString() : "1", "True");
                 // The update targets the ID shown in the read-only mskIDNew field, which
                 // buttonEdit_Click fills from the loaded record.
                 parameters.Add("@pos_id@", mskIDNew.Text, "True");
@@ -1125,8 +1125,8 @@ namespace Pritelor.Suite.Erp.Forms
             this.SqlHelper.ComboBox(cmbZone, "zones", "zone_id", "name", null, null, "ORDER BY zone_id");
 
             // This runs on Load, after InitializeControls has turned the edit button on, so the
-            // edit button ends up hidden.
-            ShowButtonEdit = false;
+            // edit button stays shown.
+            ShowButtonEdit = true;
         }
 
         /// <summary>
@@ -1158,6 +1158,8 @@ namespace Pritelor.Suite.Erp.Forms
                     }
                     else
                         cmbStoreNew.SelectedValue = store_id;
+                    cmbTypeNew.SelectedValue = pos.Type.ToString();
+                    cmbStatusNew.SelectedValue = pos.Status.ToString();
 
                     chkRemotePrint.Checked = pos.RemotePrint;
                     chkCoaster.Checked = pos.CoasterEnabled;
