@@ -157,7 +157,7 @@ namespace Pritelor.Suite.Erp.Forms
 			Hashtable ht = new Hashtable(); 
 			// Split always returns at least one element, so empty input or a leading "*" lands
 			// here with an empty first word and the defaults are returned.
-			if (words[0] != "")
+			if (words[0] != "" && words[0] != "+")
 			{
 				if (words[words.Length-1].ToUpper() == "+")
 				{   
