@@ -475,8 +475,8 @@ namespace Pritelor.Suite.Erp.Forms
                 // "TR-A1050324-88".
                 String dateFormat = DataHelper.QueryScalar("SELECT DISTINCT TO_CHAR(CURRENT_DATE,'ddMMyy') FROM out_type").ToString();
                 invOp.DataHelper = this.DataHelper;
-                // The code prefix uses the warehouse selected as the source, while the lookup in
-                // butAcceptProd_Click used WrhsOrig.
+                // The code prefix uses the warehouse selected as the source, as did the lookup in
+                // butAcceptProd_Click.
                 string whrsCode = invOp.GetWarehouseCode(Convert.ToInt32(cmbWrhsOrig.SelectedValue.ToString()));
                 string code = "TR-" + whrsCode + dateFormat +"-" + transacId;
                 transacValues.Add("@transac_id@", transacId, "True");
@@ -637,14 +637,14 @@ namespace Pritelor.Suite.Erp.Forms
 
         private void butAcceptProd_Click(object sender, EventArgs e)
         {
-            // Looks up stock for the typed code in the warehouse held in WrhsOrig, not the one now
-            // chosen in cmbWrhsOrig. Dashes are stripped from both sides, so "AB-12" and "AB12"
+            // Looks up stock for the typed code in the warehouse now chosen in cmbWrhsOrig.
+            // Dashes are stripped from both sides, so "AB-12" and "AB12"
             // match the same product.
             string sql = "SELECT SUM(a.quantity) AS quantity,b.name,b.product_id,a.unitary_cost,a.loctn_id FROM stock_lines a ";
             sql += "INNER JOIN products b ON (a.product_id = b.product_id) ";
             // Grouping by unitary_cost and loctn_id can return several rows for one product, one
             // per cost and location pair, but only the first row read by Next() is used.
-            sql += "WHERE replace(b.code,'-','') = " + EscapedStringLiteral(mskProdCode.Text.Replace("-","")) + " AND a.wrhs_id = '" + WrhsOrig + "' GROUP BY b.name,b.product_id,a.unitary_cost,a.loctn_id";
+            sql += "WHERE replace(b.code,'-','') = " + EscapedStringLiteral(mskProdCode.Text.Replace("-","")) + " AND a.wrhs_id = '" + cmbWrhsOrig.SelectedValue + "' GROUP BY b.name,b.product_id,a.unitary_cost,a.loctn_id";
             double quant = -1;
             this.DataHelper.Query(sql);
             if (DataHelper.Next())
