@@ -1134,6 +1134,13 @@ namespace Pritelor.Suite.Erp.Forms
                 }
                 #endregion
 
+                mulSelTablesAssign.AfterAddAll -= new MultiSelector.AfterAddAllEventHandler(mulSelTablesAssign_AfterAddAll);
+                mulSelTablesAssign.AfterAddOne -= new MultiSelector.AfterAddOneEventHandler(mulSelTablesAssign_AfterAddOne);
+                mulSelTablesAssign.AfterRemoveAll -= new MultiSelector.AfterRemoveAllEventHandler(mulSelTablesAssign_AfterRemoveAll);
+                mulSelTablesAssign.AfterRemoveOne -= new MultiSelector.AfterRemoveOneEventHandler(mulSelTablesAssign_AfterRemoveOne);
+                mulSelTablesAssign.BeforeAddAll -= new MultiSelector.BeforeAddAllEventHandler(mulSelTablesAssign_BeforeAddAll);
+                mulSelTablesAssign.BeforeAddOne -= new MultiSelector.BeforeAddOneEventHandler(mulSelTablesAssign_BeforeAddOne);
+                mulSelTablesAssign.CancelClickEvent -= new MultiSelector.CancelClickEventHandler(mulSelTablesAssign_CancelClickEvent);
                 mulSelTablesAssign.AfterAddAll += new MultiSelector.AfterAddAllEventHandler(mulSelTablesAssign_AfterAddAll);
                 mulSelTablesAssign.AfterAddOne += new MultiSelector.AfterAddOneEventHandler(mulSelTablesAssign_AfterAddOne);
                 mulSelTablesAssign.AfterRemoveAll += new MultiSelector.AfterRemoveAllEventHandler(mulSelTablesAssign_AfterRemoveAll);
@@ -1891,8 +1898,9 @@ namespace Pritelor.Suite.Erp.Forms
 
 
             objWaiter.DataHelper = this.DataHelper;
-            // Receives the posParams left by the most recent loader. After LoadConfigInitial it
-            // holds @usr_id@, @employee_id@, @date@ and @store@.
+            // The open accounts are those of this waiter's user.
+            posParams = new Hashtable();
+            posParams.Add("@usr_id@", usrId.ToString(), "False");
             objWaiter.CheckOpenAccounts(posParams);
 
             if (this.DataHelper.DataTable.Rows.Count == 0)
