@@ -42,6 +42,8 @@ namespace Pritelor.Suite.Erp.Forms {
 				if(formCashier) {
 					Hide();
 					lvTicket.Clear();
+					pmTxtloginUser.MaskedTextBox.Text = "";
+					pmTxtloginPass.MaskedTextBox.Text = "";
 				} else {
 					Dispose();
 				}
