@@ -488,8 +488,7 @@ namespace Pritelor.Suite.Erp.Forms
 		/// <summary>
 		/// Builds a one-unit basket line from a product row. Optional columns (tax percent, tax id,
 		/// content, printer flags) fall back to 0 or false when missing or unparsable; any other
-		/// column failing returns an empty BasketLine instead of throwing, and the caller adds it
-		/// as it is.
+		/// column failing throws, so the caller adds no line for that row.
 		/// </summary>
 		private BasketLine AddToBasketLine(DataRow row)
 		{
@@ -615,7 +614,7 @@ namespace Pritelor.Suite.Erp.Forms
 			}
 			catch
 			{
-				return new Pritelor.Suite.Core.Operations.BasketLine();
+				throw;
 			}
 		}
 
