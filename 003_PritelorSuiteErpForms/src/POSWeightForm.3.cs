@@ -561,6 +561,13 @@ namespace Pritelor.Suite.Erp.Forms
 									lineP.CardMM = "";
 									lineP.CardYY = "";
 									lineP.CardCompany = -1;
+									ArrayList locKeptLines = new ArrayList();
+									foreach(PaymentLine oldLine in pos.Payment)
+										if (oldLine.PaymentTypeID != lineP.PaymentTypeID)
+											locKeptLines.Add(oldLine);
+									pos.Payment.Clear();
+									foreach(PaymentLine keptLine in locKeptLines)
+										pos.Payment.Add(keptLine);
 									pos.Payment.Add(lineP);
 								}
 							
