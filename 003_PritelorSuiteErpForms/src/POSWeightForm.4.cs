@@ -108,6 +108,7 @@ namespace Pritelor.Suite.Erp.Forms
         private void butProd_Click(object sender, EventArgs e)
         {
             String r = ((PictureButton)sender).Value.ToString();
+            txtBarCodeReader.Text = "";
 
             if (txtBarCodeReader.Text.ToString().LastIndexOf("*") + 1 == txtBarCodeReader.Text.ToString().Length)
                 txtBarCodeReader.Text += ((PictureButton)sender).Value.ToString();
