@@ -112,10 +112,17 @@ namespace Pritelor.Suite.Erp.Forms
 			commandTags.Add("@past_date@",this.dtpWishedInventoryDate.Value.ToString("yyyy-MM-dd") + " 23:59:59.9999","True");
 			if(this.mskTxtProductID.Text != "")
 			{
-				// Convert.ToInt32 makes the product ID numeric before it is put into the fragment;
-				// a non-numeric or out-of-range entry throws here. Only this fragment and the
+				// The product ID is made numeric before it is put into the fragment; a non-numeric
+				// or out-of-range entry is refused as an unknown ID. Only this fragment and the
 				// condition fragment may be empty; a single space stands for "no filter".
-				commandTags.Add("@product_value@"," AND product_id = '" + Convert.ToInt32(this.mskTxtProductID.Text).ToString() + "' ","False");
+				int productID;
+				if(!int.TryParse(this.mskTxtProductID.Text, out productID))
+				{
+					MessageBox.Show("El Id de Producto que escribió no esta registrado como el Id de un producto en el Sistema Favor de Verificarlo.","Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
+					this.mskTxtProductID.Focus();
+					return;
+				}
+				commandTags.Add("@product_value@"," AND product_id = '" + productID.ToString() + "' ","False");
 			}
 			else
 			{
@@ -523,7 +530,8 @@ namespace Pritelor.Suite.Erp.Forms
 			if(this.mskTxtProductID.Text != "")
 			{
 				this.invOp.DataHelper = this.DataHelper;
-				object result = this.invOp.GetProductCode(Convert.ToInt32(this.mskTxtProductID.Text));
+				int productID;
+				object result = int.TryParse(this.mskTxtProductID.Text, out productID) ? this.invOp.GetProductCode(productID) : null;
 				if(result != null)
 				{
 					this.mskTxtProductCode.Text = result.ToString();
