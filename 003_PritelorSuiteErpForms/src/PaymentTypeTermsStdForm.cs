@@ -672,7 +672,9 @@ namespace Pritelor.Suite.Erp.Forms
 
 		private void btnClear_Click(object sender, System.EventArgs e)
 		{
+			string currentId = mskTxtId.Text;
 			this.ClearDetailFields();
+			mskTxtId.Text = currentId;
 		}
 
 		private void btnCancel_Click(object sender, System.EventArgs e)
