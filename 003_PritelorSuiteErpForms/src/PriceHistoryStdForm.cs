@@ -223,7 +223,7 @@ namespace Pritelor.Suite.Erp.Forms
 				}
 
 				// The result set must have the columns supplier_id, product_id, supname and
-				// prodname, or this throws and the catch below ends the detail view silently.
+				// prodname, or this throws and the catch below ends the detail view with a message.
 				int nSupplierID = dataGridResult.GetCurrentRowId("supplier_id");
 				int nProductID = dataGridResult.GetCurrentRowId("product_id");
 				string sSupplierName = dataGridResult.GetCurrentCellValue("supname").ToString();
@@ -232,7 +232,7 @@ namespace Pritelor.Suite.Erp.Forms
 				Pritelor.Next.Collections.Hashtable htParameters = new Hashtable();
 			
 				// The tab swap happens before the values are filled in. If a later call throws,
-				// the detail page stays shown with only some fields set.
+				// the catch below goes back to the master page.
 				this.tabControlContent.Controls.Add(this.tabPageDetail);
 				this.tabControlContent.Controls.Remove(this.tabPageMaster);
 				this.tabControlContent.SelectedTab = this.tabPageDetail;
@@ -268,7 +268,9 @@ namespace Pritelor.Suite.Erp.Forms
 			}
 			catch(Exception ex)
 			{
-				ex.ToString();
+				if (this.tabControlContent.Controls.Contains(this.tabPageDetail))
+					ReturnFromDetail();
+				MessageBox.Show(ex.Message, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
 		}
 		#endregion
