@@ -319,7 +319,7 @@ namespace Pritelor.Suite.Erp.Forms
                     for (int i = 0; i < listID.Count; i++)
                     {
                         int id = Convert.ToInt32(tblChanges.Rows[u][0].ToString());
-                        double amt = Convert.ToDouble(tblChanges.Rows[u][i + 3].ToString());
+                        string amt = Convert.ToDouble(tblChanges.Rows[u][i + 3].ToString()).ToString(System.Globalization.CultureInfo.InvariantCulture);
                         DataHelper.Update("UPDATE price_lists set price_amt = " + amt + ", actual_price= " + amt + ", suggested_price= " + amt + ", updated=current_timestamp where price_list_id=" + listID[i].ToString() + " AND product_id=" + id + " ");
                     }
                 }
@@ -358,7 +358,7 @@ namespace Pritelor.Suite.Erp.Forms
                             if (item["tax_id"].ToString() == "1")
                                 amount = amount / (1 + Convert.ToDouble(item["tax_percent"]));
                         }
-                        price_amt = amount.ToString();
+                        price_amt = amount.ToString(System.Globalization.CultureInfo.InvariantCulture);
                         product_id = item["product_id"].ToString();
                         DataHelper.Update("UPDATE price_lists set price_amt = " + price_amt + ", actual_price= " + price_amt + ", suggested_price= " + price_amt +
                                             ", updated=current_timestamp where price_list_id=" + lista["id"].ToString() + " AND product_id=" + product_id);
