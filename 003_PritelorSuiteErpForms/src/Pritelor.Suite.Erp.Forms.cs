@@ -289,6 +289,11 @@ namespace Pritelor.Suite.Erp.Forms
                         }
                     }
                 }
+                else
+                {
+                    mskTxtAdmnCode.Text = "";
+                    MessageBox.Show("Hubo un error al guardar el Listado.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
                 this.Cursor = System.Windows.Forms.Cursors.Default;
             }
         }
@@ -322,7 +327,7 @@ namespace Pritelor.Suite.Erp.Forms
                         this.dataTable.Rows[i]["difference"] = record1 + newRecord;
                         this.insertRow = false;
                         this.DataHelper.Update("UPDATE inventory_differences_lines_op set real_quantity=" + this.dataTable.Rows[i]["real_quantity"] +
-                            " where product_id=" + this.dataTable.Rows[i]["product_id"] + " AND adjusted='0'");
+                            " where product_id=" + this.dataTable.Rows[i]["product_id"] + " AND adjusted='0' AND inv_diff_id='" + invDiffId + "'");
                         }
                         else
                         { 
