@@ -555,6 +555,7 @@ namespace Pritelor.Suite.Erp.Forms
 			Product prod = new Product();
 			// Throws if no row is selected or product_id is not numeric.
 			prod.ID = Convert.ToInt32(dataGridResult.GetCurrentCellValue("product_id"));
+			currentDGRow = dataGridResult.CurrentRowIndex;
 			prod.DataHelper = DataHelper;
 			searchParameters.Add("base_product_id",prod.ID,"False");
 			if (ParentForm.Variables.Contains("isSaleOrder"))
@@ -1812,9 +1813,9 @@ namespace Pritelor.Suite.Erp.Forms
 		private void buttonSearch_Click(object sender, System.EventArgs e)
 		{
 			SearchProduct();
-			// Records the substitutes grid row, which dataGridResult_CurrentCellChanged compares
-			// with the result grid row.
-			currentDGRow = dgdSubstitutes.CurrentRowIndex;
+			// No row of the new result has its substitutes loaded yet; the open panel loads them.
+			currentDGRow = -1;
+			dataGridResult_CurrentCellChanged(null, null);
 		}
 
 		/// <summary>
@@ -1851,9 +1852,8 @@ namespace Pritelor.Suite.Erp.Forms
 			{
 				mskTxtSupplierID.Text =Variables["bpartner_id"].ToString();
 			}
-			// All shared variables are cleared after the supplier dialog returns, not only
-			// bpartner_id.
-			Variables.Clear();
+			// Only bpartner_id is cleared after the supplier dialog returns.
+			Variables.Remove("bpartner_id");
 		}
 
 		private void lblBtnProdNeg_Click(object sender, System.EventArgs e)
@@ -1868,8 +1868,9 @@ namespace Pritelor.Suite.Erp.Forms
 			panelSubstitutes.Visible = !panelSubstitutes.Visible;
 			btnSubstitutes.Text = panelSubstitutes.Visible ? "Esconder Productos Sustitutos" : "Mostrar Productos Sustitutos";
 			panelResultContentBottom.Height = panelSubstitutes.Visible ? 50 + panelSubstitutes.Height : 50;
-			// Substitutes are reloaded on every toggle, including when the panel is being hidden.
-			ShowSubstitutes();
+			// Substitutes are reloaded on every toggle when a result row is selected, including when the panel is being hidden.
+			if (dataGridResult.CurrentRowIndex != -1)
+				ShowSubstitutes();
 		}
 
 		private void cmbCategoryID_SelectedIndexChanged(object sender, System.EventArgs e)
