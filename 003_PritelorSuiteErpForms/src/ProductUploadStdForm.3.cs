@@ -383,7 +383,7 @@ namespace Pritelor.Suite.Erp.Forms
                         }
 
                         // Se busca el espacio comercial
-                        sql = "select unit_id from units where (lower(name) ilike '" + EscapeSql(drow.ItemArray[6].ToString().TrimEnd().TrimStart().ToLower()) + "' OR lower(description) ilike '" + EscapeSql(drow.ItemArray[6].ToString().TrimEnd().TrimStart().ToLower()) + "') AND deleted <> '1'";
+                        sql = "select unit_id from units where (lower(name) ilike '" + EscapeSql(drow.ItemArray[4].ToString().TrimEnd().TrimStart().ToLower()) + "' OR lower(description) ilike '" + EscapeSql(drow.ItemArray[4].ToString().TrimEnd().TrimStart().ToLower()) + "') AND deleted <> '1'";
                         DataHelper.Query(sql);
                         if (DataHelper.Next())
                         {
@@ -575,7 +575,7 @@ namespace Pritelor.Suite.Erp.Forms
                     {
 
                         sql = "INSERT INTO versions (version_id,name,wrhs_id,total_area,activated,updated_by,created_by,updated,created,deleted) VALUES (" + versionId + ",'" + EscapeSql(mskTxtVersionName.Text) +
-                            "'," + cmbProject.SelectedValue.ToString() + "," + area + ", '1'," + AppSession.UserId + "," + AppSession.UserId +
+                            "'," + cmbProject.SelectedValue.ToString() + "," + area.ToString(CultureInfo.InvariantCulture) + ", '1'," + AppSession.UserId + "," + AppSession.UserId +
                             ",current_timestamp,current_timestamp,'0')";
 
                     }
@@ -584,7 +584,7 @@ namespace Pritelor.Suite.Erp.Forms
                         // An existing version has its total area replaced, not added to. The total
                         // then reflects only the rows saved in this run.
                         sql = "UPDATE versions SET " +
-                             "  total_area = " + area + ", updated = current_timestamp, updated_by = " + AppSession.UserId +
+                             "  total_area = " + area.ToString(CultureInfo.InvariantCulture) + ", updated = current_timestamp, updated_by = " + AppSession.UserId +
                             "  WHERE version_id = " + versionId;
                     }
                     // Ejecuta el query creado
