@@ -174,8 +174,8 @@ namespace Pritelor.Suite.Erp.Forms
 							//actualiza producto
 							query = "update products set activated='1'";
 							query = query + ",updated=current_timestamp, name='" + EscapeSqlText(pRow.ItemArray[2].ToString().TrimEnd(new System.Char[]{})) + "', description='" + EscapeSqlText(pRow.ItemArray[3].ToString().TrimEnd(new System.Char[]{})) + "',base_price=" + 
-								 new_utility + ",branch_id=" + brandid + ", allow_discount= '" + EscapeSqlText(pRow.ItemArray[7].ToString().TrimEnd(new System.Char[]{})) + "', allow_discount_with_credit='1',inventariable='" + EscapeSqlText(pRow.ItemArray[8].ToString().TrimEnd(new System.Char[]{})) + "',remote_print='" + EscapeSqlText(pRow.ItemArray[9].ToString().TrimEnd(new System.Char[]{})) + "',purchase_base_price=" +
-								 new_utility2 + ",content=" + QuoteSqlText(pRow.ItemArray[11].ToString().TrimEnd(new System.Char[]{})) + ",base_unit_id=" + baseuntid +
+								 new_utility.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",branch_id=" + brandid + ", allow_discount= '" + EscapeSqlText(pRow.ItemArray[7].ToString().TrimEnd(new System.Char[]{})) + "', allow_discount_with_credit='1',inventariable='" + EscapeSqlText(pRow.ItemArray[8].ToString().TrimEnd(new System.Char[]{})) + "',remote_print='" + EscapeSqlText(pRow.ItemArray[9].ToString().TrimEnd(new System.Char[]{})) + "',purchase_base_price=" +
+								 new_utility2.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",content=" + QuoteSqlText(pRow.ItemArray[11].ToString().TrimEnd(new System.Char[]{})) + ",base_unit_id=" + baseuntid +
 								", bar_enabled='" + EscapeSqlText(pRow.ItemArray[13].ToString().TrimEnd(new System.Char[]{})) + "',tax_id=" +
 								QuoteSqlText(pRow.ItemArray[14].ToString().TrimEnd(new System.Char[]{})) + ",category_id=" + catid + ",type=" + status +
 								",currency_id=" + currency_id + ",unit_id=" + unitid + ",aux_print='" + EscapeSqlText(dfctTwo) + "', bar_code = '" + EscapeSqlText(barcode) 
@@ -198,6 +198,7 @@ namespace Pritelor.Suite.Erp.Forms
 								CreateSupplier(pRow.ItemArray[17].ToString().TrimEnd(new System.Char[]{}).TrimStart(new System.Char[]{}));
 								suppid = this.suppid;
 								bpartid = this.bpartid;
+								supp_code = "";
 							}
 							//actulizar supplier_product_price
 							if (suppid != 0)
@@ -278,9 +279,9 @@ namespace Pritelor.Suite.Erp.Forms
 									}
 
 									query =
-										"update price_lists set price_category_id = 1,price_amt = " + new_utility + 
+										"update price_lists set price_category_id = 1,price_amt = " + new_utility.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
 										",updated = current_timestamp,deleted = '0',actual_price = "
-										+ new_utility + ",utility = " + new_utility_double.ToString() + ",currency_id = " + currc_id.ToString() + ",suggested_price = " + new_utility + " WHERE price_list_id = " + pricelst_id + " AND product_id = " +
+										+ new_utility.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",utility = " + new_utility_double.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",currency_id = " + currc_id.ToString() + ",suggested_price = " + new_utility.ToString(System.Globalization.CultureInfo.InvariantCulture) + " WHERE price_list_id = " + pricelst_id + " AND product_id = " +
 										System.Int32.Parse(base.DataHelper.DataTable.Rows[0][0].ToString());
 									if (!pRow.ItemArray[col].ToString().TrimEnd(new System.Char[]{}).Equals(""))
 									{
@@ -293,8 +294,8 @@ namespace Pritelor.Suite.Erp.Forms
 												int id = base.SqlHelper.NextValue("sq_plst_id");
 												query =
 													"insert into price_lists (price_list_id,product_id,price_category_id,price_amt,id,updated,deleted,actual_price,suggested_price,utility,currency_id) VALUES (" + pricelst_id +
-													"," + System.Int32.Parse(base.DataHelper.DataTable.Rows[0][0].ToString()) + ",1," + new_utility + "," + id +
-													",current_timestamp,'0'," + new_utility + "," + new_utility + "," + new_utility_double.ToString() + "," + currc_id.ToString() + ")";
+													"," + System.Int32.Parse(base.DataHelper.DataTable.Rows[0][0].ToString()) + ",1," + new_utility.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + id +
+													",current_timestamp,'0'," + new_utility.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + new_utility.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + new_utility_double.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + currc_id.ToString() + ")";
 												if (!base.DataHelper.Update(query))
 													throw new System.Exception(base.DataHelper.exception.Message, base.DataHelper.exception);
 											}
@@ -344,9 +345,9 @@ namespace Pritelor.Suite.Erp.Forms
 									}
 
 									query =
-										"update price_lists set price_category_id = 1,price_amt = " + new_utility + 
+										"update price_lists set price_category_id = 1,price_amt = " + new_utility.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
 										",updated = current_timestamp,deleted = '0',actual_price = "
-										+ new_utility + ",utility = " + new_utility_double.ToString() + ",currency_id = " + currency_id.ToString() + ",suggested_price = " + new_utility + " WHERE price_list_id = " + System.Int32.Parse(lRow["price_list_id"].ToString()) + " AND product_id = " +
+										+ new_utility.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",utility = " + new_utility_double.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",currency_id = " + currency_id.ToString() + ",suggested_price = " + new_utility.ToString(System.Globalization.CultureInfo.InvariantCulture) + " WHERE price_list_id = " + System.Int32.Parse(lRow["price_list_id"].ToString()) + " AND product_id = " +
 										System.Int32.Parse(base.DataHelper.DataTable.Rows[0][0].ToString());
 									if (!pRow.ItemArray[4].ToString().TrimEnd(new System.Char[]{}).Equals(""))
 										if (new_utility > 0)
@@ -358,8 +359,8 @@ namespace Pritelor.Suite.Erp.Forms
 												int id = base.SqlHelper.NextValue("sq_plst_id");
 												query =
 													"insert into price_lists (price_list_id,product_id,price_category_id,price_amt,id,updated,deleted,actual_price,suggested_price,utility,currency_id) VALUES (" + System.Int32.Parse(lRow["price_list_id"].ToString()) +
-													"," + System.Int32.Parse(base.DataHelper.DataTable.Rows[0][0].ToString()) + ",1," + new_utility + "," + id +
-													",current_timestamp,'0'," + new_utility + "," + new_utility + "," + new_utility_double.ToString() + "," + currency_id.ToString() + ")";
+													"," + System.Int32.Parse(base.DataHelper.DataTable.Rows[0][0].ToString()) + ",1," + new_utility.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + id +
+													",current_timestamp,'0'," + new_utility.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + new_utility.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + new_utility_double.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + currency_id.ToString() + ")";
 												if (!base.DataHelper.Update(query))
 													throw new System.Exception(base.DataHelper.exception.Message, base.DataHelper.exception);
 											}
@@ -746,6 +747,7 @@ namespace Pritelor.Suite.Erp.Forms
 							}
 							else
 							{
+								supp_code = "";
 								if (pRow.ItemArray[17].ToString().TrimEnd(new System.Char[]{}).TrimStart(new System.Char[]{}) != "")
 								{
 									CreateSupplier(pRow.ItemArray[17].ToString().TrimEnd(new System.Char[]{}).TrimStart(new System.Char[]{}));
@@ -825,9 +827,9 @@ namespace Pritelor.Suite.Erp.Forms
 							}
 							query =
 								"insert into products (product_id,activated,updated,name,description,base_price,branch_id,allow_discount,allow_discount_with_credit,inventariable,remote_print,purchase_base_price,content,base_unit_id,bar_enabled,tax_id,category_id,code,type,currency_id,unit_id,aux_print,created,bar_code" + clothingQuery + ") VALUES (" + prod_id + ",'1',current_timestamp,'" + 
-								EscapeSqlText(pRow.ItemArray[2].ToString().TrimEnd(new System.Char[]{}).TrimStart(new System.Char[]{})) + "','" + EscapeSqlText(pRow.ItemArray[3].ToString().TrimEnd(new System.Char[]{}).TrimStart(new System.Char[]{})) + "'," + new_utility + "," + brandid + ",'"
+								EscapeSqlText(pRow.ItemArray[2].ToString().TrimEnd(new System.Char[]{}).TrimStart(new System.Char[]{})) + "','" + EscapeSqlText(pRow.ItemArray[3].ToString().TrimEnd(new System.Char[]{}).TrimStart(new System.Char[]{})) + "'," + new_utility.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + brandid + ",'"
 								+ EscapeSqlText(pRow.ItemArray[7].ToString().TrimEnd(new System.Char[]{}).TrimStart(new System.Char[]{})) + "','1','" + EscapeSqlText(pRow.ItemArray[8].ToString().TrimEnd(new System.Char[]{}).TrimStart(new System.Char[]{})) + "','"
-								+ EscapeSqlText(pRow.ItemArray[9].ToString().TrimEnd(new System.Char[]{}).TrimStart(new System.Char[]{})) + "','" + new_utility2 + "','" + EscapeSqlText(pRow.ItemArray[11].ToString().TrimEnd(new System.Char[]{}).TrimStart(new System.Char[]{})) + "'," + baseuntid + ",'" + EscapeSqlText(pRow.ItemArray[13].ToString().TrimEnd(new System.Char[]{}).TrimStart(new System.Char[]{}))
+								+ EscapeSqlText(pRow.ItemArray[9].ToString().TrimEnd(new System.Char[]{}).TrimStart(new System.Char[]{})) + "','" + new_utility2.ToString(System.Globalization.CultureInfo.InvariantCulture) + "','" + EscapeSqlText(pRow.ItemArray[11].ToString().TrimEnd(new System.Char[]{}).TrimStart(new System.Char[]{})) + "'," + baseuntid + ",'" + EscapeSqlText(pRow.ItemArray[13].ToString().TrimEnd(new System.Char[]{}).TrimStart(new System.Char[]{}))
 								+ "'," + tax_id + "," + catid + ",'" + EscapeSqlText(pRow.ItemArray[1].ToString().TrimEnd(new System.Char[]{}).TrimStart(new System.Char[]{})) + "'," + status + "," + currency_id + "," + unitid + ",'" + EscapeSqlText(dfctTwo) + "',current_timestamp,'" + EscapeSqlText(barcode) + "'" + clothingQueryWhere + " )";
 							if (!base.DataHelper.Update(query))
 								throw new System.Exception(base.DataHelper.exception.Message, base.DataHelper.exception);
@@ -882,8 +884,8 @@ namespace Pritelor.Suite.Erp.Forms
 									int id = base.SqlHelper.NextValue("sq_plst_id");
 									query =
 										"insert into price_lists (price_list_id,product_id,price_category_id,price_amt,id,updated,deleted,actual_price,suggested_price,utility,currency_id) VALUES (" + pricelst_id +
-										"," + prod_id + ",1," + new_utility + "," + id +
-										",current_timestamp,'0'," + new_utility + "," + new_utility + "," + new_utility_double + "," + currc_id2 + ")";
+										"," + prod_id + ",1," + new_utility.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + id +
+										",current_timestamp,'0'," + new_utility.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + new_utility.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + new_utility_double.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + currc_id2 + ")";
 									if (!pRow.ItemArray[col].ToString().TrimEnd(new System.Char[]{}).Equals(""))
 									{
 										if (!base.DataHelper.Update(query))
@@ -932,8 +934,8 @@ namespace Pritelor.Suite.Erp.Forms
 									int id = base.SqlHelper.NextValue("sq_plst_id");
 									query =
 										"insert into price_lists (price_list_id,product_id,price_category_id,price_amt,id,updated,deleted,actual_price,suggested_price,currency_id,utility) VALUES (" + System.Int32.Parse(lRow["price_list_id"].ToString()) +
-										"," + prod_id + ",1," + new_utility + "," + id +
-										",current_timestamp,'0'," + new_utility + "," + new_utility + "," + currency_id + "," + new_utility_double + ")";
+										"," + prod_id + ",1," + new_utility.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + id +
+										",current_timestamp,'0'," + new_utility.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + new_utility.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + currency_id + "," + new_utility_double.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 									if (!pRow.ItemArray[4].ToString().TrimEnd(new System.Char[]{}).Equals(""))
 										if (!base.DataHelper.Update(query))
 											throw new System.Exception(base.DataHelper.exception.Message, base.DataHelper.exception);
