@@ -279,8 +279,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dataGridTableStyle15,
             this.dataGridTableStyle11,
             this.dataGridTableStyle7,
-            this.dataGridTableStyle4,
-            this.dataGridTableStyle31});
+            this.dataGridTableStyle4});
       this.totalRecordsDataGrid.UpdateCommand = null;
       this.totalRecordsDataGrid.UseCheckBoxColumn = false;
       this.totalRecordsDataGrid.VoidEdit = false;
@@ -492,18 +491,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dataGridTableStyle43,
             this.dataGridTableStyle39,
             this.dataGridTableStyle33,
-            this.dataGridTableStyle1,
-            this.dataGridTableStyle2,
-            this.dataGridTableStyle3,
-            this.dataGridTableStyle5,
-            this.dataGridTableStyle9,
-            this.dataGridTableStyle10,
-            this.dataGridTableStyle12,
-            this.dataGridTableStyle17,
-            this.dataGridTableStyle22,
-            this.dataGridTableStyle26,
-            this.dataGridTableStyle28,
-            this.dataGridTableStyle31});
+            this.dataGridTableStyle1});
       this.addedAccountsDataGrid.UpdateCommand = null;
       this.addedAccountsDataGrid.UseCheckBoxColumn = false;
       this.addedAccountsDataGrid.VoidEdit = false;
@@ -740,12 +728,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dataGridTableStyle5,
             this.dataGridTableStyle9,
             this.dataGridTableStyle10,
-            this.dataGridTableStyle12,
-            this.dataGridTableStyle17,
-            this.dataGridTableStyle22,
-            this.dataGridTableStyle26,
-            this.dataGridTableStyle28,
-            this.dataGridTableStyle31});
+            this.dataGridTableStyle12});
       this.failRecordsDataGrid.UpdateCommand = null;
       this.failRecordsDataGrid.UseCheckBoxColumn = false;
       this.failRecordsDataGrid.VoidEdit = false;
@@ -928,9 +911,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.dataGridTableStyle18,
             this.dataGridTableStyle13,
             this.dataGridTableStyle8,
-            this.dataGridTableStyle6,
-            this.dataGridTableStyle28,
-            this.dataGridTableStyle31});
+            this.dataGridTableStyle6});
       this.insertRecordsDataGrid.UpdateCommand = null;
       this.insertRecordsDataGrid.UseCheckBoxColumn = false;
       this.insertRecordsDataGrid.VoidEdit = false;
