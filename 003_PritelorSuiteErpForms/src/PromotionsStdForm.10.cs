@@ -33,6 +33,7 @@ namespace Pritelor.Suite.Erp.Forms
                     amountDifferentProducts = 0;
                     amountDifferentCategories = 0;
                     amountDifferentBrands = 0;
+                    lastProductId = -1;
                     PromotionConfigurationObject thisConfiguration = (PromotionConfigurationObject)Configurations[i];
                     foreach (DataRow r in productCatBranchSearch1.DataTableProducts.Rows)
                     {
@@ -402,11 +403,11 @@ namespace Pritelor.Suite.Erp.Forms
 					if ( dr["select"].ToString() != "0" )
 					{
 						// Removes the id plus its trailing comma from the comma-separated field.
-						// IndexOf finds the first textual occurrence, so an id that is a substring
-						// of an earlier id, such as 1 inside 11, removes the wrong entry. An id
+						// IndexOf matches the whole comma-delimited entry, so an id such as 1 is
+						// not found inside 11. An id
 						// that is not found makes IndexOf return -1, which throws and lands in the
 						// catch.
-						promotionsId = promotionsId.Remove( promotionsId.IndexOf( dr["restaurant_promotions.promotion_id"].ToString() ), 
+						promotionsId = promotionsId.Remove( ( "," + promotionsId ).IndexOf( "," + dr["restaurant_promotions.promotion_id"].ToString() + "," ), 
 								dr["restaurant_promotions.promotion_id"].ToString().Length + 1 );
 						// Selected rows are deleted and unselected rows are accepted inside the
 						// loop, while the final AcceptChanges commits the deletions. Any failure
