@@ -161,8 +161,8 @@ namespace Pritelor.Suite.Erp.Forms
 			this.mskTxtBADPromoName.Text  = this.mskTxtFPDPromoName.Text  = this.mskTxtCPDPromoName.Text  =
 			this.mskTxtPDPromoName.Text   = this.mskTxtCDPromoName.Text   = this.mskTxtSPPromoName.Text   = this.mskTxtPromoNameDet.Text;
 
-			// This chain sets mskTxtFPDInitialDate twice and never sets a CPD initial date field.
-			this.mskTxtBADInitialDate.Text = this.mskTxtFPDInitialDate.Text  = this.mskTxtFPDInitialDate.Text  =
+			// This chain sets the initial date field of each detail tab.
+			this.mskTxtBADInitialDate.Text = this.mskTxtFPDInitialDate.Text  = this.mskTxtCPDInitialDate.Text  =
 			this.mskTxtPDInitialDate.Text  = this.mskTxtCDInitialDate.Text   = this.mskTxtSPInitialDate.Text   = this.dtPickInitialDateDet.Text;
 
 			this.mskTxtBADEndDate.Text     = this.mskTxtFPDEndDate.Text  = this.mskTxtCPDEndDate.Text  =
