@@ -342,8 +342,8 @@ namespace Pritelor.Suite.Erp.Forms {
         }
 
         /// <summary>
-        /// Double-clicking a configuration deletes it after confirmation. Only the backing list is
-        /// touched here.
+        /// Double-clicking a configuration deletes it after confirmation. The backing list and the
+        /// list view row are removed together.
         /// </summary>
         private void listViewConfigurations_DoubleClick(object sender, System.EventArgs e) {
             if (listViewConfigurations.SelectedIndex < 0)
@@ -351,6 +351,7 @@ namespace Pritelor.Suite.Erp.Forms {
 
             if (MessageBox.Show("Está seguro que desea eliminar dicha Configuración.", "Borrar", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
                 Configurations.RemoveAt(listViewConfigurations.SelectedIndex);
+                listViewConfigurations.Items.Remove(listViewConfigurations.SelectedItems[0]);
             }
         }
 
