@@ -166,6 +166,10 @@ namespace Pritelor.Suite.Erp.Forms
                             }
                         }
                     }
+                    tmpGroupID = -1;
+                    groupID =-1;
+                    groupsPromotionsID=-1;
+
                     proms.Clear();
 					proms.Add("@promotion_configuration_id@",this.mskTxtPromoIdDet.Text+"-"+i+"1","True");
                     proms.Add("@promotion_id@",this.mskTxtPromoIdDet.Text,"True");
@@ -562,16 +566,20 @@ namespace Pritelor.Suite.Erp.Forms
             }
             set
             {
+                bool wasEmpty = lblDiscountDescription[subIndex].Text == "" || lblDiscountDescription[subIndex].Text == null;
                 lblDiscountDescription[subIndex].Text = value;
                 if(value == "" || value == null )
                 {
                     this.lblDiscountDescription[subIndex].Visible = false;
-                    this.Height=this.Height -15;
-                    this.lviPanel[subIndex].Height= this.lviPanel[subIndex].Height-15;
+                    if(!wasEmpty)
+                    {
+                        this.Height=this.Height -15;
+                        this.lviPanel[subIndex].Height= this.lviPanel[subIndex].Height-15;
+                    }
                 }
                 else 
                 {
-                    if(lviPanel[subIndex].Height==120)
+                    if(wasEmpty)
                     {
                         this.Height=this.Height +15;
                         this.lviPanel[subIndex].Height=this.lviPanel[subIndex].Height+15;
@@ -659,7 +667,10 @@ namespace Pritelor.Suite.Erp.Forms
 
         private void item_Click(object sender, System.EventArgs e)
         {
-            ItemClick(this);
+            if(ItemClick != null)
+            {
+                ItemClick(this);
+            }
            
 
             if(!selected)
