@@ -350,8 +350,6 @@ namespace Pritelor.Suite.Erp.Forms
 
                 if (orderOperation.SearchPurchaseOrderGeneral(variables))
                 {
-                    // dataTable is kept as the result source because GetSelectedPurchaseOrderId
-                    // reads the order id from it by row index.
                     dataTable = DataHelper.DataTable;
                     dataGridResult.AllowNewRow = false ;
 					dataGridResult.DataSource = DataHelper.DataTable;
@@ -579,7 +577,7 @@ namespace Pritelor.Suite.Erp.Forms
                 // Only rows whose "Selecciona" cell holds the string "1" are returned; that column
                 // is added as a string column with default "0" when the lines are loaded, so the
                 // filter compares strings, not booleans.
-                DataRow[] rows =  dtEPProducts.Select("Selecciona = 1");
+                DataRow[] rows = dtEPProducts != null ? dtEPProducts.Select("Selecciona = 1") : new DataRow[0];
                 lines = new int[rows.Length];
                 for (int i = 0; i < rows.Length; i++)
                 {
@@ -641,6 +639,7 @@ namespace Pritelor.Suite.Erp.Forms
 			mskTxtDPGrandTotal.Enabled = true;
 
 			dgdDP.DataSource = null;
+			dtEPProducts = null;
 		}
 
 		private void buttonDetail_Click (object sender, System.EventArgs e)
@@ -825,16 +824,16 @@ namespace Pritelor.Suite.Erp.Forms
 		
 		/// <summary>
 		/// Returns the first column of the current result row as the order id, or -1 when no row is
-		/// current. The cast expects that column to be an int and the row index to match dataTable,
-		/// which holds only while the grid is not sorted away from the table order.
+		/// current. The cast expects that column to be an int; the row index is read through the
+		/// grid's view, which follows the grid's sort order.
 		/// </summary>
 		private int GetSelectedPurchaseOrderId ()
 		{
 			if (dataGridResult.CurrentRowIndex != -1)
 			{
-				// dataTable is an empty table until the first search, so this index works only
-				// after a search has filled it.
-				return (int)this.dataTable.Rows[dataGridResult.CurrentRowIndex][0];
+				// The grid has no view until the first search, so this index works only after a
+				// search has filled it.
+				return (int)dataGridResult.View[dataGridResult.CurrentRowIndex][0];
 			}
 
 			return -1;
