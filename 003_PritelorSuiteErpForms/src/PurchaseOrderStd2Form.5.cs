@@ -870,7 +870,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.mskTxtNPPrice.Expression = "";
 			this.mskTxtNPPrice.ForceValidation = false;
 			this.mskTxtNPPrice.Location = new Point(364, 29);
-			this.mskTxtNPPrice.Masked = Mask.Percentage;
+			this.mskTxtNPPrice.Masked = Mask.Decimal;
 			this.mskTxtNPPrice.Max = 1.7976931348623157E+308;
 			this.mskTxtNPPrice.Min = 0.0;
 			this.mskTxtNPPrice.Name = "mskTxtNPPrice";
