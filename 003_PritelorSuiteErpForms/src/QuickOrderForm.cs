@@ -490,6 +490,7 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 this.lblMessageProduct.Visible = false;
                 this.lblProd.Text = name;
+                this.productCode = txtBarCodeReader.Text;
 
                 this.price = this.GetProductPrice(txtBarCodeReader.Text, currentPriceListID);
                 this.lblPrice.Text = price.ToString("c");
@@ -559,7 +560,7 @@ namespace Pritelor.Suite.Erp.Forms
                         this.lblMessage.ForeColor = Color.Red;
                         this.lblMessage.Text = "NO SE ENCONTRO EL PRODUCTO '" + cardCodeFinal.Substring(1, cardCodeFinal.Length - 1) + "'";
 
-                        this.butAccept.Enabled = true;
+                        this.butAccept.Enabled = false;
                         this.butCancel.Enabled = true;
 
                         this.txtAccountValue.Select();
@@ -605,7 +606,7 @@ namespace Pritelor.Suite.Erp.Forms
                         this.lblMessage.ForeColor = Color.Red;
                         this.lblMessage.Text = "EL USUARIO YA CONSUMIÓ EN ESTA SUCURSAL";
 
-                        this.butAccept.Enabled = true;
+                        this.butAccept.Enabled = false;
                         this.butCancel.Enabled = true;
 
                         this.txtAccountValue.Select();
@@ -641,7 +642,7 @@ namespace Pritelor.Suite.Erp.Forms
                                     this.lblMessage.ForeColor = Color.Red;
                                     this.lblMessage.Text = "LA CUENTA YA EXPIRO EL DIA " + Convert.ToDateTime(expirationDate).ToString("dd 'de' MMM 'de' yyyy");
 
-                                    this.butAccept.Enabled = true;
+                                    this.butAccept.Enabled = false;
                                     this.butCancel.Enabled = true;
 
                                     this.txtAccountValue.Select();
@@ -652,7 +653,7 @@ namespace Pritelor.Suite.Erp.Forms
                                     this.lblMessage.ForeColor = Color.Red;
                                     this.lblMessage.Text = "La Cuenta del Usuario esta Inactiva";
 
-                                    this.butAccept.Enabled = true;
+                                    this.butAccept.Enabled = false;
                                     this.butCancel.Enabled = true;
 
                                     this.txtAccountValue.Select();
@@ -676,7 +677,7 @@ namespace Pritelor.Suite.Erp.Forms
                             this.lblMessage.ForeColor = Color.Red;
                             this.lblMessage.Text = "NO EXISTE NINGUN CLIENTE CON ESA CUENTA";
 
-                            this.butAccept.Enabled = true;
+                            this.butAccept.Enabled = false;
                             this.butCancel.Enabled = true;
 
                             this.txtAccountValue.Select();
@@ -908,6 +909,12 @@ namespace Pritelor.Suite.Erp.Forms
 
 		private void butAccept_Click(object sender, EventArgs e)
 		{
+			if (this.price < 0)
+			{
+				posMessageBox.Show("EL PRODUCTO NO TIENE PRECIO ASIGNADO, LLAMAR AL ADMINISTRADOR");
+				return;
+			}
+
 			bool check_online = Convert.ToBoolean( Convert.ToInt16(this.DataHelper.QueryScalar("SELECT check_online from customer_accounts where customer_account_id=" + GetAccount(cardCodeFinal))));
 
 			if (!check_online)
@@ -979,6 +986,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.chkCredential.Checked = false;
 			this.txtAccountValue.Text = "";
 			this.txtAccountValue.Focus();
+			dRow = null;
 		}
 
 		private void butCancelAll_Click(object sender, EventArgs e)
