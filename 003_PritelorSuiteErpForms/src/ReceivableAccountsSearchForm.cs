@@ -1489,19 +1489,15 @@ namespace Pritelor.Suite.Erp.Forms
 		}
 
 		/// <summary>
-		/// Passes the customer and currency of the current row to the payment dialog. The Contains
-		/// guard stops a second Add of the same key, which would throw. The values are set on the
-		/// first click only.
+		/// Passes the customer and currency of the current row to the payment dialog. Each click
+		/// replaces the values of the previous one.
 		/// </summary>
 		private void lblBtnReceive_Click(object sender, System.EventArgs e)
 		{
 			if(this.dataGridResult.CurrentRowIndex != -1)
 			{
-				if(!this.Variables.Contains("customerID"))
-				{
-					this.Variables.Add("customerID", this.dataGridResult.GetCurrentRowId("customer_id").ToString());
-					this.Variables.Add("currencyID", this.dataGridResult.GetCurrentRowId("currency_id").ToString());
-				}
+				this.Variables["customerID"] = this.dataGridResult.GetCurrentRowId("customer_id").ToString();
+				this.Variables["currencyID"] = this.dataGridResult.GetCurrentRowId("currency_id").ToString();
 			}
 		}
 
