@@ -554,23 +554,24 @@ namespace Pritelor.Suite.Erp.Forms{
 				if (dataGrid1.CurrentRowIndex >= 0)
 				{
 					dt.Rows.Clear();
+					dt.Columns.Clear();
 					// dt takes its columns from the search grid's table, so the single copied row
 					// keeps every search column.
-					for (var i = 0; i < ((DataView) dataGrid1.DataSource).Table.Columns.Count; i++)
+					for (var i = 0; i < ((DataTable) dataGrid1.DataSource).Columns.Count; i++)
 					{
-						dt.Columns.Add(((DataView) dataGrid1.DataSource).Table.Columns[i].ColumnName);
+						dt.Columns.Add(((DataTable) dataGrid1.DataSource).Columns[i].ColumnName);
 					}
 					var auxRow = dt.NewRow();
-					foreach (DataColumn col in ((DataView) dataGrid1.DataSource).Table.Columns)
+					foreach (DataColumn col in ((DataTable) dataGrid1.DataSource).Columns)
 					{
 						auxRow[col.ColumnName] =
-							dataGrid1[dataGrid1.CurrentRowIndex, ((DataView) dataGrid1.DataSource).Table.Columns.IndexOf(col)];
+							dataGrid1[dataGrid1.CurrentRowIndex, ((DataTable) dataGrid1.DataSource).Columns.IndexOf(col)];
 					}
 					dt.Rows.Add(auxRow);
-					dgdIngredient2.DataSource = dt;
-					dgdIngredient2.ColumnHashTable = dataGrid1.ColumnHashTable;
-					dgdIngredient2.SetColumnNames();
-					dgdIngredient2.SetColumnSizes();
+					dgdRecipe.DataSource = dt;
+					dgdRecipe.ColumnHashTable = dataGrid1.ColumnHashTable;
+					dgdRecipe.SetColumnNames();
+					dgdRecipe.SetColumnSizes();
 				}
 			}
 		}
