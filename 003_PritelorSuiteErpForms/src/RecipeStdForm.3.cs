@@ -21,6 +21,7 @@ namespace Pritelor.Suite.Erp.Forms
 			if(DataHelper.Query(sql))
 			{
 				string prod = "";
+				bool updated = true;
 				
 				while(DataHelper.Next())
 				{
@@ -40,7 +41,7 @@ namespace Pritelor.Suite.Erp.Forms
 						  "FROM ( " +
 						  "SELECT product_id,SUM(recipe_amt) as amt " +
 						  "FROM ( " +
-						  "SELECT DISTINCT cp.product_id, " +
+						  "SELECT cp.product_id, " +
 						  "CASE " +
 						  "	WHEN cu.conversion_operator = '*' " +
 						  "	THEN round((cp.qty * cu.conversion_value / p.content) * p.purchase_base_price, 4) " +
@@ -55,7 +56,7 @@ namespace Pritelor.Suite.Erp.Forms
 						  ")as tbl1 " +
 						  "WHERE products.product_id = tbl1.product_id ";
 					
-					DataHelper.Query(sql);
+					updated = DataHelper.Query(sql);
 				}
 				
 				// Ingredient cost is qty converted to the base unit, divided by content, times
@@ -65,7 +66,7 @@ namespace Pritelor.Suite.Erp.Forms
 					  "FROM ( " +
 					  "SELECT product_id,SUM(recipe_amt) as recipe_amt " +
 					  "FROM ( " +
-					  "SELECT DISTINCT cp.product_id, " +
+					  "SELECT cp.product_id, " +
 					  "CASE " +
 					  "	WHEN cu.conversion_operator = '*' " +
 					  "	THEN round((cp.qty * cu.conversion_value / p.content) * p.purchase_base_price, 4) " +
@@ -80,13 +81,16 @@ namespace Pritelor.Suite.Erp.Forms
 					  ") as tbl1 " +
 					  "WHERE products.product_id = tbl1.product_id " ;
 				
-				DataHelper.Query(sql);
+				updated = DataHelper.Query(sql) && updated;
 				
-				MessageBox.Show("Se actualizaron los precios de todas las recetas.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				if(updated)
+					MessageBox.Show("Se actualizaron los precios de todas las recetas.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				else
+					MessageBox.Show("Error al actualizar los precios de todas las recetas.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			else
 			{
-				// Shown only when the first query fails; the later update results are not checked.
+				// Shown when the first query fails; the later update results are checked above.
 				MessageBox.Show("Error al actualizar los precios de todas las recetas.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 
