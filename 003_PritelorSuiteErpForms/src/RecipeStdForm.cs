@@ -244,6 +244,7 @@ namespace Pritelor.Suite.Erp.Forms
 				if( DataHelper.DataTable.Rows.Count <= 0 )
         {
           MessageBox.Show( "Seleccionar una receta de la busqueda" );
+          return;
 				}
         else
         {
@@ -316,8 +317,8 @@ namespace Pritelor.Suite.Erp.Forms
 					detailMode();
 				}
 			}
-			// Runs even when no recipe row was found, reusing whatever text is still in the detail
-			// fields from an earlier load.
+			// Skipped when no recipe row was found; otherwise uses the text just loaded into the
+			// detail fields.
 			ht.Clear();
 
 			double p = Convert.ToDouble( mskPortionDet.Text );
@@ -389,14 +390,13 @@ namespace Pritelor.Suite.Erp.Forms
 		private void PreparePrint()
     {
 			// A new table is built for each print so values from an earlier print never remain.
-			// Note that the code and emission date come from the edit tab controls, not the detail
-			// tab.
+			// The code and emission date come from the detail tab controls.
 			ht = new System.Collections.Hashtable();
 			ht.Add("@name@", this.mskNameDet.Text);
-			ht.Add("@code@", this.mskBarCodeN.Text);
+			ht.Add("@code@", this.mskBarCodeDet.Text);
 			ht.Add("@version@", this.nutInfo["Version"]);
 			ht.Add("@portions@", this.mskPortionDet.Text);
-			ht.Add("@emition_date@", this.dteEmitionDate.Text);
+			ht.Add("@emition_date@", this.dteEmitionDateDet.Text);
 			ht.Add("@source@", this.mskSourceDet.Text);
 			ht.Add("@note@", this.nutInfo["Note"] );
 			ht.Add("@remarks@", this.nutInfo["Remark"] );
