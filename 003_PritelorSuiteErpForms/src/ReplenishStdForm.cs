@@ -532,6 +532,7 @@ namespace Pritelor.Suite.Erp.Forms
             // WrhsId and ProductId and are locked, and only adding stays possible.
             if (this.externalCall)
             {
+                this.adding = true;
                 this.cmbAdmnWarehouseID.SelectedValue = this.WrhsId;
                 this.mskTxtAdmnProductID.Text = this.ProductId;
                 this.cmbAdmnWarehouseID.Enabled = false;
