@@ -976,14 +976,14 @@ namespace Pritelor.Suite.Erp.Forms.Reportes.Restaurant
 									totales = new double[2];
 									totales = (double[])totalescob[payType];
 									totales[0] = Convert.ToDouble(totales[0])+Convert.ToDouble(row["total"]);
-									totales[1] = Convert.ToDouble(totales[1])+Convert.ToDouble(row["propina"]);
+									totales[1] = Convert.ToDouble(totales[1])+(row["propina"] != DBNull.Value ? Convert.ToDouble(row["propina"]) : 0);
 									totalescob[payType] = totales;
 								}
 								else
 								{
 									totales = new double[2];
 									totales[0] = Convert.ToDouble(row["total"]);
-									totales[1] = Convert.ToDouble(row["propina"]);
+									totales[1] = (row["propina"] != DBNull.Value ? Convert.ToDouble(row["propina"]) : 0);
 									totalescob.Add(payType, totales);
 								}
 							}
