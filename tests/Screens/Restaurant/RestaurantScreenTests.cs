@@ -954,6 +954,16 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                     Assert.Equal("T/170", Text("SELECT a.status || '/' || (SELECT sum(p.grand_total) FROM payment_lines p WHERE p.order_id = a.order_id) " +
                         "FROM restaurant_customer_account a WHERE a.account_id = " + account));
                     Assert.Equal("0", Text("SELECT count(*) FROM restaurant_registers WHERE employee_id = 5903 AND closed = 0"));
+
+                    // The delivery report's payments: its grand total's tip is the tips of its rows
+                    Db.Update("UPDATE payment_lines SET tip_amount = 15 WHERE order_id = (SELECT order_id FROM restaurant_customer_account WHERE account_id = " + account + ")");
+                    SuiteForm report = Open("Reportes.Restaurant.RestaurantDeliveryAddress");
+                    ((TabControl)Field(report, "tabControlFilter")).SelectedIndex = 1;
+                    Call(report, "buttonSearch_Click");
+                    decimal tips = Table(Field(report, "dataGridResult")).Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["propina"]));
+                    DataTable totals = Table(Field(report, "dataGrid1"));
+                    Assert.True(tips >= 15);
+                    Assert.Equal(tips, Convert.ToDecimal(totals.Select("descripcion = 'GRAN TOTAL'")[0]["propina"]));
                 });
             }
 

@@ -683,8 +683,9 @@ namespace Pritelor.Suite.Erp.Forms.Reportes.Restaurant
                     {
                         if (tabSelected == 1)
                         {
-                            // A row whose total or tip cannot be converted is left out of its
-                            // payment group, but it still counts toward total_total below.
+                            // A null tip counts as zero; a row whose total cannot be converted
+                            // is left out of its payment group, but it still counts toward
+                            // total_total below.
                             try
                             {
                                 // Payment rows are grouped by their detail text, falling back to
@@ -704,7 +705,7 @@ namespace Pritelor.Suite.Erp.Forms.Reportes.Restaurant
                                     tableRow = new double[2];
                                     tableRow = (double[])tableOut[tipCoverbancService];
                                     tableRow[0] = Convert.ToDouble(tableRow[0]) + Convert.ToDouble(row["total"]);
-                                    tableRow[1] = Convert.ToDouble(tableRow[1]) + Convert.ToDouble(row["propina"]);
+                                    tableRow[1] = Convert.ToDouble(tableRow[1]) + (row["propina"] != System.DBNull.Value ? Convert.ToDouble(row["propina"]) : 0);
                                     tableOut[tipCoverbancService] = tableRow;
 
                                 }
@@ -712,7 +713,7 @@ namespace Pritelor.Suite.Erp.Forms.Reportes.Restaurant
                                 {
                                     tableRow = new double[2];
                                     tableRow[0] = Convert.ToDouble(row["total"]);
-                                    tableRow[1] = Convert.ToDouble(row["propina"]);
+                                    tableRow[1] = (row["propina"] != System.DBNull.Value ? Convert.ToDouble(row["propina"]) : 0);
                                     tableOut.Add(tipCoverbancService, tableRow);
                                 }
                             }
@@ -776,6 +777,7 @@ namespace Pritelor.Suite.Erp.Forms.Reportes.Restaurant
                                 total_subtotal += Math.Round(((Double[])auxtable.Value)[0] / (1 + taxPercent), 4);
                                 total_taxs += Math.Round(((Double[])auxtable.Value)[0] / (1 + taxPercent) * taxPercent, 4);
                                 total_totalTips += ((Double[])auxtable.Value)[0] + ((Double[])auxtable.Value)[1];
+                                total_bal += ((Double[])auxtable.Value)[1];
 
 
                                 // The column order is key, subtotal, tax, total, tip, and total
