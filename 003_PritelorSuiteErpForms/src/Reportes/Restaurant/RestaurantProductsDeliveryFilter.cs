@@ -663,7 +663,7 @@ namespace Pritelor.Suite.Erp.Forms.Reportes.Restaurant
                     else
                     {
                         // Sirve para obtener el valor total de lo que este regresando el store procedure del reporte
-                        rp.ProdRepDeliveryTotals(ht);
+                        rp.ProdRepDeliveryTotals(PrepareSearchParams(false));
                         // The cursor is advanced to the first row of the totals result before
                         // FieldValue(0) is read. The total is shown exactly as the query returns
                         // it, with no number formatting.
@@ -728,11 +728,16 @@ namespace Pritelor.Suite.Erp.Forms.Reportes.Restaurant
 
 		private Hashtable PrepareSearchParams()
 		{
+			return PrepareSearchParams(chbGroupProds.Checked);
+		}
+
+		private Hashtable PrepareSearchParams(bool groupProds)
+		{
 			Hashtable ht = new Hashtable();
 
             // In breakdown mode every key is always added, with an empty string when its filter is
             // unused, so each placeholder in the query text gets replaced.
-            if (chbGroupProds.Checked)
+            if (groupProds)
             {
                 if (mskCodigo.Text != "")
                     ht.Add("@pcode@", " AND ol.product_code = '" + mskCodigo.Text.Replace("'", "''") + "'", "False");
