@@ -982,8 +982,9 @@ namespace Pritelor.Suite.Erp.Forms.Reportes.Restaurant
 
                                 // Rows are grouped by the detail text when it is present,
                                 // otherwise by the payment name. Element [0] of each group sums
-                                // "total" and element [1] sums "propina". A null total or tip
-                                // throws inside the try, so that row is left out of the grouping.
+                                // "total" and element [1] sums "propina". A null tip counts as
+                                // zero; a null total throws inside the try, so that row is left
+                                // out of the grouping.
                                 if (paytypes.ContainsKey(pago_desc))
                                 {
                                     paytypetotal = new double[2];
@@ -992,14 +993,14 @@ namespace Pritelor.Suite.Erp.Forms.Reportes.Restaurant
                                     // place.
                                     paytypetotal = (double[])paytypes[pago_desc];
                                     paytypetotal[0] = Convert.ToDouble(paytypetotal[0]) + Convert.ToDouble(rdt["total"]);
-                                    paytypetotal[1] = Convert.ToDouble(paytypetotal[1]) + Convert.ToDouble(rdt["propina"]);
+                                    paytypetotal[1] = Convert.ToDouble(paytypetotal[1]) + (rdt["propina"] == DBNull.Value ? 0.0 : Convert.ToDouble(rdt["propina"]));
                                     paytypes[pago_desc] = paytypetotal;
                                 }
                                 else
                                 {
                                     paytypetotal = new double[2];
                                     paytypetotal[0] = Convert.ToDouble(rdt["total"]);
-                                    paytypetotal[1] = Convert.ToDouble(rdt["propina"]);
+                                    paytypetotal[1] = rdt["propina"] == DBNull.Value ? 0.0 : Convert.ToDouble(rdt["propina"]);
                                     paytypes.Add(pago_desc, paytypetotal);
                                 }
                             }
