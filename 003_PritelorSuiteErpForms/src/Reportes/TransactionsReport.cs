@@ -267,7 +267,7 @@ namespace Pritelor.Suite.Erp.Forms.Reportes
         /// </summary>
         private void GetPercent() {
 
-            if (this.arrList.Count == 1 && this.dtTemp2.Rows.Count > 0) {
+            if (this.arrList.Count == 1 && this.dtTemp2 != null && this.dtTemp2.Rows.Count > 0 && this.dtResult.Rows.Count > 0) {
                 this.dtPercent = new DataTable();
                 this.dtPercent.Columns.Add(this.dtTemp2.Rows[0]["name"].ToString());
                 this.dtPercent.Columns.Add("Transacciones");
