@@ -230,8 +230,8 @@ namespace Pritelor.Suite.Erp.Forms {
 							double GLAmount = Math.Round(GLAmountIni - GLPaid, 2);
 							
 							// Each selected line becomes its own Pago node, and each node's Monto
-							// is the whole payment total, not the line amount.
-							payments += "<pago10:Pago " + "FechaPago=\"" + dtpAdmnCreateDate.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "\" FormaDePagoP=\"" + formaDePago + "\" MonedaP=\"MXN\" Monto=\"" + total + "\">" +
+							// is the line amount paid.
+							payments += "<pago10:Pago " + "FechaPago=\"" + dtpAdmnCreateDate.Value.ToString("yyyy-MM-ddTHH:mm:ss") + "\" FormaDePagoP=\"" + formaDePago + "\" MonedaP=\"MXN\" Monto=\"" + GLPaid + "\">" +
 								"<pago10:DoctoRelacionado " + "IdDocumento=\"" + myUUID + "\" Serie=\"" + serie + "\" Folio=\"" + DataTablePaymentLines.Rows[iRowsCounter]["code"] + "\" " +
 								"MonedaDR=\"MXN\" MetodoDePagoDR=\"PPD\" NumParcialidad=\"" + parcialidad + "\" ImpSaldoAnt=\"" + GLAmountIni + "\" " +
 								"ImpPagado=\"" + GLPaid + "\" ImpSaldoInsoluto=\"" + GLAmount + "\" />" +
@@ -246,9 +246,11 @@ namespace Pritelor.Suite.Erp.Forms {
 						}
 					}
 				}
+				// A header-only save generates no receipt.
 				// A PPD line requires a payment receipt, so missing UUIDs abort the save.
 				// Otherwise the user may still choose to generate the receipt.
-				if (isPPD) {
+				if (!payWholeBalance) {
+				} else if (isPPD) {
 
 					generateCFDi = true;
 					if(missingUuids!="")
