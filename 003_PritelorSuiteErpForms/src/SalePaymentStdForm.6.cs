@@ -144,7 +144,7 @@ namespace Pritelor.Suite.Erp.Forms
         private void btnAdmnSave_Click(object sender, System.EventArgs e)
         {
             // In counter mode, payments and the total are recalculated just before saving, and the
-            // form closes after the save attempt even when the credit-balance check fails.
+            // form closes after the save attempt when the credit-balance check passes.
             if (ValidateAdmnFields() && ValidatePayments())
             {
                 if (saleOrderIsCounter)
@@ -158,9 +158,9 @@ namespace Pritelor.Suite.Erp.Forms
                         AddPayment();
                     else
                         EditPayment();
+                    if (saleOrderIsCounter)
+                        Close();
                 }
-                if (saleOrderIsCounter)
-                    Close();
 
             }
         }
@@ -388,9 +388,11 @@ namespace Pritelor.Suite.Erp.Forms
                 }
                 catch
                 {
-                    // A total or rate that cannot be parsed resets the rate to 1. That change
+                    // A rate that cannot be parsed resets the rate to 1. That change
                     // raises this handler again.
-                    mskExchangeRate.Text = "1";
+                    double rate;
+                    if (!double.TryParse(mskExchangeRate.Text, out rate))
+                        mskExchangeRate.Text = "1";
                 }
             }
 
