@@ -1423,13 +1423,12 @@ namespace Pritelor.Suite.Erp.Forms
 			int selectedId = -1;
 			string selectedCode = "";
 
-			// The folio is read from DataTable at CurrentRowIndex. This assumes grid row order
-			// matches table row order, which does not hold if the grid view is sorted.
+			// The folio is read from the grid's view at CurrentRowIndex, so the row follows the
+			// grid's current sort order.
 			if(this.dataGridResult.GetCurrentRowId("sale_invoice_id") >= 0)
 			{
 				selectedId = this.dataGridResult.GetCurrentRowId("sale_invoice_id");
-				System.Data.DataTable dataTable = this.DataTable;
-				System.Data.DataRow dr = dataTable.Rows[this.dataGridResult.CurrentRowIndex];
+				System.Data.DataRow dr = this.dataGridResult.View[this.dataGridResult.CurrentRowIndex].Row;
 				selectedCode = dr["code"].ToString();
 			}
 
