@@ -936,6 +936,8 @@ namespace Pritelor.Suite.Erp.Forms
       ht.Add("@dteLastDataMin@", this.dteLastDataMin.Value.ToString("yyyy/MM/dd 00:00:00"), "False");
       ht.Add("@anio@", this.dteActualDataMax.Value.ToString("yyyy"), "False");
       scoreCardOp.Getindicator(ht, indicatorCommand);
+      this.dgdLastData.DataSource = null;
+      this.graphLast.CompositeChart.Series.Clear();
       if (this.DataHelper.DataTable.Rows.Count > 0)
       {
         // Slot 0 holds the BASE target bar, so there is one series per row plus one. For example,
