@@ -607,10 +607,10 @@ namespace Pritelor.Suite.Erp.Forms
         }
 
         /// <summary>
-        /// Every order in the stored comma list is first set to the new status, then the shipment
-        /// row is updated. After that, the checked orders get the status again and the join rows
-        /// are rebuilt from the checked list. An order that was unchecked keeps the status written
-        /// by the first loop.
+        /// Every order in the stored comma list that is still checked is first set to the new
+        /// status, then the shipment row is updated. After that, the checked orders get the status
+        /// again and the join rows are rebuilt from the checked list. An order that was unchecked
+        /// is set back to status 6 by the first loop, so it is listed as available again.
         /// </summary>
         private void EditShipment()
         {
@@ -633,7 +633,7 @@ namespace Pritelor.Suite.Erp.Forms
 
             for (int i = 0; i < codes.Length; i++)
             {
-                DataHelper.Query("UPDATE sale_orders SET status = '" + QuoteSql(cmbAdmnStatus.SelectedValue.ToString()) + "' WHERE code = '" + QuoteSql(codes[i].ToString()) + "'");
+                DataHelper.Query("UPDATE sale_orders SET status = '" + QuoteSql(chkLbxSaleOrders.CheckedItems.Contains(codes[i]) ? cmbAdmnStatus.SelectedValue.ToString() : "6") + "' WHERE code = '" + QuoteSql(codes[i].ToString()) + "'");
             }
 
             String sale_orders_codes = "";

@@ -578,6 +578,18 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                             "FROM shipments WHERE shipment_id > " + last)));
                         Assert.Equal("7", Convert.ToString(Scalar(db, "SELECT status FROM sale_orders WHERE sale_order_id = 5701")));
                         Assert.Equal(1, Convert.ToInt32(Scalar(db, "SELECT count(*) FROM shipment_sale_orders WHERE sale_order_id = 5701 AND shipment_id > " + last)));
+                        // A shipment of two orders edited with one taken off: that one is ready to ship again
+                        db.Update("INSERT INTO sale_orders (sale_order_id, code, customer_id, status, trnprt_id, created) VALUES (5799, 'PED-5799', 5701, 7, 5701, CURRENT_TIMESTAMP)");
+                        db.Update("UPDATE shipments SET sale_orders_codes = 'PED-5701,PED-5799' WHERE shipment_id > " + last);
+                        Call(screen, "buttonSearch_Click");
+                        global::Pritelor.Next.Windows.Forms.DataGrid grid = (global::Pritelor.Next.Windows.Forms.DataGrid)Field(screen, "dataGridResult");
+                        grid.View.Sort = "shipment_id DESC";
+                        grid.CurrentRowIndex = 0;
+                        Call(screen, "buttonEdit_Click");
+                        Assert.Equal("PED-5799", Convert.ToString(orders.Items[1]));
+                        orders.SetItemChecked(1, false);
+                        Call(screen, "btnAdmnSave_Click");
+                        Assert.Equal("7 6", Convert.ToString(Scalar(db, "SELECT string_agg(status::text, ' ' ORDER BY sale_order_id) FROM sale_orders WHERE sale_order_id IN (5701, 5799)")));
                         screen.Close();
                     }
                     finally
@@ -585,6 +597,7 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                         db.Update("DELETE FROM shipment_sale_orders WHERE shipment_id > " + last);
                         db.Update("DELETE FROM shipments WHERE shipment_id > " + last);
                         db.Update("UPDATE sale_orders SET status = 6, is_shipped = NULL, date_shipped = NULL, updated = NULL WHERE sale_order_id = 5701");
+                        db.Update("DELETE FROM sale_orders WHERE sale_order_id = 5799");
                     }
                 });
             }
