@@ -637,6 +637,7 @@ namespace Pritelor.Suite.Erp.Forms
 						// When products are pre-filtered by diner, every line is already in an
 						// account, so the unassigned grid starts empty.
 						dgdInitAccount.View.Table.Clear();
+						basket.Clear();
 					}
 
 					InitializeAccBasket();
@@ -774,7 +775,7 @@ namespace Pritelor.Suite.Erp.Forms
 						// shows up again in a grid.
 						dtr["bool"] = 0;
 						//Buscamos el producto en el backup de la cuenta original para quer no se pierdan datos
-						line = backupBasket.SearchLine(dtr["command_id"].ToString(), dtr["product_id"].ToString(), dtr["sequence_id"].ToString(), dtr["product_code"].ToString(), dtr["holded_order_line_id"].ToString());
+						line = new BasketLine(backupBasket.SearchLine(dtr["command_id"].ToString(), dtr["product_id"].ToString(), dtr["sequence_id"].ToString(), dtr["product_code"].ToString(), dtr["holded_order_line_id"].ToString()));
 						line.Quantity = Math.Round(Convert.ToDouble(dtr["qty_ordered"]), 2);
 						line.Discount = Convert.ToDouble(dtr["discount_amount"]);
 						line.SubCost = Convert.ToDouble(dtr["final_price"]);
@@ -809,7 +810,7 @@ namespace Pritelor.Suite.Erp.Forms
 					{
 						dtr["bool"] = 0;
 						//Buscamos el producto en el backup de la cuenta original para quer no se pierdan datos
-						line = backupBasket.SearchLine(dtr["command_id"].ToString(), dtr["product_id"].ToString(), dtr["sequence_id"].ToString(), dtr["product_code"].ToString(), null);
+						line = new BasketLine(backupBasket.SearchLine(dtr["command_id"].ToString(), dtr["product_id"].ToString(), dtr["sequence_id"].ToString(), dtr["product_code"].ToString(), null));
 						line.Quantity = Math.Round(Convert.ToDouble(dtr["qty_ordered"]), 2);
 						line.Discount = Convert.ToDouble(dtr["discount_amount"]);
 						line.SubCost = Convert.ToDouble(dtr["final_price"]);
