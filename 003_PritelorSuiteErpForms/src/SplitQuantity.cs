@@ -294,7 +294,7 @@ namespace Pritelor.Suite.Erp.Forms
             // Quantities of 0 or 1 are raised to 2, so a ticket is never split into fewer than two
             // parts. For example "1" becomes 2 and "4" stays 4. The text is parsed as an integer,
             // so it must hold a whole number.
-            if (!(Convert.ToInt32(mskTxtSplitQty.Text) > 1))
+            if (mskTxtSplitQty.Text == "" || !(Convert.ToInt32(mskTxtSplitQty.Text) > 1))
                 splitNum = 2;
             else
                 splitNum = Convert.ToInt32(mskTxtSplitQty.Text);
