@@ -249,7 +249,7 @@ namespace Pritelor.Suite.Erp.Forms
 			// The price list value replaces the cost only when a price was found and outcustomer
 			// is set; a price of zero counts as "no price", so the real cost shows instead.
 			if((money != 0)&&(this.outcustomer))
-				strSql+=money+" as unitary_cost,c.code AS currency_code,d.code as loctn_code,e.name AS product_status, ";
+				strSql+=money.ToString(System.Globalization.CultureInfo.InvariantCulture)+" as unitary_cost,c.code AS currency_code,d.code as loctn_code,e.name AS product_status, ";
 			else
 				strSql+="a.unitary_cost,c.code AS currency_code,d.code as loctn_code,e.name AS product_status, ";
             strSql += "a.expiration_date,a.box_code " + strQuery;
