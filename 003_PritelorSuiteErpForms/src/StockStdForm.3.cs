@@ -34,6 +34,7 @@ namespace Pritelor.Suite.Erp.Forms
             Boolean serialSearchFlag = false;
             object serialNumberResult = null;
             object stockLineId = null;
+            Boolean serialAdded = false;
 
             stockLine.DataHelper = DataHelper;
             serial.DataHelper = DataHelper;
@@ -134,6 +135,7 @@ namespace Pritelor.Suite.Erp.Forms
                             MessageBox.Show(message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return;
                         }
+                        serialAdded = true;
                     }
                     serialNumberResult = null;
                 }
@@ -145,7 +147,7 @@ namespace Pritelor.Suite.Erp.Forms
                 {
                     hash.Add("@stockln_id@", stocklnId);
                     // The serial is already resolved at this point, so a failed line update erases
-                    // that serial to avoid leaving it attached to a line that did not change.
+                    // a newly created serial to avoid leaving it attached to a line that did not change.
                     if (stockLine.Edit(hash))
                     {
                         SearchStock();
@@ -153,9 +155,14 @@ namespace Pritelor.Suite.Erp.Forms
                     }
                     else
                     {   
-                        Hashtable idHashtable = new Hashtable();
+                        if (serialAdded)
+                        {
+                            Hashtable idHashtable = new Hashtable();
                             idHashtable.Add("@serial_id@", serialId);
                             serial.Erase(idHashtable);
+                        }
+                        message = "Hubo un error agregando el registro a la base de datos";
+                        MessageBox.Show(message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                 }
                 else
