@@ -346,6 +346,12 @@ namespace Pritelor.Suite.Erp.Forms {
 			System.Drawing.Font font = new Font(FontFamily.GenericSansSerif, 7);
 			System.Drawing.Font barCodeFont = new Font("Free 3 of 9", 17);
 
+			if(this.labelDT == null || this.labelDT.Rows.Count == 0) {
+				ev.HasMorePages = false;
+				printIndex = 0;
+				return;
+			}
+
 			SolidBrush br = new SolidBrush(System.Drawing.Color.Black);
 			float xPosition = 35;
 			float yPosition = 0f;
@@ -375,7 +381,7 @@ namespace Pritelor.Suite.Erp.Forms {
 			++printIndex;
 			// printIndex goes back to zero after the last page so that printing again from the
 			// preview dialog starts over at the first label. If labelDT has no rows, the first
-			// page still reads row 0.
+			// page is left blank.
 			if(printIndex == this.labelDT.Rows.Count) {
 				ev.HasMorePages = false;
 				printIndex = 0;
