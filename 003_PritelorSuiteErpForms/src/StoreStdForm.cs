@@ -1620,9 +1620,10 @@ namespace Pritelor.Suite.Erp.Forms
 				DataHelper.Query("DELETE FROM stores_groups WHERE store_id=" + IDtemp);
 				// Undoes the work done for an add that was never saved. The payment-type and group
 				// rows already written under the reserved id are deleted, then the sequence is set
-				// back one step so the next add gets the same id again. For example, IDtemp 57
-				// sets 'sq_stores' to 56, and the next nextval returns 57.
-				DataHelper.Query("SELECT setval('sq_stores'," + (IDtemp-1).ToString() + ")");
+				// back one step, if no other id has been taken since, so the next add gets the same
+				// id again. For example, IDtemp 57 sets 'sq_stores' to 56, and the next nextval
+				// returns 57.
+				DataHelper.Query("SELECT setval('sq_stores'," + (IDtemp-1).ToString() + ") FROM sq_stores WHERE last_value=" + IDtemp.ToString());
 			}
 			cleanAddFields();
 		}
@@ -1663,6 +1664,12 @@ namespace Pritelor.Suite.Erp.Forms
 				}
 			}
 			parameters = new Hashtable();
+			if (cmbWhsNew.SelectedValue == null)
+			{
+				MessageBox.Show("Favor de seleccionar un almacén para la tienda.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				cmbWhsNew.Focus();
+				return;
+			}
 			if (adding)
 			{
 				int counter = 1;
@@ -1791,11 +1798,11 @@ namespace Pritelor.Suite.Erp.Forms
 
 		private void buttonEdit_Click(object sender, System.EventArgs e)
 		{
-			// The form switches to edit mode even when no row is selected. A later save then takes
+			// The form switches to edit mode only when a row is selected. A later save then takes
 			// the edit path.
-			adding=false;
 			if (dataGridResult.CurrentRowIndex != -1)
             {
+                adding=false;
                 Hashtable parameters = new Hashtable();
                 store.DataHelper = DataHelper;
                 store.ID = dataGridResult.GetCurrentRowId("store_id");
@@ -1817,9 +1824,9 @@ namespace Pritelor.Suite.Erp.Forms
                     }
                     else
                     {
-                        cmbCitiesNew.SelectedValue = store.CityID;
-                        cmbStatesNew.SelectedValue = store.StateID;
                         cmbCountriesNew.SelectedValue = store.CountryID;
+                        cmbStatesNew.SelectedValue = store.StateID;
+                        cmbCitiesNew.SelectedValue = store.CityID;
                     }
                     // The price value is assigned only when it differs from the current selection,
                     // or when nothing is selected yet.
