@@ -1492,8 +1492,8 @@ namespace Pritelor.Suite.Erp.Forms
             
             if (this.supplierOperation.SearchSupplierGeneral(parametros))
             {
-                // Keeps a reference to the result table because the detail lookup and
-                // GetSelectedSupplierId read rows from it by index after the grid is shown.
+                // Keeps a reference to the result table because the detail lookup reads rows
+                // from it after the grid is shown.
                 this.dataTable = this.DataHelper.DataTable;
                 dataGridResult.AllowNewRow = false;
                 dataGridResult.DataSource = this.DataHelper.DataTable;
@@ -1549,10 +1549,14 @@ namespace Pritelor.Suite.Erp.Forms
             // screen when the lookup finds no row or the product query fails.
             ClearDetail();
 
+            if (!dataTable.Columns.Contains("supplier_id"))
+            {
+                return;
+            }
+
             Int32 id = this.GetSelectedSupplierId();
             // The filter expression is built from the id, so -1 (no row selected) matches no row
-            // and the detail panel stays cleared. The table must hold a supplier_id column,
-            // otherwise Select throws.
+            // and the detail panel stays cleared.
             DataRow[] rows = dataTable.Select("supplier_id = " + id.ToString());
             
             if (rows.Length > 0)
@@ -1609,10 +1613,10 @@ namespace Pritelor.Suite.Erp.Forms
             if (dataGridResult.CurrentRowIndex != -1)
             {
                 // Reads column 0 of the row at the grid's current index and casts it to Int32, so
-                // column 0 of the search result must be an integer id and the grid must not be
-                // sorted or filtered away from the table's row order. Without a selection the
+                // column 0 of the search result must be an integer id. The row is taken from the
+                // grid's current binding position, so sorting is respected. Without a selection the
                 // method returns -1.
-                id = (Int32)dataTable.Rows[dataGridResult.CurrentRowIndex][0];
+                id = (Int32)((DataRowView)dataGridResult.BindingContext[dataGridResult.DataSource, dataGridResult.DataMember].Current)[0];
             }
             return id;
         }
