@@ -517,6 +517,7 @@ namespace Pritelor.Suite.Erp.Forms
                 if (!dgdEP.UpdateData())
                 {
                     MessageBox.Show("Error: " + DataHelper.exception.Message + "Trace " + DataHelper.exception.StackTrace, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    throw new Exception("Supplier products update error!!!");
                 }
                 else
                 {
@@ -1082,13 +1083,15 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 if (!is_ProdEdition)
                 {
+                    bool wasRelationed = IsProductRelationed();
                     AddProdToDataTable();
+                    if (wasRelationed) return;
                 }
                 else
                 {
                     ModifyProdOfDataTable();
                 }
-                // This also runs in add mode when the relation was a duplicate and
+                // In add mode this is skipped when the relation was a duplicate and
                 // AddProdToDataTable refused it.
                 PriceChangeCheck();
                 buttonELPAdd.Enabled = true;
