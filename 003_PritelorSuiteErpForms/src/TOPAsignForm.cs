@@ -587,18 +587,17 @@ namespace Pritelor.Suite.Erp.Forms
                 Object[] vector = new Object[2];
                 for (int i = 0; i < dataTableAsTOP.Rows.Count; i++)
                 {
-                    // The grid's current row index is used directly as a row index in
-                    // dataTableTOP, so this relies on the grid rows being in the same order as the
-                    // table rows.
-                    if (dataTableTOP.Rows[index][0].ToString() == dataTableAsTOP.Rows[i][0].ToString())
+                    // The grid's current row index is resolved through the grid's view,
+                    // so it follows the order the grid shows, sorted or not.
+                    if (dgdTOP.View[index][0].ToString() == dataTableAsTOP.Rows[i][0].ToString())
                         alreadyAdsigned = true;
                 }
 
                 if (!alreadyAdsigned)
                 {
                     Hashtable parameters = new Hashtable();
-                    vector[0] = dataTableTOP.Rows[index][0];
-                    vector[1] = dataTableTOP.Rows[index][1];
+                    vector[0] = dgdTOP.View[index][0];
+                    vector[1] = dgdTOP.View[index][1];
                     parameters.Add("@store_id@", store.ID, "True");
                     parameters.Add("@payment_type_id@", vector[0], "True");
                     if (storeOp.AsignPaymentTypes(parameters))
@@ -638,7 +637,7 @@ namespace Pritelor.Suite.Erp.Forms
                 Hashtable parameters = new Hashtable();
                 parameters.Add("@store_id@",store.ID, "True");
                 // The id is sent as text here, while the assign path sends the raw column value.
-                parameters.Add("@payment_type_id@", dataTableAsTOP.Rows[index][0].ToString(), "True");
+                parameters.Add("@payment_type_id@", dgdAsignedTOP.View[index][0].ToString(), "True");
                 if (storeOp.UnAsignPaymentTypes(parameters))
                 {
                     // Only the assigned list changes here, so the full list is not queried again.
