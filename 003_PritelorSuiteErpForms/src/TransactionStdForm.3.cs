@@ -250,6 +250,15 @@ namespace Pritelor.Suite.Erp.Forms
 					{
 						msg = "Hubo un error cargando el registro de la base de datos";
 						MessageBox.Show(msg,"Error",MessageBoxButtons.OK,MessageBoxIcon.Hand);					
+						watching=false;
+						if(editing==true)
+						{
+							this.tabControlContent.Controls.Add(this.tabPageEditOut);
+						}
+						if(adding==true)
+						{
+							this.tabControlContent.Controls.Add(this.tabPageNewOut);
+						}
 						return ;
 					}
 					if(editing==true)
@@ -418,6 +427,8 @@ namespace Pritelor.Suite.Erp.Forms
 				total_lines=0;
 				total_qty=0;
 				total_cost=0;
+				boxes_number=0;
+				boxAux="";
 				for(int j=0;j<this.DataTableDetLines.Rows.Count;j++)
 				{
 					if(this.DataTableDetLines.Rows[j].RowState!=System.Data.DataRowState.Deleted && this.DataTableDetLines.Rows[j]["currency_code"].ToString()==myCurrencyCodes[i].ToString())
@@ -431,6 +442,7 @@ namespace Pritelor.Suite.Erp.Forms
 						if(this.DataTableDetLines.Rows[j].RowState!=System.Data.DataRowState.Deleted && this.DataTableDetLines.Rows[j]["box_code"]!=System.DBNull.Value && this.DataTableDetLines.Rows[j]["box_code"].ToString()!="" && this.DataTableDetLines.Rows[j]["box_code"].ToString()!=boxAux)
 						{
 							boxes_number=boxes_number+1;
+							boxAux=this.DataTableDetLines.Rows[j]["box_code"].ToString();
 						}
 					}
 				}
