@@ -417,6 +417,8 @@ namespace Pritelor.Suite.Erp.Forms
             }
             this.mskTxtAdmnUnitaryCost.Text = DataTableLines.Rows[index]["unitary_cost"].ToString();
 
+            this.mskTxtAdmnBoxCode.Text = this.DataTableLines.Rows[index]["box_code"].ToString();
+
             this.cmbAdmnConditionID.SelectedValue = this.DataTableLines.Rows[index]["condition_id"].ToString();
 
             this.cmbAdmnProductStatusID.SelectedValue = this.DataTableLines.Rows[index]["prod_status_id"].ToString();
@@ -504,8 +506,13 @@ namespace Pritelor.Suite.Erp.Forms
                 {
                     if (MessageBox.Show("Ya hay otra linea con los mismos datos que la que desea agregar. ¿Desea sumar los productos a la linea ya existente?", "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        // Unlike when adding, the merged total is not checked against available
-                        // stock here.
+                        // As when adding, the merged total is checked against the available
+                        // stock read above.
+                        if ((Convert.ToDouble(this.DataTableLines.Rows[i]["qty_ordered"].ToString()) + Convert.ToDouble(this.mskTxtAdmnQtyOrdered.Text)) > Convert.ToSingle(quantAvailable))
+                        {
+                            MessageBox.Show("La cantidad que se quiere sacar del Inventario no corresponde con la que hay disponible actualmente. Por favor verifique los datos de la mercacia que quiere sacar", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
                         this.DataTableLines.Rows[i]["qty_ordered"] = Convert.ToDouble(this.DataTableLines.Rows[i]["qty_ordered"].ToString()) + Convert.ToDouble(this.mskTxtAdmnQtyOrdered.Text);
                         this.DataTableLines.Rows[i]["extended_cost"] = Convert.ToDouble(this.DataTableLines.Rows[i]["qty_ordered"].ToString()) * Convert.ToDouble(this.DataTableLines.Rows[i]["unitary_cost"].ToString());
 
