@@ -313,13 +313,13 @@ namespace Pritelor.Suite.Erp.Forms
                 // The current selection is kept and restored after rebinding, so switching to the
                 // product detail tab reloads locations for the chosen source warehouse without
                 // losing the user's pick when it still exists there.
-                string actual = cmbAdmnLocationID.SelectedValue.ToString();
+                string actual = cmbAdmnLocationID.SelectedValue?.ToString();
                 cmbAdmnLocationID.DataSource = null;
                 // The source warehouse id is quoted into the filter with single quotes doubled, so
                 // a quote in the id cannot end the literal early; an unset id becomes an empty
                 // string and matches no warehouse.
                 SqlHelper.ComboBox(cmbAdmnLocationID, "wrhs_locations", "wrhs_loctn_id", "code,' ',coord_x,',',coord_y,',',coord_z", null, "deleted != '1' AND wrhs_id = '" + (actualAdmnSourceWrhsID ?? "").Replace("'", "''") + "' AND wrhs_id != '-1'", "ORDER BY code");
-                cmbAdmnLocationID.SelectedValue = actual;
+                if (actual != null) cmbAdmnLocationID.SelectedValue = actual;
             }
         }
         #endregion
