@@ -82,10 +82,11 @@ namespace Pritelor.Suite.Erp.Forms
                                     "Error",
                                     MessageBoxButtons.OK,
                                     MessageBoxIcon.Hand);
+                    return;
                 }
 
-                // The panel is cleared and closed whether the save succeeded or failed, so data
-                // that failed to save is discarded.
+                // The panel is cleared and closed only after a successful save; on failure it
+                // stays open with its data.
                 ClearNewPanel();
                 currentNewProfileId = "-1";
 
@@ -128,6 +129,7 @@ namespace Pritelor.Suite.Erp.Forms
                                         "Error",
                                         MessageBoxButtons.OK,
                                         MessageBoxIcon.Hand);
+                        return;
                     }
 
                     ClearNewPanel();
@@ -244,7 +246,9 @@ namespace Pritelor.Suite.Erp.Forms
                     if (((MenuTreeNode)tvwNPProfileMenu.SelectedNode).MenuId == "0")
                     {
                         //Remove Top Menu childs.
-                        foreach (MenuTreeNode mtn in tvwNPProfileMenu.SelectedNode.Nodes)
+                        MenuTreeNode[] aChilds = new MenuTreeNode[tvwNPProfileMenu.SelectedNode.Nodes.Count];
+                        tvwNPProfileMenu.SelectedNode.Nodes.CopyTo(aChilds, 0);
+                        foreach (MenuTreeNode mtn in aChilds)
                         {
                             tvwNPProfileMenu.DeleteNode(mtn);
                         }
@@ -328,8 +332,8 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 if (ValidateEditPanelElements())
                 {
-                    // UpdateProfile writes the existing profile; the panel closes whether it
-                    // succeeded or not.
+                    // UpdateProfile writes the existing profile; the panel closes only when it
+                    // succeeded.
                     if (UpdateProfile())
                     {
                         cMessage = "El registro ha sido guardado con éxito";
@@ -347,6 +351,7 @@ namespace Pritelor.Suite.Erp.Forms
                                         "Error",
                                         MessageBoxButtons.OK,
                                         MessageBoxIcon.Hand);
+                        return;
                     }
 
                     ClearEditPanel();
@@ -402,6 +407,7 @@ namespace Pritelor.Suite.Erp.Forms
                                         "Error",
                                         MessageBoxButtons.OK,
                                         MessageBoxIcon.Hand);
+                        return;
                     }
 
                     ClearEditPanel();
@@ -524,7 +530,9 @@ namespace Pritelor.Suite.Erp.Forms
                     if (((MenuTreeNode)tvwEPProfileMenu.SelectedNode).MenuId == "0")
                     {
                         //Remove Top Menu childs.
-                        foreach (MenuTreeNode mtn in tvwEPProfileMenu.SelectedNode.Nodes)
+                        MenuTreeNode[] aChilds = new MenuTreeNode[tvwEPProfileMenu.SelectedNode.Nodes.Count];
+                        tvwEPProfileMenu.SelectedNode.Nodes.CopyTo(aChilds, 0);
+                        foreach (MenuTreeNode mtn in aChilds)
                         {
                             tvwEPProfileMenu.DeleteNode(mtn);
                         }
