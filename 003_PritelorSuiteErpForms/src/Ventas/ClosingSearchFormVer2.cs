@@ -1886,7 +1886,7 @@ namespace Pritelor.Suite.Erp.Forms.Ventas {
         /// <summary>
         /// Double-clicking an income or expense row lists its movements. detType is 1 for incomes
         /// and 2 for outcomes. Column 0 is the movement type id and column 1 the product id. The
-        /// register filter comes from the session's posID, and the dates come from the closing
+        /// register filter and the dates come from the closing
         /// selected in dgdResults.
         /// </summary>
         private void SelectSubDetail(object sender, System.EventArgs e) {
@@ -1909,7 +1909,7 @@ namespace Pritelor.Suite.Erp.Forms.Ventas {
             productId = Convert.ToInt32(grid[grid.CurrentRowIndex, 1].ToString());
             Pritelor.Next.Collections.Hashtable parameters = new Pritelor.Next.Collections.Hashtable();
             if (!Convert.ToBoolean(ThemeConfig.GetValue("ClosingInvoices")))
-                parameters.Add("@pos_id@", AppSession.EnvVariables["posID"], "False");
+                parameters.Add("@pos_id@", dgdResults[dgdResults.CurrentRowIndex, 11].ToString(), "False");
             parameters.Add("@dateFrom@", Convert.ToDateTime(dgdResults[dgdResults.CurrentRowIndex, 7]).ToString("yyyy/MM/dd HH:mm:ss"), "True");
             parameters.Add("@dateTo@", Convert.ToDateTime(dgdResults[dgdResults.CurrentRowIndex, 8]).ToString("yyyy/MM/dd HH:mm:ss"), "True");
             parameters.Add("@in_out_come_type@", id.ToString(), "False");
