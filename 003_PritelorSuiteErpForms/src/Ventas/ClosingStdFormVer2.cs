@@ -1661,7 +1661,7 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 			arg.Add("@closing_id@", closingID, "False");
 			arg.Add("@pos_id@", base.AppSession.EnvVariables["posID"].ToString(), "False");
 			arg.Add("@date_from@", dateFrom, "True");
-			arg.Add("@date_to@", hora1, "False");
+			arg.Add("@date_to@", dateTo, "True");
 			arg.Add("@total_incomes@", totalIncomes.ToString(), "False");
 			arg.Add("@total_outcomes@", totalOutcomes.ToString(), "False");
 			arg.Add("@total_cash@", inCash.ToString(), "False");
@@ -1737,8 +1737,8 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 			//Inicializar Operaciones a BaseEntity
 			closing.DataHelper = this.DataHelper;
 
-			// This is SQL text that the database evaluates each time a query uses it. Saved and
-			// detail end dates are therefore the server time when those queries run, not dteTo.
+			// This is SQL text that the database evaluates each time a query uses it. Detail end
+			// dates are therefore the server time when that query runs, not dteTo.
 			this.hora1  ="(select CAST((CAST(extract(YEAR from now()) as varchar)||'/'||CAST(extract(MONTH from now()) as varchar)||'/'||CAST(extract(DAY from now()) as varchar) ||' '||CAST(extract(HOUR from now()) as varchar)||':'||CAST(extract(MINUTE from now()) as varchar)||':'||CAST(extract(SECOND from now()) as varchar)) as timestamp))";
 		
 			DateTime date = dteFrom.Value;
@@ -1875,11 +1875,10 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 			this.inCash=	closing.GetTotalCash2(this.bxsqlTotalCash,htb);
 			this.lblUserNum.Text = this.inCash.ToString("C");
 			
-			// The amount is measured against cash before outcomes, while the two tests below use
-			// cash net of outcomes. Example: cash 950, outcomes 200, entered 700 gives 750 > 700,
-			// so the "en contra" text shows |950 - 700| = $250.00. When the two sides are equal
-			// the label stays empty.
-			decimal cashDiff =  Math.Abs(cash - inCash);
+			// The amount and the two tests below use cash net of outcomes. Example: cash 950,
+			// outcomes 200, entered 700 gives 750 > 700, so the "en contra" text shows
+			// |750 - 700| = $50.00. When the two sides are equal the label stays empty.
+			decimal cashDiff =  Math.Abs(cash - totalOutcomes - inCash);
 
 			lblCashDifference.Text = "";
 
