@@ -762,10 +762,10 @@ namespace Pritelor.Suite.Erp.Forms.Ventas.Components
 
         /// <summary>
         /// Replaces the stored lines for this requisition. It first deletes every
-        /// recipe_requisition_lines row with the sequence_id of the first live row, then inserts
-        /// each live row again. All rows are assumed to share that sequence_id. If no row is live,
-        /// nothing is deleted. If the id is not an integer, the delete is skipped but the inserts
-        /// still run.
+        /// recipe_requisition_lines row with the sequence_id of the first row, deleted or not, then
+        /// inserts each live row again. All rows are assumed to share that sequence_id. If the table
+        /// has no rows, nothing is deleted. If the id is not an integer, the delete is skipped but
+        /// the inserts still run.
         /// </summary>
         public bool SaveReqDetail(bool is_NewReq, string transEvent)
         {
@@ -776,15 +776,15 @@ namespace Pritelor.Suite.Erp.Forms.Ventas.Components
                     string reqSeqID = "";
                     foreach (DataRow drDel in dtReqProds.Rows)
                     {
-                        if (drDel.RowState != DataRowState.Deleted)
+                        if (drDel.RowState != DataRowState.Deleted || drDel.HasVersion(DataRowVersion.Original))
                         {
-                            reqSeqID = drDel["sequence_id"].ToString();
+                            reqSeqID = drDel["sequence_id", drDel.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current].ToString();
                             int seqID;
                             if (int.TryParse(reqSeqID, out seqID))
                             {
                                 DataHelper.Query("DELETE FROM recipe_requisition_lines WHERE sequence_id = " + seqID);
                             }
-                            // Only the first live row's sequence_id drives the delete, so the
+                            // Only the first row's sequence_id drives the delete, so the
                             // DELETE runs at most once.
                             break;
                         }
