@@ -803,6 +803,8 @@ namespace Pritelor.Suite.Erp.Forms.Ventas.Components
 
         private void dgdProductSearch_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
+            if (dtProducts == null)
+                return;
             int nCurrentItemProductId = 0;
             nCurrentItemProductId = dgdProductSearch.GetCurrentRowId("product_id");
             foreach (DataRow dr in dtProducts.Rows)
