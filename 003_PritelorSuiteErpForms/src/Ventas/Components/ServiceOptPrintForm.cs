@@ -81,7 +81,7 @@ namespace Pritelor.Suite.Erp.Forms.Ventas.Components
             // Earlier choices are marked as checked by product_id, compared as strings, and only
             // the first match is marked. The add handler called below then moves every checked row
             // into the selected list.
-            if (Variables["Dinner"] != null)
+            if (Variables["Dinner"] != null && dtDinner != null)
             {
                 foreach (DataRow dr in ((DataTable)Variables["Dinner"]).Rows)
                 {
@@ -95,11 +95,12 @@ namespace Pritelor.Suite.Erp.Forms.Ventas.Components
                     }
                 }
             }
-            btnDinAdd_Click(null, null);
+            if (dtDinner != null)
+                btnDinAdd_Click(null, null);
 
             // Quantities from the earlier selection are copied onto the matching rows here,
             // because while isBegin is true the add handler keeps each row's own "cantidad".
-            if (Variables["Drinks"] != null)
+            if (Variables["Drinks"] != null && dtDrink != null)
             {
                 foreach (DataRow dr in ((DataTable)Variables["Drinks"]).Rows)
                 {
@@ -114,7 +115,8 @@ namespace Pritelor.Suite.Erp.Forms.Ventas.Components
                     }
                 }
             }
-            btnDriAdd_Click(null, null);
+            if (dtDrink != null)
+                btnDriAdd_Click(null, null);
             
             // From here on, adding drinks requires a quantity in mskqty.
             isBegin = false;
