@@ -1573,17 +1573,23 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
                                 }
                                 else
                                 {
+                                    int prodId, prodQty;
+                                    if (!int.TryParse(txtProdId.Text, out prodId) || !int.TryParse(mskProdQty.Text, out prodQty))
+                                    {
+                                        MessageBox.Show("Debe de capturar un producto válido y una cantidad entera");
+                                        return;
+                                    }
                                     sumatoria += Convert.ToDecimal(mskProdPrice.Text);
                                     System.Data.DataRow newRow;
                                     newRow = dtOutcome.NewRow();
                                     dtOutcome.Rows.Add(newRow);
                                     // The row is added first and then filled by index, so the new
-                                    // row is always the last one. Convert.ToInt32 throws if the
-                                    // product id or quantity is empty or not an integer.
-                                    dtOutcome.Rows[dtOutcome.Rows.Count-1][0] = Convert.ToInt32(txtProdId.Text);
+                                    // row is always the last one. The product id and quantity are
+                                    // checked as integers before the row is added.
+                                    dtOutcome.Rows[dtOutcome.Rows.Count-1][0] = prodId;
                                     dtOutcome.Rows[dtOutcome.Rows.Count - 1][1] = Convert.ToString(txtProdCode.Text);
                                     dtOutcome.Rows[dtOutcome.Rows.Count - 1][2] = Convert.ToString(mskTxtProdName.Text);
-                                    dtOutcome.Rows[dtOutcome.Rows.Count - 1][3] = Convert.ToInt32(mskProdQty.Text);
+                                    dtOutcome.Rows[dtOutcome.Rows.Count - 1][3] = prodQty;
                                     dtOutcome.Rows[dtOutcome.Rows.Count - 1][4] = Convert.ToDecimal(mskProdPrice.Text);
                                     dtOutcome.Rows[dtOutcome.Rows.Count - 1][5] = cmbCurrency.GetSelectedDataRow().ItemArray[1].ToString();
                                     // Column 6 keeps the currency id for saving. Column 5 only
@@ -1613,6 +1619,7 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
             
             // The row is taken by its grid position, which assumes the grid shows dtOutcome in its
             // own order.
+            sumatoria -= Convert.ToDecimal(dtOutcome.Rows[dgdProducts.CurrentRowIndex][4]);
             dtOutcome.Rows[dgdProducts.CurrentRowIndex].Delete();
             dgdProducts.DataSource = dtOutcome;
             dgdProducts.TableStyles[0].GridColumnStyles[6].Width = 0;
@@ -1640,8 +1647,8 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
             mskTxtProdName.Text = "";
             lblUnit.Text = "";
             mskTxtProductReciver.Text = "";
-            // Reloading resets dtOutcome to an empty product list and rebinds the grid. sumatoria
-            // is not reset here.
+            // Reloading resets dtOutcome to an empty product list and rebinds the grid.
+            sumatoria = 0;
             initializeOutcomes();
         }
 
@@ -1805,8 +1812,8 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
             // catch turns that into the same mismatch message instead of an exception.
             try
             {
-            // sumatoria is only recomputed in btnAddProd_Click, so this compares the subtotal with
-            // the cost total as it stood after the last add.
+            // sumatoria is kept by btnAddProd_Click and btnDelProd_Click, so this compares the
+            // subtotal with the cost total of the listed products.
             if (Convert.ToDecimal(mskProdSubtotal.Text) != sumatoria)
             {
                 canSave = false;
@@ -1893,12 +1900,10 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
                     return;
                 }
 
-
+                // The product tab is cleared only after a complete save. The early returns above
+                // keep the entries.
+                btnClearProducts_Click(null, null);
             }
-            // This line sits outside the permission check, so the product tab is cleared whether
-            // or not permission was granted. The early returns above are the only way to keep the
-            // entries.
-            btnClearProducts_Click(null, null);
         }
 
         private void lblBtnSavePettyCash_Click(object sender, System.EventArgs e)
