@@ -225,9 +225,16 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 
         bool ValidateIsBasePriceList()
         {
-            // Returns false when any list already has is_base_price_list = '1', meaning a base
-            // list exists.
-            this.DataHelper.Query("SELECT is_base_price_list FROM prices WHERE is_base_price_list = '1'");
+            // Returns false when another list already has is_base_price_list = '1', meaning a base
+            // list exists. While editing, the list being edited is not counted.
+            string query = "SELECT is_base_price_list FROM prices WHERE is_base_price_list = '1'";
+            Hashtable values = new Hashtable();
+            if (this.isEdition)
+            {
+                query += " AND price_list_id <> @price_list_id@";
+                values.Add("@price_list_id@", this.mskTxtAdmnPriceListId.Text, "False");
+            }
+            this.DataHelper.Query(query, values);
 
             if (this.DataHelper.Next())
             {
@@ -275,13 +282,10 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
                     if (!this.ValidateIsBasePriceList())
                     {
                         // Only one base list is kept. Answering No cancels the save, and answering
-                        // Yes removes the flag from all lists before this one claims it.
+                        // Yes lets the save go on; the other lists lose the flag once this one is saved.
                         if (MessageBox.Show("Ya hay una Lista de Precios Base, \n¿Desea cambiar la Lista de Precios Base?", "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                         {
-                            // The base flag is cleared on every list here, during validation. This
-                            // happens before the name check and the insert or update, so no list
-                            // keeps the flag until the saved row sets it again.
-                            this.DataHelper.Query("UPDATE prices SET is_base_price_list = '0'");
+                            // The flag is cleared on the other lists only after this list is saved.
                             return true;
                         }
                         else
@@ -356,6 +360,10 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
                     // step returns false, no message is shown and the fields stay as they are.
                     if (this.priceListsOp.InsertPriceList(parameters))
                     {
+                        if (this.chkBoxIsBasePriceList.Checked)
+                        {
+                            this.DataHelper.Update("UPDATE prices SET is_base_price_list = '0' WHERE price_list_id <> @price_list_id@", parameters);
+                        }
                         if (this.priceListsOp.InsertProductPriceList(parameters,type))
                         {
                             MessageBox.Show("El registro ha sido agregado exitosamente", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -488,6 +496,10 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 
                 if (this.priceListsOp.EditPriceList(parameters))
                 {
+                    if (this.chkBoxIsBasePriceList.Checked)
+                    {
+                        this.DataHelper.Update("UPDATE prices SET is_base_price_list = '0' WHERE price_list_id <> @price_list_id@", parameters);
+                    }
                     MessageBox.Show("El registro ha sido actualizado exitosamente.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     this.ClearSchFields();
                     this.ClearAdmnFields();
@@ -1037,6 +1049,7 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
         void buttonAdd_Click(object sender, EventArgs e)
         {
             this.ClearAdmnFields();
+            this.isEdition = false;
             this.DetailPanelStatus(true);
         }
 
