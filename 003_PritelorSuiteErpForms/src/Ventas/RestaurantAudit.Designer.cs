@@ -605,7 +605,7 @@ namespace Pritelor.Suite.Erp.Forms.Ventas {
                 System.Net.Mail.SmtpClient client = new System.Net.Mail.SmtpClient();
                 client.Host = "mail.restaurant.example";
                 client.Port = 26;
-                client.Credentials = new System.Net.NetworkCredential("mailing@restaurant.example", "<SMTP_PASSWORD>");
+                client.Credentials = new System.Net.NetworkCredential("mailing@restaurant.example", Environment.GetEnvironmentVariable("SMTP_PASSWORD"));
 
                 client.Send(mail);
                 statusBar.Panels[1].Text = "Correo enviado";
