@@ -631,7 +631,6 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 bool wrhrep = false;
                 bool pr1 = false;
-                int tr = this.dgdWarehouses.CurrentRowIndex;
                 object [] asr = new object[3];
                 // Column 0 is compared as the warehouse ID in both tables and column 2 is read as
                 // the priority. Both checks run in one pass over the linked rows.
@@ -644,7 +643,7 @@ namespace Pritelor.Suite.Erp.Forms
                         if (mskPriority.Text == "1")
                             pr1 = true;
                     }
-                    if (dataTableWrhs.Rows[tr][0].ToString() == dataTableAsWrhs.Rows[i][0].ToString())
+                    if (this.dgdWarehouses.GetCurrentCellValue(0).ToString() == dataTableAsWrhs.Rows[i][0].ToString())
                     {
                         wrhrep = true;
                     }
@@ -654,8 +653,8 @@ namespace Pritelor.Suite.Erp.Forms
                     if (!pr1)
                     {
                         Hashtable columnHashTable = new Hashtable();
-                        asr[0] = dataTableWrhs.Rows[tr][0];
-                        asr[1] = dataTableWrhs.Rows[tr][1];
+                        asr[0] = this.dgdWarehouses.GetCurrentCellValue(0);
+                        asr[1] = this.dgdWarehouses.GetCurrentCellValue(1);
                         asr[2] = mskPriority.Text;
 
                         columnHashTable.Add("@store_id@", store.ID, "True");
@@ -703,13 +702,11 @@ namespace Pritelor.Suite.Erp.Forms
         {
             if (this.dgdAsignedWarehouses.CurrentRowIndex != -1)
             {
-                int tr = this.dgdAsignedWarehouses.CurrentRowIndex;
-
                 Hashtable columnHashTable = new Hashtable();
                 columnHashTable.Add("@store_id@", store.ID, "True");
-                // The row index comes from the grid and is used directly on dataTableAsWrhs. This
-                // relies on the grid showing that table unsorted.
-                columnHashTable.Add("@wrhs_id@", dataTableAsWrhs.Rows[tr][0].ToString(), "True");
+                // The warehouse is read from the grid's current row, which follows the grid's
+                // sort order.
+                columnHashTable.Add("@wrhs_id@", this.dgdAsignedWarehouses.GetCurrentCellValue(0).ToString(), "True");
 
                 // The caller's list is cleared and refilled only when the unlink succeeds. On
                 // failure, both grids and the list keep their old contents.
