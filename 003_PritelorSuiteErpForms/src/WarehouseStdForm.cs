@@ -225,7 +225,7 @@ namespace Pritelor.Suite.Erp.Forms
 				int counter = 0;
 				// Counts the warehouses already flagged as main. When editing, the warehouse being
 				// edited is left out, so saving the current main warehouse again still passes.
-				string strQuery = "SELECT COUNT (wrhs_id) AS main_number FROM warehouses where is_main_wrhs = '1'";
+				string strQuery = "SELECT COUNT (wrhs_id) AS main_number FROM warehouses where is_main_wrhs = '1' AND deleted != '1'";
 				if(!adding)
 					strQuery += " AND wrhs_id != '"+wrhsId.Replace("'", "''")+"'";
 				this.DataHelper.Query(strQuery);
@@ -354,22 +354,6 @@ namespace Pritelor.Suite.Erp.Forms
 			// AssignToWarehouse needs the warehouse id.
 			wrhsId				= this.SqlHelper.NextValue("sq_warehouses").ToString();
 
-			if(accountingEnable) {
-				// Index 0 of the account combo is not an account, so an index below 1 means
-				// nothing was chosen.
-				if(cmbAccAccount.SelectedIndex < 1) {
-					MessageBox.Show("Seleccione la cuenta contable");
-					return;
-				}
-				// Combo index minus one gives the position in accountsList. For example, combo
-				// index 3 reads accountsList[2].
-				account = (Account) accountsList[cmbAccAccount.SelectedIndex-1];
-				if(!account.AssignToWarehouse(Convert.ToInt32(wrhsId))) {
-					MessageBox.Show("No ha sido posible asignar la cuenta contable, contacte al administrador del sistema");
-					return;
-				}
-			}
-
 			Hashtable variables = new Hashtable();
 
 			wrhs.DataHelper = this.DataHelper;
@@ -419,6 +403,21 @@ namespace Pritelor.Suite.Erp.Forms
 			this.DataHelper.Query("SELECT code FROM warehouses WHERE UPPER(code)=UPPER('"+mskTxtAdmnCode.Text.Replace("'", "''")+"') AND deleted != '1'");
 			if( !this.DataHelper.Next() )
 			{
+				if(accountingEnable) {
+					// Index 0 of the account combo is not an account, so an index below 1 means
+					// nothing was chosen.
+					if(cmbAccAccount.SelectedIndex < 1) {
+						MessageBox.Show("Seleccione la cuenta contable");
+						return;
+					}
+					// Combo index minus one gives the position in accountsList. For example, combo
+					// index 3 reads accountsList[2].
+					account = (Account) accountsList[cmbAccAccount.SelectedIndex-1];
+					if(!account.AssignToWarehouse(Convert.ToInt32(wrhsId))) {
+						MessageBox.Show("No ha sido posible asignar la cuenta contable, contacte al administrador del sistema");
+						return;
+					}
+				}
 				if(wrhs.Add(variables) == true )
 				{
 					DetailPanelStatus(false);
@@ -494,20 +493,8 @@ namespace Pritelor.Suite.Erp.Forms
 		}
 		private void EditWarehouse()
 		{
-			// The account link is written before the duplicate-code check below.
+			// The account link is written after the duplicate-code check below.
 			if(ValidateFields() == false ) return;
-
-			if(accountingEnable) {
-				if(cmbAccAccount.SelectedIndex < 1) {
-					MessageBox.Show("Seleccione la cuenta contable");
-					return;
-				}
-				account = (Account) accountsList[cmbAccAccount.SelectedIndex-1];
-				if(!account.AssignToWarehouse(Convert.ToInt32(wrhsId))) {
-					MessageBox.Show(account.ErrorMessage);
-					return;
-				}
-			}
 
 			Hashtable variables = new Hashtable();
 
@@ -549,6 +536,17 @@ namespace Pritelor.Suite.Erp.Forms
 			this.DataHelper.Query("SELECT code FROM warehouses WHERE UPPER(code)=UPPER('"+mskTxtAdmnCode.Text.Replace("'", "''")+"') AND deleted !='1' AND wrhs_id != '"+wrhsId.Replace("'", "''")+"'");
 			if( !this.DataHelper.Next() )
 			{
+				if(accountingEnable) {
+					if(cmbAccAccount.SelectedIndex < 1) {
+						MessageBox.Show("Seleccione la cuenta contable");
+						return;
+					}
+					account = (Account) accountsList[cmbAccAccount.SelectedIndex-1];
+					if(!account.AssignToWarehouse(Convert.ToInt32(wrhsId))) {
+						MessageBox.Show(account.ErrorMessage);
+						return;
+					}
+				}
 				if(wrhs.Edit(variables) == true )
 				{
 					DetailPanelStatus(false);
@@ -600,7 +598,7 @@ namespace Pritelor.Suite.Erp.Forms
 
 			// If no companies are returned, dataTableCompany is set to null and the list stays
 			// empty.
-			if (this.DataHelper.DataTable != null & this.DataHelper.DataTable.Rows.Count > 0){
+			if (this.DataHelper.DataTable != null && this.DataHelper.DataTable.Rows.Count > 0){
 				foreach (DataRow row in this.dataTableCompany.Rows){
 					this.lbxAdmnEmpresas.Items.Add(row["name"].ToString());
 				}
