@@ -197,7 +197,7 @@ namespace Pritelor.Suite.Erp.Forms {
                 // is saved, so a process of that type is stored with no waste lines. Rows already
                 // in the Deleted state are skipped.
                 if (cmbAdmnType.SelectedValue.ToString() == "0") {
-                    for (var x = 0; x < DataTableAdmnWasteLines.Rows.Count; x++) {
+                    for (var x = DataTableAdmnWasteLines.Rows.Count - 1; x >= 0; x--) {
                         if (DataTableAdmnWasteLines.Rows[x].RowState != DataRowState.Deleted) {
                             DataTableAdmnWasteLines.Rows[x].Delete();
                         }
