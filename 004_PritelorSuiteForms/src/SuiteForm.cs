@@ -241,8 +241,8 @@ namespace Pritelor.Suite.Forms
 				if (ParentForm.Share)
 				{
 					// With Share the child holds the parent's own helper instances, so anything
-					// done to them also applies to the parent's helpers, including the Disposed
-					// status set in Dispose.
+					// done to them also applies to the parent's helpers; Dispose leaves their
+					// status to the parent.
 					DataHelper = ParentForm.DataHelper;
 					useRemoteDataHelper = ParentForm.UseRemoteDataHelper;
 					if (useRemoteDataHelper)
@@ -442,13 +442,13 @@ namespace Pritelor.Suite.Forms
 			}
 
             // The Status is set on both the disposing and finalizer paths, for whichever helper
-            // instances are still held.
-            if (DataHelper != null)
+            // instances are still held and are not the parent form's own instances.
+            if (DataHelper != null && (ParentForm == null || ParentForm.DataHelper != DataHelper))
             {
                 DataHelper.Status = Pritelor.Api.Database.Status.Disposed;
             }
 
-            if (RemoteDataHelper != null)
+            if (RemoteDataHelper != null && (ParentForm == null || ParentForm.RemoteDataHelper != RemoteDataHelper))
             {
                 RemoteDataHelper.Status = Pritelor.Api.Database.Status.Disposed;
             }
