@@ -119,6 +119,10 @@ namespace Pritelor.Suite.Security.Authentication
                     throw new Exception("Inexistent AccessTreeNOde");            
                 }//end if
             }catch{
+                if(accessTreeNode!="-1" && accessTreeNode!="0"){
+                    bytePermissions=PermissionTypes.GrantNone;
+                    SetPermissions(bytePermissions);
+                }//end if
                 accessTreeNode="-1";
             }//end catch
         }//end function
@@ -144,6 +148,10 @@ namespace Pritelor.Suite.Security.Authentication
                     throw new Exception("Inexistent AccessTreeNOde");            
                 }//end if
             }catch{
+                if(accessTreeNode!="-1" && accessTreeNode!="0"){
+                    bytePermissions=PermissionTypes.GrantNone;
+                    SetPermissions(bytePermissions);
+                }//end if
                 accessTreeNode="-1";
             }//end catch
         }//end function
@@ -190,6 +198,10 @@ namespace Pritelor.Suite.Security.Authentication
                     throw new Exception("Inexistent AccessTreeNode");
                 }//end if
             }catch{
+                if(accessTreeNode!="-1" && accessTreeNode!="0"){
+                    bytePermissions=PermissionTypes.GrantNone;
+                    SetPermissions(bytePermissions);
+                }//end if
                 accessTreeNode="-1";
             }//end catch
         }//end function
@@ -215,6 +227,10 @@ namespace Pritelor.Suite.Security.Authentication
                     throw new Exception("Inexistent AccessTreeNode");
                 }//end if
             }catch{
+                if(accessTreeNode!="-1" && accessTreeNode!="0"){
+                    bytePermissions=PermissionTypes.GrantNone;
+                    SetPermissions(bytePermissions);
+                }//end if
                 accessTreeNode="-1";
             }//end catch
         }//end function
@@ -300,6 +316,8 @@ namespace Pritelor.Suite.Security.Authentication
         /// <param name="prmPermission">Permission to Add. You can use Permissions types enumeration.</param>
         public void AddPermission(ref byte prmPermission){
             bytePermissions= System.Convert.ToByte(bytePermissions | prmPermission);  
+            read=edit=create=delete=print=export=true;
+            SetPermissions(bytePermissions);
         }
 
         /// <summary>
@@ -308,6 +326,8 @@ namespace Pritelor.Suite.Security.Authentication
         /// <param name="prmPermission">Permission to Substract. You can use Permissions types enumeration.</param>
         public void SubstractPermission(byte prmPermission){
            bytePermissions= System.Convert.ToByte(bytePermissions & ~prmPermission);
+           read=edit=create=delete=print=export=true;
+           SetPermissions(bytePermissions);
         }
 
         /// <summary>
@@ -351,7 +371,7 @@ namespace Pritelor.Suite.Security.Authentication
         public static byte PermissionsSubtraction(byte minuend, byte subtrahend)
         {
             if (subtrahend > minuend)
-                return System.Convert.ToByte(subtrahend & ~minuend);
+                return System.Convert.ToByte(minuend & ~subtrahend);
             else
                 return System.Convert.ToByte(minuend & ~subtrahend);
         }//end function
@@ -450,7 +470,7 @@ namespace Pritelor.Suite.Security.Authentication
             try{
                 return System.Convert.ToByte(DataHelper.QueryScalar(Query));
             }catch{
-                return PermissionTypes.GrantAll;
+                return PermissionTypes.GrantNone;
             }//end catch
         }
 
@@ -473,7 +493,9 @@ namespace Pritelor.Suite.Security.Authentication
             query+=" (SELECT user_tree_nodes.acc_tree_node_id, user_tree_nodes.permissions FROM user_tree_nodes WHERE user_tree_nodes.acc_tree_node_id="+accessTreeNode+" AND user_tree_nodes.usr_id="+userId+" )";
             
             // Obtenemos el byte de permisos.
-            if(DataHelper.Query(query) && DataHelper.DataTable.Rows.Count>0)
+            if(!DataHelper.Query(query))
+                ACC_AUTH=PermissionTypes.GrantNone;
+            else if(DataHelper.DataTable.Rows.Count>0)
             {
                 foreach(DataRow drv in DataHelper.DataTable.Rows)
                     ACC_AUTH &= System.Convert.ToByte(drv["permissions"].ToString());
