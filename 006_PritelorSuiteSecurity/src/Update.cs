@@ -30,8 +30,8 @@ namespace Pritelor.Suite.Security
                         XmlDocument documentoXML = new XmlDocument();
                         XmlTextReader lectorXML = new XmlTextReader(AppDomain.CurrentDomain.BaseDirectory + "../Common/temp/updates.xml");
                         documentoXML.Load(AppDomain.CurrentDomain.BaseDirectory + "../Common/temp/updates.xml");
-                        fichero = documentoXML.GetElementsByTagName("zipfile")[0].InnerText;
-                        Download.DownloadFile(server + fichero, AppDomain.CurrentDomain.BaseDirectory + "../Common/temp/" + fichero);
+                        fichero = Path.GetFileName(documentoXML.GetElementsByTagName("zipfile")[0].InnerText.Replace('\\', '/'));
+                        Download.DownloadFile(server + documentoXML.GetElementsByTagName("zipfile")[0].InnerText, AppDomain.CurrentDomain.BaseDirectory + "../Common/temp/" + fichero);
                         lectorXML.Close();
 
                         UnzipUpdate(AppDomain.CurrentDomain.BaseDirectory + "../Common/temp/" + fichero);
@@ -146,7 +146,7 @@ namespace Pritelor.Suite.Security
                     string version = documentoXML.GetElementsByTagName("version")[0].InnerText;
 
                     //Ver si tenemos dicha versión
-                    RegistryKey regKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Aurora\\ERPAurora", true);
+                    RegistryKey regKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Aurora\\ERPAurora", false);
                     string versionClient = (string)regKey.GetValue("version");
 
                     if (version == versionClient)
