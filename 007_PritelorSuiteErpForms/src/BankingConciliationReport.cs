@@ -54,6 +54,14 @@ namespace Pritelor.Suite.Erp.Forms
 			SqlHelper.ComboBox(cmbEnterprise, "companies", "company_id", "name", "-1", " activated LIKE '1' AND deleted <> '1' ", "ORDER BY name ASC");
 
 			// Selección de cuentas bancarias.
+			FillBankAccounts();
+		}
+
+		/// <summary>
+		/// Loads the bank accounts of the company currently selected.
+		/// </summary>
+		private void FillBankAccounts()
+		{
 			SqlHelper.ComboBoxDataRow(cmbBanksAcc,
                                                             "SELECT ba.bank_account_id,ba.account,(b.name||' '||COALESCE(ba.account,'')) AS bank_account " +
 															"FROM bank_accounts ba " +
@@ -140,8 +148,8 @@ namespace Pritelor.Suite.Erp.Forms
 			this.mskTxtConciliationCode.Text				= "";
             // Unticking the checkbox is what removes the date filter. Resetting the value only
             // changes what the picker shows.
-            this.dtPickerCreatedDate.Checked                = false;
             this.dtPickerCreatedDate.Value                  = System.DateTime.Now;
+            this.dtPickerCreatedDate.Checked                = false;
 		}
 
 		/// <summary>
@@ -197,6 +205,7 @@ namespace Pritelor.Suite.Erp.Forms
 
 			// Llena los combos de búsqueda
 			FillComboBoxes(); 	
+			this.cmbEnterprise.SelectedIndexChanged += new System.EventHandler(this.cmbEnterprise_SelectedIndexChanged);
 		}
 		#endregion
 
@@ -221,6 +230,14 @@ namespace Pritelor.Suite.Erp.Forms
         {
             BankConciliationDetail();
         }
+
+		private void cmbEnterprise_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			if (this.cmbEnterprise.SelectedValue != null)
+			{
+				FillBankAccounts();
+			}
+		}
 
 		private void cmbBanksAcc_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
