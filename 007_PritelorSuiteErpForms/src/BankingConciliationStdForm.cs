@@ -924,7 +924,7 @@ namespace Pritelor.Suite.Erp.Forms
 			mskTxtBankMovsTotal.Text = mskTxtERPBankMovsConciliatedBalance.Text;
 			mskTxtBankMovsConciliatedBalance.Text = mskTxtBankMovsTotal.Text;
 			LoadLines();
-			int bankConciliationID = 0;
+			int bankConciliationID = Convert.ToInt32(dataRow["id"]);
 			GetBankConciliationParameters(ref bankConciliationID, generateSeq: false);
 		}
 
@@ -1139,6 +1139,8 @@ namespace Pritelor.Suite.Erp.Forms
 			dtPickerRepContaEndDate.Checked = dtPickerEndContaDate.Checked;
 			if (!isDetail)
 			{
+				GetERPTotalConciliated();
+				GetBankTotalConciliated();
 				GetMissedMovs();
 			}
 			// The report page is added and shown before the other goes: under Mono a tab control

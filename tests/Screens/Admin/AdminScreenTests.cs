@@ -808,6 +808,9 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         Assert.Equal(2, Table(Field(screen, "dgdBankAcc")).Rows.Count);
                         Call(screen, "btnAutoConciliate_Click");
                         Call(screen, "btnNext_Click");
+                        // Back and on again: the report takes the matched totals anew.
+                        Call(screen, "btnBack_Click");
+                        Call(screen, "btnNext_Click");
 
                         // The fee's reason chosen in its list.
                         DataGridView fees = (DataGridView)Field(screen, "dgdBANKBankMovs");
@@ -820,6 +823,7 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         Assert.Equal("1", Scalar("SELECT is_conciliated FROM treasury_incomes WHERE treasury_incomes_id = " + id));
                         Assert.Equal("1", Scalar("SELECT count(*) FROM banking_conciliated_lines l JOIN banking_conciliations c ON c.banking_conciliation_id = l.banking_conciliation_id WHERE c.banking_conciliation_id > " + conciliations));
                         Assert.Equal("Egreso|15|1", Scalar("SELECT type || '|' || amount || '|' || reason_id FROM banking_not_conciliated_lines WHERE is_erp_line = 0 AND banking_conciliation_id > " + conciliations));
+                        Assert.Equal("500|500", Scalar("SELECT erp_total_conciliated_amt || '|' || bank_total_conciliated_amt FROM banking_conciliations WHERE banking_conciliation_id > " + conciliations));
 
                         // Its report: the matched deposit and the fee left.
                         string printed = AppDomain.CurrentDomain.BaseDirectory + "../Common/reports/source/html/TreasuryBankConciliation.html";
