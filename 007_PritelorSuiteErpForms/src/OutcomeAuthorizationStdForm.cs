@@ -65,12 +65,13 @@ namespace Pritelor.Suite.Erp.Forms
 		private void LoadOutcomeInfo()
 		{
 			System.Collections.Hashtable @params = GetParameters(workFlowId);
-			// A failed load shows the message and disposes the form, but execution continues below
-			// with the unloaded outcome.
+			// A failed load shows the message, disposes the form and returns without filling the
+			// controls.
 			if (!treasuryOutcome.LoadOutcome(Convert.ToInt32(@params["treasury_outcomes_id"])))
 			{
 				MessageBox.Show("Error al cargar los datos del egreso.\nFavor intentarlo de nuevo.\nSi el error persiste contactar al administrador", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				this.Dispose(true);
+				return;
 			}
 
 			// The linked income is optional; when the key is absent treasuryIncome keeps its
@@ -235,6 +236,8 @@ namespace Pritelor.Suite.Erp.Forms
             Cursor = Cursors.WaitCursor;
             FillComboBoxes();
             LoadOutcomeInfo();
+            if (this.IsDisposed)
+                return;
             // Must run after FillComboBoxes and LoadOutcomeInfo: the company and bank account are
             // read from the combos, so the balance shown is for the outcome's own account. If
             // either combo has no selection, SelectedValue is null and ToString throws here.
