@@ -337,11 +337,13 @@ namespace Pritelor.Suite.Erp.Forms
 			}
 			
 			Cursor = Cursors.WaitCursor;
+			int previousStatus = treasuryOutcome.StatusID;
 			treasuryOutcome.StatusID = 2;
 			// The status is written as 2 before the workflow starts. The && means the workflow
-			// only starts if that update succeeded. If the workflow then fails, the stored status
-			// has already changed to 2 even though the error message is shown.
-			booleanFlag = treasuryOp.UpdateOutcome( treasuryOutcome, AppSession.UserId ) && GenerateWorkFlow();
+			// only starts if that update succeeded. If the workflow then fails, the previous
+			// status is written back before the error message is shown.
+			bool statusUpdated = treasuryOp.UpdateOutcome( treasuryOutcome, AppSession.UserId );
+			booleanFlag = statusUpdated && GenerateWorkFlow();
 			
 			if( booleanFlag )
 			{
@@ -354,6 +356,8 @@ namespace Pritelor.Suite.Erp.Forms
 			}
 			else
 			{
+				treasuryOutcome.StatusID = previousStatus;
+				if( statusUpdated ) treasuryOp.UpdateOutcome( treasuryOutcome, AppSession.UserId );
 				Cursor = Cursors.Default;
 				MessageBox.Show( "Error al solicitar la autorización del egreso.\nFavor intentarlo de nuevo.\nSi el problema persiste contactar al administrador.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation );
 			}
@@ -395,12 +399,12 @@ namespace Pritelor.Suite.Erp.Forms
 		}
 		private void LoadOutcome()
 		{
-			// If loading fails, the form is disposed, but execution continues into the assignments
-			// below. Those then run against a disposed form and the outcome's default values.
+			// If loading fails, the form is disposed and the controls are left unfilled.
 			if( !treasuryOutcome.LoadOutcome( treasuryOutcome.ID ) )
 			{
 				MessageBox.Show( "Error al cargar datos del egreso.\nFavor intentarlo de nuevo.\nSi el problema persiste contactar al administrador.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation );
 				Dispose(true);
+				return;
 			}
 			
 			cmbEnterprise.SelectedValue = treasuryOutcome.CompanyID;
