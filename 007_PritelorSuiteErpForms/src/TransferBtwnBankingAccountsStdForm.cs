@@ -206,6 +206,9 @@ namespace Pritelor.Suite.Erp.Forms
 			if (!correct) {
 				this.Cursor = Cursors.WaitCursor;
 
+				try
+				{
+
 				//Campos egreso
 				treasuryOutcome.Amount = Convert.ToDouble(this.mskTxtOriginAmt.Text);
 				treasuryOutcome.BankAccountID = Convert.ToInt32(this.cmbOriginBankAcc.SelectedValue);
@@ -230,18 +233,23 @@ namespace Pritelor.Suite.Erp.Forms
 				treasuryIncome.PaymentTypeID = 9;
 				treasuryIncome.StatusID = 3;
 
-				try
-				{
 					// The outcome is inserted before the income. If the outcome insert fails, no
 					// income is written. If the income insert fails, the outcome already stored is
-					// left as it is.
-					correct = this.treasuryOp.InsertOutcome(treasuryOutcome, this.posID, base.AppSession.UserId);
+					// left as it is, and a retry reuses it instead of inserting it again. A failed
+					// insert still sets the id, so it is cleared for the retry to insert it.
+					correct = this.treasuryOutcome.ID > 0 || this.treasuryOp.InsertOutcome(treasuryOutcome, this.posID, base.AppSession.UserId);
 					if (!correct)
+					{
+						this.treasuryOutcome.ID = 0;
 						throw new Exception("Error al generar el egreso.");
+					}
 
-					correct = this.treasuryOp.InsertIncome(treasuryIncome, this.posID, base.AppSession.UserId);
+					correct = this.treasuryIncome.ID > 0 || this.treasuryOp.InsertIncome(treasuryIncome, this.posID, base.AppSession.UserId);
 					if (!correct)
+					{
+						this.treasuryIncome.ID = 0;
 						throw new Exception("Error al generar el ingreso.");
+					}
 
 					// This runs after both inserts because it passes the outcome and income IDs
 					// read back from the two records.
