@@ -3155,7 +3155,11 @@ namespace Pritelor.Suite.Erp.Forms
 		{
 			// Check printing needs exactly one ticked row, and that row must be authorized (status
 			// "3").
-			if(dgdOutcomes.VisibleRowCount <= 0) return;
+			if(dgdOutcomes.VisibleRowCount <= 0)
+			{
+				lblBtnOutcPrintCheck.Cancel = true;
+				return;
+			}
 			ArrayList rows = dgdOutcomes.GetSelectedCheckBoxColumnRows();
 			if(rows.Count <= 0)
 			{
