@@ -1203,6 +1203,8 @@ namespace Pritelor.Suite.Erp.Forms
                 {
                     if (this.NavigationBar.NavigationPane.SelectedPane.Text == "Reportes")
                     {                        
+                        try
+                        {
                         text = "";
                         this.Cursor = Cursors.WaitCursor;                    
                         notifierForm.ListView1.SelectedItem.SetItemAsRead();
@@ -1225,6 +1227,13 @@ namespace Pritelor.Suite.Erp.Forms
                             LoadAttachmentForm(text);
                         }
                         this.Cursor = Cursors.Default;
+                        }
+                        catch (Exception ex2)
+                        {
+                            this.Cursor = Cursors.Default;
+                            System.Diagnostics.Debug.WriteLine(ex2.Message);
+                            System.Diagnostics.Debug.WriteLine(ex2.StackTrace);
+                        }
                     }
                     else
                     {
@@ -1249,6 +1258,7 @@ namespace Pritelor.Suite.Erp.Forms
                             }
                             catch(Exception ex1)
                             {
+                                AppSession.Variables.Remove("memoId");
                                 this.Cursor = Cursors.Default;
                                 System.Diagnostics.Debug.WriteLine(ex1.Message);
                                 System.Diagnostics.Debug.WriteLine(ex1.StackTrace);
