@@ -687,7 +687,7 @@ namespace CYVEVIK
 				// match runs from the first Addenda opening to the end of the document, closing
 				// tag included. With no match, Value is "" and the Replace below throws
 				// ArgumentException, so the catch returns the input unchanged.
-				_Addenda = Regex.Match(cadena_xml, "<(cfdi:)?Addenda>(.|\\s)*<(/cfdi:)?Addenda>\\s*</cfdi:Comprobante>", RegexOptions.IgnoreCase).Value;
+				_Addenda = Regex.Match(cadena_xml, "<(cfdi:)?Addenda>(.|\\s)*</(cfdi:)?Addenda>\\s*</cfdi:Comprobante>", RegexOptions.IgnoreCase).Value;
 				// Unprefixed tags are rewritten to the cfdi: form so that PegarAddenda puts back a
 				// prefixed Addenda.
 				_Addenda = _Addenda.Replace("<Addenda>", "<cfdi:Addenda>");
