@@ -319,12 +319,17 @@ namespace Pritelor.Suite.Erp.Forms
                     // Stock is updated only after the lines and header totals are written.
                     inOutLine.UpdateStockFromLines(Convert.ToInt32(outId), null);
                 }
+                else
+                {
+                    outCode = "";
+                }
             }
             else
             {
                 // No order is created, and the pending rows stay unadjusted.
                 string mssOut = "Lo sentimos, el registro no pudo ser guardado porque ya hay otra Orden de Salida con el Folio " + outCode;
                 MessageBox.Show(mssOut, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                outCode = "";
             }
         }
         // Afecta la entrada de mercancia en el inventario.
@@ -460,11 +465,16 @@ namespace Pritelor.Suite.Erp.Forms
                     // UpdateStockFromLines.
                     inOutLine.BackupToStock(Convert.ToInt32(inId), true, null);
                 }
+                else
+                {
+                    inCode = "";
+                }
             }
             else
             {
                 string mssOut = "Lo sentimos, el registro no pudo ser guardado porque ya hay otra Orden de Entrada con el Folio " + inCode;
                 MessageBox.Show(mssOut, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand); 
+                inCode = "";
             }
         }
 
@@ -925,7 +935,7 @@ namespace Pritelor.Suite.Erp.Forms
         private void btnDelLine_Click(object sender, EventArgs e)
         {
             if (dgdAdmn.CurrentRowIndex == -1) return;
-            DataRow row = dataTable.Rows[dgdAdmn.CurrentRowIndex];
+            DataRow row = dgdAdmn.View[dgdAdmn.CurrentRowIndex].Row;
             if (row["adjusted"].ToString() == "1")
             {
                 MessageBox.Show("La línea ya fue ajustada en el inventario y no puede ser borrada.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
