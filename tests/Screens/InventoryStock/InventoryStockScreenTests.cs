@@ -163,6 +163,8 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     db.Update("UPDATE stock_lines SET quantity = 0 WHERE wrhs_id = 1 AND product_id = (SELECT product_id FROM products WHERE code = 'CMP-002')");
                     PutStock(db, "CMP-002", 5, 6.5m);
                     PutStock(db, "CMP-002", 2, 7m);
+                    // The 2 pieces in dollars: the month's totals of the warehouse have a row per currency.
+                    db.Update("UPDATE stock_lines SET currency_id = 2 WHERE stockln_id = (SELECT max(stockln_id) FROM stock_lines)");
                     global::Pritelor.Suite.Forms.SuiteForm parent = Parent();
                     Form screen = Open(parent, "StockStdForm");
                     Text(screen, "mskTxtProductCode", "CMP-002");
@@ -195,6 +197,10 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     all = string.Join(" | ", messages.ToArray()) + string.Join(" | ", failures.ToArray());
                     Assert.True(totals > 0, all);
                     Assert.True("1" == Scalar(db, "SELECT count(*) FROM monthly_stock WHERE wrhs_id = 1 AND year_month = to_char(current_date, 'YYYY/MM')"), all);
+                    // The month's header holds the totals of all the rows of the warehouse.
+                    Assert.Equal("True", Scalar(db, "SELECT m.pieces_qty = sum(l.pieces_qty) AND m.total_cost = sum(l.cost) FROM monthly_stock m JOIN monthly_stock_lines l ON l.monthly_stock_id = m.monthly_stock_id " +
+                        "WHERE m.wrhs_id = 1 GROUP BY m.monthly_stock_id, m.pieces_qty, m.total_cost"));
+                    db.Update("UPDATE stock_lines SET currency_id = 1 WHERE wrhs_id = 1 AND currency_id = 2");
                     screen.Close();
 
                     Form monthly = Open(parent, "Inventarios.MonthlyStockReportForm");
