@@ -1078,7 +1078,7 @@ namespace Pritelor.Suite.Erp.Forms {
                 }
 
                 for(i = 0; i < DataHelper.DataTable.Rows[dataGridResult.CurrentRowIndex].ItemArray.Length; i++) {
-                    cad[i] = DataHelper.DataTable.Rows[dataGridResult.CurrentRowIndex][i].ToString();
+                    cad[i] = dataGridResult.View[dataGridResult.CurrentRowIndex][i].ToString();
                 }
                 dt.Rows.Add(cad);
                 dgdIngredient.DataSource = dt;
