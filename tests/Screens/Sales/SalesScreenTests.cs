@@ -544,6 +544,18 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                     Assert.Contains("No tiene permiso para realizar la operación", texts.ToArray());
                     Assert.Equal(rows, Convert.ToInt32(Scalar(db, "SELECT count(*) FROM petty_cash_expense")));
                     screen.Close();
+                    // A product of 40 added and taken away no longer covers the total of 40
+                    screen = Open("Pritelor.Suite.Erp.Forms.Ventas.PettyCashForm");
+                    Control(screen, "mskProdSubtotal").Text = "40";
+                    Control(screen, "txtProdId").Text = "5701";
+                    Control(screen, "mskProdQty").Text = "1";
+                    Control(screen, "mskProdPrice").Text = "40";
+                    ((ComboBox)Field(screen, "cmbCurrency")).SelectedIndex = 1;
+                    Call(screen, "btnAddProd_Click");
+                    Call(screen, "btnDelProd_Click");
+                    Call(screen, "lblBtnSaveProd_Click");
+                    Assert.Contains(texts.ToArray(), t => ((string)t).Contains("Las sumatoria del costo de los productos es distinta"));
+                    screen.Close();
                 });
             }
 
@@ -1013,11 +1025,15 @@ namespace Pritelor.Suite.Tests.Screens.Sales
                             Sale(db, 116m, 1);
                             ArrayList texts = Answer("Desea imprimir", "Cancel");
                             Form screen = Open("Pritelor.Suite.Erp.Forms.Ventas.ClosingStdFormVer2");
+                            // Saved a second after it was loaded, the closing ends where its totals end
+                            DateTime until = ((DateTimePicker)Field(screen, "dteTo")).Value;
+                            Thread.Sleep(1100);
                             Call(screen, "btnSave_Click");
-                            Assert.True(db.Query("SELECT g.closing_gen_id, d.local_code FROM closing_gen g JOIN cash_denominations d ON d.cash_denomination_id = g.denomination_id " +
+                            Assert.True(db.Query("SELECT g.closing_gen_id, d.local_code, g.date_to FROM closing_gen g JOIN cash_denominations d ON d.cash_denomination_id = g.denomination_id " +
                                 "WHERE g.closing_gen_id > " + lastClosing), db.exception.Message);
                             Assert.True(db.DataTable.Rows.Count == 1, All(texts));
                             string closing = db.DataTable.Rows[0]["closing_gen_id"].ToString();
+                            Assert.Equal(until.ToString("yyyy-MM-dd HH:mm:ss"), Convert.ToDateTime(db.DataTable.Rows[0]["date_to"]).ToString("yyyy-MM-dd HH:mm:ss"));
 
                             Form search = Open("Pritelor.Suite.Erp.Forms.Ventas.ClosingSearchFormVer2");
                             ((ComboBox)Field(search, "cmbStore")).SelectedValue = 1;
