@@ -289,10 +289,13 @@ namespace Pritelor.Suite.Tests.Screens.Base
                     Assert.Equal(1, Listed(screen));
                     Assert.True(Ticked(screen, 0));
                     Click(screen, "buttonEdit_Click");
+                    // Limpiar empties the fields, not the record edited.
+                    Click(screen, "btnClear_Click");
+                    Set(screen, "mskTxtName", "Tres meses");
                     Set(screen, "mskTxtComisionPerc", "5");
                     Click(screen, "btnAcept_Click");
                     Assert.Contains("El registro fue actualizado correctamente", messages);
-                    Assert.Equal("5", Scalar("SELECT comision_percent FROM payment_type_terms WHERE name = 'Tres meses'"));
+                    Assert.Equal("5", Scalar("SELECT string_agg(comision_percent::text, ',') FROM payment_type_terms WHERE name = 'Tres meses'"));
 
                     Click(screen, "buttonSearch_Click");
                     Click(screen, "buttonDelete_Click");
