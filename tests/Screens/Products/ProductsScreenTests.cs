@@ -456,6 +456,13 @@ namespace Pritelor.Suite.Tests.Screens.Products
                     Text(lists, "mskTxtAdmnPriceListName", name + " B");
                     Call(lists, "btnSave_Click");
                     Assert.Equal(name + " B", Scalar(db, "SELECT name FROM prices WHERE price_list_id = " + list));
+                    // A new base list whose name is taken is refused, and the base list stays so.
+                    Call(lists, "buttonAdd_Click");
+                    Text(lists, "mskTxtAdmnPriceListName", name + " B");
+                    Select(lists, "cmbAdmnPriceLists", baseList);
+                    ((CheckBox)Field(lists, "chkBoxIsBasePriceList")).Checked = true;
+                    Call(lists, "btnSave_Click");
+                    Assert.Equal(baseList, Scalar(db, "SELECT string_agg(price_list_id::text, ',') FROM prices WHERE is_base_price_list = 1"));
 
                     // The product's price in the new list, changed in the prices of every list.
                     Form prices = Open(parent, "Pritelor.Suite.Erp.Forms.PriceListStdForm");
