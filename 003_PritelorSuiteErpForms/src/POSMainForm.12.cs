@@ -261,8 +261,9 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 // AddFreeProductToBasket is called first, so the free product is attempted even
                 // when a removal already failed. On any failure, every taken unit is re-added one
-                // at a time.
-                if ( !AddFreeProductToBasket(freeProduct, freeProdQty, pricePercent) || removeError)
+                // at a time. pricePercent is a fraction here, and AddFreeProductToBasket takes a
+                // percent, as the free-product promotion passes it.
+                if ( !AddFreeProductToBasket(freeProduct, freeProdQty, pricePercent * 100) || removeError)
                 {
                     for (i = 0; i < productsInBasketToRemove.Count; i++)
                     {
