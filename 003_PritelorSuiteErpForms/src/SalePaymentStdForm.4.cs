@@ -293,8 +293,8 @@ namespace Pritelor.Suite.Erp.Forms
 							// Puts the summed amount back on the customer's balance and takes it
 							// off available credit. For example, lines of 100 and 50 give total
 							// 150, so balance rises by 150 and available_credit falls by 150.
-							// total is a double concatenated with the current culture.
-							this.DataHelper.Query("UPDATE customer_accounts SET available_credit = available_credit - " + total + ",balance = balance + " + total + " WHERE customer_id = '" + ((object)dataGridResult.GetCurrentCellValue("customer_id")).ToString().Replace("'", "''") + "'");
+							// total is a double written with the invariant culture.
+							this.DataHelper.Query("UPDATE customer_accounts SET available_credit = available_credit - " + total.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",balance = balance + " + total.ToString(System.Globalization.CultureInfo.InvariantCulture) + " WHERE customer_id = '" + ((object)dataGridResult.GetCurrentCellValue("customer_id")).ToString().Replace("'", "''") + "'");
 							// Status 4 on the treasury income follows the payment's cancellation.
 							// It is done last, after the invoice and customer rows.
 							this.DataHelper.Update("UPDATE treasury_incomes set treasury_income_status_id=4, updated=current_timestamp,updated_by=" + AppSession.UserId + " where sale_payment_id='" + ((object)dataGridResult.GetCurrentCellValue("sale_payment_id")).ToString().Replace("'", "''") + "'");
