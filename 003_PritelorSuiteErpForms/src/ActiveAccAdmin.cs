@@ -3318,7 +3318,7 @@ namespace Pritelor.Suite.Erp.Forms
 			}
 			else
 			{
-				if (!AddFreeProductToBasket(freeProduct, freeProdQty, pricePercent)|| forDeleteCombo)
+				if (!AddFreeProductToBasket(freeProduct, freeProdQty, pricePercent * 100)|| forDeleteCombo)
 				{
 					for (int i = 0; i < alNames.Count; i++)
 					{ 
