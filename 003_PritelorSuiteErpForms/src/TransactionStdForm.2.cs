@@ -686,6 +686,8 @@ namespace Pritelor.Suite.Erp.Forms
                 totalLines = 0;
                 totalQty = 0;
                 totalCost = 0;
+                totalBoxes = 0;
+                prevBox = "";
 
                 for (int i = 0; i < DataTableLines.Rows.Count; i++)
                 {
