@@ -1059,6 +1059,11 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                     Key(order, "mskTxtCommandNum", "905");
                     Key(order, "mskTxtCodeProd", "RE-002");
                     Call(order, "mskTxtCodeProd_Leave");
+                    // An empty quantity is refused, and the product is added once it is given
+                    Key(order, "mskTxtQuantity", "");
+                    Call(order, "btnAddProduct_Click");
+                    Assert.True(Said("Cantidad de producto no válida"));
+                    Key(order, "mskTxtQuantity", "1");
                     Call(order, "btnAddProduct_Click");
                     Key(order, "txtPayAmount", "200");
                     Assert.Equal("$100.40/$99.60", ((Control)Field(order, "lblTotalPriceValue")).Text + "/" + ((Control)Field(order, "lblChangeAmt")).Text);
