@@ -84,13 +84,6 @@ namespace Pritelor.Suite.Erp.Forms
 			base.LoadTheme();
 		}
 
-		private static string CsvField(string value)
-		{
-			if (value.IndexOf(',') < 0 && value.IndexOf('"') < 0 && value.IndexOf('\n') < 0 && value.IndexOf('\r') < 0)
-				return value;
-			return "\"" + value.Replace("\"", "\"\"") + "\"";
-		}
-
 		private void btnExportProducts_Click(object sender, EventArgs e)
 		{
 			this.saveFile.FileName = "productos.csv";
@@ -117,11 +110,11 @@ namespace Pritelor.Suite.Erp.Forms
 						sbCsv += DataHelper.DataTable.Rows[i]["code"].ToString() + ",";
 						// Trailing spaces are trimmed from names only. The other text columns are
 						// written as stored.
-						sbCsv += CsvField(DataHelper.DataTable.Rows[i]["name"].ToString().TrimEnd()) + ",";
+						sbCsv += Pritelor.Next.Windows.Forms.DataGrid.CsvField(DataHelper.DataTable.Rows[i]["name"].ToString().TrimEnd()) + ",";
 
-						sbCsv += CsvField(DataHelper.DataTable.Rows[i]["description"].ToString()) + ",";
+						sbCsv += Pritelor.Next.Windows.Forms.DataGrid.CsvField(DataHelper.DataTable.Rows[i]["description"].ToString()) + ",";
 						sbCsv += DataHelper.DataTable.Rows[i]["base_price"].ToString() + ",";
-						sbCsv += CsvField(DataHelper.DataTable.Rows[i]["brandname"].ToString()) + ",";
+						sbCsv += Pritelor.Next.Windows.Forms.DataGrid.CsvField(DataHelper.DataTable.Rows[i]["brandname"].ToString()) + ",";
 						// Dots are stripped from unit names here and in the other unit columns.
 						sbCsv += DataHelper.DataTable.Rows[i]["unidad"].ToString().Replace(".", "") + ",";
 						sbCsv += DataHelper.DataTable.Rows[i]["allow_discount"].ToString() + ",";
@@ -132,9 +125,9 @@ namespace Pritelor.Suite.Erp.Forms
 						sbCsv += DataHelper.DataTable.Rows[i]["baseunit"].ToString().Replace(".", "") + ",";
 						sbCsv += DataHelper.DataTable.Rows[i]["bar_enabled"].ToString() + ",";
 						sbCsv += DataHelper.DataTable.Rows[i]["tax_id"].ToString() + ",";
-						sbCsv += CsvField(DataHelper.DataTable.Rows[i]["category"].ToString()) + ",";
-						sbCsv += CsvField(DataHelper.DataTable.Rows[i]["group"].ToString()) + ",";
-						sbCsv += CsvField(DataHelper.DataTable.Rows[i]["supplier"].ToString());
+						sbCsv += Pritelor.Next.Windows.Forms.DataGrid.CsvField(DataHelper.DataTable.Rows[i]["category"].ToString()) + ",";
+						sbCsv += Pritelor.Next.Windows.Forms.DataGrid.CsvField(DataHelper.DataTable.Rows[i]["group"].ToString()) + ",";
+						sbCsv += Pritelor.Next.Windows.Forms.DataGrid.CsvField(DataHelper.DataTable.Rows[i]["supplier"].ToString());
 						sbCsv += Environment.NewLine;
 					}
 				}
@@ -184,11 +177,11 @@ namespace Pritelor.Suite.Erp.Forms
 						//Producto
 
 						sbCsv += dtrec.Rows[i]["code"].ToString() + ",";
-						sbCsv += CsvField(dtrec.Rows[i]["name"].ToString().TrimEnd()) + ",";
+						sbCsv += Pritelor.Next.Windows.Forms.DataGrid.CsvField(dtrec.Rows[i]["name"].ToString().TrimEnd()) + ",";
 
-						sbCsv += CsvField(dtrec.Rows[i]["description"].ToString()) + ",";
+						sbCsv += Pritelor.Next.Windows.Forms.DataGrid.CsvField(dtrec.Rows[i]["description"].ToString()) + ",";
 						sbCsv += dtrec.Rows[i]["base_price"].ToString() + ",";
-						sbCsv += CsvField(dtrec.Rows[i]["brandname"].ToString()) + ",";
+						sbCsv += Pritelor.Next.Windows.Forms.DataGrid.CsvField(dtrec.Rows[i]["brandname"].ToString()) + ",";
 						sbCsv += dtrec.Rows[i]["unidad"].ToString().Replace(".", "") + ",";
 						sbCsv += dtrec.Rows[i]["allow_discount"].ToString() + ",";
 						sbCsv += dtrec.Rows[i]["inventariable"].ToString() + ",";
@@ -198,9 +191,9 @@ namespace Pritelor.Suite.Erp.Forms
 						sbCsv += dtrec.Rows[i]["baseunit"].ToString().Replace(".", "") + ",";
 						sbCsv += dtrec.Rows[i]["bar_enabled"].ToString() + ",";
 						sbCsv += dtrec.Rows[i]["tax_id"].ToString() + ",";
-						sbCsv += CsvField(dtrec.Rows[i]["category"].ToString()) + ",";
-						sbCsv += CsvField(dtrec.Rows[i]["group"].ToString()) + ",";
-						sbCsv += CsvField(dtrec.Rows[i]["supplier"].ToString());
+						sbCsv += Pritelor.Next.Windows.Forms.DataGrid.CsvField(dtrec.Rows[i]["category"].ToString()) + ",";
+						sbCsv += Pritelor.Next.Windows.Forms.DataGrid.CsvField(dtrec.Rows[i]["group"].ToString()) + ",";
+						sbCsv += Pritelor.Next.Windows.Forms.DataGrid.CsvField(dtrec.Rows[i]["supplier"].ToString());
 						sbCsv += Environment.NewLine;
 
 						// This query runs once per recipe, so exporting 200 recipes sends 201
@@ -212,7 +205,7 @@ namespace Pritelor.Suite.Erp.Forms
 							{
 								// The leading comma leaves Codigo empty. That empty column is what
 								// marks the line as an ingredient of the last recipe written.
-								sbCsv +=","+ CsvField(DataHelper.DataTable.Rows[j]["producto"].ToString().TrimEnd()) + ",";
+								sbCsv +=","+ Pritelor.Next.Windows.Forms.DataGrid.CsvField(DataHelper.DataTable.Rows[j]["producto"].ToString().TrimEnd()) + ",";
 								sbCsv += DataHelper.DataTable.Rows[j]["qty"].ToString() + ",";
 								sbCsv += DataHelper.DataTable.Rows[j]["unidad"].ToString().Replace(".", "") + ",";
 								sbCsv += DataHelper.DataTable.Rows[j]["base"].ToString();

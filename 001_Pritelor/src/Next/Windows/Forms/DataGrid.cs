@@ -891,7 +891,8 @@ namespace Pritelor.Next.Windows.Forms
 			return columns;
 		}
 
-		private static string CsvField(object value)
+		/// <summary>A value as one field of a comma-separated line: quoted, with its quotes doubled, when it holds a comma, a quote or a line break.</summary>
+		public static string CsvField(object value)
 		{
 			string text = Convert.ToString(value, CultureInfo.InvariantCulture);
 			if (text.IndexOfAny(new char[] { ',', '"', '\n', '\r' }) >= 0)
