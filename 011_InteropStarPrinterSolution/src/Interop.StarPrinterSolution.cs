@@ -46,7 +46,7 @@ namespace Interop.StarPrinterSolution
             // local; if the source object has no connection point for this event interface, the
             // COM call fails rather than returning null.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pCP);
-            this.m_ConnectionPoint = ((IConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             // Sink helpers are tracked in this list so each advise cookie can later be matched to
             // its helper and unadvised.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
