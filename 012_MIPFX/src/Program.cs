@@ -15,7 +15,7 @@ namespace MIPFX
         static bool crear_Archivo_PFX(string certPath, string keyPath, string keyPass, string PFXpath)
         {
           
-            bool com = false;
+            bool pfxReady = false;
             Console.WriteLine("\nProcesando...");
             ActiveX.ActiveX lib = new ActiveX.ActiveX();
             // An existing file is never overwritten. It is only checked with the given password,
@@ -27,7 +27,7 @@ namespace MIPFX
                 if (lib.CheckPfx(PFXpath, keyPass) == 0) 
                 {
                     Console.WriteLine("\nYa existe un archivo PFX valido con el nombre: " + Path.GetFileName(PFXpath) + ".");
-                    com = true;
+                    pfxReady = true;
                 }
                 else
                 {
@@ -37,10 +37,9 @@ namespace MIPFX
             }
             else
             {
-                int pfxResult;
                 // The pair is checked before conversion, so a wrong password or a mismatched key
                 // stops here and no file is written.
-                if ((pfxResult = lib.CheckPairKey(certPath, keyPath, keyPass)) != 0)
+                if (lib.CheckPairKey(certPath, keyPath, keyPass) != 0)
                 {
                     Console.WriteLine("\nError de coinicidencia entre certificados y llave privada.\nPosiblemente escribió mal la contraseña.");
                 }
@@ -81,7 +80,7 @@ namespace MIPFX
                                 {
                                     Console.WriteLine("\nPFX generado con exito.");
                                     cert.Dispose();
-                                    com = true;
+                                    pfxReady = true;
 
                                 }
                             }
@@ -98,7 +97,7 @@ namespace MIPFX
             // Forces a collection after using the ActiveX and Chilkat objects, so it runs on every
             // path before returning.
             GC.Collect();
-            return com;
+            return pfxReady;
         }
 
         static void ayuda() 
