@@ -84,7 +84,7 @@ namespace CYVEVIK
             {
                 if (Esquema.Errores.Mensajes.Count > 0)
                 {
-                    _mensajeError = Esquema.Errores.Mensajes[0].ToString();
+                    _mensajeError = Esquema.Errores.Mensajes[0];
                     return;
                 }
 
@@ -100,7 +100,7 @@ namespace CYVEVIK
                 }
                 else
                 {
-                    XmlNode cfdiComplemento = xmlComprobante.CreateNode(XmlNodeType.Element, "cfdi:Complemento", xmlComprobante.DocumentElement.NamespaceURI.ToString());
+                    XmlNode cfdiComplemento = xmlComprobante.CreateNode(XmlNodeType.Element, "cfdi:Complemento", xmlComprobante.DocumentElement.NamespaceURI);
                     cfdiComplemento.AppendChild(nominaDoc);
                     xmlComprobante.DocumentElement.AppendChild(cfdiComplemento);
                 }
@@ -110,8 +110,7 @@ namespace CYVEVIK
                     _codigoError = 50;
                     foreach (string message in Esquema.Errores.Mensajes)
                     {
-                        string _message = message;
-                        _mensajeError += _message + Environment.NewLine;
+                        _mensajeError += message + Environment.NewLine;
                     }
                 }
             }
@@ -125,8 +124,7 @@ namespace CYVEVIK
             {
                 foreach (string message in _esquemasXMLValidos.Errores.Mensajes)
                 {
-                    string _message = message;
-                    _mensajeError += (_message + "\n");
+                    _mensajeError += (message + "\n");
                 }
             }
             else
@@ -203,11 +201,11 @@ namespace CYVEVIK
         {
             StringReader strReader = new StringReader(Properties.Resources.cadenaoriginal_3_3);
             XmlReader xrTFD = XmlReader.Create(strReader);
-            XslCompiledTransform x = new XslCompiledTransform();
+            XslCompiledTransform transformacion = new XslCompiledTransform();
 
             try
             {
-                x.Load(xrTFD);
+                transformacion.Load(xrTFD);
             }
             catch
             {
@@ -215,7 +213,7 @@ namespace CYVEVIK
             }
             finally
             {
-                x = null;
+                transformacion = null;
                 xrTFD.Close();
                 strReader.Dispose();
                 GC.Collect();
@@ -245,14 +243,14 @@ namespace CYVEVIK
                 }
                 trans.Transform(read, args, strm);                
 
-                byte[] res = strm.ToArray();
-                byte[] res1 = new byte[res.Length - 3];
-                for (int i = 3, f = 0; i < res.Length; i++, f++)
+                byte[] salida = strm.ToArray();
+                byte[] salidaSinBom = new byte[salida.Length - 3];
+                for (int i = 3, f = 0; i < salida.Length; i++, f++)
                 {
-                    res1[f] = res[i];
+                    salidaSinBom[f] = salida[i];
                 }
 
-                _cadenaOriginal = System.Text.Encoding.UTF8.GetString(res1);
+                _cadenaOriginal = System.Text.Encoding.UTF8.GetString(salidaSinBom);
             }
             catch (Exception e)
             {
@@ -340,8 +338,7 @@ namespace CYVEVIK
 
             catch (Exception e) { _codigoError = 503; _mensajeError = "Error al leer el certificado:" + e.Message; return;}
 
-            string texto2 = File.ReadAllText(_rutaLayout);
-            LeerLayout(texto2, strBase64);
+            LeerLayout(File.ReadAllText(_rutaLayout), strBase64);
         }
         public void LeerLayout(string TextoLayout, string CertificadoBase64)
         {
@@ -357,7 +354,7 @@ namespace CYVEVIK
                 string[] parametros = texto[i].Trim().Split('|');
                 if (parametros[0].Replace("ï»¿", "").Trim() != "")
                 {
-                    int max = Convert.ToInt32(parametros.Length) - 1;
+                    int max = parametros.Length - 1;
                     //Limpiando la información la hora de un salto de linea
                     parametros[max] = parametros[max].Replace("\n", string.Empty);
                     parametros[max] = parametros[max].Replace("\r", string.Empty);
@@ -576,10 +573,10 @@ namespace CYVEVIK
                                 break;
                             //INE
                             case "[INE11]":
-                                this.agregarIne11(parametros[1].ToString(), parametros[2].ToString(), int.Parse(parametros[3].ToString()));
+                                this.agregarIne11(parametros[1], parametros[2], int.Parse(parametros[3]));
                                 break;
                             case "[INE11_Entidad]":
-                                this.agregarEntidad(parametros[1].ToString(), parametros[2].ToString());
+                                this.agregarEntidad(parametros[1], parametros[2]);
                                 if (int.Parse(parametros[3]) != 0)
                                 {
                                     agregarIneContabilidad(Convert.ToInt32(parametros[3]));
@@ -599,7 +596,7 @@ namespace CYVEVIK
                                 agregarComercioExterior11Destinatario(parametros[1], parametros[2], parametros[3], parametros[4], parametros[5], parametros[6], parametros[7], parametros[8], parametros[9], parametros[10], parametros[11], parametros[12]);
                                 break;
                             case "[ComercioExt11_Mercancia]":
-                                agregarComercioExterior11Mercancia(parametros[1], parametros[2], double.Parse(parametros[3].ToString()), parametros[4], double.Parse(parametros[5].ToString()), double.Parse(parametros[6].ToString()));
+                                agregarComercioExterior11Mercancia(parametros[1], parametros[2], double.Parse(parametros[3]), parametros[4], double.Parse(parametros[5]), double.Parse(parametros[6]));
                                 break;
                             case "[ComercioExt11_DescripcionesEspcificas]":
                                 agregarComercioExterior11MercanciaDescripcionesEspeciales(parametros[1], parametros[2], parametros[3], parametros[4]);
@@ -692,14 +689,14 @@ namespace CYVEVIK
             service.AuthSoapHdValue = authHeader;
 
             //Convirtiendo la cadena xml a base64
-            string cfdipapa = EncodeBase64(Cfdi);
+            string cfdiBase64 = EncodeBase64(Cfdi);
 
             try
             {
                 if (Produccion)
-                    response = service.GetTicket(cfdipapa);
+                    response = service.GetTicket(cfdiBase64);
                 else
-                    response = service.TestCfd33(cfdipapa);
+                    response = service.TestCfd33(cfdiBase64);
             }
             catch(Exception e)
             {
@@ -742,64 +739,60 @@ namespace CYVEVIK
         #endregion
         private string remplazaValorXML(string xml, string atributo, string nodo, string nuevoValor)
         {
-            int l = 0;
+            int inicioValor = 0;
             int finComillas = 0;
             int inicioNodo = 0;
             atributo = " " + atributo + "=\"";
             if (!string.IsNullOrEmpty(nodo)) { inicioNodo = xml.IndexOf(":" + nodo); }
             if (inicioNodo < 0) return xml;
-            l = xml.IndexOf(atributo, inicioNodo) + atributo.Length;
+            inicioValor = xml.IndexOf(atributo, inicioNodo) + atributo.Length;
 
             //Agregando soporte para CCEIII
-            if (l < atributo.Length)
+            if (inicioValor < atributo.Length)
             {
                 _codigoError = 502;
                 _mensajeError = "No se encontro el atributo: " + atributo + "\n";
                 return xml;
             }
-            finComillas = xml.IndexOf("\"", l);
-            xml = xml.Remove(l, finComillas - l);
-            xml = xml.Insert(l, nuevoValor);
+            finComillas = xml.IndexOf("\"", inicioValor);
+            xml = xml.Remove(inicioValor, finComillas - inicioValor);
+            xml = xml.Insert(inicioValor, nuevoValor);
             return xml;
         }
 
         public string LeerValorXML(string xml, string atributo, string nodo)
         {
-            string valor;
-            int l = 0;
+            int inicioValor = 0;
             int finComillas = 0;
             int inicioNodo = 0;
             atributo = " " + atributo + "=\"";
             if (!string.IsNullOrEmpty(nodo)) { inicioNodo = xml.IndexOf(nodo); }
             if (inicioNodo < 0) return "";
-            l = xml.IndexOf(atributo, inicioNodo) + atributo.Length;
-            if (l < atributo.Length)
+            inicioValor = xml.IndexOf(atributo, inicioNodo) + atributo.Length;
+            if (inicioValor < atributo.Length)
             {
                 _codigoError = 502;
                 _mensajeError = "No se encontro el atributo: " + atributo + "\n";
                 return "";
             }
-            finComillas = xml.IndexOf("\"", l);
-            valor = xml.Substring(l, finComillas - l);
-            return valor;
+            finComillas = xml.IndexOf("\"", inicioValor);
+            return xml.Substring(inicioValor, finComillas - inicioValor);
         }
         private string leerValorXML(string xml, string atributo, string nodo, string valorPredeterminado)
         {
-            string valor;
-            int l = 0;
+            int inicioValor = 0;
             int finComillas = 0;
             int inicioNodo = 0;
             atributo = " " + atributo + "=\"";
             if (!string.IsNullOrEmpty(nodo)) { inicioNodo = xml.IndexOf(nodo); }
             if (inicioNodo < 0) return valorPredeterminado;
-            l = xml.IndexOf(atributo, inicioNodo) + atributo.Length;
-            if (l < atributo.Length)
+            inicioValor = xml.IndexOf(atributo, inicioNodo) + atributo.Length;
+            if (inicioValor < atributo.Length)
             {
                 return valorPredeterminado;
             }
-            finComillas = xml.IndexOf("\"", l);
-            valor = xml.Substring(l, finComillas - l);
-            return valor;
+            finComillas = xml.IndexOf("\"", inicioValor);
+            return xml.Substring(inicioValor, finComillas - inicioValor);
         }
         private bool rfcValido(string RFC)
         {
