@@ -115,9 +115,9 @@ namespace VelbeZo
 
 		public void CreatePritelorSuiteRegistry(){
 			try{
-				RegistryKey login = Registry.LocalMachine;
-				login = login.CreateSubKey("SOFTWARE\\PRITELOR\\Pritelor ERP");
-                login.SetValue("Version", "0.0");
+				RegistryKey versionKey = Registry.LocalMachine;
+				versionKey = versionKey.CreateSubKey("SOFTWARE\\PRITELOR\\Pritelor ERP");
+                versionKey.SetValue("Version", "0.0");
 			}
 			catch{
 			}
@@ -127,9 +127,9 @@ namespace VelbeZo
         {
             try
             {
-                RegistryKey login = Registry.LocalMachine;
-                login = login.CreateSubKey("SOFTWARE\\PRITELOR\\Pritelor Sync");
-                login.SetValue("Version", "0.0");
+                RegistryKey versionKey = Registry.LocalMachine;
+                versionKey = versionKey.CreateSubKey("SOFTWARE\\PRITELOR\\Pritelor Sync");
+                versionKey.SetValue("Version", "0.0");
             }
             catch
             {
@@ -138,10 +138,10 @@ namespace VelbeZo
 
 		public void LoadPritelorSuiteRegistry(){
 			try{
-				RegistryKey login = Registry.LocalMachine;
-				login = login.OpenSubKey("SOFTWARE\\\\PRITELOR\\\\Pritelor ERP",true);
+				RegistryKey versionKey = Registry.LocalMachine;
+				versionKey = versionKey.OpenSubKey("SOFTWARE\\\\PRITELOR\\\\Pritelor ERP",true);
 				try{
-                    pritelorSuiteVersion = login.GetValue("Version").ToString();
+                    pritelorSuiteVersion = versionKey.GetValue("Version").ToString();
 				}catch{
                     pritelorSuiteVersion = "0.0";
 				}
@@ -155,11 +155,11 @@ namespace VelbeZo
         {
             try
             {
-                RegistryKey login = Registry.LocalMachine;
-                login = login.OpenSubKey("SOFTWARE\\\\PRITELOR\\\\Pritelor Sync", true);
+                RegistryKey versionKey = Registry.LocalMachine;
+                versionKey = versionKey.OpenSubKey("SOFTWARE\\\\PRITELOR\\\\Pritelor Sync", true);
                 try
                 {
-                    pritelorSyncVersion = login.GetValue("Version").ToString();
+                    pritelorSyncVersion = versionKey.GetValue("Version").ToString();
                 }
                 catch
                 {
@@ -175,9 +175,9 @@ namespace VelbeZo
 
 		public void SetPritelorSuiteVersion(){
 			try{
-                RegistryKey login = Registry.LocalMachine;
-                login = login.CreateSubKey("SOFTWARE\\\\PRITELOR\\\\Pritelor ERP");
-                login.SetValue("Version", remotePritelorSuiteVersion);
+                RegistryKey versionKey = Registry.LocalMachine;
+                versionKey = versionKey.CreateSubKey("SOFTWARE\\\\PRITELOR\\\\Pritelor ERP");
+                versionKey.SetValue("Version", remotePritelorSuiteVersion);
 
                 textBoxLocal.Text = remotePritelorSuiteVersion;
 			}catch{
@@ -188,9 +188,9 @@ namespace VelbeZo
         {
             try
             {
-                RegistryKey login = Registry.LocalMachine;
-                login = login.CreateSubKey("SOFTWARE\\\\PRITELOR\\\\Pritelor Sync");
-                login.SetValue("Version", remotePritelorSyncVersion);
+                RegistryKey versionKey = Registry.LocalMachine;
+                versionKey = versionKey.CreateSubKey("SOFTWARE\\\\PRITELOR\\\\Pritelor Sync");
+                versionKey.SetValue("Version", remotePritelorSyncVersion);
 
                 textBoxLocalS.Text = remotePritelorSyncVersion;
             }
@@ -209,8 +209,8 @@ namespace VelbeZo
 				XmlDocument doc = new XmlDocument();
 				doc.XmlResolver = null;
 				doc.Load(file);
-				XmlNodeList nlv = doc.GetElementsByTagName("Version");
-				remotePritelorSuiteVersion = nlv[0].InnerText;
+				XmlNodeList versionNodes = doc.GetElementsByTagName("Version");
+				remotePritelorSuiteVersion = versionNodes[0].InnerText;
 				result = true;
 			} catch {
 				result = false;
@@ -230,8 +230,8 @@ namespace VelbeZo
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
                 doc.Load(file);
-                XmlNodeList nlv = doc.GetElementsByTagName("Version");
-                remotePritelorSyncVersion = nlv[0].InnerText;
+                XmlNodeList versionNodes = doc.GetElementsByTagName("Version");
+                remotePritelorSyncVersion = versionNodes[0].InnerText;
                 result = true;
             }
             catch
@@ -532,9 +532,9 @@ namespace VelbeZo
 		public bool UnzipFile(string args,string directory){
 			bool ret = true;
 			try{
-				ZipInputStream s = new ZipInputStream(File.OpenRead(args));
+				ZipInputStream zipStream = new ZipInputStream(File.OpenRead(args));
 		        ZipEntry theEntry;
-                while ((theEntry = s.GetNextEntry()) != null){
+                while ((theEntry = zipStream.GetNextEntry()) != null){
 					entry = theEntry.Name;
 					Console.WriteLine(theEntry.Name);
 					
@@ -558,7 +558,7 @@ namespace VelbeZo
 						
 						FileStream streamWriter = File.Create(entryPath);
 						
-						double progress = (double)s.Position/(double)StreamSize;
+						double progress = (double)zipStream.Position/(double)StreamSize;
 						progress = progress *100;
 				        if (progress > 100)
 				           progress = 100.0;
@@ -567,7 +567,7 @@ namespace VelbeZo
 						int size = 4096;
 						byte[] data = new byte[4096];
 						while (true) {
-							size = s.Read(data, 0, data.Length);
+							size = zipStream.Read(data, 0, data.Length);
 							if (size > 0) {
 								streamWriter.Write(data, 0, size);
 							} else {
@@ -577,7 +577,7 @@ namespace VelbeZo
 						streamWriter.Close();
 					}
 				}
-				s.Close();
+				zipStream.Close();
 			}catch(Exception e){
 				e.ToString();
 				ret = false;
@@ -778,7 +778,7 @@ namespace VelbeZo
                                             if (query.ToLower().StartsWith("select"))
                                             {
                                                 dh.Query(query);
-                                                if (dh.exception.Message.ToString() != "No Exception")
+                                                if (dh.exception.Message != "No Exception")
                                                 {
                                                     txtMessages.Text += query + "Error al correr el script de actualización: \n\n" + dh.exception.ToString() + "\n\n";
                                                     MessageBox.Show("Error al correr el script de actualización", "Error en el script", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -788,7 +788,7 @@ namespace VelbeZo
                                                 }
                                             }else{
                                                 dh.Update(query);
-                                                if (dh.exception.Message.ToString() != "No Exception")
+                                                if (dh.exception.Message != "No Exception")
                                                 {
                                                     txtMessages.Text += "Error al correr el script de actualización: \n\n" + dh.exception.ToString() + "\n\n";
                                                     MessageBox.Show("Error al correr el script de actualización", "Error en el script", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -880,7 +880,7 @@ namespace VelbeZo
                 resp = DownloadFile(url, file);
 
                 if (dbUpdateOK && LoadPritelorSuiteApp()) {
-					txtMessages.Text += "ERP actualizado a la version "+remotePritelorSuiteVersion.ToString()+"\n\n";
+					txtMessages.Text += "ERP actualizado a la version "+remotePritelorSuiteVersion+"\n\n";
 				} else {
 					btnUpdate.Enabled = true;
 					txtMessages.Text += "\nNo se Actualizó... Intente de Nuevo\n";
@@ -910,7 +910,7 @@ namespace VelbeZo
                 }
                 if (dbUpdateOK && LoadPritelorSyncApp())
                 {
-                    txtMessages.Text += "Sync actualizado a la version " + remotePritelorSyncVersion.ToString() + "\n\n";
+                    txtMessages.Text += "Sync actualizado a la version " + remotePritelorSyncVersion + "\n\n";
                 }
                 else
                 {
@@ -1220,10 +1220,10 @@ namespace VelbeZo
             LoadXMLPritelorSyncVersion();
             checarDB();
 
-            textBoxLocal.Text = pritelorSuiteVersion.ToString();
-            textBoxLocalS.Text = pritelorSyncVersion.ToString();
-			textBoxRemote.Text = remotePritelorSuiteVersion.ToString();
-            textBoxRemoteS.Text = remotePritelorSyncVersion.ToString();
+            textBoxLocal.Text = pritelorSuiteVersion;
+            textBoxLocalS.Text = pritelorSyncVersion;
+			textBoxRemote.Text = remotePritelorSuiteVersion;
+            textBoxRemoteS.Text = remotePritelorSyncVersion;
             if (!dbUpdateOK) {
                 txtMessages.Text += "ERROR: Base de datos no preparada\n";
             } else {
