@@ -2164,13 +2164,13 @@ namespace GeneraCFD
 
         public string Consulta_CFDI_especifico(string rfc_emisor, string rfc_receptor, string serie, string folio, string fecha_emision, string total,string usuario_timbrado, string clave_usuario_timbrado, bool real)
         {
-            DateTime dt1 = Convert.ToDateTime(fecha_emision);
-            string f = dt1.ToString(String.Format("{0:yyyy-MM-dd}", dt1));
+            DateTime fechaEmision = Convert.ToDateTime(fecha_emision);
+            string fechaEmisionTexto = fechaEmision.ToString(String.Format("{0:yyyy-MM-dd}", fechaEmision));
             if (real == true)
             {
                 service_real.Service1 WS = new service_real.Service1();
 
-                Consulta_timbre_real = WS.Consultar_cfdi_timbrado_especifico(rfc_emisor, rfc_receptor, serie, folio, f, total, usuario_timbrado, clave_usuario_timbrado);       
+                Consulta_timbre_real = WS.Consultar_cfdi_timbrado_especifico(rfc_emisor, rfc_receptor, serie, folio, fechaEmisionTexto, total, usuario_timbrado, clave_usuario_timbrado);       
                 if (Consulta_timbre_real._ERROR == "")
                 {
 
@@ -2193,7 +2193,7 @@ namespace GeneraCFD
 
                 service_pruebas.Service1 WS = new service_pruebas.Service1();
 
-                Consulta_timbre_pruebas = WS.Consultar_cfdi_timbrado_especifico(rfc_emisor, rfc_receptor, serie, folio, f, total, usuario_timbrado, clave_usuario_timbrado);
+                Consulta_timbre_pruebas = WS.Consultar_cfdi_timbrado_especifico(rfc_emisor, rfc_receptor, serie, folio, fechaEmisionTexto, total, usuario_timbrado, clave_usuario_timbrado);
                 if (Consulta_timbre_pruebas._ERROR == "")
                 {
 
@@ -2218,12 +2218,12 @@ namespace GeneraCFD
         public DataTable Consulta_CFDI_porFecha(string rfc_emisor, string rfc_receptor, string fecha_inicio, string fecha_fin, string usuario_timbrado, string clave_usuario_timbrado, bool real)
         {
 
-            DateTime dt1 = Convert.ToDateTime(fecha_inicio);
-            DateTime dt2 = Convert.ToDateTime(fecha_fin);
+            DateTime fechaInicio = Convert.ToDateTime(fecha_inicio);
+            DateTime fechaFin = Convert.ToDateTime(fecha_fin);
 
 
-            string f1 = dt1.ToString(String.Format("{0:yyyy-MM-dd}", dt1));
-            string f2 = dt2.ToString(String.Format("{0:yyyy-MM-dd}", dt2));
+            string fechaInicioTexto = fechaInicio.ToString(String.Format("{0:yyyy-MM-dd}", fechaInicio));
+            string fechaFinTexto = fechaFin.ToString(String.Format("{0:yyyy-MM-dd}", fechaFin));
             
 
             
@@ -2232,7 +2232,7 @@ namespace GeneraCFD
 
                 service_real.Service1 WS = new service_real.Service1();
 
-                return WS.Consultar_cfdi_timbrado_rango_fecha(rfc_emisor,rfc_receptor, f1, f2, usuario_timbrado, clave_usuario_timbrado);
+                return WS.Consultar_cfdi_timbrado_rango_fecha(rfc_emisor,rfc_receptor, fechaInicioTexto, fechaFinTexto, usuario_timbrado, clave_usuario_timbrado);
 
             
 
@@ -2243,7 +2243,7 @@ namespace GeneraCFD
 
                 service_pruebas.Service1 WS = new service_pruebas.Service1();
 
-                return WS.Consultar_cfdi_timbrado_rango_fecha(rfc_emisor,rfc_receptor, f1, f2, usuario_timbrado, clave_usuario_timbrado);
+                return WS.Consultar_cfdi_timbrado_rango_fecha(rfc_emisor,rfc_receptor, fechaInicioTexto, fechaFinTexto, usuario_timbrado, clave_usuario_timbrado);
 
 
 
@@ -2645,14 +2645,14 @@ namespace GeneraCFD
                 memory.Seek(0, SeekOrigin.Begin);
                 XmlDocument doc = new XmlDocument();
                 doc.Load(memory);
-                string XMLTEXT = doc.InnerXml.ToString();
+                string XMLTEXT = doc.InnerXml;
                 byte[] EncodeBytes = System.Text.Encoding.UTF8.GetBytes(XMLTEXT);
-                System.IO.StreamWriter w2 = new StreamWriter(nombre_de_archivo + ".xml");
+                System.IO.StreamWriter escritor = new StreamWriter(nombre_de_archivo + ".xml");
                 String decodeString = System.Text.Encoding.UTF8.GetString(EncodeBytes);
-                w2.WriteLine(XMLTEXT);
-                w2.Flush();
-                w2.Close();
-                w2.Dispose();
+                escritor.WriteLine(XMLTEXT);
+                escritor.Flush();
+                escritor.Close();
+                escritor.Dispose();
                 myXmlTextWriter = null;
                 memory.Dispose();
                 System.GC.Collect();
@@ -3049,7 +3049,7 @@ namespace GeneraCFD
                 memory.Seek(0, SeekOrigin.Begin);
                 XmlDocument doc = new XmlDocument();
                 doc.Load(memory);
-                string XMLTEXT = doc.InnerXml.ToString();
+                string XMLTEXT = doc.InnerXml;
                 byte[] EncodeBytes = System.Text.Encoding.UTF8.GetBytes(XMLTEXT);
                 myXmlTextWriter = null;
                 memory.Dispose();
@@ -4195,12 +4195,12 @@ namespace GeneraCFD
             try
             {
 
-                System.IO.StreamWriter w2 = new StreamWriter(nombre_de_archivo + ".xml");
+                System.IO.StreamWriter escritor = new StreamWriter(nombre_de_archivo + ".xml");
 
-                w2.WriteLine(cadena_XML);
-                w2.Flush();
-                w2.Close();
-                w2.Dispose();
+                escritor.WriteLine(cadena_XML);
+                escritor.Flush();
+                escritor.Close();
+                escritor.Dispose();
                 System.GC.Collect();
                 return "";
             }
@@ -4458,22 +4458,22 @@ namespace GeneraCFD
                 ServiceTimbrado.AuthSoapHd auth = new ServiceTimbrado.AuthSoapHd();
                 auth.strPassword = constrasena_de_timbrado;
                 auth.strUserName = usuario_de_timbrado;
-                string cod = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(Cfdi_en_cadena));
+                string cfdiBase64 = Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(Cfdi_en_cadena));
 
                 //*********************************************************
                 // PARA CARGAR EL WEB SERVICE
 
-                ServiceTimbrado.Service obj = new ServiceTimbrado.Service();
+                ServiceTimbrado.Service servicio = new ServiceTimbrado.Service();
                 // Se obtiene la URI del servicio web de autenticacion
-                obj.Url = WS_de_timbrado;
+                servicio.Url = WS_de_timbrado;
                 // Carga la autenticacion
-                obj.AuthSoapHdValue = auth;
+                servicio.AuthSoapHdValue = auth;
                 
 
                 //*********************************************************
 
-                estrContenido = obj.GetTicket(cod);
-                obj.Dispose();
+                estrContenido = servicio.GetTicket(cfdiBase64);
+                servicio.Dispose();
                 auth = null;
 
 
