@@ -149,8 +149,8 @@ namespace Pritelor.Suite.Core.Operations
     {
       get 
       {   
-        DataTable dt2=new DataTable();
-        dt2=this.dt.Clone();
+        DataTable comboLines=new DataTable();
+        comboLines=this.dt.Clone();
         object[] rowFields=new object[7];
 
         for(int i=0;i<this.dt.Rows.Count;i++)
@@ -162,9 +162,9 @@ namespace Pritelor.Suite.Core.Operations
           rowFields[4]=this.dt.Rows[i]["change_product_id"];
           rowFields[5]=this.dt.Rows[i]["remote_print"];
           rowFields[6]=this.dt.Rows[i]["extra_cost"];
-          dt2.Rows.Add(rowFields);
+          comboLines.Rows.Add(rowFields);
         }
-        return dt2;
+        return comboLines;
 
       }
       set 
