@@ -174,27 +174,27 @@ namespace Pritelor.Suite.Core.Reports
 					int t_lineas_por_po = this.DataHelper.DataTable.Rows.Count;
 					if (this.DataHelper.DataTable.Rows.Count > 0)
 					{
-						DataTable tmp = new DataTable();
-						DataSet ds1 = new DataSet();
-						tmp = this.DataHelper.DataTable.Copy();
+						DataTable orderLines = new DataTable();
+						DataSet bodyData = new DataSet();
+						orderLines = this.DataHelper.DataTable.Copy();
 
-						for (int i = 0; i < tmp.Rows.Count; i++)
+						for (int i = 0; i < orderLines.Rows.Count; i++)
 						{
 							// Null numeric cells become 0 so the body template never shows a blank
 							// amount.
-							float t = Convert.ToSingle((tmp.Rows[i]["qty_ordered"]) is DBNull ? "0.0" : tmp.Rows[i]["qty_ordered"].ToString());
-							tmp.Rows[i]["qty_ordered"] = t;
+							float qtyOrdered = Convert.ToSingle((orderLines.Rows[i]["qty_ordered"]) is DBNull ? "0.0" : orderLines.Rows[i]["qty_ordered"].ToString());
+							orderLines.Rows[i]["qty_ordered"] = qtyOrdered;
 
-							decimal m = (tmp.Rows[i]["unit_price"]) is DBNull ? 0m : Convert.ToDecimal(tmp.Rows[i]["unit_price"]);
-							tmp.Rows[i]["unit_price"] = m;
+							decimal amount = (orderLines.Rows[i]["unit_price"]) is DBNull ? 0m : Convert.ToDecimal(orderLines.Rows[i]["unit_price"]);
+							orderLines.Rows[i]["unit_price"] = amount;
 
-							m = (tmp.Rows[i]["total_price"]) is DBNull ? 0m : Convert.ToDecimal(tmp.Rows[i]["total_price"]);
-							tmp.Rows[i]["total_price"] = m;
+							amount = (orderLines.Rows[i]["total_price"]) is DBNull ? 0m : Convert.ToDecimal(orderLines.Rows[i]["total_price"]);
+							orderLines.Rows[i]["total_price"] = amount;
 
 						}
-            tmp.TableName = "pch_order_lines";
-            ds1.Tables.Add(tmp);
-						LoadTemplate("purchasePOBody.html", ds1);
+            orderLines.TableName = "pch_order_lines";
+            bodyData.Tables.Add(orderLines);
+						LoadTemplate("purchasePOBody.html", bodyData);
 					}
 					#endregion
 
