@@ -52,45 +52,45 @@ namespace Pritelor.Suite.Core.Reports
 			// Leemos del archivo
 			StreamReader reader = new StreamReader(aspFile);
 			// Almacenamos el reporte
-			string z1 = reader.ReadToEnd ();
+			string reportHtml = reader.ReadToEnd ();
 			// Cerramos el archivo
 			reader.Close();
-			string z2 = "", z3 = "", z4 = "", z5 = "";
-			int a = -1, b = -1;
+			string beforeTag = "", afterTag = "", fromTag = "", expandedTag = "";
+			int tableAt = -1, tdataAt = -1;
 			bool again;
 			do
 			{
 				// Positions are found again on every pass because each substitution changes the
 				// string length.
-				a = z1.IndexOf("<report:table");
-				b = z1.IndexOf("<report:tdata");
+				tableAt = reportHtml.IndexOf("<report:table");
+				tdataAt = reportHtml.IndexOf("<report:tdata");
 				// Hemos encontrado un bloque tipo tabla.
-				if(a>-1) 
+				if(tableAt>-1) 
 				{
 					// Everything before the tag is kept; the tag runs up to the first "/>" after
 					// it, so a tag without "/>" gives a bad Substring length and throws.
-					z2 = z1.Substring(0,z1.IndexOf("<report:table"));
-					z4 = z1.Substring(z1.IndexOf("<report:table"));
-					z5 = ParseTable(z4.Substring(0,z4.IndexOf("/>")+2), dataSource);
-					z3 = z4.Substring(z4.IndexOf("/>")+2);
-					z1 = z2 + z5 + z3;
+					beforeTag = reportHtml.Substring(0,reportHtml.IndexOf("<report:table"));
+					fromTag = reportHtml.Substring(reportHtml.IndexOf("<report:table"));
+					expandedTag = ParseTable(fromTag.Substring(0,fromTag.IndexOf("/>")+2), dataSource);
+					afterTag = fromTag.Substring(fromTag.IndexOf("/>")+2);
+					reportHtml = beforeTag + expandedTag + afterTag;
 				}
 				// Hemos encontrado un bloque tipo tdata.
-				if (b>-1)
+				if (tdataAt>-1)
 				{
-					z2 = z1.Substring(0,z1.IndexOf("<report:tdata"));
-					z4 = z1.Substring(z1.IndexOf("<report:tdata"));
-					z5 = ParseTdata(z4.Substring(0,z4.IndexOf("/>")+2), dataSource);
-					z3 = z4.Substring(z4.IndexOf("/>")+2);
-					z1 = z2 + z5 + z3;
+					beforeTag = reportHtml.Substring(0,reportHtml.IndexOf("<report:tdata"));
+					fromTag = reportHtml.Substring(reportHtml.IndexOf("<report:tdata"));
+					expandedTag = ParseTdata(fromTag.Substring(0,fromTag.IndexOf("/>")+2), dataSource);
+					afterTag = fromTag.Substring(fromTag.IndexOf("/>")+2);
+					reportHtml = beforeTag + expandedTag + afterTag;
 				}
 				// The loop repeats while either kind of tag was found in the same pass, so
 				// every tag of both kinds is expanded.
-				again = a > -1 || b > -1;
+				again = tableAt > -1 || tdataAt > -1;
 			} while(again);
 			// Appends to any output already built, so templates loaded in sequence make one
 			// document in call order.
-			strOutput += z1;
+			strOutput += reportHtml;
 		}
 
 		protected void LoadTemplate(string filename, DataSet dataSource, Hashtable parameters)
@@ -113,34 +113,34 @@ namespace Pritelor.Suite.Core.Reports
 				reportHtml = reportHtml.Replace(parameter.Key.ToString(), parameter.Value.ToString());
 			}
 			
-			string z2 = "", z3 = "", z4 = "", z5 = "";
-			int a = -1, b = -1;
+			string beforeTag = "", afterTag = "", fromTag = "", expandedTag = "";
+			int tableAt = -1, tdataAt = -1;
 			bool again;
 			do
 			{
-				a = reportHtml.IndexOf("<report:table");
-				b = reportHtml.IndexOf("<report:tdata");
+				tableAt = reportHtml.IndexOf("<report:table");
+				tdataAt = reportHtml.IndexOf("<report:tdata");
 				// Hemos encontrado un bloque tipo tabla.
-				if(a>-1) 
+				if(tableAt>-1) 
 				{
-					z2 = reportHtml.Substring(0,reportHtml.IndexOf("<report:table"));
-					z4 = reportHtml.Substring(reportHtml.IndexOf("<report:table"));
-					z5 = ParseTable(z4.Substring(0,z4.IndexOf("/>")+2), dataSource);
-					z3 = z4.Substring(z4.IndexOf("/>")+2);
-					reportHtml = z2 + z5 + z3;
+					beforeTag = reportHtml.Substring(0,reportHtml.IndexOf("<report:table"));
+					fromTag = reportHtml.Substring(reportHtml.IndexOf("<report:table"));
+					expandedTag = ParseTable(fromTag.Substring(0,fromTag.IndexOf("/>")+2), dataSource);
+					afterTag = fromTag.Substring(fromTag.IndexOf("/>")+2);
+					reportHtml = beforeTag + expandedTag + afterTag;
 				}
 				// Hemos encontrado un bloque tipo tdata.
-				if (b>-1)
+				if (tdataAt>-1)
 				{
-					z2 = reportHtml.Substring(0,reportHtml.IndexOf("<report:tdata"));
-					z4 = reportHtml.Substring(reportHtml.IndexOf("<report:tdata"));
-					z5 = ParseTdata(z4.Substring(0,z4.IndexOf("/>")+2), dataSource);
-					z3 = z4.Substring(z4.IndexOf("/>")+2);
-					reportHtml = z2 + z5 + z3;
+					beforeTag = reportHtml.Substring(0,reportHtml.IndexOf("<report:tdata"));
+					fromTag = reportHtml.Substring(reportHtml.IndexOf("<report:tdata"));
+					expandedTag = ParseTdata(fromTag.Substring(0,fromTag.IndexOf("/>")+2), dataSource);
+					afterTag = fromTag.Substring(fromTag.IndexOf("/>")+2);
+					reportHtml = beforeTag + expandedTag + afterTag;
 				}
 				// Same rule as the two-argument overload: another pass happens when either tag
 				// kind was seen.
-				again = a > -1 || b > -1;
+				again = tableAt > -1 || tdataAt > -1;
 			} while(again);
 			// Almacenamos el reporte
 			strOutput += reportHtml;
