@@ -196,70 +196,70 @@ namespace Pritelor.Suite.Core.Operations
                 DataHelper.Query("SELECT pch_order_lines.pch_order_line_id, pch_order_lines.product_id, pch_order_lines.code, pch_order_lines.qty_ordered, pch_order_lines.price_actual FROM pch_order_lines WHERE pch_order_lines.pch_order_id = " + intPOid.ToString());
                 poLines = DataHelper.DataTable.Copy();
 
-                Hashtable val2 = new Hashtable();
+                Hashtable inOrderHeader = new Hashtable();
                 POInOrderOperation poInOrder = new POInOrderOperation();
                 poInOrder.DataHelper = this.DataHelper;
                 sqlHelper.DataHelper = this.DataHelper;
 
                 int intPOInOrderId = sqlHelper.NextValue("sq_poinorder");
                 string inorder_id = "POIO-" + terminalID + "-" + header.Rows[0]["code"].ToString().Substring(3, 3) + DateTime.Now.ToString("yyMMdd") + "-" + intPOInOrderId;
-                val2.Add("@po_inorder_id@", intPOInOrderId, "False");
-                val2.Add("@pch_order_id@", intPOid.ToString(), "False");
-                val2.Add("@inout_id@", inoutId.ToString(), "False");
-                val2.Add("@po_inorder_date@", Convert.ToDateTime(header.Rows[0]["created"]).ToString("yyyy/MM/dd"), "True");
-                val2.Add("@code@", "POIO-" + header.Rows[0]["code"].ToString().Substring(3, 3) + DateTime.Now.ToString("yyMMdd") + "-" + val2.GetValue("@po_inorder_id@").ToString(), "True");
-                val2.Add("@name@", header.Rows[0]["name"].ToString(), "True");
-                val2.Add("@activated@", "1", "True");
-                val2.Add("@deleted@", "0", "True");
-                val2.Add("@created_by@", (header.Rows[0]["created_by"]).ToString(), "False");
-                val2.Add("@updated_by@", (header.Rows[0]["created_by"]).ToString(), "False");
-                val2.Add("@wrhs_id@", (header.Rows[0]["wrhs_id"]).ToString(), "False");
-                val2.Add("@supplier_id@", (header.Rows[0]["bpartner_id"]).ToString(), "False");
+                inOrderHeader.Add("@po_inorder_id@", intPOInOrderId, "False");
+                inOrderHeader.Add("@pch_order_id@", intPOid.ToString(), "False");
+                inOrderHeader.Add("@inout_id@", inoutId.ToString(), "False");
+                inOrderHeader.Add("@po_inorder_date@", Convert.ToDateTime(header.Rows[0]["created"]).ToString("yyyy/MM/dd"), "True");
+                inOrderHeader.Add("@code@", "POIO-" + header.Rows[0]["code"].ToString().Substring(3, 3) + DateTime.Now.ToString("yyMMdd") + "-" + inOrderHeader.GetValue("@po_inorder_id@").ToString(), "True");
+                inOrderHeader.Add("@name@", header.Rows[0]["name"].ToString(), "True");
+                inOrderHeader.Add("@activated@", "1", "True");
+                inOrderHeader.Add("@deleted@", "0", "True");
+                inOrderHeader.Add("@created_by@", (header.Rows[0]["created_by"]).ToString(), "False");
+                inOrderHeader.Add("@updated_by@", (header.Rows[0]["created_by"]).ToString(), "False");
+                inOrderHeader.Add("@wrhs_id@", (header.Rows[0]["wrhs_id"]).ToString(), "False");
+                inOrderHeader.Add("@supplier_id@", (header.Rows[0]["bpartner_id"]).ToString(), "False");
 
-                val2.Add("@is_import@", ((header.Rows[0]["inout_type"].ToString() != "4") ? "0" : "1"), "True");
-                val2.Add("@currency_id@", lines.Rows[0]["currency_id"].ToString(), "False");
-                val2.Add("@import_doc_code@", header.Rows[0]["invoice_code"].ToString(), "True");
-                val2.Add("@invoice_code@", header.Rows[0]["invoice_code"].ToString(), "True");
-                val2.Add("@local_code@", inorder_id, "True");
-                val2.Add("@sync_date@", DateTime.MinValue.AddYears(1).ToString("yyyy/MM/dd HH:mm:ss"), "True");
-                val2.Add("@local_id@", intPOInOrderId, "False");
+                inOrderHeader.Add("@is_import@", ((header.Rows[0]["inout_type"].ToString() != "4") ? "0" : "1"), "True");
+                inOrderHeader.Add("@currency_id@", lines.Rows[0]["currency_id"].ToString(), "False");
+                inOrderHeader.Add("@import_doc_code@", header.Rows[0]["invoice_code"].ToString(), "True");
+                inOrderHeader.Add("@invoice_code@", header.Rows[0]["invoice_code"].ToString(), "True");
+                inOrderHeader.Add("@local_code@", inorder_id, "True");
+                inOrderHeader.Add("@sync_date@", DateTime.MinValue.AddYears(1).ToString("yyyy/MM/dd HH:mm:ss"), "True");
+                inOrderHeader.Add("@local_id@", intPOInOrderId, "False");
 
-                if (poInOrder.InsertPOInorderHeader(val2) == true)
+                if (poInOrder.InsertPOInorderHeader(inOrderHeader) == true)
                 {
-                    Hashtable val3 = new Hashtable();
+                    Hashtable inOrderLine = new Hashtable();
                     foreach (DataRow row in lines.Rows)
                     {
                         if (Convert.ToDouble(row["qty_delivered"].ToString()) > 0)
                         {
-                            val3.Clear();
+                            inOrderLine.Clear();
 
                             System.Data.DataRow[] POline_filter = poLines.Select("product_id = " + row["product_id"].ToString());
 
                             int intInOrderLineId = sqlHelper.NextValue("sq_poinorder_lines");
-                            val3.Add("@po_inorder_line_id@", intInOrderLineId, "False");
-                            val3.Add("@po_inorder_id@", val2.GetValue("@po_inorder_id@").ToString(), "False");
-                            val3.Add("@product_id@", row["product_id"].ToString(), "False");
-                            val3.Add("@code@", row["code"].ToString(), "True");
-                            val3.Add("@name@", row["name"].ToString(), "True");
-                            val3.Add("@pch_order_qty@", POline_filter[0]["qty_ordered"].ToString(), "False");
-                            val3.Add("@pch_order_price@", POline_filter[0]["price_actual"].ToString(), "False");
-                            val3.Add("@inorder_qty@", row["qty_delivered"].ToString(), "False");
-                            val3.Add("@inorder_price@", row["unitary_cost"].ToString(), "False");
-                            val3.Add("@activated@", "1", "True");
-                            val3.Add("@deleted@", "0", "True");
-                            val3.Add("@currency_id@", row["currency_id"].ToString(), "False");
-                            val3.Add("@created_by@", (header.Rows[0]["created_by"]).ToString(), "False");
-                            val3.Add("@updated_by@", (header.Rows[0]["created_by"]).ToString(), "False");
-                            val3.Add("@line_local_code@", "POIOLN-" + inorder_id + "-" + intInOrderLineId, "True");
-                            val3.Add("@sync_date@", DateTime.MinValue.AddYears(1).ToString("yyyy/MM/dd HH:mm:ss"), "True");
-                            val3.Add("@poio_local_code@", inorder_id, "True");
+                            inOrderLine.Add("@po_inorder_line_id@", intInOrderLineId, "False");
+                            inOrderLine.Add("@po_inorder_id@", inOrderHeader.GetValue("@po_inorder_id@").ToString(), "False");
+                            inOrderLine.Add("@product_id@", row["product_id"].ToString(), "False");
+                            inOrderLine.Add("@code@", row["code"].ToString(), "True");
+                            inOrderLine.Add("@name@", row["name"].ToString(), "True");
+                            inOrderLine.Add("@pch_order_qty@", POline_filter[0]["qty_ordered"].ToString(), "False");
+                            inOrderLine.Add("@pch_order_price@", POline_filter[0]["price_actual"].ToString(), "False");
+                            inOrderLine.Add("@inorder_qty@", row["qty_delivered"].ToString(), "False");
+                            inOrderLine.Add("@inorder_price@", row["unitary_cost"].ToString(), "False");
+                            inOrderLine.Add("@activated@", "1", "True");
+                            inOrderLine.Add("@deleted@", "0", "True");
+                            inOrderLine.Add("@currency_id@", row["currency_id"].ToString(), "False");
+                            inOrderLine.Add("@created_by@", (header.Rows[0]["created_by"]).ToString(), "False");
+                            inOrderLine.Add("@updated_by@", (header.Rows[0]["created_by"]).ToString(), "False");
+                            inOrderLine.Add("@line_local_code@", "POIOLN-" + inorder_id + "-" + intInOrderLineId, "True");
+                            inOrderLine.Add("@sync_date@", DateTime.MinValue.AddYears(1).ToString("yyyy/MM/dd HH:mm:ss"), "True");
+                            inOrderLine.Add("@poio_local_code@", inorder_id, "True");
 
                             double tax = Convert.ToDouble(DataHelper.QueryScalar("Select tax_percent from taxes where tax_id = (Select tax_id from products where product_id = '" + row["product_id"].ToString() + "')"));
                             tax = (tax) * Convert.ToDouble(row["qty_delivered"]) * Convert.ToDouble(POline_filter[0]["price_actual"]);
 
-                            val3.Add("@tax_amt@", tax, "False");
+                            inOrderLine.Add("@tax_amt@", tax, "False");
 
-                            if (poInOrder.InsertPOInOrderLines(val3) == false)
+                            if (poInOrder.InsertPOInOrderLines(inOrderLine) == false)
                             {
                                 throw new Exception("Se genero un error al intentar isertar las lineas de Orden de Entrada de PO\nError del DataHelper: " + DataHelper.exception.ToString());
                             }
@@ -442,7 +442,7 @@ namespace Pritelor.Suite.Core.Operations
                 DataHelper.Query("SELECT pch_order_lines.pch_order_line_id, pch_order_lines.product_id, pch_order_lines.code, pch_order_lines.qty_ordered, pch_order_lines.price_actual FROM pch_order_lines WHERE pch_order_lines.pch_order_id = " + intPOid.ToString());
                 poLines = DataHelper.DataTable.Copy();
 
-                Hashtable val2 = new Hashtable();
+                Hashtable inOrderHeader = new Hashtable();
                 POInOrderOperation poInOrder = new POInOrderOperation();
                 poInOrder.DataHelper = this.DataHelper;
                 sqlHelper.DataHelper = this.DataHelper;
@@ -452,63 +452,63 @@ namespace Pritelor.Suite.Core.Operations
 
                 string inorder_id = "POIO-" + terminalID + "-" + header.Rows[0]["code"].ToString().Substring(3, 3) + DateTime.Now.ToString("yyMMdd") + "-" + intPOInOrderId;
 
-                val2.Add("@po_inorder_id@", intPOInOrderId, "False");
-                val2.Add("@pch_order_id@", intPOid.ToString(), "False");
-                val2.Add("@inout_id@", inoutId.ToString(), "False");
-                val2.Add("@po_inorder_date@", Convert.ToDateTime(header.Rows[0]["created"]).ToString("yyyy/MM/dd"), "True");
-                val2.Add("@code@", "POIO-" + header.Rows[0]["code"].ToString().Substring(3, 3) + DateTime.Now.ToString("yyMMdd") + "-" + val2.GetValue("@po_inorder_id@").ToString(), "True");
-                val2.Add("@name@", header.Rows[0]["name"].ToString(), "True");
-                val2.Add("@activated@", "1", "True");
-                val2.Add("@deleted@", "0", "True");
-                val2.Add("@created_by@", (header.Rows[0]["created_by"]).ToString(), "False");
-                val2.Add("@updated_by@", (header.Rows[0]["created_by"]).ToString(), "False");
-                val2.Add("@wrhs_id@", (header.Rows[0]["wrhs_id"]).ToString(), "False");
-                val2.Add("@supplier_id@", (header.Rows[0]["bpartner_id"]).ToString(), "False");
+                inOrderHeader.Add("@po_inorder_id@", intPOInOrderId, "False");
+                inOrderHeader.Add("@pch_order_id@", intPOid.ToString(), "False");
+                inOrderHeader.Add("@inout_id@", inoutId.ToString(), "False");
+                inOrderHeader.Add("@po_inorder_date@", Convert.ToDateTime(header.Rows[0]["created"]).ToString("yyyy/MM/dd"), "True");
+                inOrderHeader.Add("@code@", "POIO-" + header.Rows[0]["code"].ToString().Substring(3, 3) + DateTime.Now.ToString("yyMMdd") + "-" + inOrderHeader.GetValue("@po_inorder_id@").ToString(), "True");
+                inOrderHeader.Add("@name@", header.Rows[0]["name"].ToString(), "True");
+                inOrderHeader.Add("@activated@", "1", "True");
+                inOrderHeader.Add("@deleted@", "0", "True");
+                inOrderHeader.Add("@created_by@", (header.Rows[0]["created_by"]).ToString(), "False");
+                inOrderHeader.Add("@updated_by@", (header.Rows[0]["created_by"]).ToString(), "False");
+                inOrderHeader.Add("@wrhs_id@", (header.Rows[0]["wrhs_id"]).ToString(), "False");
+                inOrderHeader.Add("@supplier_id@", (header.Rows[0]["bpartner_id"]).ToString(), "False");
 
-                val2.Add("@is_import@", ((header.Rows[0]["inout_type"].ToString() != "4") ? "0" : "1"), "True");
-                val2.Add("@currency_id@", lines.Rows[0]["currency_id"].ToString(), "False");
-                val2.Add("@import_doc_code@", header.Rows[0]["invoice_code"].ToString(), "True");
-                val2.Add("@invoice_code@", header.Rows[0]["invoice_code"].ToString(), "True");
-                val2.Add("@local_code@", inorder_id, "True");
-                val2.Add("@sync_date@", DateTime.MinValue.AddYears(1), "True");
-                val2.Add("@local_id@", intPOInOrderId, "False");
+                inOrderHeader.Add("@is_import@", ((header.Rows[0]["inout_type"].ToString() != "4") ? "0" : "1"), "True");
+                inOrderHeader.Add("@currency_id@", lines.Rows[0]["currency_id"].ToString(), "False");
+                inOrderHeader.Add("@import_doc_code@", header.Rows[0]["invoice_code"].ToString(), "True");
+                inOrderHeader.Add("@invoice_code@", header.Rows[0]["invoice_code"].ToString(), "True");
+                inOrderHeader.Add("@local_code@", inorder_id, "True");
+                inOrderHeader.Add("@sync_date@", DateTime.MinValue.AddYears(1), "True");
+                inOrderHeader.Add("@local_id@", intPOInOrderId, "False");
 
-                if (poInOrder.InsertPOInorderHeader(val2) == true)
+                if (poInOrder.InsertPOInorderHeader(inOrderHeader) == true)
                 {
-                    Hashtable val3 = new Hashtable();
+                    Hashtable inOrderLine = new Hashtable();
                     foreach (DataRow row in lines.Rows)
                     {
                         if (Convert.ToDouble(row["qty_delivered"].ToString()) > 0)
                         {
-                            val3.Clear();
+                            inOrderLine.Clear();
 
                             DataRow[] POline_filter = poLines.Select("product_id = " + row["product_id"].ToString());
 
                             int intInOrderLineId = sqlHelper.NextValue("sq_poinorder_lines");
-                            val3.Add("@po_inorder_line_id@", intInOrderLineId, "False");
-                            val3.Add("@po_inorder_id@", val2.GetValue("@po_inorder_id@").ToString(), "False");
-                            val3.Add("@product_id@", row["product_id"].ToString(), "False");
-                            val3.Add("@code@", row["code"].ToString(), "True");
-                            val3.Add("@name@", row["name"].ToString(), "True");
-                            val3.Add("@pch_order_qty@", POline_filter[0]["qty_ordered"].ToString(), "False");
-                            val3.Add("@pch_order_price@", POline_filter[0]["price_actual"].ToString(), "False");
-                            val3.Add("@inorder_qty@", row["qty_delivered"].ToString(), "False");
-                            val3.Add("@inorder_price@", row["unitary_cost"].ToString(), "False");
-                            val3.Add("@activated@", "1", "True");
-                            val3.Add("@deleted@", "0", "True");
-                            val3.Add("@currency_id@", row["currency_id"].ToString(), "False");
-                            val3.Add("@created_by@", header.Rows[0]["created_by"].ToString(), "False");
-                            val3.Add("@updated_by@", header.Rows[0]["created_by"].ToString(), "False");
-                            val3.Add("@line_local_code@", "POIOLN-" + inorder_id + "-" + intInOrderLineId, "True");
-                            val3.Add("@sync_date@", DateTime.MinValue.AddYears(1), "True");
-                            val3.Add("@poio_local_code@", inorder_id, "True");
+                            inOrderLine.Add("@po_inorder_line_id@", intInOrderLineId, "False");
+                            inOrderLine.Add("@po_inorder_id@", inOrderHeader.GetValue("@po_inorder_id@").ToString(), "False");
+                            inOrderLine.Add("@product_id@", row["product_id"].ToString(), "False");
+                            inOrderLine.Add("@code@", row["code"].ToString(), "True");
+                            inOrderLine.Add("@name@", row["name"].ToString(), "True");
+                            inOrderLine.Add("@pch_order_qty@", POline_filter[0]["qty_ordered"].ToString(), "False");
+                            inOrderLine.Add("@pch_order_price@", POline_filter[0]["price_actual"].ToString(), "False");
+                            inOrderLine.Add("@inorder_qty@", row["qty_delivered"].ToString(), "False");
+                            inOrderLine.Add("@inorder_price@", row["unitary_cost"].ToString(), "False");
+                            inOrderLine.Add("@activated@", "1", "True");
+                            inOrderLine.Add("@deleted@", "0", "True");
+                            inOrderLine.Add("@currency_id@", row["currency_id"].ToString(), "False");
+                            inOrderLine.Add("@created_by@", header.Rows[0]["created_by"].ToString(), "False");
+                            inOrderLine.Add("@updated_by@", header.Rows[0]["created_by"].ToString(), "False");
+                            inOrderLine.Add("@line_local_code@", "POIOLN-" + inorder_id + "-" + intInOrderLineId, "True");
+                            inOrderLine.Add("@sync_date@", DateTime.MinValue.AddYears(1), "True");
+                            inOrderLine.Add("@poio_local_code@", inorder_id, "True");
 
                             double tax = Convert.ToDouble(DataHelper.QueryScalar("Select tax_percent from taxes where tax_id = (Select tax_id from products where product_id = '" + row["product_id"].ToString() + "')"));
                             tax = (tax) * Convert.ToDouble(row["qty_delivered"]) * Convert.ToDouble(POline_filter[0]["price_actual"]);
 
-                            val3.Add("@tax_amt@", tax, "False");
+                            inOrderLine.Add("@tax_amt@", tax, "False");
 
-                            if (poInOrder.InsertPOInOrderLines(val3) == false)
+                            if (poInOrder.InsertPOInOrderLines(inOrderLine) == false)
                             {
                                 throw new Exception("Se genero un error al intentar isertar las lineas de Orden de Entrada de PO\nError del DataHelper: " + DataHelper.exception.ToString());
                             }
