@@ -20,51 +20,51 @@ namespace Pritelor.Suite.Core
 			// The clone type needs a public parameterless constructor, since it is built with
 			// Activator.CreateInstance before any field is copied.
 			object clon = Activator.CreateInstance(this.GetType());
-			FieldInfo[] miembrosVentas = clon.GetType().GetFields();
+			FieldInfo[] camposClon = clon.GetType().GetFields();
 			int n = 0;
 			
 			// Fields are matched by index, so this relies on both GetFields calls returning the
 			// same order for the same runtime type; only public instance fields are copied.
 			foreach (FieldInfo objetosInfo in this.GetType().GetFields())
 			{
-				Type type1 = objetosInfo.FieldType.GetInterface("ICloneable", true);
-				if (type1 != null)
+				Type cloneableInterface = objetosInfo.FieldType.GetInterface("ICloneable", true);
+				if (cloneableInterface != null)
 				{
 					// A null field of a cloneable type is copied as null.
-					ICloneable cloneable1 = (ICloneable) objetosInfo.GetValue(this);
-					miembrosVentas[n].SetValue(clon, cloneable1 == null ? null : cloneable1.Clone());
+					ICloneable valorClonable = (ICloneable) objetosInfo.GetValue(this);
+					camposClon[n].SetValue(clon, valorClonable == null ? null : valorClonable.Clone());
 				}
 				else
 				{
-					miembrosVentas[n].SetValue(clon, objetosInfo.GetValue(this));
+					camposClon[n].SetValue(clon, objetosInfo.GetValue(this));
 				}
 				
 				// Strings implement IEnumerable as well as ICloneable, so every collection-typed
 				// field passes through both the clone step above and this element pass.
-				Type type2 = objetosInfo.FieldType.GetInterface("IEnumerable", true);
-				if (type2 != null && objetosInfo.GetValue(this) != null)
+				Type enumerableInterface = objetosInfo.FieldType.GetInterface("IEnumerable", true);
+				if (enumerableInterface != null && objetosInfo.GetValue(this) != null)
 				{
 					IEnumerable enumProp = (IEnumerable) objetosInfo.GetValue(this);
-					Type type3 = miembrosVentas[n].FieldType.GetInterface("IList", true);
-					Type type4 = miembrosVentas[n].FieldType.GetInterface("IDictionary", true);
+					Type listInterface = camposClon[n].FieldType.GetInterface("IList", true);
+					Type dictionaryInterface = camposClon[n].FieldType.GetInterface("IDictionary", true);
 					int j = 0;
-					if (type3 != null)
+					if (listInterface != null)
 					{
 						// The clone's list already holds the copied collection, so elements are
 						// replaced in place at the same position j; elements that are not
 						// cloneable keep the shared reference.
-						IList lista = (IList) miembrosVentas[n].GetValue(clon);
+						IList lista = (IList) camposClon[n].GetValue(clon);
 						if (object.ReferenceEquals(lista, enumProp))
 						{
 							lista = (IList) Activator.CreateInstance(lista.GetType());
 							foreach (object elemento in enumProp)
 								lista.Add(elemento);
-							miembrosVentas[n].SetValue(clon, lista);
+							camposClon[n].SetValue(clon, lista);
 						}
                         foreach (object obj in enumProp)
 						{
-							type1 = obj == null ? null : obj.GetType().GetInterface("ICloneable", true);
-							if (type1 != null)
+							cloneableInterface = obj == null ? null : obj.GetType().GetInterface("ICloneable", true);
+							if (cloneableInterface != null)
 							{
 								ICloneable prop = (ICloneable) obj;
 								lista[j] = prop.Clone();
@@ -72,22 +72,22 @@ namespace Pritelor.Suite.Core
 							j++;
 						}
 					}
-					else if (type4 != null)
+					else if (dictionaryInterface != null)
 					{
-						IDictionary diccionario = (IDictionary) miembrosVentas[n].GetValue(clon);
+						IDictionary diccionario = (IDictionary) camposClon[n].GetValue(clon);
 						if (object.ReferenceEquals(diccionario, enumProp))
 						{
 							diccionario = (IDictionary) Activator.CreateInstance(diccionario.GetType());
 							foreach (DictionaryEntry entrada in (IDictionary) enumProp)
 								diccionario.Add(entrada.Key, entrada.Value);
-							miembrosVentas[n].SetValue(clon, diccionario);
+							camposClon[n].SetValue(clon, diccionario);
 						}
 						j = 0;
 
 						foreach (DictionaryEntry miDE in (IDictionary) enumProp)
 						{
-							type1 = miDE.Value == null ? null : miDE.Value.GetType().GetInterface("ICloneable", true);
-							if (type1 != null)
+							cloneableInterface = miDE.Value == null ? null : miDE.Value.GetType().GetInterface("ICloneable", true);
+							if (cloneableInterface != null)
 							{
 								ICloneable ICloneableObject = (ICloneable) miDE.Value;
 								// Only values are cloned; keys stay shared with the source
