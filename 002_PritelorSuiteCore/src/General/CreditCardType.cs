@@ -128,9 +128,9 @@ namespace Pritelor.Suite.Core.General
             if (Convert.ToBoolean(DataHelper.DataTable.Rows.Count))
             {
                 this.Id = Convert.ToInt32(DataHelper.DataTable.Rows[0].ItemArray[0].ToString());
-                this.Code = Convert.ToString(DataHelper.DataTable.Rows[0].ItemArray[1].ToString());
-                this.Name = Convert.ToString(DataHelper.DataTable.Rows[0].ItemArray[2].ToString());
-                this.Description = Convert.ToString(DataHelper.DataTable.Rows[0].ItemArray[3].ToString());
+                this.Code = DataHelper.DataTable.Rows[0].ItemArray[1].ToString();
+                this.Name = DataHelper.DataTable.Rows[0].ItemArray[2].ToString();
+                this.Description = DataHelper.DataTable.Rows[0].ItemArray[3].ToString();
                 // The flag is read as an integer and then as a bool, so any non-zero number means
                 // true. Non-numeric text throws.
                 this.deleted = Convert.ToBoolean(Convert.ToInt32(DataHelper.DataTable.Rows[0].ItemArray[4].ToString()));

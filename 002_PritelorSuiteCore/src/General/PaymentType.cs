@@ -312,9 +312,9 @@ namespace Pritelor.Suite.Core.General
       if (Convert.ToBoolean(DataHelper.DataTable.Rows.Count))
       {
         Id = Convert.ToInt32(DataHelper.DataTable.Rows[0].ItemArray[0].ToString());
-        Code = Convert.ToString(DataHelper.DataTable.Rows[0].ItemArray[1].ToString());
-        Name = Convert.ToString(DataHelper.DataTable.Rows[0].ItemArray[2].ToString());
-        Description = Convert.ToString(DataHelper.DataTable.Rows[0].ItemArray[3].ToString());
+        Code = DataHelper.DataTable.Rows[0].ItemArray[1].ToString();
+        Name = DataHelper.DataTable.Rows[0].ItemArray[2].ToString();
+        Description = DataHelper.DataTable.Rows[0].ItemArray[3].ToString();
         // Flags are read as integers and then turned into booleans. Any nonzero value becomes
         // true, and 0 becomes false.
         Deleted = Convert.ToBoolean(Convert.ToInt32(DataHelper.DataTable.Rows[0].ItemArray[4].ToString()));
@@ -417,9 +417,9 @@ namespace Pritelor.Suite.Core.General
           paymentType = new PaymentType();
 
           paymentType.Id = Convert.ToInt32(DR.ItemArray[0].ToString());
-          paymentType.Code = Convert.ToString(DR.ItemArray[1].ToString());
-          paymentType.Name = Convert.ToString(DR.ItemArray[2].ToString());
-          paymentType.Description = Convert.ToString(DR.ItemArray[3].ToString());
+          paymentType.Code = DR.ItemArray[1].ToString();
+          paymentType.Name = DR.ItemArray[2].ToString();
+          paymentType.Description = DR.ItemArray[3].ToString();
           paymentType.Deleted = Convert.ToBoolean(Convert.ToInt32(DR.ItemArray[4].ToString()));
           paymentType.CurrencyId = Convert.ToInt32(DR.ItemArray[5].ToString());
           paymentType.MaxAmountSale = Convert.ToDecimal(DR.ItemArray[6].ToString());
@@ -500,9 +500,9 @@ namespace Pritelor.Suite.Core.General
           paymentType = new PaymentType();
 
           paymentType.Id = Convert.ToInt32(DR.ItemArray[0].ToString());
-          paymentType.Code = Convert.ToString(DR.ItemArray[1].ToString());
-          paymentType.Name = Convert.ToString(DR.ItemArray[2].ToString());
-          paymentType.Description = Convert.ToString(DR.ItemArray[3].ToString());
+          paymentType.Code = DR.ItemArray[1].ToString();
+          paymentType.Name = DR.ItemArray[2].ToString();
+          paymentType.Description = DR.ItemArray[3].ToString();
           paymentType.Deleted = Convert.ToBoolean(Convert.ToInt32(DR.ItemArray[4].ToString()));
           paymentType.CurrencyId = Convert.ToInt32(DR.ItemArray[5].ToString());
           paymentType.MaxAmountSale = Convert.ToDecimal(DR.ItemArray[6].ToString());
