@@ -48,10 +48,10 @@ namespace Pritelor.Suite.Core.Reports{
 
 			// The query file name comes from the runtime type name, so a subclass looks for its
 			// own .bxsql file beside the base directory.
-			string tmp = System.AppDomain.CurrentDomain.BaseDirectory + "..\\Common\\Bxsql\\" + this.GetType().ToString() + ".bxsql";
+			string bxsqlPath = System.AppDomain.CurrentDomain.BaseDirectory + "..\\Common\\Bxsql\\" + this.GetType().ToString() + ".bxsql";
 			try
 			{
-				dataHelper.BxsqlFile = tmp;
+				dataHelper.BxsqlFile = bxsqlPath;
 				dataHelper.LoadBxsql();
 			}
 			catch(Exception ex)
