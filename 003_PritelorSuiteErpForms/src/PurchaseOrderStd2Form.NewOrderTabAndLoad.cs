@@ -42,7 +42,7 @@ namespace Pritelor.Suite.Erp.Forms {
         /// Header combo boxes stay locked until editing is switched on.
         /// PurchaseOrderStdForm_TextChanged relies on this flag being false at start.
         /// </summary>
-        private bool editDetails = false; //#47479: se inicializa la variable en false, cuando se empieze a editar se cambia a true.
+        private bool editDetails = false; // se inicializa la variable en false, cuando se empieze a editar se cambia a true.
 
         private void tabControlNew_SelectedIndexChanged(object sender, EventArgs e) {                                    
             // Index 1 is the line-item tab. Each check below sends the user back to index 0, which
@@ -161,7 +161,7 @@ namespace Pritelor.Suite.Erp.Forms {
         }
 
         private void PurchaseOrderStdForm_TextChanged(object sender, EventArgs e) {
-            //#47479:Para los combobox de los datos generales de la Orden de compra no se debe poder cambiar la información
+            //Para los combobox de los datos generales de la Orden de compra no se debe poder cambiar la información
             //       Hasta que se de click en el botón Actualizar 
             if (!this.editDetails) {
                 // While editDetails is false, any text change on a header combo box is undone by
