@@ -766,15 +766,15 @@ namespace Pritelor.Suite.Erp.Forms
 
 		private void dgdNP_DoubleClick(object sender, EventArgs e)
 		{
-			int col0  = this.dgdNP.TableStyles[0].GridColumnStyles.IndexOf(this.dgdNP.TableStyles[0].GridColumnStyles["selected"]);
-			int col1  = this.dgdNP.TableStyles[0].GridColumnStyles.IndexOf(this.dgdNP.TableStyles[0].GridColumnStyles["price_actual"]);
-			int col2  = this.dgdNP.TableStyles[0].GridColumnStyles.IndexOf(this.dgdNP.TableStyles[0].GridColumnStyles["qty_ordered"]);
+			int selectedColumn  = this.dgdNP.TableStyles[0].GridColumnStyles.IndexOf(this.dgdNP.TableStyles[0].GridColumnStyles["selected"]);
+			int priceColumn  = this.dgdNP.TableStyles[0].GridColumnStyles.IndexOf(this.dgdNP.TableStyles[0].GridColumnStyles["price_actual"]);
+			int quantityColumn  = this.dgdNP.TableStyles[0].GridColumnStyles.IndexOf(this.dgdNP.TableStyles[0].GridColumnStyles["qty_ordered"]);
 
 			// A double click on an editable column edits the cell; any other column opens the
 			// product kardex.
-			if (this.dgdNP.CurrentCell.ColumnNumber != col0
-				&& this.dgdNP.CurrentCell.ColumnNumber != col1
-				&& this.dgdNP.CurrentCell.ColumnNumber != col2)
+			if (this.dgdNP.CurrentCell.ColumnNumber != selectedColumn
+				&& this.dgdNP.CurrentCell.ColumnNumber != priceColumn
+				&& this.dgdNP.CurrentCell.ColumnNumber != quantityColumn)
 			{
 				this.OpenProductKardexForm(this.dgdNP.GetCurrentRowId("product_id"));
 			}
@@ -791,13 +791,13 @@ namespace Pritelor.Suite.Erp.Forms
 					Pritelor.Next.Windows.Forms.DataGrid thisDataGrid = (Pritelor.Next.Windows.Forms.DataGrid) sender;
 					int col  = thisDataGrid.CurrentCell.ColumnNumber;
 					int row  = thisDataGrid.CurrentCell.RowNumber;
-					int col0 = thisDataGrid.TableStyles[0].GridColumnStyles.IndexOf(thisDataGrid.TableStyles[0].GridColumnStyles["selected"]);
-					int col1 = thisDataGrid.TableStyles[0].GridColumnStyles.IndexOf(thisDataGrid.TableStyles[0].GridColumnStyles["price_actual"]);
-					int col2 = thisDataGrid.TableStyles[0].GridColumnStyles.IndexOf(thisDataGrid.TableStyles[0].GridColumnStyles["qty_ordered"]);
-					int col3 = thisDataGrid.TableStyles[0].GridColumnStyles.IndexOf(thisDataGrid.TableStyles[0].GridColumnStyles["pl_update"]);
+					int selectedColumn = thisDataGrid.TableStyles[0].GridColumnStyles.IndexOf(thisDataGrid.TableStyles[0].GridColumnStyles["selected"]);
+					int priceColumn = thisDataGrid.TableStyles[0].GridColumnStyles.IndexOf(thisDataGrid.TableStyles[0].GridColumnStyles["price_actual"]);
+					int quantityColumn = thisDataGrid.TableStyles[0].GridColumnStyles.IndexOf(thisDataGrid.TableStyles[0].GridColumnStyles["qty_ordered"]);
+					int priceListUpdateColumn = thisDataGrid.TableStyles[0].GridColumnStyles.IndexOf(thisDataGrid.TableStyles[0].GridColumnStyles["pl_update"]);
 					// Only the selected, price, quantity and pl_update columns are editable. Every
 					// other column is made read-only when it becomes current.
-					if (col == col2 || col == col1 || col == col0 || col == col3)
+					if (col == quantityColumn || col == priceColumn || col == selectedColumn || col == priceListUpdateColumn)
 					{
 						this.dgdNP.ReadOnly = false;
 						this.dgdNP.VoidEdit = false;
