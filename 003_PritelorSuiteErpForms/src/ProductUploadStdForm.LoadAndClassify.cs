@@ -92,7 +92,7 @@ namespace Pritelor.Suite.Erp.Forms
             ((DataView)updateRecordsDataGrid.DataSource).Table.Rows.Clear();
             ((DataView)failRecordsDataGrid.DataSource).Table.Rows.Clear();
 
-            Hashtable ht = new Hashtable();
+            Hashtable productIdsByCode = new Hashtable();
             // Only active, undeleted products can be matched by code in the table below.
             string sql = "SELECT code, product_id from products where activated='1' and deleted='0'";
 
@@ -102,15 +102,15 @@ namespace Pritelor.Suite.Erp.Forms
 
                     while(this.DataHelper.Next())
                     {					
-                        Object o = this.DataHelper.FieldValue("code");
+                        Object code = this.DataHelper.FieldValue("code");
                         // If a code repeats among active products, the first product_id read is
                         // kept.
-                        if (!ht.Contains(o))
-                            ht.Add(o,DataHelper.FieldValue("product_id"));
+                        if (!productIdsByCode.Contains(code))
+                            productIdsByCode.Add(code,DataHelper.FieldValue("product_id"));
                     }                
             }
             	
-            Object objID = null;
+            Object productId = null;
 
             if(!cmbProject.Visible)
             {
@@ -132,7 +132,7 @@ namespace Pritelor.Suite.Erp.Forms
                     // Slot 0 holds the existing product_id for this code, or null when the code is
                     // not on file or the table was not loaded (mode 1). The CSV columns follow,
                     // shifted one place right.
-                    objs[0] = ht[row[0]];
+                    objs[0] = productIdsByCode[row[0]];
 
 				    for(int i = 0; i<row.ItemArray.Length; i++)
 					    objs[i+1] = row.ItemArray[i];
@@ -150,7 +150,7 @@ namespace Pritelor.Suite.Erp.Forms
 				    // A row with no code that matches no product name goes to the update grid, not
 				    // the insert grid. A coded row with no match is inserted and breaks any update
 				    // run.
-				    if((objID = this.DataHelper.QueryScalar(sql))==null)  //si es codigo vacio, se manda a actualizar
+				    if((productId = this.DataHelper.QueryScalar(sql))==null)  //si es codigo vacio, se manda a actualizar
 				    {
                         if (row[0].ToString() == "")
                         {
@@ -166,7 +166,7 @@ namespace Pritelor.Suite.Erp.Forms
                     {
 					    if (row[0].ToString() == "")
 					    {
-                            objs[0] = objID.ToString();
+                            objs[0] = productId.ToString();
 
 							// In mode 1, a row with no code whose name matches a product goes to
 							// update only while the row before it also went to update. Rows that
@@ -182,8 +182,8 @@ namespace Pritelor.Suite.Erp.Forms
 					    }
 					    else
 					    {
-						    if(!String.IsNullOrEmpty(objID.ToString()))
-							objs[0] = objID.ToString();						
+						    if(!String.IsNullOrEmpty(productId.ToString()))
+							objs[0] = productId.ToString();						
                            ((DataView)updateRecordsDataGrid.DataSource).Table.Rows.Add(objs);
                             // Tells the next row, if it has no code, that it continues this
                             // updated product.
@@ -273,13 +273,13 @@ namespace Pritelor.Suite.Erp.Forms
                         // The key is the warehouse code joined to the row code, e.g. "A1-105". It
                         // is looked up in the table of active product codes, which is filled only
                         // in mode 0. In any other mode every project row lands in the insert grid.
-                        if (!ht.Contains((object)objs[1].ToString()))
+                        if (!productIdsByCode.Contains(objs[1].ToString()))
                         {
                             ((DataView)insertRecordsDataGrid.DataSource).Table.Rows.Add(objs);
                         }
                         else
                         {
-                            objs[0] = ht[objs[1]];
+                            objs[0] = productIdsByCode[objs[1]];
                             ((DataView)updateRecordsDataGrid.DataSource).Table.Rows.Add(objs);
                         }
                     }

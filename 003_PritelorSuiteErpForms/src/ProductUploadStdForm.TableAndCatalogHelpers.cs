@@ -83,8 +83,8 @@ namespace Pritelor.Suite.Erp.Forms {
             id = SqlHelper.NextValue("sq_categories");
             object[] row = { id, category + "(CATEGORIA)" };
             ((DataView)addedAccountsDataGrid.DataSource).Table.Rows.Add(row);
-            string text = SqlText(category);
-            DataHelper.Update("INSERT INTO categories (category_id,code,name,description,updated,created,created_by,updated_by,activated,deleted) VALUES ("+id+",'"+text+"','"+text+"','"+text+"',CURRENT_TIMESTAMP,CURRENT_TIMESTAMP,"+AppSession.UserId+","+AppSession.UserId+",'1','0')");
+            string escapedName = SqlText(category);
+            DataHelper.Update("INSERT INTO categories (category_id,code,name,description,updated,created,created_by,updated_by,activated,deleted) VALUES ("+id+",'"+escapedName+"','"+escapedName+"','"+escapedName+"',CURRENT_TIMESTAMP,CURRENT_TIMESTAMP,"+AppSession.UserId+","+AppSession.UserId+",'1','0')");
             return id;
         }
 
@@ -93,8 +93,8 @@ namespace Pritelor.Suite.Erp.Forms {
             id = SqlHelper.NextValue("sq_units");
             object[] row = { id, unit + "(UNIDAD)" };
             ((DataView)addedAccountsDataGrid.DataSource).Table.Rows.Add(row);
-            string text = SqlText(unit);
-            DataHelper.Update("INSERT INTO units (unit_id,code,name,description,updated,created,created_by,updated_by,activated,deleted) VALUES ("+id+",'"+text+"','"+text+"','"+text+"',CURRENT_TIMESTAMP,CURRENT_TIMESTAMP,"+AppSession.UserId+","+AppSession.UserId+",'1','0')");
+            string escapedName = SqlText(unit);
+            DataHelper.Update("INSERT INTO units (unit_id,code,name,description,updated,created,created_by,updated_by,activated,deleted) VALUES ("+id+",'"+escapedName+"','"+escapedName+"','"+escapedName+"',CURRENT_TIMESTAMP,CURRENT_TIMESTAMP,"+AppSession.UserId+","+AppSession.UserId+",'1','0')");
             return id;
         }
 
@@ -113,8 +113,8 @@ namespace Pritelor.Suite.Erp.Forms {
             }else{
                 codeId = brand;
             }
-            string text = SqlText(brand);
-            DataHelper.Update("INSERT INTO brands (brand_id,code,name,description,updated,created,created_by,updated_by,activated,deleted) VALUES ("+id+",'"+ SqlText(codeId)+"','"+ text+"','"+ text+"',CURRENT_TIMESTAMP,CURRENT_TIMESTAMP,"+AppSession.UserId+","+AppSession.UserId+",'1','0')");
+            string escapedName = SqlText(brand);
+            DataHelper.Update("INSERT INTO brands (brand_id,code,name,description,updated,created,created_by,updated_by,activated,deleted) VALUES ("+id+",'"+ SqlText(codeId)+"','"+ escapedName+"','"+ escapedName+"',CURRENT_TIMESTAMP,CURRENT_TIMESTAMP,"+AppSession.UserId+","+AppSession.UserId+",'1','0')");
             return id;
         }
 
@@ -125,8 +125,8 @@ namespace Pritelor.Suite.Erp.Forms {
             // suffix either way.
             object[] row = { id, cmbProject.Visible ? group + "(MODULO)" : group + "(GRUPO)" };
             ((DataView)addedAccountsDataGrid.DataSource).Table.Rows.Add(row);
-            string text = SqlText(group);
-            DataHelper.Update("INSERT INTO groups (group_id,code,name,description,updated,created,created_by,updated_by,activated,deleted) VALUES ("+id+",'"+ text+"','"+ text+"','" + text + "',CURRENT_TIMESTAMP,CURRENT_TIMESTAMP,"+AppSession.UserId+","+AppSession.UserId+",'1','0')");
+            string escapedName = SqlText(group);
+            DataHelper.Update("INSERT INTO groups (group_id,code,name,description,updated,created,created_by,updated_by,activated,deleted) VALUES ("+id+",'"+ escapedName+"','"+ escapedName+"','" + escapedName + "',CURRENT_TIMESTAMP,CURRENT_TIMESTAMP,"+AppSession.UserId+","+AppSession.UserId+",'1','0')");
             return id;
         }
 
