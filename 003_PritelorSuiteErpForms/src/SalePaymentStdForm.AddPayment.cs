@@ -61,7 +61,7 @@ namespace Pritelor.Suite.Erp.Forms {
 						}
 					}
 				} else payWholeBalance =true;
-				object obj;
+				object paymentWithSameCode;
 				String total = "0";
 				// Starts the database transaction that only the Commit near the end of the method
 				// closes. Any exception before that, including a failed stamp, rolls back the
@@ -70,7 +70,7 @@ namespace Pritelor.Suite.Erp.Forms {
 				DataHelper.Begin();
 				
 				Hashtable salePayParams = new Hashtable();
-				Hashtable obj_obj = new Hashtable();
+				Hashtable uniqueFields = new Hashtable();
 				PayId=SqlHelper.NextValue("sq_sale_payments").ToString();
 				int payNumber = System.Convert.ToInt32(PayId);
 				// The date comes from the database server, not the client clock, so the code's
@@ -83,7 +83,7 @@ namespace Pritelor.Suite.Erp.Forms {
 				
 
 				salePayParams.Add("@sale_payment_id@",PayId,"True");
-				obj_obj.Add("code", mskTxtAdmnCode.Text, "True");
+				uniqueFields.Add("code", mskTxtAdmnCode.Text, "True");
 				
 				PreparePaymentParameters(salePayParams);
 				total =  mskTxtAdmnTotal.Text;
@@ -107,8 +107,8 @@ namespace Pritelor.Suite.Erp.Forms {
 				envMail.Body=pgen;
 				// A non-null result means a payment with this code already exists, and the else
 				// branch throws so the transaction rolls back.
-				obj=SqlHelper.TableOf("sale_payments","sale_payment_id",obj_obj);
-				if(obj==null) { 
+				paymentWithSameCode=SqlHelper.TableOf("sale_payments","sale_payment_id",uniqueFields);
+				if(paymentWithSameCode==null) { 
 					if(salePay.Add(salePayParams)==true) {
 						if(chkIncome.Checked) {
 							PrepareIncomeParameters(htIncomeIds);

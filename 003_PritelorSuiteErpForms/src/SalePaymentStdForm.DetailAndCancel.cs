@@ -602,36 +602,36 @@ namespace Pritelor.Suite.Erp.Forms
 			buttonClear_Click(null, null);
 			// Load CFDI vars
 
-			DataTable tmp = new DataTable();
+			DataTable invoiceConfig = new DataTable();
 			this.DataHelper.Query("select * from sale_invoice_config");
 			// The config fields are loaded only when the query raised no exception and returned a
 			// row. Otherwise the CFDI fields keep their previous values. The non-short-circuit &
 			// means Next() is always called.
 			if (this.DataHelper.exception.Message == "No Exception" & this.DataHelper.Next())
 			{
-				tmp = this.DataHelper.DataTable;
+				invoiceConfig = this.DataHelper.DataTable;
 				// Cargar datos generales del emisor
-				cerRoute = tmp.Rows[0]["cer_route"].ToString();
-				keyRoute = tmp.Rows[0]["key_route"].ToString();
-				initFolio = Convert.ToInt32(tmp.Rows[0]["folio"].ToString());
-				emitRFC = tmp.Rows[0]["rfc"].ToString();
-				emitName = tmp.Rows[0]["legal_name"].ToString();
-				regimeID = tmp.Rows[0]["fiscal_regime_id"].ToString();
-				regime = tmp.Rows[0]["fiscal_regime"].ToString();
-				address = tmp.Rows[0]["address"].ToString();
-				address2 = tmp.Rows[0]["address2"].ToString();
-				address3 = tmp.Rows[0]["address3"].ToString();
-				phones = tmp.Rows[0]["telephone"].ToString();
-				webpage = tmp.Rows[0]["webpage"].ToString();
-				csdPwd = tmp.Rows[0]["csd_password"].ToString();
-				certSerial = tmp.Rows[0]["cer_serie"].ToString();
-				certData = tmp.Rows[0]["cer_data"].ToString();
-				emitCP = tmp.Rows[0]["cp"].ToString();
-				ftpPassword = tmp.Rows[0]["ftp_password"].ToString();
-				ftpUser = tmp.Rows[0]["ftp_user"].ToString();
-				ftpRoute = tmp.Rows[0]["ftp_route"].ToString();
-				timbradoUser = tmp.Rows[0]["timbrado_user"].ToString();
-				timbradoPassword = tmp.Rows[0]["timbrado_password"].ToString();
+				cerRoute = invoiceConfig.Rows[0]["cer_route"].ToString();
+				keyRoute = invoiceConfig.Rows[0]["key_route"].ToString();
+				initFolio = Convert.ToInt32(invoiceConfig.Rows[0]["folio"].ToString());
+				emitRFC = invoiceConfig.Rows[0]["rfc"].ToString();
+				emitName = invoiceConfig.Rows[0]["legal_name"].ToString();
+				regimeID = invoiceConfig.Rows[0]["fiscal_regime_id"].ToString();
+				regime = invoiceConfig.Rows[0]["fiscal_regime"].ToString();
+				address = invoiceConfig.Rows[0]["address"].ToString();
+				address2 = invoiceConfig.Rows[0]["address2"].ToString();
+				address3 = invoiceConfig.Rows[0]["address3"].ToString();
+				phones = invoiceConfig.Rows[0]["telephone"].ToString();
+				webpage = invoiceConfig.Rows[0]["webpage"].ToString();
+				csdPwd = invoiceConfig.Rows[0]["csd_password"].ToString();
+				certSerial = invoiceConfig.Rows[0]["cer_serie"].ToString();
+				certData = invoiceConfig.Rows[0]["cer_data"].ToString();
+				emitCP = invoiceConfig.Rows[0]["cp"].ToString();
+				ftpPassword = invoiceConfig.Rows[0]["ftp_password"].ToString();
+				ftpUser = invoiceConfig.Rows[0]["ftp_user"].ToString();
+				ftpRoute = invoiceConfig.Rows[0]["ftp_route"].ToString();
+				timbradoUser = invoiceConfig.Rows[0]["timbrado_user"].ToString();
+				timbradoPassword = invoiceConfig.Rows[0]["timbrado_password"].ToString();
 			}
 		}
 		#endregion
