@@ -17,7 +17,7 @@ namespace Pritelor.Suite.Erp.Forms
 		{
 			transac.DataHelper = this.DataHelper;
 			this.SqlHelper.DataHelper = this.DataHelper;
-			object val;
+			object transactionWithSameCode;
 			string msg;
 			Next.Collections.Hashtable transacInfo = new Next.Collections.Hashtable();
 			Next.Collections.Hashtable uniqueFields = new Next.Collections.Hashtable();
@@ -32,8 +32,8 @@ namespace Pritelor.Suite.Erp.Forms
 			{
 				uniqueFields.Add("code",mskTxtAdmnCode.Text,"True");
 				//Validar que el codigo de la orden no se encuentre en uso ya por otra orden
-				val = this.SqlHelper.TableOf("transactions","transac_id","transac_id",this.transacId,uniqueFields);
-				if(val==null)
+				transactionWithSameCode = this.SqlHelper.TableOf("transactions","transac_id","transac_id",this.transacId,uniqueFields);
+				if(transactionWithSameCode==null)
 				{
 					PrepareTransactionParameters(transacInfo);
 					transacInfo.Add("@transac_id@",transacId,"True");

@@ -265,7 +265,7 @@ namespace Pritelor.Suite.Erp.Forms
 
             // Stays true unless the user declines to merge into a matching line; only then is no
             // new line added.
-            bool sw = true;
+            bool addAsNewLine = true;
 
 			// Rows marked Deleted are still in Rows until changes are accepted, so every loop
 			// skips them.
@@ -297,11 +297,11 @@ namespace Pritelor.Suite.Erp.Forms
 					}
 					// After a refusal the loop keeps scanning, so each further matching line
 					// prompts again.
-					sw = false;
+					addAsNewLine = false;
 				}
 			}
 
-			if (sw == true)
+			if (addAsNewLine == true)
 			{
 				this.SqlHelper.DataHelper = this.DataHelper;
 				this.invOp.DataHelper = this.DataHelper;
@@ -496,7 +496,7 @@ namespace Pritelor.Suite.Erp.Forms
                 }
             }
 
-            bool sw = true;
+            bool overwriteEditedLine = true;
 
             for (int i = 0; i < this.DataTableLines.Rows.Count; i++)
             {
@@ -536,9 +536,9 @@ namespace Pritelor.Suite.Erp.Forms
                 }
             }
 
-            // sw is never cleared in this method, so if the user declines every merge the edited
+            // overwriteEditedLine is never cleared in this method, so if the user declines every merge the edited
             // line is overwritten in place.
-            if (sw == true)
+            if (overwriteEditedLine == true)
             {
                 // The index starts at -1 here, unlike the other lookups, which start at 0.
                 int index = -1;
