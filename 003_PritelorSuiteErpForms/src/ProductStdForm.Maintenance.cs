@@ -465,9 +465,9 @@ namespace Pritelor.Suite.Erp.Forms {
 			if (cmbSPCategory.SelectedIndex != 0) {
 				hashtable.Add("@category@", cmbSPCategory.SelectedValue, "False");
 			}
-			string temp = prod.getAddedSubstitutes();
-			if (temp.Length > 1) {
-				hashtable.Add("@added@", temp, "False");
+			string addedProducts = prod.getAddedSubstitutes();
+			if (addedProducts.Length > 1) {
+				hashtable.Add("@added@", addedProducts, "False");
 			}
 
 			if (prodOp.SearchSimilarProducts(hashtable)) {
@@ -486,9 +486,9 @@ namespace Pritelor.Suite.Erp.Forms {
 			if (cmbSimilarProductCategory.SelectedIndex != 0) {
 				hashtable.Add("@category@", cmbSimilarProductCategory.SelectedValue, "False");
 			}
-			string temp = prod.getAddedSimilars();
-			if (temp.Length > 1) {
-				hashtable.Add("@added@", temp, "False");
+			string addedProducts = prod.getAddedSimilars();
+			if (addedProducts.Length > 1) {
+				hashtable.Add("@added@", addedProducts, "False");
 			}
 
 			if (prodOp.SearchSimilarProducts(hashtable)) {
@@ -507,9 +507,9 @@ namespace Pritelor.Suite.Erp.Forms {
 			if (cmbSupProdCategory.SelectedIndex != 0) {
 				hashtable.Add("@category@", cmbSupProdCategory.SelectedValue, "False");
 			}
-			string temp = prod.getAddedSupplements();
-			if (temp.Length > 1) {
-				hashtable.Add("@added@", temp, "False");
+			string addedProducts = prod.getAddedSupplements();
+			if (addedProducts.Length > 1) {
+				hashtable.Add("@added@", addedProducts, "False");
 			}
 
 			if (prodOp.SearchSimilarProducts(hashtable)) {
@@ -572,8 +572,8 @@ namespace Pritelor.Suite.Erp.Forms {
 		/// returns true in that case.
 		/// </summary>
 		private bool ValidateDataGridWriteProperties(Pritelor.Next.Windows.Forms.DataGrid dataGrid) {
-			int c = dataGrid.CurrentCell.ColumnNumber;
-			if (c == dataGrid.TableStyles[0].GridColumnStyles.IndexOf(dataGrid.TableStyles[0].GridColumnStyles["purchase_base_price"]) || c == dataGrid.TableStyles[0].GridColumnStyles.IndexOf(dataGrid.TableStyles[0].GridColumnStyles["price_amt"]) || c == dataGrid.TableStyles[0].GridColumnStyles.IndexOf(dataGrid.TableStyles[0].GridColumnStyles["price_list_name"])) {
+			int currentColumn = dataGrid.CurrentCell.ColumnNumber;
+			if (currentColumn == dataGrid.TableStyles[0].GridColumnStyles.IndexOf(dataGrid.TableStyles[0].GridColumnStyles["purchase_base_price"]) || currentColumn == dataGrid.TableStyles[0].GridColumnStyles.IndexOf(dataGrid.TableStyles[0].GridColumnStyles["price_amt"]) || currentColumn == dataGrid.TableStyles[0].GridColumnStyles.IndexOf(dataGrid.TableStyles[0].GridColumnStyles["price_list_name"])) {
 				dataGrid.ReadOnly = true;
 				dataGrid.VoidEdit = true;
 				dataGrid.AllowNewRow = false;
