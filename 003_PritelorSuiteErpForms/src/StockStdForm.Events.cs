@@ -305,7 +305,7 @@ namespace Pritelor.Suite.Erp.Forms {
 
 		private void btnAdmnPrintLabel_Click(object sender, EventArgs e) {
 			int count = 0;
-			DataTable auxDT = this.dataTable.Clone();
+			DataTable labelRows = this.dataTable.Clone();
 			for(int j=0; j<this.dataTable.Rows.Count; j++) {
 				// Each stock line is repeated once per unit of its "quantity" value, so a line
 				// with quantity 3 yields three labels. The row count comes from this.dataTable
@@ -316,14 +316,14 @@ namespace Pritelor.Suite.Erp.Forms {
 				// is rounded by Convert.ToInt32, so 2.5 becomes 2 (banker's rounding) and 2.6
 				// becomes 3.
 				for(int i=0; i<count; i++) {
-					DataRow row = auxDT.NewRow();
-					foreach(DataColumn col in auxDT.Columns){
+					DataRow row = labelRows.NewRow();
+					foreach(DataColumn col in labelRows.Columns){
 						row[col.ColumnName] = this.DataHelper.DataTable.Rows[j][col.ColumnName];
 					}
-					auxDT.Rows.Add(row);
+					labelRows.Rows.Add(row);
 				}
 			}
-			this.labelDT = auxDT.Copy();
+			this.labelDT = labelRows.Copy();
 			// Printing starts again at the first label on each preview, because print_PrintPage
 			// reads printIndex to pick the row for each page.
 			printIndex = 0;

@@ -395,20 +395,20 @@ namespace Pritelor.Suite.Erp.Forms
             if (this.mskTxtAdmnSerialNumber.Text != "")
             {
                 //Caso1
-                Pritelor.Next.Collections.Hashtable queryParams2 = new Pritelor.Next.Collections.Hashtable();
-                queryParams2.Add("serial_number", this.mskTxtAdmnSerialNumber.Text, "True");
+                Pritelor.Next.Collections.Hashtable serialParams = new Pritelor.Next.Collections.Hashtable();
+                serialParams.Add("serial_number", this.mskTxtAdmnSerialNumber.Text, "True");
                 // TableOf returns null when no serial_numbers row has this serial number. The else
                 // branch below treats null as "serial never seen", so a new serial row is created.
-                valueB = this.SqlHelper.TableOf("serial_numbers", "serial_number", queryParams2);
+                valueB = this.SqlHelper.TableOf("serial_numbers", "serial_number", serialParams);
                 if (valueB != null)
                 {
                     //Valida si el serial esta libre para ser usado
-                    object serialValue = this.SqlHelper.TableOf("serial_numbers", "serialnum_status_id", queryParams2);
+                    object serialValue = this.SqlHelper.TableOf("serial_numbers", "serialnum_status_id", serialParams);
                     // A serial is reused only when its status is "1". Any other status leaves
                     // valueB non-null, and the user is told the serial is already in stock.
                     if (serialValue.ToString() == "1")
                     {
-                        serialValue = this.SqlHelper.TableOf("serial_numbers", "serial_id", queryParams2);
+                        serialValue = this.SqlHelper.TableOf("serial_numbers", "serial_id", serialParams);
                         this.serialId = serialValue.ToString();
                         insertParams.Add("@serial_id@", this.serialId, "True");
                         if (this.serial.ChangeSerialStatus(insertParams) == false)
@@ -481,32 +481,32 @@ namespace Pritelor.Suite.Erp.Forms
                 insertParams.Add("@serial_id@", "-1", "True");
                 // These keys match every column that makes a serial-less stock line distinct. A
                 // hit means the quantity is added to that line instead of creating a duplicate.
-                Pritelor.Next.Collections.Hashtable queryParams3 = new Pritelor.Next.Collections.Hashtable();
-                queryParams3.Add("wrhs_id", this.cmbAdmnWarehouseID.SelectedValue.ToString(), "True");
+                Pritelor.Next.Collections.Hashtable stockLineParams = new Pritelor.Next.Collections.Hashtable();
+                stockLineParams.Add("wrhs_id", this.cmbAdmnWarehouseID.SelectedValue.ToString(), "True");
                 // Product ID and unit cost are passed unquoted ("False"), so they go through
                 // NumericText first. For example, "12.50" stays "12.50", and anything unparsable
                 // becomes an empty string.
-                queryParams3.Add("product_id", NumericText(this.mskTxtAdmnProductID.Text), "False");
-                queryParams3.Add("loctn_id", this.cmbAdmnLocationID.SelectedValue.ToString(), "True");
-                queryParams3.Add("serial_id", "-1", "True");
-                queryParams3.Add("unitary_cost", NumericText(this.mskTxtAdmnUnitaryCost.Text), "False");
+                stockLineParams.Add("product_id", NumericText(this.mskTxtAdmnProductID.Text), "False");
+                stockLineParams.Add("loctn_id", this.cmbAdmnLocationID.SelectedValue.ToString(), "True");
+                stockLineParams.Add("serial_id", "-1", "True");
+                stockLineParams.Add("unitary_cost", NumericText(this.mskTxtAdmnUnitaryCost.Text), "False");
                 // SelectedValue is passed as an object rather than as ToString(), unlike the
                 // warehouse and location values just above.
-                queryParams3.Add("prod_status_id", this.cmbAdmnProductStatusID.SelectedValue, "False");
-                queryParams3.Add("condition_id", this.cmbAdmnProductConditionID.SelectedValue, "False");
-                queryParams3.Add("deleted", "0", "True");
-                queryParams3.Add("incoming_date", this.dtpAdmnIncomingDate.Value.ToString("yyyy-MM-dd"), "True");
+                stockLineParams.Add("prod_status_id", this.cmbAdmnProductStatusID.SelectedValue, "False");
+                stockLineParams.Add("condition_id", this.cmbAdmnProductConditionID.SelectedValue, "False");
+                stockLineParams.Add("deleted", "0", "True");
+                stockLineParams.Add("incoming_date", this.dtpAdmnIncomingDate.Value.ToString("yyyy-MM-dd"), "True");
                 if (this.dtpAdmnExpirationDate.Checked == true)
                 {
-                    queryParams3.Add("expiration_date", this.dtpAdmnExpirationDate.Value.ToString("yyyy-MM-dd"), "True");
+                    stockLineParams.Add("expiration_date", this.dtpAdmnExpirationDate.Value.ToString("yyyy-MM-dd"), "True");
                 }
                 else
                 {
                     // "null" is unquoted here, so the match can tell a line with no expiration
                     // date apart from dated lines.
-                    queryParams3.Add("expiration_date", "null", "False");
+                    stockLineParams.Add("expiration_date", "null", "False");
                 }
-                valueC = this.SqlHelper.TableOf("stock_lines", "stockln_id", queryParams3);
+                valueC = this.SqlHelper.TableOf("stock_lines", "stockln_id", stockLineParams);
                 if (valueC != null)
                 {
                     this.stocklnId = valueC.ToString();
@@ -527,14 +527,14 @@ namespace Pritelor.Suite.Erp.Forms
                 else
                 {
                     //Comprueba si existe una linea de inventario con la misma combinacion solo con la fecha distinta
-                    queryParams3.Remove("incoming_date");
-                    valueC = this.SqlHelper.TableOf("stock_lines", "stockln_id", queryParams3);
+                    stockLineParams.Remove("incoming_date");
+                    valueC = this.SqlHelper.TableOf("stock_lines", "stockln_id", stockLineParams);
                     if (valueC != null)
                     {
                         // The lookup runs again with the same keys to fetch the date of that line.
                         // If several lines match, both lookups depend on TableOf picking the same
                         // row.
-                        object valueD = this.SqlHelper.TableOf("stock_lines", "incoming_date", queryParams3);
+                        object valueD = this.SqlHelper.TableOf("stock_lines", "incoming_date", stockLineParams);
                         DateTime valueDashboard;
                         // valueDashboard is only for showing the date as dd/MM/yyyy in the prompt.
                         // The success message later shows valueD's raw ToString() instead.
