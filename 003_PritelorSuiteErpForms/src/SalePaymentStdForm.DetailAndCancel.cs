@@ -220,15 +220,15 @@ namespace Pritelor.Suite.Erp.Forms
 			{
 				// Status "3" is the cancelled status that CancelPayment itself writes, so a
 				// cancelled payment is never reversed twice.
-				if (((object)dataGridResult.GetCurrentCellValue("status")).ToString() != "3")
+				if (dataGridResult.GetCurrentCellValue("status").ToString() != "3")
 				{
-					if (MessageBox.Show("¿Esta seguro que desea cancelar el Pago " + ((object)dataGridResult.GetCurrentCellValue("code")).ToString() + "?", "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+					if (MessageBox.Show("¿Esta seguro que desea cancelar el Pago " + dataGridResult.GetCurrentCellValue("code").ToString() + "?", "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
 					{
 						//cancelar
-						if (!string.IsNullOrEmpty(((object)dataGridResult.GetCurrentCellValue("uuid")).ToString()))
+						if (!string.IsNullOrEmpty(dataGridResult.GetCurrentCellValue("uuid").ToString()))
 						{
 							//cancelar en el SAT
-							string sourcePath = "../common/cfd/xml/pagos/" + serie + "-" + ((object)dataGridResult.GetCurrentCellValue("sale_payment_id")).ToString() + ".xml";
+							string sourcePath = "../common/cfd/xml/pagos/" + serie + "-" + dataGridResult.GetCurrentCellValue("sale_payment_id").ToString() + ".xml";
 							if (File.Exists(sourcePath))//comprueba la existencia física del archivo
 							{
 								Cancelacion cancel = new Cancelacion();
@@ -237,14 +237,14 @@ namespace Pritelor.Suite.Erp.Forms
 								// when the executable runs from a folder whose upper-cased path
 								// contains "BIN". Every occurrence is replaced, so any other "BIN"
 								// in the path changes too.
-								string targetPath = AppDomain.CurrentDomain.BaseDirectory.ToUpper().Replace("BIN", @"COMMON\CFD\XML\PAGOS") + serie + "-" + ((object)dataGridResult.GetCurrentCellValue("sale_payment_id")).ToString() + @"-CANC";
+								string targetPath = AppDomain.CurrentDomain.BaseDirectory.ToUpper().Replace("BIN", @"COMMON\CFD\XML\PAGOS") + serie + "-" + dataGridResult.GetCurrentCellValue("sale_payment_id").ToString() + @"-CANC";
 								bool test = true;
 								// The last argument of enviarCancelacionArchivo is true for every
 								// emitter except this one RFC, which is the only case that passes
 								// false.
 								if (emitRFC == "LAN7008173R5")
 									test = false;
-								cancel.crearXMLCancelacionArchivo(@"../common/cfd/" + cerRoute, @"../common/cfd/" + keyRoute, csdPwd, ((object)dataGridResult.GetCurrentCellValue("uuid")).ToString(), targetPath);
+								cancel.crearXMLCancelacionArchivo(@"../common/cfd/" + cerRoute, @"../common/cfd/" + keyRoute, csdPwd, dataGridResult.GetCurrentCellValue("uuid").ToString(), targetPath);
 								// Runs only after the cancellation XML has been written to
 								// targetPath by the previous call. A non-empty MensajeDeError
 								// stops the method before any database change, so the payment
@@ -269,7 +269,7 @@ namespace Pritelor.Suite.Erp.Forms
 						// status update must succeed before any invoice or customer balance is
 						// restored.
 						Pritelor.Next.Collections.Hashtable salePayInfo = new Pritelor.Next.Collections.Hashtable();
-						salePayInfo.Add("@sale_payment_id@", ((object)dataGridResult.GetCurrentCellValue("sale_payment_id")).ToString(), "True");
+						salePayInfo.Add("@sale_payment_id@", dataGridResult.GetCurrentCellValue("sale_payment_id").ToString(), "True");
 						salePayInfo.Add("@status@", "3", "True");
 						salePayInfo.Add("@created_by@", AppSession.UserId.ToString(), "True");
 						if (salePay.Edit(salePayInfo))
@@ -278,7 +278,7 @@ namespace Pritelor.Suite.Erp.Forms
 							// Collects each invoice and the amount this payment applied to it.
 							// Keys are doc_id values, so a payment with two rows for the same
 							// doc_id throws on Add.
-							this.DataHelper.Query("SELECT doc_id,total FROM sale_payment_docs WHERE sale_payment_id = '" + ((object)dataGridResult.GetCurrentCellValue("sale_payment_id")).ToString().Replace("'", "''") + "'");
+							this.DataHelper.Query("SELECT doc_id,total FROM sale_payment_docs WHERE sale_payment_id = '" + dataGridResult.GetCurrentCellValue("sale_payment_id").ToString().Replace("'", "''") + "'");
 							while (this.DataHelper.Next())
 								invoices.Add(this.DataHelper.FieldValue("doc_id").ToString(), this.DataHelper.FieldValue("total"));
 							double total = 0;
@@ -294,10 +294,10 @@ namespace Pritelor.Suite.Erp.Forms
 							// off available credit. For example, lines of 100 and 50 give total
 							// 150, so balance rises by 150 and available_credit falls by 150.
 							// total is a double written with the invariant culture.
-							this.DataHelper.Query("UPDATE customer_accounts SET available_credit = available_credit - " + total.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",balance = balance + " + total.ToString(System.Globalization.CultureInfo.InvariantCulture) + " WHERE customer_id = '" + ((object)dataGridResult.GetCurrentCellValue("customer_id")).ToString().Replace("'", "''") + "'");
+							this.DataHelper.Query("UPDATE customer_accounts SET available_credit = available_credit - " + total.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",balance = balance + " + total.ToString(System.Globalization.CultureInfo.InvariantCulture) + " WHERE customer_id = '" + dataGridResult.GetCurrentCellValue("customer_id").ToString().Replace("'", "''") + "'");
 							// Status 4 on the treasury income follows the payment's cancellation.
 							// It is done last, after the invoice and customer rows.
-							this.DataHelper.Update("UPDATE treasury_incomes set treasury_income_status_id=4, updated=current_timestamp,updated_by=" + AppSession.UserId + " where sale_payment_id='" + ((object)dataGridResult.GetCurrentCellValue("sale_payment_id")).ToString().Replace("'", "''") + "'");
+							this.DataHelper.Update("UPDATE treasury_incomes set treasury_income_status_id=4, updated=current_timestamp,updated_by=" + AppSession.UserId + " where sale_payment_id='" + dataGridResult.GetCurrentCellValue("sale_payment_id").ToString().Replace("'", "''") + "'");
 							MessageBox.Show("El Pago ha sido Cancelado exitosamente", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
 							SearchPayments();
 						}
