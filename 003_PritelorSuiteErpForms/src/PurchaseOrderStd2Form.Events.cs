@@ -725,10 +725,10 @@ namespace Pritelor.Suite.Erp.Forms
 		{
 			try
 			{
-				System.Windows.Forms.DataGrid.HitTestInfo hit1 = dgdNP.HitTest(e.X, e.Y);
+				System.Windows.Forms.DataGrid.HitTestInfo hit = dgdNP.HitTest(e.X, e.Y);
 				// Only the "Seleccionado" column becomes editable on click. A click outside any
 				// column throws on the index, and that exception is ignored.
-				if (dgdNP.TableStyles[0].GridColumnStyles[hit1.Column].HeaderText == "Seleccionado")
+				if (dgdNP.TableStyles[0].GridColumnStyles[hit.Column].HeaderText == "Seleccionado")
 				{
 					this.dgdNP.ReadOnly = false;
 					this.dgdNP.VoidEdit = false;

@@ -496,9 +496,9 @@ namespace Pritelor.Suite.Erp.Forms
 						mskTxtDPGrandTotal.Text = DataHelper.FieldValue("grand_total").ToString();
 
 						// Mostrar el grid de pch_order_lines
-						Hashtable parms1 = new Hashtable();
-						parms1.Add("@pch_order_id@", id.ToString(), false);
-						if (pOrder.SearchPOrderLines(parms1))
+						Hashtable lineParams = new Hashtable();
+						lineParams.Add("@pch_order_id@", id.ToString(), false);
+						if (pOrder.SearchPOrderLines(lineParams))
 						{
 							dgdDP.DataSource = DataHelper.DataTable;
 							dgdDP.ColumnHashTable = this.DataHelper.ColumnHashTable;
