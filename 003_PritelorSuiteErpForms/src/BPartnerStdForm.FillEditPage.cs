@@ -12,15 +12,15 @@ namespace Pritelor.Suite.Erp.Forms
     {
         private void FillBPartnerEdit()
         {
-            string str;
+            string bpartnerId;
             DataRow[] rowArray = this.dataTable.Select("bpartner_id = " + this.dataGridResult.GetCurrentRowId("bpartner_id"));
             this.drEditingBpartner = rowArray[0];
-            str = rowArray[0]["bpartner_id"].ToString();
+            bpartnerId = rowArray[0]["bpartner_id"].ToString();
             if (rowArray.Length <= 0)
             {
                 throw new Exception("Error while loading Bpartner Data");
             }
-            this.mskTxtEPBPartnerId.Text = str;
+            this.mskTxtEPBPartnerId.Text = bpartnerId;
             this.mskTxtEPBPartnerName.Text =  this.drEditingBpartner["name"].ToString();
             this.mskTxtEPBPartnerDescription.Text =  this.drEditingBpartner["description"].ToString();
             this.mskTxtEPBPartnerCode.Text =  this.drEditingBpartner["code"].ToString();
@@ -29,7 +29,7 @@ namespace Pritelor.Suite.Erp.Forms
             this.chkEPUser.Checked = this.drEditingBpartner["activatedUser"] != DBNull.Value;
             this.chkEPCustomer.Checked = this.drEditingBpartner["activatedCustomer"] != DBNull.Value;
             this.chkEPEmployee.Checked = this.drEditingBpartner["activatedEmployee"] != DBNull.Value;
-            string cmmdText = "SELECT * FROM business_partners WHERE bpartner_id=" + str;
+            string cmmdText = "SELECT * FROM business_partners WHERE bpartner_id=" + bpartnerId;
             this.DataHelper.Query(cmmdText);
             if (this.DataHelper.Next())
             {
@@ -54,9 +54,9 @@ namespace Pritelor.Suite.Erp.Forms
                 {
                     if (strArray[index] != "")
                     {
-                        DataRow row = this.dtEPhones.NewRow();
-                        row["phone"] = strArray[index].ToString();
-                        this.dtEPhones.Rows.Add(row);
+                        DataRow phoneRow = this.dtEPhones.NewRow();
+                        phoneRow["phone"] = strArray[index].ToString();
+                        this.dtEPhones.Rows.Add(phoneRow);
                     }
                     index++;
                 }
@@ -70,9 +70,9 @@ namespace Pritelor.Suite.Erp.Forms
                 {
                     if (strArray[index] != "")
                     {
-                        DataRow row2 = this.dtEFaxes.NewRow();
-                        row2["fax"] = strArray[index].ToString();
-                        this.dtEFaxes.Rows.Add(row2);
+                        DataRow faxRow = this.dtEFaxes.NewRow();
+                        faxRow["fax"] = strArray[index].ToString();
+                        this.dtEFaxes.Rows.Add(faxRow);
                     }
                     index++;
                 }
@@ -86,9 +86,9 @@ namespace Pritelor.Suite.Erp.Forms
                 {
                     if (strArray[index] != "")
                     {
-                        DataRow row3 = this.dtEEmails.NewRow();
-                        row3["email"] = strArray[index].ToString();
-                        this.dtEEmails.Rows.Add(row3);
+                        DataRow emailRow = this.dtEEmails.NewRow();
+                        emailRow["email"] = strArray[index].ToString();
+                        this.dtEEmails.Rows.Add(emailRow);
                     }
                     index++;
                 }
@@ -126,7 +126,7 @@ namespace Pritelor.Suite.Erp.Forms
                 {
                     this.tabCtrlEPProfiles.Controls.Add(this.tabPageEPTCPSupplier);
                 }
-                this.FillSupplierEdit(str);
+                this.FillSupplierEdit(bpartnerId);
             }
             if (this.drEditingBpartner["activatedUser"] != DBNull.Value)
             {
@@ -134,7 +134,7 @@ namespace Pritelor.Suite.Erp.Forms
                 {
                     this.tabCtrlEPProfiles.Controls.Add(this.tabPageEPTCPUser);
                 }
-                this.FillUserEdit(str);
+                this.FillUserEdit(bpartnerId);
             }
             if (this.drEditingBpartner["activatedCustomer"] != DBNull.Value)
             {
@@ -142,7 +142,7 @@ namespace Pritelor.Suite.Erp.Forms
                 {
                     this.tabCtrlEPProfiles.Controls.Add(this.tabPageEPTCPCustomer);
                 }
-                this.FillCustomerEdit(str);
+                this.FillCustomerEdit(bpartnerId);
             }
             if (this.drEditingBpartner["activatedEmployee"] != DBNull.Value)
             {
@@ -150,7 +150,7 @@ namespace Pritelor.Suite.Erp.Forms
                 {
                     this.tabCtrlEPProfiles.Controls.Add(this.tabPageEPTCPEmployee);
                 }
-                this.FillEmployeeEdit(str);
+                this.FillEmployeeEdit(bpartnerId);
             }
             this.tabControlEdit.SelectedTab = this.tabPageEditHeader;
         }
@@ -158,7 +158,7 @@ namespace Pritelor.Suite.Erp.Forms
         private void FillEmployeeEdit(string prmStrBPartnerId)
         {
             Hashtable prmData = new Hashtable();
-            string str = "";
+            string employeeId = "";
             prmData.Add("@bpartner_id@", prmStrBPartnerId, "False");
             if (this.employeeOperation.SelectOneEmployee(prmData))
             {
@@ -174,12 +174,12 @@ namespace Pritelor.Suite.Erp.Forms
                 }
                 this.mskTxtEEDescription.Text = this.DataHelper.DataTable.Rows[0]["description"].ToString();
                 this.chkEPEmployeeActivated.Checked = this.ConvertStringToBoolean(this.DataHelper.DataTable.Rows[0]["activated"].ToString());
-                str = this.DataHelper.DataTable.Rows[0]["employee_id"].ToString();
+                employeeId = this.DataHelper.DataTable.Rows[0]["employee_id"].ToString();
             }
             if (this.AppSession.SystemVariables[BPartnerStdForm.SYSTEM_VAR_BOOL_MULTI_ENTERPRISE].ToString() != "False")
             {
                 prmData.Clear();
-                prmData.Add("@employee_id@", str, "False");
+                prmData.Add("@employee_id@", employeeId, "False");
                 CompanyOperation operation = new CompanyOperation();
                 operation.DataHelper = this.DataHelper;
                 operation.LoadSqlTemplate();
@@ -204,7 +204,7 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 try
                 {
-                    if (this.account.LoadByEmployee(Convert.ToInt32(str)))
+                    if (this.account.LoadByEmployee(Convert.ToInt32(employeeId)))
                     {
                         this.cmbEPEmployeeAccountingAccount.SelectedValue = this.account.Id;
                     }
@@ -336,7 +336,7 @@ namespace Pritelor.Suite.Erp.Forms
         private void FillCustomerEdit(string prmStrBPartnerId)
         {
             Hashtable prmData = new Hashtable();
-            string str = "";
+            string customerId = "";
             prmData.Add("@bpartner_id@", prmStrBPartnerId, "False");
             if (this.customerOperation.SelectBPartnerCustomer(prmData))
             {
@@ -347,12 +347,12 @@ namespace Pritelor.Suite.Erp.Forms
                 this.mskNewFieldEditCreditDays.Text = this.DataHelper.DataTable.Rows[0]["credit_days"].ToString();
                 this.mskAccNumber.Text = this.DataHelper.DataTable.Rows[0]["acc_number"].ToString();
                 this.mskPayMethod.Text = this.DataHelper.DataTable.Rows[0]["pay_method"].ToString();
-                str = this.DataHelper.DataTable.Rows[0]["customer_id"].ToString();
+                customerId = this.DataHelper.DataTable.Rows[0]["customer_id"].ToString();
             }
             if (this.AppSession.SystemVariables[BPartnerStdForm.SYSTEM_VAR_BOOL_MULTI_ENTERPRISE].ToString() != "False")
             {
                 prmData.Clear();
-                prmData.Add("@customer_id@", str, "False");
+                prmData.Add("@customer_id@", customerId, "False");
                 CompanyOperation operation = new CompanyOperation();
                 operation.DataHelper = this.DataHelper;
                 operation.LoadSqlTemplate();
@@ -365,7 +365,7 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 try
                 {
-                    if (this.account.LoadByClient(Convert.ToInt32(str)))
+                    if (this.account.LoadByClient(Convert.ToInt32(customerId)))
                     {
                         this.cmbEPCustomerAccountingAccount.SelectedValue = this.account.Id;
                     }

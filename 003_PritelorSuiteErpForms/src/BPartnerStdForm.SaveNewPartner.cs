@@ -74,10 +74,10 @@ namespace Pritelor.Suite.Erp.Forms
 
 				if(dtEmails.Rows.Count > 0)
 				{
-					string aux = dtEmails.Rows[0]["email"].ToString();
+					string emailList = dtEmails.Rows[0]["email"].ToString();
 					for(int i = 1; i < dtEmails.Rows.Count; i++)
-						aux += ","+dtEmails.Rows[i]["email"].ToString();
-					htEntity.Add("@emails@", aux, "True");
+						emailList += ","+dtEmails.Rows[i]["email"].ToString();
+					htEntity.Add("@emails@", emailList, "True");
 				}
 				else
 				{
@@ -86,10 +86,10 @@ namespace Pritelor.Suite.Erp.Forms
 			
 				if(dtFaxes.Rows.Count > 0)
 				{
-					string aux = dtFaxes.Rows[0]["fax"].ToString();
+					string faxList = dtFaxes.Rows[0]["fax"].ToString();
 					for(int i = 1; i < dtFaxes.Rows.Count; i++)
-						aux += ","+dtFaxes.Rows[i]["fax"].ToString();
-					htEntity.Add("@faxes@", aux, "True");
+						faxList += ","+dtFaxes.Rows[i]["fax"].ToString();
+					htEntity.Add("@faxes@", faxList, "True");
 				}
 				else
 				{
@@ -97,10 +97,10 @@ namespace Pritelor.Suite.Erp.Forms
 				}
 				if(dtPhones.Rows.Count > 0)
 				{
-					string aux = dtPhones.Rows[0]["phone"].ToString();
+					string phoneList = dtPhones.Rows[0]["phone"].ToString();
 					for(int i = 1; i < dtPhones.Rows.Count; i++)
-						aux += ","+dtPhones.Rows[i]["phone"].ToString();
-					htEntity.Add("@phones@", aux, "True");
+						phoneList += ","+dtPhones.Rows[i]["phone"].ToString();
+					htEntity.Add("@phones@", phoneList, "True");
 				}
 				else
 				{
@@ -383,16 +383,16 @@ namespace Pritelor.Suite.Erp.Forms
 
 	                    try
 	                    {
-	                        System.Collections.Hashtable htParams2 = new System.Collections.Hashtable();
+	                        System.Collections.Hashtable fingerprintParams = new System.Collections.Hashtable();
 
-	                        Byte[] pictureBytesArray1 = null;
+	                        Byte[] fingerprintBytes = null;
 
-	                        Template.Serialize(ref pictureBytesArray1);
+	                        Template.Serialize(ref fingerprintBytes);
 
-	                        htParams2.Add(":picture", pictureBytesArray1);
+	                        fingerprintParams.Add(":picture", fingerprintBytes);
 
 	                        DataHelper.FileQuery("insert into bpartner_fingerprints(bpartner_id,created,fingerprint)" +
-	                                    "values(" + BPartID + ",current_timestamp,:picture)", htParams2);
+	                                    "values(" + BPartID + ",current_timestamp,:picture)", fingerprintParams);
 	                        if (DataHelper.exception.Message.ToString() != "No Exception")
 	                            throw new Exception(DataHelper.exception.ToString());
 	                    }

@@ -617,11 +617,11 @@ namespace Pritelor.Suite.Erp.Forms
       {
           if (mskTxtHDPhone.Text.Trim() != "")
           {
-              Pritelor.Next.Collections.Hashtable hash2 = new Pritelor.Next.Collections.Hashtable();
+              Pritelor.Next.Collections.Hashtable phoneParams = new Pritelor.Next.Collections.Hashtable();
               // The leading wildcard matches any stored phones value that ends with the typed
               // number. For example, typing 5551234 also finds 015551234.
-              hash2.Add("@phone@", "%" + mskTxtHDPhone.Text, "True");
-              DataHelper.Query("select c.bpartner_id,c.customer_id, c.name from customers c inner join bpartner_addresses bp on bp.bpartner_id=c.bpartner_id where bp.phones like @phone@", hash2);
+              phoneParams.Add("@phone@", "%" + mskTxtHDPhone.Text, "True");
+              DataHelper.Query("select c.bpartner_id,c.customer_id, c.name from customers c inner join bpartner_addresses bp on bp.bpartner_id=c.bpartner_id where bp.phones like @phone@", phoneParams);
               if (DataHelper.Next())
               {
                   // Answering Yes means no new customer is created. The existing customer_id goes
