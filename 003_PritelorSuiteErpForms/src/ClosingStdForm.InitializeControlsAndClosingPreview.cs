@@ -173,7 +173,7 @@ namespace Pritelor.Suite.Erp.Forms
 		public void btnClosing_Click(object sender, EventArgs e)
 		{
 			Hashtable prmtrs  = new Hashtable();
-			Hashtable prmtrs2 = new Hashtable();
+			Hashtable advancePaymentParams = new Hashtable();
 			intTotalAnticipo = 0;
 
 			if(cmbPOSClosing.SelectedValue.ToString() != "-1")
@@ -286,12 +286,12 @@ namespace Pritelor.Suite.Erp.Forms
 				datFechaHasta = DateTime.MaxValue.ToString("yyyy/MM/dd HH:mm:ss");
 			
 			if(cmbPOSClosing.SelectedValue.ToString() != "-1")
-				prmtrs2.Add("@pos_id@", cmbPOSClosing.SelectedValue.ToString(), "False");
+				advancePaymentParams.Add("@pos_id@", cmbPOSClosing.SelectedValue.ToString(), "False");
 
-			prmtrs2.Add("@date_to@", datFechaHasta, "True");
-			prmtrs2.Add("@last_order_id@", last_order_id, "False");
+			advancePaymentParams.Add("@date_to@", datFechaHasta, "True");
+			advancePaymentParams.Add("@last_order_id@", last_order_id, "False");
 
-			if(closing.GetTotalAbonoAnticipos(prmtrs2))
+			if(closing.GetTotalAbonoAnticipos(advancePaymentParams))
 			{
 				totalAnticipoAbonoTable = DataHelper.DataTable.Copy();
 				valAntAbono = new object[totalAnticipoAbonoTable.Columns.Count];

@@ -199,8 +199,7 @@ namespace Pritelor.Suite.Erp.Forms
                         // DataHelper on every pass. This keeps line ids and inserts on the open
                         // transaction.
                         SqlHelper.DataHelper = this.DataHelper;
-                        object obj = SqlHelper.NextValue("sq_closing_lines");
-                        string closing_line_id = obj.ToString();
+                        string closing_line_id = SqlHelper.NextValue("sq_closing_lines").ToString();
 
                         ht.Clear();
 
@@ -246,8 +245,7 @@ namespace Pritelor.Suite.Erp.Forms
                     for (int j = 0; j < dataTablePayments.Rows.Count; j++)
                     {
                         SqlHelper.DataHelper = this.DataHelper;
-                        object obj = SqlHelper.NextValue("sq_closing_payments");
-                        string payment_id = obj.ToString();
+                        string payment_id = SqlHelper.NextValue("sq_closing_payments").ToString();
 
                         ht.Clear();
 
@@ -373,10 +371,10 @@ namespace Pritelor.Suite.Erp.Forms
                         // is found, that payment is left out of the converted grand total, though
                         // it still counts in row 1.
                         string query = "SELECT exchange_rate FROM exchange_rates WHERE currency_id = 2";
-                        object obj2 = this.DataHelper.QueryScalar(query);
-                        if (obj2 != null && !(obj2 is DBNull))
+                        object exchangeRate = this.DataHelper.QueryScalar(query);
+                        if (exchangeRate != null && !(exchangeRate is DBNull))
                         {
-                            double valorExchange = Convert.ToDouble(obj2);
+                            double valorExchange = Convert.ToDouble(exchangeRate);
 
                             // For example, 100 at a rate of 17.5 adds 1750 to the converted sum.
                             sum3 += Convert.ToDouble(dataTablePayments.Rows[i][3]) * valorExchange;
@@ -467,7 +465,7 @@ namespace Pritelor.Suite.Erp.Forms
             valAnt = null;
 
             Hashtable ht = new Hashtable();
-            Hashtable ht2 = new Hashtable();
+            Hashtable advancePaymentParams = new Hashtable();
 
             if (posid != "-1")
                 ht.Add("@pos_id@", posid, "False");
@@ -510,9 +508,9 @@ namespace Pritelor.Suite.Erp.Forms
             }
 
             ht.Add("@local_code@", myLocalCode, "True");
-            // ht2 holds only the local code, without the POS filter. It is used for the advance
+            // advancePaymentParams holds only the local code, without the POS filter. It is used for the advance
             // payment query.
-            ht2.Add("@local_code@", myLocalCode, "True");
+            advancePaymentParams.Add("@local_code@", myLocalCode, "True");
 
             closing.SearchFirstLast(ht);
 
@@ -595,12 +593,12 @@ namespace Pritelor.Suite.Erp.Forms
                 // filled.
                 object[] dv2 = new object[unTaxedDTable.Columns.Count];
 
-                foreach (DataRow dr3 in unTaxedDTable.Rows)
+                foreach (DataRow row in unTaxedDTable.Rows)
                 {
-                    dv2[0] = dr3[0];
-                    dv2[1] = dr3[1];
-                    dv2[2] = dr3[2];
-                    dv2[3] = dr3[3];
+                    dv2[0] = row[0];
+                    dv2[1] = row[1];
+                    dv2[2] = row[2];
+                    dv2[3] = row[3];
                 }
 
                 ((DataView)dgdTotalProducts.DataSource).Table.Rows.Add(dv2);
@@ -613,12 +611,12 @@ namespace Pritelor.Suite.Erp.Forms
                 totalTaxedTable = DataHelper.DataTable;
 
                 dv2 = new object[totalTaxedTable.Columns.Count];
-                foreach (DataRow dr3 in totalTaxedTable.Rows)
+                foreach (DataRow row in totalTaxedTable.Rows)
                 {
-                    dv2[0] = dr3[0];
-                    dv2[1] = dr3[1];
-                    dv2[2] = dr3[2];
-                    dv2[3] = dr3[3];
+                    dv2[0] = row[0];
+                    dv2[1] = row[1];
+                    dv2[2] = row[2];
+                    dv2[3] = row[3];
                 }
 
                 ((DataView)dgdTotalProducts.DataSource).Table.Rows.Add(dv2);
@@ -629,12 +627,12 @@ namespace Pritelor.Suite.Erp.Forms
                 taxAmtTable = DataHelper.DataTable.Copy();
 
                 dv2 = new object[taxAmtTable.Columns.Count];
-                foreach (DataRow dr3 in taxAmtTable.Rows)
+                foreach (DataRow row in taxAmtTable.Rows)
                 {
-                    dv2[0] = dr3[0];
-                    dv2[1] = dr3[1];
-                    dv2[2] = dr3[2];
-                    dv2[3] = dr3[3];
+                    dv2[0] = row[0];
+                    dv2[1] = row[1];
+                    dv2[2] = row[2];
+                    dv2[3] = row[3];
                 }
                 ((DataView)dgdTotalProducts.DataSource).Table.Rows.Add(dv2);
 
@@ -651,12 +649,12 @@ namespace Pritelor.Suite.Erp.Forms
                     {
                         valAnt = new object[totalAnticipoTable.Columns.Count];
 
-                        foreach (DataRow dr3 in totalAnticipoTable.Rows)
+                        foreach (DataRow row in totalAnticipoTable.Rows)
                         {
-                            valAnt[0] = dr3[0];
-                            valAnt[1] = dr3[1];
-                            valAnt[2] = dr3[2];
-                            valAnt[3] = dr3[3];
+                            valAnt[0] = row[0];
+                            valAnt[1] = row[1];
+                            valAnt[2] = row[2];
+                            valAnt[3] = row[3];
                         }
 
                         if (Convert.ToSingle(valAnt[3].ToString()) > 0)
@@ -672,16 +670,16 @@ namespace Pritelor.Suite.Erp.Forms
                         {
                             totalAnticipoPedidosTable = DataHelper.DataTable.Copy();
 
-                            foreach (DataRow dr4 in totalAnticipoPedidosTable.Rows)
+                            foreach (DataRow row in totalAnticipoPedidosTable.Rows)
                             {
-                                if (dr4[3].ToString() != "")
-                                    intTotalPedidoConAnticipos = Convert.ToSingle(dr4[3].ToString());
+                                if (row[3].ToString() != "")
+                                    intTotalPedidoConAnticipos = Convert.ToSingle(row[3].ToString());
                                 else
                                     intTotalPedidoConAnticipos = 0;
                             }
                         }
 
-                        if (closing.LoadTotalAnticipos(ht2))
+                        if (closing.LoadTotalAnticipos(advancePaymentParams))
                         {
                             totalAnticipoTable = DataHelper.DataTable.Copy();
 
@@ -689,14 +687,14 @@ namespace Pritelor.Suite.Erp.Forms
                             {
                                 valAnt = new object[totalAnticipoTable.Columns.Count];
 
-                                foreach (DataRow dr3 in totalAnticipoTable.Rows)
+                                foreach (DataRow row in totalAnticipoTable.Rows)
                                 {
                                     valAnt[0] = "total por pagar";
-                                    valAnt[1] = dr3[1];
-                                    valAnt[2] = dr3[2];
+                                    valAnt[1] = row[1];
+                                    valAnt[2] = row[2];
 
-                                    if (dr3[3].ToString() != "")
-                                        intTotalAnticipo = Convert.ToSingle(dr3[3].ToString());
+                                    if (row[3].ToString() != "")
+                                        intTotalAnticipo = Convert.ToSingle(row[3].ToString());
                                     else
                                         intTotalAnticipo = 0;
                                 }
@@ -723,16 +721,16 @@ namespace Pritelor.Suite.Erp.Forms
 
                 object[] dv = new object[dataTable.Columns.Count];
 
-                foreach (DataRow dr3 in dataTable.Rows)
+                foreach (DataRow row in dataTable.Rows)
                 {
-                    dv[0] = dr3[0];
-                    dv[1] = dr3[1];
-                    dv[2] = dr3[2];
+                    dv[0] = row[0];
+                    dv[1] = row[1];
+                    dv[2] = row[2];
 
                     // The final total is the product total minus the advance amount in valAnt[3].
                     // If valAnt was never set, no amount is subtracted.
-                    if (dr3[3].ToString() != "")
-                        totalfinal = Convert.ToSingle(dr3[3].ToString()) - (valAnt != null && valAnt[3] != null && valAnt[3].ToString() != "" ? Convert.ToSingle(valAnt[3].ToString()) : 0);
+                    if (row[3].ToString() != "")
+                        totalfinal = Convert.ToSingle(row[3].ToString()) - (valAnt != null && valAnt[3] != null && valAnt[3].ToString() != "" ? Convert.ToSingle(valAnt[3].ToString()) : 0);
 
                     // The total is formatted with two decimals for display only.
                     dv[3] = totalfinal.ToString("N2");
@@ -746,12 +744,12 @@ namespace Pritelor.Suite.Erp.Forms
                 totalComisionTable = DataHelper.DataTable.Copy();
                 object[] dc = new object[totalComisionTable.Columns.Count];
 
-                foreach (DataRow dr3 in totalComisionTable.Rows)
+                foreach (DataRow row in totalComisionTable.Rows)
                 {
-                    dc[0] = dr3[0];
-                    dc[1] = dr3[1];
-                    dc[2] = dr3[2];
-                    dc[3] = dr3[3];
+                    dc[0] = row[0];
+                    dc[1] = row[1];
+                    dc[2] = row[2];
+                    dc[3] = row[3];
                 }
 
                 ((DataView)dgdTotalProducts.DataSource).Table.Rows.Add(dc);
