@@ -39,8 +39,7 @@ namespace Pritelor.Suite.Erp.Forms {
           // If no sector row exists for this district and store, QueryScalar yields null,
           // Convert.ToInt32 turns it into 0, and sector 0 is selected. Any exception instead falls
           // to the catch, which clears and locks the fields.
-          object q = DataHelper.QueryScalar("select delivery_sector_id from district_sector_store where district_id = " + cmbDistricts.SelectedValue.ToString() + " and store_id = "+storeID.ToString());
-          int deliverySectorId = Convert.ToInt32(q);
+          int deliverySectorId = Convert.ToInt32(DataHelper.QueryScalar("select delivery_sector_id from district_sector_store where district_id = " + cmbDistricts.SelectedValue.ToString() + " and store_id = "+storeID.ToString()));
           cmbDeliverySectors.SelectedValue = deliverySectorId;
         }
       } catch {
@@ -591,8 +590,7 @@ namespace Pritelor.Suite.Erp.Forms {
           cmbEHDDeliverySectors.Text = "";
           mskTxtEHDNeighborhood.Enabled = false;
           cmbEHDDeliverySectors.Enabled = false;
-          object q = DataHelper.QueryScalar("select delivery_sector_id from district_sector_store where district_id = " + cmbEHDDistricts.SelectedValue.ToString() + " and store_id = " + storeID.ToString());
-          int deliverySectorId = Convert.ToInt32(q);
+          int deliverySectorId = Convert.ToInt32(DataHelper.QueryScalar("select delivery_sector_id from district_sector_store where district_id = " + cmbEHDDistricts.SelectedValue.ToString() + " and store_id = " + storeID.ToString()));
           cmbEHDDeliverySectors.SelectedValue = deliverySectorId;
         }
       } catch {

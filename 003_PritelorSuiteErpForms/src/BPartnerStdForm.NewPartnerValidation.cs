@@ -365,8 +365,7 @@ namespace Pritelor.Suite.Erp.Forms
       else
       {
         string secuenceId = SqlHelper.NextValue(sequence).ToString("000000");
-        string id = "1" + secuenceId + terminalId.ToString("000");
-        return id;
+        return "1" + secuenceId + terminalId.ToString("000");
       }
     }
 
