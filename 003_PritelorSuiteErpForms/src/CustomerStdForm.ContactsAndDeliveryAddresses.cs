@@ -481,8 +481,7 @@ namespace Pritelor.Suite.Erp.Forms
             else
             {
                 // Shows the exception text stored by DataHelper from the failed edit.
-                string msg = DataHelper.exception.ToString();
-                MessageBox.Show(msg, "Error",
+                MessageBox.Show(DataHelper.exception.ToString(), "Error",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
