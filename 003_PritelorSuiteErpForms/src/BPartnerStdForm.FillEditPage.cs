@@ -101,7 +101,7 @@ namespace Pritelor.Suite.Erp.Forms
                 }
                 else
                 {
-                    this.SqlHelper.ComboBox(this.cmbEPBPartnerCountry, "countries", "country_id", "country_name", "1", null, "ORDER BY country_name ASC");
+                    this.SqlHelper.ComboBox(this.cmbEPBPartnerCountry, "countries", "country_id", "country_name", BPartnerStdForm.DEFAULT_COUNTRY_ID, null, "ORDER BY country_name ASC");
                 }
                 if (cmbValueState != "")
                 {
@@ -399,7 +399,7 @@ namespace Pritelor.Suite.Erp.Forms
                     this.cmbEHDCountries.SelectedValue = this.customer.DeliveryCountry;
                 }
                 else {
-                    this.cmbEHDCountries.SelectedValue = "1";
+                    this.cmbEHDCountries.SelectedValue = BPartnerStdForm.DEFAULT_COUNTRY_ID;
                 }
 
                 if (this.customer.DeliveryState > 0) {
@@ -424,7 +424,7 @@ namespace Pritelor.Suite.Erp.Forms
                     this.cmbEHDLegalCountries.SelectedValue = this.customer.CountryID;
             }
             else {
-                    this.cmbEHDLegalCountries.SelectedValue = "1";
+                    this.cmbEHDLegalCountries.SelectedValue = BPartnerStdForm.DEFAULT_COUNTRY_ID;
                 }
 
                 if (this.customer.StateID > 0) {

@@ -377,7 +377,7 @@ namespace Pritelor.Suite.Erp.Forms {
             cmbDPBPartnerCountry.DataSource = null;
             cmbDPBPartnerState.DataSource = null;
             cmbDPBPartnerCity.DataSource = null;
-            SqlHelper.ComboBox(cmbDPBPartnerCountry, "countries", "country_id", "country_name", "1", null, "ORDER BY country_name ASC");
+            SqlHelper.ComboBox(cmbDPBPartnerCountry, "countries", "country_id", "country_name", DEFAULT_COUNTRY_ID, null, "ORDER BY country_name ASC");
             SqlHelper.ComboBox(cmbDPBPartnerState, "states", "state_id", "state_name", DEFAULT_STATE_ID, "country_id=1", "ORDER BY state_name ASC");
             SqlHelper.ComboBox(cmbDPBPartnerCity, "cities", "city_id", "city_name", DEFAULT_CITY_ID, "state_id=18", "ORDER BY city_name ASC");
         }

@@ -352,7 +352,7 @@ namespace Pritelor.Suite.Erp.Forms
                 lbxEPBPartnerFaxes.DataSource = dtFaxes; // Arreglo con los fax;
                 lbxEPBPartnerMails.DataSource = dtEmails; // Arreglo con las direcciones de email;
 
-                SqlHelper.ComboBox(cmbEHDCountries, "countries", "country_id", "country_name", "1", null, "ORDER BY country_name ASC");
+                SqlHelper.ComboBox(cmbEHDCountries, "countries", "country_id", "country_name", DEFAULT_COUNTRY_ID, null, "ORDER BY country_name ASC");
                 SqlHelper.ComboBox(cmbEHDStates, "states", "state_id", "state_name", DEFAULT_STATE_ID, "country_id=1", "ORDER BY state_name ASC");
                 SqlHelper.ComboBox(cmbEHDCities, "cities", "city_id", "city_name", DEFAULT_CITY_ID, "state_id=18", "ORDER BY city_name ASC");
                 SqlHelper.ComboBox(cmbEHDPriceLists, "prices", "price_list_id", "name", "-1", null, " ORDER BY price_list_id");
@@ -372,7 +372,7 @@ namespace Pritelor.Suite.Erp.Forms
                 ((DataTable)cmbEHDDistricts.DataSource).Rows.Add(districtRow);
 
                 SqlHelper.ComboBox(cmbEHDDeliverySectors, "delivery_sector", "delivery_sector_id", "name", "-1", "activated = '1' and deleted='0'", "ORDER BY name ASC");
-                SqlHelper.ComboBox(cmbEHDLegalCountries, "countries", "country_id", "country_name", "1", null, "ORDER BY country_name ASC");
+                SqlHelper.ComboBox(cmbEHDLegalCountries, "countries", "country_id", "country_name", DEFAULT_COUNTRY_ID, null, "ORDER BY country_name ASC");
                 SqlHelper.ComboBox(cmbEHDLegalStates, "states", "state_id", "state_name", DEFAULT_STATE_ID, "country_id=1", "ORDER BY state_name ASC");
                 SqlHelper.ComboBox(cmbEHDLegalCities, "cities", "city_id", "city_name", DEFAULT_CITY_ID, "state_id=18", "ORDER BY city_name ASC");
                 // The price list combo is loaded a second time, this time ordered by name, and
@@ -420,7 +420,7 @@ namespace Pritelor.Suite.Erp.Forms
                 lbxEPBPartnerFaxes.DataSource = dtEFaxes; // Arreglo con los fax;
                 lbxEPBPartnerMails.DataSource = dtEEmails; // Arreglo con las direcciones de email;
 
-                SqlHelper.ComboBox(cmbEPBPartnerCountry, "countries", "country_id", "country_name", "1", null, "ORDER BY country_name ASC");
+                SqlHelper.ComboBox(cmbEPBPartnerCountry, "countries", "country_id", "country_name", DEFAULT_COUNTRY_ID, null, "ORDER BY country_name ASC");
                 SqlHelper.ComboBox(cmbEPBPartnerState, "states", "state_id", "state_name", DEFAULT_STATE_ID, "country_id =1", "ORDER BY state_name ASC");
                 SqlHelper.ComboBox(cmbEPBPartnerCity, "cities", "city_id", "city_name", DEFAULT_CITY_ID, "state_id=18", "ORDER BY city_name ASC");
 

@@ -467,7 +467,7 @@ namespace Pritelor.Suite.Erp.Forms
         this.lbxNPBPartnerMails.DataSource = this.dtEmails;
 
         //Delivery Home
-        this.SqlHelper.ComboBox(cmbHDCountries, "countries", "country_id", "country_name", "1", null, "ORDER BY country_name ASC");
+        this.SqlHelper.ComboBox(cmbHDCountries, "countries", "country_id", "country_name", DEFAULT_COUNTRY_ID, null, "ORDER BY country_name ASC");
         this.SqlHelper.ComboBox(cmbHDStates, "states", "state_id", "state_name", DEFAULT_STATE_ID, "country_id=1", "ORDER BY state_name ASC");
         this.SqlHelper.ComboBox(cmbHDCities, "cities", "city_id", "city_name", DEFAULT_CITY_ID, "state_id=18", "ORDER BY city_name ASC");
 
@@ -480,7 +480,7 @@ namespace Pritelor.Suite.Erp.Forms
         ((DataTable)this.cmbDistricts.DataSource).Rows.Add(FixedRow);
 
         this.SqlHelper.ComboBox(cmbDeliverySectors, "delivery_sector", "delivery_sector_id", "name", "-1", "activated = '1' and deleted='0'", "ORDER BY name ASC");
-        this.SqlHelper.ComboBox(cmbCountries, "countries", "country_id", "country_name", "1", null, "ORDER BY country_name ASC");
+        this.SqlHelper.ComboBox(cmbCountries, "countries", "country_id", "country_name", DEFAULT_COUNTRY_ID, null, "ORDER BY country_name ASC");
         this.SqlHelper.ComboBox(cmbStates, "states", "state_id", "state_name", DEFAULT_STATE_ID, "country_id=1", "ORDER BY state_name ASC");
         this.SqlHelper.ComboBox(cmbCities, "cities", "city_id", "city_name", DEFAULT_CITY_ID, "state_id=18", "ORDER BY city_name ASC");
 
@@ -542,7 +542,7 @@ namespace Pritelor.Suite.Erp.Forms
 
         //BPartners
         //Países
-        this.SqlHelper.ComboBox(cmbNPBPartnerCountry, "countries", "country_id", "country_name", "1", null, "ORDER BY country_name ASC");
+        this.SqlHelper.ComboBox(cmbNPBPartnerCountry, "countries", "country_id", "country_name", DEFAULT_COUNTRY_ID, null, "ORDER BY country_name ASC");
         //Estados
         this.SqlHelper.ComboBox(cmbNPBPartnerState, "states", "state_id", "state_name", DEFAULT_STATE_ID, "country_id=1", "ORDER BY state_name ASC");
         //Municipios
