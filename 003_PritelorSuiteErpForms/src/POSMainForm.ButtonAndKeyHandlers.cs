@@ -787,8 +787,8 @@ namespace Pritelor.Suite.Erp.Forms
 		              					{
 									if(formCombo.Combo.Type == 4)
 									{
-										BasketLine b = (BasketLine)pos.Basket[pos.Basket.Count-1];
-										string result = pos.CheckStock((cl).ProductCode, b.SerialId, b.Quantity, pos.GetProductQuantity((cl).ProductCode), formCombo.Combo.Type, true);
+										BasketLine lastLine = (BasketLine)pos.Basket[pos.Basket.Count-1];
+										string result = pos.CheckStock((cl).ProductCode, lastLine.SerialId, lastLine.Quantity, pos.GetProductQuantity((cl).ProductCode), formCombo.Combo.Type, true);
 										if(result != "-1")
 										{
 											posMessageBox.Show("Para el Producto " + formCombo.ProductName +", la cantidad en existencia del Producto "+

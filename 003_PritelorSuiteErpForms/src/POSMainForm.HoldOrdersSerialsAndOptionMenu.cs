@@ -93,12 +93,12 @@ namespace Pritelor.Suite.Erp.Forms
 
 		private void FillListViewHolded()
 		{
-			Payment payment2 = new Payment();
-			Basket basket2 = new Basket();
-			holdedOrderOperation.GetHoldedOrder(basket2, payment2, Convert.ToString(currentHoldedID), null, null);
-			this.lblHoldedCreatedDate.Text = basket2.Created.ToString("dd-MMM-yy hh:mm t");
-			this.lblHoldedUpdatedDate.Text = basket2.Updated.ToString("dd-MMM-yy hh:mm t");
-			foreach (BasketLine basketLine in basket2)
+			Payment holdedPayment = new Payment();
+			Basket holdedBasket = new Basket();
+			holdedOrderOperation.GetHoldedOrder(holdedBasket, holdedPayment, Convert.ToString(currentHoldedID), null, null);
+			this.lblHoldedCreatedDate.Text = holdedBasket.Created.ToString("dd-MMM-yy hh:mm t");
+			this.lblHoldedUpdatedDate.Text = holdedBasket.Updated.ToString("dd-MMM-yy hh:mm t");
+			foreach (BasketLine basketLine in holdedBasket)
 			{
 				listViewHolded.Items.Add(new ListViewItem(basketLine.ProductDescription));
 			}
@@ -786,12 +786,12 @@ namespace Pritelor.Suite.Erp.Forms
 
 		private void ShiftEmployee(object sender, EventArgs e)
 		{
-			POSTransferForm f = new POSTransferForm();
-			f.ParentForm = this;
-			f.Variables["storeName"] = storeName;
-			f.Variables["pos_id"] = posID;
-			f.Variables["posName"] = posName;
-			f.InitializeDialogForm();
+			POSTransferForm transferForm = new POSTransferForm();
+			transferForm.ParentForm = this;
+			transferForm.Variables["storeName"] = storeName;
+			transferForm.Variables["pos_id"] = posID;
+			transferForm.Variables["posName"] = posName;
+			transferForm.InitializeDialogForm();
 			return;
 		}
 

@@ -239,7 +239,7 @@ namespace Pritelor.Suite.Erp.Forms
                 {
                     string supervisor_id = "0";
 
-                    supervisor_id = (string)posLoginForm.userID;
+                    supervisor_id = posLoginForm.userID;
 
                     // Registering supervisory user log
                     DataHelper.Update("INSERT INTO supervisor_log VALUES (nextval('sq_sup_log_id'),"+AppSession.UserId+","+supervisor_id+","+posID+","+storeID+",8,now(),now())");
@@ -286,7 +286,7 @@ namespace Pritelor.Suite.Erp.Forms
                 {
                     string supervisor_id = "0";
 
-                    supervisor_id = (string)posLoginForm.userID;
+                    supervisor_id = posLoginForm.userID;
 
                     // Registering supervisory user log
                     DataHelper.Update("INSERT INTO supervisor_log VALUES (nextval('sq_sup_log_id'),"+AppSession.UserId+","+supervisor_id+","+posID+","+storeID+",8,now(),now())");
@@ -333,7 +333,7 @@ namespace Pritelor.Suite.Erp.Forms
                 {
                     string supervisor_id = "0";
 
-                    supervisor_id = (string)posLoginForm.userID;
+                    supervisor_id = posLoginForm.userID;
 
                     // Registering supervisory user log
                     DataHelper.Update("INSERT INTO supervisor_log VALUES (nextval('sq_sup_log_id')," + AppSession.UserId + "," + supervisor_id + "," + posID + "," + storeID + ",8,now(),now())");
@@ -432,10 +432,10 @@ namespace Pritelor.Suite.Erp.Forms
                             {
                                 foreach (BasketLine bomLine in line.BasketCombo)
                                 {
-                                    string bl= pos.CheckStock(bomLine.ProductCode, bomLine.SerialId, bomLine.Quantity, pastProductQty, line.Type, false);
-                                    if (bl != "-1")
+                                    string stockQuantity= pos.CheckStock(bomLine.ProductCode, bomLine.SerialId, bomLine.Quantity, pastProductQty, line.Type, false);
+                                    if (stockQuantity != "-1")
                                     {
-                                        posMessageBox.Show("La cantidad en existencia del Producto " + bomLine.ProductCode + " es de " + bl);
+                                        posMessageBox.Show("La cantidad en existencia del Producto " + bomLine.ProductCode + " es de " + stockQuantity);
                                         message = false;
                                         break;
                                     }
@@ -443,10 +443,10 @@ namespace Pritelor.Suite.Erp.Forms
                             }
                             else if (line.Type == 1)
                             {
-                                string bl= pos.CheckStock(line.ProductCode, line.SerialId, line.Quantity, pastProductQty, line.Type, false);
-                                if (bl != "-1")
+                                string stockQuantity= pos.CheckStock(line.ProductCode, line.SerialId, line.Quantity, pastProductQty, line.Type, false);
+                                if (stockQuantity != "-1")
                                 {
-                                    posMessageBox.Show("La cantidad en existencia del Producto " + line.ProductCode + " es de " + bl);
+                                    posMessageBox.Show("La cantidad en existencia del Producto " + line.ProductCode + " es de " + stockQuantity);
                                     message = false;
                                 }
                             }
@@ -459,7 +459,7 @@ namespace Pritelor.Suite.Erp.Forms
                         {
                             string supervisor_id = "0";
 
-                            supervisor_id = (string)posLoginForm.userID;
+                            supervisor_id = posLoginForm.userID;
 
                             // Registering supervisory user log
                             DataHelper.Update("INSERT INTO supervisor_log VALUES (nextval('sq_sup_log_id')," + AppSession.UserId + "," + supervisor_id + "," + posID + "," + storeID + ",10,now(),now())");
@@ -520,7 +520,7 @@ namespace Pritelor.Suite.Erp.Forms
                     {
                         string supervisor_id = "0";
 
-                        supervisor_id = (string)posLoginForm.userID;
+                        supervisor_id = posLoginForm.userID;
                         
                         // Registering supervisory user log
                         DataHelper.Update("INSERT INTO supervisor_log VALUES (nextval('sq_sup_log_id')," + AppSession.UserId + "," + supervisor_id + "," + posID + "," + storeID + ",8,now(),now())");
@@ -747,8 +747,8 @@ namespace Pritelor.Suite.Erp.Forms
                     UpdateListViewProducts();
                     UpdateLabels();
                 }
-                BasketLine l = (BasketLine)pos.Basket[pos.Basket.Count-1];
-                if (l.BarEnabled && isProductFromButton)
+                BasketLine lastLine = (BasketLine)pos.Basket[pos.Basket.Count-1];
+                if (lastLine.BarEnabled && isProductFromButton)
                 {
                     POSRemotePrintForm frm = new POSRemotePrintForm();
                     frm.ParentForm = this;
@@ -756,14 +756,14 @@ namespace Pritelor.Suite.Erp.Forms
                     string remotePrint = frm.returnValue;
                     if (remotePrint == "1")
                     {
-                        l.RemotePrint = true;
+                        lastLine.RemotePrint = true;
                         UpdateListViewProducts();
                     }
                     else
                     {
-                        l.RemotePrint = false;
+                        lastLine.RemotePrint = false;
                     }
-                    pos.Basket[pos.Basket.Count - 1] = l;
+                    pos.Basket[pos.Basket.Count - 1] = lastLine;
                 }
             }
             catch(Exception er) { er.ToString(); }

@@ -938,23 +938,23 @@ namespace Pritelor.Suite.Erp.Forms
 
                             #endregion
 
-                            POSAmtChangeForm papcf = new POSAmtChangeForm() { ParentForm = this };
+                            POSAmtChangeForm amountChangeForm = new POSAmtChangeForm() { ParentForm = this };
                             // The delivery cost defaults to 15 when the parent variable is missing
                             // or cannot be read.
-                            double tempDouble = 15;
+                            double deliveryCost = 15;
                             try
                             {
-                                tempDouble = Convert.ToDouble(ParentForm.Variables["deliveryCost"]);
+                                deliveryCost = Convert.ToDouble(ParentForm.Variables["deliveryCost"]);
                             }
                             catch
                             {
                             }
                             if (!Variables.ContainsKey("total"))
-                                Variables.Add("total", pos.Basket.Total + tempDouble);
+                                Variables.Add("total", pos.Basket.Total + deliveryCost);
                             else
-                                Variables["total"] = pos.Basket.Total + tempDouble;
+                                Variables["total"] = pos.Basket.Total + deliveryCost;
 
-                            papcf.ShowDialog();
+                            amountChangeForm.ShowDialog();
                             // Add throws if the parent already holds "total". The catch below then
                             // shows an empty message and the form stays open.
                             ParentForm.Variables.Add("total", Variables["total"]);
