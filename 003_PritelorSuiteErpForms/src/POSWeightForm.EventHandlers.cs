@@ -345,7 +345,7 @@ namespace Pritelor.Suite.Erp.Forms
         // Called when an item line has changed the quantity
         private void butUpdateProd_Click(object sender, EventArgs e)
         {
-            double i;
+            double newQuantity;
             if (txtProdQty.Text == null)
             {
                 posMessageBox.Show("No se puede modificar la cantidad ya que el numero no es valido");
@@ -355,7 +355,7 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 try
                 {
-                    i = Convert.ToDouble(txtProdQty.Text);
+                    newQuantity = Convert.ToDouble(txtProdQty.Text);
                 }
                 catch
                 {
@@ -367,8 +367,8 @@ namespace Pritelor.Suite.Erp.Forms
                 posMessageBox.Show("No se puede modificar ningun producto, favor de seleccionar al menos un producto");
                 return;
             }
-            int j = posListViewBasket.SelectedIndex;
-            if (j >= posListViewBasket.Basket.Count)
+            int selectedIndex = posListViewBasket.SelectedIndex;
+            if (selectedIndex >= posListViewBasket.Basket.Count)
             {
                 posMessageBox.Show("No se puede modificar ningun producto, ya que no esta cargado ningun producto");
                 return;
@@ -378,10 +378,10 @@ namespace Pritelor.Suite.Erp.Forms
                 posMessageBox.Show("No se puede modificar ningun producto, ya que no esta cargado ningun producto");
                 return;
             }
-            if (j < pos.Basket.Count)
+            if (selectedIndex < pos.Basket.Count)
             {
-                BasketLine p = (BasketLine)pos.Basket[j];
-                if (SetProduct(p.ProductCode, (double)i))
+                BasketLine p = (BasketLine)pos.Basket[selectedIndex];
+                if (SetProduct(p.ProductCode, newQuantity))
                 {
                     UpdateListViewProducts();
                     UpdateLabels();

@@ -23,9 +23,9 @@ namespace Pritelor.Suite.Erp.Forms
 	{
 		protected override void LoadTheme()
 		{
-			butOptionUp.Text  = (string)ThemeConfig.GetValue("butOptionUp.Text", typeof(System.String)) as String ;
-			butOptionUp2.Text =(string)ThemeConfig.GetValue("butOptionUp2.Text", typeof(System.String)) as String ;
-			butOptionUp3.Text =(string)ThemeConfig.GetValue("butOptionUp3.Text", typeof(System.String)) as String ;
+			butOptionUp.Text  = (string)ThemeConfig.GetValue("butOptionUp.Text", typeof(System.String));
+			butOptionUp2.Text =(string)ThemeConfig.GetValue("butOptionUp2.Text", typeof(System.String));
+			butOptionUp3.Text =(string)ThemeConfig.GetValue("butOptionUp3.Text", typeof(System.String));
 			base.LoadTheme();
 		}
 
