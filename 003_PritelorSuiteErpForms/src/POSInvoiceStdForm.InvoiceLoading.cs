@@ -477,7 +477,7 @@ namespace Pritelor.Suite.Erp.Forms
                                     // rounded up. With conceptWidth 40, an 85-character comment
                                     // adds 2 + 1 = 3 lines, and an 80-character one adds 2.
                                     if (row["Comentarios"].ToString() != "")
-                                        cont += (int)(row["Comentarios"].ToString().Length / this.conceptWidth) + (((row["Comentarios"].ToString().Length != 0) && (row["Comentarios"].ToString().Length % this.conceptWidth) != 0) ? 1 : 0);
+                                        cont += (row["Comentarios"].ToString().Length / this.conceptWidth) + (((row["Comentarios"].ToString().Length != 0) && (row["Comentarios"].ToString().Length % this.conceptWidth) != 0) ? 1 : 0);
 
                                     // A limit of zero or less means there is no line limit. Once
                                     // the count goes over the limit, the finished group is not
@@ -556,7 +556,7 @@ namespace Pritelor.Suite.Erp.Forms
                     cont++;
 
                     if (row["Comentarios"].ToString() != "")
-                        cont += (int)(row["Comentarios"].ToString().Length / this.conceptWidth) + (((row["Comentarios"].ToString().Length != 0) && (row["Comentarios"].ToString().Length % this.conceptWidth) != 0) ? 1 : 0);
+                        cont += (row["Comentarios"].ToString().Length / this.conceptWidth) + (((row["Comentarios"].ToString().Length != 0) && (row["Comentarios"].ToString().Length % this.conceptWidth) != 0) ? 1 : 0);
 
                     // The group still open after the loop is added only while the line count,
                     // including its comment lines, stays within the limit. After a break above,
@@ -603,7 +603,7 @@ namespace Pritelor.Suite.Erp.Forms
                                 cont++;
                                 
                                 if (row["Comentarios"].ToString() != "")
-                                    cont += (int)(row["Comentarios"].ToString().Length / this.conceptWidth) + (((row["Comentarios"].ToString().Length != 0) && (row["Comentarios"].ToString().Length % this.conceptWidth) != 0) ? 1 : 0);
+                                    cont += (row["Comentarios"].ToString().Length / this.conceptWidth) + (((row["Comentarios"].ToString().Length != 0) && (row["Comentarios"].ToString().Length % this.conceptWidth) != 0) ? 1 : 0);
                                 // The row that would go over the line limit is dropped, and every
                                 // row after it is dropped too.
                                 if (this.maxLinesToInvoice > 0 && cont > this.maxLinesToInvoice)

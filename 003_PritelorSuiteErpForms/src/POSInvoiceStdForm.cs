@@ -636,14 +636,14 @@ namespace Pritelor.Suite.Erp.Forms
             // The grand total stored on the invoice already includes the tip, so the tip is taken
             // off to show the total before tip. For example, a grand_total of 118.00 and a tip_amt
             // of 10.00 show a total of 108.00, while lblTotalWithTip keeps 118.00.
-            double temp = Convert.ToDouble(invoiceOp.DataHelper.FieldValue("grand_total")) -
+            double totalBeforeTip = Convert.ToDouble(invoiceOp.DataHelper.FieldValue("grand_total")) -
                           Convert.ToDouble(invoiceOp.DataHelper.FieldValue("tip_amt"));
 
             // Rounds toward zero to two decimals before formatting. Convert.ToInt32 on a double
-            // rounds to even, so temp * 100 is rounded to the nearest whole cent (ties go to the
+            // rounds to even, so totalBeforeTip * 100 is rounded to the nearest whole cent (ties go to the
             // even cent), e.g. 123.456 becomes 12345.6, then 12346, then 123.46. A value above
             // about 21 million overflows Int32 and throws.
-            lblTotal.Text = Convert.ToDouble(Convert.ToInt32(temp * 100) / 100d).ToString("c");
+            lblTotal.Text = Convert.ToDouble(Convert.ToInt32(totalBeforeTip * 100) / 100d).ToString("c");
 
             // The tip box takes a plain fixed-point number ("F", two decimals) rather than a
             // currency string, which keeps it in the same numeric form that CleanInvoiceFields
@@ -681,8 +681,6 @@ namespace Pritelor.Suite.Erp.Forms
         /// </summary>
         private bool LoadDetailMode()
         {
-            int temp = 0;
-
             parameters.Clear();
             parameters.Add("@invoice_local_code@", invoiceLocalCode, "True");
 
@@ -692,10 +690,9 @@ namespace Pritelor.Suite.Erp.Forms
                 // the rest are ignored.
                 if (invoiceOp.DataHelper.Next())
                 {
-                    temp = Convert.ToInt32(invoiceOp.DataHelper.FieldValue("sale_invoice_id"));
                     // invoiceId is set before the lines are loaded, so it is already updated even
                     // if the line search below fails.
-                    invoiceId = temp;
+                    invoiceId = Convert.ToInt32(invoiceOp.DataHelper.FieldValue("sale_invoice_id"));
                     LoadGeneralInvoiceInfo();
                 }
                 else
