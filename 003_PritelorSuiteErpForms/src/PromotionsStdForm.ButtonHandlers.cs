@@ -341,13 +341,13 @@ public void Search()
             // afterwards, even when the step is a duplicate.
             if (cmbWorkflow.SelectedIndex > 0)
             {
-                ListViewItem wf = new ListViewItem(cmbWorkflow.Text);
-                foreach (ListViewItem wor in lvWorkflow.Items)
+                ListViewItem workflowStep = new ListViewItem(cmbWorkflow.Text);
+                foreach (ListViewItem listedStep in lvWorkflow.Items)
                 {
                     // A step already in the list is not added again, matched by its text.
-                    if (wor.Text == wf.Text) return;
+                    if (listedStep.Text == workflowStep.Text) return;
                 }
-                lvWorkflow.Items.Add(wf);
+                lvWorkflow.Items.Add(workflowStep);
                 lvWorkflow.Refresh();
             } cmbWorkflow.SelectedIndex = 0;
 		}
@@ -491,7 +491,7 @@ public void Search()
 
 		private void buttonDeleteProductChange_Click(object sender, System.EventArgs e)
 		{
-			ArrayList remls;
+			ArrayList rowsToRemove;
 			// For each selected exchange row, its auxiliary rows with the same group id are
 			// gathered first and removed after, so rows are not removed from groupProdsToChange
 			// while it is being looped.
@@ -499,14 +499,14 @@ public void Search()
 			{   
 				if(row["select"].ToString() != "0")
 				{ 
-					remls = new ArrayList();
+					rowsToRemove = new ArrayList();
 					for(int i=0; i < this.groupProdsToChange.Rows.Count; i++)
 					{
 						if( row["IdGroup"].ToString() == this.groupProdsToChange.Rows[i]["Id Group"].ToString())
-							remls.Add(this.groupProdsToChange.Rows[i]);
+							rowsToRemove.Add(this.groupProdsToChange.Rows[i]);
 					}
-				   for(int i=0; i < remls.Count; i++)
-					   this.groupProdsToChange.Rows.Remove((DataRow) remls[i]);
+				   for(int i=0; i < rowsToRemove.Count; i++)
+					   this.groupProdsToChange.Rows.Remove((DataRow) rowsToRemove[i]);
 				}
 			}
 			// The auxiliary rows must be removed before DeleteSelected drops the selected exchange

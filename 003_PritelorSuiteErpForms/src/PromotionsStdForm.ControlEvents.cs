@@ -626,8 +626,7 @@ namespace Pritelor.Suite.Erp.Forms {
                 ConfigurationsDetail.Add(configuration);
 
                 //Agrego al listview
-                ListViewItem item1 = new ListViewItem("Configuración " + ConfigurationsDetail.Count.ToString());
-                lvwConfigurationsDet.Items.Add(item1);
+                lvwConfigurationsDet.Items.Add(new ListViewItem("Configuración " + ConfigurationsDetail.Count.ToString()));
             } else {
                 MessageBox.Show("No se han elegido Productos,Marcas o Categorias para asignar a esta configuración", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

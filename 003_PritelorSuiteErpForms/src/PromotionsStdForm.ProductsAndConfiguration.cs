@@ -422,8 +422,7 @@ namespace Pritelor.Suite.Erp.Forms
 			}
 			catch ( Exception e )
 			{
-				string s = "Error al borrar una Promocion\n" + e.ToString();
-				Log.WriteEntry( s, System.Diagnostics.EventLogEntryType.Error );
+				Log.WriteEntry( "Error al borrar una Promocion\n" + e.ToString(), System.Diagnostics.EventLogEntryType.Error );
 				return "";
 			}
 		}
@@ -655,8 +654,7 @@ namespace Pritelor.Suite.Erp.Forms
             ListViewItem[] target = new ListViewItem[source.Length];
             for (int i = 0; i < source.Length; i++)
             {
-                ListViewItem lvi = (ListViewItem)source[i];
-                target[i] = lvi;
+                target[i] = (ListViewItem)source[i];
             }
             return target;
         }

@@ -259,10 +259,10 @@ namespace Pritelor.Suite.Erp.Forms
                 // than the detail table has, the assignment throws. Fewer columns leave the rest
                 // at their defaults.
                 foreach (DataRow row in promotions.DataHelper.DataTable.Rows) {
-                    DataRow row2;
-                    row2=productchangeDetail.dtProductChange.NewRow();
-                    row2.ItemArray = row.ItemArray;
-                    productchangeDetail.dtProductChange.Rows.Add(row2);
+                    DataRow newRow;
+                    newRow=productchangeDetail.dtProductChange.NewRow();
+                    newRow.ItemArray = row.ItemArray;
+                    productchangeDetail.dtProductChange.Rows.Add(newRow);
                 }
             }
         }
