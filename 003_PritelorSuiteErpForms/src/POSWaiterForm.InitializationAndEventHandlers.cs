@@ -190,11 +190,11 @@ namespace Pritelor.Suite.Erp.Forms
             
             // The value 2 is passed as "@currency_id@" to SelectExchangeRate. The rate is taken
             // from the first returned row.
-            int value = 2;
+            int currencyId = 2;
             this.posWaiter = new POSWaiter();
             posWaiter.DataHelper = this.DataHelper;
             this.posParams = new Hashtable();
-            this.posParams.Add("@currency_id@", value.ToString(), "False");
+            this.posParams.Add("@currency_id@", currencyId.ToString(), "False");
 
             if (posWaiter.SelectExchangeRate(posParams))
             {

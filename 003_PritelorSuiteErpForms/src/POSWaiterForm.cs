@@ -436,25 +436,25 @@ namespace Pritelor.Suite.Erp.Forms
 					// type goes straight into the basket.
 					if (basketLine.Type == 2 | basketLine.Type == 3 | basketLine.Type == 4)
 					{
-						POSComboForm f = new POSComboForm();
-						f.ParentForm = this;
-						f.DataHelper = this.DataHelper;
-						f.ProductID = basketLine.ProductID;
-						f.ProductName = basketLine.ProductDescription;
-						f.Combo.Type = basketLine.Type;
+						POSComboForm comboForm = new POSComboForm();
+						comboForm.ParentForm = this;
+						comboForm.DataHelper = this.DataHelper;
+						comboForm.ProductID = basketLine.ProductID;
+						comboForm.ProductName = basketLine.ProductDescription;
+						comboForm.Combo.Type = basketLine.Type;
 						lvTicket.Focus();
 
-						f.IsWaiter = true;						
-						f.InitializeCombo();
+						comboForm.IsWaiter = true;						
+						comboForm.InitializeCombo();
 
-						if (f.DisplayForm)
-							f.InitializeDialogForm();
+						if (comboForm.DisplayForm)
+							comboForm.InitializeDialogForm();
 
 						// A cancelled combo dialog skips adding the line, so that unit is silently
 						// dropped from the ticket while the loop goes on with the next one.
-						if (!f.Cancel)
+						if (!comboForm.Cancel)
 						{							
-							basketLine.Combo = f.Combo;
+							basketLine.Combo = comboForm.Combo;
 							try
 							{
 								// The combo line must be in the basket before AddCombo runs, since
@@ -462,10 +462,10 @@ namespace Pritelor.Suite.Erp.Forms
 								// from either call is swallowed, so a line may stay in the basket
 								// without its combo parts.
 								posBasket.Add(basketLine);
-								objPos.AddCombo(f.Combo, currentPriceListID, posBasket, basketLine);
+								objPos.AddCombo(comboForm.Combo, currentPriceListID, posBasket, basketLine);
 							}
 							catch { }
-							f = null;
+							comboForm = null;
 						}										
 					}
 					else
@@ -658,25 +658,25 @@ namespace Pritelor.Suite.Erp.Forms
 			{
 				try
 				{
-					POSComboForm f = new POSComboForm();
-					f.ParentForm = this;
-					f.DataHelper = this.DataHelper;
-					f.ProductID = posSelectedBasketLine.ProductID;
-					f.ProductName = posSelectedBasketLine.ProductDescription;
-					f.Combo.Type = posSelectedBasketLine.Type;
+					POSComboForm comboForm = new POSComboForm();
+					comboForm.ParentForm = this;
+					comboForm.DataHelper = this.DataHelper;
+					comboForm.ProductID = posSelectedBasketLine.ProductID;
+					comboForm.ProductName = posSelectedBasketLine.ProductDescription;
+					comboForm.Combo.Type = posSelectedBasketLine.Type;
 					// Assigning Combo here replaces the combo object whose Type was set just
 					// above, so the Type that matters is the one on the existing combo.
-					f.Combo = posSelectedBasketLine.Combo;
-					f.IsWaiter = true;					
-					f.InitializeCombo();
-					f.InitializeDialogForm();
-					if (!f.Cancel)
+					comboForm.Combo = posSelectedBasketLine.Combo;
+					comboForm.IsWaiter = true;					
+					comboForm.InitializeCombo();
+					comboForm.InitializeDialogForm();
+					if (!comboForm.Cancel)
 					{
-						posSelectedBasketLine.Combo = f.Combo;
+						posSelectedBasketLine.Combo = comboForm.Combo;
 						posSelectedBasketLine.BasketCombo.Clear();
 
-						objPos.AddCombo(f.Combo, currentPriceListID, posBasket, posSelectedBasketLine);
-						f = null;
+						objPos.AddCombo(comboForm.Combo, currentPriceListID, posBasket, posSelectedBasketLine);
+						comboForm = null;
 
 						lvTicket.Basket = posBasket;
 						posSelectedBasketLine = null;
