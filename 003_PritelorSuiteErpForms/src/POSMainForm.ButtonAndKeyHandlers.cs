@@ -37,7 +37,7 @@ namespace Pritelor.Suite.Erp.Forms
 
 					UpdateLabels();
 					UpdateListViewProducts();
-					if(pos.Basket.OrderStatus == 2)
+					if(pos.Basket.OrderStatus == (int)POS.OrderStatus.Advance_Payment)
 					{
 						btnAdvancePaymentsDisabled_Click(null,null);
 					}
@@ -849,7 +849,7 @@ namespace Pritelor.Suite.Erp.Forms
                 if(actIndex < posListViewBasket.Basket.Count)
 		{
 			BasketLine bl = (BasketLine)pos.Basket[actIndex];
-			if( bl.Mode == 1)
+			if( bl.Mode == (int)BasketTypeID.Product)
 			{ 
 				if(RemoveProduct(bl.ProductCode, bl.SequenceID))
 				{
@@ -908,7 +908,7 @@ namespace Pritelor.Suite.Erp.Forms
 
 					if(actIndex < pos.Basket.Count)
 					{
-						if(bl.Mode == 1)
+						if(bl.Mode == (int)BasketTypeID.Product)
 						{
 							if(SetProduct(bl,NewQuantity) && message)
 							{

@@ -208,7 +208,7 @@ namespace Pritelor.Suite.Erp.Forms
 			FocusBarCodeReader();
 
 			// Order status 2 sends the recovered order into the advance-payment handling.
-			if (pos.Basket.OrderStatus == 2)
+			if (pos.Basket.OrderStatus == (int)Pritelor.Suite.Core.Operations.POS.OrderStatus.Advance_Payment)
 			{
 				btnAdvancePaymentsDisabled_Click(null, null);
 			}

@@ -271,11 +271,11 @@ namespace Pritelor.Suite.Erp.Forms
             // is not set back here.
             if (this.advancePaymentMode)
             {
-                pos.Basket.OrderStatus = 2;
+                pos.Basket.OrderStatus = (int)Pritelor.Suite.Core.Operations.POS.OrderStatus.Advance_Payment;
             }
 
             holdedOrderOperation.SaveOrder(pos.Basket,
-                pos.Payment, storeID, posID, 1, 0);
+                pos.Payment, storeID, posID, (int)HoldedOrderOperation.StatusOrder.hold, 0);
         }
 
         #region Promotions

@@ -229,7 +229,7 @@ namespace Pritelor.Suite.Erp.Forms
 				
 				// Lines of other modes that cost nothing, such as free combo parts, are not
 				// printed.
-				if (appendLine.Mode == 1 || appendLine.TotalCost > 0)
+				if (appendLine.Mode == (int)Pritelor.Suite.Core.Operations.BasketTypeID.Product || appendLine.TotalCost > 0)
 					printer.Buffer.Add(stringToAdd);
 				
 				// appending combo elements
@@ -264,7 +264,7 @@ namespace Pritelor.Suite.Erp.Forms
 					}
 				}
 				// sum total number of article
-				if (appendLine.Mode == 1)
+				if (appendLine.Mode == (int)Pritelor.Suite.Core.Operations.BasketTypeID.Product)
 					articleCount += appendLine.Quantity;
 					
 				// print product serial number
@@ -638,7 +638,7 @@ namespace Pritelor.Suite.Erp.Forms
 						if (starPrinter)
 							printer.Style = Api.IO.Devices.Style.Normal;
 					}
-					if (appendLine.Mode == 1)
+					if (appendLine.Mode == (int)Pritelor.Suite.Core.Operations.BasketTypeID.Product)
 						articleCount += appendLine.Quantity;
 					if (appendLine.Combo.HasElements) {
 						foreach (Pritelor.Suite.Core.Operations.ComboLine appendComboLine in appendLine.Combo) {
