@@ -652,7 +652,7 @@ namespace Pritelor.Suite.Erp.Forms
 			holdedOrderOperation.DataHelper = DataHelper;
 			// After the order is saved, the held-orders list is reloaded from the database, and
 			// then the third menu page is shown.
-			locRet = holdedOrderOperation.SaveOrder(pos.Basket, pos.Payment, storeID, posID, 1,0);
+			locRet = holdedOrderOperation.SaveOrder(pos.Basket, pos.Payment, storeID, posID, (int)HoldedOrderOperation.StatusOrder.hold,0);
 			holdedOrderOperation.LoadOrders();
 			if(holdedOrderOperation.DataHelper.DataTable!=null)
 				this.pbhHoldProduct.DataSource= holdedOrderOperation.DataHelper.DataTable;
