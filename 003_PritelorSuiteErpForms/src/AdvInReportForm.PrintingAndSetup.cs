@@ -24,7 +24,7 @@ namespace Pritelor.Suite.Erp.Forms
 			if (Permissions.Print) {
 				// A selected value of "-1" means no destination warehouse was chosen, and the list
 				// cannot be printed without one.
-				if ((string)(cmbSchDestinatedWarehouseID.SelectedValue.ToString()) == "-1") {
+				if (cmbSchDestinatedWarehouseID.SelectedValue.ToString() == "-1") {
 					MessageBox.Show ("Por Favor defina un valor para el campo de Almacen Destino", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					cmbSchDestinatedWarehouseID.Focus ();
 				} else {

@@ -29,69 +29,69 @@ namespace Pritelor.Suite.Erp.Forms
 
         private Hashtable PrepareSearchParameters()
         {        
-            var hashP = new Hashtable();
+            var searchParameters = new Hashtable();
             // Type 0 is always sent, so the query has a value for @type@ even when no other filter
             // is set.
-            hashP.Add("@type@", "0", "True");
+            searchParameters.Add("@type@", "0", "True");
             if (mskTxtSchCode.Text != "")
             {
                 // Text values are upper-cased, and single quotes are doubled before being wrapped
                 // in quotes, because they are inserted as literal SQL text ("O'NEIL" becomes
                 // 'O''NEIL'). The flag "False" goes with these quoted or fragment values, and
                 // "True" with numbers and dates.
-                hashP.Add("@code@", "'" + mskTxtSchCode.Text.ToUpper().Replace("'", "''") + "'", "False");
+                searchParameters.Add("@code@", "'" + mskTxtSchCode.Text.ToUpper().Replace("'", "''") + "'", "False");
             }
             if (mskTxtSchIODocCode.Text != "")
             {
-                hashP.Add("@iodoc_code@", "'" + mskTxtSchIODocCode.Text.ToUpper().Replace("'", "''") + "'", "False");
+                searchParameters.Add("@iodoc_code@", "'" + mskTxtSchIODocCode.Text.ToUpper().Replace("'", "''") + "'", "False");
             }
             string productId = ToIdValue(mskTxtSchProductID.Text);
             if (productId != "")
             {
-                hashP.Add("@product_id@", productId, "True");
+                searchParameters.Add("@product_id@", productId, "True");
             }
             if (mskTxtSchSerialNumber.Text != "")
             {
-                hashP.Add("@serial_number@", "'" + mskTxtSchSerialNumber.Text.ToUpper().Replace("'", "''") + "'", "False");
+                searchParameters.Add("@serial_number@", "'" + mskTxtSchSerialNumber.Text.ToUpper().Replace("'", "''") + "'", "False");
             }
 
             if (dtpSchExpirationDateMin.Checked)
             {
                 // Dates use the fixed yyyy-MM-dd pattern, so the value is the same whatever the
                 // machine culture is.
-                hashP.Add("@expiration_date_min@", dtpSchExpirationDateMin.Value.ToString("yyyy-MM-dd"), "True");
+                searchParameters.Add("@expiration_date_min@", dtpSchExpirationDateMin.Value.ToString("yyyy-MM-dd"), "True");
             }
 
             if (dtpSchExpirationDateMax.Checked)
             {
-                hashP.Add("@expiration_date_max@", dtpSchExpirationDateMax.Value.ToString("yyyy-MM-dd"), "True");
+                searchParameters.Add("@expiration_date_max@", dtpSchExpirationDateMax.Value.ToString("yyyy-MM-dd"), "True");
             }
 
             // "-1" is the "any" entry in every combo box. The filter is added only when the user
             // picks a real value. If SelectedValue is null, the ToString call throws.
             if (cmbSchProductStatusID.SelectedValue.ToString() != "-1")
             {
-                hashP.Add("@prod_status_id@", cmbSchProductStatusID.SelectedValue, "False");
+                searchParameters.Add("@prod_status_id@", cmbSchProductStatusID.SelectedValue, "False");
             }
 
             if (cmbSchType.SelectedValue.ToString() != "-1")
             {
-                hashP.Add("@inout_type@", cmbSchType.SelectedValue.ToString(), "True");
+                searchParameters.Add("@inout_type@", cmbSchType.SelectedValue.ToString(), "True");
             }
 
             if (cmbSchTransportID.SelectedValue.ToString() != "-1")
             {
-                hashP.Add("@trnprt_id@", cmbSchTransportID.SelectedValue.ToString(), "True");
+                searchParameters.Add("@trnprt_id@", cmbSchTransportID.SelectedValue.ToString(), "True");
             }
 
             if (cmbSchStatus.SelectedValue.ToString() != "-1")
             {
-                hashP.Add("@status@", cmbSchStatus.SelectedValue.ToString(), "True");
+                searchParameters.Add("@status@", cmbSchStatus.SelectedValue.ToString(), "True");
             }
 
             if (cmbSchDestinatedWarehouseID.SelectedValue.ToString() != "-1")
             {
-                hashP.Add("@wrhs_id@", cmbSchDestinatedWarehouseID.SelectedValue.ToString(), "True");
+                searchParameters.Add("@wrhs_id@", cmbSchDestinatedWarehouseID.SelectedValue.ToString(), "True");
             }
 
             // When both promised-reception bounds are checked and equal, a single exact-date
@@ -99,18 +99,18 @@ namespace Pritelor.Suite.Erp.Forms
             // picking the same day with different times still produces a range.
             if (dtpSchPromRecepDateMin.Checked && dtpSchPromRecepDateMax.Checked && dtpSchPromRecepDateMin.Value == dtpSchPromRecepDateMax.Value)
             {
-                hashP.Add("@prom_recep_date@", dtpSchPromRecepDateMin.Value.ToString("yyyy-MM-dd"), "True");
+                searchParameters.Add("@prom_recep_date@", dtpSchPromRecepDateMin.Value.ToString("yyyy-MM-dd"), "True");
             }
             else
             {
                 if (dtpSchPromRecepDateMin.Checked)
                 {
-                    hashP.Add("@prom_recep_date_min@", dtpSchPromRecepDateMin.Value.ToString("yyyy-MM-dd"), "True");
+                    searchParameters.Add("@prom_recep_date_min@", dtpSchPromRecepDateMin.Value.ToString("yyyy-MM-dd"), "True");
                 }
 
                 if (dtpSchPromRecepDateMax.Checked)
                 {
-                    hashP.Add("@prom_recep_date_max@", dtpSchPromRecepDateMax.Value.ToString("yyyy-MM-dd"), "True");
+                    searchParameters.Add("@prom_recep_date_max@", dtpSchPromRecepDateMax.Value.ToString("yyyy-MM-dd"), "True");
                 }
             }
 
@@ -122,74 +122,74 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 if (cmbSchSourceWarehouseID.SelectedValue.ToString() != "-1")
                 {
-                    hashP.Add("@wrhs_from_id@", cmbSchSourceWarehouseID.SelectedValue.ToString(), "True");
+                    searchParameters.Add("@wrhs_from_id@", cmbSchSourceWarehouseID.SelectedValue.ToString(), "True");
                 }
             }
             else
             {
-                hashP.Add("@bpartner_id@", ToIdValue(mskTxtSchSourceID.Text), "True");
+                searchParameters.Add("@bpartner_id@", ToIdValue(mskTxtSchSourceID.Text), "True");
             }
 
 
             // The internal document filter applies only when the form shows that field.
             if (showInternalDocument && mskTxtSchInternalDocument.Text != "")
             {
-                hashP.Add("@internal_document@", "'" + mskTxtSchInternalDocument.Text.ToUpper().Replace("'", "''") + "'", "False");
+                searchParameters.Add("@internal_document@", "'" + mskTxtSchInternalDocument.Text.ToUpper().Replace("'", "''") + "'", "False");
             }
 
 
             //Aduana, Pedimento
             int sourceType = inOut.GetDestinationSourceType("source_type", "in_type", "in_type_id", Convert.ToInt32(cmbSchType.SelectedValue.ToString()));
-            string temp;
+            string condition;
             if (sourceType == 4 | sourceType == 3)
             {
                 if (mskTxtSchInvoiceCode.Text != "")
                 {
                     // These parameters carry whole SQL fragments, not values, starting with "
                     // AND". LIKE uses the text as typed, so the user must supply any wildcards.
-                    temp = " AND UPPER(a.invoice_code) LIKE '" + mskTxtSchInvoiceCode.Text.ToUpper().Replace("'", "''") + "'";
-                    hashP.Add("@invoice_code@", temp, "False");
+                    condition = " AND UPPER(a.invoice_code) LIKE '" + mskTxtSchInvoiceCode.Text.ToUpper().Replace("'", "''") + "'";
+                    searchParameters.Add("@invoice_code@", condition, "False");
                 }
                 if (mskTxtSchPedimento.Text != "")
                 {
-                    temp = " AND UPPER(a.invoice_code) LIKE '" + mskTxtSchPedimento.Text.ToUpper().Replace("'", "''") + "'";
-                    hashP.Add("@pedimento@", temp, "False");
+                    condition = " AND UPPER(a.invoice_code) LIKE '" + mskTxtSchPedimento.Text.ToUpper().Replace("'", "''") + "'";
+                    searchParameters.Add("@pedimento@", condition, "False");
                 }
             }
             else if (sourceType == 0)
             {
-                temp = "";
+                condition = "";
                 if (mskTxtSchInvoiceCode.Text != "")
                 {
-                    temp = " AND (UPPER(a.international_invoice) LIKE '" + mskTxtSchInvoiceCode.Text.ToUpper().Replace("'", "''") + "'";
-                    temp += " OR UPPER(a.invoice_code) LIKE '" + mskTxtSchInvoiceCode.Text.ToUpper().Replace("'", "''") + "')";
-                    hashP.Add("@invoice_code@", temp, "False");
+                    condition = " AND (UPPER(a.international_invoice) LIKE '" + mskTxtSchInvoiceCode.Text.ToUpper().Replace("'", "''") + "'";
+                    condition += " OR UPPER(a.invoice_code) LIKE '" + mskTxtSchInvoiceCode.Text.ToUpper().Replace("'", "''") + "')";
+                    searchParameters.Add("@invoice_code@", condition, "False");
                 }
             }
             else
             {
                 if (mskTxtSchInvoiceCode.Text != "")
                 {
-                    temp = " AND UPPER(a.invoice_code) LIKE '" + mskTxtSchInvoiceCode.Text.ToUpper().Replace("'", "''") + "'";
-                    hashP.Add("@invoice_code@", temp, "False");
+                    condition = " AND UPPER(a.invoice_code) LIKE '" + mskTxtSchInvoiceCode.Text.ToUpper().Replace("'", "''") + "'";
+                    searchParameters.Add("@invoice_code@", condition, "False");
                 }
             }
 
             // Both invoice placeholders always exist, empty when unused, so their tokens are
             // replaced with nothing rather than left in the query.
-            if (!hashP.Contains("@invoice_code@")) hashP.Add("@invoice_code@", "", "False");
-            if (!hashP.Contains("@pedimento@"))	hashP.Add("@pedimento@", "", "False");
+            if (!searchParameters.Contains("@invoice_code@")) searchParameters.Add("@invoice_code@", "", "False");
+            if (!searchParameters.Contains("@pedimento@"))	searchParameters.Add("@pedimento@", "", "False");
 
             // The port filter is read only while the international panel is enabled.
             if (panelSchInternational.Enabled)
             {
-                if (cmbSchIncomingPortID.SelectedValue.ToString() != "-1") hashP.Add("@in_port_id@", cmbSchIncomingPortID.SelectedValue.ToString(), "True");
+                if (cmbSchIncomingPortID.SelectedValue.ToString() != "-1") searchParameters.Add("@in_port_id@", cmbSchIncomingPortID.SelectedValue.ToString(), "True");
             }
 
-            if (mskTxtSchProject.Text != "") hashP.Add("@project_name@", "'" + mskTxtSchProject.Text.ToUpper().Replace("'", "''") + "'", "False");
+            if (mskTxtSchProject.Text != "") searchParameters.Add("@project_name@", "'" + mskTxtSchProject.Text.ToUpper().Replace("'", "''") + "'", "False");
 
 
-            return hashP;
+            return searchParameters;
         }
 
         private void SearchInOrders()
@@ -205,8 +205,8 @@ namespace Pritelor.Suite.Erp.Forms
                 this.dataGridResult.DataSource = this.DataTable;
                 this.dataGridResult.ColumnHashTable = this.DataHelper.ColumnHashTable;
                 //oculta la caja inout_id del grid
-                int kol = dataGridResult.TableStyles[0].GridColumnStyles.IndexOf(dataGridResult.TableStyles[0].GridColumnStyles["inout_id"]);
-                dataGridResult.TableStyles[0].GridColumnStyles.RemoveAt(kol);
+                int inoutIdColumn = dataGridResult.TableStyles[0].GridColumnStyles.IndexOf(dataGridResult.TableStyles[0].GridColumnStyles["inout_id"]);
+                dataGridResult.TableStyles[0].GridColumnStyles.RemoveAt(inoutIdColumn);
                 this.dataGridResult.SetColumnFormat();
                 this.DbRecords = this.DataTable.Rows.Count;
             }
@@ -466,9 +466,9 @@ namespace Pritelor.Suite.Erp.Forms
             boolColumn.MappingName = "activated";
             // The activated column holds the strings "0" and "1", so the default bool column is
             // replaced with one that maps those strings. Null shows as indeterminate.
-            boolColumn.FalseValue = (object)"0";
-            boolColumn.TrueValue = (object)"1";
-            boolColumn.NullValue = (object)DBNull.Value;
+            boolColumn.FalseValue = "0";
+            boolColumn.TrueValue = "1";
+            boolColumn.NullValue = DBNull.Value;
             // Internal and key columns are hidden only from the style and stay in the table.
             // Removing a missing column passes null to Remove.
             dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["activated"]);
@@ -579,21 +579,21 @@ namespace Pritelor.Suite.Erp.Forms
             float totQtyDel = 0;
             float totCost = 0;
             int cajas = 0;
-            string tbox = "";
-            ArrayList cuts = new ArrayList(); //Monedas
+            string lastBoxCode = "";
+            ArrayList currencyCodes = new ArrayList(); //Monedas
             //busca las diferentes monedas en el grid
             for (int i = 0; i < DataTableDetLines.Rows.Count; i++)
             {
                 // Unlike the search totals, an empty or null currency_code is not skipped here.
                 // Lines without a currency are grouped under an empty code and get their own
                 // totals row.
-                if (DataTableDetLines.Rows[i].RowState != DataRowState.Deleted && !cuts.Contains(DataTableDetLines.Rows[i]["currency_code"].ToString()))
+                if (DataTableDetLines.Rows[i].RowState != DataRowState.Deleted && !currencyCodes.Contains(DataTableDetLines.Rows[i]["currency_code"].ToString()))
                 {
-                    cuts.Add(DataTableDetLines.Rows[i]["currency_code"].ToString());
+                    currencyCodes.Add(DataTableDetLines.Rows[i]["currency_code"].ToString());
                 }
             }
-            cuts.Sort();
-            for (int j = 0; j < cuts.Count; j++)
+            currencyCodes.Sort();
+            for (int j = 0; j < currencyCodes.Count; j++)
             {
                 totLine = 0;
                 totQtyOrd = 0;
@@ -602,7 +602,7 @@ namespace Pritelor.Suite.Erp.Forms
                 cajas = 0;
                 for (int i = 0; i < DataTableDetLines.Rows.Count; i++)
                 {
-                    if (DataTableDetLines.Rows[i].RowState != DataRowState.Deleted && DataTableDetLines.Rows[i]["currency_code"].ToString() == cuts[j].ToString())
+                    if (DataTableDetLines.Rows[i].RowState != DataRowState.Deleted && DataTableDetLines.Rows[i]["currency_code"].ToString() == currencyCodes[j].ToString())
                     {
                         totLine++;
                         totQtyOrd += Convert.ToSingle(DataTableDetLines.Rows[i]["qty_ordered"].ToString());
@@ -615,10 +615,10 @@ namespace Pritelor.Suite.Erp.Forms
                         //Suma de cajas
                         if (DataTableDetLines.Rows[i].RowState != DataRowState.Deleted &&
                             DataTableDetLines.Rows[i]["box_code"] != DBNull.Value && DataTableDetLines.Rows[i]["box_code"].ToString() != "" &&
-                            DataTableDetLines.Rows[i]["box_code"].ToString() != tbox)
+                            DataTableDetLines.Rows[i]["box_code"].ToString() != lastBoxCode)
                         {
                             cajas++;
-                            tbox = DataTableDetLines.Rows[i]["box_code"].ToString();
+                            lastBoxCode = DataTableDetLines.Rows[i]["box_code"].ToString();
                         }
                     }
                 }
@@ -630,7 +630,7 @@ namespace Pritelor.Suite.Erp.Forms
                 dr["total_qty_delivered"] = totQtyDel.ToString("###,###,##0.##");
                 dr["total_cost"] = totCost.ToString("$###,###,###,##0.00");
                 dr["boxes_number"] = cajas.ToString();
-                dr["currency_code"] = cuts[j].ToString();
+                dr["currency_code"] = currencyCodes[j].ToString();
                 DataTableDetTotalLines.Rows.Add(dr);
             }
 
