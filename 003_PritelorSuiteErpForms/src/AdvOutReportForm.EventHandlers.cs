@@ -90,11 +90,11 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 invOp.DataHelper = DataHelper;
                 // Convert.ToInt32 assumes the masked box holds digits only.
-                object obj = invOp.GetProductCode(Convert.ToInt32(this.mskTxtSchProductID.Text));
+                object productCode = invOp.GetProductCode(Convert.ToInt32(this.mskTxtSchProductID.Text));
 
-                if (obj != null)
+                if (productCode != null)
                 {
-                    this.mskTxtSchProductCode.Text = obj.ToString();
+                    this.mskTxtSchProductCode.Text = productCode.ToString();
                 }
                 else
                 {
@@ -125,11 +125,11 @@ namespace Pritelor.Suite.Erp.Forms
             if (mskTxtSchProductCode.Text != "")
             {
                 invOp.DataHelper = DataHelper;
-                object obj = invOp.GetProductID(mskTxtSchProductCode.Text);
+                object productId = invOp.GetProductID(mskTxtSchProductCode.Text);
 
-                if (obj != null)
+                if (productId != null)
                 {
-                    this.mskTxtSchProductID.Text = obj.ToString();
+                    this.mskTxtSchProductID.Text = productId.ToString();
                 }
                 else
                 {
@@ -157,11 +157,11 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 // The database decides whether the selected out type needs destination equal to
                 // source, so this rule is not hard-coded here like the detail handler's type list.
-                int rst = Convert.ToInt32(this.cmbSchType.SelectedValue.ToString());
+                int outTypeId = Convert.ToInt32(this.cmbSchType.SelectedValue.ToString());
                 inOut.DataHelper = DataHelper;
-                bool bool_rst = inOut.GetDestinationSourceEqual("destination_equal_source", "out_type", "out_type_id", rst);
+                bool destinationEqualSource = inOut.GetDestinationSourceEqual("destination_equal_source", "out_type", "out_type_id", outTypeId);
 
-                if (bool_rst == true)
+                if (destinationEqualSource == true)
                 {
                     cmbSchDestinatedWarehouseID.SelectedValue = cmbSchSourceWarehouseID.SelectedValue;
                 }
@@ -180,12 +180,12 @@ namespace Pritelor.Suite.Erp.Forms
         {
             try
             {
-                int rst = Convert.ToInt32(this.cmbDetType.SelectedValue.ToString());
+                int outTypeId = Convert.ToInt32(this.cmbDetType.SelectedValue.ToString());
 
                 // Types 0, 4, 6 and 7 send goods to a business partner, not a warehouse. The
                 // partner box replaces the destination warehouse combo, and the search dialog is
                 // for suppliers only when the type is 4.
-                if (rst == 0 | rst == 4 | rst == 6 | rst == 7)
+                if (outTypeId == 0 | outTypeId == 4 | outTypeId == 6 | outTypeId == 7)
                 {
                     lblBtnDetDestinationID.Visible = true;
                     mskTxtDetDestinationID.Visible = true;
@@ -199,7 +199,7 @@ namespace Pritelor.Suite.Erp.Forms
                     lblDetSalesAgent.Visible = false;
                     cmbDetSalesAgent.Visible = false;
 
-                    if (rst == 4)
+                    if (outTypeId == 4)
                     {
                         lblBtnDetDestinationID.DialogAssemblyClass = "SupplierSearchForm";
                     }
@@ -208,7 +208,7 @@ namespace Pritelor.Suite.Erp.Forms
                         lblBtnDetDestinationID.DialogAssemblyClass = "CustomerSearchForm";
                     }
                 }
-                else if (rst == 1 | rst == 2 | rst == 3 | rst == 5)
+                else if (outTypeId == 1 | outTypeId == 2 | outTypeId == 3 | outTypeId == 5)
                 {
                     lblBtnDetDestinationID.Visible = false;
                     mskTxtDetDestinationID.Visible = false;
@@ -229,15 +229,15 @@ namespace Pritelor.Suite.Erp.Forms
                     cmbDetSalesAgent.Visible = false;
 
 
-                    if (rst == 1)
+                    if (outTypeId == 1)
                     {
                         SqlHelper.ComboBox(cmbDetSourceWarehouseID, "warehouses", "wrhs_id", "name", null, "deleted != '1' AND type = '0'", "ORDER BY name");
                     }
-                    else if (rst == 2)
+                    else if (outTypeId == 2)
                     {
                         SqlHelper.ComboBox(cmbDetSourceWarehouseID, "warehouses", "wrhs_id", "name", null, "deleted != '1' AND type = '1'", "ORDER BY name");
                     }
-                    else if (rst == 3 | rst == 5)
+                    else if (outTypeId == 3 | outTypeId == 5)
                     {
                         // For types 3 and 5 the destination warehouse is locked and copied from
                         // the source. The source handler keeps the two equal whenever the source
@@ -251,7 +251,7 @@ namespace Pritelor.Suite.Erp.Forms
                         cmbDetDestinatedWarehouseID.SelectedValue = cmbDetSourceWarehouseID.SelectedValue;
                     }
                 }
-                else if (rst == 8)
+                else if (outTypeId == 8)
                 {
                     lblBtnDetDestinationID.Visible = false;
                     mskTxtDetDestinationID.Visible = false;
@@ -261,7 +261,7 @@ namespace Pritelor.Suite.Erp.Forms
                     lblDetSalesAgent.Visible = false;
                     cmbDetSalesAgent.Visible = false;
                 }
-                else if (rst == 9)
+                else if (outTypeId == 9)
                 {
                     lblBtnDetDestinationID.Visible = false;
                     mskTxtDetDestinationID.Visible = false;
@@ -323,7 +323,7 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 // The current location is saved before the rebind and restored after it. If it
                 // does not belong to the new warehouse, the combo falls back to its default item.
-                string tmp = this.cmbSchLocationID.SelectedValue.ToString();
+                string selectedLocation = this.cmbSchLocationID.SelectedValue.ToString();
                 this.cmbSchLocationID.DataSource = null;
                 // Single quotes are doubled because the warehouse id is joined straight into the
                 // filter text.
@@ -332,7 +332,7 @@ namespace Pritelor.Suite.Erp.Forms
                 // latest source warehouse. The wrhs_id != '-1' clause leaves the list empty when
                 // no warehouse is chosen.
                 SqlHelper.ComboBox(this.cmbSchLocationID, "wrhs_locations", "wrhs_loctn_id", "code,' ',coord_x,',',coord_y,',',coord_z", null, "deleted != '1' AND wrhs_id = '" + safeWrhsID + "' AND wrhs_id != '-1'", "ORDER BY code");
-                this.cmbSchLocationID.SelectedValue = tmp;
+                this.cmbSchLocationID.SelectedValue = selectedLocation;
             }
         }
 
