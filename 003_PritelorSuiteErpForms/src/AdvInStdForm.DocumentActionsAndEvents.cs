@@ -32,8 +32,8 @@ namespace Pritelor.Suite.Erp.Forms
                 // Only document codes starting with "PO-" bring in lines.
                 if (iodoc_code.Substring(0, 3) == "PO-")
                 {
-                    (base.SqlHelper as Pritelor.Api.Database.SqlHelper).DataHelper = (base.DataHelper as Pritelor.Api.Database.DataHelper);
-                    (invOp as Pritelor.Suite.Core.BaseEntity).DataHelper = (base.DataHelper as Pritelor.Api.Database.DataHelper);
+                    base.SqlHelper.DataHelper = base.DataHelper;
+                    invOp.DataHelper = base.DataHelper;
                     int[] lines = (int[])(base.Variables["selectedLines"]);
                     string user = base.AppSession.UserId.ToString();
                     for (int i = 0; i < lines.Length; i++)
@@ -191,7 +191,7 @@ namespace Pritelor.Suite.Erp.Forms
                 // The report is written to InRepDoc.html and then loaded back for printing.
                 // printReportWithCosts decides whether costs appear.
                 InRepDoc repDoc = new InRepDoc();
-                repDoc.DataHelper = (base.DataHelper as Pritelor.Api.Database.DataHelper);
+                repDoc.DataHelper = base.DataHelper;
                 string user = (base.DataHelper.QueryScalar("SELECT name FROM users WHERE usr_id = '" + base.AppSession.UserId + "'")).ToString();
                 repDoc.PrintInDoc(docId, user,printReportWithCosts);
 
@@ -215,26 +215,26 @@ namespace Pritelor.Suite.Erp.Forms
             invOp.SearchInLines(docId, ClothingPOS);
             
 
-            System.Data.DataTable tmpDT = (base.DataHelper as Pritelor.Api.Database.DataHelper).DataTable.Clone();
+            System.Data.DataTable labelRows = base.DataHelper.DataTable.Clone();
 
-            for (int dr = 0; dr < (base.DataHelper as Pritelor.Api.Database.DataHelper).DataTable.Rows.Count; dr++)
+            for (int lineIndex = 0; lineIndex < base.DataHelper.DataTable.Rows.Count; lineIndex++)
             {
 
                 // One label is printed per unit, e.g. qty_delivered 3 gives three identical rows.
                 // Convert.ToInt32 rounds fractional quantities to the nearest integer.
-                totalQuantity = Convert.ToInt32((base.DataHelper as Pritelor.Api.Database.DataHelper).DataTable.Rows[dr]["qty_delivered"]);
+                totalQuantity = Convert.ToInt32(base.DataHelper.DataTable.Rows[lineIndex]["qty_delivered"]);
 
 
                 for (int i = 0; i < totalQuantity; i++)
                 {                  
-                    DataRow row = tmpDT.NewRow();
-                    foreach (DataColumn column in tmpDT.Columns)
+                    DataRow row = labelRows.NewRow();
+                    foreach (DataColumn column in labelRows.Columns)
                     {
                         // Copies every column by name into the cloned table, so both tables share
                         // the same schema.
-                        row[column.ColumnName] = (base.DataHelper as Pritelor.Api.Database.DataHelper).DataTable.Rows[dr][column.ColumnName];
+                        row[column.ColumnName] = base.DataHelper.DataTable.Rows[lineIndex][column.ColumnName];
                     }
-                    tmpDT.Rows.Add(row);
+                    labelRows.Rows.Add(row);
                 }
 
             
@@ -242,7 +242,7 @@ namespace Pritelor.Suite.Erp.Forms
 
             // printIndex goes back to 0 so the print handler starts from the first label on every
             // preview.
-            labelDT = tmpDT.Copy();
+            labelDT = labelRows.Copy();
 
             printIndex = 0;
             if (PrinterSettings.InstalledPrinters.Count == 0)
@@ -263,7 +263,7 @@ namespace Pritelor.Suite.Erp.Forms
                 this.Cursor = Cursors.WaitCursor;
 
                 InRepDoc repDoc = new InRepDoc();
-                repDoc.DataHelper = (base.DataHelper as Pritelor.Api.Database.DataHelper);
+                repDoc.DataHelper = base.DataHelper;
                 string user = (base.DataHelper.QueryScalar("SELECT name FROM users WHERE usr_id = '" + base.AppSession.UserId + "'")).ToString();
                 repDoc.PrintInMailDoc(docId, user);
 
@@ -295,7 +295,7 @@ namespace Pritelor.Suite.Erp.Forms
         private bool AddSupplierProduct()
         {
             int inTypeID = Convert.ToInt32(cmbAdmnType.SelectedValue.ToString());
-            (inOut as Pritelor.Suite.Core.BaseEntity).DataHelper = (base.DataHelper as Pritelor.Api.Database.DataHelper);
+            inOut.DataHelper = base.DataHelper;
             int destSourceType = inOut.GetDestinationSourceType("source_type", "in_type", "in_type_id", inTypeID);
             // The supplier-product link is checked only when the entry type's source is a
             // supplier.
@@ -319,7 +319,7 @@ namespace Pritelor.Suite.Erp.Forms
                         values.Add("@bpartner_id@", bpartnerId, "True");
                         values.Add("@currency_id@", cmbAdmnCurrencyID.SelectedValue.ToString(), "True");
 
-                        (inOut as Pritelor.Suite.Core.BaseEntity).DataHelper = (base.DataHelper as Pritelor.Api.Database.DataHelper);
+                        inOut.DataHelper = base.DataHelper;
                         if (inOut.InsertSupplierProductPrice(values))
                         {
                             MessageBox.Show("Se ha relacionado exitosamente el Producto " + productId + " con el Proveedor proporcionado.",
@@ -372,11 +372,11 @@ namespace Pritelor.Suite.Erp.Forms
             }
 
             Pritelor.Suite.Erp.Forms.Inventarios.BarCodeForm inBarCodeForm = new Inventarios.BarCodeForm();
-            inBarCodeForm.DataHelper = (base.DataHelper as Pritelor.Api.Database.DataHelper);
+            inBarCodeForm.DataHelper = base.DataHelper;
             inBarCodeForm.ParentInStdFrm = this;
             inBarCodeForm.ParentForm = this;
             int inTypeID = Convert.ToInt32(cmbAdmnType.SelectedValue.ToString());
-            (inOut as Pritelor.Suite.Core.BaseEntity).DataHelper = (base.DataHelper as Pritelor.Api.Database.DataHelper);
+            inOut.DataHelper = base.DataHelper;
             int destSourceType = inOut.GetDestinationSourceType("source_type", "in_type", "in_type_id", inTypeID);
             // The supplier id is handed to the reader only for supplier-sourced entry types.
             if (destSourceType == (int)SourceDestinationTypeConstants.Supplier)
@@ -397,13 +397,13 @@ namespace Pritelor.Suite.Erp.Forms
 
         private void UpdatePOStatus()
         {
-            (invOp as Pritelor.Suite.Core.BaseEntity).DataHelper = (base.DataHelper as Pritelor.Api.Database.DataHelper);
+            invOp.DataHelper = base.DataHelper;
             if (invOp.ValidateInPurchase(mskTxtAdmnIODocCode.Text))
             {
                 System.Data.DataTable ln = new System.Data.DataTable();
                 // Reads the rows left in the shared data table by ValidateInPurchase. Any rows
                 // give status "9", none give "8".
-                ln = (base.DataHelper as Pritelor.Api.Database.DataHelper).DataTable;
+                ln = base.DataHelper.DataTable;
                 if (ln.Rows.Count > 0)
                 {
                     invOp.UpdatePoStatus("9", mskTxtAdmnIODocCode.Text);
@@ -491,7 +491,7 @@ namespace Pritelor.Suite.Erp.Forms
         private void ValidateCodeAndWrhs()
         {
             string inCode = mskTxtAdmnCode.Text;
-            (invOp as Pritelor.Suite.Core.BaseEntity).DataHelper = (base.DataHelper as Pritelor.Api.Database.DataHelper);
+            invOp.DataHelper = base.DataHelper;
             string wrhsCode = invOp.GetWarehouseCode(Convert.ToInt32(cmbAdmnSourceWarehouseID.SelectedValue.ToString()));
             // Drops the first six characters and rebuilds the prefix with the selected warehouse
             // code, e.g. "IO-W010042" with warehouse "W02" becomes "IO-W020042".
@@ -702,12 +702,12 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 inOut.DataHelper = DataHelper;
                 int sourceType = inOut.GetDestinationSourceType("source_type", "in_type", "in_type_id", Convert.ToInt32(cmbSchType.SelectedValue.ToString()));
-                bool warehouse = sourceType == 1 || sourceType == 2;
+                bool warehouse = sourceType == (int)SourceDestinationTypeConstants.NormalWrhs || sourceType == (int)SourceDestinationTypeConstants.FiscalWrhs;
                 cmbSchSourceWarehouseID.Visible = warehouse;
                 lblSchSourceWarehouseID.Visible = warehouse;
                 mskTxtSchSourceID.Visible = !warehouse;
                 lblBtnSchSourceID.Visible = !warehouse;
-                lblBtnSchSourceID.DialogAssemblyClass = sourceType == 3 ? "CustomerSearchForm" : "SupplierSearchForm";
+                lblBtnSchSourceID.DialogAssemblyClass = sourceType == (int)SourceDestinationTypeConstants.Customer ? "CustomerSearchForm" : "SupplierSearchForm";
             }
             catch (Exception exc)
             {
@@ -726,7 +726,7 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 inOut.DataHelper = DataHelper;
                 int sourceType = inOut.GetDestinationSourceType("source_type", "in_type", "in_type_id", Convert.ToInt32(cmbDetType.SelectedValue.ToString()));
-                bool warehouse = sourceType == 1 || sourceType == 2;
+                bool warehouse = sourceType == (int)SourceDestinationTypeConstants.NormalWrhs || sourceType == (int)SourceDestinationTypeConstants.FiscalWrhs;
                 cmbDetSourceWarehouseID.Visible = warehouse;
                 lblDetSourceWarehouseID.Visible = warehouse;
                 mskTxtDetSourceID.Visible = !warehouse;

@@ -23,7 +23,7 @@ namespace Pritelor.Suite.Erp.Forms
         private void EditIn()
         {
             Hashtable htParameters = new Hashtable();
-            object tmpObj = null;
+            object duplicateInOut = null;
             string message = "";
 
             // Checa que al menos haya un detalle ingresado.
@@ -71,13 +71,13 @@ namespace Pritelor.Suite.Erp.Forms
             Hashtable ht = new Hashtable();
             ht.Add("code", mskTxtAdmnCode.Text, "True" );
             ht.Add("type", "0", "True");
-            tmpObj = SqlHelper.TableOf( "inouts",
+            duplicateInOut = SqlHelper.TableOf( "inouts",
                                          "inout_id",
                                          "inout_id",
                                          inId,
                                          ht );
 
-            if ( tmpObj == null ) {
+            if ( duplicateInOut == null ) {
                 PrepareInOutParameters( htParameters );
                 htParameters.Add( "@inout_id@", inId, "True" );
 

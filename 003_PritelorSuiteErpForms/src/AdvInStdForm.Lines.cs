@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
+using Pritelor.Suite.Core.Catalogs;
 using Pritelor.Suite.Forms;
 
 namespace Pritelor.Suite.Erp.Forms
@@ -72,10 +73,10 @@ namespace Pritelor.Suite.Erp.Forms
                         if (mskTxtAdmnProductID.Text != "")
                         {
                             invOp.DataHelper = DataHelper;
-                            object newObj = invOp.GetProductCode(Convert.ToInt32(mskTxtAdmnProductID.Text));
-                            if (newObj != null)
+                            object productCode = invOp.GetProductCode(Convert.ToInt32(mskTxtAdmnProductID.Text));
+                            if (productCode != null)
                             {
-                                mskTxtAdmnProductCode.Text = newObj.ToString();
+                                mskTxtAdmnProductCode.Text = productCode.ToString();
                             }
                         }
 
@@ -170,7 +171,7 @@ namespace Pritelor.Suite.Erp.Forms
                             if (MessageBox.Show("Ya hay otra linea con los mismos datos que la que desea agregar. ¿Desea sumar los productos a la linea ya existente?", "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                             {
                                 //Le suma la cantidad que le asigno a la linea original dejandola como unica
-                                DataTableLines.Rows[l]["qty_delivered"] = (double)((double)Convert.ToDouble(DataTableLines.Rows[l]["qty_delivered"].ToString()) + Convert.ToDouble(mskTxtAdmnQtyDelivered.Text));
+                                DataTableLines.Rows[l]["qty_delivered"] = Convert.ToDouble(DataTableLines.Rows[l]["qty_delivered"].ToString()) + Convert.ToDouble(mskTxtAdmnQtyDelivered.Text);
                                 DataTableLines.Rows[l]["extended_cost"] = Convert.ToDouble(DataTableLines.Rows[l]["unitary_cost"].ToString()) * Convert.ToDouble(DataTableLines.Rows[l]["qty_delivered"].ToString());
                                 
                                 //se elimina de la Pantalla la linea que se realizo o el intento de duplicar
@@ -1050,13 +1051,13 @@ namespace Pritelor.Suite.Erp.Forms
                     return;
                 inOut.DataHelper = DataHelper;
                 int sourceType = inOut.GetDestinationSourceType("source_type", "in_type", "in_type_id", inTypeId);
-                bool supplierOrCustomer = sourceType == 3 || sourceType == 4;
-                bool warehouse = sourceType == 1 || sourceType == 2;
+                bool supplierOrCustomer = sourceType == (int)SourceDestinationTypeConstants.Customer || sourceType == (int)SourceDestinationTypeConstants.Supplier;
+                bool warehouse = sourceType == (int)SourceDestinationTypeConstants.NormalWrhs || sourceType == (int)SourceDestinationTypeConstants.FiscalWrhs;
 
                 lblBtnAdmnSourceID.Visible = supplierOrCustomer;
                 mskTxtAdmnSourceID.Visible = supplierOrCustomer;
                 lblBtnAdmnSourceID.Enabled = supplierOrCustomer;
-                lblBtnAdmnSourceID.DialogAssemblyClass = sourceType == 3 ? "CustomerSearchForm" : "SupplierSearchForm";
+                lblBtnAdmnSourceID.DialogAssemblyClass = sourceType == (int)SourceDestinationTypeConstants.Customer ? "CustomerSearchForm" : "SupplierSearchForm";
                 lblAdmnSourceWarehouseID.Visible = warehouse;
                 cmbAdmnSourceWarehouseID.Visible = warehouse;
                 if (!supplierOrCustomer) mskTxtAdmnSourceID.Text = "";
