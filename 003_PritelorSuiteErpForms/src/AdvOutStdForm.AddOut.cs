@@ -24,7 +24,7 @@ namespace Pritelor.Suite.Erp.Forms
         private void AddOut()
         {
             string msg = "";
-            object o;
+            object duplicateInOut;
             Hashtable variables = new Hashtable();
             Hashtable search = new Hashtable();
 
@@ -51,19 +51,19 @@ namespace Pritelor.Suite.Erp.Forms
             
             if (dgdAdmnProductDetail.TableStyles[0].GridColumnStyles.Contains("selected"))
             {
-                int x = 0;
+                int selectedCount = 0;
                 foreach (DataRow r in DataTableLines.Rows)
                 {
                     if (r.RowState != DataRowState.Deleted)
                     {
                         if (r["selected"].ToString() == "1")
                         {
-                            x++;
+                            selectedCount++;
                             break;
                         }
                     }
                 }
-                if (x == 0)
+                if (selectedCount == 0)
                 {
                     msg = "No se puede guardar la Orden si no hay ningun producto seleccionado en el detalle de la misma";
                     MessageBox.Show(msg, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -133,8 +133,8 @@ namespace Pritelor.Suite.Erp.Forms
             search.Add("code", mskTxtAdmnCode.Text, "True");
             search.Add("type", "0", "True");
 
-            o = SqlHelper.TableOf("inouts", "inout_id", search);
-            if (o == null)  //se hace la salida
+            duplicateInOut = SqlHelper.TableOf("inouts", "inout_id", search);
+            if (duplicateInOut == null)  //se hace la salida
             {
                 if (inOut.AddInOut(variables))
                 {
@@ -149,7 +149,7 @@ namespace Pritelor.Suite.Erp.Forms
                     }
 
                     float totalCost = 0, totalQtyDelivered = 0, totalLines = 0;
-                    float fctor;
+                    float exchangeRate;
                     string bCurrency = DataHelper.QueryScalar("SELECT currency_id FROM currency WHERE is_base_currency = '" + 1 + "'").ToString();
 
                     // Se recorren las lineas totales para obtener los totales aqui
@@ -163,18 +163,18 @@ namespace Pritelor.Suite.Erp.Forms
                         }
                     }
                     aCurr.Sort();
-                    for (int o2 = 0; o2 < aCurr.Count; o2++)
+                    for (int currencyIndex = 0; currencyIndex < aCurr.Count; currencyIndex++)
                     {
                         for (int i = 0; i < DataTableTotalLines.Rows.Count; i++)
                         {
-                            if (DataTableTotalLines.Rows[i].RowState != DataRowState.Deleted && DataTableTotalLines.Rows[i]["currency_id"].ToString() == aCurr[o2].ToString())
+                            if (DataTableTotalLines.Rows[i].RowState != DataRowState.Deleted && DataTableTotalLines.Rows[i]["currency_id"].ToString() == aCurr[currencyIndex].ToString())
                             {
                                 totalQtyDelivered += Convert.ToSingle(DataTableTotalLines.Rows[i]["total_qty_delivered"].ToString());
                                 totalLines += Convert.ToSingle(DataTableTotalLines.Rows[i]["total_lines"].ToString());
                                 if (Convert.ToInt32(bCurrency) != Convert.ToInt32(DataTableTotalLines.Rows[i]["currency_id"].ToString()))
                                 {
-                                    fctor = Convert.ToSingle(DataHelper.QueryScalar("SELECT exchange_rate FROM exchange_rates WHERE currency_id = '" + bCurrency + "' AND source_currency_id = '" + Convert.ToInt32(DataTableTotalLines.Rows[i]["currency_id"].ToString()) + "' ORDER BY updated DESC LIMIT 1"));
-                                    totalCost += Convert.ToSingle(DataTableTotalLines.Rows[i]["total_cost"].ToString()) * fctor;
+                                    exchangeRate = Convert.ToSingle(DataHelper.QueryScalar("SELECT exchange_rate FROM exchange_rates WHERE currency_id = '" + bCurrency + "' AND source_currency_id = '" + Convert.ToInt32(DataTableTotalLines.Rows[i]["currency_id"].ToString()) + "' ORDER BY updated DESC LIMIT 1"));
+                                    totalCost += Convert.ToSingle(DataTableTotalLines.Rows[i]["total_cost"].ToString()) * exchangeRate;
                                 }
                                 else
                                 {

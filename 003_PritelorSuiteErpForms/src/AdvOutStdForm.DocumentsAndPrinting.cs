@@ -577,20 +577,20 @@ namespace Pritelor.Suite.Erp.Forms
             string code = mskTxtAdmnCode.Text;
 
             invOp.DataHelper = DataHelper;
-            string wrhs = invOp.GetWarehouseCode(Convert.ToInt32(cmbAdmnSourceWarehouseID.SelectedValue.ToString()));
+            string sourceWrhsCode = invOp.GetWarehouseCode(Convert.ToInt32(cmbAdmnSourceWarehouseID.SelectedValue.ToString()));
             // The first six characters of the dispatch code are dropped and replaced by "OO-" plus
             // the warehouse code. For example, "OO-ABC0012" moved to warehouse "XYZ" becomes
             // "OO-XYZ0012". Remove throws if the code is shorter than six characters.
             code = code.Remove(0, 6);
-            string newCode = "OO-" + wrhs + code;
+            string newCode = "OO-" + sourceWrhsCode + code;
 
             mskTxtAdmnCode.Text = newCode;
 
             #region Se asigna a las líneas de salida la ubicación del almacén origen
             if (DataTableLines.Rows.Count != 0)
             {
-                string locationID = invOp.GetWarehouseID(wrhs);
-                int location = Convert.ToInt32(locationID);
+                string sourceWrhsId = invOp.GetWarehouseID(sourceWrhsCode);
+                int location = Convert.ToInt32(sourceWrhsId);
                 // This is the same rule AddLinesFromDocument uses to derive the location from the
                 // warehouse: -(id + 1). For example, warehouse id 7 becomes location -8. Every
                 // line that is not deleted is moved to it.
@@ -614,19 +614,19 @@ namespace Pritelor.Suite.Erp.Forms
                 if (mskTxtAdmnIODocCode.Text != "" && (cmbAdmnType.SelectedValue.ToString() == 1.ToString() || cmbAdmnType.SelectedValue.ToString() == 2.ToString()))
                 {
                     string iodocCode = mskTxtAdmnIODocCode.Text.Replace("'", "''");
-                    string wrhsType = invOp.GetWarehouseCode(Convert.ToInt32(cmbAdmnDestinatedWarehouseID.SelectedValue.ToString()));
+                    string destinationWrhsCode = invOp.GetWarehouseCode(Convert.ToInt32(cmbAdmnDestinatedWarehouseID.SelectedValue.ToString()));
                     // The receipt is rewritten only when its stored wrhs_id differs from the
                     // chosen destination, so repeating the call with no change makes no update.
-                    if (invOp.GetWarehouseID(wrhsType) != (DataHelper.QueryScalar("SELECT wrhs_id from inouts where iodoc_code = '" + iodocCode + "' AND TYPE = 0")).ToString())
+                    if (invOp.GetWarehouseID(destinationWrhsCode) != (DataHelper.QueryScalar("SELECT wrhs_id from inouts where iodoc_code = '" + iodocCode + "' AND TYPE = 0")).ToString())
                     {
-                        DataHelper.Query("UPDATE inouts SET wrhs_id = '" + invOp.GetWarehouseID(wrhsType).Replace("'", "''") + "' WHERE iodoc_code = '" + iodocCode + "' AND TYPE = 0");
+                        DataHelper.Query("UPDATE inouts SET wrhs_id = '" + invOp.GetWarehouseID(destinationWrhsCode).Replace("'", "''") + "' WHERE iodoc_code = '" + iodocCode + "' AND TYPE = 0");
                         code = (DataHelper.QueryScalar("SELECT code FROM inouts WHERE iodoc_code = '" + iodocCode + "' AND TYPE = 0")).ToString();
                         // The receipt code is rebuilt the same way as the dispatch code: the first
                         // six characters are replaced by "IO-" plus the destination warehouse
                         // code.
                         code = code.Remove(0, 6);
-                        string newCode2 = "IO-" + wrhsType + code;
-                        DataHelper.Query("UPDATE inouts set code = '" + newCode2.Replace("'", "''") + "' WHERE iodoc_code = '" + iodocCode + "' AND TYPE = 0");
+                        string newReceiptCode = "IO-" + destinationWrhsCode + code;
+                        DataHelper.Query("UPDATE inouts set code = '" + newReceiptCode.Replace("'", "''") + "' WHERE iodoc_code = '" + iodocCode + "' AND TYPE = 0");
                     }
                 }
             }

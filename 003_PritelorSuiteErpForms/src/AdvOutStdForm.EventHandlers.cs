@@ -275,10 +275,10 @@ namespace Pritelor.Suite.Erp.Forms {
                 this.invOp.DataHelper = this.DataHelper;
                 // The mask is expected to allow digits only. Convert.ToInt32 still throws on text
                 // that does not fit an int, because nothing catches it here.
-                object obj = this.invOp.GetProductCode( System.Convert.ToInt32(this.mskTxtSchProductID.Text) );
+                object productCode = this.invOp.GetProductCode( System.Convert.ToInt32(this.mskTxtSchProductID.Text) );
                 
-                if (obj != null) {
-                    this.mskTxtSchProductCode.Text = obj.ToString();
+                if (productCode != null) {
+                    this.mskTxtSchProductCode.Text = productCode.ToString();
                 } else {
                     System.Windows.Forms.MessageBox.Show("El Id de Producto que escribió no esta registrado como el Id de un producto en el Sistema Favor de Verificarlo.", "Aviso", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     // Focus goes back to the wrong field and the paired field is cleared, so a
@@ -302,10 +302,10 @@ namespace Pritelor.Suite.Erp.Forms {
         private void mskTxtSchProductCode_Leave(object sender, System.EventArgs e) {
             if (this.mskTxtSchProductCode.Text != "") {
                 this.invOp.DataHelper = this.DataHelper;
-                object obj = this.invOp.GetProductID( this.mskTxtSchProductCode.Text );
+                object productId = this.invOp.GetProductID( this.mskTxtSchProductCode.Text );
                 
-                if (obj != null) {
-                    this.mskTxtSchProductID.Text = obj.ToString();
+                if (productId != null) {
+                    this.mskTxtSchProductID.Text = productId.ToString();
                 } else {
                     System.Windows.Forms.MessageBox.Show("El Código de Producto que escribió no esta registrado como el Código de un producto en el Sistema Favor de Verificarlo.", "Aviso", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     this.mskTxtSchProductCode.Focus();
@@ -325,10 +325,10 @@ namespace Pritelor.Suite.Erp.Forms {
         private void mskTxtAdmnProductID_Leave(object sender, System.EventArgs e) {
             if (this.mskTxtAdmnProductID.Text != "") {
                 this.invOp.DataHelper = this.DataHelper;
-                object obj = this.invOp.GetProductCode( System.Convert.ToInt32(this.mskTxtAdmnProductID.Text) );
+                object productCode = this.invOp.GetProductCode( System.Convert.ToInt32(this.mskTxtAdmnProductID.Text) );
                 
-                if (obj != null) {
-                    this.mskTxtAdmnProductCode.Text = obj.ToString();
+                if (productCode != null) {
+                    this.mskTxtAdmnProductCode.Text = productCode.ToString();
                 } else {
                     System.Windows.Forms.MessageBox.Show("El Id de Producto que escribió no esta registrado como el Id de un producto en el Sistema Favor de Verificarlo.", "Aviso", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     this.mskTxtAdmnProductID.Focus();
@@ -342,10 +342,10 @@ namespace Pritelor.Suite.Erp.Forms {
         private void mskTxtAdmnProductCode_Leave(object sender, System.EventArgs e) {
             if (this.mskTxtAdmnProductCode.Text != "") {
                 this.invOp.DataHelper = this.DataHelper;
-                object obj = this.invOp.GetProductID( this.mskTxtAdmnProductCode.Text );
+                object productId = this.invOp.GetProductID( this.mskTxtAdmnProductCode.Text );
                 
-                if (obj != null) {
-                    this.mskTxtAdmnProductID.Text = obj.ToString();
+                if (productId != null) {
+                    this.mskTxtAdmnProductID.Text = productId.ToString();
                 } else {
                     System.Windows.Forms.MessageBox.Show("El Código de Producto que escribió no esta registrado como el Código de un producto en el Sistema Favor de Verificarlo.", "Aviso", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     this.mskTxtAdmnProductCode.Focus();
