@@ -243,7 +243,7 @@ namespace Pritelor.Suite.Erp.Forms
 
             string itemTable = "";
             bool odd = false;
-            double dc;
+            double lineQty;
             // The last grid row is never read. Its count still enters the padding calculation at
             // line 327.
             for (int i = 0; i < dgdInvoiceDetail.Rows.Count - 1; i++)
@@ -254,16 +254,16 @@ namespace Pritelor.Suite.Erp.Forms
                     odd = true;
                 else
                     odd = false;
-                dc = 0;
+                lineQty = 0;
                 if (dgdInvoiceDetail[str_cantidad, i].Value != DBNull.Value)
-                    dc = Convert.ToDouble(dgdInvoiceDetail[str_cantidad, i].Value.ToString());
+                    lineQty = Convert.ToDouble(dgdInvoiceDetail[str_cantidad, i].Value.ToString());
 
                 // Rows with zero or empty quantity produce no concepto and no PDF row, yet the
                 // odd/even toggle above has already flipped for them.
-                if (dc != 0)
+                if (lineQty != 0)
                 {
                     //Partidas
-                    cantidad = dc.ToString("#.##");
+                    cantidad = lineQty.ToString("#.##");
                     if (cantidad.StartsWith("."))
                         cantidad = cantidad.Insert(0, "0");
                     descrip = dgdInvoiceDetail[str_descr, i].Value.ToString();
@@ -284,7 +284,7 @@ namespace Pritelor.Suite.Erp.Forms
                     // The percentage becomes a six-decimal rate, for example 16 → "0.160000".
                     // TasaOCuota and the PDF line use that form.
                     string tax_percen = Math.Round(tax_val / 100, 6).ToString("n6");
-                    string val7 = "002 IVA";
+                    string taxLabel = "002 IVA";
 
                     if (chk3.Checked)
                     {
@@ -298,7 +298,7 @@ namespace Pritelor.Suite.Erp.Forms
                         // gives 1.035 × 1.16 = 1.2006, which rounds to 1.20. With an importe of
                         // 1.04, the tax round(0.1664) = 0.17 gives 1.21, so the tax written is
                         // 0.16.
-                        double totalCT = Convert.ToDouble(dgdInvoiceDetail[3, i].Value) * dc * (1 + (Convert.ToDouble(tax_val) / 100));
+                        double totalCT = Convert.ToDouble(dgdInvoiceDetail[3, i].Value) * lineQty * (1 + (Convert.ToDouble(tax_val) / 100));
                         double totalCT2 = Convert.ToDouble(importe) + Math.Round(Convert.ToDouble(importe) * (Convert.ToDouble(tax_val) / 100), 2);
                         double base_imp = 0;
                         string clave_imp = "002";
@@ -306,7 +306,7 @@ namespace Pritelor.Suite.Erp.Forms
                         {
                             withIeps = true;
                             clave_imp = "003";
-                            val7 = "003 IEPS";
+                            taxLabel = "003 IEPS";
                         }
                         if (Math.Round(totalCT, 2) > Math.Round(totalCT2, 2))
                             base_imp += Math.Round(Convert.ToDouble(importe) * (Convert.ToDouble(tax_val) / 100), 2) + 0.01;
@@ -356,7 +356,7 @@ namespace Pritelor.Suite.Erp.Forms
                         "</td> <td class=\"variable\" valign=\"top\">" + Convert.ToDouble(valorUnitario).ToString("c") +
                         "</td><td class=\"variable\" valign=\"top\">" + Convert.ToDouble(importe).ToString("c") +
                         "</td></tr><tr><td colspan=\"8\"> Clave Prod. Serv. - " + dgdInvoiceDetail.Rows[i].Cells["sat_code"].Value + " " + sat_code_name + 
-                        " - Impuestos - Traslados " + val7 + " Base - " + Convert.ToDouble(importe).ToString("c") +
+                        " - Impuestos - Traslados " + taxLabel + " Base - " + Convert.ToDouble(importe).ToString("c") +
                         " - Tasa - " + tax_percen + " - Importe - " + Math.Round(Convert.ToDouble(importe) * Convert.ToDouble(tax_percen), 6).ToString("c") +
                         "  </td></tr>";
 
@@ -396,8 +396,8 @@ namespace Pritelor.Suite.Erp.Forms
             //---------- GET DETAIL INFO ----------//
             // Division de calle y numero exterior
             // Comprueba que no estén vacios
-            string[] dir1 = new string[50];
-            dir1 = mskTxtAddress.Text.Split(',');
+            string[] addressParts = new string[50];
+            addressParts = mskTxtAddress.Text.Split(',');
             try
             {
                 noExt = mskNoExt.Text.TrimEnd().TrimStart();
@@ -803,10 +803,10 @@ namespace Pritelor.Suite.Erp.Forms
                 pdfString = pdfString.Replace("@certificadoSAT@", certSAT);
                 pdfString = pdfString.Replace("@QRCODE@", folioSerie2+".png");
            
-                string field2 = "";
+                string shownInteriorNumber = "";
                 if (noInt != "SN")
-                    field2 = noInt;
-                pdfString = pdfString.Replace("@Direccion@", calle + " " + noExt + " " + field2);
+                    shownInteriorNumber = noInt;
+                pdfString = pdfString.Replace("@Direccion@", calle + " " + noExt + " " + shownInteriorNumber);
 
                 pdfString = pdfString.Replace("@Colonia@", col);
                 pdfString = pdfString.Replace("@ciudad@", city);

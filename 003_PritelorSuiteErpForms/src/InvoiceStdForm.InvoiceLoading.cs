@@ -90,16 +90,16 @@ namespace Pritelor.Suite.Erp.Forms
 						prod_name = "SERVICIO DE CATERING PARA " + cantPer + " PERSONAS";
 					string query = "select '" + mskTxtLoadSOData.Text + "' as code, '1' as qty_delivered,'"+prod_name+"' as product_name, (subtotal) as unitary_cost, subtotal as extended_cost,upper('SERV') as unit,'90101501' as sat_code, upper('E48') as cve_unit,"+(Convert.ToDouble(tasaGeneral) * 100)+" as tax_percent from orders where order_id=" + mskTxtLoadSOData.Text + " ";
 					DataHelper.Query(query);
-					DataTable temp = DataHelper.DataTable;
+					DataTable orderLines = DataHelper.DataTable;
 					if(!dontAsignOrder)
 						lstNotes.Items.Add(mskTxtLoadSOData.Text);
-					for (int i = 0; i < temp.Rows.Count; i++)
+					for (int i = 0; i < orderLines.Rows.Count; i++)
 					{
 						try
 						{
-							DataTable.Rows.Add(new object[]{temp.Rows[i]["code"],temp.Rows[i]["qty_delivered"],temp.Rows[i]["product_name"],
-														temp.Rows[i]["unitary_cost"],temp.Rows[i]["extended_cost"],temp.Rows[i]["unit"],
-														temp.Rows[i]["sat_code"],temp.Rows[i]["cve_unit"],temp.Rows[i]["tax_percent"]
+							DataTable.Rows.Add(new object[]{orderLines.Rows[i]["code"],orderLines.Rows[i]["qty_delivered"],orderLines.Rows[i]["product_name"],
+														orderLines.Rows[i]["unitary_cost"],orderLines.Rows[i]["extended_cost"],orderLines.Rows[i]["unit"],
+														orderLines.Rows[i]["sat_code"],orderLines.Rows[i]["cve_unit"],orderLines.Rows[i]["tax_percent"]
 													   });
 						}
 						catch (Exception ex)
@@ -110,13 +110,13 @@ namespace Pritelor.Suite.Erp.Forms
 				}
 				else
 				{
-					string andhidden = "AND hidden is null";
+					string hiddenFilter = "AND hidden is null";
 					try
                     {
 						if (AppSession.Variables["FullVer"].ToString() == "1")
 						{
 							if(dontAsignOrder)
-								andhidden = "";
+								hiddenFilter = "";
 						}
 					}
 					catch { }
@@ -128,7 +128,7 @@ namespace Pritelor.Suite.Erp.Forms
 						           "total_line as extended_cost,p.sat_code,u.name as unit,u.code as cve_unit,tx.tax_percent*100 as tax_percent,1 as ordr from order_lines ol " +
 						           " INNER JOIN products p ON  p.product_id=ol.product_id " +
 						           " INNER JOIN units u ON p.unit_id=u.unit_id " +
-						           "INNER JOIN taxes tx ON tx.tax_id=p.tax_id where (ol.mode!=9 AND ol.mode!=10) AND ol.total_line>0 "+andhidden+" AND ol.order_id= " + mskTxtLoadSOData.Text + " ";
+						           "INNER JOIN taxes tx ON tx.tax_id=p.tax_id where (ol.mode!=9 AND ol.mode!=10) AND ol.total_line>0 "+hiddenFilter+" AND ol.order_id= " + mskTxtLoadSOData.Text + " ";
 							// The tip row carries ordr 2, so it sorts after the product lines. The
 							// outer GROUP BY merges repeated products that share code, name, price
 							// and rate, summing their quantity and amount.
@@ -141,7 +141,7 @@ namespace Pritelor.Suite.Erp.Forms
 						MessageBox.Show("No se encontraron líneas la orden");
 						return;
 					}
-					DataTable temp = DataHelper.DataTable;
+					DataTable orderLines = DataHelper.DataTable;
 					// When notes are not being added, earlier lines and order references are
 					// discarded.
 					if (!chkAddNote.Checked)
@@ -151,31 +151,31 @@ namespace Pritelor.Suite.Erp.Forms
 					}
 					if(!dontAsignOrder)
 					   lstNotes.Items.Add(mskTxtLoadSOData.Text);
-					for (int i = 0; i < temp.Rows.Count; i++)
+					for (int i = 0; i < orderLines.Rows.Count; i++)
 					{
 						try
 						{
-                            bool addit = true;
+                            bool addLine = true;
                             // The tip is moved into mskTip instead of becoming an invoice line. If
                             // it cannot be converted, as with a null sum when there are no payment
                             // lines, it is still left out.
-                            if (temp.Rows[i]["product_name"].ToString() == "PROPINA")
+                            if (orderLines.Rows[i]["product_name"].ToString() == "PROPINA")
                             {
                                 try
                                 {
-                                    mskTip.Text = Convert.ToDouble(temp.Rows[i]["extended_cost"]).ToString();
-                                    addit = false;
+                                    mskTip.Text = Convert.ToDouble(orderLines.Rows[i]["extended_cost"]).ToString();
+                                    addLine = false;
                                 }
                                 catch
                                 {
-                                    addit = false;
+                                    addLine = false;
                                 }
                             }
-                            if (addit)
+                            if (addLine)
                             {
-                                DataTable.Rows.Add(new object[]{temp.Rows[i]["code"],temp.Rows[i]["qty_delivered"],temp.Rows[i]["product_name"],
-                                                            temp.Rows[i]["unitary_cost"],temp.Rows[i]["extended_cost"],temp.Rows[i]["unit"],
-                                                            temp.Rows[i]["sat_code"],temp.Rows[i]["cve_unit"],temp.Rows[i]["tax_percent"]
+                                DataTable.Rows.Add(new object[]{orderLines.Rows[i]["code"],orderLines.Rows[i]["qty_delivered"],orderLines.Rows[i]["product_name"],
+                                                            orderLines.Rows[i]["unitary_cost"],orderLines.Rows[i]["extended_cost"],orderLines.Rows[i]["unit"],
+                                                            orderLines.Rows[i]["sat_code"],orderLines.Rows[i]["cve_unit"],orderLines.Rows[i]["tax_percent"]
                                                        });
                             }
 						}
@@ -282,7 +282,7 @@ namespace Pritelor.Suite.Erp.Forms
                             // produced per rate instead of one line per order.
                             if (DataHelper.DataTable.Rows.Count > 1)
                             {
-                                DataTable temp = DataHelper.DataTable;
+                                DataTable taxSubtotals = DataHelper.DataTable;
                                 double iepsMonto = 0;
                                 // Payment type 10 is excluded from the global invoice, and its
                                 // amount is taken off the order's subtotal.
@@ -299,10 +299,10 @@ namespace Pritelor.Suite.Erp.Forms
                                         iepsMonto = Math.Round(iepsMonto, 2);
                                 }
                                 
-                                for (int j = 0; j < temp.Rows.Count; j++)
+                                for (int j = 0; j < taxSubtotals.Rows.Count; j++)
                                 {
-                                    double taxPercent = Convert.ToDouble(temp.Rows[j]["tax_percent"]);
-                                    double subt = Convert.ToDouble(temp.Rows[j]["subtotal"]);
+                                    double taxPercent = Convert.ToDouble(taxSubtotals.Rows[j]["tax_percent"]);
+                                    double subt = Convert.ToDouble(taxSubtotals.Rows[j]["subtotal"]);
                                     // Rows come ordered by tax_percent, so the zero-rate group is
                                     // handled first and absorbs the voucher amount before any
                                     // taxed group. Whatever the zero-rate subtotal cannot cover
@@ -313,7 +313,7 @@ namespace Pritelor.Suite.Erp.Forms
                                     if (taxPercent == 0)
                                     {
                                           subt -= iepsMonto;
-                                          iepsMonto -= Convert.ToDouble(temp.Rows[j]["subtotal"]);
+                                          iepsMonto -= Convert.ToDouble(taxSubtotals.Rows[j]["subtotal"]);
                                     }
                                     else
                                     {
@@ -322,8 +322,8 @@ namespace Pritelor.Suite.Erp.Forms
                                         // being subtracted from the net subtotal.
                                         if(iepsMonto>0)
                                         {
-                                            subt = Math.Round(Convert.ToDouble(temp.Rows[j]["subtotal"]) - iepsMonto / (1 + taxPercent / 100), 4);///tasa
-                                            iepsMonto -= Convert.ToDouble(temp.Rows[j]["subtotal"]) * (1 + taxPercent / 100);
+                                            subt = Math.Round(Convert.ToDouble(taxSubtotals.Rows[j]["subtotal"]) - iepsMonto / (1 + taxPercent / 100), 4);///tasa
+                                            iepsMonto -= Convert.ToDouble(taxSubtotals.Rows[j]["subtotal"]) * (1 + taxPercent / 100);
                                         }
                                     }
                                     // Groups fully covered by vouchers, or with a negative result,

@@ -392,26 +392,26 @@ namespace Pritelor.Suite.Erp.Forms
                   {
                     // The line amount multiplies the quantity by the cell at index 3. The price
                     // column is only checked for being non-empty.
-                    double et = Convert.ToDouble(dgdInvoiceDetail.Rows[ind].Cells[qty].Value.ToString()) * Convert.ToDouble(dgdInvoiceDetail.Rows[ind].Cells[3].Value.ToString());
+                    double lineAmount = Convert.ToDouble(dgdInvoiceDetail.Rows[ind].Cells[qty].Value.ToString()) * Convert.ToDouble(dgdInvoiceDetail.Rows[ind].Cells[3].Value.ToString());
                     double taxPercent = Convert.ToDouble(dgdInvoiceDetail.Rows[ind].Cells["tax_percent"].Value);
-                    double total2 = et * (1 + (Convert.ToDouble(taxPercent) / 100));
+                    double lineGross = lineAmount * (1 + (Convert.ToDouble(taxPercent) / 100));
                     // The line amount is stored rounded to cents. The subtotal sums these rounded
                     // values.
-                    et = Math.Round(et, 2);
-                    dgdInvoiceDetail.Rows[ind].Cells[col].Value = et;
+                    lineAmount = Math.Round(lineAmount, 2);
+                    dgdInvoiceDetail.Rows[ind].Cells[col].Value = lineAmount;
                     subtotal = subtotal + (Convert.ToDouble(dgdInvoiceDetail.Rows[ind].Cells[col].Value.ToString()) * taxRate);
 
                     // VAT is rounded per line. When the line net plus its rounded VAT differs by a
                     // cent from the rounded gross of the unrounded amount, the VAT is nudged by
                     // 0.01 so the line total matches the gross.
-                    double total3 = et + Math.Round(et * (Convert.ToDouble(taxPercent) / 100), 2);
-                    if (Math.Round(total2, 2) > Math.Round(total3, 2))//cambiado para arreglar diferencias de 1 centavo
-                      iva = iva + Math.Round(et * (Convert.ToDouble(taxPercent) / 100),2) + 0.01;
+                    double lineNetPlusTax = lineAmount + Math.Round(lineAmount * (Convert.ToDouble(taxPercent) / 100), 2);
+                    if (Math.Round(lineGross, 2) > Math.Round(lineNetPlusTax, 2))//cambiado para arreglar diferencias de 1 centavo
+                      iva = iva + Math.Round(lineAmount * (Convert.ToDouble(taxPercent) / 100),2) + 0.01;
                     else
-                      if (Math.Round(total2, 2) < Math.Round(total3, 2))//cambiado para arreglar diferencias de 1 centavo
-                        iva = iva + Math.Round(et * (Convert.ToDouble(taxPercent) / 100),2) - 0.01;
+                      if (Math.Round(lineGross, 2) < Math.Round(lineNetPlusTax, 2))//cambiado para arreglar diferencias de 1 centavo
+                        iva = iva + Math.Round(lineAmount * (Convert.ToDouble(taxPercent) / 100),2) - 0.01;
                       else
-                        iva = iva + Math.Round(et * (Convert.ToDouble(taxPercent) / 100),2);
+                        iva = iva + Math.Round(lineAmount * (Convert.ToDouble(taxPercent) / 100),2);
 
                   }
                 }
@@ -438,8 +438,8 @@ namespace Pritelor.Suite.Erp.Forms
                   {
                     if (dgdInvoiceDetail.Rows[ind].Cells["total"].ToString() == "")
                     {
-                      double et = Convert.ToDouble(dgdInvoiceDetail.Rows[ind].Cells["qty"].Value.ToString()) * Convert.ToDouble(dgdInvoiceDetail.Rows[ind].Cells["total"].Value.ToString());
-                      dgdInvoiceDetail.Rows[ind].Cells["customer_id"].Value = et;
+                      double lineAmount = Convert.ToDouble(dgdInvoiceDetail.Rows[ind].Cells["qty"].Value.ToString()) * Convert.ToDouble(dgdInvoiceDetail.Rows[ind].Cells["total"].Value.ToString());
+                      dgdInvoiceDetail.Rows[ind].Cells["customer_id"].Value = lineAmount;
                     }
 
                     subtotal = subtotal + (Convert.ToDouble(dgdInvoiceDetail.Rows[ind].Cells["total"].Value.ToString()) * factor);
