@@ -199,9 +199,9 @@ namespace Pritelor.Suite.Erp.Forms
 				// A neighborhood counts as served by this store only when the activated value is
 				// "1". When there is no row, the fee and time are cleared and
 				// DeliveryNeighborhoodID is set to -1.
-				object act = DataHelper.QueryScalar("select activated from district_sector_store where district_id=" + customer.DeliveryNeighborhoodID + " and store_id=" + storeID);
-				if (act != null) {
-					if (act.ToString() == "1") {
+				object sectorActivated = DataHelper.QueryScalar("select activated from district_sector_store where district_id=" + customer.DeliveryNeighborhoodID + " and store_id=" + storeID);
+				if (sectorActivated != null) {
+					if (sectorActivated.ToString() == "1") {
 						parameters.Add("@district_id@", customer.DeliveryNeighborhoodID, "False");
 						if (homeDeliv.SelectDistrictInfo(parameters)) {
 							DataHelper = homeDeliv.DataHelper;
@@ -282,9 +282,9 @@ namespace Pritelor.Suite.Erp.Forms
 				string[] lines = new string[5]{customer.Name, customer.DeliveryAdress, customer.DeliveryNeighborhood, "-------------------------------------------------", customer.Description};
 				parameters.Clear();
 				parameters.Add("@store_id@", storeID, "False");
-				object act = DataHelper.QueryScalar("select activated from district_sector_store where district_id=" + customer.DeliveryNeighborhoodID + " and store_id=" + storeID);
-				if (act != null) {
-					if (act.ToString() == "1") {
+				object sectorActivated = DataHelper.QueryScalar("select activated from district_sector_store where district_id=" + customer.DeliveryNeighborhoodID + " and store_id=" + storeID);
+				if (sectorActivated != null) {
+					if (sectorActivated.ToString() == "1") {
 						parameters.Add("@district_id@", customer.DeliveryNeighborhoodID, "False");
 						if (homeDeliv.SelectDistrictInfo(parameters)) {
 							DataHelper = homeDeliv.DataHelper;
@@ -374,9 +374,9 @@ namespace Pritelor.Suite.Erp.Forms
 				string[] lines = new string[5]{customer.Name, customer.DeliveryAdress, customer.DeliveryNeighborhood, "-------------------------------------------------", customer.Description};
 				parameters.Clear();
 				parameters.Add("@store_id@", storeID, "False");
-				object act = DataHelper.QueryScalar("select activated from district_sector_store where district_id=" + customer.DeliveryNeighborhoodID + " and store_id=" + storeID);
-				if (act != null) {
-					if (act.ToString() == "1") {
+				object sectorActivated = DataHelper.QueryScalar("select activated from district_sector_store where district_id=" + customer.DeliveryNeighborhoodID + " and store_id=" + storeID);
+				if (sectorActivated != null) {
+					if (sectorActivated.ToString() == "1") {
 						parameters.Add("@district_id@", customer.DeliveryNeighborhoodID, "False");
 						if (homeDeliv.SelectDistrictInfo(parameters)) {
 							DataHelper = homeDeliv.DataHelper;
