@@ -110,15 +110,13 @@ namespace Pritelor.Suite.Erp.Forms
         private int getStoreInvoiceId(int storeID)
         {
             base.DataHelper.Query("SELECT invoice_id FROM invoice_sequence WHERE store_id = '" + storeID + "'");
-            int invoiceID = Convert.ToInt32(base.DataHelper.DataTable.Rows[0]["invoice_id"].ToString());
-            return invoiceID;
+            return Convert.ToInt32(base.DataHelper.DataTable.Rows[0]["invoice_id"].ToString());
         }
 
         private int getStoreNoteId(int storeID)
         {
             base.DataHelper.Query("SELECT note_id FROM invoice_sequence WHERE store_id = '" + storeID + "'");
-            int noteID = Convert.ToInt32(base.DataHelper.DataTable.Rows[0]["note_id"].ToString());
-            return noteID;
+            return Convert.ToInt32(base.DataHelper.DataTable.Rows[0]["note_id"].ToString());
         }
 
         private void updateStoreInvoiceId()
