@@ -86,18 +86,18 @@ namespace Pritelor.Suite.Erp.Forms
 				Mail sender =new Mail();
 				sender.Filename = "InMailDoc.config";
 			
-				string _warehouseCode= DataHelper.QueryScalar("SELECT warehouses.code FROM warehouses, inouts WHERE warehouses.wrhs_id = inouts.wrhs_id AND inouts.inout_id = '" + docId.Replace("'", "''") + "'").ToString();
-				string _projectId = DataHelper.QueryScalar("SELECT project_id FROM inouts WHERE inout_id = '" + docId.Replace("'", "''") + "'").ToString();
-				string _projectName = "";
+				string warehouseCode= DataHelper.QueryScalar("SELECT warehouses.code FROM warehouses, inouts WHERE warehouses.wrhs_id = inouts.wrhs_id AND inouts.inout_id = '" + docId.Replace("'", "''") + "'").ToString();
+				string projectId = DataHelper.QueryScalar("SELECT project_id FROM inouts WHERE inout_id = '" + docId.Replace("'", "''") + "'").ToString();
+				string projectName = "";
 				// A project id of "-1" means the receipt has no project, so the subject carries
 				// only the warehouse code. With code "A01" and project "Norte", the subject ends
 				// in "A01 :: Norte".
-				if(_projectId != "-1")
+				if(projectId != "-1")
 				{
-					_projectName = " :: " + DataHelper.QueryScalar("SELECT name FROM projects WHERE project_id = '" + _projectId.Replace("'", "''") + "'").ToString();
+					projectName = " :: " + DataHelper.QueryScalar("SELECT name FROM projects WHERE project_id = '" + projectId.Replace("'", "''") + "'").ToString();
 				}
 				
-				sender.Subject = "PRITELOR-ERP::Aviso de Entrada Almacén " + _warehouseCode + _projectName;
+				sender.Subject = "PRITELOR-ERP::Aviso de Entrada Almacén " + warehouseCode + projectName;
 				sender.Send();
 				this.Cursor = System.Windows.Forms.Cursors.Default;
 			}

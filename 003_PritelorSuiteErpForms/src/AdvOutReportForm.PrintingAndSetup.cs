@@ -217,16 +217,16 @@ namespace Pritelor.Suite.Erp.Forms {
                 Pritelor.Next.Net.Mail mail = new Pritelor.Next.Net.Mail();
 
                 // The subject needs the warehouse code of the movement.
-                string _wrhsCode = DataHelper.QueryScalar("SELECT warehouses.code FROM warehouses, inouts WHERE warehouses.wrhs_id = inouts.wrhs_id AND inouts.inout_id = '" + EscapeSql(docId) +"'").ToString();
-                string _project_id = DataHelper.QueryScalar("SELECT project_id FROM inouts WHERE inout_id = '" + EscapeSql(docId) + "'").ToString();
-                string _project_name = "";
+                string wrhsCode = DataHelper.QueryScalar("SELECT warehouses.code FROM warehouses, inouts WHERE warehouses.wrhs_id = inouts.wrhs_id AND inouts.inout_id = '" + EscapeSql(docId) +"'").ToString();
+                string projectId = DataHelper.QueryScalar("SELECT project_id FROM inouts WHERE inout_id = '" + EscapeSql(docId) + "'").ToString();
+                string projectName = "";
                 // "-1" means the movement has no project, so the project name is left out of the
                 // subject.
-                if (_project_id != "-1") {
-                    _project_name = " :: " + DataHelper.QueryScalar("SELECT name FROM projects WHERE project_id = '" + EscapeSql(_project_id) + "'").ToString();
+                if (projectId != "-1") {
+                    projectName = " :: " + DataHelper.QueryScalar("SELECT name FROM projects WHERE project_id = '" + EscapeSql(projectId) + "'").ToString();
                 }
                 
-                mail.Subject = "PRITELOR-ERP::Aviso de Salida Almacén " + _wrhsCode + _project_name;
+                mail.Subject = "PRITELOR-ERP::Aviso de Salida Almacén " + wrhsCode + projectName;
                 // The mail settings come from this configuration file, not from values set in
                 // code.
                 mail.Filename = "OutMailDoc.config";
