@@ -72,9 +72,8 @@ namespace Pritelor.Suite.Erp.Forms
                 }
                 else
                 {
-                    string cuerrId = ",,,,";
-                    string[] cuerrenciesIds = cuerrId.Split(',');
-                    int cCount = 0;
+                    string[] removedCurrencyIds = ",,,,".Split(',');
+                    int removedCurrencyCount = 0;
                     // Se eliminan las lineas que NO estan seleccionadas
                     for (int i = 0; i < DataTableLines.Rows.Count; i++)
                     {
@@ -83,9 +82,9 @@ namespace Pritelor.Suite.Erp.Forms
                             if (DataTableLines.Rows[i]["selected"].ToString() == "0")
                             {
                                 bool existe = true;
-                                for (int c = 0; c < cuerrenciesIds.Length; c++)
+                                for (int c = 0; c < removedCurrencyIds.Length; c++)
                                 {
-                                    if (cuerrenciesIds[c].ToString() == DataTableLines.Rows[i]["currency_id"].ToString())
+                                    if (removedCurrencyIds[c] == DataTableLines.Rows[i]["currency_id"].ToString())
                                     {
                                         existe = false;
                                         break;
@@ -93,8 +92,8 @@ namespace Pritelor.Suite.Erp.Forms
                                 }
                                 if (existe)
                                 {
-                                    cuerrenciesIds[cCount] = DataTableLines.Rows[i]["currency_id"].ToString();
-                                    cCount++;
+                                    removedCurrencyIds[removedCurrencyCount] = DataTableLines.Rows[i]["currency_id"].ToString();
+                                    removedCurrencyCount++;
                                 }
                                 DataTableLines.Rows[i].Delete();
                                 i--;
