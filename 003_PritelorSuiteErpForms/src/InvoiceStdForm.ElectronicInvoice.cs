@@ -559,10 +559,10 @@ namespace Pritelor.Suite.Erp.Forms
 
             // WRITING THE XML
             FileStream fs = new FileStream("../common/cfd/xml/" + folioSerie2 + ".xml", FileMode.Create, FileAccess.Write);
-            StreamWriter sw2 = new StreamWriter(fs);
-            sw2.Write(xml);
-            sw2.Flush();
-            sw2.Close();
+            StreamWriter fileWriter = new StreamWriter(fs);
+            fileWriter.Write(xml);
+            fileWriter.Flush();
+            fileWriter.Close();
             fs.Close();
             //---------- LOAD DOCUMENTS ----------//
             StreamReader sr = new StreamReader("../common/cfd/xml/" + folioSerie2 + ".xml");
@@ -587,10 +587,10 @@ namespace Pritelor.Suite.Erp.Forms
             cadena = cadena.Replace("&amp;", "&");
             // WRITING THE CADENA
             fs = new FileStream("../common/cfd/co.txt", FileMode.Create, FileAccess.Write);
-            sw2 = new StreamWriter(fs);
-            sw2.Write(cadena);
-            sw2.Flush();
-            sw2.Close();
+            fileWriter = new StreamWriter(fs);
+            fileWriter.Write(cadena);
+            fileWriter.Flush();
+            fileWriter.Close();
             fs.Close();
 
             // Creating the sello con el certificado
@@ -671,10 +671,10 @@ namespace Pritelor.Suite.Erp.Forms
 
             //SAVING INFO IN XML
             fs = new FileStream("../common/cfd/xml/" + folioSerie2 + ".xml", FileMode.Truncate, FileAccess.Write);
-            sw2 = new StreamWriter(fs);
-            sw2.Write(xml);
-            sw2.Flush();
-            sw2.Close();
+            fileWriter = new StreamWriter(fs);
+            fileWriter.Write(xml);
+            fileWriter.Flush();
+            fileWriter.Close();
             fs.Close();
 
             // The stamping call gets the same folder and file name as its input.
