@@ -21,7 +21,7 @@ namespace Pritelor.Suite.Erp.Forms
             print.DefaultPageSettings.PaperSize = new PaperSize("Custom", 250, 85);
             // Each line is drawn 14 units below the previous one (0, 14, 28); the barcode takes
             // 18, so the plain-text code sits at 60.
-            Font f1 = new Font(FontFamily.GenericSansSerif, 8);
+            Font textFont = new Font(FontFamily.GenericSansSerif, 8);
             Font fcodes = new Font(FontFamily.GenericSansSerif, 7);	//otro font
             Font fcodebarras = new Font("Free 3 of 9", 17);
             SolidBrush   drawBrush   = new SolidBrush(Color.Black);
@@ -30,20 +30,20 @@ namespace Pritelor.Suite.Erp.Forms
             float posiciony = 00;
 
             // Modelo
-            ev.Graphics.DrawString("Modelo " + labelDT.Rows[printIndex]["product_code"], f1, drawBrush, posicionx, 0 + posiciony, new StringFormat());
+            ev.Graphics.DrawString("Modelo " + labelDT.Rows[printIndex]["product_code"], textFont, drawBrush, posicionx, 0 + posiciony, new StringFormat());
             posiciony += 14;
             // Color
-            ev.Graphics.DrawString("Color " + labelDT.Rows[printIndex]["color"], f1, drawBrush, posicionx, 0 + posiciony, new StringFormat());
+            ev.Graphics.DrawString("Color " + labelDT.Rows[printIndex]["color"], textFont, drawBrush, posicionx, 0 + posiciony, new StringFormat());
             posiciony += 14;
             // Precio
-            ev.Graphics.DrawString("Precio " + Convert.ToDouble(labelDT.Rows[printIndex]["price"]).ToString("c"), f1, drawBrush, posicionx, 0 + posiciony, new StringFormat());
+            ev.Graphics.DrawString("Precio " + Convert.ToDouble(labelDT.Rows[printIndex]["price"]).ToString("c"), textFont, drawBrush, posicionx, 0 + posiciony, new StringFormat());
             posiciony += 14;
             // codigo de barras
             ev.Graphics.DrawString("*" + labelDT.Rows[printIndex]["product_code"].ToString().Replace("-", "") + "*", fcodebarras, drawBrush, posicionx, 0 + posiciony, new StringFormat());	//evitar el -, puede ser que el naip del trabajador ponga -
             posiciony += 18;
             //** 2008.09.16 imprimir codigo en texto plano para la busqueda
             // codigo en texto
-            ev.Graphics.DrawString(labelDT.Rows[printIndex]["product_code"].ToString(), f1, drawBrush, posicionx + 30, 0 + posiciony, new StringFormat());
+            ev.Graphics.DrawString(labelDT.Rows[printIndex]["product_code"].ToString(), textFont, drawBrush, posicionx + 30, 0 + posiciony, new StringFormat());
             posiciony += 14;
 
             printIndex++;
