@@ -273,7 +273,7 @@ namespace Pritelor.Next.Windows.Forms
                     // directory; a missing file makes Image.FromFile throw and stops the whole
                     // build.
                     path = path + "../Common/images/" + mainChild.ChildNodes[i].Attributes["Image"].Value;
-                    tabX.LargeImage = (System.Drawing.Image)System.Drawing.Image.FromFile(path);
+                    tabX.LargeImage = System.Drawing.Image.FromFile(path);
 
 					// 
 					// tabXX
@@ -354,7 +354,7 @@ namespace Pritelor.Next.Windows.Forms
 				{					
 					// Disposing a control removes it from its parent's Controls, so index 0 moves
 					// on to the next pane and the loop ends when the list is empty.
-					myControl = (Control) NavigationPane.Controls[0];
+					myControl = NavigationPane.Controls[0];
 					if(myControl!=null)
 					{						
 						myControl.Dispose();
@@ -386,7 +386,7 @@ namespace Pritelor.Next.Windows.Forms
 					
                         string path = AppDomain.CurrentDomain.BaseDirectory;
                         path = path + "../Common/images/" + mainChild.ChildNodes[i].Attributes["Image"].Value;
-                        tabX.LargeImage = (System.Drawing.Image)System.Drawing.Image.FromFile(path);
+                        tabX.LargeImage = System.Drawing.Image.FromFile(path);
 
 						// 
 						// tabXX
