@@ -335,7 +335,7 @@ namespace Pritelor.Next.Windows.Forms
 				{
 					if (Button.ImageClick != null)
 						Button.Image = Button.ImageClick;
-					Color color = (Color)Button.ClickColor;
+					Color color = Button.ClickColor;
 					if (!color.IsEmpty)
 						Button.ForeColor = Button.ClickColor;
 					if (Button.Control != null)
@@ -348,7 +348,7 @@ namespace Pritelor.Next.Windows.Forms
 					// current image, so images set by earlier clicks remain.
 					if (!this.multipleSelection && !this.loadSelection && !this.multipleSelectionSpecial && Button.ImageDefault != null)
 						Button.Image = Button.ImageDefault;
-					if (!((Color)Button.DefaultColor).IsEmpty)
+					if (!Button.DefaultColor.IsEmpty)
 						Button.ForeColor = Button.DefaultColor;
 					if (Button.Control != null)
 						Button.Control.Visible = false;
@@ -365,7 +365,7 @@ namespace Pritelor.Next.Windows.Forms
 			if (Filter2 != "" & Filter != "")
 				dataView.RowFilter = Filter + " and " + Filter2;
 			else
-				dataView.RowFilter = Filter as string;
+				dataView.RowFilter = Filter;
 		}
 
 		public void Refresh()
