@@ -318,8 +318,8 @@ namespace Pritelor.Next.Windows.Forms
             {
                 // Hides Control.Visible; a caller holding a Control or Panel reference sets only
                 // the panel's flag.
-                base.Visible = (bool)value;
-                mskTxtText.Visible = (bool)value;
+                base.Visible = value;
+                mskTxtText.Visible = value;
             }
         }
 
