@@ -656,10 +656,10 @@ namespace Pritelor.Api.Database
 				}
 				else if (value is string)
 				{
-					string text2 = ((string)value).Trim();
+					string trimmed = ((string)value).Trim();
 					long whole;
 					decimal fraction;
-					if (integer.IsMatch(text2) && long.TryParse(text2, NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out whole))
+					if (integer.IsMatch(trimmed) && long.TryParse(trimmed, NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out whole))
 					{
 						if (whole >= int.MinValue && whole <= int.MaxValue)
 						{
@@ -672,7 +672,7 @@ namespace Pritelor.Api.Database
 							type = NpgsqlDbType.Bigint;
 						}
 					}
-					else if (number.IsMatch(text2) && decimal.TryParse(text2, NumberStyles.Float, CultureInfo.InvariantCulture, out fraction))
+					else if (number.IsMatch(trimmed) && decimal.TryParse(trimmed, NumberStyles.Float, CultureInfo.InvariantCulture, out fraction))
 					{
 						value = fraction;
 						type = NpgsqlDbType.Numeric;
