@@ -194,40 +194,31 @@ namespace Pritelor.Next.Windows.Forms
 						this.pictureBox.Location=new Point(0,0);
 						break;
 					case "TopCenter":
-						int x=(this.Width/2)-(pictureBox.Width/2);
-						this.pictureBox.Location=new Point(x,0);
+						this.pictureBox.Location=new Point((this.Width/2)-(pictureBox.Width/2),0);
 						break;
 					case "TopRight":
-						int x1=(this.Width)-(pictureBox.Width);
-						this.pictureBox.Location=new Point(x1,0);
+						this.pictureBox.Location=new Point((this.Width)-(pictureBox.Width),0);
 						break;
 					case "MiddleLeft":
-						int y=(this.Height/2)-(pictureBox.Height/2);
-						this.pictureBox.Location=new Point(0,y);
+						this.pictureBox.Location=new Point(0,(this.Height/2)-(pictureBox.Height/2));
 						break;
 					case "MiddleCenter":
-						int x3=(this.Width/2)-(pictureBox.Width/2); int y3=(this.Height/2)-(pictureBox.Height/2);
-						this.pictureBox.Location=new Point(x3,y3);
+						this.pictureBox.Location=new Point((this.Width/2)-(pictureBox.Width/2),(this.Height/2)-(pictureBox.Height/2));
 						break;
 					case "MiddleRight":
-						int x4=(this.Width)-(pictureBox.Width); int y4=(this.Height/2)-(pictureBox.Height/2);
-						this.pictureBox.Location=new Point(x4,y4);
+						this.pictureBox.Location=new Point((this.Width)-(pictureBox.Width),(this.Height/2)-(pictureBox.Height/2));
 						break;
 					case "BottomLeft":
-						int y5=(this.Height)-(pictureBox.Height);
-						this.pictureBox.Location=new Point(0,y5);
+						this.pictureBox.Location=new Point(0,(this.Height)-(pictureBox.Height));
 						break;
 					case "BottomCenter":
-						int x6=(this.Width/2)-(pictureBox.Width/2); int y6=(this.Height)-(pictureBox.Height);
-						this.pictureBox.Location=new Point(x6,y6);
+						this.pictureBox.Location=new Point((this.Width/2)-(pictureBox.Width/2),(this.Height)-(pictureBox.Height));
 						break;
 					case "BottomRight":
-						int x7=(this.Width)-(pictureBox.Width); int y7=(this.Height)-(pictureBox.Height);
-						this.pictureBox.Location=new Point(x7,y7);
+						this.pictureBox.Location=new Point((this.Width)-(pictureBox.Width),(this.Height)-(pictureBox.Height));
 						break;
 					default:
-						int x9=(this.Width)-(pictureBox.Width); int y9=(this.Height/2)-(pictureBox.Height/2);
-						this.pictureBox.Location=new Point(x9,y9);
+						this.pictureBox.Location=new Point((this.Width)-(pictureBox.Width),(this.Height/2)-(pictureBox.Height/2));
 						break;
 
 				}
