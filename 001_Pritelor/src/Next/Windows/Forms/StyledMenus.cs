@@ -349,13 +349,13 @@ namespace Pritelor.Next.Windows.Forms
 				}
 
 				// make sure height is as high as possible for this font.
-				int mi = Convert.ToInt32(stringSize.Height) + 7;
-				if (mi < 25)
+				int itemHeight = Convert.ToInt32(stringSize.Height) + 7;
+				if (itemHeight < 25)
 				{
-					mi = Globals.MIN_MENU_HEIGHT;
+					itemHeight = Globals.MIN_MENU_HEIGHT;
 				}
 				
-				e.ItemHeight = mi;
+				e.ItemHeight = itemHeight;
 				// Room is left for a picture area on each side, for example text 80 plus shortcut
 				// 30 plus 2 × PIC_AREA_SIZE.
 				e.ItemWidth = Convert.ToInt32(stringSize.Width) + cxShortCut + (2 * Globals.PIC_AREA_SIZE);
