@@ -1431,9 +1431,9 @@ namespace Pritelor.Next.Windows.Forms
 
 			if (categoryIndex > -1)
 			{
-				CollapsableListViewCategory aux = (CollapsableListViewCategory)this.categoriesPanel.Controls[categoryIndex];
-				this.selectedItem = (CollapsableListViewItem)aux.children.Controls[index];
-				this.selectedCategory = aux;
+				CollapsableListViewCategory category = (CollapsableListViewCategory)this.categoriesPanel.Controls[categoryIndex];
+				this.selectedItem = (CollapsableListViewItem)category.children.Controls[index];
+				this.selectedCategory = category;
 				this.selectedItem.Selected();
 			}
 			else
@@ -1670,59 +1670,59 @@ namespace Pritelor.Next.Windows.Forms
 		/// </summary>
 		protected override bool IsInputKey(System.Windows.Forms.Keys keyData)
 		{
-			int aux = 0;
+			int currentIndex = 0;
 			int categoryIndex = -1;
 			bool itemSelected = true;
 			if (selectedCategory == null)
 			{
-				aux = this.categoriesPanel.Controls.Count;
+				currentIndex = this.categoriesPanel.Controls.Count;
 			}
 			else
 				if (selectedCategory.IsExpanded && keyData == Keys.Down)
 				{
 					itemSelected = false;
-					aux = selectedCategory.children.Controls.IndexOf(this.SelectedItem);
+					currentIndex = selectedCategory.children.Controls.IndexOf(this.SelectedItem);
 					categoryIndex = this.categoriesPanel.Controls.IndexOf(this.selectedCategory);
 				}
 				else
 				{
-					aux = this.categoriesPanel.Controls.IndexOf(this.selectedCategory);
+					currentIndex = this.categoriesPanel.Controls.IndexOf(this.selectedCategory);
 				}
 			switch (keyData)
 			{
 				case Keys.Down:
-					if (itemSelected && aux > 0)
+					if (itemSelected && currentIndex > 0)
 					{
 
-						PaintWithKey(aux - 1, categoryIndex);
+						PaintWithKey(currentIndex - 1, categoryIndex);
 
 					}
 					else
-						if (!itemSelected && aux > 0)
+						if (!itemSelected && currentIndex > 0)
 						{
-							PaintWithKey(aux - 1, categoryIndex);
+							PaintWithKey(currentIndex - 1, categoryIndex);
 
 						}
 						else
-							if (!itemSelected && aux < 0)
+							if (!itemSelected && currentIndex < 0)
 							{
 								PaintWithKey(selectedCategory.children.Controls.Count - 1, categoryIndex);
 							}
 							else
-								if (!itemSelected && aux == 0 && categoryIndex > 0)
+								if (!itemSelected && currentIndex == 0 && categoryIndex > 0)
 								{
 									PaintWithKey(categoryIndex - 1, -1);
 								}
 					break;
 				case Keys.Up:
-					if (itemSelected && aux < this.categoriesPanel.Controls.Count - 1)
+					if (itemSelected && currentIndex < this.categoriesPanel.Controls.Count - 1)
 					{
-						PaintWithKey(aux + 1, categoryIndex);
+						PaintWithKey(currentIndex + 1, categoryIndex);
 					}
 					else
-						if (!itemSelected && aux < (selectedCategory.children.Controls.Count - 1))
+						if (!itemSelected && currentIndex < (selectedCategory.children.Controls.Count - 1))
 						{
-							PaintWithKey(aux + 1, categoryIndex);
+							PaintWithKey(currentIndex + 1, categoryIndex);
 
 						}
 					break;
