@@ -1790,8 +1790,7 @@ namespace Pritelor.Next.Windows.Forms
 		/// </summary>
 		private void quickSort(CollapsableListViewItemCollection items, int type, int column)
 		{
-			int juenGuei = type;
-			switch (juenGuei)
+			switch (type)
 			{
 				case 1:
 					{
