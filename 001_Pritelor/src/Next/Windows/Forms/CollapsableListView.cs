@@ -1291,16 +1291,16 @@ namespace Pritelor.Next.Windows.Forms
 		private string SetCategory(DateTime currentDate)
 		{
 			string cat = "";
-			TimeSpan lfu = new TimeSpan(1, 0, 0, 0);
-			DateTime first = DateTime.Today.Subtract(lfu).Date;
+			TimeSpan oneDay = new TimeSpan(1, 0, 0, 0);
+			DateTime first = DateTime.Today.Subtract(oneDay).Date;
 			DateTime last = Convert.ToDateTime(first.ToShortDateString());
 
-			TimeSpan lfu2 = new TimeSpan(7, 0, 0, 0);
-			DateTime first2 = DateTime.Today.Subtract(lfu2);
+			TimeSpan oneWeek = new TimeSpan(7, 0, 0, 0);
+			DateTime first2 = DateTime.Today.Subtract(oneWeek);
 			DateTime last2 = Convert.ToDateTime(first2.ToShortDateString());
 
-			TimeSpan lfu3 = new TimeSpan(14, 0, 0, 0);
-			DateTime first3 = DateTime.Today.Subtract(lfu3);
+			TimeSpan twoWeeks = new TimeSpan(14, 0, 0, 0);
+			DateTime first3 = DateTime.Today.Subtract(twoWeeks);
 			DateTime last3 = Convert.ToDateTime(first3.ToShortDateString());
 
 
