@@ -810,33 +810,33 @@ namespace Pritelor.Next.Windows.Forms
 
 			for (int c = 0; c < categories.Count; c++)
 			{
-				CollapsableListViewItemCollection temp = new CollapsableListViewItemCollection();
+				CollapsableListViewItemCollection copies = new CollapsableListViewItemCollection();
 				if (categories[c].items.Count != 0)
 				{
 
 					for (int i = categories[c].items.Count - 1; i >= 0; i--)
 					{
-						CollapsableListViewItem theTemp = new CollapsableListViewItem();
+						CollapsableListViewItem copy = new CollapsableListViewItem();
 						for (int j = 0; j < categories[c].items[i].subItems.Count; j++)
 						{
 							if (categories[c].items[i].subItems[j].Image == null)
 							{
-								theTemp.AddSubItem(categories[c].items[i].subItems[j].Text, categories[c].items[i].subItems[j].Width);
+								copy.AddSubItem(categories[c].items[i].subItems[j].Text, categories[c].items[i].subItems[j].Width);
 
 							}
 							else
 							{
-								theTemp.AddSubItem(categories[c].items[i].subItems[j].Image, categories[c].items[i].subItems[j].Width);
+								copy.AddSubItem(categories[c].items[i].subItems[j].Image, categories[c].items[i].subItems[j].Width);
 							}
 							categories[c].items[i].subItems[j].ColumnName = this.columnName[j].ToString();
 						}
-						temp.Add(theTemp);
+						copies.Add(copy);
 					}
 					for (int i = 0; i < categories[c].items.Count; i++)
 					{
 						for (int j = 0; j < categories[c].items[i].subItems.Count; j++)
 						{
-							categories[c].items[i].subItems[j].Text = temp[i].subItems[j].Text;
+							categories[c].items[i].subItems[j].Text = copies[i].subItems[j].Text;
 						}
 					}
 				}
@@ -855,23 +855,23 @@ namespace Pritelor.Next.Windows.Forms
 		{
 			for (int c = 0; c < categories.Count; c++)
 			{
-				CollapsableListViewItemCollection temp = new CollapsableListViewItemCollection();
+				CollapsableListViewItemCollection copies = new CollapsableListViewItemCollection();
 				if (categories[c].items.Count != 0)
 				{
 
 					for (int i = 0; i < categories[c].items.Count; i++)
 					{
-						CollapsableListViewItem theTemp = new CollapsableListViewItem();
+						CollapsableListViewItem copy = new CollapsableListViewItem();
 						for (int j = 0; j < categories[c].items[i].subItems.Count; j++)
 						{
 							if (categories[c].items[i].subItems[j].Image == null)
 							{
-								theTemp.AddSubItem(categories[c].items[i].subItems[j].Text, categories[c].items[i].subItems[j].Width);
+								copy.AddSubItem(categories[c].items[i].subItems[j].Text, categories[c].items[i].subItems[j].Width);
 
 							}
 							else
 							{
-								theTemp.AddSubItem(categories[c].items[i].subItems[j].Image, categories[c].items[i].subItems[j].Width);
+								copy.AddSubItem(categories[c].items[i].subItems[j].Image, categories[c].items[i].subItems[j].Width);
 							}
 							categories[c].items[i].subItems[j].ColumnName = this.columnName[j].ToString();
 
@@ -879,14 +879,14 @@ namespace Pritelor.Next.Windows.Forms
 
 
 						}
-						temp.Add(theTemp);
+						copies.Add(copy);
 					}
-					quickSort(temp, type, index);
+					quickSort(copies, type, index);
 					for (int i = 0; i < categories[c].items.Count; i++)
 					{
 						for (int j = 0; j < categories[c].items[i].subItems.Count; j++)
 						{
-							categories[c].items[i].subItems[j].Text = temp[i].subItems[j].Text;
+							categories[c].items[i].subItems[j].Text = copies[i].subItems[j].Text;
 						}
 					}
 				}
