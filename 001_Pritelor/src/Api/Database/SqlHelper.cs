@@ -131,26 +131,26 @@ namespace Pritelor.Api.Database
 			if(this.DataHelper!=null)
 				this.DataHelper.Query(sqlQuery);
 				
-			DataTable dt_1 = new DataTable();
+			DataTable options = new DataTable();
 				
-			dt_1.Columns.Add("value");
-            dt_1.Columns.Add("key");
+			options.Columns.Add("value");
+            options.Columns.Add("key");
             
-            System.Data.DataRow dr_column_1 = dt_1.NewRow();
-            dr_column_1[0] = -1;
-            dr_column_1[1] = "Seleccione";
-            dt_1.Rows.Add(dr_column_1);
+            System.Data.DataRow option = options.NewRow();
+            option[0] = -1;
+            option[1] = "Seleccione";
+            options.Rows.Add(option);
             
 			for (int i=0; i<this.DataHelper.DataTable.Rows.Count; i++) 
 			{
-                dr_column_1 = dt_1.NewRow();
-                dr_column_1[0] = this.DataHelper.DataTable.Rows[i][0];
-                dr_column_1[1] = this.DataHelper.DataTable.Rows[i][1];
-                dt_1.Rows.Add(dr_column_1);
+                option = options.NewRow();
+                option[0] = this.DataHelper.DataTable.Rows[i][0];
+                option[1] = this.DataHelper.DataTable.Rows[i][1];
+                options.Rows.Add(option);
 			}
-			comboBox.DataSource = dt_1;
-            comboBox.DisplayMember = dt_1.Columns[1].ColumnName;
-            comboBox.ValueMember = dt_1.Columns[0].ColumnName;
+			comboBox.DataSource = options;
+            comboBox.DisplayMember = options.Columns[1].ColumnName;
+            comboBox.ValueMember = options.Columns[0].ColumnName;
 			
 			if(defaultKey != null)
 			{
@@ -172,23 +172,23 @@ namespace Pritelor.Api.Database
 		public void ComboBox(ComboBox comboBox,ComboBox comboBoxDataOrig,string key,string value,string defaultKey)
 		{
 			
-			DataTable dt_1 = new DataTable();
+			DataTable options = new DataTable();
 				
-			dt_1.Columns.Add("value");
-            dt_1.Columns.Add("key");
+			options.Columns.Add("value");
+            options.Columns.Add("key");
             
-            System.Data.DataRow dr_column_1 = dt_1.NewRow();
+            System.Data.DataRow option = options.NewRow();
             
 			for (int i=0; i<((DataTable)comboBoxDataOrig.DataSource).Rows.Count; i++) 
 			{
-                dr_column_1 = dt_1.NewRow();
-                dr_column_1[0] = ((DataTable)comboBoxDataOrig.DataSource).Rows[i][0];
-                dr_column_1[1] = ((DataTable)comboBoxDataOrig.DataSource).Rows[i][1];
-                dt_1.Rows.Add(dr_column_1);
+                option = options.NewRow();
+                option[0] = ((DataTable)comboBoxDataOrig.DataSource).Rows[i][0];
+                option[1] = ((DataTable)comboBoxDataOrig.DataSource).Rows[i][1];
+                options.Rows.Add(option);
 			}
-			comboBox.DataSource = dt_1;
-            comboBox.DisplayMember = dt_1.Columns[1].ColumnName;
-            comboBox.ValueMember = dt_1.Columns[0].ColumnName;
+			comboBox.DataSource = options;
+            comboBox.DisplayMember = options.Columns[1].ColumnName;
+            comboBox.ValueMember = options.Columns[0].ColumnName;
 			
 			if(defaultKey != null)
 			{
@@ -212,31 +212,31 @@ namespace Pritelor.Api.Database
 			if(this.DataHelper!=null)
 				this.DataHelper.Query(sqlQuery);
 				
-			DataTable dt_1 = new DataTable();
+			DataTable options = new DataTable();
 				
 			foreach(System.Data.DataColumn column in dataHelper.DataTable.Columns)
 			{
-				dt_1.Columns.Add(column.ColumnName,column.DataType);
+				options.Columns.Add(column.ColumnName,column.DataType);
 			}
             
-            System.Data.DataRow dr_column_1 = dt_1.NewRow();
-            dr_column_1[key] = -1;
-            dr_column_1[value] = "Seleccione";
-            dt_1.Rows.Add(dr_column_1);
+            System.Data.DataRow option = options.NewRow();
+            option[key] = -1;
+            option[value] = "Seleccione";
+            options.Rows.Add(option);
             
 			for (int i=0; i<this.DataHelper.DataTable.Rows.Count; i++) 
 			{
-                dr_column_1 = dt_1.NewRow();
+                option = options.NewRow();
                 
 				for (int j=0; j<this.DataHelper.DataTable.Rows[i].ItemArray.Length; j++)
 				{
-					dr_column_1[j] = this.DataHelper.DataTable.Rows[i][j];
+					option[j] = this.DataHelper.DataTable.Rows[i][j];
 				}
-				dt_1.Rows.Add(dr_column_1);
+				options.Rows.Add(option);
 			}
-			comboBox.DataSource = dt_1;
-            comboBox.DisplayMember = dt_1.Columns[value].ColumnName;
-            comboBox.ValueMember = dt_1.Columns[key].ColumnName;
+			comboBox.DataSource = options;
+            comboBox.DisplayMember = options.Columns[value].ColumnName;
+            comboBox.ValueMember = options.Columns[key].ColumnName;
 			
 			if(defaultKey != null)
 			{
