@@ -185,9 +185,8 @@ namespace Pritelor.Next.Windows
 
         public bool IsEditable()
         {
-            string str = this.strMenuId;
             // Id "0" marks the default node, which cannot be edited.
-            if (str == "0") // DEFAULT
+            if (this.strMenuId == "0") // DEFAULT
                 return false;
             return true;
         }
