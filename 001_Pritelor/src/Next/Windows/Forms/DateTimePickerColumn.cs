@@ -51,8 +51,7 @@ namespace Pritelor.Next.Windows.Forms
 			isEditing = false;
 			try
 			{
-				DateTime str = myDateTimePicker.Value;
-				SetColumnValueAtRow(dataSource, rowNum, str);
+				SetColumnValueAtRow(dataSource, rowNum, myDateTimePicker.Value);
 			}
 			catch (Exception ) 
 			{
@@ -67,13 +66,13 @@ namespace Pritelor.Next.Windows.Forms
 		protected override void Edit(CurrencyManager source, int rowNum, Rectangle bounds, bool readOnly, string instantText, bool cellIsVisible)
 		{
 			DateTime time;
-			object ob = this.GetColumnValueAtRow(source, rowNum);
+			object cellValue = this.GetColumnValueAtRow(source, rowNum);
 			
 			// DBNull shows the current time; it is stored only if the user then changes the
 			// picker.
-			if(ob.GetType() != typeof(System.DBNull))
+			if(cellValue.GetType() != typeof(System.DBNull))
 			{
-				time = (DateTime) ob;
+				time = (DateTime) cellValue;
 			}
 			else
 			{
@@ -128,11 +127,11 @@ namespace Pritelor.Next.Windows.Forms
 		protected override void Paint(Graphics g, Rectangle bounds, CurrencyManager source, int rowNum, Brush backBrush, Brush foreBrush, bool alignToRight) 
 		{
 			DateTime time;
-			object ob = this.GetColumnValueAtRow(source, rowNum);
+			object cellValue = this.GetColumnValueAtRow(source, rowNum);
 			
-			if(ob.GetType() != typeof(System.DBNull))
+			if(cellValue.GetType() != typeof(System.DBNull))
 			{
-				time = (DateTime) ob;
+				time = (DateTime) cellValue;
 			}
 			else
 			{
