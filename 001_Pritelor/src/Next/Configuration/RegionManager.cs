@@ -286,10 +286,10 @@ namespace Pritelor.Next.Configuration
     {
       try
       {
-        string str = GetString(name);
+        string format = GetString(name);
         // A missing key gives "", which formats to "". A text with more placeholders than args
         // throws FormatException.
-        return string.Format(str, args);
+        return string.Format(format, args);
       }
       catch (Exception ex)
       {
