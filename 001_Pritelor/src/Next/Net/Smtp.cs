@@ -61,7 +61,7 @@ namespace Pritelor.Next.Net
             // try, only InvalidOperationException sets err and returns false.
             TcpClient tcp = new TcpClient(hostname, port);
             byte[] data;
-            string temp;
+            string command;
             string Enter = "\r\n";
             bool status=true;
 
@@ -71,34 +71,34 @@ namespace Pritelor.Next.Net
                 StreamReader sr = new StreamReader(tcp.GetStream());
                 ExpectReply(sr, '2');
 
-                temp = "HELO " + Environment.MachineName + Enter;
+                command = "HELO " + Environment.MachineName + Enter;
                 // ASCII encoding turns any non-ASCII character into '?'.
-                data = Encoding.ASCII.GetBytes(temp.ToCharArray());
+                data = Encoding.ASCII.GetBytes(command.ToCharArray());
                 ns.Write(data, 0, data.Length);
 
                 ExpectReply(sr, '2');
-                temp = "MAIL FROM: <" + StripLineBreaks(from) + ">" + Enter;
-                data = Encoding.ASCII.GetBytes(temp.ToCharArray());
+                command = "MAIL FROM: <" + StripLineBreaks(from) + ">" + Enter;
+                data = Encoding.ASCII.GetBytes(command.ToCharArray());
                 ns.Write(data, 0, data.Length);
 
                 ExpectReply(sr, '2');
-                temp = "RCPT TO: <" + StripLineBreaks(to) + ">" + Enter;
-                data = Encoding.ASCII.GetBytes(temp.ToCharArray());
+                command = "RCPT TO: <" + StripLineBreaks(to) + ">" + Enter;
+                data = Encoding.ASCII.GetBytes(command.ToCharArray());
                 ns.Write(data, 0, data.Length);
 
                 ExpectReply(sr, '2');
-                temp = "DATA " + Enter;
-                data = Encoding.ASCII.GetBytes(temp.ToCharArray());
+                command = "DATA " + Enter;
+                data = Encoding.ASCII.GetBytes(command.ToCharArray());
                 ns.Write(data, 0, data.Length);
 
                 ExpectReply(sr, '3');
-                temp = "SUBJECT: " + StripLineBreaks(subject) + Enter + Enter + StuffDots(message) + Enter + "." + Enter;
-                data = Encoding.ASCII.GetBytes(temp.ToCharArray());
+                command = "SUBJECT: " + StripLineBreaks(subject) + Enter + Enter + StuffDots(message) + Enter + "." + Enter;
+                data = Encoding.ASCII.GetBytes(command.ToCharArray());
                 ns.Write(data, 0, data.Length);
 
                 ExpectReply(sr, '2');
-                temp = "QUIT " + Enter;
-                data = Encoding.ASCII.GetBytes(temp.ToCharArray());
+                command = "QUIT " + Enter;
+                data = Encoding.ASCII.GetBytes(command.ToCharArray());
                 ns.Write(data, 0, data.Length);
 
                 ns.Close();
