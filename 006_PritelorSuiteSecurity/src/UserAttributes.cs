@@ -18,13 +18,13 @@ namespace Pritelor.Suite.Security {
 			IEnumerator e = attributes.GetEnumerator();
 
 			while(e.MoveNext()){
-			   object obj = ((DictionaryEntry) e.Current).Value;
+			   object attribute = ((DictionaryEntry) e.Current).Value;
 				// The name comparison is case-sensitive, and a null name throws here.
-				if(name.Equals(((Authentication.Attribute) obj).name)){
+				if(name.Equals(((Authentication.Attribute) attribute).name)){
 					// An attribute that has sub-attributes yields a table of them instead of its
 					// own value.
-					if(((Authentication.Attribute)obj).attributes.Count > 0) return  AttributeSubAttributesValues((Authentication.Attribute)obj);
-					else return AttributeValue((Authentication.Attribute) obj);
+					if(((Authentication.Attribute)attribute).attributes.Count > 0) return  AttributeSubAttributesValues((Authentication.Attribute)attribute);
+					else return AttributeValue((Authentication.Attribute) attribute);
 				}
 			}
 			return null;
@@ -39,11 +39,11 @@ namespace Pritelor.Suite.Security {
 			ArrayList ret = new ArrayList();
 
 			while(e.MoveNext()){
-				object obj = ((DictionaryEntry) e.Current).Value;
+				object attribute = ((DictionaryEntry) e.Current).Value;
 
-    		if(name.Equals(((Authentication.Attribute) obj).name)){
-					if(((Authentication.Attribute)obj).attributes.Count > 0) ret.Add(AttributeSubAttributesValues((Authentication.Attribute)obj));
-					else{ ret.Add(AttributeValue((Authentication.Attribute) obj));}
+    		if(name.Equals(((Authentication.Attribute) attribute).name)){
+					if(((Authentication.Attribute)attribute).attributes.Count > 0) ret.Add(AttributeSubAttributesValues((Authentication.Attribute)attribute));
+					else{ ret.Add(AttributeValue((Authentication.Attribute) attribute));}
 				}
 			}
 			return ret;
@@ -54,8 +54,8 @@ namespace Pritelor.Suite.Security {
 			int ret = 0;
 
 			while(e.MoveNext()){
-				object obj = ((DictionaryEntry) e.Current).Value;
-				if(name.Equals(((Authentication.Attribute) obj).name)) ret++;
+				object attribute = ((DictionaryEntry) e.Current).Value;
+				if(name.Equals(((Authentication.Attribute) attribute).name)) ret++;
 			}
 			return ret;
 		}
