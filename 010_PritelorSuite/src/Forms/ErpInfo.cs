@@ -233,31 +233,31 @@ namespace Pritelor.Suite.Forms
 
 	private void ErpInfo_Load(object sender, EventArgs e)
 	{	
-	    Hashtable where = new Hashtable();
-	    Hashtable where2 = new Hashtable();
-	    Hashtable where3 = new Hashtable();
+	    Hashtable warehouseWhere = new Hashtable();
+	    Hashtable storeWhere = new Hashtable();
+	    Hashtable posWhere = new Hashtable();
 	    base.LoadSession();
 
 	    string whrsID = AppSession.EnvVariables["whrsID"].ToString();
 	    string storeID = AppSession.EnvVariables["storeID"].ToString();
 	    string posID = AppSession.EnvVariables["posID"].ToString();
 
-	    where.Add("wrhs_id", whrsID, "false");
-	    where2.Add("store_id", storeID, "false");
-	    where3.Add("pos_id", posID, "false");
+	    warehouseWhere.Add("wrhs_id", whrsID, "false");
+	    storeWhere.Add("store_id", storeID, "false");
+	    posWhere.Add("pos_id", posID, "false");
 
-	    lblWarehouseValue.Text = SqlHelper.TableOf("warehouses", "name", where).ToString();
-	    lblStoreValue.Text = SqlHelper.TableOf("stores", "name", where2).ToString();
-	    lblPOSValue.Text = SqlHelper.TableOf("point_of_sales", "name", where3).ToString();
+	    lblWarehouseValue.Text = SqlHelper.TableOf("warehouses", "name", warehouseWhere).ToString();
+	    lblStoreValue.Text = SqlHelper.TableOf("stores", "name", storeWhere).ToString();
+	    lblPOSValue.Text = SqlHelper.TableOf("point_of_sales", "name", posWhere).ToString();
 	    
 	    // Needs a parent form at load time. The same DataSource value is the key for the
 	    // connection lookup below.
 	    lblNameValue.Text = this.ParentForm.ThemeConfig.GetValue("DataSource");
-	    string cadena = DataSources.GetConnectionUrl(this.ParentForm.ThemeConfig.GetValue("DataSource"));
+	    string connectionUrl = DataSources.GetConnectionUrl(this.ParentForm.ThemeConfig.GetValue("DataSource"));
 	    // Reads key=value pairs split on ';'. Each match is a case-sensitive prefix test with no
 	    // trimming, and a later match overwrites an earlier one. Example:
 	    // "Server=db01;Database=shop" shows db01 and shop.
-	    foreach(string s in cadena.Split(';'))
+	    foreach(string s in connectionUrl.Split(';'))
 	    {
 		if(s.StartsWith("Database"))
 		{
