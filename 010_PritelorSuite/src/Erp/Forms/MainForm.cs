@@ -1140,8 +1140,6 @@ namespace Pritelor.Suite.Erp.Forms
 
         private void ListView1_ItemClick(CollapsableListViewItem item)
         {
-            string text = "";
-
             if (notifierForm.ListView1.SelectedItem != null)
             {
                     // Only alerts react to a single click. The body goes to the side panel and the
@@ -1153,8 +1151,7 @@ namespace Pritelor.Suite.Erp.Forms
                             this.Cursor = Cursors.WaitCursor;
                             // The "elementId" and "subject" sub-items come from the notification
                             // XML. A list without them throws here and is caught below.
-                            text = notifier.GetAlertText(System.Int32.Parse(this.AppSession.BpartnerId), notifierForm.ListView1.SelectedItem.SubItems["elementId"].Text);
-                            displayPanel1.BodyText = text;
+                            displayPanel1.BodyText = notifier.GetAlertText(System.Int32.Parse(this.AppSession.BpartnerId), notifierForm.ListView1.SelectedItem.SubItems["elementId"].Text);
                             displayPanel1.HeaderText = notifierForm.ListView1.SelectedItem.SubItems["subject"].Text;
                             notifierForm.ListView1.SelectedItem.SetItemAsRead();
                             this.Cursor = Cursors.Default;
