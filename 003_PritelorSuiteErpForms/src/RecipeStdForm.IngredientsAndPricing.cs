@@ -37,15 +37,15 @@ namespace Pritelor.Suite.Erp.Forms{
             SqlHelper.DataHelper = DataHelper;
             // The product id is taken from the sequence before the insert because the same value
             // goes into products, price_lists, groups_products and the recipe row.
-            int aux = SqlHelper.NextValue("sq_products");
+            int productId = SqlHelper.NextValue("sq_products");
             // An empty bar code defaults to the new product id, so the code column is always
             // filled.
             if (mskBarCodeN.Text == "")
-                mskBarCodeN.Text = aux.ToString();
+                mskBarCodeN.Text = productId.ToString();
 
             //insert in product
             if (DataHelper.Update("INSERT INTO products(product_id,code,name,description,activated,branch_id,category_id,deleted,unit_id,base_price,allow_discount,created,updated,allow_discount_with_credit,type,base_unit_id,content,remote_print,bar_enabled,tax_id,currency_id) VALUES ("
-                                  + aux + ",'" + mskBarCodeN.Text.Replace("'", "''") + "','" + mskNameN.Text.Replace("'", "''") + "','" + mskDescriptionN.Text.Replace("'", "''") + "','1'," + cmbBrandN.SelectedValue + "," + cmbCategoryN.SelectedValue + ",0," + cmbUnitN.SelectedValue + "," + priceText + "," + allow + ",CURRENT_TIMESTAMP,CURRENT_TIMESTAMP," + allowCredit + "," + cmbTypeN.SelectedValue.ToString() + "," + cmbUnitN.SelectedValue + ",1,0,0,0,1)"))
+                                  + productId + ",'" + mskBarCodeN.Text.Replace("'", "''") + "','" + mskNameN.Text.Replace("'", "''") + "','" + mskDescriptionN.Text.Replace("'", "''") + "','1'," + cmbBrandN.SelectedValue + "," + cmbCategoryN.SelectedValue + ",0," + cmbUnitN.SelectedValue + "," + priceText + "," + allow + ",CURRENT_TIMESTAMP,CURRENT_TIMESTAMP," + allowCredit + "," + cmbTypeN.SelectedValue.ToString() + "," + cmbUnitN.SelectedValue + ",1,0,0,0,1)"))
             {
                 //inserta en price_lists
                 //obtenemos las listas de precio
@@ -59,13 +59,13 @@ namespace Pritelor.Suite.Erp.Forms{
                     // The parsed price is written three times, as price_amt, actual_price and
                     // suggested_price, so all three start out equal.
                     DataHelper.Update("INSERT INTO Price_lists(product_id,price_list_id,price_category_id,price_amt,id,updated,actual_price,suggested_price) VALUES ("
-                                      + aux + "," + dtPriceList.Rows[b]["price_list_id"] +
+                                      + productId + "," + dtPriceList.Rows[b]["price_list_id"] +
                                       ",1," + priceText + ",nextval('sq_plst_id'),CURRENT_TIMESTAMP," + priceText + "," + priceText + ")");
                 }
 
                 //insert in gruops_products
                 if (DataHelper.Update("INSERT INTO groups_products(group_id,product_id,id,updated) VALUES ("
-                                      + cmbGroupN.SelectedValue + "," + aux +
+                                      + cmbGroupN.SelectedValue + "," + productId +
                                       ",nextval('sq_gppd_id'),CURRENT_TIMESTAMP)"))
                 {
                     // There is no transaction around these steps. When a later step fails, the
@@ -73,7 +73,7 @@ namespace Pritelor.Suite.Erp.Forms{
                     Hashtable H = new Hashtable();
                     recipeOperation.DataHelper = DataHelper;
                     // The recipe shares its id with the product row inserted above.
-                    H.Add("@recipe_id@", aux.ToString(), "True");
+                    H.Add("@recipe_id@", productId.ToString(), "True");
                     if (mskPortionN.Text != "")
                         H.Add("@portions@", mskPortionN.Text, "True");
                     // Nutrition values come from nutInfo as filled in by NutririonalInfoForm.
@@ -122,16 +122,16 @@ namespace Pritelor.Suite.Erp.Forms{
                     if (recipeOperation.RecipeInsert(H))
                     {
                         btnIngredients.Visible = true;
-                        mskIDN.Text = aux.ToString();
+                        mskIDN.Text = productId.ToString();
                     }
                     else
                     {
                         //delete of products
-                        DataHelper.Update("delete from products where product_id=" + aux);
+                        DataHelper.Update("delete from products where product_id=" + productId);
                         //delete of price_list
-                        DataHelper.Update("delete from price_lists where product_id=" + aux);
+                        DataHelper.Update("delete from price_lists where product_id=" + productId);
                         //delete of in grous_products
-                        DataHelper.Update("delete from groups_products where product_id=" + aux + " and group_id=" + cmbGroupN.SelectedValue);
+                        DataHelper.Update("delete from groups_products where product_id=" + productId + " and group_id=" + cmbGroupN.SelectedValue);
                         // After the rollback deletes, the user sees a general message first and
                         // then the raw DataHelper exception.
                         MessageBox.Show(
@@ -144,9 +144,9 @@ namespace Pritelor.Suite.Erp.Forms{
                 else
                 {
                     //delete of products
-                    DataHelper.Update("delete from products where product_id=" + aux);
+                    DataHelper.Update("delete from products where product_id=" + productId);
                     //delete of price_list
-                    DataHelper.Update("delete from price_lists where product_id=" + aux);
+                    DataHelper.Update("delete from price_lists where product_id=" + productId);
                     MessageBox.Show("No se pudo agregar el registro. " +
                                     "\nFavor de verificar los valores ingresados e intentarlo de nuevo.", "Aviso",
                                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -168,7 +168,7 @@ namespace Pritelor.Suite.Erp.Forms{
             string rec_id = dt.Rows[dgdRecipe.CurrentRowIndex][0].ToString();
             Hashtable H = new Hashtable();
             recipeOperation.DataHelper = DataHelper;
-            H.Add("@product_id@", rec_id.ToString(), "True");
+            H.Add("@product_id@", rec_id, "True");
             int auxId = 0;
             SqlHelper.DataHelper = DataHelper;
             DataHelper.Begin();
@@ -333,13 +333,13 @@ namespace Pritelor.Suite.Erp.Forms{
 		{
 			try
 			{
-				double txt;
-				txt = Convert.ToDouble(this.mskPortionDet.Text);
+				double portions;
+				portions = Convert.ToDouble(this.mskPortionDet.Text);
 				double factor;
 				// Nutrition values and ingredient quantities are scaled by new portions divided by
 				// original portions. For example, 4 original portions recalculated for 6 gives a
 				// factor of 1.5, so an energy of 200 becomes 300.
-				factor = txt / originalPortions;
+				factor = portions / originalPortions;
 			    try
 			    {
 			        nutInfo["Energy"] = (originalEnergy*factor).ToString();
@@ -356,18 +356,18 @@ namespace Pritelor.Suite.Erp.Forms{
 				H.Add("@factor@",factor,"False");
                 if (this.recipeOperation.IngredientCalculateLoad(H))
                 {
-                   decimal cost0,cost1;
-                    cost0 = 0;
-                    cost1 = 0;
+                   decimal portionCost,inventoryCost;
+                    portionCost = 0;
+                    inventoryCost = 0;
                    foreach(DataRow oDataRow in this.DataHelper.DataTable.Rows)
                     {
                        // Column 3 of each returned row is summed as the portion cost, and column 6
                        // as the inventory cost.
-                       cost0 += Convert.ToDecimal(oDataRow.ItemArray.GetValue(3).ToString());
-                       cost1 += Convert.ToDecimal(oDataRow.ItemArray.GetValue(6).ToString());
+                       portionCost += Convert.ToDecimal(oDataRow.ItemArray.GetValue(3).ToString());
+                       inventoryCost += Convert.ToDecimal(oDataRow.ItemArray.GetValue(6).ToString());
                     }
-                    this.mskCostoInv.Text = (cost1.ToString() == "") ? "0" : cost1.ToString();
-                    this.mskCostoPorcion.Text = (cost0.ToString() == "") ? "0" : cost0.ToString();
+                    this.mskCostoInv.Text = (inventoryCost.ToString() == "") ? "0" : inventoryCost.ToString();
+                    this.mskCostoPorcion.Text = (portionCost.ToString() == "") ? "0" : portionCost.ToString();
 
                     this.dgdIngredient.DataSource = this.DataHelper.DataTable;
                     this.dgdIngredient.ColumnHashTable = this.DataHelper.ColumnHashTable;
@@ -441,7 +441,7 @@ namespace Pritelor.Suite.Erp.Forms{
 		/// </summary>
 		private void btnSel_Click(object sender, EventArgs e)
 		{
-		    var flag = true;
+		    var canAdd = true;
 			double auxQty;
 			if (dgdRecipe.DataSource != null)
 			{
@@ -451,15 +451,15 @@ namespace Pritelor.Suite.Erp.Forms{
 				}
 				catch
 				{
-					flag = false;
+					canAdd = false;
 					MessageBox.Show("Introducir una cantidad válida.");
 				}
 				if (cmbUnit.SelectedValue.ToString() == "-1")
 				{
-					flag = false;
+					canAdd = false;
 					MessageBox.Show("Seleccionar unidad");
 				}
-				if (flag)
+				if (canAdd)
 				{
                     if (dataGrid1.CurrentRowIndex >= 0)
                     {
@@ -470,11 +470,11 @@ namespace Pritelor.Suite.Erp.Forms{
                             if (dataGrid1.GetCurrentCellValue("product_id").ToString() ==
                                 dt1.Rows[i]["product_id"].ToString())
                             {
-                                flag = false;
+                                canAdd = false;
                                 break;
                             }
                         }
-                        if (flag)
+                        if (canAdd)
                         {
                             // The 16 values follow the column order of dt1, which SaveIngredients
                             // and CalculateCost read by name.
@@ -601,13 +601,13 @@ namespace Pritelor.Suite.Erp.Forms{
 				Sugprice = true;
 				try
 				{
-					double auxcostoN =Convert.ToDouble(mskCostN.Text);
-					double auxtxtpriceN = Convert.ToDouble(mskSugPrice.Text);
+					double cost =Convert.ToDouble(mskCostN.Text);
+					double price = Convert.ToDouble(mskSugPrice.Text);
 					// The margin is the percentage by which the price exceeds the cost. For
 					// example, a price of 150 on a cost of 100 gives 50. Parse errors, including
 					// an empty cost, leave the margin unchanged.
-					double mg = ((auxtxtpriceN / auxcostoN) - 1) * 100;
-					mskMargenN.Text = mg.ToString();
+					double margin = ((price / cost) - 1) * 100;
+					mskMargenN.Text = margin.ToString();
 				}
 				catch{}
 					Sugprice = false;

@@ -321,27 +321,27 @@ namespace Pritelor.Suite.Erp.Forms
 			// detail fields.
 			ht.Clear();
 
-			double p = Convert.ToDouble( mskPortionDet.Text );
-			double f = p / originalPortions;
+			double portions = Convert.ToDouble( mskPortionDet.Text );
+			double factor = portions / originalPortions;
 
 			ht.Add( "@recipe_id@", mskIDDet.Text, "True" );
 			// Factor is passed unquoted ("False"), so it goes into the query as a number.
-			ht.Add( "@factor@", f, "False" );
+			ht.Add( "@factor@", factor, "False" );
 
 			if( recipeOperation.IngredientCalculateLoad( ht ) ) {
-        decimal ct = 0;
-        decimal ctpo = 0;
+        decimal portionCost = 0;
+        decimal inventoryCost = 0;
         foreach (DataRow row in DataHelper.DataTable.Rows)
         {
           // Column 3 of each ingredient row is summed as the total recipe cost and column 6 as the
           // inventory cost. Empty cells count as zero, so the column order of the query result
           // must not change.
-          ct += Convert.ToDecimal(row.ItemArray.GetValue(3).ToString()=="" ? "0":row.ItemArray.GetValue(3).ToString());
-          ctpo += Convert.ToDecimal(row.ItemArray.GetValue(6).ToString() == "" ? "0" : row.ItemArray.GetValue(6).ToString());
+          portionCost += Convert.ToDecimal(row.ItemArray.GetValue(3).ToString()=="" ? "0":row.ItemArray.GetValue(3).ToString());
+          inventoryCost += Convert.ToDecimal(row.ItemArray.GetValue(6).ToString() == "" ? "0" : row.ItemArray.GetValue(6).ToString());
         }
 
-        mskCostoInv.Text = ctpo.ToString();
-        mskCostoPorcion.Text = ct.ToString();
+        mskCostoInv.Text = inventoryCost.ToString();
+        mskCostoPorcion.Text = portionCost.ToString();
 
 				dgdIngredient.DataSource = DataHelper.DataTable;
 				dgdIngredient.ColumnHashTable = DataHelper.ColumnHashTable;
