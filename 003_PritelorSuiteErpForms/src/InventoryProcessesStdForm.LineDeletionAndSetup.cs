@@ -18,16 +18,16 @@ namespace Pritelor.Suite.Erp.Forms {
     public partial class InventoryProcessesStdForm : TemplateForm {
 
         /// <summary>
-        /// Deletes the current row of the input, output or waste grid, chosen by var being "IN",
+        /// Deletes the current row of the input, output or waste grid, chosen by lineType being "IN",
         /// "OUT" or "WASTE". Any other value does nothing. The row is only marked in the DataTable;
         /// nothing is written to the database here.
         /// </summary>
-        private void DeleteLines(string var) {
+        private void DeleteLines(string lineType) {
             int index;
             int i;
 
             // IN
-            if (var == "IN") {
+            if (lineType == "IN") {
                 // A CurrentRowIndex of -1 means the grid has no current row, so there is nothing
                 // to delete and no message is shown.
                 if (dgdAdmnInProductDetail.CurrentRowIndex != -1) {
@@ -58,7 +58,7 @@ namespace Pritelor.Suite.Erp.Forms {
             }
 
             // OUT
-            else if (var == "OUT") {
+            else if (lineType == "OUT") {
                 if (dgdAdmnOutProductDetail.CurrentRowIndex != -1) {
                     procLineId = dgdAdmnOutProductDetail.GetCurrentRowId("inv_processln_id").ToString();
                     index = 0;
@@ -77,7 +77,7 @@ namespace Pritelor.Suite.Erp.Forms {
             }
 
             // WASTE
-            else if (var == "WASTE") {
+            else if (lineType == "WASTE") {
                 if (dgdAdmnWasteProductDetail.CurrentRowIndex != -1) {
                     procLineId = dgdAdmnWasteProductDetail.GetCurrentRowId("inv_processln_id").ToString();
                     index = 0;

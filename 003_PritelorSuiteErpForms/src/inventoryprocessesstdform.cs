@@ -425,10 +425,10 @@ namespace Pritelor.Suite.Erp.Forms {
         /// Checks the entry fields for one kind of line. The argument is "IN", "OUT" or "WASTE",
         /// and any other value passes. Only output lines need a unit cost and a currency.
         /// </summary>
-        private bool ValidateAdmnLineFields(string var) {
+        private bool ValidateAdmnLineFields(string lineType) {
             string message = "";
 
-            if (var == "IN") {
+            if (lineType == "IN") {
                 if (mskTxtAdmnInProductID.Text == "") {
                     message = "Tiene que definir el ID ó el Código del Producto";
                     MessageBox.Show(message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -445,7 +445,7 @@ namespace Pritelor.Suite.Erp.Forms {
 
             }
 
-            if (var == "OUT") {
+            if (lineType == "OUT") {
                 if (mskTxtAdmnOutProductID.Text == "") {
 
                     message = "Tiene que definir el ID ó el Código del Producto";
@@ -487,7 +487,7 @@ namespace Pritelor.Suite.Erp.Forms {
 
             }
 
-            if (var == "WASTE") {
+            if (lineType == "WASTE") {
                 if (mskTxtAdmnWasteProductID.Text == "") {
 
 					message = "Tiene que definir el ID ó el Código del Producto";
@@ -513,12 +513,12 @@ namespace Pritelor.Suite.Erp.Forms {
         /// Adds a line of the given kind ("IN", "OUT" or "WASTE") to its table in memory. Nothing
         /// is written until EditProcess saves the grids.
         /// </summary>
-        private void AddLines(string var) {
+        private void AddLines(string lineType) {
             string message = "";
             bool ok = true;
             DataRow newRow;
 
-            if (var == "IN") {
+            if (lineType == "IN") {
 
                 for (var r = 0; r < DataTableAdmnInLines.Rows.Count; r++) {
 
@@ -573,7 +573,7 @@ namespace Pritelor.Suite.Erp.Forms {
                     ResetProcessActionFields("IN");
                 }
 
-            } else if (var == "OUT") {
+            } else if (lineType == "OUT") {
 
                 for (var r = 0; r < DataTableAdmnOutLines.Rows.Count; r++) {
 
@@ -620,7 +620,7 @@ namespace Pritelor.Suite.Erp.Forms {
                     ResetProcessActionFields("OUT");
                 }
 
-            } else if (var == "WASTE") {
+            } else if (lineType == "WASTE") {
 
                 for (var r = 0; r < DataTableAdmnWasteLines.Rows.Count; r++) {
 
@@ -770,14 +770,14 @@ namespace Pritelor.Suite.Erp.Forms {
         /// <summary>
         /// Clears the fields of a line of the given kind ("IN", "OUT" or "WASTE").
         /// </summary>
-        private void ResetProcessActionFields(string var) {
-            if (var == "IN") {
+        private void ResetProcessActionFields(string lineType) {
+            if (lineType == "IN") {
                 mskTxtAdmnInProductID.Text = "";
                 mskTxtAdmnInProductCode.Text = "";
                 mskTxtAdmnInQuantity.Text = "";
                 mskTxtAdmnInProductID.Focus();
             }
-            else if (var == "OUT") {
+            else if (lineType == "OUT") {
                 mskTxtAdmnOutProductID.Text = "";
                 mskTxtAdmnOutProductCode.Text = "";
                 mskTxtAdmnOutQuantity.Text = "";
@@ -785,7 +785,7 @@ namespace Pritelor.Suite.Erp.Forms {
                 cmbAdmnOutCurrencyID.SelectedValue = "1";
                 mskTxtAdmnOutProductID.Focus();
             }
-            else if (var == "WASTE") {
+            else if (lineType == "WASTE") {
                 mskTxtAdmnWasteProductID.Text = "";
                 mskTxtAdmnWasteProductCode.Text = "";
                 mskTxtAdmnWasteQuantity.Text = "";
