@@ -253,7 +253,7 @@ namespace Pritelor.Suite.Erp.Forms
                     decimal totalCost = 0;
                     decimal productCost = 0;
                     decimal totalQty = 0;
-                    decimal neg = 0;
+                    decimal quantity = 0;
                     decimal productPrice = 0;
                     decimal inOrOut = 0;
                     decimal location = 0;
@@ -280,13 +280,13 @@ namespace Pritelor.Suite.Erp.Forms
                         // The line stores the absolute quantity. The order type gives the
                         // direction. For example, a difference of -3 becomes a delivered quantity
                         // of 3.
-                        neg = Math.Abs(inOrOut);
+                        quantity = Math.Abs(inOrOut);
                         // Ajusta la cantidad en negativo
                         inoutlineId = SqlHelper.NextValue("sq_inout_lines").ToString();
                         inOrOutLines.Add("@inout_id@", outId, "True");
                         inOrOutLines.Add("@inoutln_id@", inoutlineId, "True");
                         inOrOutLines.Add("@product_id@", productAdjustId, "True");
-                        inOrOutLines.Add("@qty_delivered@", neg, "True");
+                        inOrOutLines.Add("@qty_delivered@", quantity, "True");
                         inOrOutLines.Add("@created_by@", this.AppSession.UserId, "True");
                         inOrOutLines.Add("@updated_by@", this.AppSession.UserId, "True");
                         inOrOutLines.Add("@loctn_id@", location, "True");
@@ -294,7 +294,7 @@ namespace Pritelor.Suite.Erp.Forms
                         inOrOutLines.Add("@condition_id@", condition, "True");
                         inOrOutLines.Add("@unitary_cost@", unitaryCost, "True");
                         // For example, 3 units at a unit cost of 12 give an extended cost of 36.
-                        extendedCost = neg * unitaryCost;
+                        extendedCost = quantity * unitaryCost;
                         inOrOutLines.Add("@extended_cost@", extendedCost, "True");
                         inOrOutLines.Add("@currency_id@", currency, "True");
                         inOrOutLines.Add("@box_code@", boxCode, "True");
@@ -307,9 +307,9 @@ namespace Pritelor.Suite.Erp.Forms
                         // unitary_cost. The header total can therefore differ from the sum of the
                         // extended costs.
                         productPrice = Convert.ToDecimal(this.DataHelper.QueryScalar("SELECT purchase_base_price FROM products WHERE product_id = '" + EscapeSqlText(productAdjustId) + "'").ToString());
-                        productCost = neg * productPrice;
+                        productCost = quantity * productPrice;
                         totalCost = totalCost + productCost;
-                        totalQty = totalQty + neg;
+                        totalQty = totalQty + quantity;
                         adjust++;
                     }
                     // Una vez insertadas, actualiza la cantidad afectada, el costo total y el total de lineas
@@ -405,7 +405,7 @@ namespace Pritelor.Suite.Erp.Forms
                     decimal totalCost = 0;
                     decimal productCost = 0;
                     decimal totalQty = 0;
-                    decimal neg = 0;
+                    decimal quantity = 0;
                     decimal productPrice = 0;
                     decimal inOrOut = 0;
                     decimal location = 0;
@@ -428,20 +428,20 @@ namespace Pritelor.Suite.Erp.Forms
                         unitaryCost = Convert.ToDecimal(qtyAux[4].ToString());
                         Hashtable inOrOutLines = new Hashtable();
                         // Differences here are positive, so Math.Abs leaves them as they are.
-                        neg = Math.Abs(inOrOut);
+                        quantity = Math.Abs(inOrOut);
                         // Ajusta la cantidad en negativo
                         inoutlineId = SqlHelper.NextValue("sq_inout_lines").ToString();
                         inOrOutLines.Add("@inout_id@", inId, "True");
                         inOrOutLines.Add("@inoutln_id@", inoutlineId, "True");
                         inOrOutLines.Add("@product_id@", productAdjustId, "True");
-                        inOrOutLines.Add("@qty_delivered@", neg, "True");
+                        inOrOutLines.Add("@qty_delivered@", quantity, "True");
                         inOrOutLines.Add("@created_by@", this.AppSession.UserId, "True");
                         inOrOutLines.Add("@updated_by@", this.AppSession.UserId, "True");
                         inOrOutLines.Add("@loctn_id@", location, "True");
                         inOrOutLines.Add("@prod_status_id@", "0", "True");
                         inOrOutLines.Add("@condition_id@", condition, "True");
                         inOrOutLines.Add("@unitary_cost@", unitaryCost, "True");
-                        extendedCost = neg * unitaryCost;
+                        extendedCost = quantity * unitaryCost;
                         inOrOutLines.Add("@extended_cost@", extendedCost, "True");
                         inOrOutLines.Add("@currency_id@", currency, "True");
                         inOrOutLines.Add("@box_code@", boxCode, "True");
@@ -452,9 +452,9 @@ namespace Pritelor.Suite.Erp.Forms
                         DataHelper.Update("UPDATE inventory_differences_lines_op SET adjusted= '1', adjusted_date=CURRENT_TIMESTAMP where product_id='" + EscapeSqlText(productAdjustId) + "' and inv_diff_id ='" + EscapeSqlText(invDiffId) + "'");
                         // The header cost uses purchase_base_price, not the line cost.
                         productPrice = Convert.ToDecimal(this.DataHelper.QueryScalar("SELECT purchase_base_price FROM products WHERE product_id = '" + EscapeSqlText(productAdjustId) + "'").ToString());
-                        productCost = neg * productPrice;
+                        productCost = quantity * productPrice;
                         totalCost = totalCost + productCost;
-                        totalQty = totalQty + neg;
+                        totalQty = totalQty + quantity;
                         adjust++;
                     }
                     // Una vez insertadas, actualiza la cantidad afectada, el costo total y el total de lineas
