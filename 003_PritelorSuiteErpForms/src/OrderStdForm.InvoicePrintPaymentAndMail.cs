@@ -324,21 +324,21 @@ namespace Pritelor.Suite.Erp.Forms
                         }
                         else
                         {
-                            double cur = 0;
+                            double paidAmount = 0;
                             try
                             {
                                 // The paid amount is shown as currency after each payment, so the
                                 // dollar sign is stripped before parsing. If it still fails to
-                                // parse, cur stays 0 and only the new payment is checked against
+                                // parse, paidAmount stays 0 and only the new payment is checked against
                                 // the total.
-                                cur = Convert.ToDouble(mskPaidAmt.Text.Replace("$", "")); ;
+                                paidAmount = Convert.ToDouble(mskPaidAmt.Text.Replace("$", "")); ;
                             }
                             catch { }
                             // Up to one unit over the sale total is accepted, so a payment that
                             // closes the order with a small rounding difference is not rejected.
                             // For example, with total 100.00 and 60.00 already paid, a payment of
                             // 41.00 passes and 41.01 is refused.
-                            if (cur + payment > this.total + 1)
+                            if (paidAmount + payment > this.total + 1)
                             {
                                 MessageBox.Show("El monto de pago no puede exceder el total de la venta");
                             }
@@ -458,7 +458,7 @@ namespace Pritelor.Suite.Erp.Forms
                                           // The running paid amount is only advanced after the
                                           // insert reports no exception, so a failed insert leaves
                                           // the displayed total unchanged.
-                                          mskPaidAmt.Text = (cur + paymentLine2.Amount).ToString("c");
+                                          mskPaidAmt.Text = (paidAmount + paymentLine2.Amount).ToString("c");
                                       }
                                       else
                                           MessageBox.Show("Error al agregar el pago:" + DataHelper.exception.ToString());
