@@ -244,7 +244,7 @@ namespace Pritelor.Suite.Erp.Forms {
 						}
 						// Status 2 is Closed. A closed report can be mailed and posted to stock,
 						// then the screen returns to the search tab.
-						if(Int32.Parse(cmbAdmnStatus.SelectedValue.ToString()) == 2)
+						if(Int32.Parse(cmbAdmnStatus.SelectedValue.ToString()) == (int)Pritelor.Suite.Core.Operations.InventoryCountStatusOp.Closed)
 						{
 							if(chkBoxSendMail.Checked)
 							{
@@ -430,7 +430,7 @@ namespace Pritelor.Suite.Erp.Forms {
 						}
 						// Lines are reloaded so the grid shows the rows as they are now stored.
 						LoadInventoryDifferenceLines(dgdAdmn);
-						if(Int32.Parse(cmbAdmnStatus.SelectedValue.ToString()) == 2)
+						if(Int32.Parse(cmbAdmnStatus.SelectedValue.ToString()) == (int)Pritelor.Suite.Core.Operations.InventoryCountStatusOp.Closed)
 						{
 							if(chkBoxSendMail.Checked)
 							{

@@ -740,7 +740,7 @@ namespace Pritelor.Suite.Erp.Forms
     {
       // Mail is sent only when the detail status id is 2, which the message below calls closed. A
       // non-numeric value makes Convert.ToInt32 throw.
-      if (Convert.ToInt32(cmbDetStatusId.SelectedValue.ToString()) == 2)
+      if (Convert.ToInt32(cmbDetStatusId.SelectedValue.ToString()) == (int)InventoryCountStatusOp.Closed)
       {
         this.MailDifferenceReport();
       }
