@@ -50,7 +50,7 @@ namespace Pritelor.Suite.Erp.Forms
 
                     // Status "0" skips the comparison and hides printing. Any other status shows
                     // differences and totals and allows printing.
-                    if (cmbDetStatusId.SelectedValue.ToString() != 0.ToString())
+                    if (cmbDetStatusId.SelectedValue.ToString() != ((int)Pritelor.Suite.Core.Operations.InventoryCountStatusOp.Open).ToString())
                     {
                         CompareDetResults(false);
                         btnDetPrint.Visible = true;
