@@ -308,7 +308,7 @@ namespace Pritelor.Suite.Erp.Forms {
 			if(dataGridResult.CurrentRowIndex != -1)
 			{
 				// Closed reports (status 2) cannot be edited.
-				if(Int32.Parse(dataGridResult.GetCurrentCellValue("status").ToString()) != 2)
+				if(Int32.Parse(dataGridResult.GetCurrentCellValue("status").ToString()) != (int)Pritelor.Suite.Core.Operations.InventoryCountStatusOp.Closed)
 				{
 					invDiffId = dataGridResult.GetCurrentRowId("inv_diff_id").ToString();
 					invCountOp.DataHelper = this.DataHelper;
@@ -510,7 +510,7 @@ namespace Pritelor.Suite.Erp.Forms {
 		private void DeleteInventoryDifference()
 		{
 			// Closed reports cannot be deleted.
-			if(Int32.Parse(dataGridResult.GetCurrentCellValue("status").ToString()) != 2)
+			if(Int32.Parse(dataGridResult.GetCurrentCellValue("status").ToString()) != (int)Pritelor.Suite.Core.Operations.InventoryCountStatusOp.Closed)
 			{
 				if(MessageBox.Show("Se borrará permanentemente el Listado,\n¿Desea continuar?","Advertencia",MessageBoxButtons.YesNo,MessageBoxIcon.Question)== DialogResult.Yes)
 				{
