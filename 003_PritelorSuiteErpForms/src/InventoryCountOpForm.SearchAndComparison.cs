@@ -81,8 +81,8 @@ namespace Pritelor.Suite.Erp.Forms
         {
             // Counts with status 1 or 2 cannot be deleted; the warning below calls these states
             // closed or in progress.
-            if (Convert.ToInt32(dataGridResult.GetCurrentCellValue("status").ToString()) != 2 &
-                    Convert.ToInt32(dataGridResult.GetCurrentCellValue("status").ToString()) != 1)
+            if (Convert.ToInt32(dataGridResult.GetCurrentCellValue("status").ToString()) != (int)Pritelor.Suite.Core.Operations.InventoryCountStatusOp.Closed &
+                    Convert.ToInt32(dataGridResult.GetCurrentCellValue("status").ToString()) != (int)Pritelor.Suite.Core.Operations.InventoryCountStatusOp.Started)
             {
                 if (MessageBox.Show("Se borrará permanentemente el Listado,\n¿Desea continuar?", "Advertencia",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
