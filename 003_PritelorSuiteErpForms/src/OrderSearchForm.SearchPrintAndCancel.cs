@@ -104,9 +104,7 @@ namespace Pritelor.Suite.Erp.Forms {
         // other queries have replaced DataHelper.ColumnHashTable.
         backColumnHash.Clear();
         foreach (DictionaryEntry dicEntry in DataHelper.ColumnHashTable) {
-          var aKey = dicEntry.Key;
-          var aValue = dicEntry.Value;
-          backColumnHash.Add(aKey, aValue);
+          backColumnHash.Add(dicEntry.Key, dicEntry.Value);
         }
         dgdOrder.SetColumnFormat();
         DbRecords = dataTable.Rows.Count;
@@ -120,9 +118,9 @@ namespace Pritelor.Suite.Erp.Forms {
 
 
         int total_registers = dataTable.Rows.Count;
-        double Suma1 = 0.0;
-        double Suma2 = 0.0;
-        double Suma3 = 0.0;
+        double subtotalSum = 0.0;
+        double taxSum = 0.0;
+        double grandTotalSum = 0.0;
 
         #region Admn Totals
         // This overwrites DataHelper.DataTable with the totals result. The TOTAL row below is
@@ -137,22 +135,22 @@ namespace Pritelor.Suite.Erp.Forms {
         // The sums then include only the rows read before it.
         try {
           for (int j = 0; j < dataTable.Rows.Count; j++) {
-              Suma1 += System.Convert.ToDouble(dataTable.Rows[j]["subtotal"]);
-              Suma2 += System.Convert.ToDouble(dataTable.Rows[j]["tax_amt"]);
-              Suma3 += System.Convert.ToDouble(dataTable.Rows[j]["grand_total"]);
+              subtotalSum += System.Convert.ToDouble(dataTable.Rows[j]["subtotal"]);
+              taxSum += System.Convert.ToDouble(dataTable.Rows[j]["tax_amt"]);
+              grandTotalSum += System.Convert.ToDouble(dataTable.Rows[j]["grand_total"]);
           }
         } catch {}
 
         // The TOTAL row is added only when the grand total is positive. With no rows, or all-zero
         // rows, the totals grid shows only the query result. For example, 3 orders with grand
         // totals 100, 50 and 0 give a row with order_number 3 and total 150.
-        if (Suma3 > 0.0) {
+        if (grandTotalSum > 0.0) {
           DataRow row = DataHelper.DataTable.NewRow();
           row["order_number"] = total_registers;
           row["head"] = "TOTAL";
-          row["subtotal"] = Suma1;
-          row["tax"] = Suma2;
-          row["total"] = Suma3;
+          row["subtotal"] = subtotalSum;
+          row["tax"] = taxSum;
+          row["total"] = grandTotalSum;
           DataHelper.DataTable.Rows.Add(row);
         }
         #endregion
