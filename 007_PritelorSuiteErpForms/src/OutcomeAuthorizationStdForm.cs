@@ -107,13 +107,13 @@ namespace Pritelor.Suite.Erp.Forms
             if (affectedDocs != "")
                 mskTxtAffectedDocs.Lines = affectedDocs.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
 
-            object obj = DataHelper.QueryScalar("SELECT bp.name FROM workflows w "
+            object applicantName = DataHelper.QueryScalar("SELECT bp.name FROM workflows w "
                                                 + " INNER JOIN business_partners bp ON bp.bpartner_id = w.requester_bpartner_id "
                                                 + " WHERE w.wrk_flw_id = " + workFlowId);
             // QueryScalar can return DBNull when the name column is null or null when no row
             // matches; either way the applicant box stays blank.
-            if (obj != DBNull.Value && obj != null)
-                mskTxtApplicant.Text = obj.ToString();
+            if (applicantName != DBNull.Value && applicantName != null)
+                mskTxtApplicant.Text = applicantName.ToString();
         }
 
 		private void FillComboBoxes()
