@@ -2611,24 +2611,24 @@ namespace Pritelor.Suite.Erp.Forms
 				dtTotalOutcomes.Columns.Add("Movimientos");
 				dtTotalOutcomes.Columns.Add("Total");
 			}
-			DataRow dr2;
-			dr2 = dtTotalOutcomes.NewRow();
-			dr2["Movimientos"] = "Cantidad de Egresos Autorizados";
-			dr2["Total"] = authorized;
-			dtTotalOutcomes.Rows.Add(dr2);
-			dr2 = dtTotalOutcomes.NewRow();
-			dr2["Movimientos"] = "Cantidad de Egresos Por Autorizar";
-			dr2["Total"] = notAuthorized;
-			dtTotalOutcomes.Rows.Add(dr2);
-			dr2 = dtTotalOutcomes.NewRow();
-			dr2["Movimientos"] = "Monto de Egresos en Pesos";
+			DataRow totalsRow;
+			totalsRow = dtTotalOutcomes.NewRow();
+			totalsRow["Movimientos"] = "Cantidad de Egresos Autorizados";
+			totalsRow["Total"] = authorized;
+			dtTotalOutcomes.Rows.Add(totalsRow);
+			totalsRow = dtTotalOutcomes.NewRow();
+			totalsRow["Movimientos"] = "Cantidad de Egresos Por Autorizar";
+			totalsRow["Total"] = notAuthorized;
+			dtTotalOutcomes.Rows.Add(totalsRow);
+			totalsRow = dtTotalOutcomes.NewRow();
+			totalsRow["Movimientos"] = "Monto de Egresos en Pesos";
 			// Amounts are stored as preformatted text. Example: 12345.6 becomes "12,345.60".
-			dr2["Total"] = pesoTotal.ToString("#,#0.00");
-			dtTotalOutcomes.Rows.Add(dr2);
-			dr2 = dtTotalOutcomes.NewRow();
-			dr2["Movimientos"] = "Monto de Egresos en Dólares";
-			dr2["Total"] = dolarTotal.ToString("#,#0.00");
-			dtTotalOutcomes.Rows.Add(dr2);
+			totalsRow["Total"] = pesoTotal.ToString("#,#0.00");
+			dtTotalOutcomes.Rows.Add(totalsRow);
+			totalsRow = dtTotalOutcomes.NewRow();
+			totalsRow["Movimientos"] = "Monto de Egresos en Dólares";
+			totalsRow["Total"] = dolarTotal.ToString("#,#0.00");
+			dtTotalOutcomes.Rows.Add(totalsRow);
 
 			dgdOutcomesTotals.DataSource = dtTotalOutcomes;
 
