@@ -88,10 +88,10 @@ namespace Pritelor.Suite.Erp.Forms
         {
             try
             {
-                double num = Convert.ToDouble(this.cmbTaxs.SelectedValue);
+                double taxRate = Convert.ToDouble(this.cmbTaxs.SelectedValue);
                 // Total is amount × (1 + rate), with a negative rate counted as zero. For example,
                 // 1000 with 0.16 gives 1160, and 1000 with a negative rate gives 1000.
-                return (Convert.ToDouble(this.mskTxtAmount.Text) * (1.0 + ((num >= 0.0) ? num : 0.0)));
+                return (Convert.ToDouble(this.mskTxtAmount.Text) * (1.0 + ((taxRate >= 0.0) ? taxRate : 0.0)));
             }
             catch
             {
