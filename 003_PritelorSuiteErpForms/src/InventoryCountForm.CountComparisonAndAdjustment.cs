@@ -409,12 +409,12 @@ namespace Pritelor.Suite.Erp.Forms
                 row.Add("@shipping_status@", 2, "True");
                 row.Add("@picking_status@", 2, "True");
                 row.Add("@delivery_status@", 2, "True");
-                string operation = "CURRENT_TIMESTAMP";
-                row.Add("@approved@", operation, "False");
-                row.Add("@received@", operation, "False");
-                row.Add("@shipped@", operation, "False");
-                row.Add("@picked@", operation, "False");
-                row.Add("@delivered@", operation, "False");
+                string currentTimestamp = "CURRENT_TIMESTAMP";
+                row.Add("@approved@", currentTimestamp, "False");
+                row.Add("@received@", currentTimestamp, "False");
+                row.Add("@shipped@", currentTimestamp, "False");
+                row.Add("@picked@", currentTimestamp, "False");
+                row.Add("@delivered@", currentTimestamp, "False");
                 row.Add("@prom_recep_date@", "CURRENT_DATE", "False");
                 row.Add("@trnprt_id@", "-1", "True");
                 row.Add("@project_id@", "-1", "True");
@@ -461,26 +461,26 @@ namespace Pritelor.Suite.Erp.Forms
                         // cost of 37.5.
                         DbDifference = Math.Abs(DbDifference);
 
-                        Hashtable tool = new Hashtable();
+                        Hashtable lineParams = new Hashtable();
                         strOutInOutLnId = SqlHelper.NextValue("sq_inout_lines").ToString();
-                        tool.Add("@inout_id@", outId, "True");
-                        tool.Add("@inoutln_id@", strOutInOutLnId, "True");
-                        tool.Add("@product_id@", strOutProductId, "True");
-                        tool.Add("@qty_delivered@", DbDifference, "True");
-                        tool.Add("@created_by@", this.AppSession.UserId, "True");
-                        tool.Add("@updated_by@", this.AppSession.UserId, "True");
-                        tool.Add("@loctn_id@", DbOutQty, "True");
-                        tool.Add("@prod_status_id@", "0", "True");
-                        tool.Add("@condition_id@", conditionId, "True");
-                        tool.Add("@unitary_cost@", DbUnitaryCost, "True"); ;
+                        lineParams.Add("@inout_id@", outId, "True");
+                        lineParams.Add("@inoutln_id@", strOutInOutLnId, "True");
+                        lineParams.Add("@product_id@", strOutProductId, "True");
+                        lineParams.Add("@qty_delivered@", DbDifference, "True");
+                        lineParams.Add("@created_by@", this.AppSession.UserId, "True");
+                        lineParams.Add("@updated_by@", this.AppSession.UserId, "True");
+                        lineParams.Add("@loctn_id@", DbOutQty, "True");
+                        lineParams.Add("@prod_status_id@", "0", "True");
+                        lineParams.Add("@condition_id@", conditionId, "True");
+                        lineParams.Add("@unitary_cost@", DbUnitaryCost, "True"); ;
                         DbExtendedCost = DbDifference * DbUnitaryCost;
-                        tool.Add("@extended_cost@", DbExtendedCost, "True");
-                        tool.Add("@currency_id@", currencyId, "True");
-                        tool.Add("@box_code@", boxCode, "True");
-                        tool.Add("@serial_id@", serialId, "True");
+                        lineParams.Add("@extended_cost@", DbExtendedCost, "True");
+                        lineParams.Add("@currency_id@", currencyId, "True");
+                        lineParams.Add("@box_code@", boxCode, "True");
+                        lineParams.Add("@serial_id@", serialId, "True");
 
                         inOut.DataHelper = DataHelper;
-                        inOut.InsertInLines(tool);
+                        inOut.InsertInLines(lineParams);
 
                         DbProdBaseCost = Convert.ToDouble(DataHelper.QueryScalar("SELECT purchase_base_price FROM products WHERE product_id = '" + strOutProductId + "'").ToString());
                         // Header totals use the product's purchase_base_price, not the line's
@@ -567,12 +567,12 @@ namespace Pritelor.Suite.Erp.Forms
                 row.Add("@shipping_status@", 2, "True");
                 row.Add("@picking_status@", 2, "True");
                 row.Add("@delivery_status@", 2, "True");
-                string operation = "CURRENT_TIMESTAMP";
-                row.Add("@approved@", operation, "False");
-                row.Add("@received@", operation, "False");
-                row.Add("@shipped@", operation, "False");
-                row.Add("@picked@", operation, "False");
-                row.Add("@delivered@", operation, "False");
+                string currentTimestamp = "CURRENT_TIMESTAMP";
+                row.Add("@approved@", currentTimestamp, "False");
+                row.Add("@received@", currentTimestamp, "False");
+                row.Add("@shipped@", currentTimestamp, "False");
+                row.Add("@picked@", currentTimestamp, "False");
+                row.Add("@delivered@", currentTimestamp, "False");
                 row.Add("@prom_recep_date@", "CURRENT_DATE", "False");
                 row.Add("@trnprt_id@", "-1", "True");
                 row.Add("@project_id@", "-1", "True");
@@ -615,26 +615,26 @@ namespace Pritelor.Suite.Erp.Forms
                         // unit cost of 10 gives an extended cost of 40.
                         DbDifference = Math.Abs(DbDifference);
 
-                        Hashtable tool = new Hashtable();
+                        Hashtable lineParams = new Hashtable();
                         strOutInOutLnId = SqlHelper.NextValue("sq_inout_lines").ToString();
-                        tool.Add("@inout_id@", inId, "True");
-                        tool.Add("@inoutln_id@", strOutInOutLnId, "True");
-                        tool.Add("@product_id@", strOutProductId, "True");
-                        tool.Add("@qty_delivered@", DbDifference, "True");
-                        tool.Add("@created_by@", this.AppSession.UserId, "True");
-                        tool.Add("@updated_by@", this.AppSession.UserId, "True");
-                        tool.Add("@loctn_id@", DbOutQty, "True");
-                        tool.Add("@prod_status_id@", "0", "True");
-                        tool.Add("@condition_id@", conditionId, "True");
-                        tool.Add("@unitary_cost@", DbUnitaryCost, "True"); ;
-                        tool.Add("@serial_id@", serialId, "True"); ;
+                        lineParams.Add("@inout_id@", inId, "True");
+                        lineParams.Add("@inoutln_id@", strOutInOutLnId, "True");
+                        lineParams.Add("@product_id@", strOutProductId, "True");
+                        lineParams.Add("@qty_delivered@", DbDifference, "True");
+                        lineParams.Add("@created_by@", this.AppSession.UserId, "True");
+                        lineParams.Add("@updated_by@", this.AppSession.UserId, "True");
+                        lineParams.Add("@loctn_id@", DbOutQty, "True");
+                        lineParams.Add("@prod_status_id@", "0", "True");
+                        lineParams.Add("@condition_id@", conditionId, "True");
+                        lineParams.Add("@unitary_cost@", DbUnitaryCost, "True"); ;
+                        lineParams.Add("@serial_id@", serialId, "True"); ;
                         DbExtendedCost = DbDifference * DbUnitaryCost;
-                        tool.Add("@extended_cost@", DbExtendedCost, "True");
-                        tool.Add("@currency_id@", currencyId, "True");
-                        tool.Add("@box_code@", boxCode, "True");
+                        lineParams.Add("@extended_cost@", DbExtendedCost, "True");
+                        lineParams.Add("@currency_id@", currencyId, "True");
+                        lineParams.Add("@box_code@", boxCode, "True");
 
                         inOut.DataHelper = DataHelper;
-                        inOut.InsertInLines(tool);
+                        inOut.InsertInLines(lineParams);
 
                         DbProdBaseCost = Convert.ToDouble(DataHelper.QueryScalar("SELECT purchase_base_price FROM products WHERE product_id = '" + strOutProductId + "'").ToString());
                         DbOutCost = DbDifference * DbProdBaseCost;
