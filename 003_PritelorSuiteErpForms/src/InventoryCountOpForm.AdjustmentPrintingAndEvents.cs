@@ -191,7 +191,7 @@ namespace Pritelor.Suite.Erp.Forms
             //Fechas para el llenado del código (Iniciales Listado + ddmmyy + Folio OE o OS)
             string date = this.DataHelper.QueryScalar("SELECT to_char(current_date,'ddMMyy');").ToString();
             // This text is used only in the remark. The code itself uses the ddMMyy date.
-            string date2 = this.DataHelper.QueryScalar("SELECT to_char(current_timestamp,'dd-MM-YYYY hh:mm:ss am');").ToString();
+            string remarkTimestamp = this.DataHelper.QueryScalar("SELECT to_char(current_timestamp,'dd-MM-YYYY hh:mm:ss am');").ToString();
             // Valida que no exista ninguna orden con el mismo código (OO-almacén-FechaActual-folioconsecutivo)
             invOp.DataHelper = this.DataHelper;
             // The warehouse code comes from the form field this.warehouseId.
@@ -216,7 +216,7 @@ namespace Pritelor.Suite.Erp.Forms
                 inoutdata.Add("@type@", 1, "True"); // 1 Orden de Salida
                 inoutdata.Add("@inout_type@", 1, "True"); // 1 Regular
                 inoutdata.Add("@status@", 2, "True"); // 2 Procesado
-                inoutdata.Add("@remark@", "Orden de Salida generada automáticamente por el Listado de Diferencias con el código " + mskTxtAdmnCode.Text + " el día: " + date2, "True");
+                inoutdata.Add("@remark@", "Orden de Salida generada automáticamente por el Listado de Diferencias con el código " + mskTxtAdmnCode.Text + " el día: " + remarkTimestamp, "True");
                 inoutdata.Add("@created_by@", this.AppSession.UserId, "True");
                 inoutdata.Add("@approved_by@", this.AppSession.UserId, "True");
                 inoutdata.Add("@received_by@", this.AppSession.UserId, "True");
@@ -346,7 +346,7 @@ namespace Pritelor.Suite.Erp.Forms
             //Fechas para el llenado del código (Iniciales Listado + ddmmyy + Folio OE o OS)
             string date = this.DataHelper.QueryScalar("SELECT to_char(current_date,'ddMMyy');").ToString();
             // This text is used only in the remark.
-            string date2 = this.DataHelper.QueryScalar("SELECT to_char(current_timestamp,'dd-MM-YYYY hh:mm:ss am');").ToString();
+            string remarkTimestamp = this.DataHelper.QueryScalar("SELECT to_char(current_timestamp,'dd-MM-YYYY hh:mm:ss am');").ToString();
             // Valida que no exista ninguna orden con el mismo código (IO-almacén-FechaActual-folioconsecutivo)
             invOp.DataHelper = this.DataHelper;
             // The warehouse code comes from the form field this.warehouseId.
@@ -370,7 +370,7 @@ namespace Pritelor.Suite.Erp.Forms
                 inoutdata.Add("@type@", 0, "True"); // 0 Orden de Entrada
                 inoutdata.Add("@inout_type@", 1, "True"); // 1 Regular
                 inoutdata.Add("@status@", 2, "True"); // 2 Procesado
-                inoutdata.Add("@remark@", "Orden de Entrada generada automáticamente por el Listado de Diferencias con el código " + mskTxtAdmnCode.Text + " el día: " + date2, "True");
+                inoutdata.Add("@remark@", "Orden de Entrada generada automáticamente por el Listado de Diferencias con el código " + mskTxtAdmnCode.Text + " el día: " + remarkTimestamp, "True");
                 inoutdata.Add("@created_by@", this.AppSession.UserId, "True");
                 inoutdata.Add("@approved_by@", this.AppSession.UserId, "True");
                 inoutdata.Add("@received_by@", this.AppSession.UserId, "True");
