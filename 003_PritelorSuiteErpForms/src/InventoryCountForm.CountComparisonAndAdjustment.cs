@@ -429,7 +429,7 @@ namespace Pritelor.Suite.Erp.Forms
                     int OutLines = 0;
                     double DbProdBaseCost = 0;
                     double DbOutCost = 0;
-                    double DbOutQty = 0;
+                    double DbLocationId = 0;
                     double DbDifference = 0;
                     double TotalDbOutQty = 0;
                     double TotalDbOutCost = 0;
@@ -445,16 +445,16 @@ namespace Pritelor.Suite.Erp.Forms
 
                     foreach (string keyValue in inventory.Keys)
                     {
-                        string[] tempRow = keyValue.Split(',');
-                        strOutProductId = tempRow[0].ToString();
+                        string[] keyParts = keyValue.Split(',');
+                        strOutProductId = keyParts[0].ToString();
                         allOutPartIDs += "," + strOutProductId;
-                        string[] tempRow2 = inventory[keyValue].ToString().Split(',');
-                        DbDifference = Convert.ToDouble(tempRow2[0].ToString());
-                        DbOutQty = Convert.ToDouble(tempRow2[1].ToString());
-                        conditionId = Convert.ToInt32(tempRow2[2].ToString());
-                        currencyId = Convert.ToInt32(tempRow2[3].ToString());
-                        DbUnitaryCost = Convert.ToDouble(tempRow2[4].ToString());
-                        serialId = tempRow2[5].ToString();
+                        string[] valueParts = inventory[keyValue].ToString().Split(',');
+                        DbDifference = Convert.ToDouble(valueParts[0].ToString());
+                        DbLocationId = Convert.ToDouble(valueParts[1].ToString());
+                        conditionId = Convert.ToInt32(valueParts[2].ToString());
+                        currencyId = Convert.ToInt32(valueParts[3].ToString());
+                        DbUnitaryCost = Convert.ToDouble(valueParts[4].ToString());
+                        serialId = valueParts[5].ToString();
 
                         // Out lines carry the difference as a positive quantity delivered. A
                         // difference of -3 at a unit cost of 12.5 posts quantity 3 and an extended
@@ -469,7 +469,7 @@ namespace Pritelor.Suite.Erp.Forms
                         lineParams.Add("@qty_delivered@", DbDifference, "True");
                         lineParams.Add("@created_by@", this.AppSession.UserId, "True");
                         lineParams.Add("@updated_by@", this.AppSession.UserId, "True");
-                        lineParams.Add("@loctn_id@", DbOutQty, "True");
+                        lineParams.Add("@loctn_id@", DbLocationId, "True");
                         lineParams.Add("@prod_status_id@", "0", "True");
                         lineParams.Add("@condition_id@", conditionId, "True");
                         lineParams.Add("@unitary_cost@", DbUnitaryCost, "True"); ;
@@ -587,7 +587,7 @@ namespace Pritelor.Suite.Erp.Forms
                     int OutLines = 0;
                     double DbProdBaseCost = 0;
                     double DbOutCost = 0;
-                    double DbOutQty = 0;
+                    double DbLocationId = 0;
                     double DbDifference = 0;
                     double TotalDbOutQty = 0;
                     double TotalDbOutCost = 0;
@@ -600,15 +600,15 @@ namespace Pritelor.Suite.Erp.Forms
 
                     foreach (string keyValue in inventory.Keys)
                     {
-                        string[] tempRow = keyValue.Split(',');
-                        strOutProductId = tempRow[0].ToString();
-                        string[] tempRow2 = inventory[keyValue].ToString().Split(',');
-                        DbDifference = Convert.ToDouble(tempRow2[0].ToString());
-                        DbOutQty = Convert.ToDouble(tempRow2[1].ToString());
-                        conditionId = Convert.ToInt32(tempRow2[2].ToString());
-                        currencyId = Convert.ToInt32(tempRow2[3].ToString());
-                        DbUnitaryCost = Convert.ToDouble(tempRow2[4].ToString());
-                        serialId = tempRow2[5].ToString();
+                        string[] keyParts = keyValue.Split(',');
+                        strOutProductId = keyParts[0].ToString();
+                        string[] valueParts = inventory[keyValue].ToString().Split(',');
+                        DbDifference = Convert.ToDouble(valueParts[0].ToString());
+                        DbLocationId = Convert.ToDouble(valueParts[1].ToString());
+                        conditionId = Convert.ToInt32(valueParts[2].ToString());
+                        currencyId = Convert.ToInt32(valueParts[3].ToString());
+                        DbUnitaryCost = Convert.ToDouble(valueParts[4].ToString());
+                        serialId = valueParts[5].ToString();
 
                         // In lines also post the absolute difference. Only positive differences
                         // reach here, so this leaves the value unchanged. For example, +4 at a
@@ -623,7 +623,7 @@ namespace Pritelor.Suite.Erp.Forms
                         lineParams.Add("@qty_delivered@", DbDifference, "True");
                         lineParams.Add("@created_by@", this.AppSession.UserId, "True");
                         lineParams.Add("@updated_by@", this.AppSession.UserId, "True");
-                        lineParams.Add("@loctn_id@", DbOutQty, "True");
+                        lineParams.Add("@loctn_id@", DbLocationId, "True");
                         lineParams.Add("@prod_status_id@", "0", "True");
                         lineParams.Add("@condition_id@", conditionId, "True");
                         lineParams.Add("@unitary_cost@", DbUnitaryCost, "True"); ;
