@@ -266,16 +266,16 @@ namespace Pritelor.Suite.Erp.Forms
                     // order.
                     foreach (string ordenOut in outlines.Keys)
                     {
-                        string[] productAux = ordenOut.Split(',');
-                        productAdjustId = productAux[0].ToString();
-                        string[] qtyAux = outlines[ordenOut].ToString().Split(',');
+                        string[] keyParts = ordenOut.Split(',');
+                        productAdjustId = keyParts[0].ToString();
+                        string[] valueParts = outlines[ordenOut].ToString().Split(',');
                         // Positions in the value string: 0 difference, 1 location, 2 condition, 3
                         // currency, 4 unit cost.
-                        inOrOut = Convert.ToDecimal(qtyAux[0].ToString());
-                        location = Convert.ToDecimal(qtyAux[1].ToString());
-                        condition = Convert.ToInt32(qtyAux[2].ToString());
-                        unitaryCost = Convert.ToDecimal(qtyAux[4].ToString());
-                        currency = Convert.ToInt32(qtyAux[3].ToString());
+                        inOrOut = Convert.ToDecimal(valueParts[0].ToString());
+                        location = Convert.ToDecimal(valueParts[1].ToString());
+                        condition = Convert.ToInt32(valueParts[2].ToString());
+                        unitaryCost = Convert.ToDecimal(valueParts[4].ToString());
+                        currency = Convert.ToInt32(valueParts[3].ToString());
                         Hashtable inOrOutLines = new Hashtable();
                         // The line stores the absolute quantity. The order type gives the
                         // direction. For example, a difference of -3 becomes a delivered quantity
@@ -416,16 +416,16 @@ namespace Pritelor.Suite.Erp.Forms
                     string boxCode = "";
                     foreach (string ordenIn in inlines.Keys)
                     {
-                        string[] productAux = ordenIn.Split(',');
-                        productAdjustId = productAux[0].ToString();
-                        string[] qtyAux = inlines[ordenIn].ToString().Split(',');
+                        string[] keyParts = ordenIn.Split(',');
+                        productAdjustId = keyParts[0].ToString();
+                        string[] valueParts = inlines[ordenIn].ToString().Split(',');
                         // Positions in the value string: 0 difference, 1 location, 2 condition, 3
                         // currency, 4 unit cost.
-                        inOrOut = Convert.ToDecimal(qtyAux[0].ToString());
-                        location = Convert.ToDecimal(qtyAux[1].ToString());
-                        condition = Convert.ToInt32(qtyAux[2].ToString());
-                        currency = Convert.ToInt32(qtyAux[3].ToString());
-                        unitaryCost = Convert.ToDecimal(qtyAux[4].ToString());
+                        inOrOut = Convert.ToDecimal(valueParts[0].ToString());
+                        location = Convert.ToDecimal(valueParts[1].ToString());
+                        condition = Convert.ToInt32(valueParts[2].ToString());
+                        currency = Convert.ToInt32(valueParts[3].ToString());
+                        unitaryCost = Convert.ToDecimal(valueParts[4].ToString());
                         Hashtable inOrOutLines = new Hashtable();
                         // Differences here are positive, so Math.Abs leaves them as they are.
                         quantity = Math.Abs(inOrOut);
