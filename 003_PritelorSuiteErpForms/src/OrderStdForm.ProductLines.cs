@@ -65,7 +65,7 @@ namespace Pritelor.Suite.Erp.Forms
 
 
             float total = 0;
-            float qtyt = 0;
+            float totalQty = 0;
             float lines = 0;
             float cost = 0;
 
@@ -79,7 +79,7 @@ namespace Pritelor.Suite.Erp.Forms
                 
                 if (dtProd.Rows[i]["inventariable"].ToString() == "True")
                 {
-                    qtyt += Convert.ToSingle(dtProd.Rows[i]["qty_ordered"].ToString());
+                    totalQty += Convert.ToSingle(dtProd.Rows[i]["qty_ordered"].ToString());
                     lines++;
                     total += Convert.ToSingle(dtProd.Rows[i]["total_line"].ToString());
                     cost += Convert.ToSingle(dtProd.Rows[i]["list_price"].ToString());
@@ -95,20 +95,20 @@ namespace Pritelor.Suite.Erp.Forms
                     double qty = 0;
                     qty = Convert.ToDouble(kitProds.Rows[j]["qty"]);
                     qty = qty * Convert.ToDouble(dtProd.Rows[i]["qty_ordered"]);
-                    int prid = Convert.ToInt32(kitProds.Rows[j]["included_product_id"]);
-                    string pricnoig = kitProds.Rows[j]["base_price"].ToString();
-                    float ppr = Convert.ToSingle(kitProds.Rows[j]["base_price"].ToString()) * Convert.ToSingle(qty);
-                    qtyt += Convert.ToSingle(qty);
+                    int includedProductId = Convert.ToInt32(kitProds.Rows[j]["included_product_id"]);
+                    string basePrice = kitProds.Rows[j]["base_price"].ToString();
+                    float extendedCost = Convert.ToSingle(kitProds.Rows[j]["base_price"].ToString()) * Convert.ToSingle(qty);
+                    totalQty += Convert.ToSingle(qty);
                     lines++;
-                    total += Convert.ToSingle(ppr);
-                    cost += Convert.ToSingle(pricnoig);
-                    DataHelper.Update("INSERT INTO inout_lines (inoutln_id,inout_id,product_id,qty_ordered,qty_delivered,line_index,prod_status_id,condition_id,unitary_cost,currency_id,loctn_id,serial_id,expiration_date,box_code,extended_cost,status,activated,created,created_by,updated,updated_by) VALUES(NEXTVAL('sq_inout_lines'),'" + outId + "'," + prid + "," + qty + "," + qty + ",1,0,0," + pricnoig + ",1," + wharehouseReverse + ",-1,null,null," + ppr + ",1,'0',CURRENT_TIMESTAMP," + user + ",CURRENT_TIMESTAMP," + user + ")");
+                    total += extendedCost;
+                    cost += Convert.ToSingle(basePrice);
+                    DataHelper.Update("INSERT INTO inout_lines (inoutln_id,inout_id,product_id,qty_ordered,qty_delivered,line_index,prod_status_id,condition_id,unitary_cost,currency_id,loctn_id,serial_id,expiration_date,box_code,extended_cost,status,activated,created,created_by,updated,updated_by) VALUES(NEXTVAL('sq_inout_lines'),'" + outId + "'," + includedProductId + "," + qty + "," + qty + ",1,0,0," + basePrice + ",1," + wharehouseReverse + ",-1,null,null," + extendedCost + ",1,'0',CURRENT_TIMESTAMP," + user + ",CURRENT_TIMESTAMP," + user + ")");
                     
                 }
 
             }
-            DataHelper.Update("UPDATE inouts SET total_cost = '" + total + "', total_qty = '" + qtyt + "', total_lines = '" + lines + "' WHERE inout_id = '" + outId + "'");
-            DataHelper.Update("INSERT INTO inout_totals (inout_id,inout_total_id,currency_id,total_cost,total_qty,total_boxes,total_lines) VALUES('" + outId + "',NEXTVAL('sq_inout_totals'),1," + total + "," + qtyt + ",0," + lines + ")");
+            DataHelper.Update("UPDATE inouts SET total_cost = '" + total + "', total_qty = '" + totalQty + "', total_lines = '" + lines + "' WHERE inout_id = '" + outId + "'");
+            DataHelper.Update("INSERT INTO inout_totals (inout_id,inout_total_id,currency_id,total_cost,total_qty,total_boxes,total_lines) VALUES('" + outId + "',NEXTVAL('sq_inout_totals'),1," + total + "," + totalQty + ",0," + lines + ")");
 
             // Actualizar Movimientos
             Hashtable inoutHashtable = new Hashtable();
@@ -249,18 +249,18 @@ namespace Pritelor.Suite.Erp.Forms
                 DataHelper.Query(cmdProdStocks);
                 if (DataHelper.exception.Message == "No Exception")
                 {
-                    double qtty = 0;
+                    double stockQty = 0;
                     try
                     {
-                        qtty = Convert.ToDouble(DataHelper.DataTable.Rows[0]["qty"]);
+                        stockQty = Convert.ToDouble(DataHelper.DataTable.Rows[0]["qty"]);
                     }
                     catch { }
-                    if (qtty < Convert.ToDouble(mskQty.Text))
+                    if (stockQty < Convert.ToDouble(mskQty.Text))
                     {
 
                         if (!showNum)
                         {
-                            MessageBox.Show("El producto " + mskProductName.Text + " tiene " + qtty + " en existencia, y se requieren " + mskQty.Text);
+                            MessageBox.Show("El producto " + mskProductName.Text + " tiene " + stockQty + " en existencia, y se requieren " + mskQty.Text);
                             return;
                         }
                     }
@@ -289,15 +289,15 @@ namespace Pritelor.Suite.Erp.Forms
                     DataHelper.Query(cmdProdStocks);
                     if (DataHelper.exception.Message == "No Exception")
                     {
-                        double qtty = 0;
+                        double stockQty = 0;
                         try
                         {
-                            qtty = Convert.ToDouble(DataHelper.DataTable.Rows[0]["qty"]);
+                            stockQty = Convert.ToDouble(DataHelper.DataTable.Rows[0]["qty"]);
                         }
                         catch { }
-                        if (qtty < qty)
+                        if (stockQty < qty)
                         {
-                            error += "El producto " + kitProds.Rows[j]["name"] + " tiene solamente " + qtty + " en existencia, y se requieren " + qty + "\n";
+                            error += "El producto " + kitProds.Rows[j]["name"] + " tiene solamente " + stockQty + " en existencia, y se requieren " + qty + "\n";
                         }
                     }
                 }
