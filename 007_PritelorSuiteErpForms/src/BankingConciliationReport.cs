@@ -168,14 +168,14 @@ namespace Pritelor.Suite.Erp.Forms
             }
             else
             {
-                BankingConciliationStdForm f = new BankingConciliationStdForm();
-                f.SqlHelper = this.SqlHelper;
-                f.DataHelper = this.DataHelper;
-                f.AppSession = this.AppSession;
-                f.Variables.Add("is_detail", true);
+                BankingConciliationStdForm conciliationForm = new BankingConciliationStdForm();
+                conciliationForm.SqlHelper = this.SqlHelper;
+                conciliationForm.DataHelper = this.DataHelper;
+                conciliationForm.AppSession = this.AppSession;
+                conciliationForm.Variables.Add("is_detail", true);
                 // The grid is single-select, so the first selected row is the chosen record.
-                f.Variables.Add("dataRow", (DataRow)this.dataGridResult.SelectedDataRows[0]);
-                f.ShowDialog();
+                conciliationForm.Variables.Add("dataRow", (DataRow)this.dataGridResult.SelectedDataRows[0]);
+                conciliationForm.ShowDialog();
             }
 		}
 		#endregion
