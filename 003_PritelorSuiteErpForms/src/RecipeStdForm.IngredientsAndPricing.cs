@@ -270,29 +270,29 @@ namespace Pritelor.Suite.Erp.Forms{
 
 		private void btnIngredients_Click(object sender, System.EventArgs e)
 		{
-		    NutririonalInfoForm f = new NutririonalInfoForm();
-		    f.Variables.Add("ID",mskIDN.Text);
-            f.Variables.Add("BarCode", mskBarCodeN.Text);
-            f.Variables.Add("Name", mskNameN.Text);
-            f.Variables.Add("Description", mskDescriptionN.Text);
-            f.Variables.Add("Source", mskSource.Text);
-            f.Variables.Add("Portion", mskPortionN.Text);
-            f.Variables["Energy"] = nutInfo.Contains("Energy") ? nutInfo["Energy"] : "";
-            f.Variables["Protein"] = nutInfo.Contains("Protein") ? nutInfo["Protein"] : "";
-            f.Variables["Col"] = nutInfo.Contains("Col") ? nutInfo["Col"] : "";
-            f.Variables["Carbo"] = nutInfo.Contains("Carbo") ? nutInfo["Carbo"] : "";
-            f.Variables["Fat"] = nutInfo.Contains("Fat") ? nutInfo["Fat"] : "";
-            f.Variables["Fiber"] = nutInfo.Contains("Fiber") ? nutInfo["Fiber"] : "";
-            f.Variables["Proc"] = nutInfo.Contains("Proc") ? nutInfo["Proc"] : "";
-            f.Variables["Version"] = nutInfo.Contains("Version") ? nutInfo["Version"] : "";
-            f.Variables["Changes"] = nutInfo.Contains("Changes") ? nutInfo["Changes"] : "";
-            f.Variables["Note"] = nutInfo.Contains("Note") ? nutInfo["Note"] : "";
-            f.Variables["Remark"] = nutInfo.Contains("Remark") ? nutInfo["Remark"] : "";
+		    NutririonalInfoForm nutritionForm = new NutririonalInfoForm();
+		    nutritionForm.Variables.Add("ID",mskIDN.Text);
+            nutritionForm.Variables.Add("BarCode", mskBarCodeN.Text);
+            nutritionForm.Variables.Add("Name", mskNameN.Text);
+            nutritionForm.Variables.Add("Description", mskDescriptionN.Text);
+            nutritionForm.Variables.Add("Source", mskSource.Text);
+            nutritionForm.Variables.Add("Portion", mskPortionN.Text);
+            nutritionForm.Variables["Energy"] = nutInfo.Contains("Energy") ? nutInfo["Energy"] : "";
+            nutritionForm.Variables["Protein"] = nutInfo.Contains("Protein") ? nutInfo["Protein"] : "";
+            nutritionForm.Variables["Col"] = nutInfo.Contains("Col") ? nutInfo["Col"] : "";
+            nutritionForm.Variables["Carbo"] = nutInfo.Contains("Carbo") ? nutInfo["Carbo"] : "";
+            nutritionForm.Variables["Fat"] = nutInfo.Contains("Fat") ? nutInfo["Fat"] : "";
+            nutritionForm.Variables["Fiber"] = nutInfo.Contains("Fiber") ? nutInfo["Fiber"] : "";
+            nutritionForm.Variables["Proc"] = nutInfo.Contains("Proc") ? nutInfo["Proc"] : "";
+            nutritionForm.Variables["Version"] = nutInfo.Contains("Version") ? nutInfo["Version"] : "";
+            nutritionForm.Variables["Changes"] = nutInfo.Contains("Changes") ? nutInfo["Changes"] : "";
+            nutritionForm.Variables["Note"] = nutInfo.Contains("Note") ? nutInfo["Note"] : "";
+            nutritionForm.Variables["Remark"] = nutInfo.Contains("Remark") ? nutInfo["Remark"] : "";
 		    // Edits are kept only when the dialog returns Yes. Any other result leaves nutInfo
 		    // unchanged.
-		    if (f.ShowDialog() == DialogResult.Yes)
-		        nutInfo = f.Variables;
-            f.Dispose();
+		    if (nutritionForm.ShowDialog() == DialogResult.Yes)
+		        nutInfo = nutritionForm.Variables;
+            nutritionForm.Dispose();
 		}
 
 		/// <summary>
@@ -389,28 +389,28 @@ namespace Pritelor.Suite.Erp.Forms{
 
 		private void btnNutInfoDet_Click(object sender, EventArgs e)
 		{
-		    NutririonalInfoForm f = new NutririonalInfoForm();
-		    f.Variables["ID"] = nutInfo.Contains("ID") ? nutInfo["ID"] : "";
-            f.Variables["BarCode"] = nutInfo.Contains("BarCode") ? nutInfo["BarCode"] : "";
-            f.Variables["Name"] = nutInfo.Contains("Name") ? nutInfo["Name"] : "";
-            f.Variables["Description"] = nutInfo.Contains("Description") ? nutInfo["Description"] : "";
-            f.Variables["Source"] = nutInfo.Contains("Source") ? nutInfo["Source"] : "";
-            f.Variables["Portion"] = nutInfo.Contains("Portion") ? nutInfo["Portion"] : "";
-            f.Variables["Energy"] = nutInfo.Contains("Energy") ? nutInfo["Energy"] : "";
-            f.Variables["Protein"] = nutInfo.Contains("Protein") ? nutInfo["Protein"] : "";
-            f.Variables["Col"] = nutInfo.Contains("Col") ? nutInfo["Col"] : "";
-            f.Variables["Carbo"] = nutInfo.Contains("Carbo") ? nutInfo["Carbo"] : "";
-            f.Variables["Fat"] = nutInfo.Contains("Fat") ? nutInfo["Fat"] : "";
-            f.Variables["Fiber"] = nutInfo.Contains("Fiber") ? nutInfo["Fiber"] : "";
-            f.Variables["Proc"] = nutInfo.Contains("Proc") ? nutInfo["Proc"] : "";
-            f.Variables["Version"] = nutInfo.Contains("Version") ? nutInfo["Version"] : "";
-            f.Variables["Changes"] = nutInfo.Contains("Changes") ? nutInfo["Changes"] : "";
-            f.Variables["Note"] = nutInfo.Contains("Note") ? nutInfo["Note"] : "";
-            f.Variables["Remark"] = nutInfo.Contains("Remark") ? nutInfo["Remark"] : "";
+		    NutririonalInfoForm nutritionForm = new NutririonalInfoForm();
+		    nutritionForm.Variables["ID"] = nutInfo.Contains("ID") ? nutInfo["ID"] : "";
+            nutritionForm.Variables["BarCode"] = nutInfo.Contains("BarCode") ? nutInfo["BarCode"] : "";
+            nutritionForm.Variables["Name"] = nutInfo.Contains("Name") ? nutInfo["Name"] : "";
+            nutritionForm.Variables["Description"] = nutInfo.Contains("Description") ? nutInfo["Description"] : "";
+            nutritionForm.Variables["Source"] = nutInfo.Contains("Source") ? nutInfo["Source"] : "";
+            nutritionForm.Variables["Portion"] = nutInfo.Contains("Portion") ? nutInfo["Portion"] : "";
+            nutritionForm.Variables["Energy"] = nutInfo.Contains("Energy") ? nutInfo["Energy"] : "";
+            nutritionForm.Variables["Protein"] = nutInfo.Contains("Protein") ? nutInfo["Protein"] : "";
+            nutritionForm.Variables["Col"] = nutInfo.Contains("Col") ? nutInfo["Col"] : "";
+            nutritionForm.Variables["Carbo"] = nutInfo.Contains("Carbo") ? nutInfo["Carbo"] : "";
+            nutritionForm.Variables["Fat"] = nutInfo.Contains("Fat") ? nutInfo["Fat"] : "";
+            nutritionForm.Variables["Fiber"] = nutInfo.Contains("Fiber") ? nutInfo["Fiber"] : "";
+            nutritionForm.Variables["Proc"] = nutInfo.Contains("Proc") ? nutInfo["Proc"] : "";
+            nutritionForm.Variables["Version"] = nutInfo.Contains("Version") ? nutInfo["Version"] : "";
+            nutritionForm.Variables["Changes"] = nutInfo.Contains("Changes") ? nutInfo["Changes"] : "";
+            nutritionForm.Variables["Note"] = nutInfo.Contains("Note") ? nutInfo["Note"] : "";
+            nutritionForm.Variables["Remark"] = nutInfo.Contains("Remark") ? nutInfo["Remark"] : "";
             // The detail dialog is opened only for viewing, and its result is discarded.
-            f.IsDetail = true;
-            f.ShowDialog();
-            f.Dispose();
+            nutritionForm.IsDetail = true;
+            nutritionForm.ShowDialog();
+            nutritionForm.Dispose();
 		}
 
 		private void btnSearch_Click(object sender, EventArgs e)
