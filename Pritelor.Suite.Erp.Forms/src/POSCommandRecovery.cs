@@ -50,9 +50,9 @@ namespace Pritelor.Suite.Erp.Forms
 		private CommonFunctions cf = new CommonFunctions();
 		private DataTable dt = new DataTable();
 		private DataTable dtcr = new DataTable();
-		private bool flag1 = false;
-		private bool flag2 = false;
-		private bool flag3 = false;
+		private bool allRecoveredChecked = false;
+		private bool allLostChecked = false;
+		private bool allCanceledChecked = false;
 		private string usr_id = "136";
 		private bool closingFlag = false;
 		private int posId = -1;
@@ -425,37 +425,37 @@ namespace Pritelor.Suite.Erp.Forms
 
 		/// <summary>
 		/// The three status columns act like radio buttons. When a column header click turns one
-		/// flag on, the other two columns are cleared for every row. prev1 to prev3 let only a new
+		/// flag on, the other two columns are cleared for every row. The prev values let only a new
 		/// change trigger the clearing.
 		/// </summary>
 		private void dataGridCommands_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			bool prev1 = flag1;
-			bool prev2 = flag2;
-			bool prev3 = flag3;			
-			cf.dataGridClick(e,dt,dataGridCommands,ref flag1,2);
-			cf.dataGridClick(e,dt,dataGridCommands,ref flag2,3);
-			cf.dataGridClick(e,dt,dataGridCommands,ref flag3,4);
-			if(flag1 && flag1 != prev1)
+			bool prevAllRecovered = allRecoveredChecked;
+			bool prevAllLost = allLostChecked;
+			bool prevAllCanceled = allCanceledChecked;			
+			cf.dataGridClick(e,dt,dataGridCommands,ref allRecoveredChecked,2);
+			cf.dataGridClick(e,dt,dataGridCommands,ref allLostChecked,3);
+			cf.dataGridClick(e,dt,dataGridCommands,ref allCanceledChecked,4);
+			if(allRecoveredChecked && allRecoveredChecked != prevAllRecovered)
 			{
 				cf.SelectAll(false,dt,dataGridCommands,"c2");
 				cf.SelectAll(false,dt,dataGridCommands,"c3");
-				flag2 = false;
-				flag3 = false;
+				allLostChecked = false;
+				allCanceledChecked = false;
 			}
-			if(flag2 && flag2 != prev2)
+			if(allLostChecked && allLostChecked != prevAllLost)
 			{
 				cf.SelectAll(false,dt,dataGridCommands,"c1");
 				cf.SelectAll(false,dt,dataGridCommands,"c3");
-				flag1 = false;
-				flag3 = false;
+				allRecoveredChecked = false;
+				allCanceledChecked = false;
 			}
-			if(flag3 && flag3 != prev3)
+			if(allCanceledChecked && allCanceledChecked != prevAllCanceled)
 			{
 				cf.SelectAll(false,dt,dataGridCommands,"c2");
 				cf.SelectAll(false,dt,dataGridCommands,"c1");
-				flag2 = false;
-				flag1 = false;
+				allLostChecked = false;
+				allRecoveredChecked = false;
 			}
 		}
 
@@ -469,19 +469,19 @@ namespace Pritelor.Suite.Erp.Forms
 			{
 				if(e.Column == 2)
 				{
-					flag1 = true;
+					allRecoveredChecked = true;
 					dt.Rows[e.Row][3] = "0";
 					dt.Rows[e.Row][4] = "0";
 				}
 				if(e.Column == 3)
 				{
-					flag2 = true;
+					allLostChecked = true;
 					dt.Rows[e.Row][2] = "0";
 					dt.Rows[e.Row][4] = "0";
 				}
 				if(e.Column == 4)
 				{
-					flag3 = true;
+					allCanceledChecked = true;
 					dt.Rows[e.Row][3] = "0";
 					dt.Rows[e.Row][2] = "0";
 				}
@@ -517,19 +517,19 @@ namespace Pritelor.Suite.Erp.Forms
 		{
 			if(MessageBox.Show("Se crearán nuevos rangos de comandas y se modificarán comandas existentes. ¿ Desea continuar ?","Aviso",MessageBoxButtons.OKCancel,MessageBoxIcon.Information) == DialogResult.OK)
 			{
-				bool myFlag = true;
+				bool allHaveStatus = true;
 				foreach(DataRow row in dt.Rows)
 				{
 					// A row with all three columns at "0" has no status. The first such row stops
 					// the whole save.
 					if(row["c1"].ToString() == "0" && row["c2"].ToString() == "0" && row["c3"].ToString() == "0")
 					{
-						myFlag = false;
+						allHaveStatus = false;
 						MessageBox.Show("Es necesario asignar un estatus a las comandas recuperadas.","Aviso",MessageBoxButtons.OK,MessageBoxIcon.Information);
 						break;
 					}
 				}
-				if(myFlag)
+				if(allHaveStatus)
 				{
 					// Store and POS ids must be loaded before RecoverCommands, which passes them
 					// to every new command and range. If loading fails they stay at -1.
@@ -617,7 +617,7 @@ namespace Pritelor.Suite.Erp.Forms
 			Pritelor.Next.Collections.Hashtable ht = new Pritelor.Next.Collections.Hashtable();
 			int initial = 0;
 			int end = 0;
-			bool flag = false;
+			bool inRun = false;
 			string toE = "";
 			string toC = "";
 			int counter = 0;
@@ -631,10 +631,10 @@ namespace Pritelor.Suite.Erp.Forms
 			{
 				// Only the first recovered row of a run sets initial. Later c1 rows just extend
 				// the run.
-				if(row["c1"].ToString() == "1" && !flag)
+				if(row["c1"].ToString() == "1" && !inRun)
 				{
 					initial = Convert.ToInt32(row["command_id"]);						
-					flag = true;
+					inRun = true;
 				}
 				if(row["c2"].ToString() == "1")
 				{
@@ -652,7 +652,7 @@ namespace Pritelor.Suite.Erp.Forms
 					else
 						toE += "," + row["command_id"];
 				}
-					if(flag)
+					if(inRun)
 					{
 						end = last;
 					}
@@ -670,23 +670,23 @@ namespace Pritelor.Suite.Erp.Forms
 					else
 						toC += "," + row["command_id"];
 				}
-					if(flag)
+					if(inRun)
 					{
 						end = last;
 					}
 				}
 				// An unmarked row also ends a run.
-				if(flag && row["c1"].ToString() == "0" && row["c2"].ToString() == "0" && row["c3"].ToString() == "0")
+				if(inRun && row["c1"].ToString() == "0" && row["c2"].ToString() == "0" && row["c3"].ToString() == "0")
 				{
 					end = last;
 				}
 				// A range of exactly one recovered command is still created when the next row
 				// breaks the run. A command_id of 0 cannot start or end a range, because 0 means
 				// "unset" here.
-				if(flag && initial != 0 && end != 0)
+				if(inRun && initial != 0 && end != 0)
 				{
 					CreateNewCmdsRange(initial,end);
-					flag = false;
+					inRun = false;
 					initial = 0;
 					end = 0;
 				}
@@ -694,11 +694,11 @@ namespace Pritelor.Suite.Erp.Forms
 				last = Convert.ToInt32(row["command_id"]);
 			}
 			// A run that reaches the last row is closed with that row's command_id.
-			if(initial != 0 && end == 0 && flag)
+			if(initial != 0 && end == 0 && inRun)
 			{
 				end = Convert.ToInt32(sorted[sorted.Length-1]["command_id"]);
 				CreateNewCmdsRange(initial,end);
-				flag = false;
+				inRun = false;
 				initial = 0;
 				end = 0;
 			}
@@ -732,30 +732,30 @@ namespace Pritelor.Suite.Erp.Forms
 				dataGridCommands.VoidEdit = true;
 				// The numbers passed to MyDataGridBoolColumn are the column indexes that
 				// HandleBoolChanges checks. They must match the positions of c1, c2 and c3 in dt.
-				MyDataGridBoolColumn bl1 = new MyDataGridBoolColumn(2);
-				bl1.HeaderText = "Recuperada";
-				bl1.MappingName = "c1";
-				bl1.FalseValue = "0";
-				bl1.TrueValue = "1";
-				bl1.AllowNull = false;
-				bl1.ReadOnly = false;
-				bl1.BoolValueChanged+=new BoolValueChangedEventHandler(HandleBoolChanges);
-				MyDataGridBoolColumn bl2 = new MyDataGridBoolColumn(3);
-				bl2.HeaderText = "Extraviada";
-				bl2.MappingName = "c2";
-				bl2.FalseValue = "0";
-				bl2.TrueValue = "1";
-				bl2.AllowNull = false;
-				bl2.ReadOnly = false;
-				bl2.BoolValueChanged+=new BoolValueChangedEventHandler(HandleBoolChanges);
-				MyDataGridBoolColumn bl3 = new MyDataGridBoolColumn(4);
-				bl3.HeaderText = "Cancelada";
-				bl3.MappingName = "c3";
-				bl3.FalseValue = "0";
-				bl3.TrueValue = "1";
-				bl3.AllowNull = false;
-				bl3.ReadOnly = false;
-				bl3.BoolValueChanged+=new BoolValueChangedEventHandler(HandleBoolChanges);
+				MyDataGridBoolColumn recoveredColumn = new MyDataGridBoolColumn(2);
+				recoveredColumn.HeaderText = "Recuperada";
+				recoveredColumn.MappingName = "c1";
+				recoveredColumn.FalseValue = "0";
+				recoveredColumn.TrueValue = "1";
+				recoveredColumn.AllowNull = false;
+				recoveredColumn.ReadOnly = false;
+				recoveredColumn.BoolValueChanged+=new BoolValueChangedEventHandler(HandleBoolChanges);
+				MyDataGridBoolColumn lostColumn = new MyDataGridBoolColumn(3);
+				lostColumn.HeaderText = "Extraviada";
+				lostColumn.MappingName = "c2";
+				lostColumn.FalseValue = "0";
+				lostColumn.TrueValue = "1";
+				lostColumn.AllowNull = false;
+				lostColumn.ReadOnly = false;
+				lostColumn.BoolValueChanged+=new BoolValueChangedEventHandler(HandleBoolChanges);
+				MyDataGridBoolColumn canceledColumn = new MyDataGridBoolColumn(4);
+				canceledColumn.HeaderText = "Cancelada";
+				canceledColumn.MappingName = "c3";
+				canceledColumn.FalseValue = "0";
+				canceledColumn.TrueValue = "1";
+				canceledColumn.AllowNull = false;
+				canceledColumn.ReadOnly = false;
+				canceledColumn.BoolValueChanged+=new BoolValueChangedEventHandler(HandleBoolChanges);
 				
 				// The default c1 to c3 column styles are replaced with checkbox columns. Sorting
 				// is turned off on this style.
@@ -763,9 +763,9 @@ namespace Pritelor.Suite.Erp.Forms
 				dataGridCommands.TableStyles[0].GridColumnStyles.Remove(dataGridCommands.TableStyles[0].GridColumnStyles["c2"]);
 				dataGridCommands.TableStyles[0].GridColumnStyles.Remove(dataGridCommands.TableStyles[0].GridColumnStyles["c3"]);
 
-				dataGridCommands.TableStyles[0].GridColumnStyles.Add(bl1);
-				dataGridCommands.TableStyles[0].GridColumnStyles.Add(bl2);
-				dataGridCommands.TableStyles[0].GridColumnStyles.Add(bl3);
+				dataGridCommands.TableStyles[0].GridColumnStyles.Add(recoveredColumn);
+				dataGridCommands.TableStyles[0].GridColumnStyles.Add(lostColumn);
+				dataGridCommands.TableStyles[0].GridColumnStyles.Add(canceledColumn);
 				dataGridCommands.TableStyles[0].AllowSorting = false;
 			}
 			if(cmdRec.SelectXRanges(PrepareSearchPrms()))
