@@ -39,7 +39,7 @@ namespace Pritelor.Suite.Erp.Forms
 		private System.ComponentModel.Container components = null;
 		private int basketCount = 0;
 		private int selectedIndex;
-		private int aux;
+		private int nextItemIndex;
 		private bool isAdd = false;
 		private bool isWaiter = false;
 		private bool showOnlyDescription = false;
@@ -75,7 +75,7 @@ namespace Pritelor.Suite.Erp.Forms
 			{
 				this.listViewDataTable = value;
 				this.Clear();
-				this.aux = this.listViewDataTable.Rows.Count - 1;
+				this.nextItemIndex = this.listViewDataTable.Rows.Count - 1;
 				for (int i = 0; i < this.listViewDataTable.Rows.Count; i++)
 				{
 					POSListViewItem listViewItem = new POSListViewItem(1);
@@ -95,7 +95,7 @@ namespace Pritelor.Suite.Erp.Forms
 					listViewItem.TotalCostWidth = 80;
 					listViewItem.ItemClick += new POSListViewItem.itemclick(this.listViewItem_ItemClick);
 					this.mainPanel.Controls.Add(listViewItem);
-					listViewItem.Index = this.aux--;
+					listViewItem.Index = this.nextItemIndex--;
 					listViewItem.Dock = DockStyle.Top;
 					items.Add(listViewItem);
 					selectedIndex = items.Count;
@@ -137,7 +137,7 @@ namespace Pritelor.Suite.Erp.Forms
 				// This count is what the next assignment compares against. Reading the Basket
 				// property resets it to 0, so the next assignment always rebuilds the list.
 				this.basketCount = basket.Count;
-				this.aux = this.basket.Count - 1;
+				this.nextItemIndex = this.basket.Count - 1;
 				if (isAdd)
 				{
 					this.AddLine((BasketLine)basket[basket.Count - 1]);
@@ -431,7 +431,7 @@ namespace Pritelor.Suite.Erp.Forms
 
 			//when an item is added, the index begins to show the added items
 			//in the visible view (e.g. the first item shows the basket index 0)
-			listView.Index = this.aux--;
+			listView.Index = this.nextItemIndex--;
 			listView.ItemClick += new POSListViewItem.itemclick(this.listViewItem_ItemClick);
 			listView.Dock = DockStyle.Top;
 			if (isAdd)
@@ -454,13 +454,13 @@ namespace Pritelor.Suite.Erp.Forms
 		private void Add(ArrayList basket)
 		{
 
-			this.aux = basket.Count - 1;
+			this.nextItemIndex = basket.Count - 1;
 			// Lines are walked from last to first, and each row is added at child index Count.
 			// Because Top docking stacks later children above earlier ones, basket line 0 ends up
 			// at the top.
 			for (int i = basket.Count - 1; !(i < 0); i--)
 			{
-				// RemoteEat and RemoteSale lines are skipped, but aux still counts from the full
+				// RemoteEat and RemoteSale lines are skipped, but nextItemIndex still counts from the full
 				// basket count. Row Index values can then differ from basket positions.
 				if (((BasketLine)basket[i]).Mode != (int)Pritelor.Suite.Core.Operations.Modes.RemoteEat &&
 					((BasketLine)basket[i]).Mode != (int)Pritelor.Suite.Core.Operations.Modes.RemoteSale)
