@@ -1620,7 +1620,7 @@ namespace Pritelor.Suite.Erp.Forms
 
                 string[] commandsUsed = new string[endRange - initialRange + 1];
                 int endInternalRange = 0;
-                bool flag = false;
+                bool anyUsed = false;
 
                 for (int j = 0; j < dtUsedCmds.Rows.Count; j++)
                 {
@@ -1633,11 +1633,11 @@ namespace Pritelor.Suite.Erp.Forms
                         // That is the highest used number only when the rows come in ascending
                         // command_id order.
                         endInternalRange = position;
-                        flag = true;
+                        anyUsed = true;
                     }
                 }
 
-                if (flag)
+                if (anyUsed)
                 {
                     // Inclusive bound. The slot at endInternalRange is itself marked used, so it
                     // is never inserted.
@@ -1659,7 +1659,7 @@ namespace Pritelor.Suite.Erp.Forms
                         }
                     }
 
-                    // Holds whenever flag is set, since endInternalRange starts at 0 and is only
+                    // Holds whenever anyUsed is set, since endInternalRange starts at 0 and is only
                     // set to a non-negative position.
                     if (endInternalRange + initialRange >= initialRange)
                     {
