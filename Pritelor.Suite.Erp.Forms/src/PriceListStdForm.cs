@@ -167,7 +167,7 @@ namespace Pritelor.Suite.Erp.Forms
         private void search()
         {
             int i = 0;
-            int x = 0;
+            int firstPriceListId = 0;
             if (addingField)
             {
                 i = tbl.Columns.Count;
@@ -189,7 +189,7 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 try
                 {
-                    x = Convert.ToInt32(DataHelper.FieldValue(0));
+                    firstPriceListId = Convert.ToInt32(DataHelper.FieldValue(0));
                 }
                 catch (Exception err) { err.ToString(); }
 
@@ -210,11 +210,11 @@ namespace Pritelor.Suite.Erp.Forms
                 strings = new object[i + 1];
                 if (dataGridResult.TableStyles[0].GridColumnStyles.Count <= i)
                 {
-                    DataGridTextBoxColumn c = new DataGridTextBoxColumn();
-                    c.Width = dataGridResult.PreferredColumnWidth;
-                    c.HeaderText = listOfPriceNames[i - (cantCol + 1)].ToString();
-                    c.MappingName = listOfPriceNames[i - (cantCol + 1)].ToString();
-                    dataGridResult.TableStyles[0].GridColumnStyles.Add(c);
+                    DataGridTextBoxColumn priceColumn = new DataGridTextBoxColumn();
+                    priceColumn.Width = dataGridResult.PreferredColumnWidth;
+                    priceColumn.HeaderText = listOfPriceNames[i - (cantCol + 1)].ToString();
+                    priceColumn.MappingName = listOfPriceNames[i - (cantCol + 1)].ToString();
+                    dataGridResult.TableStyles[0].GridColumnStyles.Add(priceColumn);
                 }
             }
             else
@@ -244,7 +244,7 @@ namespace Pritelor.Suite.Erp.Forms
             int modLine = 0;
             int rowCounter = 0;
             int counterN = cantCol + modLine;
-            int precList = x;
+            int precList = firstPriceListId;
             while (DataHelper.Next())
             {
 
@@ -263,7 +263,7 @@ namespace Pritelor.Suite.Erp.Forms
 
                 // Only the lowest list id, taken from Min(price_list_id), creates rows. Later
                 // lists fill existing rows by position.
-                if (listaPrecios == x)
+                if (listaPrecios == firstPriceListId)
                 {
                     strings[0] = Convert.ToInt32(DataHelper.FieldValue("product_id").ToString());
                     strings[1] = DataHelper.FieldValue("code").ToString();
