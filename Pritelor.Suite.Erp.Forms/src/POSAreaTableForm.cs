@@ -170,29 +170,29 @@ namespace Pritelor.Suite.Erp.Forms
             rowsWithBlack.Add(Temp.Rows.Count - 1 + 5);
             // Holds the anchor sub-rows so their sum can be shown above them. Clone copies the
             // columns but none of the rows.
-            DataTable Temp2 = Temp.Clone();
+            DataTable groupRows = Temp.Clone();
 
             // VENTAS ANCLA
-            drTemp = Temp2.NewRow();
-            Temp2.Rows.Add(AreaVentasAncla(drTemp));
+            drTemp = groupRows.NewRow();
+            groupRows.Rows.Add(AreaVentasAncla(drTemp));
             // CARRITOS INTERIORES
-            drTemp = Temp2.NewRow();
-            Temp2.Rows.Add(AreaCarritosInteriores(drTemp));
+            drTemp = groupRows.NewRow();
+            groupRows.Rows.Add(AreaCarritosInteriores(drTemp));
             // CARRITOS ESTACIONAMIENTO
-            drTemp = Temp2.NewRow();
-            Temp2.Rows.Add(AreaCarritosEstacionamiento(drTemp));
+            drTemp = groupRows.NewRow();
+            groupRows.Rows.Add(AreaCarritosEstacionamiento(drTemp));
             // ANUNCIO PANORAMICO
-            drTemp = Temp2.NewRow();
-            Temp2.Rows.Add(AreaAnuncioPanoramico(drTemp));
+            drTemp = groupRows.NewRow();
+            groupRows.Rows.Add(AreaAnuncioPanoramico(drTemp));
             // PATIO DE MANIOBRAS
-            drTemp = Temp2.NewRow();
-            Temp2.Rows.Add(AreaPatioManiobras(drTemp));
+            drTemp = groupRows.NewRow();
+            groupRows.Rows.Add(AreaPatioManiobras(drTemp));
 
             // A row whose area text does not parse is left out of the total rather than stopping
             // the load. The text is "#,#0.0000"-formatted, and double.Parse under the current
             // culture accepts its group separators.
             dblArea = 0d;
-            foreach (DataRow drow in Temp2.Rows)
+            foreach (DataRow drow in groupRows.Rows)
             {
                 try
                 {
@@ -211,9 +211,9 @@ namespace Pritelor.Suite.Erp.Forms
             Temp.Rows.Add(drTemp);
             rowsWithBlack.Add(Temp.Rows.Count - 1 + 5);
 
-            // The total row goes in before its parts, so the parts are copied from Temp2
+            // The total row goes in before its parts, so the parts are copied from groupRows
             // afterwards.
-            foreach (DataRow dr in Temp2.Rows)
+            foreach (DataRow dr in groupRows.Rows)
             {
                 drTemp = Temp.NewRow();
                 drTemp[0] = dr[0].ToString();
@@ -346,32 +346,32 @@ namespace Pritelor.Suite.Erp.Forms
 
             // Reuses the anchor sub-table for the common-area parts. Clear removes the anchor rows
             // so they are not summed again.
-            Temp2.Clear();
+            groupRows.Clear();
             // PASILLO INTERIOR
-            drTemp = Temp2.NewRow();
-            Temp2.Rows.Add(AreaPasilloInterior(drTemp));
+            drTemp = groupRows.NewRow();
+            groupRows.Rows.Add(AreaPasilloInterior(drTemp));
             // BANQUETA EXTERIOR TECHADA
-            drTemp = Temp2.NewRow();
-            Temp2.Rows.Add(AreaBanquetaExtTechada(drTemp));
+            drTemp = groupRows.NewRow();
+            groupRows.Rows.Add(AreaBanquetaExtTechada(drTemp));
             // PASILLO DE MANTENIMIENTO
-            drTemp = Temp2.NewRow();
-            Temp2.Rows.Add(AreaPasilloMnto(drTemp));
+            drTemp = groupRows.NewRow();
+            groupRows.Rows.Add(AreaPasilloMnto(drTemp));
             // ADMINISTRACION
-            drTemp = Temp2.NewRow();
-            Temp2.Rows.Add(AreaAdministracion(drTemp));
+            drTemp = groupRows.NewRow();
+            groupRows.Rows.Add(AreaAdministracion(drTemp));
             // BAÑOS
-            drTemp = Temp2.NewRow();
-            Temp2.Rows.Add(AreaBanos(drTemp));
+            drTemp = groupRows.NewRow();
+            groupRows.Rows.Add(AreaBanos(drTemp));
             // SERVICIOS GRALES
-            drTemp = Temp2.NewRow();
-            Temp2.Rows.Add(AreaServiciosGenerales(drTemp));
+            drTemp = groupRows.NewRow();
+            groupRows.Rows.Add(AreaServiciosGenerales(drTemp));
 
             dblArea = 0d;
 
             // Each part is copied and summed in the same step. The try sits around both, so a part
             // whose area does not parse is left out of the total, and it is also missing from the
             // grid if the error comes before the row is added.
-            foreach (DataRow dr in Temp2.Rows)
+            foreach (DataRow dr in groupRows.Rows)
             {
                 try
                 {
@@ -569,13 +569,13 @@ namespace Pritelor.Suite.Erp.Forms
             // Denominator for every share below. Unlike the ratios above, it includes the whole
             // anchor-store total (services, carts and signage), so the shares sum to 100% of this
             // figure. For example, sub-anchors of 1,500 out of 6,000 give 25.00%.
-            double dblTemp2 = 0d;
+            double totalArea = 0d;
 
-            dblTemp2 += area_sub_anclas_interiores +
+            totalArea += area_sub_anclas_interiores +
                     area_sub_anclas_exteriores +
                     area_locales_modulos +
                     area_snacks;
-            dblTemp2 +=
+            totalArea +=
                     area_islas_interiores +
                     area_cines +
                     area_tienda_ancla;
@@ -583,7 +583,7 @@ namespace Pritelor.Suite.Erp.Forms
             dblTemp = 0d;
             try
             {
-                dblTemp = area_sub_anclas_interiores / dblTemp2;
+                dblTemp = area_sub_anclas_interiores / totalArea;
                 dblTemp *= 100;
             }
             catch { }
@@ -597,7 +597,7 @@ namespace Pritelor.Suite.Erp.Forms
             dblTemp = 0d;
             try
             {
-                dblTemp = area_sub_anclas_exteriores / dblTemp2;
+                dblTemp = area_sub_anclas_exteriores / totalArea;
                 dblTemp *= 100;
             }
             catch { }
@@ -611,7 +611,7 @@ namespace Pritelor.Suite.Erp.Forms
             try
             {
                 dblTemp = area_locales_modulos /
-                    dblTemp2;
+                    totalArea;
                 dblTemp *= 100;
             }
             catch { }
@@ -624,7 +624,7 @@ namespace Pritelor.Suite.Erp.Forms
             dblTemp = 0d;
             try
             {
-                dblTemp = area_snacks / dblTemp2;
+                dblTemp = area_snacks / totalArea;
                 dblTemp *= 100;
             }
             catch { }
@@ -637,7 +637,7 @@ namespace Pritelor.Suite.Erp.Forms
             dblTemp = 0d;
             try
             {
-                dblTemp = area_islas_interiores / dblTemp2;
+                dblTemp = area_islas_interiores / totalArea;
                 dblTemp *= 100;
             }
             catch { }
@@ -650,7 +650,7 @@ namespace Pritelor.Suite.Erp.Forms
             dblTemp = 0d;
             try
             {
-                dblTemp = area_cines / dblTemp2;
+                dblTemp = area_cines / totalArea;
                 dblTemp *= 100;
             }
             catch { }
@@ -663,7 +663,7 @@ namespace Pritelor.Suite.Erp.Forms
             dblTemp = 0d;
             try
             {
-                dblTemp = area_tienda_ancla / dblTemp2;
+                dblTemp = area_tienda_ancla / totalArea;
                 dblTemp *= 100;
             }
             catch { }
@@ -675,7 +675,7 @@ namespace Pritelor.Suite.Erp.Forms
 
             drTemp = Temp.NewRow();
             drTemp[0] = "A.T. VENTAS CON SERVICIO";
-            drTemp[1] = dblTemp2.ToString("#,#.0000");
+            drTemp[1] = totalArea.ToString("#,#.0000");
             // Written as a fixed string, because the seven shares above make up this total by
             // construction.
             drTemp[2] = "100.00%";
