@@ -642,7 +642,7 @@ namespace Pritelor.Suite.Erp.Forms {
 			}
 			
 			if (this.cmbProduct.SelectedValue.ToString() != "-1") {
-				object[] obj			=	new object[7];
+				object[] rowValues			=	new object[7];
 
 				int	consec				=	1;
 				try {
@@ -656,15 +656,15 @@ namespace Pritelor.Suite.Erp.Forms {
 							}
 							if (Convert.ToDouble(this.mskQty.Text) <= Convert.ToDouble( dgdOrigProd.Rows[jRow].Cells["quantity"].Value)) {
 								double qty = Convert.ToDouble(mskQty.Text);
-								obj[0] = dgdOrigProd.Rows[jRow].Cells["product_id"].Value;
-								obj[1] = dgdOrigProd.Rows[jRow].Cells["product_name"].Value;
-								obj[2] = qty;
-								obj[3] = qty;
-								obj[4] = consec;
-								obj[5] = dgdOrigProd.Rows[jRow].Cells["unitary_cost"].Value;
-								obj[6] = Convert.ToDouble(dgdOrigProd.Rows[jRow].Cells["unitary_cost"].Value) * Convert.ToDouble(mskQty.Text);
+								rowValues[0] = dgdOrigProd.Rows[jRow].Cells["product_id"].Value;
+								rowValues[1] = dgdOrigProd.Rows[jRow].Cells["product_name"].Value;
+								rowValues[2] = qty;
+								rowValues[3] = qty;
+								rowValues[4] = consec;
+								rowValues[5] = dgdOrigProd.Rows[jRow].Cells["unitary_cost"].Value;
+								rowValues[6] = Convert.ToDouble(dgdOrigProd.Rows[jRow].Cells["unitary_cost"].Value) * Convert.ToDouble(mskQty.Text);
 
-								dtProd.Rows.Add(obj);
+								dtProd.Rows.Add(rowValues);
 								consec = consec + 1;
 							} else {
 								MessageBox.Show("La cantidad solicitada, excede la cantidad disponible en inventario");
