@@ -218,15 +218,15 @@ namespace Pritelor.Suite.Erp.Forms
 		{
 			get
 			{
-				int r = 0;
+				int selectedCount = 0;
 				foreach (DataRow dr in this.dtPromotions.Rows)
 				{
 					if (dr["select"].ToString() != "0")
 					{
-						r++;
+						selectedCount++;
 					}
 				}
-				return r;
+				return selectedCount;
 			}
 		}
 		/// <summary>
