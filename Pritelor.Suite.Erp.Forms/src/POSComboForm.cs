@@ -2117,7 +2117,7 @@ namespace Pritelor.Suite.Erp.Forms
 					if (((Pritelor.Next.Windows.Forms.PictureButton)sender).Row["product_id"].ToString() != this.selection.Rows[i]["product_id"].ToString())
 					{
 						this.selection.Rows[i]["code"] = ((Pritelor.Next.Windows.Forms.PictureButton)sender).Row["code"].ToString();
-						this.selection.Rows[i]["name"] = ((Pritelor.Next.Windows.Forms.PictureButton)sender).Text.ToString();
+						this.selection.Rows[i]["name"] = ((Pritelor.Next.Windows.Forms.PictureButton)sender).Text;
 						this.selection.Rows[i]["product_id"] = ((Pritelor.Next.Windows.Forms.PictureButton)sender).Row["product_id"].ToString();
 						this.selection.Rows[i]["remote_print"] = ((Pritelor.Next.Windows.Forms.PictureButton)sender).Row["remote_print"].ToString();
 						this.selection.Rows[i]["extra_cost"] = ((Pritelor.Next.Windows.Forms.PictureButton)sender).Row["extra_cost"].ToString();

@@ -289,7 +289,7 @@ namespace Pritelor.Suite.Erp.Forms
 			// to the parent waiter form, which must be a POSWaiterForm.
 			if (this.pmTxtComensal.Text != "")
 			{
-                ((POSWaiterForm)this.ParentForm).Comensal = System.Convert.ToInt32(this.pmTxtComensal.Text.ToString());
+                ((POSWaiterForm)this.ParentForm).Comensal = System.Convert.ToInt32(this.pmTxtComensal.Text);
 				// The form closes by disposing itself on accept, on cancel and from the header
 				// close button alike.
 				this.Dispose();

@@ -440,8 +440,8 @@ namespace Pritelor.Suite.Erp.Forms
                 // form and as "False" for the numeric IDs. The range values are sent as the raw
                 // text typed into the boxes.
                 posParams.Add("@command_range_id@", NextNumber.ToString(),"False");
-                posParams.Add("@initial_range@", mskTxtInitCmd.Text.ToString(),"True");
-                posParams.Add("@end_range@", mskTxtFinalCmd.Text.ToString(),"True");
+                posParams.Add("@initial_range@", mskTxtInitCmd.Text,"True");
+                posParams.Add("@end_range@", mskTxtFinalCmd.Text,"True");
                 posParams.Add("@usr_id@", usrId.ToString(),"False");
                 posParams.Add("@status@", "A","True");
                 posParams.Add("@pos_id@", posID.ToString(),"False");

@@ -2855,7 +2855,7 @@ namespace Pritelor.Suite.Erp.Forms {
 			string val = ((PictureButton)sender).Value.ToString();
 			// Appends the button's value after a trailing "*" when there is one. Otherwise it adds
 			// "*" first, then submits the text at once.
-			if (txtBarCodeReader.Text.ToString().LastIndexOf("*")+1 == txtBarCodeReader.Text.ToString().Length) txtBarCodeReader.Text += ((PictureButton)sender).Value.ToString();
+			if (txtBarCodeReader.Text.LastIndexOf("*")+1 == txtBarCodeReader.Text.Length) txtBarCodeReader.Text += ((PictureButton)sender).Value.ToString();
 			
 			else txtBarCodeReader.Text = txtBarCodeReader.Text + "*" + ((PictureButton)sender).Value.ToString();
 			

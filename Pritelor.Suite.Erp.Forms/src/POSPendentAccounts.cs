@@ -479,7 +479,7 @@ namespace Pritelor.Suite.Erp.Forms
                     accBasket.AppSession = this.AppSession;
                     // The receipt is printed with the change shown on screen, after the currency sign is
                     // stripped.
-                    accBasket.PrintTicketReceipt(accPayments, false, true, storeID, posName, posID, lblWaiterNameAndId.Text, 0, lblTableNumber.Text.ToString(),Convert.ToDouble(lblChange.Text.Replace(System.Globalization.NumberFormatInfo.CurrentInfo.CurrencySymbol, "")));
+                    accBasket.PrintTicketReceipt(accPayments, false, true, storeID, posName, posID, lblWaiterNameAndId.Text, 0, lblTableNumber.Text,Convert.ToDouble(lblChange.Text.Replace(System.Globalization.NumberFormatInfo.CurrentInfo.CurrencySymbol, "")));
                   
                                         
                     //Cierra ventana
