@@ -160,7 +160,7 @@ namespace Pritelor.Suite.Erp.Forms
 			{
 				for (int i = 0; i < this.items.Count; i++)
 				{
-					items[(int)i].UnSelectItem();
+					items[i].UnSelectItem();
 				}
 
 				this.selectedIndex = value;
