@@ -349,8 +349,8 @@ namespace Pritelor.Suite.Erp.Forms
                     double change = 0;
                     double total = 0;
 
-                    double total2 = 0;
-                    double tip2 = 0;
+                    double billTotal = 0;
+                    double tips = 0;
 
 
                     String strPayment = lvwPayments.Items[index].SubItems[0].Text;
@@ -375,16 +375,16 @@ namespace Pritelor.Suite.Erp.Forms
                     {
                         // The bill total comes from the label, without its currency symbol. If
                         // parsing fails it becomes 0, which makes the balance 0.
-                        total2 = Convert.ToDouble(lblTotal.Text.Substring(1));
+                        billTotal = Convert.ToDouble(lblTotal.Text.Substring(1));
 
                     }
                     catch
                     {
-                        total2 = 0;
+                        billTotal = 0;
                     }
 
                     // Rebuilds the totals from the rows that remain. acum sums the applied
-                    // amounts, total sums the typed amounts, and tip2 sums the tips. A tip cell
+                    // amounts, total sums the typed amounts, and tips sums the tip column. A tip cell
                     // that does not parse is skipped.
                     for (int i = 0; i < lvwPayments.Items.Count; i++)
                     {
@@ -392,22 +392,22 @@ namespace Pritelor.Suite.Erp.Forms
                         total = total + Convert.ToDouble(lvwPayments.Items[i].SubItems[5].Text);
                         try
                         {
-                            tip2 = tip2 + Convert.ToDouble(lvwPayments.Items[i].SubItems[2].Text);
+                            tips = tips + Convert.ToDouble(lvwPayments.Items[i].SubItems[2].Text);
                         }
                         catch { }
                     }
 
                     // Change is typed minus applied minus tips. For example, a row of 100 typed,
                     // 80 applied and tip 5 gives 15.
-                    change = total - acum - tip2;
-                    accBal = total2 - acum;
+                    change = total - acum - tips;
+                    accBal = billTotal - acum;
 
                     if (accBal <= 0)
                         accBal = 0;
 
                     // Once the balance is back to the full bill total, no payment is left, so the
                     // change is cleared.
-                    if ((change <= 0) || (total2 == accBal))
+                    if ((change <= 0) || (billTotal == accBal))
                         change = 0;
 
                     lblChange.Text = change.ToString("c");
@@ -587,18 +587,18 @@ namespace Pritelor.Suite.Erp.Forms
                 // drops the leading symbol before parsing. This only works while the symbol is a
                 // single leading character.
                 double balance = Convert.ToDouble(lblBalance.Text.Substring(1));
-                double txt = Convert.ToDouble(mskTxtAmount.Text);
+                double enteredAmount = Convert.ToDouble(mskTxtAmount.Text);
 
                 // The amount recorded on the line is capped at the open balance. For example, with
                 // a balance of 80 and 100 entered, the line stores 80 and the other 20 becomes
                 // change.
-                if (balance < txt)
+                if (balance < enteredAmount)
                 {
                     newPaymentLine.Amount = balance;
 
                 }
                 else
-                    newPaymentLine.Amount = txt;
+                    newPaymentLine.Amount = enteredAmount;
 
                 if (newPaymentLine.Amount <= 0)
                 {
@@ -732,12 +732,12 @@ namespace Pritelor.Suite.Erp.Forms
 
                 // The balance drops by the amount entered, not the capped amount, and is floored
                 // at zero. So 100 entered against a balance of 80 leaves 0.
-                double difer1 = Convert.ToDouble(lblBalance.Text.Substring(1)) - Convert.ToDouble(mskTxtAmount.Text);
+                double newBalance = Convert.ToDouble(lblBalance.Text.Substring(1)) - Convert.ToDouble(mskTxtAmount.Text);
 
-                if (difer1 < 0)
-                    difer1 = 0;
+                if (newBalance < 0)
+                    newBalance = 0;
 
-                lblBalance.Text = difer1.ToString("c");
+                lblBalance.Text = newBalance.ToString("c");
 
                 #region
 
