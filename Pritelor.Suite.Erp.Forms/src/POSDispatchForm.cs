@@ -2482,11 +2482,11 @@ namespace Pritelor.Suite.Erp.Forms {
 										paymentLine.Reference = "";
 									} else {
 										if (paymentLine.PaymentTypeID == 5 | paymentLine.PaymentTypeID == 6  ) {
-											object o =  DataHelper.QueryScalar("SELECT name FROM Cards where upper(code) = '" + cardCode + "'");
-											if (o == null) {
-												o = "No Encontrado";
+											object cardName =  DataHelper.QueryScalar("SELECT name FROM Cards where upper(code) = '" + cardCode + "'");
+											if (cardName == null) {
+												cardName = "No Encontrado";
 											}
-											paymentLine.CardName = o.ToString();
+											paymentLine.CardName = cardName.ToString();
 										}
 										paymentLine.Reference = "";
 									}
