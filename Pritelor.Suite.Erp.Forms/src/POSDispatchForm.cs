@@ -2969,7 +2969,7 @@ namespace Pritelor.Suite.Erp.Forms {
 
 		private void butBuscarUp_Click(object sender, EventArgs e) {
 			txtBarCodeReader.Text = "";
-			SearchProducts(1);
+			SearchProducts(POSSearchMode.COLLAPSED);
 		}
 
 		private void butSaleNew_Click(object sender, EventArgs e) {
@@ -2986,7 +2986,7 @@ namespace Pritelor.Suite.Erp.Forms {
 		}
 
 		private void butSearch_Click(object sender, EventArgs e) {
-			SearchProducts(1);
+			SearchProducts(POSSearchMode.COLLAPSED);
 		}
 
 		private void posListView_ItemClick(object sender) {
@@ -3187,7 +3187,7 @@ namespace Pritelor.Suite.Erp.Forms {
 		}
 
 		private void txtSearch_TextChanged(object sender, EventArgs e) {
-			SearchProducts(2);
+			SearchProducts(POSSearchMode.EXPANDED);
 		}
 
 		private void pictureButton23_Click(object sender, EventArgs e) {
