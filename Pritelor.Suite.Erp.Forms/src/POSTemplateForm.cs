@@ -172,11 +172,11 @@ namespace Pritelor.Suite.Erp.Forms
 					result[1] = words[0];
 					// A "+" inside the code marks portions: "3*100+2+5" gives quantity "3", code
 					// "100", and PORTIONS holds the whole array {"100","2","5"}, code first.
-					string[] wd = words[1].Split('+');
-					if (wd.Length > 1)
+					string[] codeAndPortions = words[1].Split('+');
+					if (codeAndPortions.Length > 1)
 					{
-						result[2] = wd[0];
-						ht.Add("PORTIONS",wd);
+						result[2] = codeAndPortions[0];
+						ht.Add("PORTIONS",codeAndPortions);
 					}
 					else
 						result[2] = words[1];
@@ -196,11 +196,11 @@ namespace Pritelor.Suite.Erp.Forms
 				}
 				else if(words.Length == 1)
 				{
-					string[] wd = words[0].Split('+');
-					if (wd.Length > 1)
+					string[] codeAndPortions = words[0].Split('+');
+					if (codeAndPortions.Length > 1)
 					{
-						result[2] = wd[0];
-						ht.Add("PORTIONS",wd);
+						result[2] = codeAndPortions[0];
+						ht.Add("PORTIONS",codeAndPortions);
 					}
 					else
 						result[2] = words[0];
