@@ -338,35 +338,35 @@ namespace Pritelor.Suite.Erp.Forms {
     #region Funciones de búsqueda
 
     private Pritelor.Next.Collections.Hashtable PrepareSearchParameters() {
-      Pritelor.Next.Collections.Hashtable h = new Pritelor.Next.Collections.Hashtable();
+      Pritelor.Next.Collections.Hashtable searchParameters = new Pritelor.Next.Collections.Hashtable();
       // Only non-empty filters are added, so an empty form searches with no conditions.
       if (this.mskTxtProductID.Text != "") {
-        h.Add("@product_id@", this.mskTxtProductID.Text, "False");
+        searchParameters.Add("@product_id@", this.mskTxtProductID.Text, "False");
       }
 
       if (this.mskTxtName.Text != "") {
         // The name is uppercased and wrapped in % for a contains match; the third argument differs
         // from the other filters ("True" against "False").
-        h.Add("@name@", "%" + this.mskTxtName.Text.ToUpper() + "%", "True");
+        searchParameters.Add("@name@", "%" + this.mskTxtName.Text.ToUpper() + "%", "True");
       }
 
       if (this.cmbBrand.SelectedValue.ToString() != "-1") {
-        h.Add("@brand_id@", this.cmbBrand.SelectedValue.ToString(), "False");
+        searchParameters.Add("@brand_id@", this.cmbBrand.SelectedValue.ToString(), "False");
       }
 
       if (this.cmbCategoryID.SelectedValue.ToString() != "-1") {
-        h.Add("@category_id@", this.cmbCategoryID.SelectedValue.ToString(), "False");
+        searchParameters.Add("@category_id@", this.cmbCategoryID.SelectedValue.ToString(), "False");
       }
 
-      return h;
+      return searchParameters;
     }
 
     private void SearchProducts() {
       prodOp.DataHelper = this.DataHelper;
 
-      Pritelor.Next.Collections.Hashtable h = PrepareSearchParameters();
+      Pritelor.Next.Collections.Hashtable searchParameters = PrepareSearchParameters();
 
-      bool result = prodOp.SearchProductsCatBrand(h);
+      bool result = prodOp.SearchProductsCatBrand(searchParameters);
       if (result) {
         // The grid is bound to the helper's result table and a select column is added before
         // binding, so the checkbox column exists when sizes are set.
