@@ -520,14 +520,14 @@ namespace Pritelor.Suite.Erp.Forms
             boolColumn.FalseValue = "0";
             boolColumn.TrueValue = "1";
             boolColumn.NullValue = DBNull.Value;
-            int cl;
+            int columnIndex;
             // Each flag column keeps its place. Its position is read, the text style is removed,
             // and a checkbox style mapped to the same field is inserted at that index. This needs
             // TableStyles[0] to already hold a style named after the field, so the query must
             // return that column.
-            cl = dataGridResult.TableStyles[0].GridColumnStyles.IndexOf(dataGridResult.TableStyles[0].GridColumnStyles["is_approved"]);
+            columnIndex = dataGridResult.TableStyles[0].GridColumnStyles.IndexOf(dataGridResult.TableStyles[0].GridColumnStyles["is_approved"]);
             dataGridResult.TableStyles[0].GridColumnStyles.Remove(dataGridResult.TableStyles[0].GridColumnStyles["is_approved"]);
-            dataGridResult.InsertColumnAt(boolColumn, cl);
+            dataGridResult.InsertColumnAt(boolColumn, columnIndex);
 
             boolColumn = new DataGridBoolColumn();
             boolColumn.Width = -1;
@@ -536,9 +536,9 @@ namespace Pritelor.Suite.Erp.Forms
             boolColumn.FalseValue = "0";
             boolColumn.TrueValue = "1";
             boolColumn.NullValue = DBNull.Value;
-            cl = dataGridResult.TableStyles[0].GridColumnStyles.IndexOf(dataGridResult.TableStyles[0].GridColumnStyles["is_invoiced"]);
+            columnIndex = dataGridResult.TableStyles[0].GridColumnStyles.IndexOf(dataGridResult.TableStyles[0].GridColumnStyles["is_invoiced"]);
             dataGridResult.TableStyles[0].GridColumnStyles.Remove(dataGridResult.TableStyles[0].GridColumnStyles["is_invoiced"]);
-            dataGridResult.InsertColumnAt(boolColumn, cl);
+            dataGridResult.InsertColumnAt(boolColumn, columnIndex);
 
             boolColumn = new DataGridBoolColumn();
             boolColumn.Width = -1;
@@ -547,9 +547,9 @@ namespace Pritelor.Suite.Erp.Forms
             boolColumn.FalseValue = "0";
             boolColumn.TrueValue = "1";
             boolColumn.NullValue = DBNull.Value;
-            cl = dataGridResult.TableStyles[0].GridColumnStyles.IndexOf(dataGridResult.TableStyles[0].GridColumnStyles["is_delivered"]);
+            columnIndex = dataGridResult.TableStyles[0].GridColumnStyles.IndexOf(dataGridResult.TableStyles[0].GridColumnStyles["is_delivered"]);
             dataGridResult.TableStyles[0].GridColumnStyles.Remove(dataGridResult.TableStyles[0].GridColumnStyles["is_delivered"]);
-            dataGridResult.InsertColumnAt(boolColumn, cl);
+            dataGridResult.InsertColumnAt(boolColumn, columnIndex);
 
             dataGridResult.SetColumnName("subtotal", "Subtotal");
             dataGridResult.SetColumnName("grand_total", "Gran Total");
@@ -733,9 +733,9 @@ namespace Pritelor.Suite.Erp.Forms
 
 						mskTxtDPGrandTotal.Text = DataHelper.FieldValue("grand_total").ToString();
 
-						Hashtable variables2 = new Hashtable ();
-						variables2.Add("@pch_order_id@", id.ToString(),"False");
-						if (orderOperation.SearchPOrderLines(variables2))
+						Hashtable lineParameters = new Hashtable ();
+						lineParameters.Add("@pch_order_id@", id.ToString(),"False");
+						if (orderOperation.SearchPOrderLines(lineParameters))
 						{
                             // The line table returned by the query gets an extra "Selecciona"
                             // column. It must exist before it is bound, so that the grid builds a
@@ -781,11 +781,11 @@ namespace Pritelor.Suite.Erp.Forms
                             // With AllowNull false the checkbox toggles only between "0" and "1"
                             // and never stores DBNull, which the accept filter would not match.
                             boolColumn.AllowNull = false;
-                            int cl;
+                            int columnIndex;
                             // The index is read before the default style is removed, but the
                             // checkbox is always inserted at position 0, so the selection column
                             // shows first whatever position it had.
-                            cl = dgdDP.TableStyles[0].GridColumnStyles.IndexOf(dgdDP.TableStyles[0].GridColumnStyles["Selecciona"]);
+                            columnIndex = dgdDP.TableStyles[0].GridColumnStyles.IndexOf(dgdDP.TableStyles[0].GridColumnStyles["Selecciona"]);
                             dgdDP.TableStyles[0].GridColumnStyles.Remove(dgdDP.TableStyles[0].GridColumnStyles["Selecciona"]);
                             dgdDP.InsertColumnAt(boolColumn, 0);
                             
