@@ -90,9 +90,9 @@ namespace Pritelor.Suite.Erp.Forms
 		private bool displayForm = true;
 		private int elementIndex = -1;
 		private int addingIndex = -1;
-		private int auxAddingIndex = 0;
+		private int prevAddingIndex = 0;
 		private int interchangeIndex = -1;
-		private int auxInterchangeIndex = 0;
+		private int prevInterchangeIndex = 0;
 		private int tbIndex = -1;
 		public System.Windows.Forms.TextBox txtCmd;
 		private string command = "";
@@ -2278,9 +2278,9 @@ namespace Pritelor.Suite.Erp.Forms
 					interchangeIndex = 0;
 				if (((Pritelor.Next.Windows.Forms.PictureButton)pbhProduct[interchangeIndex]).Visible)
 				{
-					((Label)pbhProduct[auxInterchangeIndex]).Image = butProd.ImageDefault;
+					((Label)pbhProduct[prevInterchangeIndex]).Image = butProd.ImageDefault;
 					((Pritelor.Next.Windows.Forms.PictureButton)pbhProduct[interchangeIndex]).ForceClick();
-					auxInterchangeIndex = interchangeIndex;
+					prevInterchangeIndex = interchangeIndex;
 					((Label)pbhProduct[interchangeIndex]).Image = butProd.ImageClick;
 				}
 				else
@@ -2304,13 +2304,13 @@ namespace Pritelor.Suite.Erp.Forms
 					// The add-in that was highlighted before gets back its on or default image
 					// from its active value, so moving the cursor does not hide whether it is
 					// selected.
-					if (((Pritelor.Next.Windows.Forms.PictureButton)pbhAddIns[auxAddingIndex]).Row["active"].ToString() == "1")
+					if (((Pritelor.Next.Windows.Forms.PictureButton)pbhAddIns[prevAddingIndex]).Row["active"].ToString() == "1")
 					{
-						((Label)pbhAddIns[auxAddingIndex]).Image = butAdd.ImageOn;
+						((Label)pbhAddIns[prevAddingIndex]).Image = butAdd.ImageOn;
 					}
 					else
-						((Label)pbhAddIns[auxAddingIndex]).Image = butAdd.ImageDefault;
-					auxAddingIndex = addingIndex;
+						((Label)pbhAddIns[prevAddingIndex]).Image = butAdd.ImageDefault;
+					prevAddingIndex = addingIndex;
 					((Label)pbhAddIns[addingIndex]).Image = butAdd.ImageClick;
 				}
 				else
