@@ -2022,17 +2022,17 @@ namespace Pritelor.Suite.Erp.Forms
             // InitializeVariables, so that method must run first.
             if (showHomeDeliveryForm) this.lblBtnHomeDelivery.Visible = true;
             else this.lblBtnHomeDelivery.Visible = false;
-            Pritelor.Suite.Core.Operations.UserOperation uo = new Core.Operations.UserOperation();
-            uo.DataHelper = DataHelper;
+            Pritelor.Suite.Core.Operations.UserOperation userOperation = new Core.Operations.UserOperation();
+            userOperation.DataHelper = DataHelper;
             // Permission 2 reveals the day's sales label and its caption; both start hidden in the
             // designer.
-            if (uo.UserHasSpecialPermission(2, Convert.ToInt32(AppSession.BpartnerId)))
+            if (userOperation.UserHasSpecialPermission(2, Convert.ToInt32(AppSession.BpartnerId)))
             {
                 this.lblDaySales.Visible = true;
                 this.label1.Visible = true;
             }
             // Permission 5 changes what the X closing button opens, see lblBtnCorteCajaX_Click.
-            if (uo.UserHasSpecialPermission(5, Convert.ToInt32(AppSession.BpartnerId)))
+            if (userOperation.UserHasSpecialPermission(5, Convert.ToInt32(AppSession.BpartnerId)))
             {
                 ClosingXPermission = true;
             }
@@ -2528,9 +2528,9 @@ namespace Pritelor.Suite.Erp.Forms
                 {
                     // Reached only after a successful login; the closing form is shown from here
                     // with this form as parent.
-                    ClosingStdFormVer2 cs = new ClosingStdFormVer2(false);
-                    cs.ParentForm = this;
-                    cs.InitializeDialogForm();
+                    ClosingStdFormVer2 closingForm = new ClosingStdFormVer2(false);
+                    closingForm.ParentForm = this;
+                    closingForm.InitializeDialogForm();
                 }
             }
             else
@@ -2614,11 +2614,11 @@ namespace Pritelor.Suite.Erp.Forms
                             tmpBasket.PosID = posID;
                             tmpBasket.WrhsID = wrhsID;
                             tmpBasket.Status = "L";
-                            OrderOperation oo = new Pritelor.Suite.Core.Operations.OrderOperation();
-                            oo.DataHelper = DataHelper;
+                            OrderOperation orderOperation = new Pritelor.Suite.Core.Operations.OrderOperation();
+                            orderOperation.DataHelper = DataHelper;
                             // The table update has already run; if saving the order fails here,
                             // the table is free while the account stays listed as active.
-                            if (oo.SaveOrder(tmpBasket, new Core.Operations.Payment(), storeID, posID, wrhsID, usrId.ToString(), -1, -1, "-1", false, "0", "0", "1",null))
+                            if (orderOperation.SaveOrder(tmpBasket, new Core.Operations.Payment(), storeID, posID, wrhsID, usrId.ToString(), -1, -1, "-1", false, "0", "0", "1",null))
                             {
                                 MessageBox.Show("La cuenta seleccionada ha sido liberada.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 posWaiter = null;
