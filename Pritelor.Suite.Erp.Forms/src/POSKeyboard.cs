@@ -1913,12 +1913,12 @@ namespace Pritelor.Suite.Erp.Forms {
 					string keyValue = btn.Tag.ToString();
 					// Only the first character of the tag is offered to the box's own key-press
 					// handling. For the tag "7" that is '7', and for "SPACE" it is 'S'.
-					System.Windows.Forms.KeyPressEventArgs e2 = new System.Windows.Forms.KeyPressEventArgs(keyValue[0]);
-					e2.Handled =false;
-					mskTxt.OnKeyPress(mskTxt,e2);
+					System.Windows.Forms.KeyPressEventArgs keyPressArgs = new System.Windows.Forms.KeyPressEventArgs(keyValue[0]);
+					keyPressArgs.Handled =false;
+					mskTxt.OnKeyPress(mskTxt,keyPressArgs);
 					// If the box's own key handling marks the press as handled, nothing is
 					// appended, so its key filter can veto any key.
-					if (e2.Handled)return;
+					if (keyPressArgs.Handled)return;
 					
 					if(keyValue == "SPACE")	{
 						// Characters are always appended at the end of the text, not at the caret,
