@@ -376,22 +376,22 @@ namespace Pritelor.Suite.Erp.Forms
 			// so a failed search leaves the earlier rows on screen.
 			tbl = null;
 			tbl = new System.Data.DataTable();
-			Pritelor.Next.Collections.Hashtable posses = new Pritelor.Next.Collections.Hashtable();
+			Pritelor.Next.Collections.Hashtable searchParameters = new Pritelor.Next.Collections.Hashtable();
 
 			// "-1" is taken as the no-register choice; any other selected value filters by pos_id.
 			// SelectedValue must be non-null here, so the list has to be loaded before a search
 			// runs.
 			if (cmbPOS.SelectedValue.ToString() != "-1")
-				posses.Add("@pos_id@", cmbPOS.SelectedValue.ToString(), "True");
+				searchParameters.Add("@pos_id@", cmbPOS.SelectedValue.ToString(), "True");
 			if (cmbUser.SelectedValue.ToString() != "-1")
-				posses.Add("@user_id@", cmbUser.SelectedValue.ToString(), "True");
+				searchParameters.Add("@user_id@", cmbUser.SelectedValue.ToString(), "True");
 			// Each date bound is sent only when its picker's check box is ticked, so either end of
 			// the range can be left open.
 			if (dteInitDate.Checked)
-				posses.Add("@session_login_from@", dteInitDate.Value.ToString("yyyy/MM/dd 00:00:01"), "True");
+				searchParameters.Add("@session_login_from@", dteInitDate.Value.ToString("yyyy/MM/dd 00:00:01"), "True");
 			if (dteToDate.Checked)
-				posses.Add("@session_login_to@", dteToDate.Value.ToString("yyyy/MM/dd 23:59:59"), "True");
-			if (posSession.SearchPOSSession(posses))
+				searchParameters.Add("@session_login_to@", dteToDate.Value.ToString("yyyy/MM/dd 23:59:59"), "True");
+			if (posSession.SearchPOSSession(searchParameters))
 			{
 				tbl = this.DataHelper.DataTable;
 				dataGridResult.DataSource = tbl;
