@@ -1117,13 +1117,13 @@ namespace Pritelor.Suite.Erp.Forms
 
         private void btnSessions_Click(object sender, System.EventArgs e)
         {
-            POSSessionForm f = new POSSessionForm();
-            f.InitializeForm(this);
+            POSSessionForm sessionForm = new POSSessionForm();
+            sessionForm.InitializeForm(this);
             // An ID of 0 means no point of sale has been loaded through Edit, and the history form
             // then opens with no point of sale preselected.
             if (pos.ID != 0)
             {
-                f.cmbPOS.SelectedValue = pos.ID;                
+                sessionForm.cmbPOS.SelectedValue = pos.ID;                
             }
         }
 
