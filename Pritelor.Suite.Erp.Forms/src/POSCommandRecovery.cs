@@ -720,7 +720,7 @@ namespace Pritelor.Suite.Erp.Forms
 
 		private void SearchCommands()
 		{
-			((BaseEntity)cmdRec).DataHelper = DataHelper;
+			cmdRec.DataHelper = DataHelper;
 			if(cmdRec.SelectXCommands(PrepareSearchPrms()))
 			{
 				dt = DataHelper.DataTable;
