@@ -144,13 +144,13 @@ namespace Pritelor.Suite.Erp.Forms {
             // Focus moves to the new target so its caret and selection are live for the following
             // key presses.
             selectedMskTxt = mskTextBox;
-            ((Control)mskTextBox).Focus();
+            mskTextBox.Focus();
         }
 
         public void AsignPictureMasketTextBox(Pritelor.Next.Windows.Forms.PictureMaskedTextBox pmskTextBox) {
             // This sets the target used while UsePictureMskTxt is true and focuses it.
             selectedPMskTxt = pmskTextBox;
-            ((Control)pmskTextBox).Focus();
+            pmskTextBox.Focus();
         }
 
         #endregion Methods
