@@ -125,7 +125,7 @@ namespace Pritelor.Suite.Erp.Forms
 					{
 						// The new row is appended only when the last line's Combo has at most one
 						// element. If reading Combo fails, the list is rebuilt in full.
-						if (((ArrayList)((BasketLine)value[value.Count - 1]).Combo).Count <= 1)
+						if (((BasketLine)value[value.Count - 1]).Combo.Count <= 1)
 							this.isAdd = true;
 					}
 					catch
@@ -372,7 +372,7 @@ namespace Pritelor.Suite.Erp.Forms
 				if (item.SerialNumber != null)
 					listView.ProductCode = listView.ProductCode + " --- S/N: " + item.SerialNumber;
 				listView.DiscountDescription = item.DiscountDescription;
-				if (((ArrayList)item.BasketCombo).Count > 0)
+				if (item.BasketCombo.Count > 0)
 				{
 					//if there are a combo associated with master item then a subitem is added
 					foreach (Object combo in (ArrayList)item.BasketCombo)
@@ -406,7 +406,7 @@ namespace Pritelor.Suite.Erp.Forms
 				listView.ProductDescription = item.ProductDescription;
 				listView.ProductCode = "";
 				listView.TotalCostWidth = 80;
-				if (((ArrayList)item.BasketCombo).Count > 0)
+				if (item.BasketCombo.Count > 0)
 				{
 					foreach (Object combo in (ArrayList)item.BasketCombo)
 					{
