@@ -658,7 +658,7 @@ namespace Pritelor.Suite.Erp.Forms
                 }
 
                 if (paymentTemp.HasBankType)
-                    newPaymentLine.CardType = (int)Convert.ToInt16(cbType.SelectedValue);
+                    newPaymentLine.CardType = Convert.ToInt16(cbType.SelectedValue);
 
                 // For coupon or arrangement types, the selection in the list replaces the checker
                 // number stored just above.
