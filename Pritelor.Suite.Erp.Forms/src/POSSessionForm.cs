@@ -407,8 +407,8 @@ namespace Pritelor.Suite.Erp.Forms
 			// The connection must be open before the combo boxes are filled from the database.
 			this.DataHelper.Connect();
 
-			this.SqlHelper.ComboBox(this.cmbPOS, "point_of_sales", "pos_id", "name", (string)null, (string)null, "ORDER BY pos_id");
-			this.SqlHelper.ComboBox(cmbUser, "users", "user_id", "name", (string)null, (string)null, "ORDER BY user_id");
+			this.SqlHelper.ComboBox(this.cmbPOS, "point_of_sales", "pos_id", "name", null, null, "ORDER BY pos_id");
+			this.SqlHelper.ComboBox(cmbUser, "users", "user_id", "name", null, null, "ORDER BY user_id");
 
 			// Both pickers default to today, start of day to end of day.
 			dteInitDate.Value = System.Convert.ToDateTime(DateTime.Now.ToString("yyyy/MM/dd 00:00:00"));	
