@@ -533,7 +533,7 @@ namespace Pritelor.Suite.Erp.Forms
             String[] headers = new String[21];
             printer.Buffer.Clear();
             bool isLP = true;
-            int _storeId = Convert.ToInt32(this.AppSession.EnvVariables[(object)"storeID"]);
+            int _storeId = Convert.ToInt32(this.AppSession.EnvVariables["storeID"]);
             // The flag name refers to LPT1, yet a true value routes output to COM1. A value that
             // does not convert to a boolean throws here.
             isLP = Convert.ToBoolean(this.DataHelper.QueryScalar("select value from store_variables where name like 'CustomerTicketOnLPT1' AND store_id = " + _storeId));
@@ -588,10 +588,10 @@ namespace Pritelor.Suite.Erp.Forms
         protected override void InitializeControls()
 	   	{
             base.InitializeControls();
-            terminalID = Convert.ToInt32(base.AppSession.EnvVariables[(object)"terminalID"]);
+            terminalID = Convert.ToInt32(base.AppSession.EnvVariables["terminalID"]);
             // Terminals on warehouse 2 swap the defaults so the other warehouse is the source. Any
             // other whrsID keeps source "2" and destination "1".
-            if(base.AppSession.EnvVariables[(object)"whrsID"].ToString() == "2"){
+            if(base.AppSession.EnvVariables["whrsID"].ToString() == "2"){
                 Wrhs = 2;
             }
             if(Wrhs == 2){
@@ -604,9 +604,9 @@ namespace Pritelor.Suite.Erp.Forms
             this.SqlHelper.ComboBox(cmbWrhsDest, "warehouses", "wrhs_id", "name",WrhsDest, "deleted='0'", null);
 
             //pos data ticket print
-            storeName = this.Variables[(object)"storeName"].ToString();
-            posName = this.Variables[(object)"posName"].ToString();
-            posID = Convert.ToInt32(this.Variables[(object)"pos_id"]);
+            storeName = this.Variables["storeName"].ToString();
+            posName = this.Variables["posName"].ToString();
+            posID = Convert.ToInt32(this.Variables["pos_id"]);
                 
             lblProduct.Text = "";
             lblQuantity.Text = "";
@@ -651,19 +651,19 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 // A NULL or empty sum shows zero on hand and leaves prodID, loctnID and unitarCost
                 // as they were, possibly from an earlier lookup.
-                if (((object)this.DataHelper.FieldValue("quantity")) != DBNull.Value && ((object)this.DataHelper.FieldValue("quantity")).ToString() != "")
+                if (this.DataHelper.FieldValue("quantity") != DBNull.Value && this.DataHelper.FieldValue("quantity").ToString() != "")
                 {
-                    quant = Convert.ToDouble(((object)this.DataHelper.FieldValue("quantity")).ToString());
-                    lblProduct.Text = ((object)this.DataHelper.FieldValue("name")).ToString();
+                    quant = Convert.ToDouble(this.DataHelper.FieldValue("quantity").ToString());
+                    lblProduct.Text = this.DataHelper.FieldValue("name").ToString();
                     lblQuantity.Text = quant.ToString();
-                    unitarCost = Convert.ToDouble((object)this.DataHelper.FieldValue("unitary_cost"));
-                    prodID = Convert.ToInt32((object)this.DataHelper.FieldValue("product_id"));
-                    loctnID = Convert.ToInt32((object)this.DataHelper.FieldValue("loctn_id"));
+                    unitarCost = Convert.ToDouble(this.DataHelper.FieldValue("unitary_cost"));
+                    prodID = Convert.ToInt32(this.DataHelper.FieldValue("product_id"));
+                    loctnID = Convert.ToInt32(this.DataHelper.FieldValue("loctn_id"));
                 }
                 else
                 {
                     quant = 0;
-                    lblProduct.Text = ((object)this.DataHelper.FieldValue("name")).ToString();
+                    lblProduct.Text = this.DataHelper.FieldValue("name").ToString();
                     lblQuantity.Text = quant.ToString();
                 }
             }
