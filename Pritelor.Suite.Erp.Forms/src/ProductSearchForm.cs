@@ -1828,7 +1828,7 @@ namespace Pritelor.Suite.Erp.Forms
 			{
 				if (Variables.Contains("POS"))
 				{
-					Variables.Add("product_code", ((object)dataGridResult.GetCurrentCellValue("product_code")).ToString());
+					Variables.Add("product_code", dataGridResult.GetCurrentCellValue("product_code").ToString());
 					Close();
 				}
 				else
