@@ -3065,7 +3065,7 @@ namespace Pritelor.Suite.Erp.Forms
 					supInvOperation.DataHelper = this.DataHelper;
 
 					Hashtable solo_tables_columnas = new Hashtable();
-					((System.Collections.Hashtable)solo_tables_columnas).Clear();
+					solo_tables_columnas.Clear();
 					solo_tables_columnas.Add("@pch_order_id@", poID.ToString(),"False");
 
 					supInvOperation.SearhPOInvoices(solo_tables_columnas);
