@@ -154,23 +154,23 @@ namespace Pritelor.Suite.Erp.Forms
         private void LoadData()
         {
             Hashtable Params = new Hashtable();
-            DataTable Temp = new DataTable("Detalle");
-            Temp.Columns.Add("name");
-            Temp.Columns.Add("area");
+            DataTable detailTable = new DataTable("Detalle");
+            detailTable.Columns.Add("name");
+            detailTable.Columns.Add("area");
             DataRow drTemp;
             double dblArea = 0d;
 
             #region TIENDA ANCLA
-                drTemp = Temp.NewRow();
+                drTemp = detailTable.NewRow();
             drTemp[0] = "TIENDA ANCLA:";
             drTemp[1] = "";
-            Temp.Rows.Add(drTemp);
+            detailTable.Rows.Add(drTemp);
             // The +5 anticipates the five GENERALES rows that are inserted at the top at the end.
             // For example, this header is row 0 now and row 5 once the grid is shown.
-            rowsWithBlack.Add(Temp.Rows.Count - 1 + 5);
+            rowsWithBlack.Add(detailTable.Rows.Count - 1 + 5);
             // Holds the anchor sub-rows so their sum can be shown above them. Clone copies the
             // columns but none of the rows.
-            DataTable groupRows = Temp.Clone();
+            DataTable groupRows = detailTable.Clone();
 
             // VENTAS ANCLA
             drTemp = groupRows.NewRow();
@@ -205,51 +205,51 @@ namespace Pritelor.Suite.Erp.Forms
             // use this figure, not area_ventas_ancla_sin_servicio.
             area_tienda_ancla = dblArea; // guarda el area de la tienda ancla
 
-            drTemp = Temp.NewRow();
+            drTemp = detailTable.NewRow();
             drTemp[0] = "TOTAL TIENDA ANCLA";
             drTemp[1] = dblArea.ToString("#,#0.0000");
-            Temp.Rows.Add(drTemp);
-            rowsWithBlack.Add(Temp.Rows.Count - 1 + 5);
+            detailTable.Rows.Add(drTemp);
+            rowsWithBlack.Add(detailTable.Rows.Count - 1 + 5);
 
             // The total row goes in before its parts, so the parts are copied from groupRows
             // afterwards.
             foreach (DataRow dr in groupRows.Rows)
             {
-                drTemp = Temp.NewRow();
+                drTemp = detailTable.NewRow();
                 drTemp[0] = dr[0].ToString();
                 drTemp[1] = dr[1].ToString();
-                Temp.Rows.Add(drTemp);
+                detailTable.Rows.Add(drTemp);
             }
             // FIN TIENDA ANCLA
             #endregion
             #region VENTAS
 
-                drTemp = Temp.NewRow();
+                drTemp = detailTable.NewRow();
             drTemp[0] = "";
             drTemp[1] = "";
-            Temp.Rows.Add(drTemp);
+            detailTable.Rows.Add(drTemp);
 
-            drTemp = Temp.NewRow();
+            drTemp = detailTable.NewRow();
             drTemp[0] = "VENTAS:";
             drTemp[1] = "";
-            Temp.Rows.Add(drTemp);
-            rowsWithBlack.Add(Temp.Rows.Count - 1 + 5);
+            detailTable.Rows.Add(drTemp);
+            rowsWithBlack.Add(detailTable.Rows.Count - 1 + 5);
             // AreaVentas returns its own table of module rows plus a TOTAL MODULOS row, and those
             // rows are copied in here. That total row is the one marked bold on the next line.
-            foreach (DataRow dr in AreaVentas(Temp).Rows)
+            foreach (DataRow dr in AreaVentas(detailTable).Rows)
             {
-                drTemp = Temp.NewRow();
+                drTemp = detailTable.NewRow();
                 drTemp[0] = dr[0].ToString();
                 drTemp[1] = dr[1].ToString();
-                Temp.Rows.Add(drTemp);
+                detailTable.Rows.Add(drTemp);
             }
-            rowsWithBlack.Add(Temp.Rows.Count - 1 + 5);
+            rowsWithBlack.Add(detailTable.Rows.Count - 1 + 5);
 
             // Línea vacía
-            drTemp = Temp.NewRow();
+            drTemp = detailTable.NewRow();
             drTemp[0] = "";
             drTemp[1] = "";
-            Temp.Rows.Add(drTemp);
+            detailTable.Rows.Add(drTemp);
 
             // The tables area is added to this total but gets no row of its own in the grid.
             dblArea = 0d;
@@ -257,92 +257,92 @@ namespace Pritelor.Suite.Erp.Forms
             dblArea += AreaMesas();
 
             // SNACKS
-            drTemp = Temp.NewRow();
-            Temp.Rows.Add(AreaSnacks(drTemp));
+            drTemp = detailTable.NewRow();
+            detailTable.Rows.Add(AreaSnacks(drTemp));
             // Parses back the formatted text that AreaSnacks wrote, so the row's display format
             // must stay parseable here.
             dblArea += double.Parse(drTemp[1].ToString());
 
             // ISLAS
-            drTemp = Temp.NewRow();
-            Temp.Rows.Add(AreaIslasInteriores(drTemp));
+            drTemp = detailTable.NewRow();
+            detailTable.Rows.Add(AreaIslasInteriores(drTemp));
             dblArea += double.Parse(drTemp[1].ToString());
 
-            drTemp = Temp.NewRow();
+            drTemp = detailTable.NewRow();
             drTemp[0] = "TOTAL SNACK´S + ISLAS";
             drTemp[1] = dblArea.ToString("#,#0.0000");
-            Temp.Rows.Add(drTemp);
-            rowsWithBlack.Add(Temp.Rows.Count - 1 + 5);
+            detailTable.Rows.Add(drTemp);
+            rowsWithBlack.Add(detailTable.Rows.Count - 1 + 5);
 
             // Línea vacía
-            drTemp = Temp.NewRow();
+            drTemp = detailTable.NewRow();
             drTemp[0] = "";
             drTemp[1] = "";
-            Temp.Rows.Add(drTemp);
+            detailTable.Rows.Add(drTemp);
             
-            drTemp = Temp.NewRow();
+            drTemp = detailTable.NewRow();
             // Sub-anchors fetched with ancla_id, not sub_ancla_id. sub_ancla_id is used for the
             // exterior sub-anchors further down.
             drTemp[0] = "SUB-ANCLAS INT.";
             drTemp[1] = "";
-            Temp.Rows.Add(drTemp);
-            rowsWithBlack.Add(Temp.Rows.Count - 1 + 5);
-            foreach (DataRow drow in AreaSubAnclasInteriores(Temp).Rows)
+            detailTable.Rows.Add(drTemp);
+            rowsWithBlack.Add(detailTable.Rows.Count - 1 + 5);
+            foreach (DataRow drow in AreaSubAnclasInteriores(detailTable).Rows)
             {
-                drTemp = Temp.NewRow();
+                drTemp = detailTable.NewRow();
                 drTemp[0] = drow[0].ToString();
                 drTemp[1] = drow[1].ToString();
-                Temp.Rows.Add(drTemp);
+                detailTable.Rows.Add(drTemp);
             }
-            rowsWithBlack.Add(Temp.Rows.Count - 1 + 5);
+            rowsWithBlack.Add(detailTable.Rows.Count - 1 + 5);
 
             // Línea vacía
-            drTemp = Temp.NewRow();
+            drTemp = detailTable.NewRow();
             drTemp[0] = "";
             drTemp[1] = "";
-            Temp.Rows.Add(drTemp);
+            detailTable.Rows.Add(drTemp);
             // CINES
-            foreach (DataRow drow in AreaCines(Temp).Rows)
+            foreach (DataRow drow in AreaCines(detailTable).Rows)
             {
-                drTemp = Temp.NewRow();
+                drTemp = detailTable.NewRow();
                 drTemp[0] = drow[0].ToString();
                 drTemp[1] = drow[1].ToString();
-                Temp.Rows.Add(drTemp);
+                detailTable.Rows.Add(drTemp);
             }
-            rowsWithBlack.Add(Temp.Rows.Count - 1 + 5);
+            rowsWithBlack.Add(detailTable.Rows.Count - 1 + 5);
 
             // Línea vacía
-            drTemp = Temp.NewRow();
+            drTemp = detailTable.NewRow();
             drTemp[0] = "";
             drTemp[1] = "";
-            Temp.Rows.Add(drTemp);
-            drTemp = Temp.NewRow();
+            detailTable.Rows.Add(drTemp);
+            drTemp = detailTable.NewRow();
             drTemp[0] = "SUB-ANCLAS EXTERIORES";
             drTemp[1] = "";
-            Temp.Rows.Add(drTemp);
-            rowsWithBlack.Add(Temp.Rows.Count - 1 + 5);
+            detailTable.Rows.Add(drTemp);
+            rowsWithBlack.Add(detailTable.Rows.Count - 1 + 5);
 
-            foreach (DataRow drow in AreaSubAnclasExteriores(Temp).Rows)
+            foreach (DataRow drow in AreaSubAnclasExteriores(detailTable).Rows)
             {
-                drTemp = Temp.NewRow();
+                drTemp = detailTable.NewRow();
                 drTemp[0] = drow[0].ToString();
                 drTemp[1] = drow[1].ToString();
-                Temp.Rows.Add(drTemp);
+                detailTable.Rows.Add(drTemp);
             }
-            rowsWithBlack.Add(Temp.Rows.Count - 1 + 5);
+            rowsWithBlack.Add(detailTable.Rows.Count - 1 + 5);
             // FIN VENTAS
             #endregion
             #region AREA COMUN
                 // Línea vacía
-            drTemp = Temp.NewRow();
+            drTemp = detailTable.NewRow();
             drTemp[0] = "";
             drTemp[1] = "";
-            Temp.Rows.Add(drTemp);
-            drTemp = Temp.NewRow();
+            detailTable.Rows.Add(drTemp);
+            drTemp = detailTable.NewRow();
             drTemp[0] = "AREA COMUN:";
             drTemp[1] = "";
-            Temp.Rows.Add(drTemp);
-            rowsWithBlack.Add(Temp.Rows.Count - 1 + 5);
+            detailTable.Rows.Add(drTemp);
+            rowsWithBlack.Add(detailTable.Rows.Count - 1 + 5);
 
             // Reuses the anchor sub-table for the common-area parts. Clear removes the anchor rows
             // so they are not summed again.
@@ -375,10 +375,10 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 try
                 {
-                    drTemp = Temp.NewRow();
+                    drTemp = detailTable.NewRow();
                     drTemp[0] = dr[0].ToString();
                     drTemp[1] = dr[1].ToString();
-                    Temp.Rows.Add(drTemp);
+                    detailTable.Rows.Add(drTemp);
                     dblArea += double.Parse(dr["area"].ToString());
                 }
                 catch { }
@@ -387,42 +387,42 @@ namespace Pritelor.Suite.Erp.Forms
             // ADMINISTRACION and SERVICIOS GRALES count here through their grid rows, even though
             // their methods store no field of their own.
             area_comun = dblArea;
-            drTemp = Temp.NewRow();
+            drTemp = detailTable.NewRow();
             drTemp[0] = "TOTAL AREA COMUN";
             drTemp[1] = dblArea.ToString("#,#0.0000");
-            Temp.Rows.Add(drTemp);
-            rowsWithBlack.Add(Temp.Rows.Count - 1 + 5);
+            detailTable.Rows.Add(drTemp);
+            rowsWithBlack.Add(detailTable.Rows.Count - 1 + 5);
             // FIN AREA COMUN
             #endregion
             #region GENERALES
             // GENERALES
-                drTemp = Temp.NewRow();
+                drTemp = detailTable.NewRow();
             drTemp[0] = "GENERALES:";
             drTemp[1] = "";
             // From here on rows are inserted at fixed positions 0-4 rather than appended. Keep
             // exactly five inserts here, or the +5 offsets recorded above go wrong.
-            Temp.Rows.InsertAt(drTemp, 0);
+            detailTable.Rows.InsertAt(drTemp, 0);
             // Recorded as 0 with no offset, because the row is already in its final place.
             rowsWithBlack.Add(0);
             // TERRENO
-            drTemp = Temp.NewRow();
-            Temp.Rows.InsertAt(AreaTerreno(drTemp), 1);
+            drTemp = detailTable.NewRow();
+            detailTable.Rows.InsertAt(AreaTerreno(drTemp), 1);
             // ESTACIONAMIENTO
-            Temp.Rows.InsertAt(AreaEstacionamiento(Temp), 2);
+            detailTable.Rows.InsertAt(AreaEstacionamiento(detailTable), 2);
             // NO DE CAJONES
-            drTemp = Temp.NewRow();
+            drTemp = detailTable.NewRow();
             // Runs after the parking area is computed. The parking figure does not depend on the
             // space count, but the coefficients divide by both.
-            Temp.Rows.InsertAt(NumCajonesEstacionamiento(drTemp), 3);
+            detailTable.Rows.InsertAt(NumCajonesEstacionamiento(drTemp), 3);
             // Línea vacía
-            drTemp = Temp.NewRow();
+            drTemp = detailTable.NewRow();
             drTemp[0] = "";
             drTemp[1] = "";
-            Temp.Rows.InsertAt(drTemp, 4);
+            detailTable.Rows.InsertAt(drTemp, 4);
             //FIN GENERALES
             #endregion
 
-            dgdDetalle.DataSource = Temp;
+            dgdDetalle.DataSource = detailTable;
             // Adds in table style
             AddCellFormattingColumnStyles(dgdDetalle, new FormatCellEventHandler(FormatGridCellsDetalle));
             // Index 1 is the area column. AddCellFormattingColumnStyles has just rebuilt the only
@@ -439,19 +439,19 @@ namespace Pritelor.Suite.Erp.Forms
         /// </summary>
         private void LoadDataGridCoeficientes()
         {
-            DataTable Temp = new DataTable("Detalle");
-            Temp.Columns.Add("name");
-            Temp.Columns.Add("value");
-            Temp.Columns.Add("percent");
+            DataTable summaryTable = new DataTable("Detalle");
+            summaryTable.Columns.Add("name");
+            summaryTable.Columns.Add("value");
+            summaryTable.Columns.Add("percent");
             DataRow drTemp;
             double dblTemp = 0d;
-            drTemp = Temp.NewRow();
+            drTemp = summaryTable.NewRow();
             drTemp[0] = "COEFICIENTES";
             drTemp[1] = "";
             drTemp[2] = "";
-            Temp.Rows.Add(drTemp);
+            summaryTable.Rows.Add(drTemp);
 
-            drTemp = Temp.NewRow();
+            drTemp = summaryTable.NewRow();
             dblTemp = 0d;
             try
             {
@@ -471,9 +471,9 @@ namespace Pritelor.Suite.Erp.Forms
             drTemp[0] = "A.COMUN/A.VENTAS";
             drTemp[1] = dblTemp.ToString("#0.0000");
             drTemp[2] = "";
-            Temp.Rows.Add(drTemp);
+            summaryTable.Rows.Add(drTemp);
 
-            drTemp = Temp.NewRow();
+            drTemp = summaryTable.NewRow();
             dblTemp = 0d;
             try
             {
@@ -485,9 +485,9 @@ namespace Pritelor.Suite.Erp.Forms
             drTemp[0] = "M2 EST.X CAJON";
             drTemp[1] = dblTemp.ToString("#0.0000");
             drTemp[2] = "";
-            Temp.Rows.Add(drTemp);
+            summaryTable.Rows.Add(drTemp);
 
-            drTemp = Temp.NewRow();
+            drTemp = summaryTable.NewRow();
             dblTemp = 0d;
             try
             {
@@ -518,9 +518,9 @@ namespace Pritelor.Suite.Erp.Forms
             drTemp[0] = "M2 CONST.X CAJON";
             drTemp[1] = dblTemp.ToString("#0.0000");
             drTemp[2] = "";
-            Temp.Rows.Add(drTemp);
+            summaryTable.Rows.Add(drTemp);
 
-            drTemp = Temp.NewRow();
+            drTemp = summaryTable.NewRow();
             dblTemp = 0d;
             try
             {
@@ -538,9 +538,9 @@ namespace Pritelor.Suite.Erp.Forms
             drTemp[0] = "M2 VENTA X CAJON";
             drTemp[1] = dblTemp.ToString("#0.0000");
             drTemp[2] = "";
-            Temp.Rows.Add(drTemp);
+            summaryTable.Rows.Add(drTemp);
 
-            drTemp = Temp.NewRow();
+            drTemp = summaryTable.NewRow();
             dblTemp = 0d;
             try
             {
@@ -558,13 +558,13 @@ namespace Pritelor.Suite.Erp.Forms
             drTemp[0] = "EST./VENTAS";
             drTemp[1] = dblTemp.ToString("#0.0000");
             drTemp[2] = "";
-            Temp.Rows.Add(drTemp);
+            summaryTable.Rows.Add(drTemp);
 
-            drTemp = Temp.NewRow();
+            drTemp = summaryTable.NewRow();
             drTemp[0] = "";
             drTemp[1] = "";
             drTemp[2] = "";
-            Temp.Rows.Add(drTemp);
+            summaryTable.Rows.Add(drTemp);
 
             // Denominator for every share below. Unlike the ratios above, it includes the whole
             // anchor-store total (services, carts and signage), so the shares sum to 100% of this
@@ -587,12 +587,12 @@ namespace Pritelor.Suite.Erp.Forms
                 dblTemp *= 100;
             }
             catch { }
-            drTemp = Temp.NewRow();
+            drTemp = summaryTable.NewRow();
             drTemp[0] = "SUBANCLAS INTERIORES";
             // "#,#.0000" has no forced integer digit, unlike the detail grid's "#,#0.0000".
             drTemp[1] = area_sub_anclas_interiores.ToString("#,#.0000");
             drTemp[2] = dblTemp.ToString("#0.00") + "%";
-            Temp.Rows.Add(drTemp);
+            summaryTable.Rows.Add(drTemp);
 
             dblTemp = 0d;
             try
@@ -601,11 +601,11 @@ namespace Pritelor.Suite.Erp.Forms
                 dblTemp *= 100;
             }
             catch { }
-            drTemp = Temp.NewRow();
+            drTemp = summaryTable.NewRow();
             drTemp[0] = "SUBANCLAS EXTERIORES";
             drTemp[1] = area_sub_anclas_exteriores.ToString("#,#.0000");
             drTemp[2] = dblTemp.ToString("#0.00") + "%";
-            Temp.Rows.Add(drTemp);
+            summaryTable.Rows.Add(drTemp);
 
             dblTemp = 0d;
             try
@@ -615,11 +615,11 @@ namespace Pritelor.Suite.Erp.Forms
                 dblTemp *= 100;
             }
             catch { }
-            drTemp = Temp.NewRow();
+            drTemp = summaryTable.NewRow();
             drTemp[0] = "LOCALES";
             drTemp[1] = area_locales_modulos.ToString("#,#.0000");
             drTemp[2] = dblTemp.ToString("#0.00") + "%";
-            Temp.Rows.Add(drTemp);
+            summaryTable.Rows.Add(drTemp);
             
             dblTemp = 0d;
             try
@@ -628,11 +628,11 @@ namespace Pritelor.Suite.Erp.Forms
                 dblTemp *= 100;
             }
             catch { }
-            drTemp = Temp.NewRow();
+            drTemp = summaryTable.NewRow();
             drTemp[0] = "SNACKS";
             drTemp[1] = area_snacks.ToString("#,#.0000");
             drTemp[2] = dblTemp.ToString("#0.00") + "%";
-            Temp.Rows.Add(drTemp);
+            summaryTable.Rows.Add(drTemp);
 
             dblTemp = 0d;
             try
@@ -641,11 +641,11 @@ namespace Pritelor.Suite.Erp.Forms
                 dblTemp *= 100;
             }
             catch { }
-            drTemp = Temp.NewRow();
+            drTemp = summaryTable.NewRow();
             drTemp[0] = "ISLAS INTERIORES";
             drTemp[1] = area_islas_interiores.ToString("#,#.0000");
             drTemp[2] = dblTemp.ToString("#0.00") + "%";
-            Temp.Rows.Add(drTemp);
+            summaryTable.Rows.Add(drTemp);
 
             dblTemp = 0d;
             try
@@ -654,11 +654,11 @@ namespace Pritelor.Suite.Erp.Forms
                 dblTemp *= 100;
             }
             catch { }
-            drTemp = Temp.NewRow();
+            drTemp = summaryTable.NewRow();
             drTemp[0] = "CINES";
             drTemp[1] = area_cines.ToString("#,#.0000");
             drTemp[2] = dblTemp.ToString("#0.00") + "%";
-            Temp.Rows.Add(drTemp);
+            summaryTable.Rows.Add(drTemp);
 
             dblTemp = 0d;
             try
@@ -667,21 +667,21 @@ namespace Pritelor.Suite.Erp.Forms
                 dblTemp *= 100;
             }
             catch { }
-            drTemp = Temp.NewRow();
+            drTemp = summaryTable.NewRow();
             drTemp[0] = "T. ANCLA No 1";
             drTemp[1] = area_tienda_ancla.ToString("#,#.0000");
             drTemp[2] = dblTemp.ToString("#0.00") + "%";
-            Temp.Rows.Add(drTemp);
+            summaryTable.Rows.Add(drTemp);
 
-            drTemp = Temp.NewRow();
+            drTemp = summaryTable.NewRow();
             drTemp[0] = "A.T. VENTAS CON SERVICIO";
             drTemp[1] = totalArea.ToString("#,#.0000");
             // Written as a fixed string, because the seven shares above make up this total by
             // construction.
             drTemp[2] = "100.00%";
-            Temp.Rows.Add(drTemp);
+            summaryTable.Rows.Add(drTemp);
 
-            dgdResumen.DataSource = Temp;
+            dgdResumen.DataSource = summaryTable;
 
             // Adds in table style
             AddCellFormattingColumnStyles2(dgdResumen, new FormatCellEventHandler(FormatGridCellsCoef));
@@ -724,12 +724,12 @@ namespace Pritelor.Suite.Erp.Forms
         /// services and exterior sub-anchors. For example, 50,000 - 20,000 gives 30,000. The result
         /// is not clamped, so it can be negative.
         /// </summary>
-        private DataRow AreaEstacionamiento(DataTable Temp)
+        private DataRow AreaEstacionamiento(DataTable detailTable)
         {
             // Calcular AREA DE ESTACIONAMIENTO
             double dblArea = 0d;
-            // Only the new row is taken from Temp. The caller inserts it at position 2.
-            DataRow dtrTemp = Temp.NewRow();
+            // Only the new row is taken from detailTable. The caller inserts it at position 2.
+            DataRow dtrTemp = detailTable.NewRow();
             dblArea = this.area_terreno - (
                 this.area_anuncios_panoramicos +
                 this.area_carritos_estacionamiento +
@@ -1003,12 +1003,12 @@ namespace Pritelor.Suite.Erp.Forms
         /// Lists every module row from the module query and adds a TOTAL MODULOS row. A row whose
         /// area does not parse is skipped, both from the list and from the total.
         /// </summary>
-        private DataTable AreaVentas(DataTable Temp)
+        private DataTable AreaVentas(DataTable detailTable)
         {
             // LOCALES Y MODULOS
             Hashtable Params = new Hashtable();
             Params.Add("@wrhs_id@", this.wrhs_id, "True");
-            DataTable GridTable = Temp.Clone();
+            DataTable GridTable = detailTable.Clone();
             DataRow drTemp;
             double dblArea = 0d;
 
@@ -1042,14 +1042,14 @@ namespace Pritelor.Suite.Erp.Forms
         }
         #endregion
         #region SUBANCLAS INTERIORES
-        private DataTable AreaSubAnclasInteriores(DataTable Temp)
+        private DataTable AreaSubAnclasInteriores(DataTable detailTable)
         {
             // SUBANCLAS
             Hashtable Params = new Hashtable();
             Params.Add("@wrhs_id@", this.wrhs_id, "True");
             Params.Add("@category_id@", this.ancla_id, "True");
 
-            DataTable GridTable = Temp.Clone();
+            DataTable GridTable = detailTable.Clone();
             DataRow drTemp;
             double dblArea = 0d;
 
@@ -1084,7 +1084,7 @@ namespace Pritelor.Suite.Erp.Forms
         /// One row per cinema. The total row is added only when the count differs from one: zero
         /// rows give "CINES" with 0, and several rows give "TOTAL CINES".
         /// </summary>
-        private DataTable AreaCines(DataTable Temp)
+        private DataTable AreaCines(DataTable detailTable)
         {
             // CINES
             Hashtable Params = new Hashtable();
@@ -1092,7 +1092,7 @@ namespace Pritelor.Suite.Erp.Forms
             Params.Add("@wrhs_id@", this.wrhs_id, "True");
             Params.Add("@category_id@", this.cine_id, "True");
 
-            DataTable GridTable = Temp.Clone();
+            DataTable GridTable = detailTable.Clone();
             DataRow drTemp;
             double dblArea = 0d;
 
@@ -1131,14 +1131,14 @@ namespace Pritelor.Suite.Erp.Forms
         }
         #endregion
         #region SUBANCLAS EXTERIORES
-        private DataTable AreaSubAnclasExteriores(DataTable Temp)
+        private DataTable AreaSubAnclasExteriores(DataTable detailTable)
         {
             // SUBANCLAS
             Hashtable Params = new Hashtable();
             Params.Add("@wrhs_id@", this.wrhs_id, "True");
             Params.Add("@category_id@", this.sub_ancla_id, "True");
 
-            DataTable GridTable = Temp.Clone();
+            DataTable GridTable = detailTable.Clone();
             DataRow drTemp;
             double dblArea = 0d;
 
