@@ -181,7 +181,7 @@ namespace Pritelor.Suite.Erp.Forms
             tbl = new DataTable();
 
 
-            object[] strings = new object[0];
+            object[] rowValues = new object[0];
 
             DataHelper.Connect();
             DataHelper.Query("SELECT Min(price_list_id) FROM price_lists");
@@ -207,7 +207,7 @@ namespace Pritelor.Suite.Erp.Forms
             // position.
             if (addingField)
             {
-                strings = new object[i + 1];
+                rowValues = new object[i + 1];
                 if (dataGridResult.TableStyles[0].GridColumnStyles.Count <= i)
                 {
                     DataGridTextBoxColumn priceColumn = new DataGridTextBoxColumn();
@@ -222,7 +222,7 @@ namespace Pritelor.Suite.Erp.Forms
                 DataHelper.Query("SELECT Count(Distinct(price_list_id)) FROM price_lists");
                 if (DataHelper.Next())
                 {
-                    strings = new object[Convert.ToInt32(DataHelper.FieldValue(0).ToString()) + cantCol];
+                    rowValues = new object[Convert.ToInt32(DataHelper.FieldValue(0).ToString()) + cantCol];
                 }
                 DataHelper.CloseReader();
             }
@@ -238,7 +238,7 @@ namespace Pritelor.Suite.Erp.Forms
             tbl.Columns.Add("Codigo", System.Type.GetType("System.String"));
             tbl.Columns.Add("Producto", System.Type.GetType("System.String"));
             tbl.Columns.Add(listOfPriceNames[0].ToString(), System.Type.GetType("System.Double"));
-            for (int k = 0; k < strings.Length - (cantCol + 1); k++)
+            for (int k = 0; k < rowValues.Length - (cantCol + 1); k++)
                 tbl.Columns.Add(listOfPriceNames[k + 1].ToString(), System.Type.GetType("System.Double"));
 
             int modLine = 0;
@@ -265,11 +265,11 @@ namespace Pritelor.Suite.Erp.Forms
                 // lists fill existing rows by position.
                 if (listaPrecios == firstPriceListId)
                 {
-                    strings[0] = Convert.ToInt32(DataHelper.FieldValue("product_id").ToString());
-                    strings[1] = DataHelper.FieldValue("code").ToString();
-                    strings[2] = DataHelper.FieldValue("name").ToString();
-                    strings[3] = Convert.ToDouble(DataHelper.FieldValue("price_amt").ToString());
-                    tbl.Rows.Add(strings);
+                    rowValues[0] = Convert.ToInt32(DataHelper.FieldValue("product_id").ToString());
+                    rowValues[1] = DataHelper.FieldValue("code").ToString();
+                    rowValues[2] = DataHelper.FieldValue("name").ToString();
+                    rowValues[3] = Convert.ToDouble(DataHelper.FieldValue("price_amt").ToString());
+                    tbl.Rows.Add(rowValues);
                     if (addingField)
                         tbl.Rows[rowCounter][counterN + 1] = Convert.ToDouble(DataHelper.FieldValue("price_amt").ToString());
                     rowCounter++;
