@@ -531,10 +531,10 @@ namespace Pritelor.Suite.Erp.Forms
 			{
 				this.invOp.DataHelper = this.DataHelper;
 				int productID;
-				object result = int.TryParse(this.mskTxtProductID.Text, out productID) ? this.invOp.GetProductCode(productID) : null;
-				if(result != null)
+				object productCode = int.TryParse(this.mskTxtProductID.Text, out productID) ? this.invOp.GetProductCode(productID) : null;
+				if(productCode != null)
 				{
-					this.mskTxtProductCode.Text = result.ToString();
+					this.mskTxtProductCode.Text = productCode.ToString();
 				}
 				else
 				{
@@ -558,10 +558,10 @@ namespace Pritelor.Suite.Erp.Forms
 			if(this.mskTxtProductCode.Text != "")
 			{
 				this.invOp.DataHelper = this.DataHelper;
-				object result = this.invOp.GetProductID(this.mskTxtProductCode.Text);
-				if(result != null)
+				object foundProductId = this.invOp.GetProductID(this.mskTxtProductCode.Text);
+				if(foundProductId != null)
 				{
-					this.mskTxtProductID.Text = result.ToString();
+					this.mskTxtProductID.Text = foundProductId.ToString();
 				}
 				else
 				{
