@@ -1384,7 +1384,7 @@ namespace Pritelor.Suite.Erp.Forms
             try
             {
                 PaymentLine paymentLine = new PaymentLine();
-                paymentLine.PaymentTypeID = (int)paymentTemp.ID;
+                paymentLine.PaymentTypeID = paymentTemp.ID;
                 paymentLine.PaymentType = paymentTemp;
                 paymentLine.CurrencyId = paymentTemp.CurrencyId;
 

@@ -72,7 +72,7 @@ namespace Pritelor.Suite.Erp.Forms
             // Tax is the amount times the selected rate, so the rate is a fraction: 1000 × 0.16
             // gives "$160.00". Unlike the total, this is recomputed here rather than read from a
             // field.
-            row["tax"] = Convert.ToDouble(Convert.ToDouble(this.mskTxtAmount.Text) * Convert.ToDouble(this.cmbTaxs.SelectedValue)).ToString("$#,#0.00");
+            row["tax"] = (Convert.ToDouble(this.mskTxtAmount.Text) * Convert.ToDouble(this.cmbTaxs.SelectedValue)).ToString("$#,#0.00");
             // The total is copied from the display text, so it reflects the last recalculation,
             // which runs when the amount is validated or the tax selection changes.
             row["total"] = this.mskTxtTotal.Text;

@@ -883,7 +883,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras
 				return;
 
 			// The new record's id comes from the sq_denied_products sequence before the insert.
-			int id_denied_product  = (int) SqlHelper.NextValue("sq_denied_products");
+			int id_denied_product  = SqlHelper.NextValue("sq_denied_products");
 			Hashtable parameters   = new Hashtable();
 
 			dndProd.DataHelper     = DataHelper;

@@ -1189,7 +1189,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Classes
                     Hashtable htLine = new Hashtable();
                     // Each line takes its own value from the line sequence. The same value is used
                     // as the line id, the line index and the suffix of the line local code.
-                    String POLineID = ((object)sqlHelper.NextValue("sq_pch_order_lines")).ToString();
+                    String POLineID = sqlHelper.NextValue("sq_pch_order_lines").ToString();
                     htLine.Add("@pch_order_line_id@", POLineID, "False");
                     htLine.Add("@line_index@", POLineID, "False");
                     htLine.Add("@code@", dtPOLines.Rows[i]["code"].ToString(), "True");
@@ -1489,7 +1489,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Classes
                     }
                     else
                     {
-                        POLineID = ((object)sqlHelper.NextValue("sq_pch_order_lines")).ToString();
+                        POLineID = sqlHelper.NextValue("sq_pch_order_lines").ToString();
                         localCode = "POLN-" + LocalCode + "-" + POLineID;
                         insert = 1;
                     }

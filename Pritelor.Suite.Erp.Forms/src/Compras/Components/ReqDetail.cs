@@ -421,7 +421,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
         {
             // This puts the control back in new-requisition mode so the headers are set below.
             this.is_ReqEdition = false;
-            dtReqProds = (DataTable)this.SetDataTableForGrid().Copy();
+            dtReqProds = this.SetDataTableForGrid().Copy();
             dgdReqProds.DataSource = dtReqProds;
             SetDataGrudTableStyle();
             dgdReqProds.VoidEdit = true;
@@ -439,7 +439,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
             {
                 // The copy detaches the grid's rows from dataHelper.DataTable, so later queries
                 // through the same helper do not change the lines being edited.
-                dtReqProds = (DataTable)this.dataHelper.DataTable.Copy();
+                dtReqProds = this.dataHelper.DataTable.Copy();
                 dgdReqProds.DataSource = dtReqProds;
                 dgdReqProds.ColumnHashTable = dataHelper.ColumnHashTable;
                 dgdReqProds.SetColumnNames();
