@@ -24,7 +24,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras
         /// These are the order lines the form displays, recalculates and saves. The column names
         /// used below must exist in the line query.
         /// </summary>
-        private System.Data.DataTable dtaux;
+        private System.Data.DataTable dtOrderLines;
         private String purchaseID;
         private string projectId;
         private double total;
@@ -127,19 +127,19 @@ namespace Pritelor.Suite.Erp.Forms.Compras
             // when every step succeeded. With no lines, only the header is updated and committed.
             if (purchaseOrderOp.UpdatePurchaseOrderHeader(parameters))
             {
-                for (int c = 0; c < dtaux.Rows.Count; c++)
+                for (int c = 0; c < dtOrderLines.Rows.Count; c++)
                 {
                     parameters = new Next.Collections.Hashtable();
 
                     parameters.Add("@updated_by@", base.AppSession.BpartnerId, "False");
-                    parameters.Add("@tax_amt@",dtaux.Rows[c]["tax_amt"], "False");
-                    parameters.Add("@qty_ordered@", dtaux.Rows[c]["qty_ordered"], "False");
-                    parameters.Add("@price_actual@", dtaux.Rows[c]["price_actual"], "False");
-                    parameters.Add("@discount_amt@", dtaux.Rows[c]["discount_amt"], "False");
-                    parameters.Add("@total@", dtaux.Rows[c]["total"],"False");
-                    parameters.Add("@general_discount_amt@", dtaux.Rows[c]["general_discount_amt"],"False");
-                    parameters.Add("@line_local_code@", dtaux.Rows[c]["line_local_code"], "True");
-                    parameters.Add("@product_id@", dtaux.Rows[c]["product_id"], "False");
+                    parameters.Add("@tax_amt@",dtOrderLines.Rows[c]["tax_amt"], "False");
+                    parameters.Add("@qty_ordered@", dtOrderLines.Rows[c]["qty_ordered"], "False");
+                    parameters.Add("@price_actual@", dtOrderLines.Rows[c]["price_actual"], "False");
+                    parameters.Add("@discount_amt@", dtOrderLines.Rows[c]["discount_amt"], "False");
+                    parameters.Add("@total@", dtOrderLines.Rows[c]["total"],"False");
+                    parameters.Add("@general_discount_amt@", dtOrderLines.Rows[c]["general_discount_amt"],"False");
+                    parameters.Add("@line_local_code@", dtOrderLines.Rows[c]["line_local_code"], "True");
+                    parameters.Add("@product_id@", dtOrderLines.Rows[c]["product_id"], "False");
                     parameters.Add("@sync_date@", new DateTime(1).AddYears(1).ToString("yyyy/MM/dd HH:mm:ss"), "True");
 
                     if (!purchaseOrderOp.UpdatePurchaseOrderLines(parameters))
@@ -150,9 +150,9 @@ namespace Pritelor.Suite.Erp.Forms.Compras
 
                     parameters = new Next.Collections.Hashtable();
 
-                    parameters.Add("@product_id@", dtaux.Rows[c]["product_id"], "False");
+                    parameters.Add("@product_id@", dtOrderLines.Rows[c]["product_id"], "False");
                     parameters.Add("@bpartner_id@",bpartnerID,"False");
-                    parameters.Add("@price@", dtaux.Rows[c]["price_actual"],"False");
+                    parameters.Add("@price@", dtOrderLines.Rows[c]["price_actual"],"False");
 
                     if (!purchaseOrderOp.UpdateSupplierProductPrice(parameters))
                     {
@@ -223,7 +223,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras
                                 MessageBoxIcon.Information);
                     // After a successful send, the order is saved again with status 10. This
                     // rewrites the header, the lines and the supplier prices.
-                    status = 10;
+                    status = (int)Pritelor.Suite.Core.Catalogs.PurchaseOrderStatus.AuthorizedSent;
                     savePOrder();
 
                 }
@@ -278,10 +278,10 @@ namespace Pritelor.Suite.Erp.Forms.Compras
             taxAmt = 0.0;
             discountAmt = 0.0;
 
-            for (int add = 0; add < dtaux.Rows.Count; add++)
+            for (int add = 0; add < dtOrderLines.Rows.Count; add++)
             {
                 Double qty_ordered = Convert.ToDouble(
-                        dtaux.Rows[add]["qty_ordered"]
+                        dtOrderLines.Rows[add]["qty_ordered"]
                         );
                 // When qtyNumber is set, quantities are floored, so 2.7 becomes 2. The floored
                 // value is written back into the row, so it is also what gets saved and counted in
@@ -289,7 +289,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras
                 qty_ordered = qtyNumber ? Math.Floor(qty_ordered) : qty_ordered;
 
                 Double price_actual = Convert.ToDouble(
-                        dtaux.Rows[add]["price_actual"]
+                        dtOrderLines.Rows[add]["price_actual"]
                         );
                 Double cost = price_actual * qty_ordered;
 
@@ -298,18 +298,18 @@ namespace Pritelor.Suite.Erp.Forms.Compras
                 // A 20% general discount then applies to the remaining 45 and takes 9. A 16% tax
                 // applies to the remaining 36 and adds 5.76, so the line total is 41.76.
                 double discount_amt = cost * Convert.ToDouble(
-                    dtaux.Rows[add]["discount_percent"])/100;
+                    dtOrderLines.Rows[add]["discount_percent"])/100;
                 double general_discount_amt = (cost - discount_amt) *
-                    Convert.ToDouble(dtaux.Rows[add]["general_discount_per"])/100;
+                    Convert.ToDouble(dtOrderLines.Rows[add]["general_discount_per"])/100;
 
                 double tax_amt = (cost - discount_amt - general_discount_amt) * 
-                        Convert.ToDouble(dtaux.Rows[add]["tax_percentage"])/100;
+                        Convert.ToDouble(dtOrderLines.Rows[add]["tax_percentage"])/100;
 
-                dtaux.Rows[add]["qty_ordered"] = qty_ordered;
-                dtaux.Rows[add]["total"] = cost - discount_amt - general_discount_amt + tax_amt;
-                dtaux.Rows[add]["discount_amt"] = discount_amt;
-                dtaux.Rows[add]["general_discount_amt"] = general_discount_amt;
-                dtaux.Rows[add]["tax_amt"] = tax_amt;
+                dtOrderLines.Rows[add]["qty_ordered"] = qty_ordered;
+                dtOrderLines.Rows[add]["total"] = cost - discount_amt - general_discount_amt + tax_amt;
+                dtOrderLines.Rows[add]["discount_amt"] = discount_amt;
+                dtOrderLines.Rows[add]["general_discount_amt"] = general_discount_amt;
+                dtOrderLines.Rows[add]["tax_amt"] = tax_amt;
 
                 // The subtotal adds the gross cost before any discount. In the example above it
                 // grows by 50, discountAmt by 5 + 9 = 14, and taxAmt by 5.76.
@@ -386,14 +386,14 @@ namespace Pritelor.Suite.Erp.Forms.Compras
                     {
                         // The copy gives the grid and the totals their own rows, apart from the
                         // helper's table that later queries run through.
-                        dtaux = base.DataHelper.DataTable.Copy();
-                        dgdAPPorders.DataSource = dtaux;
+                        dtOrderLines = base.DataHelper.DataTable.Copy();
+                        dgdAPPorders.DataSource = dtOrderLines;
                         dgdAPPorders.ColumnHashTable = base.DataHelper.ColumnHashTable;
                         dgdAPPorders.SetColumnFormat();
                         dgdAPPorders.AllowNewRow = false;
                         dgdAPPorders.ReadOnly = true;
                         dgdAPPorders.VoidEdit = true;
-                        // The status column is hidden only from the grid view. It stays in dtaux.
+                        // The status column is hidden only from the grid view. It stays in dtOrderLines.
                         if (dgdAPPorders.TableStyles[0].GridColumnStyles.Contains("status"))
                             dgdAPPorders.TableStyles[0].GridColumnStyles.Remove(
                                 dgdAPPorders.TableStyles[0].GridColumnStyles["status"]
@@ -412,7 +412,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras
             {
                 // Totals are recalculated from the lines before saving, so the stored header and
                 // line figures match the grid as the approver sees it.
-                status = 5;                
+                status = (int)Pritelor.Suite.Core.Catalogs.PurchaseOrderStatus.Autorized;                
                 calculatePOTotal();
                 savePOrder();
                 notificationMessage = "Autorización de Orden de Compra: " + mskTxtAPCode.Text;
@@ -421,10 +421,10 @@ namespace Pritelor.Suite.Erp.Forms.Compras
 
                 // Statistics are incremented with the quantities left by calculatePOTotal,
                 // including any flooring.
-                for (int i = 0; i < dtaux.Rows.Count; i++)
+                for (int i = 0; i < dtOrderLines.Rows.Count; i++)
                 {
-                    salePurchaseOp.IncrementSalesAndPurchases(dtaux.Rows[i]["product_id"].ToString(), 
-                        Convert.ToDouble(dtaux.Rows[i]["qty_ordered"]), 3);
+                    salePurchaseOp.IncrementSalesAndPurchases(dtOrderLines.Rows[i]["product_id"].ToString(), 
+                        Convert.ToDouble(dtOrderLines.Rows[i]["qty_ordered"]), 3);
                 }
                 
             }
