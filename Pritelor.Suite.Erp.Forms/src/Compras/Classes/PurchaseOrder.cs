@@ -702,7 +702,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Classes
             TerminalID = terminalID;
             updatedBy = updated;
             createdBy = created;
-            status = 1;
+            status = (int)Pritelor.Suite.Core.Catalogs.PurchaseOrderStatus.Editing;
         }
         /// <summary>
         /// The result is copied out of dataHelper because the helper table is replaced by the next

@@ -206,7 +206,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Flujo {
                         // pre-order.
                         new_PO.dateOrdered = DateTime.Now;
                         new_PO.datePromised = DateTime.Now;
-                        new_PO.POStatus = 1;
+                        new_PO.POStatus = (int)Pritelor.Suite.Core.Catalogs.PurchaseOrderStatus.Editing;
                         new_PO.discountPercent = Convert.ToDouble( dvResult.Table.Rows[row]["po_discount_pct"] );
                         new_PO.projectID = project_id;
                         new_PO.addLine( line );
