@@ -522,17 +522,17 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Flujo{
 		/// </summary>
 		private String backCode() {
 			try{
-				String aux = mskTxtPOCode.Text;
-				int cont = 0;
-				for(int i = 0; i < aux.Length; i++){
-					cont += (aux[i] == '-' ? 1 : 0);
-					if(cont == 3){
-						// After the cut, aux.Length equals i, so the loop ends here.
-						aux = aux.Remove(i,aux.Length-i);
+				String prefix = mskTxtPOCode.Text;
+				int dashes = 0;
+				for(int i = 0; i < prefix.Length; i++){
+					dashes += (prefix[i] == '-' ? 1 : 0);
+					if(dashes == 3){
+						// After the cut, prefix.Length equals i, so the loop ends here.
+						prefix = prefix.Remove(i,prefix.Length-i);
 					}
 				}
-				int cant = Convert.ToInt32(DataHelper.QueryScalar("select count (*) from pch_orders where code like '"+aux.Replace("'", "''")+"%'"));
-				return aux+"-"+cant;
+				int orderCount = Convert.ToInt32(DataHelper.QueryScalar("select count (*) from pch_orders where code like '"+prefix.Replace("'", "''")+"%'"));
+				return prefix+"-"+orderCount;
 			}catch(Exception e){
 				e.ToString();
 				return null;
