@@ -398,8 +398,8 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
 				}
 				else
 				{
-					int cant=Convert.ToInt32(brandHT[arrBrands[i].ToString()].ToString()) + 1;
-					brandHT[arrBrands[i].ToString()]=cant;
+					int brandCount=Convert.ToInt32(brandHT[arrBrands[i].ToString()].ToString()) + 1;
+					brandHT[arrBrands[i].ToString()]=brandCount;
 				}
 			}
 		}
@@ -419,8 +419,8 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
 			{
 				if(Convert.ToInt32(brandHT[arrBrands[i].ToString()].ToString())>1)
 				{
-					int cant = Convert.ToInt32(brandHT[arrBrands[i].ToString()].ToString()) - 1;
-					brandHT[arrBrands[i]]=cant;
+					int brandCount = Convert.ToInt32(brandHT[arrBrands[i].ToString()].ToString()) - 1;
+					brandHT[arrBrands[i]]=brandCount;
 				}
 				else
 				{
