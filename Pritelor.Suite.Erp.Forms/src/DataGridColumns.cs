@@ -25,16 +25,16 @@ namespace Pritelor.Suite.Erp.Forms
 			if (SetCellFormat != null)
 				SetCellFormat(this, e);
 			g.FillRectangle(e.BackBrush, bounds);
-			Rectangle text = bounds;
-			text.Offset(0, 2);
-			text.Height -= 2;
+			Rectangle textBounds = bounds;
+			textBounds.Offset(0, 2);
+			textBounds.Height -= 2;
 			string value = GetColumnValueAtRow(source, rowNum) == DBNull.Value ? NullText : FormatText(GetColumnValueAtRow(source, rowNum));
 			StringFormat format = new StringFormat();
 			if (alignToRight || Alignment == HorizontalAlignment.Right)
 				format.Alignment = StringAlignment.Far;
 			else if (Alignment == HorizontalAlignment.Center)
 				format.Alignment = StringAlignment.Center;
-			g.DrawString(value, e.TextFont, e.ForeBrush, text, format);
+			g.DrawString(value, e.TextFont, e.ForeBrush, textBounds, format);
 		}
 
 		private string FormatText(object value)
