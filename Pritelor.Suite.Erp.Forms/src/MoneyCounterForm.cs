@@ -66,8 +66,8 @@ namespace Pritelor.Suite.Erp.Forms {
             this.storeID = Convert.ToInt32(this.AppSession.EnvVariables["storeID"]);
           } catch { }
 
-          string w = "";
-          if (this.storeID != -1) w = " AND store_id = " + this.storeID;
+          string storeFilter = "";
+          if (this.storeID != -1) storeFilter = " AND store_id = " + this.storeID;
 
           string sql = "";
           // canMakeCut is true only when no account has status 'A' and no table is selected in the
@@ -77,9 +77,9 @@ namespace Pritelor.Suite.Erp.Forms {
           sql += "from ";
           sql += "(select case when count(*) > 0 then false else true end as canMakeCut ";
           sql += "from restaurant_customer_account ";
-          sql += "where status = 'A' " + w + ") A, ";
+          sql += "where status = 'A' " + storeFilter + ") A, ";
           sql += "(select case when sum(selected) > 0 then false else true end as canMakeCut ";
-          sql += "from restaurant_tables where 1 > 0 " + w + ") B ";
+          sql += "from restaurant_tables where 1 > 0 " + storeFilter + ") B ";
 
           // Any failure of this check, including a null or non-boolean result, is swallowed, and
           // the counting controls are still built.
