@@ -1478,8 +1478,7 @@ namespace Pritelor.Suite.Erp.Forms
 			// extra 100 gives 300. Rounding through a "0.0000" string keeps float noise out of the
 			// displayed figures.
 			overflow = saleAmount - creditAvailable - extraCredit ;
-			string temp = overflow.ToString("0.0000");
-			overflow = System.Convert.ToDouble(temp);
+			overflow = System.Convert.ToDouble(overflow.ToString("0.0000"));
 			// The proposed limit is the current limit plus the excess. Example: limit 5000 with
 			// excess 300 proposes 5300.
 			double newCredit = creditLimit + overflow;
