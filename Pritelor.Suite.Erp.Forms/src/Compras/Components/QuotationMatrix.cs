@@ -358,9 +358,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
 			// set of parameters.
 			quotes.Clear();
 			quotes.Add("@qt_proc_local_code@", this.QuotationProcessLocalCode, "True");
-			bool result1 = quoteOperarion.SearchProcQuotationInfo(quotes);
-
-			if (result1)
+			if (quoteOperarion.SearchProcQuotationInfo(quotes))
 			{
 				// The operation leaves its result in the shared dataHelper, so its DataTable must
 				// be captured before the next query replaces it.
@@ -442,9 +440,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
 							// unchecked rows never become order lines.
 							subQuery += "products.code in" + pcha_current_products + ") WHERE qtn_local_code = '" + filas[0]["local_code"].ToString().Replace("'", "''") + "'";
 
-							bool result2 = dataHelper.Query(subQuery);
-
-							if (result2){
+							if (dataHelper.Query(subQuery)){
 							
 								dtQuotationDetail = dataHelper.DataTable;
 
@@ -502,14 +498,10 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
 									// order.
 									string subQueryRecalc = "SELECT pch_order_id, sum(qty_ordered*price_actual), sum(tax_amt), sum(total) FROM pch_order_lines WHERE pch_order_id = " + pch_order_id.ToString() + " GROUP BY pch_order_id";
 
-									bool result4 = dataHelper.Query(subQueryRecalc);
-
-									if (result4)
+									if (dataHelper.Query(subQueryRecalc))
 									{
 
-										bool result5 = dataHelper.Next();
-
-										if (result5)
+										if (dataHelper.Next())
 										{
 											// When the sum query returns no row, porders still
 											// holds the last line's parameters when
