@@ -645,7 +645,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras
         /// </summary>
         private void RequisitionAuthForm_BeforeAcceptWorkFlow(object sender, EventArgs e)
         {
-            bool CreaDos = false;
+            bool severalSuppliers = false;
             try
             {
                 // Set before the database update, so the notification names the requisition code
@@ -686,13 +686,13 @@ namespace Pritelor.Suite.Erp.Forms.Compras
                     }
 
                     // One line whose supplier differs from the first line's is enough to set
-                    // CreaDos and take the per-supplier branch. Suppliers are compared by their
-                    // string form, and with no lines the loop never runs, so CreaDos stays false.
+                    // severalSuppliers and take the per-supplier branch. Suppliers are compared by their
+                    // string form, and with no lines the loop never runs, so severalSuppliers stays false.
                     foreach (DataRow dtRow in DTLineas.Rows)
                     {
                         if (DTLineas.Rows[0]["bpartner_id"].ToString() != dtRow["bpartner_id"].ToString())
                         {
-                            CreaDos = true;
+                            severalSuppliers = true;
                             break;
                         }
                     }
@@ -701,7 +701,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras
                     // value. The result of SecondsFrom(2000) is divided by 3600; for example, 7200
                     // gives 2.
                     int sync_dt = Convert.ToInt32((Pritelor.Api.Utilities.Basic.SecondsFrom(2000) / 3600).ToString());
-                    if (!CreaDos)
+                    if (!severalSuppliers)
                     {
                         //Insertar PO
                         Pritelor.Next.Collections.Hashtable htPO = new Pritelor.Next.Collections.Hashtable();
@@ -801,12 +801,12 @@ namespace Pritelor.Suite.Erp.Forms.Compras
                         this.DataHelper.Query("SELECT bpartner_id FROM requisition_lines WHERE requisition_id = " + Convert.ToInt64(this.mskTxtAPRequisitionID.Text) + " GROUP BY bpartner_id");
                         // Copied for the same reason: the inserts inside the loop reuse DataHelper
                         // and would replace the grouped result while it is being walked.
-                        DataTable DTb = this.DataHelper.DataTable.Copy();
-                        foreach (DataRow dtRow in DTb.Rows)
+                        DataTable dtSuppliers = this.DataHelper.DataTable.Copy();
+                        foreach (DataRow dtRow in dtSuppliers.Rows)
                         {
                             // Uses the same filter as the lines inserted below, so total_lines
                             // matches the number of lines given to this order.
-                            int intCountX = DTLineas.Select("bpartner_id = " + dtRow[0].ToString()).Length;
+                            int supplierLineCount = DTLineas.Select("bpartner_id = " + dtRow[0].ToString()).Length;
                             //Insertar PO
                             Pritelor.Next.Collections.Hashtable htPO = new Pritelor.Next.Collections.Hashtable();
                             htPO.Clear();
@@ -820,7 +820,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras
                             htPO.Add("@date_promised@", ((DateTime)DTCabecera.Rows[0]["date_ordered"]).ToString("yyyy/MM/dd"), "True");
                             htPO.Add("@wrhs_id@", DTCabecera.Rows[0]["wrhs_id"].ToString(), "False");
                             htPO.Add("@bpartner_id@", dtRow[0].ToString(), "False");
-                            htPO.Add("@total_lines@", intCountX.ToString(), "False");
+                            htPO.Add("@total_lines@", supplierLineCount.ToString(), "False");
                             htPO.Add("@send_mail@", "0", "True");
                             htPO.Add("@type@", "-1", "False");
                             htPO.Add("@is_printed@", "0", "True");
@@ -845,8 +845,8 @@ namespace Pritelor.Suite.Erp.Forms.Compras
                             //Insertar POL
                             Pritelor.Next.Collections.Hashtable htPOL = new Pritelor.Next.Collections.Hashtable();
                             htPOL.Clear();
-                            DataRow[] DTr = DTLineas.Select("bpartner_id = " + dtRow[0].ToString());
-                            foreach (DataRow dtRRow in DTr)
+                            DataRow[] supplierLines = DTLineas.Select("bpartner_id = " + dtRow[0].ToString());
+                            foreach (DataRow dtRRow in supplierLines)
                             {
                                 string intID = this.SqlHelper.NextValue("sq_pch_order_lines").ToString();
 
