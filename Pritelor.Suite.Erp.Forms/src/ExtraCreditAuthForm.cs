@@ -1506,7 +1506,7 @@ namespace Pritelor.Suite.Erp.Forms
 			// order in any status other than 2 makes the workflow buttons unusable.
 			if (saleOrderStatus != -1)
 			{
-				if (saleOrderStatus != 2)
+				if (saleOrderStatus != (int)Pritelor.Suite.Core.Documents.SaleOrderStatusConstants.CreditAprovment)
 				{
 					
 					base.EnableButtons = false;
@@ -1520,7 +1520,7 @@ namespace Pritelor.Suite.Erp.Forms
 			double saleAmount = 0;
 			// Status 3 is written only on the paths where the approved figure covers the order.
 			// Short approvals leave the order status untouched.
-			string queryCommand = "UPDATE sale_orders SET status = " + 3 +" WHERE sale_order_id =" + Int32.Parse(saleOrderId).ToString(System.Globalization.CultureInfo.InvariantCulture);
+			string queryCommand = "UPDATE sale_orders SET status = " + (int)Pritelor.Suite.Core.Documents.SaleOrderStatusConstants.Released +" WHERE sale_order_id =" + Int32.Parse(saleOrderId).ToString(System.Globalization.CultureInfo.InvariantCulture);
 			if(grpBoxCreditOptions.Visible)
 			{
 				// These thresholds match the values proposed when the form loaded. Typing a lower
@@ -1640,7 +1640,7 @@ namespace Pritelor.Suite.Erp.Forms
 		private void ExtraCreditAuthForm_AfterAcceptWorkFlow(object sender, System.EventArgs e)
 		{
 			string queryCommand = "";
-			string queryCommand2 = "";
+			string availableCreditQuery = "";
 			int saleOrderId_local = 0;
 			double newValue = 0;
 			saleOrderOp.DataHelper = base.DataHelper;
@@ -1664,10 +1664,10 @@ namespace Pritelor.Suite.Erp.Forms
 			}
 			// This runs after the limit update so that available_credit reflects the new
 			// credit_limit. extra_credit is not part of it.
-			queryCommand2 = "UPDATE customer_accounts SET available_credit = credit_limit - balance  WHERE customer_id = " + customerKey;
+			availableCreditQuery = "UPDATE customer_accounts SET available_credit = credit_limit - balance  WHERE customer_id = " + customerKey;
 			if (queryCommand != "")
 				base.DataHelper.Update(queryCommand);
-			base.DataHelper.Update(queryCommand2);
+			base.DataHelper.Update(availableCreditQuery);
 			customerOp.DataHelper = base.DataHelper;
 			customerOp.UpdateAvailableLimit(parametersHash);
 			saleOrderId_local = System.Convert.ToInt32(saleOrderId);
