@@ -981,13 +981,13 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 dataGridResult.DataSource = DataHelper.DataTable;
 
-                DataGridBoolColumn col2 = new DataGridBoolColumn();
-                col2.Width = -1;
-                col2.HeaderText = "Activo";
-                col2.MappingName = "activated";
-                col2.FalseValue = "0";
-                col2.TrueValue = "1";
-                col2.NullValue = DBNull.Value;
+                DataGridBoolColumn activatedColumn = new DataGridBoolColumn();
+                activatedColumn.Width = -1;
+                activatedColumn.HeaderText = "Activo";
+                activatedColumn.MappingName = "activated";
+                activatedColumn.FalseValue = "0";
+                activatedColumn.TrueValue = "1";
+                activatedColumn.NullValue = DBNull.Value;
 
                 btnCancel_Click(null, null);
             }
@@ -1609,7 +1609,7 @@ namespace Pritelor.Suite.Erp.Forms
                         int keyColumn = 0;
                         int identifierColumn = 0;
                         int supplierColumn = 0;
-                        int codeDHL = 0;
+                        int productCodeColumn = 0;
                         int guideColumn = 0;
                         int originColumn = 0;
                         int destinationColumn = 0;
@@ -1650,7 +1650,7 @@ namespace Pritelor.Suite.Erp.Forms
                         string message = "";
 
                         string fechaString = "";
-                        string codeDHL2 = "";
+                        string productCode = "";
                         string guideString = "";
                         string placeOrigin = "";
                         string customerName = "";
@@ -1708,7 +1708,7 @@ namespace Pritelor.Suite.Erp.Forms
                                         if (message.ToUpper().Contains("PROD") ||
                                             message.ToUpper().Contains("MATERIAL"))
                                         {
-                                            codeDHL = j;
+                                            productCodeColumn = j;
                                         }
 
                                         if (message.ToUpper().Contains("GUIA") || message.ToUpper().Contains("GUÍA"))
@@ -1821,14 +1821,14 @@ namespace Pritelor.Suite.Erp.Forms
                                             supplierReference = message;
                                         }
 
-                                        if (j == codeDHL)
+                                        if (j == productCodeColumn)
                                         {
                                             if (cmbSupplier.Text == "ESTAFETA")
                                             {
-                                                codeDHL2 = cmbService.Text;
+                                                productCode = cmbService.Text;
                                             }
                                             else
-                                                codeDHL2 = message;
+                                                productCode = message;
                                         }
 
                                         if (j == guideColumn)
@@ -2030,8 +2030,8 @@ namespace Pritelor.Suite.Erp.Forms
                                                 workSheetNew.Cells[i, 3] = customerIdentifier;
                                                 newRow[2] = customerIdentifier;
 
-                                                workSheetNew.Cells[i, 4] = codeDHL2;
-                                                newRow[3] = codeDHL2;
+                                                workSheetNew.Cells[i, 4] = productCode;
+                                                newRow[3] = productCode;
 
                                                 workSheetNew.Cells[i, 5] = guideString;
                                                 newRow[4] = guideString;
