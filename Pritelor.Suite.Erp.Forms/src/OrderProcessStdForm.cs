@@ -399,13 +399,13 @@ namespace Pritelor.Suite.Erp.Forms
 			
 			//CARGA PRODUCTOS
 
-			Hashtable h1 = new Hashtable();
+			Hashtable filters = new Hashtable();
 			// The third argument of each entry is "True" for quoted values and "False" for raw
 			// SQL, so "null" here reads as SQL NULL, not the text "null".
-			h1.Add("@is_processed@","null","False");
-			h1.Add("@delivery_date@",DateTime.Today.ToString("yyyy-MM-dd"),"True");
-			h1.Add("@is_processesable@","1","True");
-			this.orderOp.SearchOrderAdmin(h1);
+			filters.Add("@is_processed@","null","False");
+			filters.Add("@delivery_date@",DateTime.Today.ToString("yyyy-MM-dd"),"True");
+			filters.Add("@is_processesable@","1","True");
+			this.orderOp.SearchOrderAdmin(filters);
 
 			// The operation reports success through its exception holder, whose message is "No
 			// Exception" on success; on any other message the grid keeps its previous rows.
@@ -456,14 +456,14 @@ namespace Pritelor.Suite.Erp.Forms
 
 		private void btnSearch_Click(object sender, System.EventArgs e)
 		{
-			Hashtable ht1 = new Hashtable();
+			Hashtable filters = new Hashtable();
 			// "-1" in the warehouse combo means no warehouse filter, so the key is left out of the
 			// search.
-			if (cmbWarehouseID.SelectedValue.ToString()  != "-1") ht1.Add("@wrhs_id@",cmbWarehouseID.SelectedValue.ToString(),"False");
-			ht1.Add("@is_processed@", "null", "False");
-			ht1.Add("@delivery_date@", System.DateTime.Today.ToString("yyyy-MM-dd"), "True");
-			ht1.Add("@is_processesable@", "1", "True");
-			this.orderOp.SearchOrderAdmin(ht1);
+			if (cmbWarehouseID.SelectedValue.ToString()  != "-1") filters.Add("@wrhs_id@",cmbWarehouseID.SelectedValue.ToString(),"False");
+			filters.Add("@is_processed@", "null", "False");
+			filters.Add("@delivery_date@", System.DateTime.Today.ToString("yyyy-MM-dd"), "True");
+			filters.Add("@is_processesable@", "1", "True");
+			this.orderOp.SearchOrderAdmin(filters);
 
 			if(this.orderOp.DataHelper.exception.Message == "No Exception")
 			{
