@@ -791,9 +791,9 @@ namespace Pritelor.Suite.Erp.Forms {
               employeeShifter.AppSession = this.AppSession;
 
               // Fetched before the closing updates, so a failure here also rolls back.
-              PaymentType pagos3 = new PaymentType();
-              pagos3.DataHelper = this.DataHelper;
-              ArrayList paymentsID = pagos3.GetAll();
+              PaymentType paymentType = new PaymentType();
+              paymentType.DataHelper = this.DataHelper;
+              ArrayList paymentsID = paymentType.GetAll();
 
               if (!employeeShifter.Closing.UpdateClosingLines(htCierre)) {
                 throw new Exception("Ha ocurrido un error, favor de contactar al administrador del sistema");
@@ -834,17 +834,17 @@ namespace Pritelor.Suite.Erp.Forms {
 
               this.DataHelper.Commit();
 
-              ClosingStdForm ClosingStdFormF = new ClosingStdForm();
-              ClosingStdFormF.closingid = employeeShifter.Closing.ID.ToString();
-              ClosingStdFormF.DrillDownId = employeeShifter.Closing.ID.ToString();
-              ClosingStdFormF.posid = this.AppSession.EnvVariables["posID"].ToString();
-              ClosingStdFormF.myLocalCode = employeeShifter.Closing.Code;
+              ClosingStdForm closingForm = new ClosingStdForm();
+              closingForm.closingid = employeeShifter.Closing.ID.ToString();
+              closingForm.DrillDownId = employeeShifter.Closing.ID.ToString();
+              closingForm.posid = this.AppSession.EnvVariables["posID"].ToString();
+              closingForm.myLocalCode = employeeShifter.Closing.Code;
               // The report opens read-only because the closing is already saved.
-              ClosingStdFormF.btnClosing.Enabled = false;
-              ClosingStdFormF.btnSave.Enabled = false;
-              ClosingStdFormF.ParentForm = this;
-              ClosingStdFormF.showDetailOnOpen = true;
-              ClosingStdFormF.InitializeDialogForm();
+              closingForm.btnClosing.Enabled = false;
+              closingForm.btnSave.Enabled = false;
+              closingForm.ParentForm = this;
+              closingForm.showDetailOnOpen = true;
+              closingForm.InitializeDialogForm();
             }
 
             this.Close();
