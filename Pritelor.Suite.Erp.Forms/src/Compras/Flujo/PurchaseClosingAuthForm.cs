@@ -540,7 +540,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Flujo{
 		}
 
 		private void createBackOrder() {
-			int idBackPO = Convert.ToInt32(SqlHelper.NextValue("sq_pch_orders"));
+			int idBackPO = SqlHelper.NextValue("sq_pch_orders");
 			double grandTotalBack = 0.0;
 			double subTotalBack= 0.0;
 			double totalTaxBack = 0.0;
@@ -562,7 +562,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Flujo{
 					if(Convert.ToDouble(dtLines.Rows[i]["qty_ordered"]) > Convert.ToDouble(dtLines.Rows[i]["qty_delivered"])){
 						requiresBackOrder = true;
 						Pritelor.Next.Collections.Hashtable criteriaBackLine = new Pritelor.Next.Collections.Hashtable();
-						int idLine = Convert.ToInt32(SqlHelper.NextValue("sq_pch_order_lines"));
+						int idLine = SqlHelper.NextValue("sq_pch_order_lines");
 						double priceProduct = Convert.ToDouble(dtLines.Rows[i]["price_actual"]);
 						double qtyOrdered = Convert.ToDouble(dtLines.Rows[i]["qty_ordered"]) - Convert.ToDouble(dtLines.Rows[i]["qty_delivered"]);
 						double taxProd = Convert.ToDouble(dtLines.Rows[i]["tax_percentage"]);
@@ -571,14 +571,14 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Flujo{
 						// are. Example: price 10, remaining 3, discount_percent 10, general 0.05,
 						// tax 0.16 gives discount 3, general 1.35, tax 4.104 and total 29.754.
 						double discProdAmt = Convert.ToDouble(dtLines.Rows[i]["discount_percent"])*qtyOrdered*priceProduct/100.0;
-						double discAuxAmt = Convert.ToDouble(dtLines.Rows[i]["general_discount_per"]) * (priceProduct * qtyOrdered - discProdAmt);
-						double taxAux = taxProd * (qtyOrdered * priceProduct - discProdAmt - discAuxAmt);
-						double total = priceProduct * qtyOrdered - discProdAmt- discAuxAmt + taxAux;
+						double discGeneralAmt = Convert.ToDouble(dtLines.Rows[i]["general_discount_per"]) * (priceProduct * qtyOrdered - discProdAmt);
+						double taxAmt = taxProd * (qtyOrdered * priceProduct - discProdAmt - discGeneralAmt);
+						double total = priceProduct * qtyOrdered - discProdAmt- discGeneralAmt + taxAmt;
 						totalLines ++;
 						grandTotalBack += total;
-						subTotalBack += priceProduct*qtyOrdered - discProdAmt - discAuxAmt;
-						totalTaxBack += taxAux;
-						totalDiscountBack += discAuxAmt + discProdAmt;
+						subTotalBack += priceProduct*qtyOrdered - discProdAmt - discGeneralAmt;
+						totalTaxBack += taxAmt;
+						totalDiscountBack += discGeneralAmt + discProdAmt;
 						criteriaBackLine.Add("@pch_order_line_id@",idLine,"False");
 						// line_index gets the same value as the line id.
 						criteriaBackLine.Add("@line_index@",idLine,"False");
@@ -599,9 +599,9 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Flujo{
 						criteriaBackLine.Add("@price_actual@",dtLines.Rows[i]["price_actual"],"False");
 						criteriaBackLine.Add("@total@",total,"False");
 						criteriaBackLine.Add("@tax_id@",dtLines.Rows[i]["tax_id"].ToString(),"False");
-						criteriaBackLine.Add("@tax_amt@",taxAux,"False");
+						criteriaBackLine.Add("@tax_amt@",taxAmt,"False");
 						criteriaBackLine.Add("@general_discount_per@",dtLines.Rows[i]["general_discount_per"],"False");
-						criteriaBackLine.Add("@general_discount_amt@",discAuxAmt,"False");
+						criteriaBackLine.Add("@general_discount_amt@",discGeneralAmt,"False");
 						criteriaBackLine.Add("@tax_percentage@",dtLines.Rows[i]["tax_percentage"].ToString(),"False");
 						criteriaBackLine.Add("@units@",dtLines.Rows[i]["units"].ToString(),"True");
 						criteriaBackLine.Add("@description@",dtLines.Rows[i]["description"],"False");
