@@ -1948,7 +1948,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Classes
             {
                 sqlHelper.DataHelper = dataHelper;
             }
-            return Convert.ToInt32(sqlHelper.NextValue("sq_pch_orders"));
+            return sqlHelper.NextValue("sq_pch_orders");
 
         }
     }
