@@ -986,16 +986,16 @@ namespace Pritelor.Suite.Erp.Forms
                 this.DataHelper.Next();
                 lblOrderNumValue.Text = (account.AccountId). ToString();
                 lblAssignedPersonName.Text = this.DataHelper.FieldValue("repartidor").ToString();
-                DateTime ini = Convert.ToDateTime(this.DataHelper.FieldValue("inicio"));
-                lblOrderedTimeValue.Text = ini.ToShortTimeString();
+                DateTime startTime = Convert.ToDateTime(this.DataHelper.FieldValue("inicio"));
+                lblOrderedTimeValue.Text = startTime.ToShortTimeString();
                 TimeSpan dif = new TimeSpan();
-                dif = DateTime.Now - ini;
+                dif = DateTime.Now - startTime;
                 lblTimeElapsedValue.Text = dif.Hours + "hrs " + dif.Minutes + "min";
                 if (account.Type == 3)
                 {
                     // The time left is the order start plus delivAvgTime minutes, minus now. A
                     // negative result is shown in red.
-                    dif = (ini + new TimeSpan(0, delivAvgTime, 0)) - DateTime.Now;
+                    dif = (startTime + new TimeSpan(0, delivAvgTime, 0)) - DateTime.Now;
                     // A negative span has a negative Hours and Minutes. The "-" prefix is added
                     // only when Hours is 0, because otherwise the sign already shows in the hours.
                     lblDeliveredTimeValue.Text = ((dif.Minutes >= 0 && dif.Hours >= 0)?
