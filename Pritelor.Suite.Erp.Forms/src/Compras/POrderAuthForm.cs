@@ -247,15 +247,15 @@ namespace Pritelor.Suite.Erp.Forms.Compras
 
         private void printPO()
         {
-            PORepDoc report2 = new PORepDoc();
-            report2.DataHelper = base.DataHelper;
+            PORepDoc poDocument = new PORepDoc();
+            poDocument.DataHelper = base.DataHelper;
             (new CustomMessageBox { ParentForm = this }).ShowDialog();
             // The print dialog stores its choice in "printingLanguage". "Cancel" skips printing
             // entirely.
             if (this.Variables["printingLanguage"].ToString() != "Cancel")
             {
                 // purchaseID is set in InitializeControls when the header row is found.
-                report2.PrintPODoc(purchaseID.ToString(), "", this.Variables["printingLanguage"].ToString());
+                poDocument.PrintPODoc(purchaseID.ToString(), "", this.Variables["printingLanguage"].ToString());
                 report = new Pritelor.Suite.Decissions.Report();
                 report.LoadFile("PODocComplete.html");
 
