@@ -926,7 +926,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
                     if (Convert.ToDouble(mskTxtGeneralDiscount.Text) > 0)
                     {
                         double amount = Convert.ToDouble(mskTxtNPSubTotal.Text) * (Convert.ToDouble(mskTxtGeneralDiscount.Text) / 100);
-                        double TT = (Convert.ToDouble(mskTxtNPSubTotal.Text) - amount) + Convert.ToDouble(mskTxtNPTaxes.Text);
+                        double total = (Convert.ToDouble(mskTxtNPSubTotal.Text) - amount) + Convert.ToDouble(mskTxtNPTaxes.Text);
                     }
                     else
                     {
