@@ -309,12 +309,12 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
         {
             try
             {
-                int nCol = dgdReqProds.CurrentCell.ColumnNumber;
+                int currentColumn = dgdReqProds.CurrentCell.ColumnNumber;
                 // Only the qty_required column is editable. If there is no current cell or no
                 // table style, the exception is swallowed and the state stays as it was.
-                int nColumn = dgdReqProds.TableStyles[0].GridColumnStyles.IndexOf(dgdReqProds.TableStyles[0].GridColumnStyles["qty_required"]);
+                int qtyColumn = dgdReqProds.TableStyles[0].GridColumnStyles.IndexOf(dgdReqProds.TableStyles[0].GridColumnStyles["qty_required"]);
 
-                if (nCol != nColumn)
+                if (currentColumn != qtyColumn)
                 {
                     dgdReqProds.ReadOnly = true;
                     dgdReqProds.VoidEdit = true;
