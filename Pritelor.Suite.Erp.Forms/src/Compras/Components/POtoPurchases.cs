@@ -697,8 +697,8 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
 						this.dtAvailablePO.AcceptChanges();
 						// Built before Delete at 679, since a row marked deleted can no longer be
 						// read.
-						string Query = "UPDATE pch_orders SET purchase_id = null, purchase_local_code = null, is_assigned = 0 WHERE pch_order_id = " + this.dtAddedPO.Rows[i]["pch_order_id"].ToString();
-						this.dataHelper.Query(Query);
+						string query = "UPDATE pch_orders SET purchase_id = null, purchase_local_code = null, is_assigned = 0 WHERE pch_order_id = " + this.dtAddedPO.Rows[i]["pch_order_id"].ToString();
+						this.dataHelper.Query(query);
 						this.dtAddedPO.Rows[i].Delete();
 						// AcceptChanges physically removes the deleted row, so Rows.Count drops
 						// and the loop index stays valid.
@@ -746,8 +746,8 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
 						this.dtAddedPO.AcceptChanges();
 						// purchase_id and the local code go in as quoted, escaped text.
 						// pch_order_id comes from the table's value and is not quoted.
-						string Query = "UPDATE pch_orders SET purchase_id = '" + EscapeSqlText(this.purchase_id) + "', purchase_local_code = '" + EscapeSqlText(this.PurchaseLocalCode) + "', is_assigned = 1 WHERE pch_order_id = " + this.dtAvailablePO.Rows[i]["pch_order_id"].ToString();
-						this.dataHelper.Query(Query);
+						string query = "UPDATE pch_orders SET purchase_id = '" + EscapeSqlText(this.purchase_id) + "', purchase_local_code = '" + EscapeSqlText(this.PurchaseLocalCode) + "', is_assigned = 1 WHERE pch_order_id = " + this.dtAvailablePO.Rows[i]["pch_order_id"].ToString();
+						this.dataHelper.Query(query);
 						// Deleted only after the query has read this row's id.
 						this.dtAvailablePO.Rows[i].Delete();
 						this.dtAvailablePO.AcceptChanges();
