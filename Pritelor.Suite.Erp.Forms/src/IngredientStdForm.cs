@@ -1145,7 +1145,7 @@ namespace Pritelor.Suite.Erp.Forms {
 
             parms.Add("@product_id@", productID.ToString(), "True");
 
-            int mqty = 0;
+            int complexProductId = 0;
 
             SqlHelper.DataHelper = DataHelper;
             DataHelper.Begin();
@@ -1158,10 +1158,10 @@ namespace Pritelor.Suite.Erp.Forms {
                 for(int m = 0;m < dt1.Rows.Count;m++) {
 
                     parms.Clear();
-                    // mqty temporarily holds the row's existing complex_product_id, used for the
+                    // complexProductId temporarily holds the row's existing complex_product_id, used for the
                     // update attempt.
-                    mqty = Convert.ToInt32(dt1.Rows[m]["complex_product_id"].ToString());
-                    parms.Add("@complex_product_id@", mqty.ToString(), "True");
+                    complexProductId = Convert.ToInt32(dt1.Rows[m]["complex_product_id"].ToString());
+                    parms.Add("@complex_product_id@", complexProductId.ToString(), "True");
                     parms.Add("@product_id@", productID, "True");
                     parms.Add("@included_product_id@", dt1.Rows[m]["product_id"].ToString(), "True");
                     parms.Add("@qty@", dt1.Rows[m]["qty"].ToString(), "True");
@@ -1177,10 +1177,10 @@ namespace Pritelor.Suite.Erp.Forms {
                     // is inserted instead.
                     if(recipeOperation.IngredientUpdate(parms) == 0) {
 
-                        mqty = SqlHelper.NextValue("sq_complex_products");
+                        complexProductId = SqlHelper.NextValue("sq_complex_products");
 
                         parms.Remove("@complex_product_id@");
-                        parms.Add("@complex_product_id@", mqty.ToString(), "True");
+                        parms.Add("@complex_product_id@", complexProductId.ToString(), "True");
 
                         recipeOperation.IngredientInsert(parms);
                     }
