@@ -469,7 +469,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
 		private void FillDataTables()
 		{
 			//Llenar tabla de Idmarcas en los productos requeridos
-			string brand_i = "";
+			string brandIds = "";
 			// The brand list is bound to a copy, so the next Query on dataHelper does not replace
 			// its rows; dtSuppliers below is not copied and depends on the helper leaving that
 			// table alone.
@@ -480,14 +480,14 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
 			}
 			foreach(DataRow row in dtBrands.Rows)
 			{
-				brand_i += row["brand_id"].ToString()+",";
+				brandIds += row["brand_id"].ToString()+",";
 			}
 			// Builds a SQL IN list from the brand ids, for example brands 3 and 7 give "(3,7)".
 			// With no brands the string is empty and Substring(0,-1) throws, which InitWizard
 			// catches, leaving the supplier lists empty.
-			brand_i = "("+brand_i.Substring(0,brand_i.Length-1)+")";
+			brandIds = "("+brandIds.Substring(0,brandIds.Length-1)+")";
 			//Llenar tabla de Suppliers
-			if(dataHelper.Query("SELECT DISTINCT suppliers.supplier_id, suppliers.name, supplier_brands.brand_id FROM suppliers INNER JOIN supplier_brands on (suppliers.supplier_id = supplier_brands.supplier_id) and supplier_brands.brand_id in "+brand_i+" ORDER BY suppliers.name"))
+			if(dataHelper.Query("SELECT DISTINCT suppliers.supplier_id, suppliers.name, supplier_brands.brand_id FROM suppliers INNER JOIN supplier_brands on (suppliers.supplier_id = supplier_brands.supplier_id) and supplier_brands.brand_id in "+brandIds+" ORDER BY suppliers.name"))
 			{
 				dtSuppliers = dataHelper.DataTable;
 			}
