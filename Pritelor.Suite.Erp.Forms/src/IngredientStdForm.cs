@@ -1143,7 +1143,7 @@ namespace Pritelor.Suite.Erp.Forms {
             Hashtable parms = new Hashtable();
             recipeOperation.DataHelper = this.DataHelper;
 
-            parms.Add("@product_id@", productID.ToString(), "True");
+            parms.Add("@product_id@", productID, "True");
 
             int complexProductId = 0;
 
