@@ -898,8 +898,8 @@ namespace Pritelor.Suite.Erp.Forms.Compras
 			// and it may be empty.
 			if(cmdAdmnBrand.SelectedValue.ToString() != "-1")
 			{
-				string getBrandName = DataHelper.QueryScalar("SELECT name FROM brands WHERE brand_id = " + Convert.ToInt32(cmdAdmnBrand.SelectedValue)).ToString();
-				parameters.Add("@brand_name@",        getBrandName                , "True");
+				string brandName = DataHelper.QueryScalar("SELECT name FROM brands WHERE brand_id = " + Convert.ToInt32(cmdAdmnBrand.SelectedValue)).ToString();
+				parameters.Add("@brand_name@",        brandName                   , "True");
 			}
 			else
 				parameters.Add("@brand_name@",        mskTxtAdmnOtherBrand.Text   , "True");
@@ -1043,12 +1043,12 @@ namespace Pritelor.Suite.Erp.Forms.Compras
 				editingId                  = id_denied_product;
 				mskTxtAdmnName.Text        = dndProd.DataHelper.FieldValue("name").ToString();
 				mskTxtAdmnDescription.Text = dndProd.DataHelper.FieldValue("description").ToString();
-				int brandTemp = (int) dndProd.DataHelper.FieldValue("brand_id");
+				int brandId = (int) dndProd.DataHelper.FieldValue("brand_id");
 				// -1 marks a record saved with a free-text brand. Otherwise the list is set, which
 				// fires its change handler and clears the free-text box.
-				if(brandTemp != -1)
+				if(brandId != -1)
 				{
-					cmdAdmnBrand.SelectedValue = brandTemp;
+					cmdAdmnBrand.SelectedValue = brandId;
 				}
 				else
 				{
@@ -1089,8 +1089,8 @@ namespace Pritelor.Suite.Erp.Forms.Compras
 
 				if(cmdAdmnBrand.SelectedValue.ToString() != "-1")
 				{
-					string getBrandName = DataHelper.QueryScalar("SELECT name FROM brands WHERE brand_id = " + Convert.ToInt32(cmdAdmnBrand.SelectedValue)).ToString();
-					parameters.Add("@brand_name@",        getBrandName                , "True");
+					string brandName = DataHelper.QueryScalar("SELECT name FROM brands WHERE brand_id = " + Convert.ToInt32(cmdAdmnBrand.SelectedValue)).ToString();
+					parameters.Add("@brand_name@",        brandName                   , "True");
 				}
 				else
 					parameters.Add("@brand_name@",        mskTxtAdmnOtherBrand.Text   , "True");
