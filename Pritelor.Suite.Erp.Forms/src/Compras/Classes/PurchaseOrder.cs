@@ -1039,9 +1039,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Classes
         /// </summary>
         private String generateLocalCode()
         {
-            String localCode = "PO-" + TerminalID.ToString() + "-" + POCode.Substring(3);
-
-            return localCode;
+            return "PO-" + TerminalID.ToString() + "-" + POCode.Substring(3);
         }
         public void getWareHouseAddress()
         {
