@@ -1757,7 +1757,7 @@ namespace Pritelor.Suite.Erp.Forms
 			Hashtable hashParameter = new Hashtable();
 			// A rejection returns the order to status 1.
 			hashParameter.Add("@sale_order_id@", saleOrderId,"True");
-		    hashParameter.Add("@status@",1, "True");
+		    hashParameter.Add("@status@",(int)Pritelor.Suite.Core.Documents.SaleOrderStatusConstants.Created, "True");
 		    saleOrderOp.DataHelper = base.DataHelper;
 			saleOrderOp.UpdateSaleOrderStatus(hashParameter);     
 		}
