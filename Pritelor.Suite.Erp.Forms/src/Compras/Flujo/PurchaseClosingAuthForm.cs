@@ -631,7 +631,7 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Flujo{
 								heads.Add("@type@",7,"False");
 							else if(po_type == 2 || po_type == 6)
 								heads.Add("@type@",6,"False");
-							heads.Add("@status@", 1, "False");
+							heads.Add("@status@", (int)Pritelor.Suite.Core.Catalogs.PurchaseOrderStatus.Editing, "False");
 							heads.Add("@date_ordered@","CURRENT_TIMESTAMP", "False");
 							heads.Add("@date_promised@","CURRENT_TIMESTAMP", "False");
 							heads.Add("@tax_amt@",totalTaxBack,"False");
