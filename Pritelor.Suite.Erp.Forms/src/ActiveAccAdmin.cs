@@ -1829,19 +1829,19 @@ namespace Pritelor.Suite.Erp.Forms
 					accountNum = Convert.ToInt32(objCashier.DataHelper.DataTable.Rows[0]["account_number"]);
 					usrID = Convert.ToInt32(objCashier.DataHelper.DataTable.Rows[0]["usr_id"]);
 					employeeID = Convert.ToInt32(objCashier.DataHelper.DataTable.Rows[0]["employee_id"]);
-					string str = objCashier.DataHelper.DataTable.Rows[0]["name"].ToString();
+					string labelText = objCashier.DataHelper.DataTable.Rows[0]["name"].ToString();
 					// Names are cut to 25 characters so they fit the waiter label; shorter names
 					// are kept as they are.
-					str = str.Substring(0, str.Length >= 25 ? 25 : str.Length);
-					lblWaiterName.Text = str;
+					labelText = labelText.Substring(0, labelText.Length >= 25 ? 25 : labelText.Length);
+					lblWaiterName.Text = labelText;
 					lblTableNum.Text = objCashier.DataHelper.DataTable.Rows[0]["table_number"].ToString();
 					tableID = Convert.ToInt32(objCashier.DataHelper.DataTable.Rows[0]["table_id"]);
 					tableNum = Convert.ToInt32(objCashier.DataHelper.DataTable.Rows[0]["table_number"]);
-					str = "";
-					str = objCashier.DataHelper.DataTable.Rows[0]["description"].ToString();
+					labelText = "";
+					labelText = objCashier.DataHelper.DataTable.Rows[0]["description"].ToString();
 					// Section descriptions are cut to 17 characters to fit the table info label.
-					str = str.Substring(0, str.Length >= 17 ? 17 : str.Length);
-					lblTableSection.Text = str;
+					labelText = labelText.Substring(0, labelText.Length >= 17 ? 17 : labelText.Length);
+					lblTableSection.Text = labelText;
 					lblTablePeople.Text = objCashier.DataHelper.DataTable.Rows[0]["persons_number"].ToString();
 					lblTableTime.Text = objCashier.DataHelper.DataTable.Rows[0]["time_hour"].ToString();
 					// The product queries need the price list as well as the account id. The key
@@ -2938,42 +2938,42 @@ namespace Pritelor.Suite.Erp.Forms
 							{
 								applyDiscount = false;
 								int descPerc = Convert.ToInt32(row["discount_percent_in_ticket"]);
-								ArrayList aux = new ArrayList();
-								aux.Add("**** BONO ELECTRÓNICO **** ");
-								aux.Add("");
-								aux.Add("APLICA EN SU SIGUIENTE COMPRA");
-								aux.Add("");
+								ArrayList footerLines = new ArrayList();
+								footerLines.Add("**** BONO ELECTRÓNICO **** ");
+								footerLines.Add("");
+								footerLines.Add("APLICA EN SU SIGUIENTE COMPRA");
+								footerLines.Add("");
 								string descAmt = Convert.ToDouble(pos.Basket.Total*descPerc/100).ToString("c");
-								string aux2 = "BONO POR: " + descAmt + " / PAGO EFVO." + descPerc + "%";
+								string bonusLine = "BONO POR: " + descAmt + " / PAGO EFVO." + descPerc + "%";
 								// Pads the line toward 30 characters. With an amount text of 6
 								// characters and a percent of 10: 30-6-14-2-3 = 5 spaces. A
 								// negative count adds no spaces.
 								int numCars = 30 - descAmt.Length -14 - descPerc.ToString().Length-3;
 								for (int j=0; j< numCars ;j++)
-									aux2 += " ";
+									bonusLine += " ";
                                 // Char 160 is a non-breaking space, so the brackets keep an inner
                                 // space that is not trimmed.
-                                aux2 += "(" + (char)(160) + ")";
-								aux.Add(aux2);
+                                bonusLine += "(" + (char)(160) + ")";
+								footerLines.Add(bonusLine);
 
 								descPerc -= 5;
 								descAmt = Convert.ToDouble(pos.Basket.Total*descPerc/100).ToString("c");
-								aux2 =  "          " + descAmt + " / PAGO TC." + descPerc + "%";
+								bonusLine =  "          " + descAmt + " / PAGO TC." + descPerc + "%";
 								numCars = 30 - descAmt.Length -12 - descPerc.ToString().Length-3;
 								for (int j=0; j< numCars ;j++)
-									aux2 += " ";
-                                aux2 += "(" + (char)(160) + ")";
-								aux.Add(aux2);
+									bonusLine += " ";
+                                bonusLine += "(" + (char)(160) + ")";
+								footerLines.Add(bonusLine);
 
-								aux.Add("");
-								aux.Add("");
-								aux.Add("EN MERCANCIA");
-								aux.Add("Vig. " + Convert.ToDateTime(row["starting_date"]).ToString("dd/MM/yyyy") + " a " + Convert.ToDateTime(row["end_date"]).ToString("dd/MM/yyyy"));
-								aux.Add("");
-								aux.Add("");
-								aux.Add("** Se aplican reestricciones **");
-								aux.Add("");
-								pos.Basket.ExtraFooterToPrintInTicket = aux;
+								footerLines.Add("");
+								footerLines.Add("");
+								footerLines.Add("EN MERCANCIA");
+								footerLines.Add("Vig. " + Convert.ToDateTime(row["starting_date"]).ToString("dd/MM/yyyy") + " a " + Convert.ToDateTime(row["end_date"]).ToString("dd/MM/yyyy"));
+								footerLines.Add("");
+								footerLines.Add("");
+								footerLines.Add("** Se aplican reestricciones **");
+								footerLines.Add("");
+								pos.Basket.ExtraFooterToPrintInTicket = footerLines;
 								applyDiscount = true;
 							}
 							#endregion
@@ -3038,12 +3038,12 @@ namespace Pritelor.Suite.Erp.Forms
 
 							if (applyDiscount)
 							{
-								object[] aux = new object[2];
-								aux[0] = row["promotion_id"].ToString();
+								object[] appliedPromotion = new object[2];
+								appliedPromotion[0] = row["promotion_id"].ToString();
 								// The code is stored with the promotion id, or -1 when no code was
 								// entered.
-								aux[1] = (promotionCode >= 0 ? promotionCode : -1);
-								pos.Basket.AppliedPromotionsID.Add(aux);
+								appliedPromotion[1] = (promotionCode >= 0 ? promotionCode : -1);
+								pos.Basket.AppliedPromotionsID.Add(appliedPromotion);
 
 								if (row["user_feedback_message"].ToString() != "")
 								{
@@ -3388,20 +3388,20 @@ namespace Pritelor.Suite.Erp.Forms
 						keys[0] = promotions.DataHelper.DataTable.Columns["product_id"];
 						brandsAll.PrimaryKey = keys;
 
-						ArrayList aux = new ArrayList();
+						ArrayList splitLines = new ArrayList();
 						DataRow[] selectedRows;
 						// The "dummy" entry makes the loop run once and is cleared at once. Later
 						// passes add the split-off lines to the basket first and scan again, until
 						// no split happens.
-						aux.Add("dummy");
-						int num;
-						while (aux.Count > 0)
+						splitLines.Add("dummy");
+						int openUnits;
+						while (splitLines.Count > 0)
 						{
-							if (aux[0].ToString() == "dummy")
-								aux.Clear();
-							foreach (BasketLine line in aux)
+							if (splitLines[0].ToString() == "dummy")
+								splitLines.Clear();
+							foreach (BasketLine line in splitLines)
 								pos.Basket.Add(line);
-							aux.Clear();
+							splitLines.Clear();
 							foreach (BasketLine line in (ArrayList)pos.Basket)
 							{
 								// Lines whose units all have a promotion are skipped, which keeps
@@ -3418,30 +3418,30 @@ namespace Pritelor.Suite.Erp.Forms
 												hashProd.Add(row["group"].ToString(), 0);
 											// The units still open in this group. For example
 											// quantity 3 with 1 already used leaves 2.
-											num = Convert.ToInt32(row["quantity"]) - Convert.ToInt32(hashProd[row["group"].ToString()]);
+											openUnits = Convert.ToInt32(row["quantity"]) - Convert.ToInt32(hashProd[row["group"].ToString()]);
 											if(discPerc > 0)
 											{
 												// With a percentage, a line with more units than are
 												// open is split. For example 5 units with 2 open
 												// leaves 2 on this line, and 3 go to a new line that
 												// gets no discount.
-												if (num < line.Quantity)
+												if (openUnits < line.Quantity)
 												{
 
 													BasketLine newLine = new BasketLine(line);
-													newLine.Quantity = line.Quantity - num;
+													newLine.Quantity = line.Quantity - openUnits;
 													newLine.SubCost = newLine.UnitaryCost * newLine.Quantity;
 													newLine.Tax = Math.Round((newLine.SubCost * newLine.TaxPercent), 2);
 													newLine.TotalCost = Math.Round((newLine.SubCost * (1 + newLine.TaxPercent)), 2);
-													aux.Add(newLine);
-													line.Quantity = num;
+													splitLines.Add(newLine);
+													line.Quantity = openUnits;
 													line.SubCost = line.UnitaryCost * line.Quantity;
 													line.Tax = Math.Round((line.SubCost * line.TaxPercent), 2);
 													line.TotalCost = Math.Round((line.SubCost * (1 + line.TaxPercent)), 2);
 												}
 												else
 												{
-													num = (int)line.Quantity;
+													openUnits = (int)line.Quantity;
 												}
 											}
 											else
@@ -3449,34 +3449,34 @@ namespace Pritelor.Suite.Erp.Forms
 												// With a fixed amount, splitting only happens when
 												// more than one unit is open, so a group with one
 												// open unit gives the amount to the whole line.
-												if (num < line.Quantity && num > 1)
+												if (openUnits < line.Quantity && openUnits > 1)
 												{
-													double aux_qty = line.Quantity;
-													line.Quantity = num;
+													double originalQuantity = line.Quantity;
+													line.Quantity = openUnits;
 													line.SubCost = line.UnitaryCost * line.Quantity;
 													line.Tax = Math.Round((line.SubCost * line.TaxPercent), 2);
 													line.TotalCost = Math.Round((line.SubCost * (1 + line.TaxPercent)), 2);
 													BasketLine newLine = new BasketLine(line);
-													newLine.Quantity=aux_qty-num;
+													newLine.Quantity=originalQuantity-openUnits;
 													newLine.SubCost = newLine.UnitaryCost * newLine.Quantity;
 													newLine.Tax = Math.Round((newLine.SubCost * newLine.TaxPercent), 2);
 													newLine.TotalCost = Math.Round((newLine.SubCost * (1 + newLine.TaxPercent)), 2);
-													aux.Add(newLine);
+													splitLines.Add(newLine);
 												}
 												else
 												{
-													num = (int)line.Quantity;
+													openUnits = (int)line.Quantity;
 												}
 											}
 
 											if (!pos.Basket.SetBasketLineDiscount(
 												line, discPerc, discAmt, Convert.ToInt32(AppSession.UserId)))
 												return false;
-											line.PromotionsAppliedQty = (num);
+											line.PromotionsAppliedQty = (openUnits);
 											// Stores the applied count on the held order line, so
 											// later promotion searches see these units as used.
-											DataHelper.Update("update holded_order_lines set qty_applied_promotions=" + num +" where holded_order_line_id=" + line.HoldedOrderLineID);
-											hashProd[row["group"].ToString()] = Convert.ToInt32(hashProd[row["group"].ToString()]) + num;
+											DataHelper.Update("update holded_order_lines set qty_applied_promotions=" + openUnits +" where holded_order_line_id=" + line.HoldedOrderLineID);
+											hashProd[row["group"].ToString()] = Convert.ToInt32(hashProd[row["group"].ToString()]) + openUnits;
 											// Once a group reaches its quantity, all its rows are
 											// removed, so no other line of that group is
 											// discounted.
@@ -3496,55 +3496,55 @@ namespace Pritelor.Suite.Erp.Forms
 											//Categoria
 											if (!hashCat.Contains(row["group"].ToString()))
 												hashCat.Add(row["group"].ToString(), 0);
-											num = Convert.ToInt32(row["quantity"]) - Convert.ToInt32(hashCat[row["group"].ToString()]);
+											openUnits = Convert.ToInt32(row["quantity"]) - Convert.ToInt32(hashCat[row["group"].ToString()]);
 											if(discPerc > 0)
 											{
-												if (num < line.Quantity)
+												if (openUnits < line.Quantity)
 												{
 
 													BasketLine newLine = new BasketLine(line);
-													newLine.Quantity = line.Quantity - num;
+													newLine.Quantity = line.Quantity - openUnits;
 													newLine.SubCost = newLine.UnitaryCost * newLine.Quantity;
 													newLine.Tax = Math.Round((newLine.SubCost * newLine.TaxPercent), 2);
 													newLine.TotalCost = Math.Round((newLine.SubCost * (1 + newLine.TaxPercent)), 2);
-													aux.Add(newLine);
-													line.Quantity = num;
+													splitLines.Add(newLine);
+													line.Quantity = openUnits;
 													line.SubCost = line.UnitaryCost * line.Quantity;
 													line.Tax = Math.Round((line.SubCost * line.TaxPercent), 2);
 													line.TotalCost = Math.Round((line.SubCost * (1 + line.TaxPercent)), 2);
 												}
 												else
 												{
-													num = (int)line.Quantity;
+													openUnits = (int)line.Quantity;
 												}
 											}
 											else
 											{
-												if (num < line.Quantity)
+												if (openUnits < line.Quantity)
 												{
 
 													BasketLine newLine = new BasketLine(line);
-													newLine.Quantity = line.Quantity - num;
+													newLine.Quantity = line.Quantity - openUnits;
 													newLine.SubCost = newLine.UnitaryCost * newLine.Quantity;
 													newLine.Tax = Math.Round((newLine.SubCost * newLine.TaxPercent), 2);
 													newLine.TotalCost = Math.Round((newLine.SubCost * (1 + newLine.TaxPercent)), 2);
-													aux.Add(newLine);
-													line.Quantity = num;
+													splitLines.Add(newLine);
+													line.Quantity = openUnits;
 													line.SubCost = line.UnitaryCost * line.Quantity;
 													line.Tax = Math.Round((line.SubCost * line.TaxPercent), 2);
 													line.TotalCost = Math.Round((line.SubCost * (1 + line.TaxPercent)), 2);
 												}
 												else
 												{
-													num = (int)line.Quantity;
+													openUnits = (int)line.Quantity;
 												}
 											}
 
 											if (!pos.Basket.SetBasketLineDiscount(line, discPerc, discAmt, Convert.ToInt32(AppSession.UserId)))
 												return false;
-											line.PromotionsAppliedQty = (num);
-											DataHelper.Update("update holded_order_lines set qty_applied_promotions=" + num +" where holded_order_line_id=" + line.HoldedOrderLineID);
-											hashCat[row["group"].ToString()] = Convert.ToInt32(hashCat[row["group"].ToString()]) + num;
+											line.PromotionsAppliedQty = (openUnits);
+											DataHelper.Update("update holded_order_lines set qty_applied_promotions=" + openUnits +" where holded_order_line_id=" + line.HoldedOrderLineID);
+											hashCat[row["group"].ToString()] = Convert.ToInt32(hashCat[row["group"].ToString()]) + openUnits;
 											if (Convert.ToInt32(row["quantity"]) <= Convert.ToInt32(hashCat[row["group"].ToString()]))
 											{
 												selectedRows = catProductsAll.Select("group = " + row["group"].ToString(), "group ASC");
@@ -3560,53 +3560,53 @@ namespace Pritelor.Suite.Erp.Forms
 										{
 											if (!hashBrand.Contains(row["group"].ToString()))
 												hashBrand.Add(row["group"].ToString(), 0);
-											num = Convert.ToInt32(row["quantity"]) - Convert.ToInt32(hashBrand[row["group"].ToString()]);
+											openUnits = Convert.ToInt32(row["quantity"]) - Convert.ToInt32(hashBrand[row["group"].ToString()]);
 											if(discPerc > 0)
 											{
-												if (num < line.Quantity)
+												if (openUnits < line.Quantity)
 												{
 
 													BasketLine newLine = new BasketLine(line);
-													newLine.Quantity = line.Quantity - num;
+													newLine.Quantity = line.Quantity - openUnits;
 													newLine.SubCost = newLine.UnitaryCost * newLine.Quantity;
 													newLine.Tax = Math.Round((newLine.SubCost * newLine.TaxPercent), 2);
 													newLine.TotalCost = Math.Round((newLine.SubCost * (1 + newLine.TaxPercent)), 2);
-													aux.Add(newLine);
-													line.Quantity = num;
+													splitLines.Add(newLine);
+													line.Quantity = openUnits;
 													line.SubCost = line.UnitaryCost * line.Quantity;
 													line.Tax = Math.Round((line.SubCost * line.TaxPercent), 2);
 													line.TotalCost = Math.Round((line.SubCost * (1 + line.TaxPercent)), 2);
 												}
 												else
 												{
-													num = (int)line.Quantity;
+													openUnits = (int)line.Quantity;
 												}
 											}
 											else
 											{
-												if (num < line.Quantity)
+												if (openUnits < line.Quantity)
 												{
 													BasketLine newLine = new BasketLine(line);
-													newLine.Quantity = line.Quantity - num;
+													newLine.Quantity = line.Quantity - openUnits;
 													newLine.SubCost = newLine.UnitaryCost * newLine.Quantity;
 													newLine.Tax = Math.Round((newLine.SubCost * newLine.TaxPercent), 2);
 													newLine.TotalCost = Math.Round((newLine.SubCost * (1 + newLine.TaxPercent)), 2);
-													aux.Add(newLine);
-													line.Quantity = num;
+													splitLines.Add(newLine);
+													line.Quantity = openUnits;
 													line.SubCost = line.UnitaryCost * line.Quantity;
 													line.Tax = Math.Round((line.SubCost * line.TaxPercent), 2);
 													line.TotalCost = Math.Round((line.SubCost * (1 + line.TaxPercent)), 2);
 												}
 												else
 												{
-													num = (int)line.Quantity;
+													openUnits = (int)line.Quantity;
 												}
 											}
 											if (!pos.Basket.SetBasketLineDiscount(line, discPerc, discAmt, Convert.ToInt32(AppSession.UserId)))
 												return false;
-											line.PromotionsAppliedQty = (num);
-											DataHelper.Update("update holded_order_lines set qty_applied_promotions=" + num +" where holded_order_line_id=" + line.HoldedOrderLineID);
-											hashBrand[row["group"].ToString()] = Convert.ToInt32(hashBrand[row["group"].ToString()]) + num;
+											line.PromotionsAppliedQty = (openUnits);
+											DataHelper.Update("update holded_order_lines set qty_applied_promotions=" + openUnits +" where holded_order_line_id=" + line.HoldedOrderLineID);
+											hashBrand[row["group"].ToString()] = Convert.ToInt32(hashBrand[row["group"].ToString()]) + openUnits;
 											if (Convert.ToInt32(row["quantity"]) <= Convert.ToInt32(hashBrand[row["group"].ToString()]))
 											{
 												selectedRows = brandsAll.Select("group = " + row["group"].ToString(), "group ASC");
@@ -3632,11 +3632,11 @@ namespace Pritelor.Suite.Erp.Forms
 		/// </summary>
 		private void FilterForSamePromotion()
 		{
-			string auxID = "";
+			string firstPromotionId = "";
 
 			try
 			{
-				auxID = ((object[])pos.Basket.AppliedPromotionsID[0])[0].ToString();
+				firstPromotionId = ((object[])pos.Basket.AppliedPromotionsID[0])[0].ToString();
 			}
 			catch
 			{
@@ -3647,7 +3647,7 @@ namespace Pritelor.Suite.Erp.Forms
 			// Walks backwards so RemoveAt does not shift rows that are still to be checked.
 			for (int i = manualPromotionsToApplyDT.Rows.Count - 1; i >= 0; i--)
 			{
-				if (manualPromotionsToApplyDT.Rows[i][0].ToString() != auxID)
+				if (manualPromotionsToApplyDT.Rows[i][0].ToString() != firstPromotionId)
 					manualPromotionsToApplyDT.Rows.RemoveAt(i);
 			}
 		}
