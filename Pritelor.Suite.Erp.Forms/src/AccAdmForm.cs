@@ -594,8 +594,8 @@ namespace Pritelor.Suite.Erp.Forms
 					status = statusNotDel;
 				}
 
-				System.Collections.ArrayList dr = dgdAccounts.GetSelectedCheckBoxColumnRows();
-				foreach(DataRow row in dr)
+				System.Collections.ArrayList selectedRows = dgdAccounts.GetSelectedCheckBoxColumnRows();
+				foreach(DataRow row in selectedRows)
 				{
 					order_id = Convert.ToInt32(row["order_id"]);
 					status_str = row["row_status"].ToString();
