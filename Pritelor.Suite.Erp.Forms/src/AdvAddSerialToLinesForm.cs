@@ -350,17 +350,17 @@ namespace Pritelor.Suite.Erp.Forms {
 		private void MultiModeSave()	{
 			if	(this.DataTable.Rows.Count > 0)	{
 				int x = 0;
-				double y = 0;
+				double pickedCount = 0;
 				for	(x = 0; x < this.DataTable.Rows.Count; x++)
 				{
 					if	(this.DataTable.Rows[x]["picked"].ToString() == "1")	{
-						y++;
+						pickedCount++;
 					}
 				}
 
 				// The number of ticked rows may not exceed the line's delivered quantity. Nothing
 				// is attached when it does.
-				if	(y > Convert.ToDouble(this.qtyDelivered))	{
+				if	(pickedCount > Convert.ToDouble(this.qtyDelivered))	{
 					MessageBox.Show("La cantidad de seriales seleccionados no puede ser mayor a '" + this.qtyDelivered + "' ya que esa es la cantidad definida como entregada, en la orden de salida.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					return;
 				}
