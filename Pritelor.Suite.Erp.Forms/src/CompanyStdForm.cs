@@ -329,7 +329,7 @@ namespace Pritelor.Suite.Erp.Forms
 				var result = System.Windows.Forms.MessageBox.Show("Los cambios serán guardados permanentemente en el registro. " + "¿ " + "Desea continuar ?", "Guardar Cambios", MessageBoxButtons.OKCancel,MessageBoxIcon.Question);
 				if (result == DialogResult.OK)
 				{
-					var res = "UPDATE " + TableName + " SET " +
+					var sql = "UPDATE " + TableName + " SET " +
 						"Name = '" + SqlText(mskNameNew.Text) +
 						"', code ='" + SqlText(mskCodeNew.Text) +
 						"', description='" + SqlText(mskDescriptionNew.Text) +
@@ -337,7 +337,7 @@ namespace Pritelor.Suite.Erp.Forms
 						"', updated=CURRENT_TIMESTAMP, updated_by=" + AppSession.UserId +
 						" WHERE " + PrimaryKey + "=" + mskIDNew.Text;
 					this.DeleteFrCo(Int32.Parse(mskIDNew.Text));
-					if (DataHelper.Update(res) && SaveFrCo(Int32.Parse(mskIDNew.Text)))
+					if (DataHelper.Update(sql) && SaveFrCo(Int32.Parse(mskIDNew.Text)))
 					{
 						System.Windows.Forms.MessageBox.Show("El registro ha sido modificado exitosamente", "Aviso", MessageBoxButtons.OK,MessageBoxIcon.Information);
 						Search();
@@ -352,12 +352,12 @@ namespace Pritelor.Suite.Erp.Forms
 			{
 				int newId = 1;
 				newId = SqlHelper.NextValue(SequenceName);
-				var res = "INSERT INTO " + TableName + " (" + PrimaryKey +
+				var sql = "INSERT INTO " + TableName + " (" + PrimaryKey +
 					",code,name,description,updated,created,created_by,updated_by" +
 					",activated,deleted) VALUES (" + newId + ",'" + SqlText(mskCodeNew.Text) + "','" + SqlText(mskNameNew.Text) + "','" + SqlText(mskDescriptionNew.Text) +
 					"',CURRENT_TIMESTAMP,CURRENT_TIMESTAMP," + AppSession.UserId + "," + AppSession.UserId + ",'" +
 					ConvertBooleanToCharString(chkActivatedNew.Checked) + "','0')";
-				if (DataHelper.Update(res) && SaveFrCo(newId))
+				if (DataHelper.Update(sql) && SaveFrCo(newId))
 				{
 					System.Windows.Forms.MessageBox.Show("El registro ha sido guardado exitosamente", "Aviso", MessageBoxButtons.OK,MessageBoxIcon.Information);
 					Search();
@@ -409,8 +409,8 @@ namespace Pritelor.Suite.Erp.Forms
 		private void PopulateLBX()
 		{
 			lbxFranquiciasNew.Items.Clear();
-			var res = "SELECT franchise_id, name FROM franchises WHERE 1>0 and deleted!='1'";
-			DataHelper.Query(res);
+			var sql = "SELECT franchise_id, name FROM franchises WHERE 1>0 and deleted!='1'";
+			DataHelper.Query(sql);
 			DataHelper.Next();
 			dataTableFranchises = DataHelper.DataTable;
 			if ((DataHelper.DataTable != null) && DataHelper.DataTable.Rows.Count > 0)
@@ -429,14 +429,14 @@ namespace Pritelor.Suite.Erp.Forms
 		private bool SaveFrCo(int CompanyID)
 		{
 			int idFranchise;
-			var res = "";
+			var sql = "";
 			foreach (int selectedindex in lbxFranquiciasNew.SelectedIndices)
 			{
 				idFranchise = (int)dataTableFranchises.Rows[selectedindex]["franchise_id"];
-				res = "INSERT INTO company_franchise (company_id,franchise_id,created_by,updated_by,"+
+				sql = "INSERT INTO company_franchise (company_id,franchise_id,created_by,updated_by,"+
 				"updated,created,deleted) VALUES ("+CompanyID+","+idFranchise+","+AppSession.UserId+","+
 				AppSession.UserId+",CURRENT_TIMESTAMP,CURRENT_TIMESTAMP,'0')";
-				if(!DataHelper.Update(res)){
+				if(!DataHelper.Update(sql)){
 					return false;
 				}
 			}
@@ -448,10 +448,10 @@ namespace Pritelor.Suite.Erp.Forms
 			adding = false;
 			if (dataGridResult.CurrentRowIndex != -1)
 			{
-				int row = dataGridResult.GetCurrentRowId(PrimaryKey);
-				var res = "SELECT " + PrimaryKey + ", name, code, description, activated FROM " + TableName + " where "+
-					PrimaryKey+"="+row;
-				DataHelper.Query(res);
+				int companyId = dataGridResult.GetCurrentRowId(PrimaryKey);
+				var sql = "SELECT " + PrimaryKey + ", name, code, description, activated FROM " + TableName + " where "+
+					PrimaryKey+"="+companyId;
+				DataHelper.Query(sql);
 				if (DataHelper.Next())
 				{
 					EnableDisableDetailFields(prmBool);
@@ -461,7 +461,7 @@ namespace Pritelor.Suite.Erp.Forms
 					mskDescriptionNew.Text = DataHelper.FieldValue("description").ToString();
 					chkActivatedNew.Checked = ConvertCharStringToBoolean(DataHelper.FieldValue("activated").ToString());
 					PopulateLBX();
-					GetSelectedFranchises(row);
+					GetSelectedFranchises(companyId);
 				}
 			}
 			else
@@ -472,9 +472,9 @@ namespace Pritelor.Suite.Erp.Forms
 		
 		private void GetSelectedFranchises(int CompanyID)
 		{
-			var res = "SELECT cf.franchise_id, f.name FROM company_franchise cf INNER JOIN franchises"+
+			var sql = "SELECT cf.franchise_id, f.name FROM company_franchise cf INNER JOIN franchises"+
 				" f ON cf.franchise_id=f.franchise_id WHERE company_id="+CompanyID;
-			DataHelper.Query(res);
+			DataHelper.Query(sql);
 			DataHelper.Next();
 			DataTable dtfranchises = DataHelper.DataTable;
 			string selected;
@@ -491,8 +491,8 @@ namespace Pritelor.Suite.Erp.Forms
 		}
 		private bool DeleteFrCo(int CompanyID)
 		{
-			var res="DELETE FROM company_franchise WHERE company_id ="+CompanyID;
-			if(!DataHelper.Query(res)){
+			var sql="DELETE FROM company_franchise WHERE company_id ="+CompanyID;
+			if(!DataHelper.Query(sql)){
 				return false;
 			}
 			return true;
@@ -505,8 +505,8 @@ namespace Pritelor.Suite.Erp.Forms
 				var result = System.Windows.Forms.MessageBox.Show("El registro será eliminado permanentemente de la Base de Datos. ¿ Desea continuar ?", "Eliminar Registro", MessageBoxButtons.OKCancel,MessageBoxIcon.Question);
 				if (result == DialogResult.OK)
 				{
-					var res = "UPDATE " + TableName + " SET Deleted = '1' WHERE " + PrimaryKey + "="+dataGridResult.GetCurrentRowId(PrimaryKey);
-					if (DataHelper.Update(res) && DeleteFrCo(dataGridResult.GetCurrentRowId(PrimaryKey)))
+					var sql = "UPDATE " + TableName + " SET Deleted = '1' WHERE " + PrimaryKey + "="+dataGridResult.GetCurrentRowId(PrimaryKey);
+					if (DataHelper.Update(sql) && DeleteFrCo(dataGridResult.GetCurrentRowId(PrimaryKey)))
 					{
 						System.Windows.Forms.MessageBox.Show("El registro ha sido eliminado exitosamente", "Aviso", MessageBoxButtons.OK,MessageBoxIcon.Information);
 						Search();
