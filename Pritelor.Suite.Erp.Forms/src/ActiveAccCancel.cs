@@ -449,10 +449,10 @@ namespace Pritelor.Suite.Erp.Forms
 
 							int clockReasonId = 7;
 
-							bool res = emp.LoadEmployeeOtherInfo(userId, clockReasonId, storeID);
+							bool employeeFound = emp.LoadEmployeeOtherInfo(userId, clockReasonId, storeID);
 							// Falls back to the cashier's login name when the employee lookup
 							// fails.
-							if(res == false)
+							if(employeeFound == false)
 								emp.EmployeeName = this.AppSession.LoginName;
 
 							string tableNumber = DataHelper.QueryScalar("select table_number from restaurant_tables where table_id=" + tableId).ToString();
