@@ -526,12 +526,12 @@ namespace Pritelor.Suite.Erp.Forms.Catalogos
 			TextBox txt = (TextBox)sender;
 			try
 			{
-				double y = Convert.ToDouble(txt.Text);
+				double enteredYield = Convert.ToDouble(txt.Text);
 				Pritelor.Next.Collections.Hashtable htEditYield = new Pritelor.Next.Collections.Hashtable();
 				htEditYield.Add("@yield_id@", dataGridResult[dataGridResult.CurrentRowIndex,0].ToString(), "False");
 				htEditYield.Add("@source@", dataGridResult[dataGridResult.CurrentRowIndex,1].ToString(), "True");
 				htEditYield.Add("@tprice@", dataGridResult[dataGridResult.CurrentRowIndex,4].ToString(), "True");
-				htEditYield.Add("@yields@", y.ToString(), "True");
+				htEditYield.Add("@yields@", enteredYield.ToString(), "True");
 				yield.EditYield(htEditYield);
 				SearchYields();
 			}
