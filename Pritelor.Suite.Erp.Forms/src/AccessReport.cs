@@ -183,7 +183,7 @@ namespace Pritelor.Suite.Erp.Forms
 						// The day column runs from 3 for Monday to 9 for Sunday, so day - 3 is the
 						// dayTotal slot.
 						int day = 3;
-						bool top = true;
+						bool isEntry = true;
 						bool hasRows = false;
 						// This uses both picker values even when their check boxes are cleared,
 						// unlike the filters built in PrepareSearchParameters.
@@ -195,14 +195,14 @@ namespace Pritelor.Suite.Erp.Forms
 						while (DataHelper.Next())
 						{
 							// Type "1" marks an entry ("E"); any other type is an exit ("S").
-							if (DataHelper.FieldValue("type").ToString() == "1") top = true;
-							else top = false;
-							DayOfWeek day2 = Convert.ToDateTime(DataHelper.FieldValue("access_date")).DayOfWeek;
+							if (DataHelper.FieldValue("type").ToString() == "1") isEntry = true;
+							else isEntry = false;
+							DayOfWeek accessDay = Convert.ToDateTime(DataHelper.FieldValue("access_date")).DayOfWeek;
 							hasRows = true;
 							// On a weekday change, the finished day's total is stored under the
 							// previous day's slot and the counter restarts at zero. Day is still
 							// the old index here because it is reassigned further down.
-							if (changeRow.DayOfWeek != day2)
+							if (changeRow.DayOfWeek != accessDay)
 							{
 								iteratorMonth = 0;
 								dayTotal[day - 3] = today.ToString();
@@ -229,35 +229,35 @@ namespace Pritelor.Suite.Erp.Forms
 								DataTableLines.Rows.Add(values);
 								rowLengthInteger++;
 							}
-							if (day2 == DayOfWeek.Monday)
+							if (accessDay == DayOfWeek.Monday)
 							{
 								day = 3;
 							}
-							if (day2 == DayOfWeek.Tuesday)
+							if (accessDay == DayOfWeek.Tuesday)
 							{
 								day = 4;
 							}
-							if (day2 == DayOfWeek.Wednesday)
+							if (accessDay == DayOfWeek.Wednesday)
 							{
 								day = 5;
 							}
-							if (day2 == DayOfWeek.Thursday)
+							if (accessDay == DayOfWeek.Thursday)
 							{
 								day = 6;
 							}
-							if (day2 == DayOfWeek.Friday)
+							if (accessDay == DayOfWeek.Friday)
 							{
 								day = 7;
 							}
-							if (day2 == DayOfWeek.Saturday)
+							if (accessDay == DayOfWeek.Saturday)
 							{
 								day = 8;
 							}
-							if (day2 == DayOfWeek.Sunday)
+							if (accessDay == DayOfWeek.Sunday)
 							{
 								day = 9;
 							}
-							if (top)
+							if (isEntry)
 							{
 								// rowLength is the block's first row and iteratorMonth is the
 								// position within the current day.
@@ -305,7 +305,7 @@ namespace Pritelor.Suite.Erp.Forms
 						totalValues[9] = "*";
 						totalValues[10] = "*";
 						if (hasRows) DataTableLines.Rows.Add(totalValues);
-						top = true;
+						isEntry = true;
 						rowLength += rowLengthInteger;
 						// This skips the totals and separator rows so the next employee's block
 						// starts after them.
