@@ -401,11 +401,11 @@ namespace Pritelor.Suite.Erp.Forms {
 
 
 			// serial_id and loctn_id stay in the table for saving but are hidden from the user.
-			int pos = this.dgdDetail.TableStyles[0].GridColumnStyles.IndexOf(this.dgdDetail.TableStyles[0].GridColumnStyles["serial_id"]);
-			this.dgdDetail.TableStyles[0].GridColumnStyles.RemoveAt(pos);
+			int serialIdColumn = this.dgdDetail.TableStyles[0].GridColumnStyles.IndexOf(this.dgdDetail.TableStyles[0].GridColumnStyles["serial_id"]);
+			this.dgdDetail.TableStyles[0].GridColumnStyles.RemoveAt(serialIdColumn);
 
-			int pos2 = this.dgdDetail.TableStyles[0].GridColumnStyles.IndexOf(this.dgdDetail.TableStyles[0].GridColumnStyles["loctn_id"]);
-			this.dgdDetail.TableStyles[0].GridColumnStyles.RemoveAt(pos2);
+			int locationIdColumn = this.dgdDetail.TableStyles[0].GridColumnStyles.IndexOf(this.dgdDetail.TableStyles[0].GridColumnStyles["loctn_id"]);
+			this.dgdDetail.TableStyles[0].GridColumnStyles.RemoveAt(locationIdColumn);
 
 		}
 
