@@ -447,9 +447,9 @@ namespace Pritelor.Suite.Erp.Forms
 							Employee emp = new Employee();
 							emp.DataHelper = this.DataHelper;
 
-							int clockReasonId = 7;
+							int employeeTypeId = (int) Pritelor.Suite.Core.Catalogs.EmployeeTypeConstants.Waiter;
 
-							bool employeeFound = emp.LoadEmployeeOtherInfo(userId, clockReasonId, storeID);
+							bool employeeFound = emp.LoadEmployeeOtherInfo(userId, employeeTypeId, storeID);
 							// Falls back to the cashier's login name when the employee lookup
 							// fails.
 							if(employeeFound == false)
