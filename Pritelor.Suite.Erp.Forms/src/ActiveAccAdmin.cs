@@ -38,7 +38,7 @@ namespace Pritelor.Suite.Erp.Forms
 		private int discHOLID = -1;
 		private int tableID = -1;
 		private int accountNum = -1;
-		private int employeeTypeId = 7;
+		private int employeeTypeId = (int) Pritelor.Suite.Core.Catalogs.EmployeeTypeConstants.Waiter;
 		private Pritelor.Suite.Core.General.Employee objEmp = new Pritelor.Suite.Core.General.Employee();
 		private int tableNum = -1;
 		private int currentPriceListID = 12;

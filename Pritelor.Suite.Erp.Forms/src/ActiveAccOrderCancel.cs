@@ -56,7 +56,7 @@ namespace Pritelor.Suite.Erp.Forms {
         private Pritelor.Suite.Core.Operations.HoldedOrderOperation objHOrders = new Pritelor.Suite.Core.Operations.HoldedOrderOperation();
         private string posName = "";
         private System.Data.DataRow drChangeProduct;
-        private int employeeTypeId = 7;
+        private int employeeTypeId = (int) Pritelor.Suite.Core.Catalogs.EmployeeTypeConstants.Waiter;
         private Pritelor.Suite.Core.General.Employee objEmployee = new Pritelor.Suite.Core.General.Employee();
         private int currentPriceListID = 12;
 
