@@ -554,7 +554,7 @@ namespace Pritelor.Suite.Erp.Forms
       {
          if( cmbProduct.SelectedValue.ToString() != "-1" )
          {
-            bool bandera = true;
+            bool allSaved = true;
 
             // Upserts by product_id and change_product_id: existing rows get their extra cost
             // updated and are undeleted, the rest are inserted.
@@ -569,8 +569,8 @@ namespace Pritelor.Suite.Erp.Forms
                                  +", updated=current_timestamp,deleted = '0' WHERE product_id=" 
                                  +dtProd.Rows[x]["product_id"].ToString()+" and change_product_id="+changeProductID );
 
-                  if( DataHelper.exception.Message.ToString() != "No Exception" ) 
-                     bandera = false;
+                  if( DataHelper.exception.Message != "No Exception" ) 
+                     allSaved = false;
                }
                else 
                {
@@ -579,13 +579,13 @@ namespace Pritelor.Suite.Erp.Forms
                               + ","+ Convert.ToString(dtProd.Rows[x]["price"], System.Globalization.CultureInfo.InvariantCulture) +",1," + AppSession.UserId + ","+ AppSession.UserId + ",current_timestamp,current_timestamp,0)" );
 
                   // Inserts and updates are both checked for failure.
-                  if( DataHelper.exception.Message.ToString() != "No Exception" ) 
-                     bandera = false;
+                  if( DataHelper.exception.Message != "No Exception" ) 
+                     allSaved = false;
 
                }
             }
 
-            if( bandera )
+            if( allSaved )
             {
                MessageBox.Show("El registro se guardó correctamente");
                this.Hide();
@@ -608,12 +608,12 @@ namespace Pritelor.Suite.Erp.Forms
          // Index 0 is skipped together with -1, so the first entry is never loaded.
          if( cmbProduct.SelectedValue.ToString() != "-1" && cmbProduct.SelectedIndex.ToString() != "0")
          { 
-            string q = cmbProduct.Text;
+            string productLabel = cmbProduct.Text;
             // Takes the text before the first space of "change_product_id - name" as the combo's
             // change_product_id; e.g. "37 - Combo A" gives 37. A label with no space makes IndexOf
             // return -1 and Remove throw.
-            q = q.Remove(  q.IndexOf(' '),q.Length-q.IndexOf(' ')  );
-            changeProductID = Convert.ToInt32(q);
+            productLabel = productLabel.Remove(  productLabel.IndexOf(' '),productLabel.Length-productLabel.IndexOf(' ')  );
+            changeProductID = Convert.ToInt32(productLabel);
 
             DataHelper.Query( "select a.product_id,p.code,p.name,extra_cost as price from changes a, products p where " +
                "a.product_id=p.product_id and a.deleted<>'1' and p.deleted<>'1' and a.change_product_id="+changeProductID.ToString()+" " );
