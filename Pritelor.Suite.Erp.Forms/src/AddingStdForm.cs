@@ -461,7 +461,7 @@ namespace Pritelor.Suite.Erp.Forms
                                    " VALUES ( nextval('sq_addings'),"+ ToSqlNumber(dtProd.Rows[x]["product_id"])+","+ToSqlNumber(cmbGroup.SelectedValue.ToString())+","+ToSqlNumber(dtProd.Rows[x]["price"])+",1,"+ToSqlNumber(this.AppSession.UserId)+","+ToSqlNumber(this.AppSession.UserId)+",current_timestamp,current_timestamp,0)");
                         // Only inserts are checked for errors. A failed update still reports
                         // success.
-                        if (this.DataHelper.exception.Message.ToString()!= "No Exception")
+                        if (this.DataHelper.exception.Message!= "No Exception")
                             operacionCorrecta = false;
                     }
                     

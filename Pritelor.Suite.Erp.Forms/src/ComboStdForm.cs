@@ -525,7 +525,7 @@ namespace Pritelor.Suite.Erp.Forms
 						DataHelper.Update("INSERT INTO combos (combo_id,element_id,product_default_id,product_id,change_product_id,activated,updated_by,created_by,updated,created,deleted)  VALUES ( nextval('sq_combos'),"+dtProd.Rows[i]["element_id"].ToString()+","+dtProd.Rows[i]["product_id"].ToString()+","+cmbProduct.SelectedValue.ToString()+","+dtProd.Rows[i]["change_product_id"].ToString()+",1,"+AppSession.UserId+","+AppSession.UserId+",current_timestamp,current_timestamp,0)");
 						// Only inserts are checked for a database error; a failed update still
 						// counts as saved.
-						if (this.DataHelper.exception.Message.ToString() != "No Exception") closeform=false;
+						if (this.DataHelper.exception.Message != "No Exception") closeform=false;
 					}
 				}
 				if (closeform) MessageBox.Show("El registro se guardó correctamente");
