@@ -1142,7 +1142,7 @@ namespace Pritelor.Suite.Erp.Forms
                                 SQL = "insert into cards (card_id,customer_account_id,customer_id,code,name,description,payment_type_id,expiration_date,activated,deleted,updated,discount_pct)";
                                 SQL += " values (" + SqlHelper.NextValue("sq_cards").ToString();
                                 SQL += ", '" + mskIDNew.Text + "'";
-                                SQL += "," + customerID.ToString() + ",'" + EscapeSql(mskCodeNew.Text) + "'";
+                                SQL += "," + customerID + ",'" + EscapeSql(mskCodeNew.Text) + "'";
                                 SQL += ",'" + EscapeSql(mskNameNew.Text) + "'";
                                 SQL += ",'" + EscapeSql(mskNameNew.Text) + "'";
                                 SQL += ",6";
