@@ -2102,7 +2102,7 @@ namespace Pritelor.Suite.Erp.Forms
 			{
                 // Lines of mode 9 and 10 do not count as products; an account made only of them
                 // cannot be printed.
-                if (line.Mode != 9 && line.Mode != 10)
+                if (line.Mode != (int)BasketLineMode.CANCELLED_LINE && line.Mode != 10)
 				{
 					hayProductos = true;
 					break;

@@ -312,9 +312,9 @@ namespace Pritelor.Suite.Erp.Forms
 				{
 					// Lines already in mode 9 or 10 are left as they are. Every other line is
 					// switched to 9 with status "0".
-					if(item.Mode != 9 && item.Mode != 10)
+					if(item.Mode != (int)BasketLineMode.CANCELLED_LINE && item.Mode != 10)
 					{
-						item.Mode = 9;
+						item.Mode = (int)BasketLineMode.CANCELLED_LINE;
 						item.Status = "0";
 						item.ReferenceValue = referenceValue;
 						item.ReasonDescription = mskTxtProductReason.Text;

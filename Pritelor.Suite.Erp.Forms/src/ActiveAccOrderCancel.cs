@@ -424,11 +424,11 @@ namespace Pritelor.Suite.Erp.Forms {
                 // never cancelled or returned twice.
                 foreach (BasketLine basLine in this.basket) {
                     if (basLine.ProductID == this.productId && basLine.HoldedOrderLineID == this.holdedOrderLineId && basLine.CommandID == this.commandId 
-                        && basLine.Mode != 10 && basLine.Mode != 9) { 
+                        && basLine.Mode != 10 && basLine.Mode != (int)BasketLineMode.CANCELLED_LINE) { 
                         if (isCanceled) {
                             // Mode 9 with status "0" marks a cancellation. Mode 10 with status "1"
                             // marks a return that stays on the account.
-                            basLine.Mode = 9;
+                            basLine.Mode = (int)BasketLineMode.CANCELLED_LINE;
                             basLine.Status = "0";
                         }
                         else {
