@@ -188,8 +188,8 @@ namespace Pritelor.Suite.Erp.Forms
 			}
 			else
 			{
-				string expt = DataHelper.QueryCommand + "\n\n" + DataHelper.exception.ToString();
-				MessageBox.Show( expt, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error );
+				string errorText = DataHelper.QueryCommand + "\n\n" + DataHelper.exception.ToString();
+				MessageBox.Show( errorText, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error );
 			}
 		}
 
@@ -225,11 +225,11 @@ namespace Pritelor.Suite.Erp.Forms
 				filter.Add( "@rfc@", "'%" + customerRfc.Replace("'", "''") + "%'", "False" );
 			}
 
-			string btnerId = this.mskTxtSearchBussinesPartner.Text;
+			string bpartnerId = this.mskTxtSearchBussinesPartner.Text;
 
-			if ( btnerId != "" )
+			if ( bpartnerId != "" )
 			{
-				filter.Add( "@bpartner_id@", SqlInteger(btnerId), "True" );
+				filter.Add( "@bpartner_id@", SqlInteger(bpartnerId), "True" );
 			}
 
 			string typeId = this.cmbSearchCustomerLocation.SelectedValue.ToString();
