@@ -165,7 +165,7 @@ namespace Pritelor.Suite.Erp.Forms {
 
 
 		private void SearchBalances() {
-			String temp="";
+			String errorText="";
 			this.ordRep.DataHelper= base.DataHelper;
 			// Se extraen los parámetros de búsqueda
 			Pritelor.Next.Collections.Hashtable searchParameters = PrepareSearchParameters();
@@ -247,8 +247,8 @@ namespace Pritelor.Suite.Erp.Forms {
 				else
 					this.ParentForm.Variables.Add("salads", this.salads);
 			} else {
-				temp = DataHelper.QueryCommand + "\n\n" + DataHelper.exception.ToString();
-				MessageBox.Show(temp, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				errorText = DataHelper.QueryCommand + "\n\n" + DataHelper.exception.ToString();
+				MessageBox.Show(errorText, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			// The totals query reuses the same DataHelper and overwrites DataTableLines. From here
 			// on the field holds the totals, not the purchase lines.
@@ -260,8 +260,8 @@ namespace Pritelor.Suite.Erp.Forms {
 				this.dgdAdmnTotals.SetColumnFormat();
 				this.dgdAdmnTotals.ReadOnly = true;
 			} else {
-				temp = DataHelper.QueryCommand + "\n\n" + DataHelper.exception.ToString();
-				MessageBox.Show(temp, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				errorText = DataHelper.QueryCommand + "\n\n" + DataHelper.exception.ToString();
+				MessageBox.Show(errorText, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			
 		}
