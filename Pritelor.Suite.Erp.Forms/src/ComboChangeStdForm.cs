@@ -446,7 +446,7 @@ namespace Pritelor.Suite.Erp.Forms
          if( cmbProduct.SelectedValue.ToString() != "-1" )
          {
             DataTable selectedP;
-            object[] arr = new object[4];
+            object[] newRowValues = new object[4];
 
             selectedP = selectedProducts.GetSelectedProducts();
 
@@ -458,11 +458,11 @@ namespace Pritelor.Suite.Erp.Forms
                {
                   bool existe = false;
 
-                  string productX = selectedP.Rows[x]["product_id"].ToString();
+                  string pickedProductId = selectedP.Rows[x]["product_id"].ToString();
                
                   for( int y=0 ; y< dtProd.Rows.Count ; y++ )
                   {
-                     if( productX == dtProd.Rows[y]["product_id"].ToString() )
+                     if( pickedProductId == dtProd.Rows[y]["product_id"].ToString() )
                      {
                         existe = true;
                         break;
@@ -486,19 +486,19 @@ namespace Pritelor.Suite.Erp.Forms
                      // price_amt next to the product's own columns; the decimal is written in
                      // invariant form.
                      DataHelper.Query( "SELECT p.code,p.name," + precio.ToString(System.Globalization.CultureInfo.InvariantCulture) + " as price_amt,p.product_id FROM products p WHERE "
-                      +" p.activated= '1' AND p.deleted='0' AND p.product_id=" + productX );
+                      +" p.activated= '1' AND p.deleted='0' AND p.product_id=" + pickedProductId );
                      
                      // Only active, non-deleted products get a row; others are silently skipped.
                      if(DataHelper.Next())
                      {
                         // The order must match the dtProd columns product_id, code, name, price,
                         // because Rows.Add fills by position.
-                        arr[0] = DataHelper.FieldValue("product_id");
-                        arr[1] = DataHelper.FieldValue("code");
-                        arr[2] = DataHelper.FieldValue("name");
-                        arr[3] = DataHelper.FieldValue("price_amt");
+                        newRowValues[0] = DataHelper.FieldValue("product_id");
+                        newRowValues[1] = DataHelper.FieldValue("code");
+                        newRowValues[2] = DataHelper.FieldValue("name");
+                        newRowValues[3] = DataHelper.FieldValue("price_amt");
 
-                        dtProd.Rows.Add( arr );
+                        dtProd.Rows.Add( newRowValues );
                         // Resets the extra cost after each added row, so when several products are
                         // picked at once only the first gets the typed cost and the rest get 0.
                         txtExtraCost.Text = "0";
@@ -530,11 +530,11 @@ namespace Pritelor.Suite.Erp.Forms
       {
          // Every row whose product_id matches is marked deleted in changes right away, before Save
          // is pressed.
-         int productIdX = dgdProducts.GetCurrentRowId("product_id");
+         int removedProductId = dgdProducts.GetCurrentRowId("product_id");
 
          for(int x=0; x<dtProd.Rows.Count; x++ )
          {
-            if( dtProd.Rows[x]["product_id"].ToString() == productIdX.ToString() )
+            if( dtProd.Rows[x]["product_id"].ToString() == removedProductId.ToString() )
             {
                DataHelper.Update("UPDATE changes set deleted='1', updated=current_timestamp "
                   + "WHERE product_id="+dtProd.Rows[x]["product_id"].ToString()+" and change_product_id=" +
