@@ -509,41 +509,41 @@ namespace Pritelor.Suite.Erp.Forms {
         /// </summary>
         private void SaveSelectedNewProduct(DataRow drNew) {
             try{
-                BasketLine newBasredLine = new BasketLine();
+                BasketLine newProductLine = new BasketLine();
 
-                newBasredLine.SequenceID = this.basket.GetSequence;
-                newBasredLine.ProductID = Convert.ToInt32(drNew["product_id"]);
-                newBasredLine.CommandID = Convert.ToInt32(this.mskTxtCommandNum.Text);
-                newBasredLine.Mode = 1;
-                newBasredLine.Status = "1";
-                newBasredLine.Quantity = 1;
-                newBasredLine.ProductCode = drNew["code"].ToString();
-                newBasredLine.ProductDescription = drNew["name"].ToString();
-                newBasredLine.UnitaryCost = Convert.ToDouble(drNew["price_amt"]);
-                newBasredLine.PermitDiscount = (drNew["allow_discount"].ToString() == "1" ? true : false);
-                newBasredLine.PermitDiscountWithCredit = (drNew["allow_discount_with_credit"].ToString() == "1" ? true : false);
-                newBasredLine.RemotePrint = (drNew["remote_print"].ToString() == "1" ? true : false);
-                newBasredLine.BarEnabled = (drNew["bar_enabled"].ToString() == "1" ? true : false);
-                newBasredLine.Comensal = 1;
-                newBasredLine.Type = Convert.ToInt32(drNew["type"].ToString());
-                newBasredLine.SubCost = Convert.ToDouble(drNew["price_amt"].ToString());
-                newBasredLine.TaxPercent = Convert.ToDouble(drNew["tax_percent"].ToString());
+                newProductLine.SequenceID = this.basket.GetSequence;
+                newProductLine.ProductID = Convert.ToInt32(drNew["product_id"]);
+                newProductLine.CommandID = Convert.ToInt32(this.mskTxtCommandNum.Text);
+                newProductLine.Mode = 1;
+                newProductLine.Status = "1";
+                newProductLine.Quantity = 1;
+                newProductLine.ProductCode = drNew["code"].ToString();
+                newProductLine.ProductDescription = drNew["name"].ToString();
+                newProductLine.UnitaryCost = Convert.ToDouble(drNew["price_amt"]);
+                newProductLine.PermitDiscount = (drNew["allow_discount"].ToString() == "1" ? true : false);
+                newProductLine.PermitDiscountWithCredit = (drNew["allow_discount_with_credit"].ToString() == "1" ? true : false);
+                newProductLine.RemotePrint = (drNew["remote_print"].ToString() == "1" ? true : false);
+                newProductLine.BarEnabled = (drNew["bar_enabled"].ToString() == "1" ? true : false);
+                newProductLine.Comensal = 1;
+                newProductLine.Type = Convert.ToInt32(drNew["type"].ToString());
+                newProductLine.SubCost = Convert.ToDouble(drNew["price_amt"].ToString());
+                newProductLine.TaxPercent = Convert.ToDouble(drNew["tax_percent"].ToString());
                 try {
                     // TaxPercent is applied as a fraction. For example, a price of 100 with 0.16
                     // gives a tax of 16 and a TotalCost of 116.
-                    newBasredLine.Tax = newBasredLine.UnitaryCost * newBasredLine.TaxPercent;
+                    newProductLine.Tax = newProductLine.UnitaryCost * newProductLine.TaxPercent;
                 }
                 catch {
-                    newBasredLine.Tax = 0;
+                    newProductLine.Tax = 0;
                 }
-                newBasredLine.TotalCost = newBasredLine.Tax + newBasredLine.SubCost;
-                newBasredLine.AlreadyPrinted = 0;
-                newBasredLine.ReferenceValue = this.mskTxtCommandNum.Text;
-                newBasredLine.ReasonID = System.Convert.ToInt32(this.cmbProductReason.SelectedValue);
-                newBasredLine.ReasonDescription = mskTxtProductReason.Text;
-                newBasredLine.AuthUsrID = Convert.ToInt32(this.Variables["auth_usr_id"]);
-                newBasredLine.ListPriceAmt = Convert.ToDouble(drNew["list_price"]);
-                newBasredLine.LineRow = drNew;
+                newProductLine.TotalCost = newProductLine.Tax + newProductLine.SubCost;
+                newProductLine.AlreadyPrinted = 0;
+                newProductLine.ReferenceValue = this.mskTxtCommandNum.Text;
+                newProductLine.ReasonID = System.Convert.ToInt32(this.cmbProductReason.SelectedValue);
+                newProductLine.ReasonDescription = mskTxtProductReason.Text;
+                newProductLine.AuthUsrID = Convert.ToInt32(this.Variables["auth_usr_id"]);
+                newProductLine.ListPriceAmt = Convert.ToDouble(drNew["list_price"]);
+                newProductLine.LineRow = drNew;
 
                 // tempBasket carries only the new line, plus header fields copied from the account
                 // basket. That single line is what SaveOrder receives.
@@ -562,22 +562,22 @@ namespace Pritelor.Suite.Erp.Forms {
                 // Product types 2, 3 and 4 open the combo dialog so its parts can be chosen. If
                 // the dialog is cancelled, tempBasket stays empty but the line is still added to
                 // this.basket below.
-                if (newBasredLine.Type == 2 || newBasredLine.Type == 3 ||
-                    newBasredLine.Type == 4) {
+                if (newProductLine.Type == 2 || newProductLine.Type == 3 ||
+                    newProductLine.Type == 4) {
                     POSComboForm frmCombo = new POSComboForm();
                     frmCombo.ParentForm = this;
                     frmCombo.DataHelper = this.DataHelper;
-                    frmCombo.ProductID = newBasredLine.ProductID;
-                    frmCombo.ProductName = newBasredLine.ProductDescription;
-                    frmCombo.Combo.Type = newBasredLine.Type;
+                    frmCombo.ProductID = newProductLine.ProductID;
+                    frmCombo.ProductName = newProductLine.ProductDescription;
+                    frmCombo.Combo.Type = newProductLine.Type;
                     frmCombo.IsWaiter = true;
                     frmCombo.InitializeCombo();
                     if (frmCombo.DisplayForm) frmCombo.InitializeDialogForm();
                     if (!frmCombo.Cancel) {
-                        newBasredLine.Combo = frmCombo.Combo;
+                        newProductLine.Combo = frmCombo.Combo;
                         try {
-                            tempBasket.Add(newBasredLine);
-                            objPOS.AddCombo(frmCombo.Combo, this.currentPriceListID, this.basket, newBasredLine);
+                            tempBasket.Add(newProductLine);
+                            objPOS.AddCombo(frmCombo.Combo, this.currentPriceListID, this.basket, newProductLine);
                         }
                         catch {
                         }
@@ -585,11 +585,11 @@ namespace Pritelor.Suite.Erp.Forms {
                     }
                 }
                 else {
-                    tempBasket.Add(newBasredLine);
+                    tempBasket.Add(newProductLine);
                 }
                 // The line is added to the shared basket before the save, so the caller sees it
                 // even when SaveOrder fails.
-                this.basket.Add(newBasredLine);
+                this.basket.Add(newProductLine);
                 this.objHOrders.DataHelper = this.DataHelper;
                 if (!this.objHOrders.SaveOrder(tempBasket, new Payment(), this.storeID, this.posID,
                     Convert.ToInt32(this.AppSession.UserId), this.holdedOrderId)) {
@@ -600,7 +600,7 @@ namespace Pritelor.Suite.Erp.Forms {
                 try {
                     this.basket.DataHelper = this.DataHelper;
                     this.basket.AppSession = this.AppSession;
-                    this.basket.RemotePrintProduct(newBasredLine, false, this.storeID, this.posName,
+                    this.basket.RemotePrintProduct(newProductLine, false, this.storeID, this.posName,
                     this.posID, this.objEmployee.EmployeeName, true, this.tableNum.ToString());
                 }
                 catch {
