@@ -723,18 +723,18 @@ namespace Pritelor.Suite.Erp.Forms
 			posParams.Add("@store_id@", storeID.ToString(), "False");
 
 			// Numbering restarts at 1 when the last account number cannot be read.
-			int acc = 1;
+			int lastAccountNumber = 1;
 
 			if(objAccAdm.GetLastUpdatedAccNumber(posParams))
 			{
-				acc = Convert.ToInt32(objAccAdm.DataHelper.DataTable.Rows[0]["acc_number"]);
+				lastAccountNumber = Convert.ToInt32(objAccAdm.DataHelper.DataTable.Rows[0]["acc_number"]);
 			}
 
 			try
 			{
 				// The sequence is restarted before the reorder update, so the renumbered folios
-				// continue from acc.
-				DataHelper.Query("ALTER SEQUENCE sq_restaurant_account_admin RESTART WITH " + acc.ToString());
+				// continue from lastAccountNumber.
+				DataHelper.Query("ALTER SEQUENCE sq_restaurant_account_admin RESTART WITH " + lastAccountNumber.ToString());
 			}
 			catch
 			{
