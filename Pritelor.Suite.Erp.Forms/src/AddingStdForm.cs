@@ -357,7 +357,7 @@ namespace Pritelor.Suite.Erp.Forms
             if (this.cmbGroup.SelectedValue.ToString() != "-1")
             {
                 DataTable selProd;
-                object[] r = new Object[4];
+                object[] newRowValues = new Object[4];
 
                 selProd = selectedProducts.GetSelectedProducts();
 
@@ -387,11 +387,11 @@ namespace Pritelor.Suite.Erp.Forms
                         this.DataHelper.Query("SELECT p.code,p.name,pl.price_amt,p.product_id FROM products p, price_lists pl WHERE p.product_id = pl.product_id AND p.activated= '1' AND p.deleted='0' AND p.product_id=" + ToSqlNumber(idProducto) + " AND pl.price_list_id=" + currentPriceListID);
                         if (this.DataHelper.Next())
                         {
-                            r[0] = this.DataHelper.FieldValue("product_id");
-                            r[1] = this.DataHelper.FieldValue("code");
-                            r[2] = this.DataHelper.FieldValue("name");
-                            r[3] = this.DataHelper.FieldValue("price_amt");
-                            dtProd.Rows.Add(r);
+                            newRowValues[0] = this.DataHelper.FieldValue("product_id");
+                            newRowValues[1] = this.DataHelper.FieldValue("code");
+                            newRowValues[2] = this.DataHelper.FieldValue("name");
+                            newRowValues[3] = this.DataHelper.FieldValue("price_amt");
+                            dtProd.Rows.Add(newRowValues);
                             // The group cannot be changed while unsaved additions are pending, so
                             // they stay tied to the group they were picked for. Saving enables it
                             // again.
