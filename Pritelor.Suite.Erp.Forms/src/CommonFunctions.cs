@@ -72,16 +72,16 @@ namespace Pritelor.Suite.Erp.Forms
 		{
 			try
 			{
-				ArrayList aryl = new ArrayList();
+				ArrayList rowsToRemove = new ArrayList();
 				// Rows are gathered first and removed afterwards because removing from dt.Rows
 				// while enumerating it throws.
 				foreach(DataRow dr in dt.Rows)
 				{
 					if( dr["select"].ToString() != "0" )
-						aryl.Add(dr);
+						rowsToRemove.Add(dr);
 				}
-				for(int i=0;i<aryl.Count;i++)
-					dt.Rows.Remove((DataRow)aryl[i]);
+				for(int i=0;i<rowsToRemove.Count;i++)
+					dt.Rows.Remove((DataRow)rowsToRemove[i]);
 
 				dt.AcceptChanges();
 				dg.Refresh();
