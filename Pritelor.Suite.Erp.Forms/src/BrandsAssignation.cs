@@ -499,16 +499,16 @@ namespace Pritelor.Suite.Erp.Forms
         {
             this.dataTableZone = new System.Data.DataTable();
             this.dataTableBrands = new System.Data.DataTable();
-            System.Data.DataColumn[] sel = new System.Data.DataColumn[2];
+            System.Data.DataColumn[] zoneKeyColumns = new System.Data.DataColumn[2];
             this.dataTableZone.Columns.Add("Zona");
             this.dataTableZone.Columns.Add("Nombre");
             // The checkbox column is stored as text rather than bool.
             this.dataTableZone.Columns.Add("select", Type.GetType("System.String"));
-            sel[0] = this.dataTableZone.Columns["Zona"];
-            sel[1] = this.dataTableZone.Columns["Nombre"];
+            zoneKeyColumns[0] = this.dataTableZone.Columns["Zona"];
+            zoneKeyColumns[1] = this.dataTableZone.Columns["Nombre"];
             // The two-column key lets Rows.Contains find duplicates. It also makes Rows.Add throw
             // if a duplicate ever slipped past that check.
-            this.dataTableZone.PrimaryKey = sel;
+            this.dataTableZone.PrimaryKey = zoneKeyColumns;
             dataGridZones.DataSource = dataTableZone;
             dataGridZones.AllowNewRow = false;
             common.addBoolColumn(dataGridZones);
@@ -524,18 +524,18 @@ namespace Pritelor.Suite.Erp.Forms
                 // afterwards.
                 dt = dataTableBrands.Copy();
             }
-            BrandsSearch bs = new BrandsSearch(this.DataHelper,this.SqlHelper,ref dataTableBrands);
-            bs.ShowDialog(this);
+            BrandsSearch searchForm = new BrandsSearch(this.DataHelper,this.SqlHelper,ref dataTableBrands);
+            searchForm.ShowDialog(this);
 
             // The selection is applied only when Done is false. Otherwise the dialog is just
             // closed and the list stays as it was.
-            if (bs.Done)
+            if (searchForm.Done)
             {
-                bs.Close();
+                searchForm.Close();
             }
             else
             {
-                bs.BrandsDelegateSelected(new BrandsDelegate(this.AssignSelectedBrands));
+                searchForm.BrandsDelegateSelected(new BrandsDelegate(this.AssignSelectedBrands));
                 if (this.firstTimeDetail == true)
                 {
                     System.Data.DataRow dr = null;
