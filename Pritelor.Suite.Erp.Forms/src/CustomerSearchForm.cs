@@ -353,7 +353,7 @@ namespace Pritelor.Suite.Erp.Forms
                 lblBtnAdmnCustomerEditID.Visible = true;
             }
 
-            canSeeAllCustomers = userOp.UserHasSpecialPermission(1, Convert.ToInt32(AppSession.BpartnerId));
+            canSeeAllCustomers = userOp.UserHasSpecialPermission((int) Pritelor.Suite.Core.Catalogs.SpecialPermissions.CanSeeAllCustomers, Convert.ToInt32(AppSession.BpartnerId));
             mskTxtSearchCustomerName.Focus();
             mskCode.Focus();
             if (canSeeAllCustomers)
