@@ -163,8 +163,8 @@ namespace Pritelor.Suite.Erp.Forms
 				{
 					// Both seeds fall on 1 January of year 1, a Monday. So the first record starts
 					// a new day unless it is itself on a Monday.
-					DateTime changeRow = new DateTime(123);
-					DateTime changeRow2 = new DateTime(1234);
+					DateTime previousAccessTime = new DateTime(123);
+					DateTime lastEntryTime = new DateTime(1234);
 					int rowLengthInteger = 0;
 					int rowLength = 0;
 					DataTableLines = DataHelper.DataTable;
@@ -202,13 +202,13 @@ namespace Pritelor.Suite.Erp.Forms
 							// On a weekday change, the finished day's total is stored under the
 							// previous day's slot and the counter restarts at zero. Day is still
 							// the old index here because it is reassigned further down.
-							if (changeRow.DayOfWeek != accessDay)
+							if (previousAccessTime.DayOfWeek != accessDay)
 							{
 								iteratorMonth = 0;
 								dayTotal[day - 3] = today.ToString();
 								today = today.Subtract(today);
 							}
-							changeRow = Convert.ToDateTime(DataHelper.FieldValue("access_date"));
+							previousAccessTime = Convert.ToDateTime(DataHelper.FieldValue("access_date"));
 							object[] values;
 							values = new object[]{empDataTable.Rows[i]["employee_id"].ToString(),
 													 empDataTable.Rows[i]["name"].ToString(),
@@ -262,13 +262,13 @@ namespace Pritelor.Suite.Erp.Forms
 								// rowLength is the block's first row and iteratorMonth is the
 								// position within the current day.
 								DataTableLines.Rows[iteratorMonth + rowLength][2] = "E";
-								changeRow2 = Convert.ToDateTime(DataHelper.FieldValue("access_date"));
+								lastEntryTime = Convert.ToDateTime(DataHelper.FieldValue("access_date"));
 							}
 							else
 							{
 								DataTableLines.Rows[iteratorMonth + rowLength][2] = "S"; ;
-								today += (Convert.ToDateTime(DataHelper.FieldValue("access_date")) - changeRow2);
-								allWeek += (Convert.ToDateTime(DataHelper.FieldValue("access_date")) - changeRow2);
+								today += (Convert.ToDateTime(DataHelper.FieldValue("access_date")) - lastEntryTime);
+								allWeek += (Convert.ToDateTime(DataHelper.FieldValue("access_date")) - lastEntryTime);
 							}
 							// The time is shown in 12-hour form with AM/PM.
 							DataTableLines.Rows[iteratorMonth + rowLength][day] = Convert.ToDateTime(DataHelper.FieldValue("access_date")).ToString("hh:mm tt");
