@@ -455,9 +455,9 @@ namespace Pritelor.Suite.Erp.Forms {
 			}
 
 
-			for (int line2 = 0; line2 < this.DataTable.Rows.Count; line2++) {
-				if (this.DataTable.Rows[line2]["picked"].ToString() == "1") {
-					serialId = this.DataTable.Rows[line2]["serial_number"].ToString();
+			for (int rowIndex = 0; rowIndex < this.DataTable.Rows.Count; rowIndex++) {
+				if (this.DataTable.Rows[rowIndex]["picked"].ToString() == "1") {
+					serialId = this.DataTable.Rows[rowIndex]["serial_number"].ToString();
 
 					concatenate = false;
 
@@ -473,7 +473,7 @@ namespace Pritelor.Suite.Erp.Forms {
 					}else if (serialId.Length + 1 > cols) {
 						serials = serials + "\n";
 						cols = this.InvoiceSerialCols;
-						line2 = line2 - 1;
+						rowIndex = rowIndex - 1;
 						lines = lines + 1;
 					}
 
@@ -481,10 +481,10 @@ namespace Pritelor.Suite.Erp.Forms {
 					// "serials" list the same rows in the same order.
 					if (concatenate) {
 						if (firstTimeIdConcatenation) {
-							serialsToMark = this.DataTable.Rows[line2]["serial_id"].ToString();
+							serialsToMark = this.DataTable.Rows[rowIndex]["serial_id"].ToString();
 							firstTimeIdConcatenation = false;
 						}else{
-							serialsToMark = serialsToMark + "," + this.DataTable.Rows[line2]["serial_id"].ToString();
+							serialsToMark = serialsToMark + "," + this.DataTable.Rows[rowIndex]["serial_id"].ToString();
 						}
 					}
 				}
