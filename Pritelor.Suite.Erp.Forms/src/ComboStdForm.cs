@@ -583,15 +583,15 @@ namespace Pritelor.Suite.Erp.Forms
 
 		private void btnChange_Click(object sender, System.EventArgs e)
 		{
-			ComboChangeStdForm dg;
+			ComboChangeStdForm changeForm;
 			int i;
 			if (this.dgdProducts.GetCurrentRowId("product_id").ToString()!="")
 			{
-				dg = new ComboChangeStdForm();
-				dg.ProductID=Convert.ToInt32(this.dgdProducts.GetCurrentRowId("product_id").ToString());
-				dg.ParentForm = this;
-				dg.DataHelper = DataHelper;
-				dg.InitializeDialogForm();
+				changeForm = new ComboChangeStdForm();
+				changeForm.ProductID=Convert.ToInt32(this.dgdProducts.GetCurrentRowId("product_id").ToString());
+				changeForm.ParentForm = this;
+				changeForm.DataHelper = DataHelper;
+				changeForm.InitializeDialogForm();
 				for(i=0;i<dtProd.Rows.Count;i++)
 				{
 					// Rows are matched on both product and element, because the same product can
@@ -599,7 +599,7 @@ namespace Pritelor.Suite.Erp.Forms
 					if(dtProd.Rows[i]["product_id"].ToString()==this.dgdProducts.GetCurrentRowId("product_id").ToString() & dtProd.Rows[i]["element_id"].ToString()==this.dgdProducts.GetCurrentRowId("element_id").ToString())
 					{
 						// The new alternative is only held in the grid until Guardar writes it.
-						dtProd.Rows[i]["change_product_id"]=dg.ChangeProductID.ToString();
+						dtProd.Rows[i]["change_product_id"]=changeForm.ChangeProductID.ToString();
 						break;
 					}
 				}
