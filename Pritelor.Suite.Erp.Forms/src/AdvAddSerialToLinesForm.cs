@@ -289,18 +289,18 @@ namespace Pritelor.Suite.Erp.Forms {
 						return;
 					}
 
-					Pritelor.Next.Collections.Hashtable h = new Pritelor.Next.Collections.Hashtable();
+					Pritelor.Next.Collections.Hashtable serialParams = new Pritelor.Next.Collections.Hashtable();
 					Serial serial = new Serial();
 					serial.DataHelper = this.DataHelper;
 					/* Update el serial que ya existe en el sistema */
-					h.Add("@serial_id@",	this.SerialID, "True");
-					h.Add("@product_id@",	this.ProductID, "True");
-					h.Add("@serialnum_status_id@",	"0", "True");
-					h.Add("@deleted@",	"0", "True");
+					serialParams.Add("@serial_id@",	this.SerialID, "True");
+					serialParams.Add("@product_id@",	this.ProductID, "True");
+					serialParams.Add("@serialnum_status_id@",	"0", "True");
+					serialParams.Add("@deleted@",	"0", "True");
 
 					// Reusing an existing serial rebinds it to this product and resets its status
 					// and deleted flag to 0.
-					if	(!serial.Edit(h))	{
+					if	(!serial.Edit(serialParams))	{
 						this.SerialID = "";
 						MessageBox.Show("Hubo problemas agregando el serial.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 						return;
@@ -312,17 +312,17 @@ namespace Pritelor.Suite.Erp.Forms {
 					// is then passed to AddSerialLine.
 					this.SerialID = Convert.ToString(sqlHelper.NextValue("sq_serial_numbers"));
 
-					Pritelor.Next.Collections.Hashtable h = new Pritelor.Next.Collections.Hashtable();
+					Pritelor.Next.Collections.Hashtable serialParams = new Pritelor.Next.Collections.Hashtable();
 					Serial serial = new Serial();
 					serial.DataHelper = this.DataHelper;
-					h.Add("@serial_id@",	this.SerialID, "True");
-					h.Add("@serial_number@",	this.mskTxtSerialNumber.Text, "True");
-					h.Add("@product_id@",	this.ProductID, "True");
-					h.Add("@created_by@",	"null", "False");
-					h.Add("@updated_by@",	"null", "False");
-					h.Add("@serialnum_status_id@",	"0", "True");
+					serialParams.Add("@serial_id@",	this.SerialID, "True");
+					serialParams.Add("@serial_number@",	this.mskTxtSerialNumber.Text, "True");
+					serialParams.Add("@product_id@",	this.ProductID, "True");
+					serialParams.Add("@created_by@",	"null", "False");
+					serialParams.Add("@updated_by@",	"null", "False");
+					serialParams.Add("@serialnum_status_id@",	"0", "True");
 
-					if	(!serial.Add(h))	{
+					if	(!serial.Add(serialParams))	{
 						this.SerialID = "";
 						MessageBox.Show("Hubo problemas agregando el serial.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 						return;
