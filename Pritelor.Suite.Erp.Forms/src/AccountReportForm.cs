@@ -66,7 +66,7 @@ namespace Pritelor.Suite.Erp.Forms
                 payment_type = 6;
 
             String sql = "";
-            String desde = "";
+            String accountFilter = "";
 
             // "-1" means no account filter. The resulting clause is only used by the per-account
             // report.
@@ -76,9 +76,9 @@ namespace Pritelor.Suite.Erp.Forms
                 // placed in the join on ca, the super account, so it selects by charge account
                 // instead.
                 if (payment_type == 2)
-                    desde = "and customer_accounts.customer_account_id=" + cmbAccount.SelectedValue.ToString();
+                    accountFilter = "and customer_accounts.customer_account_id=" + cmbAccount.SelectedValue.ToString();
                 else
-                    desde = "and ca.customer_account_id=" + cmbAccount.SelectedValue.ToString();
+                    accountFilter = "and ca.customer_account_id=" + cmbAccount.SelectedValue.ToString();
             }
 
             // The precedence is: the per-account report first, then the per-store charge report,
@@ -107,11 +107,11 @@ namespace Pritelor.Suite.Erp.Forms
                         {
                             if (payment_type == 2)
                             {
-                                sql = "select customer_accounts.name,c.name as nombre, stores.name,charges.code,'Subsidio' as pay_type, count(charge_id) as quantity,sum(payment_amt) as total from customer_accounts,stores,charges LEFT OUTER JOIN cards c ON c.code=charges.code and c.payment_type_id=2 where  charges.payment_type_id=" + payment_type + " " + desde + " and stores.store_id=charges.store_id and customer_accounts.customer_account_id=charges.customer_account_id and charges.created between '" + dteInitDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' AND '" + dteToDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' group by customer_accounts.name,c.name,stores.name,charges.code,pay_type";
+                                sql = "select customer_accounts.name,c.name as nombre, stores.name,charges.code,'Subsidio' as pay_type, count(charge_id) as quantity,sum(payment_amt) as total from customer_accounts,stores,charges LEFT OUTER JOIN cards c ON c.code=charges.code and c.payment_type_id=2 where  charges.payment_type_id=" + payment_type + " " + accountFilter + " and stores.store_id=charges.store_id and customer_accounts.customer_account_id=charges.customer_account_id and charges.created between '" + dteInitDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' AND '" + dteToDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' group by customer_accounts.name,c.name,stores.name,charges.code,pay_type";
                             }
                             else
                             {
-                                sql = "select customer_accounts.name,c.name as nombre, stores.name,charges.code,'Creditec' as pay_type, count(charge_id) as quantity,sum(payment_amt) as total,ca.name as charge_acc from customer_accounts INNER JOIN customer_accounts ca ON ca.customer_account_id=customer_accounts.super_account_id " + desde + ",stores,charges LEFT OUTER JOIN cards c ON c.code=charges.code and c.payment_type_id=6  where  charges.payment_type_id=" + payment_type + " and stores.store_id=charges.store_id and customer_accounts.customer_account_id=charges.customer_account_id and charges.created between '" + dteInitDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' AND '" + dteToDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' group by customer_accounts.name,c.name,stores.name,charges.code,charge_acc,pay_type";
+                                sql = "select customer_accounts.name,c.name as nombre, stores.name,charges.code,'Creditec' as pay_type, count(charge_id) as quantity,sum(payment_amt) as total,ca.name as charge_acc from customer_accounts INNER JOIN customer_accounts ca ON ca.customer_account_id=customer_accounts.super_account_id " + accountFilter + ",stores,charges LEFT OUTER JOIN cards c ON c.code=charges.code and c.payment_type_id=6  where  charges.payment_type_id=" + payment_type + " and stores.store_id=charges.store_id and customer_accounts.customer_account_id=charges.customer_account_id and charges.created between '" + dteInitDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' AND '" + dteToDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' group by customer_accounts.name,c.name,stores.name,charges.code,charge_acc,pay_type";
                             }
 
                         }
@@ -119,11 +119,11 @@ namespace Pritelor.Suite.Erp.Forms
                         {
                             if (payment_type == 2)
                             {
-                                sql = "select customer_accounts.name,charges.code,c.name as nombre,'Subsidio' as pay_type, count(charge_id) as quantity, sum(payment_amt) as total from customer_accounts, charges LEFT OUTER JOIN cards c ON c.code=charges.code and c.payment_type_id=2  where  charges.payment_type_id=2 " + desde + " and customer_accounts.customer_account_id=charges.customer_account_id  and charges.created between '" + dteInitDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' AND '" + dteToDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' group by customer_accounts.name,c.name,charges.code,pay_type";
+                                sql = "select customer_accounts.name,charges.code,c.name as nombre,'Subsidio' as pay_type, count(charge_id) as quantity, sum(payment_amt) as total from customer_accounts, charges LEFT OUTER JOIN cards c ON c.code=charges.code and c.payment_type_id=2  where  charges.payment_type_id=2 " + accountFilter + " and customer_accounts.customer_account_id=charges.customer_account_id  and charges.created between '" + dteInitDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' AND '" + dteToDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' group by customer_accounts.name,c.name,charges.code,pay_type";
                             }
                             else
                             {
-                                sql = "select customer_accounts.name,charges.code,c.name as nombre,'Creditec' as pay_type, count(charge_id) as quantity, sum(payment_amt) as total,ca.name as charge_acc from customer_accounts INNER JOIN customer_accounts ca ON ca.customer_account_id=customer_accounts.super_account_id " + desde + " , charges LEFT OUTER JOIN cards c ON c.code=charges.code and c.payment_type_id=6 where  charges.payment_type_id=6 and customer_accounts.customer_account_id=charges.customer_account_id  and charges.created between '" + dteInitDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' AND '" + dteToDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' group by customer_accounts.name,c.name,charges.code,charge_acc,pay_type";
+                                sql = "select customer_accounts.name,charges.code,c.name as nombre,'Creditec' as pay_type, count(charge_id) as quantity, sum(payment_amt) as total,ca.name as charge_acc from customer_accounts INNER JOIN customer_accounts ca ON ca.customer_account_id=customer_accounts.super_account_id " + accountFilter + " , charges LEFT OUTER JOIN cards c ON c.code=charges.code and c.payment_type_id=6 where  charges.payment_type_id=6 and customer_accounts.customer_account_id=charges.customer_account_id  and charges.created between '" + dteInitDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' AND '" + dteToDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' group by customer_accounts.name,c.name,charges.code,charge_acc,pay_type";
                             }
                         }
                     }
@@ -135,14 +135,14 @@ namespace Pritelor.Suite.Erp.Forms
                         {
                             if (payment_type == 2)
                             {
-                                sql = "select customer_accounts.name, stores.name,'Subsidio' as pay_type, count(charge_id) as quantity,sum(payment_amt) as total from customer_accounts, charges, stores where  charges.payment_type_id=" + payment_type + " " + desde + " and stores.store_id=charges.store_id and customer_accounts.customer_account_id=charges.customer_account_id  and charges.created between '" + dteInitDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' AND '" + dteToDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' group by customer_accounts.name,stores.name,pay_type ";
+                                sql = "select customer_accounts.name, stores.name,'Subsidio' as pay_type, count(charge_id) as quantity,sum(payment_amt) as total from customer_accounts, charges, stores where  charges.payment_type_id=" + payment_type + " " + accountFilter + " and stores.store_id=charges.store_id and customer_accounts.customer_account_id=charges.customer_account_id  and charges.created between '" + dteInitDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' AND '" + dteToDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' group by customer_accounts.name,stores.name,pay_type ";
                             }
                             else
                             {
                                 // Without the reference option, Creditec rows are grouped by
                                 // ca.name. The "name" column then shows the super account, not the
                                 // charged account.
-                                sql = "select ca.name, stores.name,'Creditec' as pay_type, count(charge_id) as quantity,sum(payment_amt) as total,ca.name as charge_acc from customer_accounts INNER JOIN customer_accounts ca ON ca.customer_account_id=customer_accounts.super_account_id " + desde + ", charges, stores  where  charges.payment_type_id=" + payment_type + " and stores.store_id=charges.store_id and customer_accounts.customer_account_id=charges.customer_account_id  and charges.created between '" + dteInitDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' AND '" + dteToDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' group by ca.name,charge_acc,stores.name,pay_type";
+                                sql = "select ca.name, stores.name,'Creditec' as pay_type, count(charge_id) as quantity,sum(payment_amt) as total,ca.name as charge_acc from customer_accounts INNER JOIN customer_accounts ca ON ca.customer_account_id=customer_accounts.super_account_id " + accountFilter + ", charges, stores  where  charges.payment_type_id=" + payment_type + " and stores.store_id=charges.store_id and customer_accounts.customer_account_id=charges.customer_account_id  and charges.created between '" + dteInitDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' AND '" + dteToDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' group by ca.name,charge_acc,stores.name,pay_type";
                             }
 
                         }
@@ -150,11 +150,11 @@ namespace Pritelor.Suite.Erp.Forms
                         {
                             if (payment_type == 2)
                             {
-                                sql = "select customer_accounts.name,'Subsidio' as pay_type, count(charge_id) as quantity, sum(payment_amt) as total from customer_accounts, charges where  charges.payment_type_id=" + payment_type + " " + desde + " and customer_accounts.customer_account_id=charges.customer_account_id  and charges.created between '" + dteInitDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' AND '" + dteToDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' group by customer_accounts.name,pay_type ";
+                                sql = "select customer_accounts.name,'Subsidio' as pay_type, count(charge_id) as quantity, sum(payment_amt) as total from customer_accounts, charges where  charges.payment_type_id=" + payment_type + " " + accountFilter + " and customer_accounts.customer_account_id=charges.customer_account_id  and charges.created between '" + dteInitDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' AND '" + dteToDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' group by customer_accounts.name,pay_type ";
                             }
                             else
                             {
-                                sql = "select ca.name,'Creditec' as pay_type, count(charge_id) as quantity, sum(payment_amt) as total,ca.name as charge_acc from customer_accounts INNER JOIN customer_accounts ca ON ca.customer_account_id=customer_accounts.super_account_id " + desde + ", charges  where  charges.payment_type_id=" + payment_type + " and customer_accounts.customer_account_id=charges.customer_account_id  and charges.created between '" + dteInitDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' AND '" + dteToDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' group by ca.name,ca.name,pay_type  ";
+                                sql = "select ca.name,'Creditec' as pay_type, count(charge_id) as quantity, sum(payment_amt) as total,ca.name as charge_acc from customer_accounts INNER JOIN customer_accounts ca ON ca.customer_account_id=customer_accounts.super_account_id " + accountFilter + ", charges  where  charges.payment_type_id=" + payment_type + " and customer_accounts.customer_account_id=charges.customer_account_id  and charges.created between '" + dteInitDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' AND '" + dteToDate.Value.ToString("yyyy/MM/dd HH:mm:ss") + "' group by ca.name,ca.name,pay_type  ";
                             }
 
                         }
