@@ -2490,13 +2490,13 @@ namespace Pritelor.Suite.Erp.Forms
 			manualPromotionsToApplyDT = new DataTable();
 			Promotions proms = new Promotions();
 			proms.DataHelper = this.DataHelper;
-			Hashtable p = new Hashtable();
-			p.Add("@account_id@", accountID, false.ToString());
-			p.Add("@holded_order_id@", holdedOrderID, false.ToString());
-			p.Add("@store_id@", storeID, false.ToString());
+			Hashtable promotionParams = new Hashtable();
+			promotionParams.Add("@account_id@", accountID, false.ToString());
+			promotionParams.Add("@holded_order_id@", holdedOrderID, false.ToString());
+			promotionParams.Add("@store_id@", storeID, false.ToString());
 			// An accountID of -1 comes from the manual promotions button; the meaning of that
 			// value is left to AutomaticSearch.
-			if (proms.AutomaticSearch(p))
+			if (proms.AutomaticSearch(promotionParams))
 			{
 				promotionsDT = proms.DataHelper.DataTable;
 				// With no rows both tables stay without columns, and callers that only check
@@ -2874,7 +2874,7 @@ namespace Pritelor.Suite.Erp.Forms
 		 private void ApplyPromotionsToBasket(ArrayList promosToApply)
 		{
 			Promotions proms = new Promotions();
-			Hashtable p = new Hashtable();
+			Hashtable promotionParams = new Hashtable();
 			proms.DataHelper = this.DataHelper;
 			ArrayList arrayToResolve, toChangeIds;
 			bool applyDiscount = false;
@@ -2978,17 +2978,17 @@ namespace Pritelor.Suite.Erp.Forms
 							}
 							#endregion
 							#region Revisar si hay promociones que den productos gratis
-							p.Clear();
-							p.Add("@promotion_id@", row["promotion_id"].ToString(), true.ToString());
-							if (proms.SearchFreeProducts(p))
+							promotionParams.Clear();
+							promotionParams.Add("@promotion_id@", row["promotion_id"].ToString(), true.ToString());
+							if (proms.SearchFreeProducts(promotionParams))
 							{
 								if (proms.DataHelper.DataTable.Rows.Count > 0)
 								{
 									DataTable dataProdTable = proms.DataHelper.DataTable;
 									string prevGrpId = "";
-									for (int p1 = 0; p1 < dataProdTable.Rows.Count; p1++)
+									for (int freeRowIndex = 0; freeRowIndex < dataProdTable.Rows.Count; freeRowIndex++)
 									{
-										prevGrpId = dataProdTable.Rows[p1]["group_to_change_id"].ToString();
+										prevGrpId = dataProdTable.Rows[freeRowIndex]["group_to_change_id"].ToString();
 										#region Productos gratis
 										// A group id of -1 marks a plain free product; any other
 										// id marks rows of an exchange group.
@@ -2998,7 +2998,7 @@ namespace Pritelor.Suite.Erp.Forms
 											// added.
 											FreeProduct = true;
 											applyDiscount = false;
-											applyDiscount = AddFreeProductToBasket(Convert.ToInt32(dataProdTable.Rows[p1]["product_id"]), Convert.ToInt32(dataProdTable.Rows[p1]["amount_free_product"]), (dataProdTable.Rows[p1]["free_product_price_percent"] != System.DBNull.Value?Convert.ToDouble(dataProdTable.Rows[p1]["free_product_price_percent"]):0));
+											applyDiscount = AddFreeProductToBasket(Convert.ToInt32(dataProdTable.Rows[freeRowIndex]["product_id"]), Convert.ToInt32(dataProdTable.Rows[freeRowIndex]["amount_free_product"]), (dataProdTable.Rows[freeRowIndex]["free_product_price_percent"] != System.DBNull.Value?Convert.ToDouble(dataProdTable.Rows[freeRowIndex]["free_product_price_percent"]):0));
 											FreeProduct = false;
 										}
 											#endregion
@@ -3010,24 +3010,24 @@ namespace Pritelor.Suite.Erp.Forms
 											// Collects every consecutive row of the same exchange
 											// group. A product id of -1 means the row names a
 											// category instead.
-											while (p1 < dataProdTable.Rows.Count && prevGrpId == dataProdTable.Rows[p1]["group_to_change_id"].ToString())
+											while (freeRowIndex < dataProdTable.Rows.Count && prevGrpId == dataProdTable.Rows[freeRowIndex]["group_to_change_id"].ToString())
 											{
-												if (dataProdTable.Rows[p1]["product_to_change_id"].ToString() != "-1")
-													arrayToResolve.Add(dataProdTable.Rows[p1]["product_to_change_id"].ToString());
+												if (dataProdTable.Rows[freeRowIndex]["product_to_change_id"].ToString() != "-1")
+													arrayToResolve.Add(dataProdTable.Rows[freeRowIndex]["product_to_change_id"].ToString());
 												else
-													toChangeIds.Add(dataProdTable.Rows[p1]["category_to_change_id"].ToString());
-												p1++;
+													toChangeIds.Add(dataProdTable.Rows[freeRowIndex]["category_to_change_id"].ToString());
+												freeRowIndex++;
 											}
 											applyDiscount = false;
 											// The group's last row carries the free product and
 											// the quantities. A null price percent becomes 0, so
 											// the exchanged item is given free.
-											applyDiscount = InterChangeInBasket(Convert.ToInt32(dataProdTable.Rows[p1 - 1]["product_id"]), Convert.ToInt32(dataProdTable.Rows[p1 - 1]["amount_free_product"]), arrayToResolve, toChangeIds, Convert.ToInt32(dataProdTable.Rows[p1 - 1]["amount_product_to_change"]),(dataProdTable.Rows[p1 - 1]["free_product_price_percent"] != System.DBNull.Value?(Convert.ToDouble(dataProdTable.Rows[p1 - 1]["free_product_price_percent"])/100):0));
+											applyDiscount = InterChangeInBasket(Convert.ToInt32(dataProdTable.Rows[freeRowIndex - 1]["product_id"]), Convert.ToInt32(dataProdTable.Rows[freeRowIndex - 1]["amount_free_product"]), arrayToResolve, toChangeIds, Convert.ToInt32(dataProdTable.Rows[freeRowIndex - 1]["amount_product_to_change"]),(dataProdTable.Rows[freeRowIndex - 1]["free_product_price_percent"] != System.DBNull.Value?(Convert.ToDouble(dataProdTable.Rows[freeRowIndex - 1]["free_product_price_percent"])/100):0));
 											// The while loop stopped one row past the group;
-											// stepping back lets the for loop's p1++ land on the
+											// stepping back lets the for loop's freeRowIndex++ land on the
 											// next group's first row.
-											if (p1 < dataProdTable.Rows.Count)
-												p1--;
+											if (freeRowIndex < dataProdTable.Rows.Count)
+												freeRowIndex--;
 											#endregion
 										}
 									}
