@@ -403,7 +403,7 @@ namespace Pritelor.Suite.Erp.Forms
 		private void AcceptActions()
 		{
             // Read before the lines are marked; this is the total reported in the e-mail.
-            double rTotal = basket.Total;
+            double totalBeforeCancel = basket.Total;
 
 			if(ChangeProductStatus(mskTxtCommandNum.Text))
 			{
@@ -464,7 +464,7 @@ namespace Pritelor.Suite.Erp.Forms
 							mail.To = emailTo;
 							mail.Subject = "Cancelación de cuenta: " + basket.AccountID;
 							mail.Body = "Se realizó la cancelación de la cuenta: " + basket.AccountID +
-                                "\nTotal: " + rTotal.ToString("c") +
+                                "\nTotal: " + totalBeforeCancel.ToString("c") +
 								"\nFecha: " + DateTime.Now.ToString("dd-MMM-yy hh:mm:ss tt ") +
 								"\nMesa: " + tableNumber +
 								"\nMesero: " + emp.EmployeeName +
