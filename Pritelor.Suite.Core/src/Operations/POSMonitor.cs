@@ -36,7 +36,7 @@ namespace Pritelor.Suite.Core.Operations
         /// </summary>
         public string SearchPOSMonitorHOIDTable(Hashtable posParams)
         {
-            string str = "";
+            string holdedOrderId = "";
             this.LoadSqlTemplate();
             try
             {
@@ -46,14 +46,14 @@ namespace Pritelor.Suite.Core.Operations
                 {
                     // ToString is called on the field value, so a null value would throw. That
                     // exception is caught and the method returns "".
-                    str = this.DataHelper.FieldValue("holded_order_id").ToString();
+                    holdedOrderId = this.DataHelper.FieldValue("holded_order_id").ToString();
                 }
             }
             catch (Exception exception)
             {
                 exception.ToString();
             }
-            return str;
+            return holdedOrderId;
         }
 
         /// <summary>
@@ -62,21 +62,21 @@ namespace Pritelor.Suite.Core.Operations
         /// </summary>
         public string SearchPOSMonitorLineProductId(Hashtable posParams)
         {
-            string str = "";
+            string lineId = "";
             this.LoadSqlTemplate();
             try
             {
                 this.DataHelper.ExecuteCommand("selectHoldedOrderLinesProductId", posParams);
                 if (this.DataHelper.Next())
                 {
-                    str = this.DataHelper.FieldValue("holded_order_line_id").ToString();
+                    lineId = this.DataHelper.FieldValue("holded_order_line_id").ToString();
                 }
             }
             catch (Exception exception)
             {
                 exception.ToString();
             }
-            return str;
+            return lineId;
         }
 
         public bool SearchPOSMonitorLineProcessed(Hashtable posParams)
@@ -115,21 +115,21 @@ namespace Pritelor.Suite.Core.Operations
         /// </summary>
         public string SearchPOSMonitorMesero(Hashtable posParams)
         {
-            string str = "";
+            string waiterName = "";
             this.LoadSqlTemplate();
             try
             {
                 this.DataHelper.ExecuteCommand("searchPOSMesero", posParams);
                 if (this.DataHelper.Next())
                 {
-                    str = this.DataHelper.FieldValue("name").ToString();
+                    waiterName = this.DataHelper.FieldValue("name").ToString();
                 }
             }
             catch (Exception exception)
             {
                 exception.ToString();
             }
-            return str;
+            return waiterName;
         }
 
         public bool SearchPOSMonitorProcessed(Hashtable posParams)
