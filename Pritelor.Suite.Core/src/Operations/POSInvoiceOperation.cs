@@ -209,22 +209,22 @@ namespace Pritelor.Suite.Core.Operations {
                         query += "import_doc_code = '" + EscapeSql(drdt["import_doc_code"].ToString()) + "'";
 
                     DataHelper.Query(query);
-                    DataTable dtt = DataHelper.DataTable.Copy();
+                    DataTable stockLines = DataHelper.DataTable.Copy();
                     double remaining = Convert.ToDouble(drdt["qty_invoiced"]);
-                    foreach (DataRow drdtt in dtt.Rows) {
+                    foreach (DataRow stockLine in stockLines.Rows) {
                         if (remaining <= 0)
                             break;
                         // If the invoiced quantity still to take covers the stock line, the row is
                         // deleted; otherwise the quantity is reduced, prod_status_id is set to 9 and the
                         // reservation is cleared. For example, 5 invoiced against 3 in stock
                         // deletes the row, while 2 against 3 leaves 1.
-                        double stockQty = Convert.ToDouble(drdtt["quantity"]);
+                        double stockQty = Convert.ToDouble(stockLine["quantity"]);
                         if (remaining >= stockQty) {
-                            query = "DELETE FROM stock_lines WHERE stockln_id = '" + drdtt["stockln_id"] + "'";
+                            query = "DELETE FROM stock_lines WHERE stockln_id = '" + stockLine["stockln_id"] + "'";
                             DataHelper.Update(query);
                             remaining -= stockQty;
                         } else {
-                            query = "UPDATE stock_lines SET quantity = quantity - '" + remaining.ToString() + "', prod_status_id = '" + ((int)9).ToString() + "', so_id_separating = NULL WHERE stockln_id = '" + drdtt["stockln_id"] + "'";
+                            query = "UPDATE stock_lines SET quantity = quantity - '" + remaining.ToString() + "', prod_status_id = '" + 9.ToString() + "', so_id_separating = NULL WHERE stockln_id = '" + stockLine["stockln_id"] + "'";
                             DataHelper.Update(query);
                             remaining = 0;
                         }
