@@ -27,7 +27,7 @@ namespace Pritelor.Suite.Core.Operations
             {
                 // The result is cast to bool. If the command returns anything that is not a bool,
                 // the cast throws, and the catch below turns that into false.
-                return (bool)DataHelper.ExecuteCommand("insertEmployee", employee);
+                return DataHelper.ExecuteCommand("insertEmployee", employee);
             }
             catch (Exception ex)
             {
@@ -47,7 +47,7 @@ namespace Pritelor.Suite.Core.Operations
             this.LoadSqlTemplate();
             try
             {
-                return (bool)DataHelper.ExecuteCommand("insertEmployeeJobsTypes", employee);
+                return DataHelper.ExecuteCommand("insertEmployeeJobsTypes", employee);
             }
             catch (Exception ex)
             {
@@ -63,7 +63,7 @@ namespace Pritelor.Suite.Core.Operations
             this.LoadSqlTemplate();
             try
             {
-                return (bool)DataHelper.ExecuteCommand("updateEmployee", employee);
+                return DataHelper.ExecuteCommand("updateEmployee", employee);
             }
             catch (Exception ex)
             {
@@ -85,7 +85,7 @@ namespace Pritelor.Suite.Core.Operations
             this.LoadSqlTemplate();
             try
             {
-                return (bool)DataHelper.ExecuteCommand("searchEmployeeGeneral", employee);
+                return DataHelper.ExecuteCommand("searchEmployeeGeneral", employee);
             }
             catch (Exception ex)
             {
@@ -105,7 +105,7 @@ namespace Pritelor.Suite.Core.Operations
             this.LoadSqlTemplate();
             try
             {
-                return (bool)DataHelper.ExecuteCommand("selectOneEmployee", employee);
+                return DataHelper.ExecuteCommand("selectOneEmployee", employee);
             }
             catch (Exception ex)
             {
@@ -119,7 +119,7 @@ namespace Pritelor.Suite.Core.Operations
             this.LoadSqlTemplate();
             try
             {
-                return (bool)DataHelper.ExecuteCommand("selectOneEmployeeJobsType", employee);
+                return DataHelper.ExecuteCommand("selectOneEmployeeJobsType", employee);
             }
             catch (Exception ex)
             {
@@ -133,7 +133,7 @@ namespace Pritelor.Suite.Core.Operations
             this.LoadSqlTemplate();
             try
             {
-                return (bool)DataHelper.ExecuteCommand("selectJobsType", employee);
+                return DataHelper.ExecuteCommand("selectJobsType", employee);
             }
             catch (Exception ex)
             {
@@ -151,7 +151,7 @@ namespace Pritelor.Suite.Core.Operations
             this.LoadSqlTemplate();
             try
             {
-                return (bool)DataHelper.ExecuteCommand("selectEmployeeOtherInfo", values);
+                return DataHelper.ExecuteCommand("selectEmployeeOtherInfo", values);
             }
             catch (Exception ex)
             {
@@ -166,7 +166,7 @@ namespace Pritelor.Suite.Core.Operations
             this.LoadSqlTemplate();
             try
             {
-                return (bool)DataHelper.ExecuteCommand("selectEmployeeByStore", values);
+                return DataHelper.ExecuteCommand("selectEmployeeByStore", values);
             }
             catch (Exception ex)
             {
@@ -185,7 +185,7 @@ namespace Pritelor.Suite.Core.Operations
             this.LoadSqlTemplate();
             try
             {
-                return (bool)DataHelper.ExecuteCommand("searchEmployeesForRH", values);
+                return DataHelper.ExecuteCommand("searchEmployeesForRH", values);
             }
             catch (Exception ex)
             {
@@ -209,7 +209,7 @@ namespace Pritelor.Suite.Core.Operations
                 // the placeholder name in the searchEmployeeCustomers template. The third argument
                 // is passed as the string "True" to this Hashtable's three-argument Add.
                 values.Add("@employee_id@", employeeId, "True");
-                return (bool)DataHelper.ExecuteCommand("searchEmployeeCustomers", values);
+                return DataHelper.ExecuteCommand("searchEmployeeCustomers", values);
             }
             catch (Exception ex)
             {
@@ -233,7 +233,7 @@ namespace Pritelor.Suite.Core.Operations
             this.LoadSqlTemplate();
             try
             {
-                return (bool)DataHelper.ExecuteCommand("searchJobs", values);
+                return DataHelper.ExecuteCommand("searchJobs", values);
             }
             catch (Exception ex)
             {
@@ -247,7 +247,7 @@ namespace Pritelor.Suite.Core.Operations
             this.LoadSqlTemplate();
             try
             {
-                return (bool)DataHelper.ExecuteCommand("insertJob", values);
+                return DataHelper.ExecuteCommand("insertJob", values);
             }
             catch (Exception ex)
             {
@@ -261,7 +261,7 @@ namespace Pritelor.Suite.Core.Operations
             this.LoadSqlTemplate();
             try
             {
-                return (bool)DataHelper.ExecuteCommand("updateJob", values);
+                return DataHelper.ExecuteCommand("updateJob", values);
             }
             catch (Exception ex)
             {
@@ -275,7 +275,7 @@ namespace Pritelor.Suite.Core.Operations
             this.LoadSqlTemplate();
             try
             {
-                return (bool)DataHelper.ExecuteCommand("searchBenefits", values);
+                return DataHelper.ExecuteCommand("searchBenefits", values);
             }
             catch (Exception ex)
             {
@@ -289,7 +289,7 @@ namespace Pritelor.Suite.Core.Operations
             this.LoadSqlTemplate();
             try
             {
-                return (bool)DataHelper.ExecuteCommand("insertBenefit", values);
+                return DataHelper.ExecuteCommand("insertBenefit", values);
             }
             catch (Exception ex)
             {
@@ -303,7 +303,7 @@ namespace Pritelor.Suite.Core.Operations
             this.LoadSqlTemplate();
             try
             {
-                return (bool)DataHelper.ExecuteCommand("updateBenefit", values);
+                return DataHelper.ExecuteCommand("updateBenefit", values);
             }
             catch (Exception ex)
             {
@@ -321,7 +321,7 @@ namespace Pritelor.Suite.Core.Operations
             this.LoadSqlTemplate();
             try
             {
-                return (bool)DataHelper.ExecuteCommand("searchTrainingFulltillmentReport", values);
+                return DataHelper.ExecuteCommand("searchTrainingFulltillmentReport", values);
             }
             catch (Exception ex)
             {
@@ -335,7 +335,7 @@ namespace Pritelor.Suite.Core.Operations
             this.LoadSqlTemplate();
             try
             {
-                return (bool)DataHelper.ExecuteCommand("searchLevels", values);
+                return DataHelper.ExecuteCommand("searchLevels", values);
             }
             catch (Exception ex)
             {
@@ -349,7 +349,7 @@ namespace Pritelor.Suite.Core.Operations
             this.LoadSqlTemplate();
             try
             {
-                return (bool)DataHelper.ExecuteCommand("insertLevel", values);
+                return DataHelper.ExecuteCommand("insertLevel", values);
             }
             catch (Exception ex)
             {
@@ -363,7 +363,7 @@ namespace Pritelor.Suite.Core.Operations
             this.LoadSqlTemplate();
             try
             {
-                return (bool)DataHelper.ExecuteCommand("updateLevel", values);
+                return DataHelper.ExecuteCommand("updateLevel", values);
             }
             catch (Exception ex)
             {
@@ -377,7 +377,7 @@ namespace Pritelor.Suite.Core.Operations
             this.LoadSqlTemplate();
             try
             {
-                return (bool)DataHelper.ExecuteCommand("searchLevelPositions", values);
+                return DataHelper.ExecuteCommand("searchLevelPositions", values);
             }
             catch (Exception ex)
             {
@@ -391,7 +391,7 @@ namespace Pritelor.Suite.Core.Operations
             this.LoadSqlTemplate();
             try
             {
-                return (bool)DataHelper.ExecuteCommand("insertLevelPosition", values);
+                return DataHelper.ExecuteCommand("insertLevelPosition", values);
             }
             catch (Exception ex)
             {
@@ -405,7 +405,7 @@ namespace Pritelor.Suite.Core.Operations
             this.LoadSqlTemplate();
             try
             {
-                return (bool)DataHelper.ExecuteCommand("updateLevelPosition", values);
+                return DataHelper.ExecuteCommand("updateLevelPosition", values);
             }
             catch (Exception ex)
             {
@@ -427,7 +427,7 @@ namespace Pritelor.Suite.Core.Operations
             this.LoadSqlTemplate();
             try
             {
-                return (bool)DataHelper.ExecuteCommand("deleteOneEmployeeJobTypes", employee);
+                return DataHelper.ExecuteCommand("deleteOneEmployeeJobTypes", employee);
             }
             catch (Exception ex)
             {
@@ -445,7 +445,7 @@ namespace Pritelor.Suite.Core.Operations
             this.LoadSqlTemplate();
             try
             {
-                return (bool)DataHelper.ExecuteCommand("deleteEmployee", employee);
+                return DataHelper.ExecuteCommand("deleteEmployee", employee);
             }
             catch (Exception ex)
             {

@@ -813,7 +813,7 @@ namespace Pritelor.Suite.Core.Operations
 					try
 					{
 						item.RecostPercent = Convert.ToDouble(DataHelper.DataTable.Rows[0]["recost_percent"].ToString());
-						item.ManufacturerCode = (String)DataHelper.DataTable.Rows[0]["manufacturer_code"].ToString();
+						item.ManufacturerCode = DataHelper.DataTable.Rows[0]["manufacturer_code"].ToString();
 						item.IsWeightable = Convert.ToBoolean(DataHelper.DataTable.Rows[0]["isweightable"]);
 					}
 					catch{}

@@ -25,7 +25,7 @@ namespace Pritelor.Suite.Core.Reports
             
             Pritelor.Suite.Core.Operations.InventoryOperation io = new Pritelor.Suite.Core.Operations.InventoryOperation();
             io.DataHelper = this.DataHelper;
-            string strWarehouse = (string)io.GetWarehouseName(Convert.ToInt32(wrhsId));
+            string strWarehouse = io.GetWarehouseName(Convert.ToInt32(wrhsId));
             // An empty code is shown as a placeholder text, with the accent HTML-encoded because
             // the text goes straight into the page.
             if (code == "")

@@ -328,7 +328,7 @@ namespace Pritelor.Suite.Core.Reports
                 }
                 catch
                 {
-                    PrintingVariables[printVars[0].ChildNodes[i].Attributes["key"].Value] = (int)int.MinValue;
+                    PrintingVariables[printVars[0].ChildNodes[i].Attributes["key"].Value] = int.MinValue;
                 }
             }
 
