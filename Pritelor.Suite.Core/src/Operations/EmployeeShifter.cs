@@ -502,7 +502,7 @@ namespace Pritelor.Suite.Core.Operations
                     parms.Add("@remark@", remark, "True");
                     parms.Add("@status@", status, "False");
                     parms.Add("@closing_id@", id_, "False");
-                    parms.Add("@closing_line_id@", id_cp.ToString(), "False");
+                    parms.Add("@closing_line_id@", id_cp, "False");
                     parms.Add("@deleted@", deleted, "True");
                     parms.Add("@pos_id@", posID, "False");
                     parms.Add("@quantity@", dtProducts.Rows[i][2].ToString(), "False");

@@ -593,7 +593,7 @@ namespace Pritelor.Suite.Core.Operations
                 command += "Null,'" + cLines.ToString() + "',Null,";
                 command += "Null,Null,'1','5',null,null,'" + createdDate.ToString("yyyy/MM/dd") + "','" + createdDate.ToString("yyyy/MM/dd") + "',";
                 command += "1,null,'0','0',null,'0',null,";
-                command += subtotal.ToString() + ",'" + createdBy.ToString() + "','" + createdBy.ToString() + "','1','0','1','1',";
+                command += subtotal.ToString() + ",'" + createdBy + "','" + createdBy + "','1','0','1','1',";
                 command += "'0',CURRENT_TIMESTAMP,CURRENT_TIMESTAMP," + idSupplier.ToString() + ",'" + createdDate.ToString("yyyy/MM/dd") + "')";
                 if (!this.DataHelper.Query(command))
                     throw new Exception("Insert error when intenting to add new purchase order header");
@@ -613,8 +613,8 @@ namespace Pritelor.Suite.Core.Operations
                     command += row["product_id"].ToString() + "','";
                     command += row["qty_delivered"].ToString() + "','";
                     command += lnIndex.ToString() + "','";
-                    command += createdBy.ToString() + "','";
-                    command += createdBy.ToString() + "','1',CURRENT_TIMESTAMP,CURRENT_TIMESTAMP)";
+                    command += createdBy + "','";
+                    command += createdBy + "','1',CURRENT_TIMESTAMP,CURRENT_TIMESTAMP)";
                     lnIndex++;
                     if (!this.DataHelper.Query(command))
                         throw new Exception("Insert error when intenting to add new requisition lines");

@@ -143,7 +143,7 @@ namespace Pritelor.Suite.Core.Operations
             String lastMonth = (DataHelper.QueryScalar("SELECT to_char(current_date, 'MM');")).ToString();
 
             searchParams.Add("@product_id@", productId.ToString(), "True");
-            searchParams.Add("@year_month@", currentYear.ToString(), "True");
+            searchParams.Add("@year_month@", currentYear, "True");
 
             if (SearchProduct(searchParams)) //Si existe registro con este producto //
             {
@@ -253,13 +253,13 @@ namespace Pritelor.Suite.Core.Operations
                     
                     // This sums cash and credit sales from January up to last month of this year,
                     // leaving out the current month except in December.
-                    string qty = ((DataHelper.QueryScalar("SELECT SUM (qty_sale_cash + qty_sale_credit) FROM monthly_sales_purchases WHERE product_id = '" + productId.ToString().Replace("'", "''") + "' AND year_month >= '" + thisYear.ToString() + "/01' AND year_month <= '" + thisYear.ToString() + lastMonthStr + "'")).ToString());
-                    searchParams.Add("@accum_year_sales@", qty.ToString(), "True");
+                    string qty = ((DataHelper.QueryScalar("SELECT SUM (qty_sale_cash + qty_sale_credit) FROM monthly_sales_purchases WHERE product_id = '" + productId.ToString().Replace("'", "''") + "' AND year_month >= '" + thisYear + "/01' AND year_month <= '" + thisYear + lastMonthStr + "'")).ToString());
+                    searchParams.Add("@accum_year_sales@", qty, "True");
                     UpdateYearSale(searchParams);
 
                     // This is the same range, applied to purchases.
-                    qty = ((DataHelper.QueryScalar("SELECT SUM (qty_buyed) FROM monthly_sales_purchases WHERE product_id = '" + productId.ToString().Replace("'", "''") + "' AND year_month >= '" + thisYear.ToString() + "/01' AND year_month <= '" + thisYear.ToString() + lastMonthStr + "'")).ToString());
-                    searchParams.Add("@accum_year_purchases@", qty.ToString(), "True");
+                    qty = ((DataHelper.QueryScalar("SELECT SUM (qty_buyed) FROM monthly_sales_purchases WHERE product_id = '" + productId.ToString().Replace("'", "''") + "' AND year_month >= '" + thisYear + "/01' AND year_month <= '" + thisYear + lastMonthStr + "'")).ToString());
+                    searchParams.Add("@accum_year_purchases@", qty, "True");
                     UpdateYearPurchase(searchParams);
                 }
             }
