@@ -564,8 +564,7 @@ namespace Pritelor.Suite.Core.General
 		    if (_synchronizable)
 		    {
                 string newCode = sqlHelper.NextValue("sq_business_partners").ToString("000000");
-                string strCode = "1" + newCode + _terminalid.ToString("000");
-                return strCode;
+                return "1" + newCode + _terminalid.ToString("000");
 		    }
             else
             {

@@ -295,9 +295,7 @@ namespace Pritelor.Suite.Core.General
 				// A sequence value above 999999 pushes the number past six digits, which makes the
 				// id longer.
 				string partialpart= this.sqlHelper.NextValue("sq_customers").ToString("000000");
-				string _id ="1" + partialpart + this.TerminalID.ToString("000");
-				
-				return _id;			
+				return "1" + partialpart + this.TerminalID.ToString("000");
 			
 			}
 			else

@@ -192,8 +192,7 @@ namespace Pritelor.Suite.Core.General
             LoadSqlTemplate();
             try
             {
-                bool result = DataHelper.ExecuteCommand("addQuantityToStock", values);
-                return result;
+                return DataHelper.ExecuteCommand("addQuantityToStock", values);
             }
             catch (Exception ex)
             {

@@ -1653,9 +1653,7 @@ namespace Pritelor.Suite.Core.Operations
             try
             {
                 int som = Convert.ToInt32((Pritelor.Api.Utilities.Basic.SecondsFrom(2000)/3600).ToString());
-                string local_code = "PO-" + som.ToString() + "-" + po_id.ToString();
-
-                return local_code;
+                return "PO-" + som.ToString() + "-" + po_id.ToString();
             }
             catch (Exception)
             {

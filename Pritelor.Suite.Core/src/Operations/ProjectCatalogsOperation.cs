@@ -118,8 +118,7 @@ namespace Pritelor.Suite.Core.Operations
 		public bool DeleteProjectExpenseType(int projectExpenseTypeId)
 		{
 			// The result of Update is passed through unchanged and no exception is caught here.
-			bool ExecResult = this.DataHelper.Update("DELETE FROM project_expenses_type WHERE project_expense_type_id = '" + projectExpenseTypeId + "'");
-			return ExecResult;
+			return this.DataHelper.Update("DELETE FROM project_expenses_type WHERE project_expense_type_id = '" + projectExpenseTypeId + "'");
 		}
 
 		public bool SearchProjectStages(PritelorHashtable projectParams)
@@ -191,8 +190,7 @@ namespace Pritelor.Suite.Core.Operations
 		public bool DeleteProjectStage(int projectStageId)
 		{
 			// Not wrapped in try, unlike the template-based operations.
-			bool ExecResult = this.DataHelper.Update("DELETE FROM project_stages WHERE project_stage_id = '" + projectStageId + "'");
-			return ExecResult;
+			return this.DataHelper.Update("DELETE FROM project_stages WHERE project_stage_id = '" + projectStageId + "'");
 		}
 
 		public bool SearchProjectTypes(PritelorHashtable projectParams)
@@ -263,8 +261,7 @@ namespace Pritelor.Suite.Core.Operations
 
 		public bool DeleteProjectType(int projectTypeId)
 		{
-			bool ExecResult = this.DataHelper.Update("DELETE FROM project_type WHERE project_type_id = '" + projectTypeId + "'");
-			return ExecResult;
+			return this.DataHelper.Update("DELETE FROM project_type WHERE project_type_id = '" + projectTypeId + "'");
 		}
 	}
 }

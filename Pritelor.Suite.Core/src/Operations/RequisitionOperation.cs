@@ -445,8 +445,7 @@ namespace Pritelor.Suite.Core.Operations
                 // With id 42 and the stamp above, the result is "RQ-25000-42". All codes generated
                 // within the same hour share the stamp, so uniqueness depends on requisition_id
                 // alone.
-                string identificacion = "RQ-" + timeStamp.ToString() + "-" + requisition_id.ToString();
-                return identificacion;
+                return "RQ-" + timeStamp.ToString() + "-" + requisition_id.ToString();
             }
             catch
             {
