@@ -55,11 +55,11 @@ namespace Pritelor.Suite.Core.Operations
         {
             get
             {
-                string temp = errorMessage;
+                string message = errorMessage;
                 // Reading the message also resets it to "Sin errores", so a second read loses it.
                 // Copy the value once if it is needed in more than one place.
                 errorMessage = "Sin errores";
-                return temp;
+                return message;
             }
         }
 

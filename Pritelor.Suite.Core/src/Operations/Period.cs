@@ -48,7 +48,7 @@ namespace Pritelor.Suite.Core.Operations
         {
             // Reading clears the message back to "Sin errores", so a second read after a failure
             // no longer shows it. Read it once and keep the value.
-            get { string tmp = this.errorMessage; this.errorMessage = "Sin errores"; return tmp; }
+            get { string message = this.errorMessage; this.errorMessage = "Sin errores"; return message; }
         }
         public int Id
         {

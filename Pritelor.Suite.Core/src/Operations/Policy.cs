@@ -202,9 +202,9 @@ namespace Pritelor.Suite.Core.Operations
                 // Reading the message also clears it. The field is reset to "Sin errores", so a
                 // second read returns the default text instead of the last failure. Read it once
                 // and keep the value.
-                String strTemp = errorMessage;
+                String message = errorMessage;
                 errorMessage = "Sin errores";
-                return (strTemp);
+                return (message);
             }
         }
 
