@@ -327,20 +327,20 @@ namespace Pritelor.Suite.Core.Operations
 
 
                 //Comparar existencia de efectivo
-				decimal C = 0;
-                decimal D = 0;
+				decimal cashDifference = 0;
+                decimal cashTotal = 0;
                 parms = new Hashtable();
                 parms.Add("@pos_id@", posID, "False");
                 // The cash query uses whole minutes, with seconds 00 at the start and 59 at the
                 // end, unlike the exact seconds used above.
                 parms.Add("@dateFrom@", dateFrom.ToString("yyyy/MM/dd HH:mm:00"), "True");
                 parms.Add("@dateTo@", dateTo.ToString("yyyy/MM/dd HH:mm:59"), "True");
-                D = this.Closing.GetTotalCash(parms);
+                cashTotal = this.Closing.GetTotalCash(parms);
                 try
                 {
                     // Puts the cash total in the Total row's registered column; the empty catch
                     // ignores the failure when the table has no rows.
-                    dtTotalPayments.Rows[dtTotalPayments.Rows.Count-1][2] = D;
+                    dtTotalPayments.Rows[dtTotalPayments.Rows.Count-1][2] = cashTotal;
                 }
                 catch
                 {
@@ -349,14 +349,14 @@ namespace Pritelor.Suite.Core.Operations
 				// payments have rows.
 				if (Convert.ToBoolean(dtTotals.Rows.Count) & Convert.ToBoolean(dtPayments.Rows.Count))
                 {
-   					// C is the absolute gap between the counted line total and cash on hand, for
+   					// cashDifference is the absolute gap between the counted line total and cash on hand, for
    					// example |150.00 - 140.00| = 10.00; it is not used after this point.
-   					C = Math.Abs(Convert.ToDecimal(dtTotals.Rows[0].ItemArray[3].ToString()) - D);
+   					cashDifference = Math.Abs(Convert.ToDecimal(dtTotals.Rows[0].ItemArray[3].ToString()) - cashTotal);
 					
 					try
 					{
-                        dtTotalPayments.Rows[0][2] = D.ToString();
-                        dtPayments.Rows[0][3] = D.ToString();
+                        dtTotalPayments.Rows[0][2] = cashTotal.ToString();
+                        dtPayments.Rows[0][3] = cashTotal.ToString();
 					}
 					catch {}
 					
