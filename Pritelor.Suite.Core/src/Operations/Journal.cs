@@ -58,9 +58,9 @@ namespace Pritelor.Suite.Core.Operations{
 			// Reading this property resets the message to "Sin errores", so a second read loses
 			// the error. Read it once and keep the value.
 			get{
-				string eM = this.errorMessage;
+				string message = this.errorMessage;
 				this.errorMessage = "Sin errores";
-				return eM;
+				return message;
 			}
 
 		}
