@@ -653,12 +653,12 @@ namespace Pritelor.Suite.Core.Operations
             {
                 double qty = 0;
                 int includedProductId = 0;
-                int ocli = 0;
+                int complexLineId = 0;
                 try
                 {
                     // A complex-line id is drawn for every recipe row, even one that is skipped
-                    // below. A failure leaves ocli at 0.
-                    ocli = sqlHelper.NextValue("sq_order_complex_lines");
+                    // below. A failure leaves complexLineId at 0.
+                    complexLineId = sqlHelper.NextValue("sq_order_complex_lines");
                 }
                 catch { }
 
@@ -677,7 +677,7 @@ namespace Pritelor.Suite.Core.Operations
                     if (!ht.ContainsKey(includedProductId))
                     {
                         recipeParams.Clear();
-                        recipeParams.Add("@order_complex_line_id@", ocli, "False");
+                        recipeParams.Add("@order_complex_line_id@", complexLineId, "False");
                         recipeParams.Add("@order_line_id@", OrderLineID, "False");
                         recipeParams.Add("@product_id@", includedProductId, "False");
                         recipeParams.Add("@base@", dt.Rows[i]["base"], "False");
