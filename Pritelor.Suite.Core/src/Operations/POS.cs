@@ -891,10 +891,10 @@ namespace Pritelor.Suite.Core.Operations
 					{
 						//Intencionalmente vacio
 					}
-                    // aux_print is read with its own query. A product with no row makes objAux
+                    // aux_print is read with its own query. A product with no row makes auxPrint
                     // null and throws.
-                    object objAux=DataHelper.QueryScalar("SELECT aux_print FROM products WHERE product_id = "+ item.ProductID.ToString()+"");
-                    item.AuxPrint= (objAux.ToString() == "1" ? true : false);
+                    object auxPrint=DataHelper.QueryScalar("SELECT aux_print FROM products WHERE product_id = "+ item.ProductID.ToString()+"");
+                    item.AuxPrint= (auxPrint.ToString() == "1" ? true : false);
 					// For example, FreeproductPercent 30 on a total of 10.0 gives a Discount of 7,
 					// a DiscountPercent of 0.7, and a total of 3. Tax is left at the undiscounted
 					// value.
@@ -1433,8 +1433,7 @@ namespace Pritelor.Suite.Core.Operations
 			Hashtable result = new Hashtable();
 			try 
 			{
-				string ss = input;
-				string[] strArr = ss.Split(delim);
+				string[] strArr = input.Split(delim);
 				int n = strArr.Length;
 				string[] show = new string[n];
 				for (int i = 0; i < n; i++) 
