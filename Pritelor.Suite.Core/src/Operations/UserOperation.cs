@@ -366,8 +366,8 @@ namespace Pritelor.Suite.Core.Operations
                 // The byte is written in binary padded to eight digits and character 4 is checked,
                 // so the same bit is tested for every value. For example, 255 gives
                 // "11111111" and passes, and 8 gives "00001000" and passes too.
-                string aux = Convert.ToString(arreglo[i], 2).PadLeft(8, '0');
-                if (aux.Length > 4 && aux[4] == '1')
+                string bits = Convert.ToString(arreglo[i], 2).PadLeft(8, '0');
+                if (bits.Length > 4 && bits[4] == '1')
                     return true;
             }
             return false;
