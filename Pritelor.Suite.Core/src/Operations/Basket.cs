@@ -105,7 +105,7 @@ namespace Pritelor.Suite.Core.Operations
                 double subtotal = 0;
                 foreach (BasketLine line in this)
                 {
-                    if (line.Mode != 9 && line.Mode != 10)
+                    if (line.Mode != (int)BasketLineMode.CANCELLED_LINE && line.Mode != 10)
                     {
                         if (line.BasketCombo.Count > 0)
                             subtotal += line.BasketCombo.SubTotal;
@@ -124,7 +124,7 @@ namespace Pritelor.Suite.Core.Operations
                 double discTotal = 0;
                 foreach (BasketLine line in this)
                 {
-                    if (line.Mode != 9 && line.Mode != 10)
+                    if (line.Mode != (int)BasketLineMode.CANCELLED_LINE && line.Mode != 10)
                     {
                         if (line.BasketCombo.Count > 0)
                             discTotal += line.BasketCombo.DiscountTotal;
@@ -143,7 +143,7 @@ namespace Pritelor.Suite.Core.Operations
                 double total = 0;
                 foreach (BasketLine line in this)
                 {
-                    if (line.Mode != 9 && line.Mode != 10)
+                    if (line.Mode != (int)BasketLineMode.CANCELLED_LINE && line.Mode != 10)
                     {
                         if (line.BasketCombo.Count > 0)
                         {
@@ -179,7 +179,7 @@ namespace Pritelor.Suite.Core.Operations
                 double taxTotal = 0;
                 foreach (BasketLine line in this)
                 {
-                    if (line.Mode != 9 && line.Mode != 10)
+                    if (line.Mode != (int)BasketLineMode.CANCELLED_LINE && line.Mode != 10)
                     {
                         if (line.BasketCombo.Count > 0)
                             taxTotal += line.BasketCombo.TaxTotal;
@@ -198,7 +198,7 @@ namespace Pritelor.Suite.Core.Operations
                 double total = 0;
                 foreach (BasketLine line in this)
                 {
-                    if (line.Mode != 9 && line.Mode != 10)
+                    if (line.Mode != (int)BasketLineMode.CANCELLED_LINE && line.Mode != 10)
                     {
                         if (line.BasketCombo.Count > 0)
                             total += line.BasketCombo.Total;
@@ -800,9 +800,9 @@ namespace Pritelor.Suite.Core.Operations
                 foreach (BasketLine line in this)
                 {
                     stringInsert = "";
-                    if (line.Mode == 9 || line.Mode == 10)
+                    if (line.Mode == (int)BasketLineMode.CANCELLED_LINE || line.Mode == 10)
                     {
-                        if (line.Mode == 9)
+                        if (line.Mode == (int)BasketLineMode.CANCELLED_LINE)
                         {
                             if (line.TotalCost > 0)
                             {
@@ -1334,7 +1334,7 @@ namespace Pritelor.Suite.Core.Operations
                 //Remote
                 foreach (BasketLine line in this)
                 {
-                    if (line.RemotePrint && line.Mode != 9 && line.Mode != 10)
+                    if (line.RemotePrint && line.Mode != (int)BasketLineMode.CANCELLED_LINE && line.Mode != 10)
                     {
                         prodBasket.Add(line);
                     }
@@ -1351,7 +1351,7 @@ namespace Pritelor.Suite.Core.Operations
                 prodBasket = new Basket();
                 foreach (BasketLine line in this)
                 {
-                    if (line.BarEnabled && line.Mode != 9 && line.Mode != 10)
+                    if (line.BarEnabled && line.Mode != (int)BasketLineMode.CANCELLED_LINE && line.Mode != 10)
                     {
                         prodBasket.Add(line);
                     }
@@ -1366,7 +1366,7 @@ namespace Pritelor.Suite.Core.Operations
                 prodBasket = new Basket();
                 foreach (BasketLine line in this)
                 {
-                    if (line.AuxPrint && line.Mode != 9 && line.Mode != 10)
+                    if (line.AuxPrint && line.Mode != (int)BasketLineMode.CANCELLED_LINE && line.Mode != 10)
                     {
                         prodBasket.Add(line);
                     }
@@ -1381,7 +1381,7 @@ namespace Pritelor.Suite.Core.Operations
                 prodBasket = new Basket();
                 foreach (BasketLine line in this)
                 {
-                    if (line.Aux2Print && line.Mode != 9 && line.Mode != 10)
+                    if (line.Aux2Print && line.Mode != (int)BasketLineMode.CANCELLED_LINE && line.Mode != 10)
                     {
                         prodBasket.Add(line);
                     }
@@ -1396,7 +1396,7 @@ namespace Pritelor.Suite.Core.Operations
                 prodBasket = new Basket();
                 foreach (BasketLine line in this)
                 {
-                    if (line.GrillPrint && line.Mode != 9 && line.Mode != 10)
+                    if (line.GrillPrint && line.Mode != (int)BasketLineMode.CANCELLED_LINE && line.Mode != 10)
                     {
                         prodBasket.Add(line);
                     }
@@ -1411,7 +1411,7 @@ namespace Pritelor.Suite.Core.Operations
                 prodBasket = new Basket();
                 foreach (BasketLine line in this)
                 {
-                    if (line.SnackPrint && line.Mode != 9 && line.Mode != 10)
+                    if (line.SnackPrint && line.Mode != (int)BasketLineMode.CANCELLED_LINE && line.Mode != 10)
                     {
                         prodBasket.Add(line);
                     }
@@ -1502,7 +1502,7 @@ namespace Pritelor.Suite.Core.Operations
                 foreach (BasketLine line in this)
                 {
                     locProdLine = "";
-                    if (line.Mode == 9 || line.Mode == 10)
+                    if (line.Mode == (int)BasketLineMode.CANCELLED_LINE || line.Mode == 10)
                         continue;
                     while (locProdLine.Length <= 5)
                         locProdLine += " ____ ";
@@ -1672,9 +1672,9 @@ namespace Pritelor.Suite.Core.Operations
                 foreach (BasketLine line in order)
                 {
                     stringInsert = "";
-                    if (line.Mode == 9 || line.Mode == 10)
+                    if (line.Mode == (int)BasketLineMode.CANCELLED_LINE || line.Mode == 10)
                     {
-                        if (line.Mode == 9)
+                        if (line.Mode == (int)BasketLineMode.CANCELLED_LINE)
                         {
                             locCancelLine += line.ProductDescription.ToString();
 
@@ -2324,7 +2324,7 @@ namespace Pritelor.Suite.Core.Operations
                 foreach (BasketLine line in this)
                 {
                     string added = "";
-                    if (line.Mode != 9 && line.Mode != 10)
+                    if (line.Mode != (int)BasketLineMode.CANCELLED_LINE && line.Mode != 10)
                     {
                         foreach (ComboLine cl in line.Combo)
                         {
@@ -3581,7 +3581,7 @@ namespace Pritelor.Suite.Core.Operations
                 {
                     foreach (BasketLine l in this)
                     {
-                        l.Mode = 9;
+                        l.Mode = (int)BasketLineMode.CANCELLED_LINE;
                         l.Status = "0";
                         l.AuthUsrID = authUserId;
                         l.ReferenceValue = commandId.ToString();
@@ -3590,7 +3590,7 @@ namespace Pritelor.Suite.Core.Operations
 
                         foreach (BasketLine comboLines in l.BasketCombo)
                         {
-                            comboLines.Mode = 9;
+                            comboLines.Mode = (int)BasketLineMode.CANCELLED_LINE;
                             comboLines.Status = "0";
                             comboLines.AuthUsrID = authUserId;
                             comboLines.ReferenceValue = commandId.ToString();
@@ -4128,7 +4128,7 @@ namespace Pritelor.Suite.Core.Operations
                 foreach (Object bLine in pBasket)
                 {
                     BasketLine line = (BasketLine)bLine;
-                    if (line.Type == 1 | line.Type == 3)
+                    if (line.Type == (int)BasketLineType.STANDARD | line.Type == (int)BasketLineType.FRACTIONED)
                     {
                         locProdLine = line.ProductDescription.ToString();
                         while (locProdLine.Length <= 35) 
@@ -4284,7 +4284,7 @@ namespace Pritelor.Suite.Core.Operations
 
                 if (locPrintLine.RemotePrint || locPrintLine.BarEnabled || locPrintLine.AuxPrint || locPrintLine.Aux2Print || locPrintLine.GrillPrint || locPrintLine.SnackPrint)
                 {
-                    if (locPrintLine.Type == 1 | locPrintLine.Type == 3)
+                    if (locPrintLine.Type == (int)BasketLineType.STANDARD | locPrintLine.Type == (int)BasketLineType.FRACTIONED)
                     {
                         locProdLine = locPrintLine.ProductDescription.ToString();
 
@@ -4376,7 +4376,7 @@ namespace Pritelor.Suite.Core.Operations
             {
                 foreach (BasketLine bline in localBasket)
                 {
-                    if (bline.Mode == 9 || bline.Mode == 10)
+                    if (bline.Mode == (int)BasketLineMode.CANCELLED_LINE || bline.Mode == 10)
                         continue;
                     bLine = groupedBasket.SearchLine(null, bline.ProductID.ToString(), null,null,null);
                     if (bLine == null)
@@ -4459,7 +4459,7 @@ namespace Pritelor.Suite.Core.Operations
                 foreach (object bLine in pBasket)
                 {
                     BasketLine line = (BasketLine)bLine;
-                    if (line.Type == 1 | line.Type == 3)
+                    if (line.Type == (int)BasketLineType.STANDARD | line.Type == (int)BasketLineType.FRACTIONED)
                     {
                         if (line.AlreadyPrinted == 0)
                         {
