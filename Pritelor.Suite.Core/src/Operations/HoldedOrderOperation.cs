@@ -524,7 +524,7 @@ namespace Pritelor.Suite.Core.Operations
                             linea.Priority = Convert.ToInt32(tabla.Rows[i]["priority"]);
                             linea.Comensal = Convert.ToInt32(tabla.Rows[i]["comensal"]);
                             linea.Mode = Convert.ToInt32(tabla.Rows[i]["mode"]);
-                            if (linea.Mode == 9 || linea.Mode == 10)
+                            if (linea.Mode == (int)BasketLineMode.CANCELLED_LINE || linea.Mode == 10)
                             {
                                 linea.Status = "0";
                             }
@@ -797,7 +797,7 @@ namespace Pritelor.Suite.Core.Operations
                             linea.ShowInTicket = Convert.ToBoolean(Convert.ToInt32(tabla.Rows[i]["show_in_ticket"]));
                             linea.Save = Convert.ToBoolean(Convert.ToInt32(tabla.Rows[i]["save"]));
                             linea.Mode = Convert.ToInt32(tabla.Rows[i]["mode"]);
-                            if (linea.Mode == 9 || linea.Mode == 10)
+                            if (linea.Mode == (int)BasketLineMode.CANCELLED_LINE || linea.Mode == 10)
                             {
                                 linea.Status = "0";
                             }

@@ -332,7 +332,7 @@ namespace Pritelor.Suite.Core.Operations
                     orderLineParams.Add("@auth_usr_id@", basketLine.AuthUsrID.ToString(), "False");
 
                     //Disminuir inventario
-                    if (basketLine.Inventariable && basket.OrderStatus.ToString() != "2" && basketLine.Mode != 9 && basketLine.Mode != 10)
+                    if (basketLine.Inventariable && basket.OrderStatus.ToString() != "2" && basketLine.Mode != (int)BasketLineMode.CANCELLED_LINE && basketLine.Mode != 10)
                     {
                         StockLine.RemoveFromStockForPOS(
                         orderId,
