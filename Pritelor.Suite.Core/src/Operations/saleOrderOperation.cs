@@ -190,15 +190,15 @@ namespace Pritelor.Suite.Core.Operations
                 Hashtable parameters = new Hashtable();
                 parameters.Add("@sale_order_id@", SaleOrderID, "true");
 
-                if (PaymentRuleType == 0)
+                if (PaymentRuleType == (int)Catalogs.PaymentRuleType.Cash)
                 {
                     AddMonthlySaleProduct(parameters, "qty_saled", 0);
                 }
-                if (PaymentRuleType == 2)
+                if (PaymentRuleType == (int)Catalogs.PaymentRuleType.Prepaid)
                 {
                     AddMonthlySaleProduct(parameters, "qty_saled", 0);
                 }
-                if (PaymentRuleType == 1)
+                if (PaymentRuleType == (int)Catalogs.PaymentRuleType.Credit)
                 {
                     AddMonthlySaleProduct(parameters, "qty_saled", 1);
                 }
