@@ -129,7 +129,7 @@ namespace Pritelor.Suite.Core.General
         /// <summary>Gets all listed denominations</summary>
         public ArrayList GetAllListed(Hashtable param)
         {
-            ArrayList param1 = new ArrayList();
+            ArrayList listedDenominations = new ArrayList();
 
             try
             {
@@ -137,17 +137,17 @@ namespace Pritelor.Suite.Core.General
 
                 DataHelper.ExecuteCommand("getAllListed", param);
 
-                foreach (DataRow temp in DataHelper.DataTable.Rows)
+                foreach (DataRow row in DataHelper.DataTable.Rows)
                 {
                     Denomination tDenomination = new Denomination();
-                    tDenomination.DenominationID = Convert.ToInt32(temp.ItemArray[0].ToString());
-                    tDenomination.Name = (temp.ItemArray[1].ToString());
-                    tDenomination.Value = Convert.ToDecimal(temp.ItemArray[2].ToString());
-                    tDenomination.CurrencyId = Convert.ToInt32(temp.ItemArray[3].ToString());
-                    tDenomination.IsCoin = !(Convert.ToBoolean(Convert.ToInt32(temp.ItemArray[4].ToString()) - 1));
-                    tDenomination.PaymentTypeId = Convert.ToInt32(temp.ItemArray[5].ToString());
+                    tDenomination.DenominationID = Convert.ToInt32(row.ItemArray[0].ToString());
+                    tDenomination.Name = (row.ItemArray[1].ToString());
+                    tDenomination.Value = Convert.ToDecimal(row.ItemArray[2].ToString());
+                    tDenomination.CurrencyId = Convert.ToInt32(row.ItemArray[3].ToString());
+                    tDenomination.IsCoin = !(Convert.ToBoolean(Convert.ToInt32(row.ItemArray[4].ToString()) - 1));
+                    tDenomination.PaymentTypeId = Convert.ToInt32(row.ItemArray[5].ToString());
 
-                    param1.Add(tDenomination);
+                    listedDenominations.Add(tDenomination);
                 }
             }
             catch (Exception sqlEx)
@@ -155,7 +155,7 @@ namespace Pritelor.Suite.Core.General
                 Console.WriteLine(sqlEx.ToString());
             }
 
-            return param1;
+            return listedDenominations;
         }
 
         public void SaveDenom(Hashtable denomParams)
