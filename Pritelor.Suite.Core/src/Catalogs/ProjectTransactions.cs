@@ -52,13 +52,13 @@ namespace Pritelor.Suite.Core.Catalogs
 	    	// Clears any earlier output so the saved file holds only this listing.
 	    	this.strOutput = ""	;
 	    	
-	    	Hashtable prms1 = new Hashtable();
+	    	Hashtable headerParams = new Hashtable();
 			// The printing date uses the month abbreviation of the current culture.
-			prms1.Add("@printing_date@",DateTime.Today.ToString("dd/MMM/yyyy"));
-			prms1.Add("@user_printing@",userName);
-			prms1.Add("@dte_from@",dteFrom);
+			headerParams.Add("@printing_date@",DateTime.Today.ToString("dd/MMM/yyyy"));
+			headerParams.Add("@user_printing@",userName);
+			headerParams.Add("@dte_from@",dteFrom);
 			
-			this.LoadTemplate("ProjectsControlHeader.html", prms1);
+			this.LoadTemplate("ProjectsControlHeader.html", headerParams);
 			
 			DataSet dsPrint = new DataSet();
 			// The body template finds the rows under the table name "tablePrint", and the caller's
