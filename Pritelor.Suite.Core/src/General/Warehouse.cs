@@ -171,9 +171,9 @@ namespace Pritelor.Suite.Core.General
 		{
 			// Both rows are only flagged as deleted, not removed. The second update runs even if
 			// the first fails, and the method returns true only when both succeed.
-			bool resout1 = DataHelper.Update("UPDATE warehouses SET deleted = '1' WHERE wrhs_id = '"+wrhsID+"'");
-			bool resout2 = DataHelper.Update("UPDATE wrhs_locations SET deleted = '1' WHERE wrhs_id = '"+wrhsID+"'");
-			return (!resout1) ? false : resout2;
+			bool warehouseDeleted = DataHelper.Update("UPDATE warehouses SET deleted = '1' WHERE wrhs_id = '"+wrhsID+"'");
+			bool locationsDeleted = DataHelper.Update("UPDATE wrhs_locations SET deleted = '1' WHERE wrhs_id = '"+wrhsID+"'");
+			return (!warehouseDeleted) ? false : locationsDeleted;
 		}
 		
 		/// <summary>
