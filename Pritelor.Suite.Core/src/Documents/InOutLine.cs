@@ -689,7 +689,7 @@ namespace Pritelor.Suite.Core.Documents
 				string importDocCode;
 				string importDutyCode;
 				string updatedBy;
-				string inoutId2 = "";
+				string counterpartInoutId = "";
 				updatedBy = "-1";
 				// Searching where the document  will be copied too
 				if(extraParams != null && extraParams.Contains("userId"))
@@ -700,7 +700,7 @@ namespace Pritelor.Suite.Core.Documents
 				{
 					inoutType = dataTable.Rows[0]["inout_type"].ToString();
 				}
-				if(inoutType.ToString() == 1.ToString() || inoutType.ToString() == 2.ToString())
+				if(inoutType == 1.ToString() || inoutType == 2.ToString())
 				{
 					sql = "SELECT inout_id FROM inouts WHERE type = 0 AND iodoc_code = ";
 					sql += "(SELECT iodoc_code FROM inouts WHERE iodoc_code IS NOT NULL AND (SUBSTRING(iodoc_code,1,2) = 'TR' ";
@@ -708,7 +708,7 @@ namespace Pritelor.Suite.Core.Documents
 					DataHelper.Query(sql);
 					if(DataHelper.Next())
 					{
-						inoutId2 = DataHelper.FieldValue("inout_id").ToString();
+						counterpartInoutId = DataHelper.FieldValue("inout_id").ToString();
 					}
 					else
 					{
@@ -717,7 +717,7 @@ namespace Pritelor.Suite.Core.Documents
 						DataHelper.Query(sql);
 						if(DataHelper.Next())
 						{
-							inoutId2 = DataHelper.FieldValue("inout_id").ToString();
+							counterpartInoutId = DataHelper.FieldValue("inout_id").ToString();
 						}
 					}
 				}
@@ -786,7 +786,7 @@ namespace Pritelor.Suite.Core.Documents
 
 					stockQty = stockLine.RemoveFromStock(hashtable).ToString();
 					// Cuarentined output
-					if(inoutType.ToString() == 5.ToString())
+					if(inoutType == 5.ToString())
 					{
 						DataHelper.Update("UPDATE inout_lines SET condition_id = '" + 0.ToString() + "', activated = '0', status = '1' WHERE "
 							+ " inout_id = '" + inoutId + "'");
@@ -803,30 +803,30 @@ namespace Pritelor.Suite.Core.Documents
 						}
 					}
 						//Store products in the Transit Process if its loan
-					else if(inoutType.ToString() == 1.ToString() || inoutType.ToString() == 2.ToString())
+					else if(inoutType == 1.ToString() || inoutType == 2.ToString())
 					{
-						string addExpirationDate2 = expirationDate;
-						if(addExpirationDate2 == null)
-							addExpirationDate2 = "NULL";
+						string expirationDateValue = expirationDate;
+						if(expirationDateValue == null)
+							expirationDateValue = "NULL";
 						else
-							addExpirationDate2 = "'" + expirationDate + "'";
+							expirationDateValue = "'" + expirationDate + "'";
 						// Create a transit product
 						sql = "INSERT INTO transit_products (wrhs_from_id,wrhs_to_id,product_id,condition_id,prod_status_id,";
 						sql += "serial_id,unitary_cost,currency_id,expiration_date,qty_delivered,qty_received,departure_date,";
 						sql += "arrival_date,prom_recep_date,trnprt_id,trnprt_doc_num,inout_id,inoutln_id,expirated,received,";
 						sql += "complete,checked) VALUES ('" + wrhsId + "','" + wrhsToId + "','" + productId + "','" + conditionId + "',";
-						sql += "'" + prodStatusId + "','" + serialId + "','" + unitaryCost + "','" + currencyId + "'," + addExpirationDate2 + ",";
+						sql += "'" + prodStatusId + "','" + serialId + "','" + unitaryCost + "','" + currencyId + "'," + expirationDateValue + ",";
 						sql += "'" + qtyDelivered + "','0','" + departureDate + "',NULL,'" + promRecepDate + "','" + trnprtId + "',";
 						sql += "'" + trnprtDocNum + "','" + inoutId + "','" + inoutlnId + "','0','0','0','0')";
 						DataHelper.Update(sql);
 						// Insertar una linea en la entrada contraria
-						if(inoutId2 != "")
+						if(counterpartInoutId != "")
 						{
 							int locationId = (Convert.ToInt32(wrhsToId) + 1) * -1;
 							sql = "INSERT INTO inout_lines (inoutln_id,inout_id,serial_id,product_id,condition_id,loctn_id,";
 							sql += "prod_status_id,unitary_cost,extended_cost,box_code,currency_id,expiration_date,qty_ordered,";
 							sql += "qty_delivered,line_index,iodocln,status,activated,created_by,created,updated_by,updated,";
-							sql += "import_doc_code,import_duty_code) SELECT NEXTVAL('sq_inout_lines'),'" + inoutId2 + "',serial_id,";
+							sql += "import_doc_code,import_duty_code) SELECT NEXTVAL('sq_inout_lines'),'" + counterpartInoutId + "',serial_id,";
 							sql += "product_id,condition_id,'" + locationId + "',prod_status_id,unitary_cost,extended_cost,";
 							sql += "box_code,currency_id,expiration_date,qty_ordered,";
 							sql += "" + stockQty + ",line_index,'" + inoutlnId + "',";
@@ -943,7 +943,7 @@ namespace Pritelor.Suite.Core.Documents
 			string so_id_separating)
 		{
 			//variable para controlar la cantidad entregada menos las cantidades entregadas de los backorders de pos
-			double qty_delivered_1 = 0;
+			double qty_to_backorders = 0;
 			//Verificando si existe una orden de pos,si existe descontar la cantidad total pendiente por la
 			//cantidad que va a entrar en el stock
 			string sql_bpos = "SELECT COALESCE(SUM(qty_saled),0) as qty_saled FROM pos_backorders WHERE product_id = '" + product_id + "'";
@@ -972,9 +972,9 @@ namespace Pritelor.Suite.Core.Documents
 					DataHelper.Update(sql_bpos);
 				}
 				//Retorna la cantidad que va a esperar el pedido del backorder
-				qty_delivered_1 = Convert.ToDouble(qty_delivered);
+				qty_to_backorders = Convert.ToDouble(qty_delivered);
 			}
-			return qty_delivered_1;
+			return qty_to_backorders;
 		}
 
 		#region SaleBackOrders
@@ -984,7 +984,7 @@ namespace Pritelor.Suite.Core.Documents
 			string so_id_separating)
 		{
 			//variable para controlar la cantidad entregada menos las cantidades entregadas de los backorders de ventas
-			double qty_delivered_2 = 0;
+			double qty_to_backorders = 0;
 			//Verificando si existe una orden de venta, si existe descontar la cantidad total pendiente por la
 			//cantidad que va a entrar en el stock
 			string sql_bpossub = "SELECT sale_order_id,qty_saled,id FROM sale_backorders WHERE product_id = '" + product_id + "'";
@@ -1074,10 +1074,10 @@ namespace Pritelor.Suite.Core.Documents
 						+ "io_doc_code = '" + io_doc_code + "' "
 						+ "WHERE sync_stockln_id = '" + syncStocklnId + "'");
 					// final calculacion
-					qty_delivered_2 += qty_saled;
+					qty_to_backorders += qty_saled;
 				}
 			}
-			return qty_delivered_2;
+			return qty_to_backorders;
 		}
 
 		#endregion SaleBackOrders
