@@ -771,7 +771,7 @@ namespace Pritelor.Suite.Core.General
                         {
                             if (DataHelper.DataTable.Rows.Count > 0)
                             {
-                                string wrhsId2 = DataHelper.DataTable.Rows[0]["wrhs_id"].ToString();
+                                string lineWrhsId = DataHelper.DataTable.Rows[0]["wrhs_id"].ToString();
                                 string currencyId = DataHelper.DataTable.Rows[0]["currency_id"].ToString();
                                 if (DataHelper.Next())
                                 {
@@ -789,7 +789,7 @@ namespace Pritelor.Suite.Core.General
                                         DataHelper.Query(query);
                                     }
                                 }
-                                UpdateDailyStockValue(wrhsId2, currencyId, userId);
+                                UpdateDailyStockValue(lineWrhsId, currencyId, userId);
                             }
                         }
 
