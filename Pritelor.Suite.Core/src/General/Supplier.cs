@@ -697,13 +697,13 @@ namespace Pritelor.Suite.Core.General
                 }
                 else return false;
                     /////////////////////////////Saldo Real///////////////
-                    string command3 =
+                    string balanceQuery =
                         @"SELECT (SELECT COALESCE(SUM( grand_total - paid_amt),0) FROM purchase_invoices WHERE is_paid = 0 AND status<>5  AND supplier_id = " + supplierID +
                         @" ) + ( SELECT COALESCE(SUM( grand_total - paid_amt),0) FROM supplier_notes  WHERE is_paid = 0 AND supplier_id = " +supplierID+" )";
                     /////////////////////////////Saldo Real/////////////
                     try
                     {
-                        this.balance = Convert.ToSingle(DataHelper.QueryScalar(command3));
+                        this.balance = Convert.ToSingle(DataHelper.QueryScalar(balanceQuery));
                     }
                     catch{
                         // A failed balance query leaves the balance at 0 rather than aborting the
@@ -745,10 +745,10 @@ namespace Pritelor.Suite.Core.General
 				this.zoneName = GetZoneName(this.zoneID);
 				
                 // Ordered newest first by updated, so the first row is the latest promise.
-                string command5 =
+                string promisesQuery =
                     @"select * from supplier_promises where supplier_id = " + supplierID + " order by updated desc ";
 
-                DataHelper.Query(command5);
+                DataHelper.Query(promisesQuery);
                 
                 if (DataHelper.Next())
                 {
