@@ -30,9 +30,9 @@ namespace Pritelor.Suite.Core.Reports
             // previous result or null.
             SearchCreditSalesReport(prms);
             DataSet dsSetTable = new DataSet();
-            DataTable dtTable0 = DataHelper.DataTable;
-            dtTable0.TableName = "invoiceReport";
-            dsSetTable.Tables.Add(dtTable0);
+            DataTable invoiceTable = DataHelper.DataTable;
+            invoiceTable.TableName = "invoiceReport";
+            dsSetTable.Tables.Add(invoiceTable);
 
             // The invoice table stays attached to dsSetTable, which is never disposed or cleared.
             LoadTemplate("CreditRepBody.html", dsSetTable);
