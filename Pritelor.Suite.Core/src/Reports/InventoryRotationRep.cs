@@ -83,12 +83,12 @@ namespace Pritelor.Suite.Core.Reports
             // later; a table belongs to only one DataSet at a time.
             dataSource.Tables.Remove(dataTable);
 
-            DataSet dataSource2 = new DataSet();
+            DataSet totalsSource = new DataSet();
 
             dataTableTotals.TableName = "inventoryRotationReportTotals";
-            dataSource2.Tables.Add(dataTableTotals);
-            LoadTemplate("InventoryRotationReportBodyFooter.html", dataSource2);
-            dataSource2.Tables.Remove(dataTableTotals);
+            totalsSource.Tables.Add(dataTableTotals);
+            LoadTemplate("InventoryRotationReportBodyFooter.html", totalsSource);
+            totalsSource.Tables.Remove(dataTableTotals);
 
             parameters.Clear();
             // An empty dictionary leaves the footer text unchanged.
