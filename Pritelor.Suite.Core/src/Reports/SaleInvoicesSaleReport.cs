@@ -50,14 +50,14 @@ namespace Pritelor.Suite.Core.Reports
 
             //Load Totals and close report
             SearchInvoicesTotalsReport(prms);
-            DataSet dataSet2 = new DataSet();
-            DataTable DataTable2 = DataHelper.DataTable;
+            DataSet totalsSet = new DataSet();
+            DataTable totalsTable = DataHelper.DataTable;
 
             // The totals table must be named invoiceTotalReport to match the footer template.
-            DataTable2.TableName = "invoiceTotalReport";
-            dataSet2.Tables.Add(DataTable2);
+            totalsTable.TableName = "invoiceTotalReport";
+            totalsSet.Tables.Add(totalsTable);
 
-            LoadTemplate("CreditRepFooter.html", dataSet2);            
+            LoadTemplate("CreditRepFooter.html", totalsSet);            
             
             
             SaveToFile("CreditInvoiceReport.html");
