@@ -31,10 +31,10 @@ namespace Pritelor.Suite.Core.Reports
 
         public void PrintReport(DataTable dt, DateTime Max, DateTime Min)
         {
-            Hashtable table1 = new Hashtable();
+            Hashtable headerParams = new Hashtable();
             // Both dates are substituted into the header as day/month/year text.
-            table1.Add("@date_max@", Max.ToString("dd/MM/yyyy"));
-            table1.Add("@date_min@", Min.ToString("dd/MM/yyyy"));
+            headerParams.Add("@date_max@", Max.ToString("dd/MM/yyyy"));
+            headerParams.Add("@date_min@", Min.ToString("dd/MM/yyyy"));
 
             // This renames the caller's own table as well as the copy added below.
             dt.TableName = "productsubsidy";
@@ -47,7 +47,7 @@ namespace Pritelor.Suite.Core.Reports
             // Loading templates
             
 
-            LoadTemplate("ProductSubsidyHeader.htm", table1);
+            LoadTemplate("ProductSubsidyHeader.htm", headerParams);
             LoadTemplate("ProductSubsidyBody.htm", ds);            
             
             // Saving report
