@@ -225,45 +225,45 @@ namespace Pritelor.Suite.Core.Reports
 				
 			}	
 			// Para PODocFooter			
-			string query2;
-			query2  = "SELECT TO_CHAR(grand_total, '\"$\"999,999,999.99') AS grand_total, total_lines,";
+			string totalsQuery;
+			totalsQuery  = "SELECT TO_CHAR(grand_total, '\"$\"999,999,999.99') AS grand_total, total_lines,";
 			// The footer subtotal is the order subtotal minus all line and general discounts, e.g.
 			// subtotal 100, line discounts 5 and 3, general discounts 2 gives 90, and the discount
 			// shown is 10.
-			query2 += "TO_CHAR(subtotal-(SUM(pch_order_lines.discount_amt + pch_order_lines.general_discount_amt)), '\"$\"999,999,999.99') AS subtotal,";
-			query2 += "TO_CHAR(SUM(pch_order_lines.discount_amt + pch_order_lines.general_discount_amt), '\"$\"999,999,999.99') AS  discount_amt,";
-			query2 += "TO_CHAR(pch_orders.tax_amt, '\"$\"999,999,999.99') AS tax_amt,";
-			query2 += "TO_CHAR(SUM(qty_ordered), '999,999,999.99') AS qty_ordered FROM pch_orders ";
+			totalsQuery += "TO_CHAR(subtotal-(SUM(pch_order_lines.discount_amt + pch_order_lines.general_discount_amt)), '\"$\"999,999,999.99') AS subtotal,";
+			totalsQuery += "TO_CHAR(SUM(pch_order_lines.discount_amt + pch_order_lines.general_discount_amt), '\"$\"999,999,999.99') AS  discount_amt,";
+			totalsQuery += "TO_CHAR(pch_orders.tax_amt, '\"$\"999,999,999.99') AS tax_amt,";
+			totalsQuery += "TO_CHAR(SUM(qty_ordered), '999,999,999.99') AS qty_ordered FROM pch_orders ";
 			// Because this is an inner join, an order without lines returns no row, and the footer
 			// is loaded with an empty parameter table.
-			query2 += "INNER JOIN pch_order_lines ON (pch_orders.pch_order_id = pch_order_lines.pch_order_id)";
-			query2 += "WHERE pch_orders.pch_order_id =" + POID;
+			totalsQuery += "INNER JOIN pch_order_lines ON (pch_orders.pch_order_id = pch_order_lines.pch_order_id)";
+			totalsQuery += "WHERE pch_orders.pch_order_id =" + POID;
 			// The order's own columns are grouped so that the one order row, repeated once per
 			// line, collapses into a single result row.
-			query2 += " GROUP BY grand_total, total_lines, subtotal, pch_orders.discount_amt, pch_orders.tax_amt";
+			totalsQuery += " GROUP BY grand_total, total_lines, subtotal, pch_orders.discount_amt, pch_orders.tax_amt";
 								
-			Hashtable Parameters2 = new Hashtable();
+			Hashtable footerParams = new Hashtable();
 			
-			dataHelper.Query(query2);
+			dataHelper.Query(totalsQuery);
 				
 			if (dataHelper.Next()){
-        		 Parameters2.Clear();
-        		 Parameters2.Add("@total_cost@", (dataHelper.FieldValue("grand_total")).ToString());
-        		 Parameters2.Add("@total_lines@", (dataHelper.FieldValue("total_lines")).ToString());
-        		 Parameters2.Add("@qty_ordered@", (dataHelper.FieldValue("qty_ordered")).ToString());
-         		 Parameters2.Add("@subtotal@", (dataHelper.FieldValue("subtotal")).ToString());
-   		 		 Parameters2.Add("@discount@", (dataHelper.FieldValue("discount_amt")).ToString());
-           		 Parameters2.Add("@tax@", (dataHelper.FieldValue("tax_amt")).ToString());
+        		 footerParams.Clear();
+        		 footerParams.Add("@total_cost@", (dataHelper.FieldValue("grand_total")).ToString());
+        		 footerParams.Add("@total_lines@", (dataHelper.FieldValue("total_lines")).ToString());
+        		 footerParams.Add("@qty_ordered@", (dataHelper.FieldValue("qty_ordered")).ToString());
+         		 footerParams.Add("@subtotal@", (dataHelper.FieldValue("subtotal")).ToString());
+   		 		 footerParams.Add("@discount@", (dataHelper.FieldValue("discount_amt")).ToString());
+           		 footerParams.Add("@tax@", (dataHelper.FieldValue("tax_amt")).ToString());
 			}
 		
 			if (printingLanguage == "Spanish") 
 			{
-				LoadTemplate("PODocFooter.html",Parameters2);
+				LoadTemplate("PODocFooter.html",footerParams);
 			}
 			else
 			if(printingLanguage == "English") 
 			{
-				LoadTemplate("PODocFooterEng.html",Parameters2); //footer
+				LoadTemplate("PODocFooterEng.html",footerParams); //footer
 			}
 			
 			// The print variant writes to its own file name, separate from the mail variant's.
@@ -382,33 +382,33 @@ namespace Pritelor.Suite.Core.Reports
 				LoadTemplate("PODocBody.html",myDataSet);
 			}	
 
-			string query2;
+			string totalsQuery;
 			
 			// The totals are computed the same way as in the print footer, so the two documents
 			// show the same figures.
-			query2  = "SELECT TO_CHAR(grand_total, '\"$\"999,999,999.99') AS grand_total, total_lines,";
-			query2 += "TO_CHAR(subtotal-(SUM(pch_order_lines.discount_amt + pch_order_lines.general_discount_amt)), '\"$\"999,999,999.99') AS subtotal,";
-			query2 += "TO_CHAR(SUM(pch_order_lines.discount_amt + pch_order_lines.general_discount_amt), '\"$\"999,999,999.99') AS  discount_amt,";
-			query2 += "TO_CHAR(pch_orders.tax_amt, '\"$\"999,999,999.99') AS tax_amt,TO_CHAR(SUM(qty_ordered), '999,999,999.99') AS qty_ordered ";
-			query2 += "FROM pch_orders ";
-			query2 += "INNER join pch_order_lines ON (pch_orders.pch_order_id = pch_order_lines.pch_order_id) ";
-			query2 += "WHERE pch_orders.pch_order_id =" + POID;
-			query2 += " GROUP BY grand_total, total_lines, subtotal, pch_orders.discount_amt, pch_orders.tax_amt";
+			totalsQuery  = "SELECT TO_CHAR(grand_total, '\"$\"999,999,999.99') AS grand_total, total_lines,";
+			totalsQuery += "TO_CHAR(subtotal-(SUM(pch_order_lines.discount_amt + pch_order_lines.general_discount_amt)), '\"$\"999,999,999.99') AS subtotal,";
+			totalsQuery += "TO_CHAR(SUM(pch_order_lines.discount_amt + pch_order_lines.general_discount_amt), '\"$\"999,999,999.99') AS  discount_amt,";
+			totalsQuery += "TO_CHAR(pch_orders.tax_amt, '\"$\"999,999,999.99') AS tax_amt,TO_CHAR(SUM(qty_ordered), '999,999,999.99') AS qty_ordered ";
+			totalsQuery += "FROM pch_orders ";
+			totalsQuery += "INNER join pch_order_lines ON (pch_orders.pch_order_id = pch_order_lines.pch_order_id) ";
+			totalsQuery += "WHERE pch_orders.pch_order_id =" + POID;
+			totalsQuery += " GROUP BY grand_total, total_lines, subtotal, pch_orders.discount_amt, pch_orders.tax_amt";
 			
-			Hashtable Parameters2 = new Hashtable();
-			dataHelper.Query(query2);
+			Hashtable footerParams = new Hashtable();
+			dataHelper.Query(totalsQuery);
 				
 			if (dataHelper.Next()){
-    		 Parameters2.Clear();
-    		 Parameters2.Add("@total_cost@", (dataHelper.FieldValue("grand_total")).ToString());
-    		 Parameters2.Add("@total_lines@", (dataHelper.FieldValue("total_lines")).ToString());
-    		 Parameters2.Add("@qty_ordered@", (dataHelper.FieldValue("qty_ordered")).ToString());
-     		 Parameters2.Add("@subtotal@", (dataHelper.FieldValue("subtotal")).ToString());
-		 	 Parameters2.Add("@discount@", (dataHelper.FieldValue("discount_amt")).ToString());
-           	 Parameters2.Add("@tax@", (dataHelper.FieldValue("tax_amt")).ToString());
+    		 footerParams.Clear();
+    		 footerParams.Add("@total_cost@", (dataHelper.FieldValue("grand_total")).ToString());
+    		 footerParams.Add("@total_lines@", (dataHelper.FieldValue("total_lines")).ToString());
+    		 footerParams.Add("@qty_ordered@", (dataHelper.FieldValue("qty_ordered")).ToString());
+     		 footerParams.Add("@subtotal@", (dataHelper.FieldValue("subtotal")).ToString());
+		 	 footerParams.Add("@discount@", (dataHelper.FieldValue("discount_amt")).ToString());
+           	 footerParams.Add("@tax@", (dataHelper.FieldValue("tax_amt")).ToString());
 			}
 		
-			LoadTemplate("PODocFooter.html",Parameters2);
+			LoadTemplate("PODocFooter.html",footerParams);
 			// The mail output goes to its own file, so producing it does not overwrite the printed
 			// page.
 			SaveToFile("PODocMail.html");
