@@ -104,12 +104,12 @@ namespace Pritelor.Suite.Core.Reports
 				LoadTemplate("ReqDocBody.html", dsFull);
 			}
 			
-			System.Collections.Hashtable parameters1 = new System.Collections.Hashtable();
-			parameters1.Clear();
-			parameters1.Add("@lines@", printedLines.ToString());
+			System.Collections.Hashtable footerParams = new System.Collections.Hashtable();
+			footerParams.Clear();
+			footerParams.Add("@lines@", printedLines.ToString());
 			
 			//Footer
-			LoadTemplate("ReqDocFooter.html", parameters1);
+			LoadTemplate("ReqDocFooter.html", footerParams);
 			
 			SaveToFile("ReqDocComplete.html");
 		}
