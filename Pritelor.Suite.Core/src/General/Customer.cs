@@ -550,10 +550,10 @@ namespace Pritelor.Suite.Core.General
                 // the unpaid remainder of notes. For example, an invoice of 1000 with 400 paid and
                 // a note of 200 with 50 paid give 600 + 150 = 750. COALESCE turns an empty sum
                 // into 0, so a customer with no open documents gets 0.
-                string dummyBalance = "SELECT (SELECT COALESCE(SUM(grand_total - paid_amt),0) FROM sale_invoices WHERE is_paid = 0 AND status<>5  AND customer_id = " + customerID + " ) + ( SELECT COALESCE(SUM( grand_total - paid_amt),0) FROM notes  WHERE is_paid = 0 AND customer_id = " + customerID + " )";
+                string balanceQuery = "SELECT (SELECT COALESCE(SUM(grand_total - paid_amt),0) FROM sale_invoices WHERE is_paid = 0 AND status<>5  AND customer_id = " + customerID + " ) + ( SELECT COALESCE(SUM( grand_total - paid_amt),0) FROM notes  WHERE is_paid = 0 AND customer_id = " + customerID + " )";
                 try
                 {
-                    this.balance = Convert.ToDecimal(DataHelper.QueryScalar(dummyBalance));
+                    this.balance = Convert.ToDecimal(DataHelper.QueryScalar(balanceQuery));
                     // A negative total, for example -120 from overpaid documents, is stored as 0,
                     // so the balance is never negative. Any failure of this query also leaves 0
                     // and does not stop the load.
