@@ -21,10 +21,10 @@ namespace Pritelor.Suite.Core.Reports{
 			balancesParams.Add("@user_printing@", userPrinting);
 
 			//Agrego fecha actual
-			string tempString = DataHelper.QueryScalar("SELECT to_char(current_timestamp,'DD/MM/YYYY hh:mi');").ToString();
+			string printingDate = DataHelper.QueryScalar("SELECT to_char(current_timestamp,'DD/MM/YYYY hh:mi');").ToString();
 			// The date comes from the database server's clock, formatted with a 12-hour hh and no
 			// AM/PM marker.
-			balancesParams.Add("@printing_date@", tempString);
+			balancesParams.Add("@printing_date@", printingDate);
 			LoadTemplate("BalancesRepHeader.html",balancesParams);
 
 			//Cabecera de la tabla
