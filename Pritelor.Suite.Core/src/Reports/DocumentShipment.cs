@@ -101,8 +101,7 @@ namespace Pritelor.Suite.Core.Reports
         public Hashtable PrepareLabel(string address, string id, string name)
         {
             Hashtable values = new Hashtable();
-            String str = address;
-            String[] direction = (str + ",,,").Split(',');
+            String[] direction = (address + ",,,").Split(',');
 
             values.Add("@id@", id);
             values.Add("@nombre@", name);
