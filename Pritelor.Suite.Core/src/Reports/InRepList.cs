@@ -51,7 +51,7 @@ namespace Pritelor.Suite.Core.Reports
 
                 // These are the order lines for the current currency, returned by
                 // ReportInOrdersToPrint.
-                DataTable dtt = DataHelper.DataTable;
+                DataTable inLines = DataHelper.DataTable;
                 double total_qty = 0;
                 double total_cost = 0;
                 double tmpValue = 0;
@@ -59,12 +59,12 @@ namespace Pritelor.Suite.Core.Reports
 
                 string tmpCurrencyCode = dt.Rows[i]["currency_code"].ToString();
 
-                for (int j = 0; j < dtt.Rows.Count; j++)
+                for (int j = 0; j < inLines.Rows.Count; j++)
                 {
-                    if (dtt.Columns.Contains("line_order"))
+                    if (inLines.Columns.Contains("line_order"))
                     {
                         // This renumbers the lines 1..n within each currency block.
-                        dtt.Rows[j]["line_order"] = (j + 1).ToString();
+                        inLines.Rows[j]["line_order"] = (j + 1).ToString();
                     }
 
                     if (!showProducts)
@@ -74,115 +74,115 @@ namespace Pritelor.Suite.Core.Reports
                         string currencyId = DataHelper.QueryScalar("SELECT currency_id FROM currency WHERE code = '" + tmpCurrencyCode.Replace("'", "''") + "'").ToString();
                         DataHelper.Query("SELECT SUM(qty_delivered) AS quantity, SUM(qty_delivered * unitary_cost) AS extended_cost " +
                                           "FROM inout_lines " +
-                                          "WHERE inout_id = '" + dtt.Rows[j]["inout_id"].ToString().Replace("'", "''") + "' " +
+                                          "WHERE inout_id = '" + inLines.Rows[j]["inout_id"].ToString().Replace("'", "''") + "' " +
                                           "AND currency_id = '" + currencyId.Replace("'", "''") + "'");
                         if (DataHelper.Next())
                         {
-                            if (dtt.Columns.Contains("quantity"))
+                            if (inLines.Columns.Contains("quantity"))
                             {
                                 total_qty += double.Parse(DataHelper.FieldValue("quantity").ToString());
                                 tmpValue = double.Parse(DataHelper.FieldValue("quantity").ToString());
                                 // The numeric cell is replaced by formatted text, so 1234.5
                                 // becomes "1,234.5". The running total is taken from the raw value
                                 // first.
-                                dtt.Rows[j]["quantity"] = tmpValue.ToString("###,###,###,##0.##");
+                                inLines.Rows[j]["quantity"] = tmpValue.ToString("###,###,###,##0.##");
                             }
-                            if (dtt.Columns.Contains("extended_cost") && dtt.Columns.Contains("extended_cost_temp"))
+                            if (inLines.Columns.Contains("extended_cost") && inLines.Columns.Contains("extended_cost_temp"))
                             {
                                 total_cost += double.Parse(DataHelper.FieldValue("extended_cost").ToString());
                                 tmpValue = double.Parse(DataHelper.FieldValue("extended_cost").ToString());
-                                dtt.Rows[j]["extended_cost_temp"] = tmpValue.ToString("$###,###,###,##0.00");
+                                inLines.Rows[j]["extended_cost_temp"] = tmpValue.ToString("$###,###,###,##0.00");
                             }
                         }
                     }
                     else if (showProducts)
                     {
-                        if (dtt.Columns.Contains("quantity"))
+                        if (inLines.Columns.Contains("quantity"))
                         {
-                            total_qty += double.Parse(dtt.Rows[j]["quantity"].ToString());
-                            tmpValue = double.Parse(dtt.Rows[j]["quantity"].ToString());
-                            dtt.Rows[j]["quantity"] = tmpValue.ToString("###,###,###,##0.##");
+                            total_qty += double.Parse(inLines.Rows[j]["quantity"].ToString());
+                            tmpValue = double.Parse(inLines.Rows[j]["quantity"].ToString());
+                            inLines.Rows[j]["quantity"] = tmpValue.ToString("###,###,###,##0.##");
                         }
-                        if (dtt.Columns.Contains("extended_cost_temp"))
+                        if (inLines.Columns.Contains("extended_cost_temp"))
                         {
-                            total_cost += double.Parse(dtt.Rows[j]["extended_cost_temp"].ToString());
-                            tmpValue = double.Parse(dtt.Rows[j]["extended_cost_temp"].ToString());
-                            dtt.Rows[j]["extended_cost_temp"] = tmpValue.ToString("$###,###,###,##0.00");
+                            total_cost += double.Parse(inLines.Rows[j]["extended_cost_temp"].ToString());
+                            tmpValue = double.Parse(inLines.Rows[j]["extended_cost_temp"].ToString());
+                            inLines.Rows[j]["extended_cost_temp"] = tmpValue.ToString("$###,###,###,##0.00");
                         }
-                        if (dtt.Columns.Contains("unitary_cost"))
+                        if (inLines.Columns.Contains("unitary_cost"))
                         {
-                            tmpValue = double.Parse(dtt.Rows[j]["unitary_cost"].ToString());
-                            dtt.Rows[j]["unitary_cost"] = tmpValue.ToString("$###,###,###,##0.00");
+                            tmpValue = double.Parse(inLines.Rows[j]["unitary_cost"].ToString());
+                            inLines.Rows[j]["unitary_cost"] = tmpValue.ToString("$###,###,###,##0.00");
                         }
 
                         // Rows repeating the previous order code show "-" in the order columns.
                         // Only adjacent repeats are caught, so the rows must arrive grouped by
                         // code.
-                        if (tmpInout == dtt.Rows[j]["code"].ToString())
+                        if (tmpInout == inLines.Rows[j]["code"].ToString())
                         {
-                            if (dtt.Columns.Contains("code"))
+                            if (inLines.Columns.Contains("code"))
                             {
-                                dtt.Rows[j]["code"] = "-";
+                                inLines.Rows[j]["code"] = "-";
                             }
-                            if (dtt.Columns.Contains("in_type"))
+                            if (inLines.Columns.Contains("in_type"))
                             {
-                                dtt.Rows[j]["in_type"] = "-";
+                                inLines.Rows[j]["in_type"] = "-";
                             }
-                            if (dtt.Columns.Contains("source_name"))
+                            if (inLines.Columns.Contains("source_name"))
                             {
-                                dtt.Rows[j]["source_name"] = "-";
+                                inLines.Rows[j]["source_name"] = "-";
                             }
-                            if (dtt.Columns.Contains("iodoc_code"))
+                            if (inLines.Columns.Contains("iodoc_code"))
                             {
-                                dtt.Rows[j]["iodoc_code"] = "-";
+                                inLines.Rows[j]["iodoc_code"] = "-";
                             }
-                            if (dtt.Columns.Contains("invoice_code"))
+                            if (inLines.Columns.Contains("invoice_code"))
                             {
-                                dtt.Rows[j]["invoice_code"] = "-";
+                                inLines.Rows[j]["invoice_code"] = "-";
                             }
-                            if (dtt.Columns.Contains("transport_name"))
+                            if (inLines.Columns.Contains("transport_name"))
                             {
-                                dtt.Rows[j]["transport_name"] = "-";
+                                inLines.Rows[j]["transport_name"] = "-";
                             }
-                            if (dtt.Columns.Contains("in_port_name"))
+                            if (inLines.Columns.Contains("in_port_name"))
                             {
-                                dtt.Rows[j]["in_port_name"] = "-";
+                                inLines.Rows[j]["in_port_name"] = "-";
                             }
                         }
                         else
                         {
-                            if (dtt.Columns.Contains("in_port_name"))
+                            if (inLines.Columns.Contains("in_port_name"))
                             {
                                 // DBNull cells get "&nbsp;" so the HTML cell still renders.
-                                if (dtt.Rows[j]["iodoc_code"] is System.DBNull)
+                                if (inLines.Rows[j]["iodoc_code"] is System.DBNull)
                                 {
-                                    dtt.Rows[j]["iodoc_code"] = "&nbsp;";
+                                    inLines.Rows[j]["iodoc_code"] = "&nbsp;";
                                 }
                             }
-                            if (dtt.Columns.Contains("in_port_name"))
+                            if (inLines.Columns.Contains("in_port_name"))
                             {
-                                if (dtt.Rows[j]["invoice_code"] is System.DBNull)
+                                if (inLines.Rows[j]["invoice_code"] is System.DBNull)
                                 {
-                                    dtt.Rows[j]["invoice_code"] = "&nbsp;";
+                                    inLines.Rows[j]["invoice_code"] = "&nbsp;";
                                 }
                             }
-                            if (dtt.Columns.Contains("in_port_name"))
+                            if (inLines.Columns.Contains("in_port_name"))
                             {
-                                if (dtt.Rows[j]["in_port_name"] is System.DBNull)
+                                if (inLines.Rows[j]["in_port_name"] is System.DBNull)
                                 {
-                                    dtt.Rows[j]["in_port_name"] = "&nbsp;";
+                                    inLines.Rows[j]["in_port_name"] = "&nbsp;";
                                 }
                             }
 
-                            if (dtt.Columns.Contains("in_port_name"))
+                            if (inLines.Columns.Contains("in_port_name"))
                             {
-                                tmpInout = dtt.Rows[j]["code"].ToString();
+                                tmpInout = inLines.Rows[j]["code"].ToString();
                             }
                         }
                     }
                 }
-                dtt.TableName = "inListLines";
-                ds.Tables.Add(dtt);
+                inLines.TableName = "inListLines";
+                ds.Tables.Add(inLines);
                 if (showProducts)
                 {
                     LoadTemplate("InRepListWithProductsBody.html", ds);
