@@ -371,7 +371,6 @@ namespace Pritelor.Suite.Core.Reports
 			DataTable dtLines;
 
             #region Consulta encabezado
-            Hashtable nothingAtAll = new Hashtable();
             Next.Collections.Hashtable ht = new Next.Collections.Hashtable();
             ht.Add("@note_id@", noteId, "True");
             SearchNoteRepHeader(ht);
