@@ -732,7 +732,7 @@ namespace Pritelor.Suite.Core.General
         public void PrintTicketReceipt(Payment locPrintPayment, Basket locPrintBasket, bool isTicketCopy, bool showTax,int storeID, string posName,int posID, string loginName)
         {
             double tax = 0;
-            string str = "", cancelled = "";
+            string ticketLine = "", cancelled = "";
             List<string> cancelledLines = new List<string>();
             double items = 0;
             int justificate = 0;
@@ -763,7 +763,7 @@ namespace Pritelor.Suite.Core.General
             foreach (BasketLine basketLine in locPrintBasket)
             {
                 //print invoice items
-                string strTemp = "";
+                string price = "";
                 if (basketLine.Mode == (int)BasketLineMode.CANCELLED_LINE)
                 {
                     cancelled = basketLine.ProductDescription.ToString();
@@ -777,11 +777,11 @@ namespace Pritelor.Suite.Core.General
                     // the line back to 35.
                     while (cancelled.Length <= 35)
                         cancelled += " ";
-                    strTemp = basketLine.TotalCost.ToString("c");
+                    price = basketLine.TotalCost.ToString("c");
                     // Right-aligns the price so it ends at column 34. For example, "$12.50" (6
                     // characters) goes in at index 29. The line grows to 42 characters and is cut
                     // back to 35, leaving the price in columns 29 to 34.
-                    cancelled = cancelled.Insert(35 - strTemp.Length, strTemp);                    
+                    cancelled = cancelled.Insert(35 - price.Length, price);                    
                     while (cancelled.Length > 35)
                         cancelled = cancelled.Remove(35, 1); 
                     // Cancelled lines are never added to the items count and never set the tax
@@ -792,26 +792,26 @@ namespace Pritelor.Suite.Core.General
                 {
                     // The quantity takes columns 0 to 4. The string is padded to 6 and trimmed to
                     // 5, so longer quantities are cut off.
-                    str = basketLine.Quantity.ToString();
-                    while (str.Length <= 5)
-                        str += " ";
-                    while (str.Length > 5)
-                        str = str.Remove(5, 1);
+                    ticketLine = basketLine.Quantity.ToString();
+                    while (ticketLine.Length <= 5)
+                        ticketLine += " ";
+                    while (ticketLine.Length > 5)
+                        ticketLine = ticketLine.Remove(5, 1);
                     // The description follows the quantity. The next pad and trim to 28 characters
                     // includes the quantity columns in that width.
-                    str += basketLine.ProductDescription.ToString();
-                    while (str.Length <= 28)
-                        str += " ";
-                    while (str.Length > 28)
-                        str = str.Remove(28, 1);
-                    while (str.Length <= 35)
-                        str+= " ";
-                    strTemp = basketLine.TotalCost.ToString("c");
+                    ticketLine += basketLine.ProductDescription.ToString();
+                    while (ticketLine.Length <= 28)
+                        ticketLine += " ";
+                    while (ticketLine.Length > 28)
+                        ticketLine = ticketLine.Remove(28, 1);
+                    while (ticketLine.Length <= 35)
+                        ticketLine+= " ";
+                    price = basketLine.TotalCost.ToString("c");
                     // A discounted line gets a "D" suffix; the "% Descuento(D)" line below
                     // explains it. The suffix makes the price string one character longer, so it
                     // is inserted one column further left.
                     if (basketLine.DiscountPercent > 0)
-                        strTemp = basketLine.TotalCost.ToString("c") + "D";
+                        price = basketLine.TotalCost.ToString("c") + "D";
                     // A taxed line also gets a "T", which lands after any "D", for example
                     // "$12.50DT". The "T" is only added when showTax is true.
                     if (basketLine.TaxPercent > 0 && showTax)
@@ -819,12 +819,12 @@ namespace Pritelor.Suite.Core.General
                         // Only the last taxed line's rate survives. The "T: Incluye" note near the
                         // end prints that single rate.
                         tax = basketLine.TaxPercent;
-                        strTemp += "T";
+                        price += "T";
                     }
-                    str = str.Insert(35 - strTemp.Length, strTemp);                    
-                    while (str.Length > 35)
-                        str = str.Remove(35, 1);                    
-                    printer.Buffer.Add(str);
+                    ticketLine = ticketLine.Insert(35 - price.Length, price);                    
+                    while (ticketLine.Length > 35)
+                        ticketLine = ticketLine.Remove(35, 1);                    
+                    printer.Buffer.Add(ticketLine);
                     // Quantity is a double, so fractional amounts add into the item count. For
                     // example, 1.5 plus 2 prints "Articulos 3.5".
                     items += basketLine.Quantity;
@@ -836,20 +836,20 @@ namespace Pritelor.Suite.Core.General
             // template must therefore be at least 35 characters long, or Remove throws.
             if (locPrintBasket.DiscountTotal > 0)
             {
-                str = locPrintBasket.DiscountTotal.ToString("c");
-                justificate = 35 - str.Length;
-                str = "     Descuento Aplicado             ";
-                str = str.Insert(justificate, locPrintBasket.DiscountTotal.ToString("c"));
-                str = str.Remove(35, locPrintBasket.DiscountTotal.ToString("c").Length);
-                printer.Buffer.Add(str);
+                ticketLine = locPrintBasket.DiscountTotal.ToString("c");
+                justificate = 35 - ticketLine.Length;
+                ticketLine = "     Descuento Aplicado             ";
+                ticketLine = ticketLine.Insert(justificate, locPrintBasket.DiscountTotal.ToString("c"));
+                ticketLine = ticketLine.Remove(35, locPrintBasket.DiscountTotal.ToString("c").Length);
+                printer.Buffer.Add(ticketLine);
                 // The "p" format multiplies by 100. For example, a DiscountPercent of 0.1 prints
                 // as "10.00 %" or similar, depending on the current culture.
-                str = locPrintBasket.DiscountPercent.ToString("p");
-                justificate = 35 - str.Length;
-                str = "     % Descuento(D)                 ";
-                str = str.Insert(justificate, locPrintBasket.DiscountPercent.ToString("p"));
-                str = str.Remove(35, locPrintBasket.DiscountPercent.ToString("p").Length);
-                printer.Buffer.Add(str);
+                ticketLine = locPrintBasket.DiscountPercent.ToString("p");
+                justificate = 35 - ticketLine.Length;
+                ticketLine = "     % Descuento(D)                 ";
+                ticketLine = ticketLine.Insert(justificate, locPrintBasket.DiscountPercent.ToString("p"));
+                ticketLine = ticketLine.Remove(35, locPrintBasket.DiscountPercent.ToString("p").Length);
+                printer.Buffer.Add(ticketLine);
                 printer.Buffer.Add("");
             }
             if (cancelledLines.Count > 0)
@@ -868,33 +868,33 @@ namespace Pritelor.Suite.Core.General
                     double taxImpTotal = 0;
                     double subTotal = locPrintBasket.SubTotal ;
                     taxImpTotal = locPrintBasket.TaxTotal;
-                    str = subTotal.ToString("c");
-                    justificate = 35 - str.Length;
-                    str = "     Subtotal                      ";
-                    str = str.Insert(justificate, subTotal.ToString("c"));
-                    str = str.Remove(35, subTotal.ToString("c").Length);
-                    printer.Buffer.Add(str);
-                    str = taxImpTotal.ToString("c");
-                    justificate = 35 - str.Length;
-                    str = "     IVA                           ";
-                    str = str.Insert(justificate, taxImpTotal.ToString("c"));
-                    str = str.Remove(35, taxImpTotal.ToString("c").Length);
-                    printer.Buffer.Add(str);
+                    ticketLine = subTotal.ToString("c");
+                    justificate = 35 - ticketLine.Length;
+                    ticketLine = "     Subtotal                      ";
+                    ticketLine = ticketLine.Insert(justificate, subTotal.ToString("c"));
+                    ticketLine = ticketLine.Remove(35, subTotal.ToString("c").Length);
+                    printer.Buffer.Add(ticketLine);
+                    ticketLine = taxImpTotal.ToString("c");
+                    justificate = 35 - ticketLine.Length;
+                    ticketLine = "     IVA                           ";
+                    ticketLine = ticketLine.Insert(justificate, taxImpTotal.ToString("c"));
+                    ticketLine = ticketLine.Remove(35, taxImpTotal.ToString("c").Length);
+                    printer.Buffer.Add(ticketLine);
                 }
             }
             catch { }
             // Total is always printed, whether or not showTax is set.
-            str = locPrintBasket.Total.ToString("c");
-            justificate = 35 - str.Length;
-            str = "     Total                         ";
-            str = str.Insert(justificate, locPrintBasket.Total.ToString("c"));
-            str = str.Remove(35, locPrintBasket.Total.ToString("c").Length);
-            printer.Buffer.Add(str);
+            ticketLine = locPrintBasket.Total.ToString("c");
+            justificate = 35 - ticketLine.Length;
+            ticketLine = "     Total                         ";
+            ticketLine = ticketLine.Insert(justificate, locPrintBasket.Total.ToString("c"));
+            ticketLine = ticketLine.Remove(35, locPrintBasket.Total.ToString("c").Length);
+            printer.Buffer.Add(ticketLine);
             printer.Buffer.Add("");
             printer.Buffer.Add("Articulos " + items);
             printer.Buffer.Add("");
-            str = " Propina Sugerida                  ";
-            printer.Buffer.Add(str);
+            ticketLine = " Propina Sugerida                  ";
+            printer.Buffer.Add(ticketLine);
 
             // Suggested tips are worked out on SubTotal plus TaxTotal, not on Total. For example,
             // 200.00 plus 32.00 gives 23.20 at 10% and 34.80 at 15%.
@@ -947,7 +947,7 @@ namespace Pritelor.Suite.Core.General
         public void RemotePrintTicket(Basket locPrintBasket, bool isTicketCopy, int storeID, string posName, int posID, string loginName)
         {
             bool printTicket = false;
-            string str = "";
+            string ticketLine = "";
             double items = 0;
             // Returns early when no top-level line is flagged. This way no empty slip with only
             // headers is printed, and the shared printer instance is left untouched.
@@ -993,13 +993,13 @@ namespace Pritelor.Suite.Core.General
                     //print invoice items
                     if (basketLine.Type == (int)BasketLineType.STANDARD | basketLine.Type == (int)BasketLineType.FRACTIONED)
                     {
-                        str = basketLine.ProductDescription.ToString();
+                        ticketLine = basketLine.ProductDescription.ToString();
                         // Pads to 36 and trims to 35, so each slip line is exactly 35 characters.
-                        while (str.Length <= 35)
-                            str += " ";
-                        while (str.Length > 35)
-                            str = str.Remove(35, 1);
-                        printer.Buffer.Add(str);
+                        while (ticketLine.Length <= 35)
+                            ticketLine += " ";
+                        while (ticketLine.Length > 35)
+                            ticketLine = ticketLine.Remove(35, 1);
+                        printer.Buffer.Add(ticketLine);
                         
                     }
                     // The quantity is counted for every flagged line, including types whose
@@ -1011,12 +1011,12 @@ namespace Pritelor.Suite.Core.General
                         {
                             if (comboLine.RemotePrint)
                             {
-                                str = comboLine.ProductDescription.ToString();
-                                while (str.Length <= 35)
-                                    str += " ";
-                                while (str.Length > 35)
-                                    str = str.Remove(35, 1);
-                                printer.Buffer.Add(str);
+                                ticketLine = comboLine.ProductDescription.ToString();
+                                while (ticketLine.Length <= 35)
+                                    ticketLine += " ";
+                                while (ticketLine.Length > 35)
+                                    ticketLine = ticketLine.Remove(35, 1);
+                                printer.Buffer.Add(ticketLine);
                                 foreach (AddingLine addingLine in comboLine)
                                 {
                                     if (addingLine.RemotePrint)
@@ -1025,20 +1025,20 @@ namespace Pritelor.Suite.Core.General
                                         // prints as "SIN" followed by the name. The prefix counts
                                         // toward the 35-character limit.
                                         if (!addingLine.IsActive && addingLine.IsIngredient)
-                                            str = "SIN " + addingLine.ProductDescription.ToString();
+                                            ticketLine = "SIN " + addingLine.ProductDescription.ToString();
                                         else
-                                            str = addingLine.ProductDescription.ToString();
-                                        while (str.Length <= 35)
-                                            str += " ";
-                                        while (str.Length > 35)
-                                            str = str.Remove(35, 1);
-                                        while (str.Length <= 35)
-                                            str += " ";
+                                            ticketLine = addingLine.ProductDescription.ToString();
+                                        while (ticketLine.Length <= 35)
+                                            ticketLine += " ";
+                                        while (ticketLine.Length > 35)
+                                            ticketLine = ticketLine.Remove(35, 1);
+                                        while (ticketLine.Length <= 35)
+                                            ticketLine += " ";
                                         // Prints removed ingredients and added extras. Active
                                         // ingredients are the default contents, so they are left
                                         // off the slip.
                                         if ((!addingLine.IsActive & addingLine.IsIngredient) | (addingLine.IsActive & (!addingLine.IsIngredient)))
-                                            printer.Buffer.Add(str);
+                                            printer.Buffer.Add(ticketLine);
                                     }
                                 }
                             }
