@@ -628,22 +628,22 @@ namespace Pritelor.Suite.Core.Reports
                     {
                         if ((row["comments"] != System.DBNull.Value) && (row["comments"].ToString().Trim() != ""))
                         {
-                            string temp = row["comments"].ToString();
+                            string comments = row["comments"].ToString();
                             // Comments are wrapped in chunks of conceptWidth characters, one row
                             // per chunk. They are drawn at the description column's X but use the
                             // extended-cost column's Y base. A conceptWidth of 0 or less never
                             // ends this loop.
-                            while (temp.Length > conceptWidth)
+                            while (comments.Length > conceptWidth)
                             {
                                 xPoint = this.leftMargin + this.linesDescX;
                                 yPoint = this.pixelsBtwnPrintingInvoices + this.topMargin + this.linesExtendedCostY + cont * 15;
-                                ev.Graphics.DrawString(temp.Substring(0, conceptWidth), printFontNormal, printBrush, xPoint, yPoint, new StringFormat());
-                                temp = temp.Remove(0, conceptWidth);
+                                ev.Graphics.DrawString(comments.Substring(0, conceptWidth), printFontNormal, printBrush, xPoint, yPoint, new StringFormat());
+                                comments = comments.Remove(0, conceptWidth);
                                 cont++;
                             }
                             xPoint = this.leftMargin + this.linesDescX;
                             yPoint = this.pixelsBtwnPrintingInvoices + this.topMargin + this.linesExtendedCostY + cont * 15;
-                            ev.Graphics.DrawString(temp, printFontNormal, printBrush, xPoint, yPoint, new StringFormat());
+                            ev.Graphics.DrawString(comments, printFontNormal, printBrush, xPoint, yPoint, new StringFormat());
                             cont++;
                         }
                     }
