@@ -318,13 +318,13 @@ namespace Pritelor.Suite.Core.Documents
         /// </summary>
         private int ObtainMaxRowNumber()
         {
-            int rnTemp = 0;
+            int maxRowNumber = 0;
             foreach (DataRow row in dtJournalLines.Rows)
             {
-                if (Convert.ToInt32(row["row_number"]) > rnTemp) rnTemp = Convert.ToInt32(row["row_number"]);
+                if (Convert.ToInt32(row["row_number"]) > maxRowNumber) maxRowNumber = Convert.ToInt32(row["row_number"]);
             }
 
-            return rnTemp;
+            return maxRowNumber;
         }
 
         //Metodo para obtener todas las polizas activas
