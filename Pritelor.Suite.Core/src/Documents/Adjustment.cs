@@ -374,9 +374,9 @@ namespace Pritelor.Suite.Core.Documents
 
                     //Gerar um stock livre não tem nada a ver com adjustmentos, mas como vai ser livre apenas para os de consultoria, poderá ser assim de momento se for necessário
                     String stockLnid = Helper.NextValue("sq_stock_lines") + "";
-                    String qa = "INSERT INTO stock_lines (stockln_id) VALUES ('" + stockLnid + "')";
-                    DataHelper.Query(qa);
-                    qa = "UPDATE stock_lines SET loctn_id='" + LocationID + "'," +
+                    String sql = "INSERT INTO stock_lines (stockln_id) VALUES ('" + stockLnid + "')";
+                    DataHelper.Query(sql);
+                    sql = "UPDATE stock_lines SET loctn_id='" + LocationID + "'," +
                         "wrhs_id='" + WarehouseID + "'," +
                         "product_id='" + ProductID + "'," +
                         "quantity='" + (adjustQuantity * -1) + "'," +
@@ -397,12 +397,12 @@ namespace Pritelor.Suite.Core.Documents
                         ", initial_quantity = '" + (adjustQuantity * -1) + "', " +
                         "purchase_cost='" + UnitaryCost + "' " +
                     "WHERE stockln_id='" + stockLnid + "'";
-                    DataHelper.Query(qa);
+                    DataHelper.Query(sql);
 
                     String sync_stockln_id = Helper.NextValue("sq_sync_stock_lines") + "";
-                    qa = "INSERT INTO sync_stock_lines (sync_stockln_id) VALUES ('" + sync_stockln_id + "')";
-                    DataHelper.Query(qa);
-                    qa = "UPDATE sync_stock_lines SET loctn_id='" + LocationID + "'," +
+                    sql = "INSERT INTO sync_stock_lines (sync_stockln_id) VALUES ('" + sync_stockln_id + "')";
+                    DataHelper.Query(sql);
+                    sql = "UPDATE sync_stock_lines SET loctn_id='" + LocationID + "'," +
                         "wrhs_id='" + WarehouseID + "'," +
                         "product_id='" + ProductID + "'," +
                         "quantity='" + (adjustQuantity * -1) + "'," +
@@ -415,7 +415,7 @@ namespace Pritelor.Suite.Core.Documents
                         ",incoming_date=CURRENT_TIMESTAMP," +
                         "io_doc_code='" + Escape(this.Code) +
                         "' WHERE sync_stockln_id = '" + sync_stockln_id + "'";
-                    DataHelper.Query(qa);
+                    DataHelper.Query(sql);
                     executed = true;
                 }
             }
@@ -441,15 +441,15 @@ namespace Pritelor.Suite.Core.Documents
                 if (stockManage == 1 || stockManage == 3 || stockManage == 2)
                     this.UnitaryCost = Convert.ToDouble(IOL.SetAverageCost(WarehouseID.ToString(), ProductID.ToString(), FinalQuantity, UnitaryCost, CurrencyID.ToString()));
 
-                String qa;
+                String sql;
                 //se removeu é porque estava lá e a operação pode concluir
                 if (removed == FinalQuantity)
                 {
 
                     String stockLnid = Helper.NextValue("sq_stock_lines") + "";
-                    qa = "INSERT INTO stock_lines (stockln_id) VALUES ('" + stockLnid + "')";
-                    DataHelper.Query(qa);
-                    qa = "UPDATE stock_lines SET loctn_id='" + FinalLocationID + "'," +
+                    sql = "INSERT INTO stock_lines (stockln_id) VALUES ('" + stockLnid + "')";
+                    DataHelper.Query(sql);
+                    sql = "UPDATE stock_lines SET loctn_id='" + FinalLocationID + "'," +
                         "wrhs_id='" + FinalWarehouseID + "'," +
                         "product_id='" + ProductID + "'," +
                         "quantity='" + FinalQuantity + "'," +
@@ -470,13 +470,13 @@ namespace Pritelor.Suite.Core.Documents
                         ", initial_quantity = '" + FinalQuantity + "', " +
                         "purchase_cost='" + UnitaryCost + "' " +
                     "WHERE stockln_id='" + stockLnid + "'";
-                    DataHelper.Query(qa);
+                    DataHelper.Query(sql);
                     executed = true;
                 }
                 String sync_stockln_id = Helper.NextValue("sq_sync_stock_lines") + "";
-                qa = "INSERT INTO sync_stock_lines (sync_stockln_id) VALUES ('" + sync_stockln_id + "')";
-                DataHelper.Query(qa);
-                qa = "UPDATE sync_stock_lines SET loctn_id='" + FinalLocationID + "'," +
+                sql = "INSERT INTO sync_stock_lines (sync_stockln_id) VALUES ('" + sync_stockln_id + "')";
+                DataHelper.Query(sql);
+                sql = "UPDATE sync_stock_lines SET loctn_id='" + FinalLocationID + "'," +
                     "wrhs_id='" + FinalWarehouseID + "'," +
                     "product_id='" + ProductID + "'," +
                     "quantity='" + FinalQuantity + "'," +
@@ -489,7 +489,7 @@ namespace Pritelor.Suite.Core.Documents
                     ",incoming_date=CURRENT_TIMESTAMP," +
                     "io_doc_code='" + Escape(this.Code) +
                     "' WHERE sync_stockln_id = '" + sync_stockln_id + "'";
-                DataHelper.Query(qa);
+                DataHelper.Query(sql);
             }
             else if (Type == 2)//alteração do produto
             {
@@ -513,15 +513,15 @@ namespace Pritelor.Suite.Core.Documents
                 if (stockManage == 1 || stockManage == 3 || stockManage == 2)
                     this.FinalUnitaryCost = Convert.ToDouble(IOL.SetAverageCost(WarehouseID.ToString(), ProductID.ToString(), FinalQuantity, FinalUnitaryCost, CurrencyID.ToString()));
 
-                String qa;
+                String sql;
                 //se removeu é porque estava lá e a operação pode concluir
                 if (removed == FinalQuantity)
                 {
 
                     String stockLnid = Helper.NextValue("sq_stock_lines") + "";
-                    qa = "INSERT INTO stock_lines (stockln_id) VALUES ('" + stockLnid + "')";
-                    DataHelper.Query(qa);
-                    qa = "UPDATE stock_lines SET loctn_id='" + LocationID + "'," +
+                    sql = "INSERT INTO stock_lines (stockln_id) VALUES ('" + stockLnid + "')";
+                    DataHelper.Query(sql);
+                    sql = "UPDATE stock_lines SET loctn_id='" + LocationID + "'," +
                         "wrhs_id='" + WarehouseID + "'," +
                         "product_id='" + FinalProductID + "'," +
                         "quantity='" + FinalQuantity + "'," +
@@ -542,14 +542,14 @@ namespace Pritelor.Suite.Core.Documents
                         ", initial_quantity = '" + FinalQuantity + "', " +
                         "purchase_cost='" + FinalUnitaryCost + "' " +
                     "WHERE stockln_id='" + stockLnid + "'";
-                    DataHelper.Query(qa);
+                    DataHelper.Query(sql);
 
                     executed = true;
                 }
                 String sync_stockln_id = Helper.NextValue("sq_sync_stock_lines") + "";
-                qa = "INSERT INTO sync_stock_lines (sync_stockln_id) VALUES ('" + sync_stockln_id + "')";
-                DataHelper.Query(qa);
-                qa = "UPDATE sync_stock_lines SET loctn_id='" + LocationID + "'," +
+                sql = "INSERT INTO sync_stock_lines (sync_stockln_id) VALUES ('" + sync_stockln_id + "')";
+                DataHelper.Query(sql);
+                sql = "UPDATE sync_stock_lines SET loctn_id='" + LocationID + "'," +
                     "wrhs_id='" + WarehouseID + "'," +
                     "product_id='" + FinalProductID + "'," +
                     "quantity='" + FinalQuantity + "'," +
@@ -562,17 +562,17 @@ namespace Pritelor.Suite.Core.Documents
                     ",incoming_date=CURRENT_TIMESTAMP," +
                     "io_doc_code='" + Escape(this.Code) +
                     "' WHERE sync_stockln_id = '" + sync_stockln_id + "'";
-                DataHelper.Query(qa);
+                DataHelper.Query(sql);
             }
 
             if (executed)
             {
                 //apos verificar que existe no stock actualizar os dados
-                String qa = "UPDATE adjustments SET processed='1'," +
+                String sql = "UPDATE adjustments SET processed='1'," +
                     "updated_by='" + createdBy + "'," +
                     "updated=CURRENT_TIMESTAMP," +
                     "execution_date=CURRENT_TIMESTAMP WHERE adjmnt_id='" + Id + "'";
-                DataHelper.Update(qa);
+                DataHelper.Update(sql);
 
                 SL.UpdateDailyStockValue(this.WarehouseID.ToString(), this.CurrencyID.ToString(), createdBy.ToString());
 
@@ -583,8 +583,8 @@ namespace Pritelor.Suite.Core.Documents
 
         public Boolean Erase(Int32 Id)
         {
-            String qa = "UPDATE adjustments SET deleted = '1' WHERE adjmnt_id = '" + Id + "'";
-            return DataHelper.Update(qa);
+            String sql = "UPDATE adjustments SET deleted = '1' WHERE adjmnt_id = '" + Id + "'";
+            return DataHelper.Update(sql);
         }
     }
 }
