@@ -171,9 +171,9 @@ namespace Pritelor.Suite.Core.Documents
                 if (salesDone == null)
                     salesDone = new System.Collections.ArrayList();
 
-                System.Collections.ArrayList temp = salesDone;
+                System.Collections.ArrayList sales = salesDone;
                 salesDone = null;
-                return temp;
+                return sales;
             }
             set
             {
