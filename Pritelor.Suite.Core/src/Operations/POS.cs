@@ -618,14 +618,14 @@ namespace Pritelor.Suite.Core.Operations
 					bool isCombo = false;
 					try
 					{
-						if( ((Hashtable)(hashtableparam)).ContainsKey("COMBOID") )
+						if( hashtableparam.ContainsKey("COMBOID") )
 							isCombo = true;
 					}
 					catch
 					{
 					}
 					bool hasNoSerial = true;
-					if (item.SerialId != -1 || ((Hashtable)(hashtableparam)).Contains("SerialID"))
+					if (item.SerialId != -1 || hashtableparam.Contains("SerialID"))
 					{
 						hasNoSerial=false;
 					}
@@ -655,10 +655,10 @@ namespace Pritelor.Suite.Core.Operations
 				{
 					item = new BasketLine();
 					// Agregando los nuevos datos al carro
-					if( ((Hashtable)(hashtableparam)).Contains("SerialID") )
-						item.SerialId = Convert.ToInt32(((Hashtable)(hashtableparam))["SerialID"].ToString());
-					if( ((Hashtable)(hashtableparam)).Contains("SerialNumber") )
-						item.SerialNumber = ((Hashtable)(hashtableparam))["SerialNumber"].ToString();
+					if( hashtableparam.Contains("SerialID") )
+						item.SerialId = Convert.ToInt32(hashtableparam["SerialID"].ToString());
+					if( hashtableparam.Contains("SerialNumber") )
+						item.SerialNumber = hashtableparam["SerialNumber"].ToString();
 
 					string kitchen="";
 					try
@@ -680,7 +680,7 @@ namespace Pritelor.Suite.Core.Operations
 					catch
 					{
 					}
-					if( ((Hashtable)hashtableparam).ContainsKey("BASKET"))
+					if( hashtableparam.ContainsKey("BASKET"))
 					{
 						item.SequenceID = ((Basket)hashtableparam["BASKET"]).GetSequence;
 					}
@@ -909,7 +909,7 @@ namespace Pritelor.Suite.Core.Operations
 
 					// Combo children go under the master line and take its Comensal and CommandID.
 					// They are never added directly to the basket.
-					if( ((Hashtable)(hashtableparam)).ContainsKey("COMBOID")) 
+					if( hashtableparam.ContainsKey("COMBOID")) 
 					{
 						item.Comensal = ((BasketLine)hashtableparam["BASKETLINE"]).Comensal;
                         item.CommandID = ((BasketLine)hashtableparam["BASKETLINE"]).CommandID;

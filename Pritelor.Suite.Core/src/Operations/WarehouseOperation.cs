@@ -86,10 +86,10 @@ namespace Pritelor.Suite.Core.Operations
 				// their value lists, so they must exist before the loop.
 				foreach (DataRow dr in warehouses)
 				{
-					((ArrayList) ((Hashtable) hashTable)["@wrhs_id@"])[0] = dr["wrhs_id"].ToString(); 
-					((ArrayList) ((Hashtable) hashTable)["@allow_wrhs_view@"])[0] = dr["allow_wrhs_view"].ToString(); 
-					((ArrayList) ((Hashtable) hashTable)["@allow_wrhs_in@"])[0] = dr["allow_wrhs_in"].ToString(); 
-					((ArrayList) ((Hashtable) hashTable)["@allow_wrhs_out@"])[0] = dr["allow_wrhs_out"].ToString(); 
+					((ArrayList) hashTable["@wrhs_id@"])[0] = dr["wrhs_id"].ToString(); 
+					((ArrayList) hashTable["@allow_wrhs_view@"])[0] = dr["allow_wrhs_view"].ToString(); 
+					((ArrayList) hashTable["@allow_wrhs_in@"])[0] = dr["allow_wrhs_in"].ToString(); 
+					((ArrayList) hashTable["@allow_wrhs_out@"])[0] = dr["allow_wrhs_out"].ToString(); 
 
 
 					// A failed command is turned into an exception to reach the rollback in catch.
