@@ -442,7 +442,7 @@ namespace Pritelor.Suite.Core.Operations
         {
             GenericCatalog account;
             Account ac;
-            ArrayList arrayTemp = new ArrayList();
+            ArrayList accounts = new ArrayList();
             try
             {
                 Hashtable hashParams = new Hashtable();
@@ -490,7 +490,7 @@ namespace Pritelor.Suite.Core.Operations
                         ac.Type = account;
                         
                         ac.saveStatus = 2;
-                        arrayTemp.Add(ac);
+                        accounts.Add(ac);
                     }
                 }
             }
@@ -498,9 +498,9 @@ namespace Pritelor.Suite.Core.Operations
             {
                 errorMessage = "Error al intentar cargar la cuenta con : " + e.Message.ToString();
                 // On error the list holds the accounts read before the exception.
-                return arrayTemp;
+                return accounts;
             }
-            return arrayTemp;
+            return accounts;
         }
 
         /// <summary>
@@ -511,11 +511,11 @@ namespace Pritelor.Suite.Core.Operations
         {
             GenericCatalog account;
             Account ac;
-            ArrayList arrayTemp = new ArrayList();
-            int levelTemp = level;
+            ArrayList accounts = new ArrayList();
+            int remainingLevel = level;
             //Si el nivel es mayor que cero, entonces solo disminuimos
             //para hacer las veces de contador
-            if (level > 0) levelTemp--;
+            if (level > 0) remainingLevel--;
             // A level of 0 stops here and returns an empty list without querying. A positive level
             // counts down by one per generation, so 2 loads the children and grandchildren and
             // leaves each grandchild's Childs empty. A negative level never reaches 0, so it keeps
@@ -570,9 +570,9 @@ namespace Pritelor.Suite.Core.Operations
                             // Deeper levels are loaded through this same instance. Errors from any
                             // depth therefore end up in this instance's ErrorMessage, not the
                             // child's.
-                            ac.Childs = GetChildsOf (ac.Id, levelTemp);
+                            ac.Childs = GetChildsOf (ac.Id, remainingLevel);
                             ac.saveStatus = 2;
-                            arrayTemp.Add(ac);
+                            accounts.Add(ac);
                         }
                     }
                 }
@@ -580,10 +580,10 @@ namespace Pritelor.Suite.Core.Operations
                 {
                     // An exception returns the children read so far rather than an empty list.
                     errorMessage = "Error al intentar cargar la cuenta con : " + e.Message.ToString();
-                    return arrayTemp;
+                    return accounts;
                 }
             }            
-            return arrayTemp;
+            return accounts;
         }
         
         /// <summary>
@@ -594,8 +594,8 @@ namespace Pritelor.Suite.Core.Operations
         {
             Account acTemp = new Account(DataHelper,companyId);
             GenericCatalog account;
-            int levelTemp = level;
-            if (level > 0) levelTemp--;
+            int remainingLevel = level;
+            if (level > 0) remainingLevel--;
             // The countdown works as in GetChildsOf. Level 0 returns a blank Account with Id 0,
             // level 1 loads only the parent, and level 2 also loads that parent's own parent.
             if (level != 0)
@@ -648,7 +648,7 @@ namespace Pritelor.Suite.Core.Operations
                             acTemp.Type = account;
                             // Column 8 holds the id of the next ancestor. The remaining level
                             // decides whether that ancestor is fetched or left as a blank Account.
-                            acTemp.Parent = GetParentOf(Convert.ToInt32 (registro.ItemArray[8]), levelTemp);
+                            acTemp.Parent = GetParentOf(Convert.ToInt32 (registro.ItemArray[8]), remainingLevel);
                             acTemp.saveStatus = 2;
                         }
                     }
@@ -668,7 +668,7 @@ namespace Pritelor.Suite.Core.Operations
         /// </summary>
         public ArrayList GetByTypeClass(GenericCatalog type, GenericCatalog lclass)
         {
-            ArrayList arrayTemp = new ArrayList();
+            ArrayList accounts = new ArrayList();
             try
             {
                 Hashtable hashParams = new Hashtable();
@@ -684,7 +684,7 @@ namespace Pritelor.Suite.Core.Operations
                     {
                         temp = new Account(DataHelper, companyId);
                         temp.Load(Convert.ToInt32(registro.ItemArray[0]));
-                        arrayTemp.Add(temp);
+                        accounts.Add(temp);
                     }
                 }
             }
@@ -692,7 +692,7 @@ namespace Pritelor.Suite.Core.Operations
             {
                 errorMessage = "Error al intentar cargar la cuenta con : " + e.Message.ToString();
             }
-            return arrayTemp;
+            return accounts;
         }
 
         /// <summary>
@@ -700,7 +700,7 @@ namespace Pritelor.Suite.Core.Operations
         /// </summary>
         public ArrayList GetAll()
         {
-            ArrayList arrayTemp = new ArrayList();
+            ArrayList accounts = new ArrayList();
             try
             {
                 Account ac;
@@ -749,7 +749,7 @@ namespace Pritelor.Suite.Core.Operations
                         ac.Type = account;
                         
                         ac.saveStatus = 2;
-                        arrayTemp.Add(ac);
+                        accounts.Add(ac);
                     }
                 }
             }
@@ -757,7 +757,7 @@ namespace Pritelor.Suite.Core.Operations
             {
                 errorMessage = "Error al intentar cargar la cuenta con : " + e.Message.ToString();
             }
-            return arrayTemp;
+            return accounts;
         }
 
         /// <summary>
@@ -1447,26 +1447,26 @@ namespace Pritelor.Suite.Core.Operations
         /// </summary>
         public DataTable ConvertArrayToComboTable(ArrayList arTemp)
         {
-            DataTable arrayTemp = new DataTable();
+            DataTable comboTable = new DataTable();
             // The columns are added without a type, so they hold strings: an Id of 12 is stored as
             // "12".
-            arrayTemp.Columns.Add("name");
-            arrayTemp.Columns.Add("key");
-            DataRow registro = arrayTemp.NewRow();
+            comboTable.Columns.Add("name");
+            comboTable.Columns.Add("key");
+            DataRow registro = comboTable.NewRow();
             // The first row is a "Seleccione" placeholder with key 0, the same Id an unloaded
             // Account has. An empty list gives a table with only this row.
             registro["key"] = 0;
             registro["name"] = "Seleccione";
-            arrayTemp.Rows.Add(registro);
-            foreach (Account temp in arTemp)
+            comboTable.Rows.Add(registro);
+            foreach (Account account in arTemp)
             {
-                registro = arrayTemp.NewRow();
-                registro["key"] = temp.Id;
+                registro = comboTable.NewRow();
+                registro["key"] = account.Id;
                 // An account numbered 1101 and described as Caja is shown as "1101 - Caja".
-                registro["name"] = temp.AccountNumber + " - " + temp.Description;
-                arrayTemp.Rows.Add(registro);
+                registro["name"] = account.AccountNumber + " - " + account.Description;
+                comboTable.Rows.Add(registro);
             }
-            return arrayTemp;
+            return comboTable;
         }
     }
 }
