@@ -251,13 +251,13 @@ namespace Pritelor.Suite.Core.General
     {
       try
       {
-        bool flag = false;
+        bool typeAlreadyListed = false;
         PrePaymentLine prePay = (PrePaymentLine)value;
         for (int i = Count - 1; i > -1; i--)
         {
           if (prePay.PaymentType.Id == ((PrePaymentLine)this[i]).PaymentType.Id)
           {
-            flag = true;
+            typeAlreadyListed = true;
             // A zero-amount line removes existing lines of the same type, and is then still added
             // when that type is multi-payable.
             if (prePay.Amount == 0)
@@ -267,7 +267,7 @@ namespace Pritelor.Suite.Core.General
           }
         }
 
-        if (flag && !prePay.PaymentType.IsMultiPayable)
+        if (typeAlreadyListed && !prePay.PaymentType.IsMultiPayable)
           return 1;
 
         return base.Add(value);
