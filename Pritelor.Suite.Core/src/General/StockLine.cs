@@ -735,16 +735,16 @@ namespace Pritelor.Suite.Core.General
             recipeParams.Clear();
             recipeParams.Add("@product_id@", ProductID, "True");
             DataHelper.ExecuteCommand("getComplexQuantities", recipeParams);
-            DataTable Dt = DataHelper.DataTable;
+            DataTable components = DataHelper.DataTable;
 
-            for (int j = 0; j < Dt.Rows.Count; j++)
+            for (int j = 0; j < components.Rows.Count; j++)
             {
                 double qty = 0;
                 int recProdId = 0;
                 int orderLineId = 0;
-                qty = Convert.ToDouble(Dt.Rows[j]["qty"]);
+                qty = Convert.ToDouble(components.Rows[j]["qty"]);
                 qty = qty * Quantity;
-                recProdId = Convert.ToInt32(Dt.Rows[j]["included_product_id"]);
+                recProdId = Convert.ToInt32(components.Rows[j]["included_product_id"]);
                 if (qty > 0)
                 {
                     if (!ht.ContainsKey(recProdId))
@@ -752,10 +752,10 @@ namespace Pritelor.Suite.Core.General
                         recipeParams.Clear();
                         recipeParams.Add("@order_complex_line_id@", orderLineId, "False");
                         recipeParams.Add("@product_id@", recProdId, "False");
-                        recipeParams.Add("@base@", Dt.Rows[j]["base"], "False");
+                        recipeParams.Add("@base@", components.Rows[j]["base"], "False");
                         try
                         {
-                            recipeParams.Add("@base_unit_id@", Dt.Rows[j]["base_unit_id"], "Flase");
+                            recipeParams.Add("@base_unit_id@", components.Rows[j]["base_unit_id"], "Flase");
                         }
                         catch { }
                         recipeParams.Add("@qty@", qty, "False");
