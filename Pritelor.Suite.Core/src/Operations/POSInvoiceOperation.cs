@@ -162,9 +162,9 @@ namespace Pritelor.Suite.Core.Operations {
             // Walks a copy, not DataHelper.DataTable itself, so commands run through the same
             // helper inside the loop cannot change the rows being walked.
             DataTable dt = DataHelper.DataTable.Copy();
-            foreach (DataRow drdt in dt.Rows) {
+            foreach (DataRow invoice in dt.Rows) {
                 Next.Collections.Hashtable values = new Next.Collections.Hashtable();
-                values.Add("@sale_invoice_id@", drdt["sale_invoice_id"].ToString(), "True");
+                values.Add("@sale_invoice_id@", invoice["sale_invoice_id"].ToString(), "True");
 
                 // Templates are reloaded before each command. The loop stops at the first failure,
                 // and invoices already updated keep their new totals.
@@ -197,20 +197,20 @@ namespace Pritelor.Suite.Core.Operations {
 
                 DataHelper.Query(query);
                 DataTable dt = DataHelper.DataTable.Copy();
-                foreach (DataRow drdt in dt.Rows) {
+                foreach (DataRow invoiceLine in dt.Rows) {
                     query = "SELECT stockln_id,quantity FROM stock_lines WHERE wrhs_id = '" + EscapeSql(wrhsId)
-                    + "' AND product_id = '" + EscapeSql(drdt["product_id"].ToString()) + "' AND so_id_separating = '" + EscapeSql(soId) + "' AND in_port_id = '" + EscapeSql(drdt["in_port_id"].ToString()) + "' AND ";
+                    + "' AND product_id = '" + EscapeSql(invoiceLine["product_id"].ToString()) + "' AND so_id_separating = '" + EscapeSql(soId) + "' AND in_port_id = '" + EscapeSql(invoiceLine["in_port_id"].ToString()) + "' AND ";
 
                     // A missing import document needs IS NULL, because "= NULL" matches no row in
                     // SQL and such lines would find no stock.
-                    if (drdt["import_doc_code"] is DBNull)
+                    if (invoiceLine["import_doc_code"] is DBNull)
                         query += "import_doc_code IS NULL";
                     else
-                        query += "import_doc_code = '" + EscapeSql(drdt["import_doc_code"].ToString()) + "'";
+                        query += "import_doc_code = '" + EscapeSql(invoiceLine["import_doc_code"].ToString()) + "'";
 
                     DataHelper.Query(query);
                     DataTable stockLines = DataHelper.DataTable.Copy();
-                    double remaining = Convert.ToDouble(drdt["qty_invoiced"]);
+                    double remaining = Convert.ToDouble(invoiceLine["qty_invoiced"]);
                     foreach (DataRow stockLine in stockLines.Rows) {
                         if (remaining <= 0)
                             break;
