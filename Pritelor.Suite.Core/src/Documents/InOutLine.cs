@@ -478,7 +478,7 @@ namespace Pritelor.Suite.Core.Documents
 						}
 					}
 					double checkedPosBackorders = 0;
-					double qtyAux = 0;
+					double qtyForStock = 0;
 					if(Convert.ToDouble(qtyDelivered) > 0)
 					{
 						if(checkFirstPosBackorders)
@@ -486,13 +486,13 @@ namespace Pritelor.Suite.Core.Documents
 							checkedPosBackorders = CheckPosBackOrders(locationId,warehouseId,productId,qtyDelivered,conditionId,
 								prodStatusId,serialId,unitaryCost,boxCode,exSeparatingId,invoiceCode,inPortId,currencyId,
 								addExpirationDate,iodocCode,createdBy,updatedBy,importDutyCode, soIdSeparating);
-							qtyAux = Convert.ToDouble(qtyDelivered) - checkedPosBackorders;
-							if(qtyAux > 0)
+							qtyForStock = Convert.ToDouble(qtyDelivered) - checkedPosBackorders;
+							if(qtyForStock > 0)
 							{
-								checkedPosBackorders = CheckSaleBackOrders(locationId,warehouseId,productId,qtyAux.ToString(),conditionId,
+								checkedPosBackorders = CheckSaleBackOrders(locationId,warehouseId,productId,qtyForStock.ToString(),conditionId,
 									prodStatusId,serialId,unitaryCost,boxCode,exSeparatingId,invoiceCode,inPortId,currencyId,
 									addExpirationDate,iodocCode,createdBy,updatedBy,importDutyCode, soIdSeparating);
-								qtyAux -= checkedPosBackorders;
+								qtyForStock -= checkedPosBackorders;
 							}
 						}
 						else
@@ -500,18 +500,18 @@ namespace Pritelor.Suite.Core.Documents
 							checkedPosBackorders = CheckSaleBackOrders(locationId,warehouseId,productId,qtyDelivered,conditionId,
 								prodStatusId,serialId,unitaryCost,boxCode,exSeparatingId,invoiceCode,inPortId,currencyId,
 								addExpirationDate,iodocCode,createdBy,updatedBy,importDutyCode, soIdSeparating);
-							qtyAux = Convert.ToDouble(qtyDelivered) - checkedPosBackorders;
-							if(qtyAux > 0)
+							qtyForStock = Convert.ToDouble(qtyDelivered) - checkedPosBackorders;
+							if(qtyForStock > 0)
 							{
-								checkedPosBackorders = CheckPosBackOrders(locationId,warehouseId,productId,qtyAux.ToString(),conditionId,
+								checkedPosBackorders = CheckPosBackOrders(locationId,warehouseId,productId,qtyForStock.ToString(),conditionId,
 									prodStatusId,serialId,unitaryCost,boxCode,exSeparatingId,invoiceCode,inPortId,currencyId,
 									addExpirationDate,iodocCode,createdBy,updatedBy,importDutyCode, soIdSeparating);
-								qtyAux -= checkedPosBackorders;
+								qtyForStock -= checkedPosBackorders;
 							}
 						}
 						if(adjustmentHash != null && adjustmentHash.Count > 0)
 						{
-							if(qtyAux != Convert.ToDouble(qtyReal))
+							if(qtyForStock != Convert.ToDouble(qtyReal))
 							{
 								string terminalId = "";
 								string userId = "";
@@ -545,7 +545,7 @@ namespace Pritelor.Suite.Core.Documents
 								values.Add("@unitary_cost@", unitaryCost, "True");
 								values.Add("@currency_id@", currencyId, "True");
 								values.Add("@initial_quantity@", qtyReal, "True");
-								values.Add("@final_quantity@", qtyAux, "True");
+								values.Add("@final_quantity@", qtyForStock, "True");
 								values.Add("@processed@", "1", "True");
 								values.Add("@execution_date@", "CURRENT_DATE", "False");
 								values.Add("@remark@", "Ajuste generado automáticamente por la Entrada: " + inCode, "True");
@@ -575,13 +575,13 @@ namespace Pritelor.Suite.Core.Documents
 							}							
 						}
 					}
-					if(qtyAux > 0)
+					if(qtyForStock > 0)
 					{
 						// Create new stock line
 						//Cambiar el costo del producto si la compra es por el costo
 						if(Convert.ToInt32(stockManageId) == 1 || Convert.ToInt32(stockManageId) == 3 || Convert.ToInt32(stockManageId) == 2)
 						{
-							unitaryCost = SetAverageCost(warehouseId, productId, qtyAux, Convert.ToDouble(unitaryCost), currencyId);
+							unitaryCost = SetAverageCost(warehouseId, productId, qtyForStock, Convert.ToDouble(unitaryCost), currencyId);
 						}
 
 						SqlHelper sqlHelper = new SqlHelper();
@@ -589,7 +589,7 @@ namespace Pritelor.Suite.Core.Documents
 						string stocklnId = sqlHelper.NextValue("sq_stock_lines").ToString();
 						DataHelper.Update("INSERT INTO stock_lines (stockln_id) VALUES ('" + stocklnId + "')");
 						sql = "UPDATE stock_lines SET loctn_id='" + locationId + "',wrhs_id='" + warehouseId + "',product_id='" + productId + "',";
-						sql += "quantity='" + qtyAux + "',initial_quantity='" + qtyInitial + "',condition_id='" + conditionId + "',";
+						sql += "quantity='" + qtyForStock + "',initial_quantity='" + qtyInitial + "',condition_id='" + conditionId + "',";
 						sql += "prod_status_id='" + prodStatusId + "',serial_id='" + serialId + "',unitary_cost='" + unitaryCost + "',";
 						sql += "purchase_cost='" + initialUnitaryCost + "',real_cost='0',box_code=" + boxCode + ",";
 						sql += "import_doc_code=" + exSeparatingId + ",invoice_code=" + invoiceCode + ",";
