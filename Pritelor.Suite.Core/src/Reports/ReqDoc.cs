@@ -85,22 +85,22 @@ namespace Pritelor.Suite.Core.Reports
 
 			if (DataHelper.DataTable.Rows.Count > 0)
 			{
-				DataTable auxTable = new DataTable();
+				DataTable requisitionLines = new DataTable();
 				DataSet dsFull = new DataSet();
 					
 				// The copy keeps the rewrite of the quantities out of DataHelper's own table.
-				auxTable = DataHelper.DataTable.Copy();
+				requisitionLines = DataHelper.DataTable.Copy();
 					
-				for ( int j = 0; j < auxTable.Rows.Count; j++)
+				for ( int j = 0; j < requisitionLines.Rows.Count; j++)
 				{
 					// The quantity is reparsed as a float through its text form, so it follows the
 					// current culture's number format.
-					float lineQty = System.Convert.ToSingle(auxTable.Rows[j]["product_qty"].ToString());
-					auxTable.Rows[j]["product_qty"] = lineQty;
+					float lineQty = System.Convert.ToSingle(requisitionLines.Rows[j]["product_qty"].ToString());
+					requisitionLines.Rows[j]["product_qty"] = lineQty;
 				}
 				// The body template looks up the rows under the name "requisition_lines".
-				auxTable.TableName = "requisition_lines";
-				dsFull.Tables.Add(auxTable);
+				requisitionLines.TableName = "requisition_lines";
+				dsFull.Tables.Add(requisitionLines);
 				LoadTemplate("ReqDocBody.html", dsFull);
 			}
 			
