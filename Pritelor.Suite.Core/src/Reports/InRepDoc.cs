@@ -177,7 +177,7 @@ namespace Pritelor.Suite.Core.Reports
 			DataTable dt;
 			float totalqty = 0;
 			float totalcost = 0;
-			float temporal;
+			float cellValue;
 			string repproducts = "";
 			string repqtys = "";
 			string repunitcosts = "";
@@ -246,23 +246,23 @@ namespace Pritelor.Suite.Core.Reports
 						// Only non-duplicate lines set the currency, so the footer shows the last
 						// such line's code and keeps "&nbsp;" if none ran.
 						currency = dt.Rows[i]["currency_code"].ToString();
-						temporal = Convert.ToSingle(dt.Rows[i]["qty_delivered"].ToString());
+						cellValue = Convert.ToSingle(dt.Rows[i]["qty_delivered"].ToString());
 						// Example: 1234.5 formats as "1,234.5" and 0 as "0"; the fallback covers
 						// an empty result.
-						if (temporal.ToString("###,###,###,##0.##") != "")
+						if (cellValue.ToString("###,###,###,##0.##") != "")
 						{
-							dt.Rows[i]["qty_delivered"] = temporal.ToString("###,###,###,##0.##");
+							dt.Rows[i]["qty_delivered"] = cellValue.ToString("###,###,###,##0.##");
 						}
 						else
 						{
 							dt.Rows[i]["qty_delivered"] = "0";
 						}
-						temporal = Convert.ToSingle(dt.Rows[i]["unitary_cost"].ToString());
+						cellValue = Convert.ToSingle(dt.Rows[i]["unitary_cost"].ToString());
 						// Example: 12.5 prints as "$12.50". Single precision keeps about seven
 						// digits, so large amounts can round.
-						dt.Rows[i]["unitary_cost"] = temporal.ToString("$###,###,###,##0.00");
-						temporal = Convert.ToSingle(dt.Rows[i]["extended_cost"].ToString());
-						dt.Rows[i]["extended_cost"] = temporal.ToString("$###,###,###,##0.00");
+						dt.Rows[i]["unitary_cost"] = cellValue.ToString("$###,###,###,##0.00");
+						cellValue = Convert.ToSingle(dt.Rows[i]["extended_cost"].ToString());
+						dt.Rows[i]["extended_cost"] = cellValue.ToString("$###,###,###,##0.00");
 					}
 				}
 
@@ -448,7 +448,7 @@ namespace Pritelor.Suite.Core.Reports
 			DataTable dt;
 			float totalqty = 0;
 			float totalcost = 0;
-			float temporal;
+			float cellValue;
 			string repproducts = "";
 			string repqtys = "";
 			string repunitcosts = "";
@@ -503,19 +503,19 @@ namespace Pritelor.Suite.Core.Reports
 						repunitcosts = dt.Rows[i]["unitary_cost"].ToString();
 
 						currency = dt.Rows[i]["currency_code"].ToString();
-						temporal = Convert.ToSingle(dt.Rows[i]["qty_delivered"].ToString());
-						if (temporal.ToString("###,###,###,##0.##") != "")
+						cellValue = Convert.ToSingle(dt.Rows[i]["qty_delivered"].ToString());
+						if (cellValue.ToString("###,###,###,##0.##") != "")
 						{
-							dt.Rows[i]["qty_delivered"] = temporal.ToString("###,###,###,##0.##");
+							dt.Rows[i]["qty_delivered"] = cellValue.ToString("###,###,###,##0.##");
 						}
 						else
 						{
 							dt.Rows[i]["qty_delivered"] = "0";
 						}
-						temporal = Convert.ToSingle(dt.Rows[i]["unitary_cost"].ToString());
-						dt.Rows[i]["unitary_cost"] = temporal.ToString("$###,###,###,##0.00");
-						temporal = Convert.ToSingle(dt.Rows[i]["extended_cost"].ToString());
-						dt.Rows[i]["extended_cost"] = temporal.ToString("$###,###,###,##0.00");
+						cellValue = Convert.ToSingle(dt.Rows[i]["unitary_cost"].ToString());
+						dt.Rows[i]["unitary_cost"] = cellValue.ToString("$###,###,###,##0.00");
+						cellValue = Convert.ToSingle(dt.Rows[i]["extended_cost"].ToString());
+						dt.Rows[i]["extended_cost"] = cellValue.ToString("$###,###,###,##0.00");
 					}
 				}
 
