@@ -141,7 +141,7 @@ namespace Pritelor.Suite.Core.General
                 values.Add("@dcd@", -1, "False");
                 values.Add("@fluency@", -1, "False");
                 values.Add("@created_by@", userID, "False");
-                values.Add("@app_line_local_code@", lineAppCode.ToString(), "True");
+                values.Add("@app_line_local_code@", lineAppCode, "True");
                 // A failure on any line also rolls back the header and the lines already inserted.
                 if (!appOper.InsertAppointmentLine(values))
                 {

@@ -59,7 +59,7 @@ namespace Pritelor.Suite.Core.Reports
 				printValues.Add("@customer_name@", this.DataHelper.FieldValue("customer_name").ToString());
 				printValues.Add("@customer_legal_code@", this.DataHelper.FieldValue("customer_legal_code").ToString());
 				printValues.Add("@customer_address@", this.DataHelper.FieldValue("customer_address").ToString());
-				printValues.Add("@current_date@",printingDate.ToString());
+				printValues.Add("@current_date@",printingDate);
 				printValues.Add("@code@", this.DataHelper.FieldValue("code").ToString());
 				
 				this.LoadTemplate("SaleInvoiceSuperHeader.html", printValues);
@@ -83,7 +83,7 @@ namespace Pritelor.Suite.Core.Reports
 				{
 					printValues.Add("@expiration_date@", "&nbsp");
 				}
-				printValues.Add("@printing_hour@", printingHour.ToString());																				
+				printValues.Add("@printing_hour@", printingHour);																				
 				this.LoadTemplate("SaleInvoiceHeader.html", printValues);
 				
 				//Body
@@ -107,7 +107,7 @@ namespace Pritelor.Suite.Core.Reports
 				if (DataHelper.FieldValue("transport_payment").ToString()!="")
 				{
 					strTransportPayment = DataHelper.FieldValue("transport_payment").ToString();
-					printValues.Add("@transport_payment@", strTransportPayment.ToString());
+					printValues.Add("@transport_payment@", strTransportPayment);
 				}
 				if (DataHelper.FieldValue("transport_payment").ToString()=="")
 				{
