@@ -1328,7 +1328,7 @@ namespace Pritelor.Suite.Erp.Forms.Ventas {
         }
 
         private void btnSearch_Click(object sender, EventArgs e) {
-            ArrayList array = new ArrayList();
+            ArrayList posIds = new ArrayList();
             Pritelor.Next.Collections.Hashtable parameters = new Pritelor.Next.Collections.Hashtable();
             if (this.DrillDownId.Length < 1 || this.DrillDownId == "0") {
                 string sql = "";
@@ -1339,20 +1339,20 @@ namespace Pritelor.Suite.Erp.Forms.Ventas {
                         sql = "select pos_id from point_of_sales where store_id = " + cmbStore.SelectedValue.ToString();
                         if (DataHelper.Query(sql))
                             foreach (DataRow dataRow in DataHelper.DataTable.Rows)
-                                array.Add(Convert.ToInt32(dataRow.ItemArray[0]));
+                                posIds.Add(Convert.ToInt32(dataRow.ItemArray[0]));
                         else {
                             MessageBox.Show("Ha ocurrido un error");
                             return;
                         }
                     } else { // selected
-                        array.Add(Convert.ToInt32(cmbPos.SelectedValue.ToString()));
+                        posIds.Add(Convert.ToInt32(cmbPos.SelectedValue.ToString()));
                     }
                     // An empty register list ends the search here, with no filter and no query.
-                    if (array.Count < 1) {
+                    if (posIds.Count < 1) {
                         MessageBox.Show("La tienda nos posee puntos de venta de los cuales buscar cortes");
                         return;
                     }
-                    parameters.Add("@pos_id@", array, "False");
+                    parameters.Add("@pos_id@", posIds, "False");
                 }
                 if (this.dteFrom.Checked)
                     parameters.Add("@dateFrom@", this.dteFrom.Value.ToString("yyyy/MM/dd 00:00:00"), "True");
@@ -1499,7 +1499,7 @@ namespace Pritelor.Suite.Erp.Forms.Ventas {
             // amount exceed 38, no dots are added and the line runs longer.
             int bufferSize = 0;
             string strWrite = "";
-            string str = "";
+            string label = "";
             printer.SetFontName("Lucida");
             foreach (DataRow dataRow in ((DataView)dgdIncomes.DataSource).Table.Rows) {
                 // Income rows whose column 0 (the type id sent as @in_out_come_type@ in
@@ -1509,12 +1509,12 @@ namespace Pritelor.Suite.Erp.Forms.Ventas {
                     bufferSize = 0;
                     strWrite = " ";
 
-                    str = dataRow[2].ToString();
+                    label = dataRow[2].ToString();
                     // Income concepts are cut to 17 characters; expense concepts are printed in
                     // full.
-                    if (str.Length > 17)
-                        str = str.Substring(0, 17);
-                    strWrite += dataRow[4].ToString() + " " + str;
+                    if (label.Length > 17)
+                        label = label.Substring(0, 17);
+                    strWrite += dataRow[4].ToString() + " " + label;
                     bufferSize += ((decimal)dataRow[3]).ToString("c").Length;
                     bufferSize += strWrite.Length;
                     for (int i = 0; i < (letterSize - bufferSize); i++)
@@ -1574,12 +1574,12 @@ namespace Pritelor.Suite.Erp.Forms.Ventas {
                     bufferSize = 0;
                     strWrite = " ";
 
-                    str = dataRow[1].ToString();
+                    label = dataRow[1].ToString();
                     // Names longer than 22 characters are cut to their first 10; anything up to 22
                     // prints whole.
-                    if (str.Length > 22)
-                        str = str.Substring(0, 10);
-                    strWrite += dataRow[0].ToString() + "   " + str;
+                    if (label.Length > 22)
+                        label = label.Substring(0, 10);
+                    strWrite += dataRow[0].ToString() + "   " + label;
                     bufferSize += ((decimal)dataRow[2] - substractCash).ToString("c").Length;
                     bufferSize += strWrite.Length;
                     for (int i = 0; i < (letterSize - bufferSize); i++)
@@ -1605,20 +1605,20 @@ namespace Pritelor.Suite.Erp.Forms.Ventas {
                             // Cash and CreditNote are totals over all matching rows, so each
                             // matching row prints the total, not its own amount.
                             amount = CreditNote + Propinas;
-                            str = "+ propinas";
+                            label = "+ propinas";
                             check = true;
                         }
                         if (dataRow[0].ToString().ToLower() == "efectivo") {
                             amount = Cash - Propinas;
-                            str = "- propinas";
+                            label = "- propinas";
                             check = true;
                         }
                         if (check) {
                             bufferSize = 0;
                             strWrite = " ";
-                            if (str.Length > 22)
-                                str = str.Substring(0, 10);
-                            strWrite += dataRow[0].ToString() + " " + str;
+                            if (label.Length > 22)
+                                label = label.Substring(0, 10);
+                            strWrite += dataRow[0].ToString() + " " + label;
 
                             bufferSize += amount.ToString("c").Length;
                             bufferSize += strWrite.Length;
@@ -1642,10 +1642,10 @@ namespace Pritelor.Suite.Erp.Forms.Ventas {
                     bufferSize = 0;
                     strWrite = " ";
 
-                    str = dataRow[1].ToString();
-                    if (str.Length > 22)
-                        str = str.Substring(0, 10);
-                    strWrite += dataRow[0].ToString() + "   " + str;
+                    label = dataRow[1].ToString();
+                    if (label.Length > 22)
+                        label = label.Substring(0, 10);
+                    strWrite += dataRow[0].ToString() + "   " + label;
                     bufferSize += ((decimal)dataRow[2]).ToString("c").Length;
                     bufferSize += strWrite.Length;
                     for (int i = 0; i < (letterSize - bufferSize); i++)
@@ -1665,10 +1665,10 @@ namespace Pritelor.Suite.Erp.Forms.Ventas {
                     bufferSize = 0;
                     strWrite = " ";
 
-                    str = dataRow[1].ToString();
-                    if (str.Length > 17)
-                        str = str.Substring(0, 17);
-                    strWrite += dataRow[0].ToString() + "   " + str;
+                    label = dataRow[1].ToString();
+                    if (label.Length > 17)
+                        label = label.Substring(0, 17);
+                    strWrite += dataRow[0].ToString() + "   " + label;
                     bufferSize += ((decimal)dataRow[2]).ToString("c").Length;
                     bufferSize += strWrite.Length;
                     for (int i = 0; i < (letterSize - bufferSize); i++)
