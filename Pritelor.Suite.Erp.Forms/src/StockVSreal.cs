@@ -79,16 +79,16 @@ namespace Pritelor.Suite.Erp.Forms
                         // Each product costs one database round trip. The product id is quoted
                         // through SqlValue.
                         string command = "SELECT price FROM supplier_product_price WHERE is_default = 1 AND product_id = " + SqlValue(row["ID Producto"]);
-                        object res = DataHelper.QueryScalar(command);
+                        object defaultPrice = DataHelper.QueryScalar(command);
                         // A product with no default supplier price gets 0, so its Monto is 0 and
                         // it adds nothing to the total.
-                        row["Precio"] = (res == null || res.ToString() == "") ? 0 : res;
+                        row["Precio"] = (defaultPrice == null || defaultPrice.ToString() == "") ? 0 : defaultPrice;
                         // The first sheet must have the columns "ID Producto" and "Cantidad".
                         // Precio and Monto are added above. Example: price 12 and quantity 3 give
                         // Monto 36.
-                        double mon = Convert.ToDouble(row["Precio"]) * Convert.ToDouble(row["Cantidad"]);
-                        total = total + mon;
-                        row["Monto"] = mon;
+                        double amount = Convert.ToDouble(row["Precio"]) * Convert.ToDouble(row["Cantidad"]);
+                        total = total + amount;
+                        row["Monto"] = amount;
                     }
                     lblTotInvSis.Text = "Total: " + total.ToString();
                     dgInvSis.DataSource = Ds.Tables[0];
@@ -143,16 +143,16 @@ namespace Pritelor.Suite.Erp.Forms
                     foreach (DataRow row in fis.Rows)
                     {
                         string command = "SELECT price FROM supplier_product_price WHERE is_default = 1 AND product_id = " + SqlValue(row["ID"]);
-                        object res = DataHelper.QueryScalar(command);
+                        object defaultPrice = DataHelper.QueryScalar(command);
                         // The sheet's own Costo is kept when the product has a default price in
                         // the database, and set to 0 when it has none. The database price value
                         // itself is never copied into the row.
-                        row["Costo"] = (res == null || res.ToString() == "") ? 0 : row["Costo"];
+                        row["Costo"] = (defaultPrice == null || defaultPrice.ToString() == "") ? 0 : row["Costo"];
                         // The count sheet must have the columns ID, Costo, TOTAL and TOTAL M.
                         // Example: Costo 4 and TOTAL 5 give TOTAL M 20.
-                        double mon = Convert.ToDouble(row["Costo"]) * Convert.ToDouble(row["TOTAL"]);
-                        total = total + mon;
-                        row["TOTAL M"] = mon;
+                        double amount = Convert.ToDouble(row["Costo"]) * Convert.ToDouble(row["TOTAL"]);
+                        total = total + amount;
+                        row["TOTAL M"] = amount;
                     }
                     dgInvFis.DataSource = fis;
                     lblTotalFis.Text = "Total: " + total;
@@ -337,8 +337,8 @@ namespace Pritelor.Suite.Erp.Forms
         private void btnPrint_Click(object sender, EventArgs e)
         {
             System.Collections.Hashtable ht = new System.Collections.Hashtable();
-            string print = DataHelper.QueryScalar("SELECT name FROM users WHERE usr_id = '" + AppSession.UserId + "'").ToString();
-            ht.Add("@user_printing@", print);
+            string printingUser = DataHelper.QueryScalar("SELECT name FROM users WHERE usr_id = '" + AppSession.UserId + "'").ToString();
+            ht.Add("@user_printing@", printingUser);
             ht.Add("@printing_date@", DateTime.Now.ToString("dd/MMM/yyyy HH:mm"));
             ht.Add("@inv_comp_id@", mskkIDet.Text);
             // The store name is read from column 1 of the combo's bound row.
@@ -349,19 +349,19 @@ namespace Pritelor.Suite.Erp.Forms
             ht.Add("@dif_pos@", lblTotPosDetV.Text);
             ht.Add("@dif_neg@", lblTotNegDetV.Text);
 
-            Pritelor.Next.Collections.Hashtable htCond4 = new Pritelor.Next.Collections.Hashtable();
-            htCond4.Add("@inv_comp_id@", mskkIDet.Text, "False");
+            Pritelor.Next.Collections.Hashtable lineConditions = new Pritelor.Next.Collections.Hashtable();
+            lineConditions.Add("@inv_comp_id@", mskkIDet.Text, "False");
 
-            DataTable temp4 = null;
-            // If no lines are found, temp4 stays null and the report is built from the header
+            DataTable comparativeLines = null;
+            // If no lines are found, comparativeLines stays null and the report is built from the header
             // values alone.
-            if (invOP.searchInventoryComparativelines(htCond4))
-                temp4 = invOP.DataHelper.DataTable.Copy();
+            if (invOP.searchInventoryComparativelines(lineConditions))
+                comparativeLines = invOP.DataHelper.DataTable.Copy();
 
             Cursor = Cursors.WaitCursor;
             Core.Reports.InventoryValueRep invRep = new Core.Reports.InventoryValueRep();
             invRep.DataHelper = DataHelper;
-            invRep.PrintInventoryComparative(ht, temp4);
+            invRep.PrintInventoryComparative(ht, comparativeLines);
             Pritelor.Suite.Decissions.Report rep = new Pritelor.Suite.Decissions.Report();
             // The report is loaded from the fixed file InvComparativeReport.html.
             rep.LoadFile("InvComparativeReport.html");
