@@ -548,7 +548,7 @@ namespace Pritelor.Suite.Erp.Forms
 			else
 			{
 				Hashtable values = new Hashtable();
-				Hashtable values2 = new Hashtable();
+				Hashtable serialConditions = new Hashtable();
 				serial.DataHelper = DataHelper;
 				// stocklnId was set by PrepareToAdd from the selected row. If stocklnId or the
 				// serial status is changed here, it no longer matches the row the user picked.
@@ -560,28 +560,28 @@ namespace Pritelor.Suite.Erp.Forms
 				values.Add("@serialnum_status_id@",cmbAdmnSerialStatus.SelectedValue.ToString(),"True");
 				values.Add("@deleted@","0","True");	
 				
-				values2.Add("serial_number",mskTxtAdmnSerialNumber.Text,"True");
+				serialConditions.Add("serial_number",mskTxtAdmnSerialNumber.Text,"True");
 				// Looks up the typed serial number in serial_numbers. A non-null result means that
 				// number is already on record, so the next steps decide whether it can be reused.
-				object t = SqlHelper.TableOf("serial_numbers","serial_number",values2);
-				if(t!=null)
+				object existingSerial = SqlHelper.TableOf("serial_numbers","serial_number",serialConditions);
+				if(existingSerial!=null)
 				{
-					Hashtable values3 = new Hashtable();
+					Hashtable stockLineConditions = new Hashtable();
 					// Takes the id of the existing serial and checks whether any stock line
 					// already points at it.
-					values3.Add("serial_id",SqlHelper.TableOf("serial_numbers","serial_id",values2).ToString(),"True");
-					object s = SqlHelper.TableOf("stock_lines","stockln_id",values3);
-					// The serial exists but no stock line holds it. Its id is reused and t is
+					stockLineConditions.Add("serial_id",SqlHelper.TableOf("serial_numbers","serial_id",serialConditions).ToString(),"True");
+					object s = SqlHelper.TableOf("stock_lines","stockln_id",stockLineConditions);
+					// The serial exists but no stock line holds it. Its id is reused and existingSerial is
 					// cleared so the add below goes ahead and attaches the existing record instead
 					// of creating a duplicate.
 					if(s == null)
 					{
-						s = SqlHelper.TableOf("serial_numbers","serial_id",values2);
+						s = SqlHelper.TableOf("serial_numbers","serial_id",serialConditions);
 						serialId = s.ToString();
-						t = null;
+						existingSerial = null;
 					}else{serialId = "-1";}
 				}
-				if(t == null)
+				if(existingSerial == null)
 				{
 					// serialAvailable tells AddInStock whether serialId names a serial record that
 					// already exists (true) or a new id just taken from the sequence (false).
@@ -622,8 +622,8 @@ namespace Pritelor.Suite.Erp.Forms
 						DataHelper.Query("SELECT * FROM stock_lines WHERE stockln_id = '"+Convert.ToInt32(this.stocklnId).ToString()+"'");
 						if(!DataHelper.Next())
 						{
-							string msgg = "La linea a la que desea seguir agregando seriales, ya tiene una cantidad igual a cero.";
-							MessageBox.Show(msgg,"Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
+							string message = "La linea a la que desea seguir agregando seriales, ya tiene una cantidad igual a cero.";
+							MessageBox.Show(message,"Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
 							if(externalRequest)
 							{
 								DetailPanelStatus(false);
@@ -637,14 +637,14 @@ namespace Pritelor.Suite.Erp.Forms
 					}
 					else
 					{
-						string msgg = "Hubo problemas guardando el registro y es posible que no se haya guardado correctamente.\n"+DataHelper.exception.ToString();
-						MessageBox.Show(msgg,"Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						string message = "Hubo problemas guardando el registro y es posible que no se haya guardado correctamente.\n"+DataHelper.exception.ToString();
+						MessageBox.Show(message,"Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					}
 				}
 				else
 				{
-					string msgg = "Los sentimos, el registro que desea agregar tiene los mismos datos basicos que el registro con el Número Serial "+t.ToString();
-					MessageBox.Show(msgg,"Error", MessageBoxButtons.OK, MessageBoxIcon.Hand );
+					string message = "Los sentimos, el registro que desea agregar tiene los mismos datos basicos que el registro con el Número Serial "+existingSerial.ToString();
+					MessageBox.Show(message,"Error", MessageBoxButtons.OK, MessageBoxIcon.Hand );
 				}
 			}
 		}
@@ -747,8 +747,8 @@ namespace Pritelor.Suite.Erp.Forms
 			}
 			else
 			{
-				string msgg = DataHelper.exception.ToString();
-				MessageBox.Show(msgg,"Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				string message = DataHelper.exception.ToString();
+				MessageBox.Show(message,"Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 		
