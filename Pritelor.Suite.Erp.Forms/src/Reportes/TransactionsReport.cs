@@ -128,10 +128,10 @@ namespace Pritelor.Suite.Erp.Forms.Reportes
                      // arrList of the last count added for a store after the first one.
                      int Acum = 0, cnt = 0;
                      // store marks the first store and is set to null once that store ends, so no
-                     // more columns are added. store2 tracks the store currently being
+                     // more columns are added. currentStore tracks the store currently being
                      // accumulated.
                      string store = this.transRep.DataHelper.DataTable.Rows[0]["store_id"].ToString() ;
-                     string store2 = this.transRep.DataHelper.DataTable.Rows[0]["store_id"].ToString();
+                     string currentStore = this.transRep.DataHelper.DataTable.Rows[0]["store_id"].ToString();
                      // Index 0 of each row is the store name. Counts start at index 1.
                      arrList.Add(this.transRep.DataHelper.DataTable.Rows[0]["name"].ToString());
 
@@ -141,22 +141,22 @@ namespace Pritelor.Suite.Erp.Forms.Reportes
 
                          //Se definen el inicio y fin de cada hora
                          int CurrentHour = System.Convert.ToInt32(this.transRep.DataHelper.DataTable.Rows[x]["hora"].ToString());
-                         int CurrentHour2 = 0;
+                         int NextHour = 0;
                          // Builds the label of the hour span on a 12-hour clock, so 12 wraps to 1.
                          // For example, 9 gives "9:00 a 10:00" and 12 gives "12:00 a 1:00".
-                         if (CurrentHour == 12) { CurrentHour2 = 1; } else { CurrentHour2 = CurrentHour + 1; };
+                         if (CurrentHour == 12) { NextHour = 1; } else { NextHour = CurrentHour + 1; };
 
                          // Still on the first store. Row x's count lands at arrList[x + 1] because
                          // of the name in slot 0.
-                         if ((store2 == this.transRep.DataHelper.DataTable.Rows[x]["store_id"].ToString()) && (store == this.transRep.DataHelper.DataTable.Rows[x]["store_id"].ToString())) {
-                             dtResult.Columns.Add(CurrentHour.ToString() + ":00 a " + CurrentHour2.ToString() + ":00");
+                         if ((currentStore == this.transRep.DataHelper.DataTable.Rows[x]["store_id"].ToString()) && (store == this.transRep.DataHelper.DataTable.Rows[x]["store_id"].ToString())) {
+                             dtResult.Columns.Add(CurrentHour.ToString() + ":00 a " + NextHour.ToString() + ":00");
                              arrList.Add(this.transRep.DataHelper.DataTable.Rows[x]["transacciones"].ToString());
                              // For example, x = 2 reads arrList[3], the count just added for the
                              // third hour.
                              Acum = Acum + System.Convert.ToInt32(arrList[x + 1]);
                          }
 
-                         else if (store2 != this.transRep.DataHelper.DataTable.Rows[x]["store_id"].ToString()) {
+                         else if (currentStore != this.transRep.DataHelper.DataTable.Rows[x]["store_id"].ToString()) {
                              // The first store has ended, so its hour columns are complete.
                              // "Total" is added once, here, before the first row is written.
                              if (store != null) { dtResult.Columns.Add("Total"); store = null; }
@@ -166,7 +166,7 @@ namespace Pritelor.Suite.Erp.Forms.Reportes
                              arrList.Add(Acum.ToString());
                              Acum = 0;
                              dtResult.Rows.Add(arrList.ToArray());
-                             store2 = this.transRep.DataHelper.DataTable.Rows[x]["store_id"].ToString();
+                             currentStore = this.transRep.DataHelper.DataTable.Rows[x]["store_id"].ToString();
 
                              arrList.Clear();
 
@@ -177,7 +177,7 @@ namespace Pritelor.Suite.Erp.Forms.Reportes
 
                          }
 
-                         else if ((store2 == this.transRep.DataHelper.DataTable.Rows[x]["store_id"].ToString()) && (store != this.transRep.DataHelper.DataTable.Rows[x]["store_id"].ToString())) {
+                         else if ((currentStore == this.transRep.DataHelper.DataTable.Rows[x]["store_id"].ToString()) && (store != this.transRep.DataHelper.DataTable.Rows[x]["store_id"].ToString())) {
                              cnt = cnt + 1;
                              arrList.Add(this.transRep.DataHelper.DataTable.Rows[x]["transacciones"].ToString());
                              Acum = Acum + System.Convert.ToInt32(arrList[cnt]);
@@ -273,23 +273,23 @@ namespace Pritelor.Suite.Erp.Forms.Reportes
                 this.dtPercent.Columns.Add("Transacciones");
                 this.dtPercent.Columns.Add("%");
                 double PercentRow = 0;
-                int op1 = 0;
-                int op2 = 0;
+                int endHour = 0;
+                int startHour = 0;
                 double PercentSum = 0;
-                // t is the single store's total from the Total column of the pivot.
+                // storeTotal is the single store's total from the Total column of the pivot.
                 // DoTransactionRep must run first.
-                int t = System.Convert.ToInt32(this.dtResult.Rows[0]["Total"]);
+                int storeTotal = System.Convert.ToInt32(this.dtResult.Rows[0]["Total"]);
                 ArrayList arrLst = new ArrayList();
 
                 foreach (DataRow dr in this.dtTemp2.Rows) {
                     //Se definen el inicio y fin de cada hora
-                    op2 = System.Convert.ToInt32(dr["hora"].ToString());
-                    if (op2 == 12) { op1 = 1; } else { op1 = op2 + 1; };
-                    arrLst.Add(op2.ToString() + ":00 a " + op1.ToString() + ":00");
+                    startHour = System.Convert.ToInt32(dr["hora"].ToString());
+                    if (startHour == 12) { endHour = 1; } else { endHour = startHour + 1; };
+                    arrLst.Add(startHour.ToString() + ":00 a " + endHour.ToString() + ":00");
                     arrLst.Add(dr["transacciones"].ToString());
                     // Each share is rounded to two decimals. For example, 25 of 200 transactions
                     // gives 12.5.
-                    PercentRow = Math.Round(System.Convert.ToDouble(dr["transacciones"].ToString()) * 100 / t, 2);
+                    PercentRow = Math.Round(System.Convert.ToDouble(dr["transacciones"].ToString()) * 100 / storeTotal, 2);
                     arrLst.Add(PercentRow.ToString());
                     this.dtPercent.Rows.Add(arrLst.ToArray());
                     arrLst.Clear();
@@ -298,7 +298,7 @@ namespace Pritelor.Suite.Erp.Forms.Reportes
                 }
 
                 arrLst.Add("Total");
-                arrLst.Add(t.ToString());
+                arrLst.Add(storeTotal.ToString());
                 foreach (DataRow dr in this.dtPercent.Rows) {
                     // The Total row adds up the already rounded shares, so it can differ slightly
                     // from 100.
