@@ -1931,7 +1931,7 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 			int limit = 38;
 			int length = 0;
 			int subs = 0;
-			string concept2;
+			string concept;
 			string valor;
 			// The receipt says "Z" unless the form can be cancelled, which makes it an "X" cut.
 			if (this.ControlBox)
@@ -2015,7 +2015,7 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 			myPrinter.Buffer.Add(" Cant Concepto                                         Costo");
 			myPrinter.Buffer.Add("");
 			length = 0;
-			concept2 = "";
+			concept = "";
 			myPrinter.SetFontName("Lucida");
 			foreach (System.Data.DataRow dr in ((System.Data.DataView)dgdIncomes.DataSource).Table.Rows)
 			{
@@ -2025,13 +2025,13 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 				{
 					length = 0;
 					valor = " ";
-					concept2 = dr[2].ToString();
+					concept = dr[2].ToString();
 					// Names longer than 22 characters are cut to their first 10, so a 25-character
 					// concept prints as 10 characters.
-					if (concept2.Length > 22)
-						concept2 = concept2.Substring(0, 10);
+					if (concept.Length > 22)
+						concept = concept.Substring(0, 10);
 
-					valor = valor + dr[4].ToString() + " " + concept2;
+					valor = valor + dr[4].ToString() + " " + concept;
 
 					length = length + (((decimal)dr[3]).ToString("c")).Length;
 					length = length + (valor.Length);
@@ -2056,11 +2056,11 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 			{
 				length = 0;
 				valor = " ";
-				concept2 = dr[2].ToString();
-				if (concept2.Length > 22)
-					concept2 = concept2.Substring(0, 10);
+				concept = dr[2].ToString();
+				if (concept.Length > 22)
+					concept = concept.Substring(0, 10);
 
-				valor = valor + dr[4].ToString() + " " + concept2;
+				valor = valor + dr[4].ToString() + " " + concept;
 
 				length = length + (((decimal)dr[3]).ToString("c")).Length;
 				length = length + (valor.Length);
@@ -2104,10 +2104,10 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 			
 					length = 0;
 					valor = " ";
-					concept2 = dr[1].ToString();
-					if (concept2.Length > 22)
-						concept2 = concept2.Substring(0, 10);
-					valor = valor + dr[0].ToString() + "   " + concept2;
+					concept = dr[1].ToString();
+					if (concept.Length > 22)
+						concept = concept.Substring(0, 10);
+					valor = valor + dr[0].ToString() + "   " + concept;
 	
 					if (dr[0].ToString().ToLower() == "efectivo")
 						length = length + cash.ToString("c").Length;
@@ -2149,23 +2149,23 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 							// Tips move back from cash to cards here. Example: cash 800, cards 300
 							// and tips 50 print efectivo 750 and tarjetas 350.
 							dispCash = cards+tip;
-							concept2 = "+ propinas";
+							concept = "+ propinas";
 							print = true;
 						}
 
 						if(dr[0].ToString().ToLower() == "efectivo")
 						{
 							dispCash = cash - tip;
-							concept2 = "- propinas";
+							concept = "- propinas";
 							print = true;
 						}
 						if (print)
 						{
 							length = 0;
 							valor = " ";
-							if (concept2.Length > 22)
-								concept2 = concept2.Substring(0, 10);
-							valor = valor + dr[0].ToString() + " " + concept2;
+							if (concept.Length > 22)
+								concept = concept.Substring(0, 10);
+							valor = valor + dr[0].ToString() + " " + concept;
 	
 							length = length + (dispCash.ToString("c")).Length;
 							length = length + (valor.Length);
@@ -2196,10 +2196,10 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 					length = 0;
 					valor = " ";
 				
-					concept2 = dr[1].ToString();
-					if (concept2.Length > 22)
-						concept2 = concept2.Substring(0, 10);
-					valor = valor + dr[0].ToString() + "   " + concept2;
+					concept = dr[1].ToString();
+					if (concept.Length > 22)
+						concept = concept.Substring(0, 10);
+					valor = valor + dr[0].ToString() + "   " + concept;
 	
 					length = length + (((decimal)dr[2]).ToString("c")).Length;
 					length = length + (valor.Length);
@@ -2227,10 +2227,10 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 					length = 0;
 					valor = " ";
 				
-					concept2 = dr[1].ToString();
-					if (concept2.Length > 22)
-						concept2 = concept2.Substring(0, 10);
-					valor = valor + dr[0].ToString() + "   " + concept2;
+					concept = dr[1].ToString();
+					if (concept.Length > 22)
+						concept = concept.Substring(0, 10);
+					valor = valor + dr[0].ToString() + "   " + concept;
 	
 					length = length + (((decimal)dr[2]).ToString("c")).Length;
 					length = length + (valor.Length);
