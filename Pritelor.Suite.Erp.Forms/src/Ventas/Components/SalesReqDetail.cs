@@ -700,7 +700,7 @@ namespace Pritelor.Suite.Erp.Forms.Ventas.Components
         /// </summary>
         public string GetAddedProductsCSV()
         {
-            string str = "";
+            string productIds = "";
             //Vamos armando una cadena que contenga los product_id y mas adelante validar que productos no fueron agregados a la requisición.  
             if (dtReqProds.Rows.Count > 0)
             {
@@ -708,12 +708,12 @@ namespace Pritelor.Suite.Erp.Forms.Ventas.Components
                 {
                     if (dr.RowState != DataRowState.Deleted)
                     {
-                        str = str + dr["product_id"] + ",";
+                        productIds = productIds + dr["product_id"] + ",";
                     }
                 }
             }
             // Drops the trailing comma left by the loop.
-            return (str.Length > 0) ? str.Substring(0, str.Length - 1) : "";
+            return (productIds.Length > 0) ? productIds.Substring(0, productIds.Length - 1) : "";
         }
 
         /// <summary>
