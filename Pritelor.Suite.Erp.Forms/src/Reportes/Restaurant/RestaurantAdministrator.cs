@@ -805,9 +805,9 @@ namespace Pritelor.Suite.Erp.Forms.Reportes.Restaurant
 		{
 			// Waiters are employees of type 7 that are not deleted; the same list feeds both tabs.
 			this.SqlHelper.ComboBox(cmbCardTypeDet, "credit_card_type", "credit_card_type_id", "name", null, "activated LIKE '1' AND deleted <> '1'", "order by name ASC");
-			string str = "select bp.bpartner_id, bp.name from business_partners bp inner join employees e ON e.bpartner_id = bp.bpartner_id AND e.deleted <> '1'inner join employee_type_relation etr ON e.employee_id = etr.employee_id AND etr.employee_type_id = 7";
-			this.SqlHelper.ComboBoxDataRow(cmdWaiter, str, "bpartner_id", "name", null);
-			this.SqlHelper.ComboBoxDataRow(cmdWaiterDet, str, "bpartner_id", "name", null);
+			string waitersSql = "select bp.bpartner_id, bp.name from business_partners bp inner join employees e ON e.bpartner_id = bp.bpartner_id AND e.deleted <> '1'inner join employee_type_relation etr ON e.employee_id = etr.employee_id AND etr.employee_type_id = 7";
+			this.SqlHelper.ComboBoxDataRow(cmdWaiter, waitersSql, "bpartner_id", "name", null);
+			this.SqlHelper.ComboBoxDataRow(cmdWaiterDet, waitersSql, "bpartner_id", "name", null);
 			this.SqlHelper.ComboBox(cmbPayTypeDet, "payment_type", "payment_type_id", "name", null, "activated = '1' AND deleted <> '1'", "order by name ASC");
 			this.SqlHelper.ComboBox(cmbStore, "stores", "store_id", "name", null, "activated = '1' AND deleted <> '1'", "order by name ASC");
 			this.SqlHelper.ComboBox(cmbDetStore, "stores", "store_id", "name", null, "activated = '1' AND deleted <> '1'", "order by name ASC");
@@ -1066,8 +1066,8 @@ namespace Pritelor.Suite.Erp.Forms.Reportes.Restaurant
 						// The grand-total row uses the running total and propinaTot from the main
 						// loop, not sums of the bucket rows, so a row skipped by the bucket
 						// try/catch still counts here but not in the per-method rows.
-						object[] tot = {"GRAN TOTAL", subtotal, taxes, total, propinaTot, totalGeneral};
-						this.rp.DataHelper.DataTable.Rows.Add(tot);
+						object[] grandTotalRow = {"GRAN TOTAL", subtotal, taxes, total, propinaTot, totalGeneral};
+						this.rp.DataHelper.DataTable.Rows.Add(grandTotalRow);
 						this.dataGrid1.DataSource = this.rp.DataHelper.DataTable;
 						this.dataGrid1.ColumnHashTable = this.rp.DataHelper.ColumnHashTable;
 						this.dataGrid1.SetColumnFormat();
