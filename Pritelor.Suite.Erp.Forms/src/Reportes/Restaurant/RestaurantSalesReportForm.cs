@@ -804,12 +804,12 @@ namespace Pritelor.Suite.Erp.Forms.Reportes.Restaurant
         {
             SqlHelper.ComboBox(this.cmbCardTypeDet, "credit_card_type", "credit_card_type_id", "name", null, "activated LIKE '1' AND deleted <> '1'", "order by name ASC");
 
-            string sql7 = "select bp.bpartner_id, bp.name "
+            string waitersSql = "select bp.bpartner_id, bp.name "
                         + "from business_partners bp "
                         + "inner join employees e ON e.bpartner_id = bp.bpartner_id AND e.deleted <> '1'"
                         + "inner join employee_type_relation etr ON e.employee_id = etr.employee_id AND etr.employee_type_id = 7"; 
-            SqlHelper.ComboBoxDataRow(this.cmdWaiter, sql7, "bpartner_id", "name", null);
-            SqlHelper.ComboBoxDataRow(this.cmdWaiterDet, sql7, "bpartner_id", "name", null);
+            SqlHelper.ComboBoxDataRow(this.cmdWaiter, waitersSql, "bpartner_id", "name", null);
+            SqlHelper.ComboBoxDataRow(this.cmdWaiterDet, waitersSql, "bpartner_id", "name", null);
 
             SqlHelper.ComboBox(this.cmbPayTypeDet, "payment_type", "payment_type_id", "name", null, "activated = '1' AND deleted <> '1'", "order by name ASC");
             SqlHelper.ComboBox(this.cmbStore, "stores", "store_id", "name", null, "activated = '1' AND deleted <> '1'", "order by name ASC");
