@@ -168,7 +168,7 @@ namespace Pritelor.Suite.Erp.Forms
 
 			// The currency filter sends the displayed code (Text), not the selected currency_id.
 			if(this.cmbCurrency.SelectedValue.ToString() != "-1" )
-				parameters.Add("@currency_code@", this.cmbCurrency.Text.ToString(), "True");
+				parameters.Add("@currency_code@", this.cmbCurrency.Text, "True");
 
 			// The store filter is the only one added with "False" as its third argument.
 			if(this.cmbFilterStore.SelectedValue.ToString() != "-1")

@@ -1642,7 +1642,7 @@ namespace Pritelor.Suite.Erp.Forms
 			else
 			{
 				storeOp.DataHelper = DataHelper;
-				parameters.Add("@store_id@", mskIDNew.Text.ToString(), "True");
+				parameters.Add("@store_id@", mskIDNew.Text, "True");
 				// The code reaches the query already wrapped as a quoted LIKE pattern, with single
 				// quotes doubled, and it is flagged "False" rather than "True" like the other
 				// values. For example, O'K becomes '%O''K%'.
