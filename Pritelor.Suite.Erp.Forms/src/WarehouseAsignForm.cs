@@ -629,9 +629,9 @@ namespace Pritelor.Suite.Erp.Forms
             // because both operands are plain values.
             if (this.dgdWarehouses.CurrentRowIndex != -1 & validpriority)
             {
-                bool wrhrep = false;
-                bool pr1 = false;
-                object [] asr = new object[3];
+                bool warehouseRepeated = false;
+                bool priorityOneTaken = false;
+                object [] newAssignment = new object[3];
                 // Column 0 is compared as the warehouse ID in both tables and column 2 is read as
                 // the priority. Both checks run in one pass over the linked rows.
                 for (int i = 0; i < dataTableAsWrhs.Rows.Count; i++)
@@ -641,25 +641,25 @@ namespace Pritelor.Suite.Erp.Forms
                         // This is a plain text comparison, so "01" passes the int check above but
                         // is not caught here as priority 1.
                         if (mskPriority.Text == "1")
-                            pr1 = true;
+                            priorityOneTaken = true;
                     }
                     if (this.dgdWarehouses.GetCurrentCellValue(0).ToString() == dataTableAsWrhs.Rows[i][0].ToString())
                     {
-                        wrhrep = true;
+                        warehouseRepeated = true;
                     }
                 }
-                if(!wrhrep)
+                if(!warehouseRepeated)
                 {
-                    if (!pr1)
+                    if (!priorityOneTaken)
                     {
                         Hashtable columnHashTable = new Hashtable();
-                        asr[0] = this.dgdWarehouses.GetCurrentCellValue(0);
-                        asr[1] = this.dgdWarehouses.GetCurrentCellValue(1);
-                        asr[2] = mskPriority.Text;
+                        newAssignment[0] = this.dgdWarehouses.GetCurrentCellValue(0);
+                        newAssignment[1] = this.dgdWarehouses.GetCurrentCellValue(1);
+                        newAssignment[2] = mskPriority.Text;
 
                         columnHashTable.Add("@store_id@", store.ID, "True");
-                        columnHashTable.Add("@wrhs_id@", asr[0], "True");
-                        columnHashTable.Add("@priority@", asr[2], "True");
+                        columnHashTable.Add("@wrhs_id@", newAssignment[0], "True");
+                        columnHashTable.Add("@priority@", newAssignment[2], "True");
 
                         if (storeOp.AsignWarehouses(columnHashTable))
                         {
@@ -671,16 +671,16 @@ namespace Pritelor.Suite.Erp.Forms
                             // from the linked-warehouses result that was just loaded. It must stay
                             // after that call. The cast assumes the caller's Control is a
                             // ListView.
-                            ListView lp = (ListView)this.Control;
-                            lp.Items.Clear();
+                            ListView warehouseList = (ListView)this.Control;
+                            warehouseList.Items.Clear();
                             // The same array is reused for every row. That is fine as long as
                             // ListViewItem copies the values when it is built.
-                            string[] s = new string[2];
+                            string[] itemTexts = new string[2];
                             while (this.DataHelper.Next())
                             {
-                                s[0] = this.DataHelper.FieldValue("wrhs_id").ToString();
-                                s[1] = this.DataHelper.FieldValue("name").ToString();
-                                lp.Items.Add(new ListViewItem(s));
+                                itemTexts[0] = this.DataHelper.FieldValue("wrhs_id").ToString();
+                                itemTexts[1] = this.DataHelper.FieldValue("name").ToString();
+                                warehouseList.Items.Add(new ListViewItem(itemTexts));
                             }
                         }
                     }
@@ -714,14 +714,14 @@ namespace Pritelor.Suite.Erp.Forms
                 {
                     reloadList = false;
                     this.GetWrhsInfo();
-                    ListView lp = (ListView)this.Control;
-                    lp.Items.Clear();
-                    string[] s = new string[2];
+                    ListView warehouseList = (ListView)this.Control;
+                    warehouseList.Items.Clear();
+                    string[] itemTexts = new string[2];
                     while (this.DataHelper.Next())
                     {
-                        s[0] = this.DataHelper.FieldValue("wrhs_id").ToString();
-                        s[1] = this.DataHelper.FieldValue("name").ToString();
-                        lp.Items.Add(new ListViewItem(s));
+                        itemTexts[0] = this.DataHelper.FieldValue("wrhs_id").ToString();
+                        itemTexts[1] = this.DataHelper.FieldValue("name").ToString();
+                        warehouseList.Items.Add(new ListViewItem(itemTexts));
                     }
                 }
             }
