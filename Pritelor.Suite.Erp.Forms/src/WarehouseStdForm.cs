@@ -1604,9 +1604,9 @@ namespace Pritelor.Suite.Erp.Forms
 		{
 			// The filter building choice is kept while the combo is reloaded with any building
 			// added in the dialog.
-			string st = this.cmbBuildingID.SelectedValue.ToString();
+			string selectedBuildingId = this.cmbBuildingID.SelectedValue.ToString();
 			this.SqlHelper.ComboBox(this.cmbBuildingID,			"buildings",			"building_id",			"name", null, "deleted <> 1"," ORDER BY name ");
-			this.cmbBuildingID.SelectedValue = st;
+			this.cmbBuildingID.SelectedValue = selectedBuildingId;
 
 			// Para la ventana
 			this.SqlHelper.ComboBox(this.cmbAdmnBuildingID,			"buildings",			"building_id",			"name", null, "deleted <> 1"," ORDER BY name ");
