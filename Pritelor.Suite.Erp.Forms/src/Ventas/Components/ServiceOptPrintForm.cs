@@ -192,11 +192,11 @@ namespace Pritelor.Suite.Erp.Forms.Ventas.Components
 
         private void btnDriAdd_Click(object sender, EventArgs e)
         {
-            decimal q = 0;
+            decimal quantity = 0;
 
             // && binds tighter than ||, so during start-up no quantity is needed. Afterwards an
             // empty or unparsable quantity shows the message and moves nothing.
-            if (isBegin || mskqty.Text != "" && decimal.TryParse(mskqty.Text, out q))
+            if (isBegin || mskqty.Text != "" && decimal.TryParse(mskqty.Text, out quantity))
             {
                 ArrayList addList = dgDrinks.GetSelectedCheckBoxColumnRows();
                 bool contains;
@@ -206,7 +206,7 @@ namespace Pritelor.Suite.Erp.Forms.Ventas.Components
                     // Every checked drink gets the same quantity. It is set before ItemArray is
                     // copied so that the moved row carries it.
                     if (!isBegin)
-                        dr["cantidad"] = q;
+                        dr["cantidad"] = quantity;
                     contains = false;
 
                     foreach (DataRow dr1 in dtDrinkSel.Rows)
