@@ -160,10 +160,10 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 			dataGridResult.TableStyles[0].GridColumnStyles.Remove(dataGridResult.TableStyles[0].GridColumnStyles["selected"]);
 			dataGridResult.TableStyles[0].GridColumnStyles.Add(boolCol);
 
-			int c = 0;
+			int priceListColumn = 0;
 
-			c = dataGridResult.TableStyles[0].GridColumnStyles.IndexOf(dataGridResult.TableStyles[0].GridColumnStyles["price_list_id"]);
-			dataGridResult.TableStyles[0].GridColumnStyles.RemoveAt(c);
+			priceListColumn = dataGridResult.TableStyles[0].GridColumnStyles.IndexOf(dataGridResult.TableStyles[0].GridColumnStyles["price_list_id"]);
+			dataGridResult.TableStyles[0].GridColumnStyles.RemoveAt(priceListColumn);
 		}
 
 		#region Search
@@ -244,13 +244,13 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 		/// </summary>
 		bool ValidateDataGridWriteProperties()
 		{
-			int i = dataGridResult.CurrentCell.ColumnNumber;
-			int cellCheck = dataGridResult.TableStyles[0].GridColumnStyles.IndexOf(dataGridResult.TableStyles[0].GridColumnStyles["selected"]);
-			int cellCheck3 = dataGridResult.TableStyles[0].GridColumnStyles.IndexOf(dataGridResult.TableStyles[0].GridColumnStyles["waste_percent"]);
-			int cellCheck4 = dataGridResult.TableStyles[0].GridColumnStyles.IndexOf(dataGridResult.TableStyles[0].GridColumnStyles["recost_percent"]);
-			int cellCheck5 = dataGridResult.TableStyles[0].GridColumnStyles.IndexOf(dataGridResult.TableStyles[0].GridColumnStyles["final_price"]);
+			int currentColumn = dataGridResult.CurrentCell.ColumnNumber;
+			int selectedColumn = dataGridResult.TableStyles[0].GridColumnStyles.IndexOf(dataGridResult.TableStyles[0].GridColumnStyles["selected"]);
+			int wasteColumn = dataGridResult.TableStyles[0].GridColumnStyles.IndexOf(dataGridResult.TableStyles[0].GridColumnStyles["waste_percent"]);
+			int recostColumn = dataGridResult.TableStyles[0].GridColumnStyles.IndexOf(dataGridResult.TableStyles[0].GridColumnStyles["recost_percent"]);
+			int finalPriceColumn = dataGridResult.TableStyles[0].GridColumnStyles.IndexOf(dataGridResult.TableStyles[0].GridColumnStyles["final_price"]);
 
-			if( i==cellCheck || i==cellCheck5 || i==cellCheck3 || i==cellCheck4)
+			if( currentColumn==selectedColumn || currentColumn==finalPriceColumn || currentColumn==wasteColumn || currentColumn==recostColumn)
 			{
 				dataGridResult.ReadOnly = false;
 				dataGridResult.AllowNewRow = false;
@@ -357,8 +357,8 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 		/// </summary>
 		private void ApplyChanges()
 		{
-			string s = "Al presionar este boton, la información contenida en la tabla será actualizada en la base de datos \n ¿Esta seguro que desea continuar con la operación?";
-			if(MessageBox.Show(s, "Alerta", MessageBoxButtons.YesNo, MessageBoxIcon.Warning)==DialogResult.Yes)
+			string message = "Al presionar este boton, la información contenida en la tabla será actualizada en la base de datos \n ¿Esta seguro que desea continuar con la operación?";
+			if(MessageBox.Show(message, "Alerta", MessageBoxButtons.YesNo, MessageBoxIcon.Warning)==DialogResult.Yes)
 			{
 				this.Cursor= Cursors.WaitCursor;
 
@@ -373,8 +373,8 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 
 				if(!cumple)
 				{
-					s="Debe seleccionar al menos un renglon de la lista desplegada.";
-					MessageBox.Show(s,"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
+					message="Debe seleccionar al menos un renglon de la lista desplegada.";
+					MessageBox.Show(message,"Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
 					this.Cursor=Cursors.Default;
 				}
 				else
