@@ -1726,8 +1726,8 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
                             pettyCash.DataHelper = DataHelper;
                             // Same code layout as the other saves: POS id, hours since 2000, then
                             // the expense id.
-                            int t = Convert.ToInt32((Pritelor.Api.Utilities.Basic.SecondsFrom(2000) / 3600).ToString());
-                            string localCode = AppSession.EnvVariables["posID"].ToString() + "-" + t + "-" + pettyCashExpenseId;
+                            int hoursSince2000 = Convert.ToInt32((Pritelor.Api.Utilities.Basic.SecondsFrom(2000) / 3600).ToString());
+                            string localCode = AppSession.EnvVariables["posID"].ToString() + "-" + hoursSince2000 + "-" + pettyCashExpenseId;
                             ht.Add("@local_code@", localCode, "True");
                             ht.Add("@petty_cash_expense_id@", pettyCashExpenseId, "False");
                             ht.Add("@petty_cash_expense_type_id@", Convert.ToString(ThemeConfig.GetValue("incomeOfConcept", typeof(string))), "False");
@@ -1855,8 +1855,8 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
                 // t is the whole number of hours since 2000, computed as seconds divided by 3600.
                 // localCode joins the POS id, t and the expense id. For example, POS "3", t 200000
                 // and id "57" give "3-200000-57".
-                int t = Convert.ToInt32((Pritelor.Api.Utilities.Basic.SecondsFrom(2000) / 3600).ToString());
-                string localCode = AppSession.EnvVariables["posID"].ToString() + "-" + t + "-" + pettyCashExpenseId;
+                int hoursSince2000 = Convert.ToInt32((Pritelor.Api.Utilities.Basic.SecondsFrom(2000) / 3600).ToString());
+                string localCode = AppSession.EnvVariables["posID"].ToString() + "-" + hoursSince2000 + "-" + pettyCashExpenseId;
                 ht.Add("@local_code@", localCode, "True");
                 ht.Add("@petty_cash_expense_id@", pettyCashExpenseId, "False");
                 ht.Add("@petty_cash_expense_type_id@", Convert.ToString(ThemeConfig.GetValue("expenseOfConcept", typeof(string))), "False");
@@ -2005,8 +2005,8 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
                             Hashtable ht;
                             ht = new Hashtable();
                             pettyCash.DataHelper = DataHelper;
-                            int t = Convert.ToInt32((Pritelor.Api.Utilities.Basic.SecondsFrom(2000) / 3600).ToString());
-                            string localCode = AppSession.EnvVariables["posID"].ToString() + "-" + t + "-" + pettyCashExpenseId;
+                            int hoursSince2000 = Convert.ToInt32((Pritelor.Api.Utilities.Basic.SecondsFrom(2000) / 3600).ToString());
+                            string localCode = AppSession.EnvVariables["posID"].ToString() + "-" + hoursSince2000 + "-" + pettyCashExpenseId;
                             ht.Add("@local_code@", localCode, "True");
                             ht.Add("@petty_cash_expense_id@", pettyCashExpenseId, "False");
                             // The type id comes from the configuration key "expenseOfProduct". The
@@ -2136,13 +2136,13 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 
         private void ChanceToOther(object sender, System.EventArgs e)
         {
-            System.Windows.Forms.ComboBox sd = (System.Windows.Forms.ComboBox)sender;
+            System.Windows.Forms.ComboBox combo = (System.Windows.Forms.ComboBox)sender;
 
             // index starts at 1 so the text box stays disabled unless a row is selected. Only the
             // "Otro" row, with value 0, enables it. The prompt row at index 0 keeps it disabled.
             int index = 1;
-            if(sd.SelectedIndex > 0 && Convert.ToBoolean(sd.SelectedValue.ToString().Length))
-                index = Convert.ToInt32(sd.SelectedValue.ToString());
+            if(combo.SelectedIndex > 0 && Convert.ToBoolean(combo.SelectedValue.ToString().Length))
+                index = Convert.ToInt32(combo.SelectedValue.ToString());
             txtOtherConcept.Enabled = !Convert.ToBoolean(index);
         }
 	}
