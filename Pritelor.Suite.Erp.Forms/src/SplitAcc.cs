@@ -765,11 +765,11 @@ namespace Pritelor.Suite.Erp.Forms
 		{
 			try
 			{
-				ArrayList als = dgdInitAccount.GetSelectedCheckBoxColumnRows();
+				ArrayList selectedRows = dgdInitAccount.GetSelectedCheckBoxColumnRows();
 				BasketLine line;
-				if (als.Count > 0)
+				if (selectedRows.Count > 0)
 				{
-					foreach(DataRow dtr in als)
+					foreach(DataRow dtr in selectedRows)
 					{
 						// The check mark is cleared first so the row is not still checked if it
 						// shows up again in a grid.
@@ -802,11 +802,11 @@ namespace Pritelor.Suite.Erp.Forms
 		{
 			try
 			{
-				ArrayList als = dgdSelectedAccount.GetSelectedCheckBoxColumnRows();
+				ArrayList selectedRows = dgdSelectedAccount.GetSelectedCheckBoxColumnRows();
 				BasketLine line;
-				if (als.Count > 0)
+				if (selectedRows.Count > 0)
 				{
-					foreach(DataRow dtr in als)
+					foreach(DataRow dtr in selectedRows)
 					{
 						dtr["bool"] = 0;
 						//Buscamos el producto en el backup de la cuenta original para quer no se pierdan datos
@@ -1032,11 +1032,11 @@ namespace Pritelor.Suite.Erp.Forms
 		{
 			try
 			{
-				ArrayList als = dgdInitAccount.GetSelectedCheckBoxColumnRows();
-				if (als.Count > 0)
+				ArrayList selectedRows = dgdInitAccount.GetSelectedCheckBoxColumnRows();
+				if (selectedRows.Count > 0)
 				{
 					// Only the first checked row is split; the others are left alone.
-					if (als.Count > 1)
+					if (selectedRows.Count > 1)
 					{
 						MessageBox.Show("Solo se afectará el primer producto seleccionado.","Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					}
@@ -1049,9 +1049,9 @@ namespace Pritelor.Suite.Erp.Forms
 					Variables.Add("posId", posID);
 					Variables.Add("storeId", storeID);
 					Variables.Add("accountId", accountID);
-					Variables.Add("productId", ((DataRow)als[0])["product_id"]);
+					Variables.Add("productId", ((DataRow)selectedRows[0])["product_id"]);
 
-					int seqId = Convert.ToInt32(((DataRow)als[0])["sequence_id"]);
+					int seqId = Convert.ToInt32(((DataRow)selectedRows[0])["sequence_id"]);
 					// The line is copied before it is removed from splitBasket, so the split
 					// dialog gets its own line while "basket" passes without it; the dialog works
 					// on splitBasket, and the main basket changes only when the dialog returns
