@@ -65,26 +65,26 @@ namespace Pritelor.Suite.Erp.Forms
 
                         DataHelper.Query("SELECT TOP 5 COALESCE(mov_id,0) as movid,concepto,no_de_cheque,fecha from tbl_movimientos_agua where abono is not null AND cve_condomino=" + cve_condomino + " order by fecha desc");
 
-                        DataTable dtab = DataHelper.DataTable;
+                        DataTable lastPayments = DataHelper.DataTable;
 
                         
-                        for (int i = dtab.Rows.Count - 1; i >= 0; i--)
+                        for (int i = lastPayments.Rows.Count - 1; i >= 0; i--)
                         {                           
-                            dataGridResult.Rows[e.RowIndex].Cells["referencia"].Value =dtab.Rows[i]["no_de_cheque"];
-                            dataGridResult.Rows[e.RowIndex].Cells["concepto_ant"].Value = dtab.Rows[i]["concepto"];
+                            dataGridResult.Rows[e.RowIndex].Cells["referencia"].Value =lastPayments.Rows[i]["no_de_cheque"];
+                            dataGridResult.Rows[e.RowIndex].Cells["concepto_ant"].Value = lastPayments.Rows[i]["concepto"];
 
-                            if (dtab.Rows[i]["concepto"].ToString().Contains("ENE") & dtab.Rows[i]["concepto"].ToString().Contains("PAGO")) concepto = "PAGO MENSUALIDAD FEBRERO " + DateTime.Today.Year;
-                            if (dtab.Rows[i]["concepto"].ToString().Contains("FEB") & dtab.Rows[i]["concepto"].ToString().Contains("PAGO")) concepto = "PAGO MENSUALIDAD MARZO " + DateTime.Today.Year;
-                            if (dtab.Rows[i]["concepto"].ToString().Contains("MAR") & dtab.Rows[i]["concepto"].ToString().Contains("PAGO")) concepto = "PAGO MENSUALIDAD ABRIL " + DateTime.Today.Year;
-                            if (dtab.Rows[i]["concepto"].ToString().Contains("ABR") & dtab.Rows[i]["concepto"].ToString().Contains("PAGO")) concepto = "PAGO MENSUALIDAD MAYO " + DateTime.Today.Year;
-                            if (dtab.Rows[i]["concepto"].ToString().Contains("MAY") & dtab.Rows[i]["concepto"].ToString().Contains("PAGO")) concepto = "PAGO MENSUALIDAD JUNIO " + DateTime.Today.Year;
-                            if (dtab.Rows[i]["concepto"].ToString().Contains("JUN") & dtab.Rows[i]["concepto"].ToString().Contains("PAGO")) concepto = "PAGO MENSUALIDAD JULIO " + DateTime.Today.Year;
-                            if (dtab.Rows[i]["concepto"].ToString().Contains("JUL") & dtab.Rows[i]["concepto"].ToString().Contains("PAGO")) concepto = "PAGO MENSUALIDAD AGOSTO " + DateTime.Today.Year;
-                            if (dtab.Rows[i]["concepto"].ToString().Contains("AGOSTO") & dtab.Rows[i]["concepto"].ToString().Contains("PAGO")) concepto = "PAGO MENSUALIDAD SEPTIEMBRE " + DateTime.Today.Year;
-                            if (dtab.Rows[i]["concepto"].ToString().Contains("SEPT") & dtab.Rows[i]["concepto"].ToString().Contains("PAGO")) concepto = "PAGO MENSUALIDAD OCTUBRE " + DateTime.Today.Year;
-                            if (dtab.Rows[i]["concepto"].ToString().Contains("OCT") & dtab.Rows[i]["concepto"].ToString().Contains("PAGO")) concepto = "PAGO MENSUALIDAD NOVIEMBRE " + DateTime.Today.Year;
-                            if (dtab.Rows[i]["concepto"].ToString().Contains("NOV") & dtab.Rows[i]["concepto"].ToString().Contains("PAGO")) concepto = "PAGO MENSUALIDAD DICIEMBRE " + DateTime.Today.Year;
-                            if (dtab.Rows[i]["concepto"].ToString().Contains("DIC") & dtab.Rows[i]["concepto"].ToString().Contains("PAGO")) concepto = "PAGO MENSUALIDAD ENERO " + DateTime.Today.Year;
+                            if (lastPayments.Rows[i]["concepto"].ToString().Contains("ENE") & lastPayments.Rows[i]["concepto"].ToString().Contains("PAGO")) concepto = "PAGO MENSUALIDAD FEBRERO " + DateTime.Today.Year;
+                            if (lastPayments.Rows[i]["concepto"].ToString().Contains("FEB") & lastPayments.Rows[i]["concepto"].ToString().Contains("PAGO")) concepto = "PAGO MENSUALIDAD MARZO " + DateTime.Today.Year;
+                            if (lastPayments.Rows[i]["concepto"].ToString().Contains("MAR") & lastPayments.Rows[i]["concepto"].ToString().Contains("PAGO")) concepto = "PAGO MENSUALIDAD ABRIL " + DateTime.Today.Year;
+                            if (lastPayments.Rows[i]["concepto"].ToString().Contains("ABR") & lastPayments.Rows[i]["concepto"].ToString().Contains("PAGO")) concepto = "PAGO MENSUALIDAD MAYO " + DateTime.Today.Year;
+                            if (lastPayments.Rows[i]["concepto"].ToString().Contains("MAY") & lastPayments.Rows[i]["concepto"].ToString().Contains("PAGO")) concepto = "PAGO MENSUALIDAD JUNIO " + DateTime.Today.Year;
+                            if (lastPayments.Rows[i]["concepto"].ToString().Contains("JUN") & lastPayments.Rows[i]["concepto"].ToString().Contains("PAGO")) concepto = "PAGO MENSUALIDAD JULIO " + DateTime.Today.Year;
+                            if (lastPayments.Rows[i]["concepto"].ToString().Contains("JUL") & lastPayments.Rows[i]["concepto"].ToString().Contains("PAGO")) concepto = "PAGO MENSUALIDAD AGOSTO " + DateTime.Today.Year;
+                            if (lastPayments.Rows[i]["concepto"].ToString().Contains("AGOSTO") & lastPayments.Rows[i]["concepto"].ToString().Contains("PAGO")) concepto = "PAGO MENSUALIDAD SEPTIEMBRE " + DateTime.Today.Year;
+                            if (lastPayments.Rows[i]["concepto"].ToString().Contains("SEPT") & lastPayments.Rows[i]["concepto"].ToString().Contains("PAGO")) concepto = "PAGO MENSUALIDAD OCTUBRE " + DateTime.Today.Year;
+                            if (lastPayments.Rows[i]["concepto"].ToString().Contains("OCT") & lastPayments.Rows[i]["concepto"].ToString().Contains("PAGO")) concepto = "PAGO MENSUALIDAD NOVIEMBRE " + DateTime.Today.Year;
+                            if (lastPayments.Rows[i]["concepto"].ToString().Contains("NOV") & lastPayments.Rows[i]["concepto"].ToString().Contains("PAGO")) concepto = "PAGO MENSUALIDAD DICIEMBRE " + DateTime.Today.Year;
+                            if (lastPayments.Rows[i]["concepto"].ToString().Contains("DIC") & lastPayments.Rows[i]["concepto"].ToString().Contains("PAGO")) concepto = "PAGO MENSUALIDAD ENERO " + DateTime.Today.Year;
 
                         }
 
@@ -216,14 +216,14 @@ namespace Pritelor.Suite.Erp.Forms
                 {
                     for (int k = 0; k < DataHelper.DataTable.Rows.Count; k++)
                     {
-                        DataRow r = dtConditions.NewRow();
+                        DataRow conditionRow = dtConditions.NewRow();
 
                         // Bucle para tener en cuenta sólo las columnas origing de la tabla destino
                         for (int j = 0; j < dtConditions.Columns.Count; j++)
                         {
                             try
                             {
-                                r[j] = (DataHelper.DataTable.Rows[k][j]);
+                                conditionRow[j] = (DataHelper.DataTable.Rows[k][j]);
                             }
                             catch
                             {
@@ -231,7 +231,7 @@ namespace Pritelor.Suite.Erp.Forms
                             }
                         }
                         // Finalmente, se añade esa nueva línea a la segunda tabla
-                        dtConditions.Rows.Add(r);
+                        dtConditions.Rows.Add(conditionRow);
                         dataGridResult.Rows[k].Cells["custname"].Value = DataHelper.DataTable.Rows[k]["customer_id"];
                         dataGridResult.Rows[k].Cells["servtype"].Value = DataHelper.DataTable.Rows[k]["service_type"];
                     }
