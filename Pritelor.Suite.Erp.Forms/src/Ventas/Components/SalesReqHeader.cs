@@ -466,13 +466,13 @@ namespace Pritelor.Suite.Erp.Forms.Ventas.Components
         {
             try
             {
-                // The folio is expected as "prefix-yyMMdd-sequence". PDate is the start of the six
-                // date digits just before the last dash, and SID is the start of the sequence
-                // after it. For "RC-240315-57" the last dash is at 9, so PDate is 3 ("240315") and
-                // SID is 10 ("57"). If the text has no dash, PDate is negative, Substring throws,
+                // The folio is expected as "prefix-yyMMdd-sequence". dateStart is the start of the six
+                // date digits just before the last dash, and sequenceStart is the start of the sequence
+                // after it. For "RC-240315-57" the last dash is at 9, so dateStart is 3 ("240315") and
+                // sequenceStart is 10 ("57"). If the text has no dash, dateStart is negative, Substring throws,
                 // and the catch leaves the folio unchanged.
-                int PDate = this.mskTxtReqID.Text.LastIndexOf("-") - 6; //Indice de +inicio+ para extraer la fecha de la cadena
-                int SID = this.mskTxtReqID.Text.LastIndexOf("-") + 1; //Indice de +inicio+ para extraer ID de la cadena
+                int dateStart = this.mskTxtReqID.Text.LastIndexOf("-") - 6; //Indice de +inicio+ para extraer la fecha de la cadena
+                int sequenceStart = this.mskTxtReqID.Text.LastIndexOf("-") + 1; //Indice de +inicio+ para extraer ID de la cadena
                 int longId = this.mskTxtReqID.Text.Length; //Calcula longitud de la cadena original
 
                 // Index 0 is treated as no warehouse, so no code is inserted. With code "AC" the
@@ -483,12 +483,12 @@ namespace Pritelor.Suite.Erp.Forms.Ventas.Components
                 if (this.cmbDestination.SelectedIndex > 0)
                 {
                     DataRow dr = this.cmbDestination.GetSelectedDataRow();
-                    this.mskTxtReqID.Text = "RQ-" + dr["code"].ToString() + this.mskTxtReqID.Text.Substring(PDate, 6) + "-"
-                                            + this.mskTxtReqID.Text.Substring(SID, longId - SID);
+                    this.mskTxtReqID.Text = "RQ-" + dr["code"].ToString() + this.mskTxtReqID.Text.Substring(dateStart, 6) + "-"
+                                            + this.mskTxtReqID.Text.Substring(sequenceStart, longId - sequenceStart);
                 }
                 else
-                    this.mskTxtReqID.Text = "RQ-" + this.mskTxtReqID.Text.Substring(PDate, 6) + "-"
-                                                + this.mskTxtReqID.Text.Substring(SID, longId - SID);
+                    this.mskTxtReqID.Text = "RQ-" + this.mskTxtReqID.Text.Substring(dateStart, 6) + "-"
+                                                + this.mskTxtReqID.Text.Substring(sequenceStart, longId - sequenceStart);
             }
             catch (Exception ex)
             {
