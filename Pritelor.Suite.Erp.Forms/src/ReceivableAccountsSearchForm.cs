@@ -232,7 +232,6 @@ namespace Pritelor.Suite.Erp.Forms
 		{
 			try
 			{
-				DataTable dx;
 				Pritelor.Next.Collections.Hashtable ht = new Pritelor.Next.Collections.Hashtable();
 
 				this.customer.DataHelper = this.DataHelper;
