@@ -1587,8 +1587,8 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
                                     // row is always the last one. The product id and quantity are
                                     // checked as integers before the row is added.
                                     dtOutcome.Rows[dtOutcome.Rows.Count-1][0] = prodId;
-                                    dtOutcome.Rows[dtOutcome.Rows.Count - 1][1] = Convert.ToString(txtProdCode.Text);
-                                    dtOutcome.Rows[dtOutcome.Rows.Count - 1][2] = Convert.ToString(mskTxtProdName.Text);
+                                    dtOutcome.Rows[dtOutcome.Rows.Count - 1][1] = txtProdCode.Text;
+                                    dtOutcome.Rows[dtOutcome.Rows.Count - 1][2] = mskTxtProdName.Text;
                                     dtOutcome.Rows[dtOutcome.Rows.Count - 1][3] = prodQty;
                                     dtOutcome.Rows[dtOutcome.Rows.Count - 1][4] = Convert.ToDecimal(mskProdPrice.Text);
                                     dtOutcome.Rows[dtOutcome.Rows.Count - 1][5] = cmbCurrency.GetSelectedDataRow().ItemArray[1].ToString();
