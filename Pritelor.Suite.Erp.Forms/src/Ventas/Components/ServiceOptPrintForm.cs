@@ -85,11 +85,11 @@ namespace Pritelor.Suite.Erp.Forms.Ventas.Components
             {
                 foreach (DataRow dr in ((DataTable)Variables["Dinner"]).Rows)
                 {
-                    foreach (DataRow dr1 in dtDinner.Rows)
+                    foreach (DataRow availableRow in dtDinner.Rows)
                     {
-                        if (dr["product_id"].ToString() == dr1["product_id"].ToString())
+                        if (dr["product_id"].ToString() == availableRow["product_id"].ToString())
                         {
-                            dr1["bool"] = "1";
+                            availableRow["bool"] = "1";
                             break;
                         }
                     }
@@ -104,12 +104,12 @@ namespace Pritelor.Suite.Erp.Forms.Ventas.Components
             {
                 foreach (DataRow dr in ((DataTable)Variables["Drinks"]).Rows)
                 {
-                    foreach (DataRow dr1 in dtDrink.Rows)
+                    foreach (DataRow availableRow in dtDrink.Rows)
                     {
-                        if (dr["product_id"].ToString() == dr1["product_id"].ToString())
+                        if (dr["product_id"].ToString() == availableRow["product_id"].ToString())
                         {
-                            dr1["bool"] = "1";
-                            dr1["cantidad"] = dr["cantidad"];
+                            availableRow["bool"] = "1";
+                            availableRow["cantidad"] = dr["cantidad"];
                             break;
                         }
                     }
@@ -162,11 +162,11 @@ namespace Pritelor.Suite.Erp.Forms.Ventas.Components
             {
                 contains = false;
 
-                foreach (DataRow dr1 in dtDinnerSel.Rows)
+                foreach (DataRow selectedRow in dtDinnerSel.Rows)
                 {
                     // A checked row whose product_id is already selected is skipped and stays in
                     // the available list.
-                    if (dr["product_id"].ToString() == dr1["product_id"].ToString())
+                    if (dr["product_id"].ToString() == selectedRow["product_id"].ToString())
                     {
                         contains = true;
                         break;
@@ -209,9 +209,9 @@ namespace Pritelor.Suite.Erp.Forms.Ventas.Components
                         dr["cantidad"] = quantity;
                     contains = false;
 
-                    foreach (DataRow dr1 in dtDrinkSel.Rows)
+                    foreach (DataRow selectedRow in dtDrinkSel.Rows)
                     {
-                        if (dr["product_id"].ToString() == dr1["product_id"].ToString())
+                        if (dr["product_id"].ToString() == selectedRow["product_id"].ToString())
                         {
                             contains = true;
                             break;
