@@ -873,7 +873,7 @@ namespace Pritelor.Suite.Erp.Forms
 				Basket origAccount = new Basket();
 				origAccount = basket;
 				BasketLine copyLine;
-				foreach(Basket i in accList)
+				foreach(Basket account in accList)
 				{
 					comensal = -1;
 					newAcc = true;
@@ -884,7 +884,7 @@ namespace Pritelor.Suite.Erp.Forms
 					// account.
 					foreach(BasketLine line1 in origAccount)
 					{
-						line = line1 as BasketLine;
+						line = line1;
 						if (line.Comensal != -1 && newAcc)
 						{
 							comensal = line.Comensal;
@@ -893,14 +893,14 @@ namespace Pritelor.Suite.Erp.Forms
 						if (comensal == line.Comensal && comensal != -1)
 						{
 							copyLine = new BasketLine(line);
-							i.Add(copyLine);
+							account.Add(copyLine);
 							line.Comensal = -1;
 						}
 					}
 				}
 				foreach(BasketLine line1 in origAccount)
 				{
-					line = line1 as BasketLine;
+					line = line1;
 					if (line.Comensal != -1)
 					{
 						copyLine = new BasketLine(line);
