@@ -459,7 +459,7 @@ namespace Pritelor.Suite.Erp.Forms
                 }
             }
 
-            parameters.Add("@sale_orders_codes@", sale_orders_codes.ToString(), true.ToString());
+            parameters.Add("@sale_orders_codes@", sale_orders_codes, true.ToString());
             parameters.Add("@shipment_id@", this.shipmentId, true.ToString());
             parameters.Add("@customer_id@", mskTxtAdmnCustomerID.Text, true.ToString());
             parameters.Add("@trnprt_id@", cmbAdmnTransportID.SelectedValue.ToString(), true.ToString());
@@ -474,13 +474,13 @@ namespace Pritelor.Suite.Erp.Forms
             if (cmbAdmnStatus.SelectedValue.ToString() == 8.ToString())
             {
                 String deliveryDate = DateTime.Parse(DataHelper.QueryScalar("select CURRENT_DATE").ToString()).ToString("yyMMdd");
-                parameters.Add("@delivery_date@", deliveryDate.ToString(), true.ToString());
+                parameters.Add("@delivery_date@", deliveryDate, true.ToString());
             }
 
             // The shipment code is "SH-", then the database date as yyMMdd, then the sequence id.
             // For id 42 that gives "SH-" followed by six digits and "-42".
             String date = DateTime.Parse(DataHelper.QueryScalar("select CURRENT_DATE").ToString()).ToString("yyMMdd");
-            String codeShipx = "SH-" + date + "-" + shipmentId.ToString();
+            String codeShipx = "SH-" + date + "-" + shipmentId;
 
             parameters.Add("@code@", codeShipx, true.ToString());
 
@@ -512,9 +512,9 @@ namespace Pritelor.Suite.Erp.Forms
                         // is looked up first. This assumes the code matches one row. If no row
                         // matches, QueryScalar's result is turned into a string without a null
                         // check.
-                        String sale_order_id = DataHelper.QueryScalar("SELECT sale_order_id FROM sale_orders WHERE code = '" + QuoteSql(sale_order.ToString()) + "'").ToString();
+                        String sale_order_id = DataHelper.QueryScalar("SELECT sale_order_id FROM sale_orders WHERE code = '" + QuoteSql(sale_order) + "'").ToString();
 
-                        DataHelper.Query("INSERT INTO shipment_sale_orders (shipment_id,sale_order_id) VALUES ('" + shipmentId + "','" + QuoteSql(sale_order_id.ToString()) + "')");
+                        DataHelper.Query("INSERT INTO shipment_sale_orders (shipment_id,sale_order_id) VALUES ('" + shipmentId + "','" + QuoteSql(sale_order_id) + "')");
                     }
                 }
 
@@ -656,7 +656,7 @@ namespace Pritelor.Suite.Erp.Forms
                 }
             }
 
-            parameters.Add("@sale_orders_codes@", sale_orders_codes.ToString(), true.ToString());
+            parameters.Add("@sale_orders_codes@", sale_orders_codes, true.ToString());
             parameters.Add("@shipment_id@", shipmentId, true.ToString());
             parameters.Add("@boxes_number@", mskTxtAdmnBoxesNumber.Text, true.ToString());
             parameters.Add("@trnprt_doc_number@", mskTxtAdmnTransportDocNumber.Text, true.ToString());
@@ -667,7 +667,7 @@ namespace Pritelor.Suite.Erp.Forms
             if (cmbAdmnStatus.SelectedValue.ToString() == 8.ToString())
             {
                 String deliveryDate = DateTime.Parse(DataHelper.QueryScalar("select CURRENT_DATE").ToString()).ToString("yyMMdd");
-                parameters.Add("@delivery_date@", deliveryDate.ToString(), true.ToString());
+                parameters.Add("@delivery_date@", deliveryDate, true.ToString());
             }
 
             if (shipment.EditShipment(parameters))
@@ -695,9 +695,9 @@ namespace Pritelor.Suite.Erp.Forms
                     if (chkLbxSaleOrders.GetItemCheckState(chkLbxSaleOrders.Items.IndexOf(item)).ToString() == "Checked")
                     {
                         sale_order = item.ToString();
-                        String sale_order_id = DataHelper.QueryScalar("SELECT sale_order_id FROM sale_orders WHERE code = '" + QuoteSql(sale_order.ToString()) + "'").ToString();
+                        String sale_order_id = DataHelper.QueryScalar("SELECT sale_order_id FROM sale_orders WHERE code = '" + QuoteSql(sale_order) + "'").ToString();
 
-                        DataHelper.Query("INSERT INTO shipment_sale_orders (shipment_id,sale_order_id) VALUES ('" + QuoteSql(shipmentId) + "','" + QuoteSql(sale_order_id.ToString()) + "')");
+                        DataHelper.Query("INSERT INTO shipment_sale_orders (shipment_id,sale_order_id) VALUES ('" + QuoteSql(shipmentId) + "','" + QuoteSql(sale_order_id) + "')");
                     }
                 }
 
@@ -735,7 +735,7 @@ namespace Pritelor.Suite.Erp.Forms
                     Hashtable parameters = new Hashtable();
 
                     shipment.DataHelper = DataHelper;
-                    parameters.Add("@shipment_id@", shipmentId.ToString(), true.ToString());
+                    parameters.Add("@shipment_id@", shipmentId, true.ToString());
 
                     if (shipment.DeleteShipment(parameters))
                     {
