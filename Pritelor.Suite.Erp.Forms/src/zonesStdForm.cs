@@ -134,7 +134,6 @@ public class ZonesStdForm : Pritelor.Suite.Forms.TemplateForm
 	private void LoadExistentStates()
 	{
 		string strQuery = "SELECT state_id, state_name FROM states WHERE state_id NOT IN (SELECT state_id FROM zone_states WHERE zone_id = '" + zoneId +"') AND country_id = '1' ORDER BY state_name";
-		strQuery.ToString();
 		DataHelper.Query(strQuery);
 		if(DataHelper.Next() == true)
 		{
@@ -153,7 +152,6 @@ public class ZonesStdForm : Pritelor.Suite.Forms.TemplateForm
 	private void LoadZoneStates()
 	{
 		string strQuery = "SELECT a.state_id, b.state_name FROM zone_states a, states b WHERE a.zone_id = '" + zoneId + "' AND a.state_id = b.state_id ORDER BY b.state_name";
-		strQuery.ToString();
 		DataHelper.Query(strQuery);
 		if(DataHelper.exception.Message == "No Exception")
 		{
@@ -172,7 +170,6 @@ public class ZonesStdForm : Pritelor.Suite.Forms.TemplateForm
 	private void LoadAddingExistentStates()
 	{
 		string strQuery = "SELECT state_id, state_name FROM states WHERE country_id = '1' ORDER BY state_name";
-		strQuery.ToString();
 		DataHelper.Query(strQuery);
 		if(DataHelper.Next() == true)
 		{
@@ -191,7 +188,6 @@ public class ZonesStdForm : Pritelor.Suite.Forms.TemplateForm
 	private void LoadAddingZoneStates()
 	{
 		string strQuery = "SELECT state_id, state_name FROM states WHERE state_id = '" + -1 + "' AND state_id = '" + 0 + "'";
-		strQuery.ToString();
 		DataHelper.Query(strQuery);
 		if(DataHelper.Next() == false)
 		{
