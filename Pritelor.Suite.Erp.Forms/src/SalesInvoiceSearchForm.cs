@@ -1451,7 +1451,7 @@ namespace Pritelor.Suite.Erp.Forms
 				((Pritelor.Next.Windows.Forms.ComboBox)this.Control).SelectedValue=selectedCode;
 
 			if( this.Control != null && this.Control.GetType() == typeof ( Pritelor.Next.Windows.Forms.MaskedTextBox ) )
-				((Pritelor.Next.Windows.Forms.MaskedTextBox)this.Control).Text=selectedCode.ToString();
+				((Pritelor.Next.Windows.Forms.MaskedTextBox)this.Control).Text=selectedCode;
 
 			// selectedId is reused for the customer. If the row has no bpartner_id, the invoice id
 			// or -1 is returned under the "bpartner_id" key instead.

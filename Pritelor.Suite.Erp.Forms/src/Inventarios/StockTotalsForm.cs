@@ -349,7 +349,7 @@ namespace Pritelor.Suite.Erp.Forms.Inventarios
                                     DataHelper.Query("INSERT INTO monthly_stock (monthly_stock_id,wrhs_id,products_qty,pieces_qty,total_cost,year_month,created,created_by) VALUES (NEXTVAL('sq_monthly_stock'),'" +
                                     EscapeSql(warehouseArray[cont].ToString()) + "','" + totalProducts.ToString() + "','" + totalPieces.ToString() + "','" + totalCost.ToString() + "','" + EscapeSql(currentMonth) + "',CURRENT_TIMESTAMP,'" + EscapeSql(AppSession.UserId) + "')");
 
-                                    string monthlyId = DataHelper.QueryScalar("SELECT monthly_stock_id FROM monthly_stock WHERE wrhs_id = '" + EscapeSql(warehouseArray[cont].ToString()) + "' AND year_month = '" + EscapeSql(currentMonth.ToString()) + "'").ToString();
+                                    string monthlyId = DataHelper.QueryScalar("SELECT monthly_stock_id FROM monthly_stock WHERE wrhs_id = '" + EscapeSql(warehouseArray[cont].ToString()) + "' AND year_month = '" + EscapeSql(currentMonth) + "'").ToString();
                                     SaveStockTotalLines(warehouseArray[cont].ToString(), monthlyId, false);
 
                                     exists = true;
@@ -357,7 +357,7 @@ namespace Pritelor.Suite.Erp.Forms.Inventarios
                                 }
                                 else
                                 {
-                                    string monthlyId = DataHelper.QueryScalar("SELECT monthly_stock_id FROM monthly_stock WHERE wrhs_id = '" + EscapeSql(warehouseArray[cont].ToString()) + "' AND year_month = '" + EscapeSql(currentMonth.ToString()) + "'").ToString();
+                                    string monthlyId = DataHelper.QueryScalar("SELECT monthly_stock_id FROM monthly_stock WHERE wrhs_id = '" + EscapeSql(warehouseArray[cont].ToString()) + "' AND year_month = '" + EscapeSql(currentMonth) + "'").ToString();
 
                                     DataHelper.Query("UPDATE monthly_stock SET products_qty = '" + totalProducts.ToString() + "', pieces_qty = '" +
                                         totalPieces.ToString() + "',total_cost = '" + totalCost.ToString() + "' WHERE wrhs_id = '" + EscapeSql(warehouseArray[cont].ToString()) + "' AND year_month = '" + EscapeSql(currentMonth) + "'");
@@ -400,7 +400,7 @@ namespace Pritelor.Suite.Erp.Forms.Inventarios
                     {
                         // The cost column stores total_cost, which is already converted to the
                         // base currency, not the per-currency cost.
-                        DataHelper.Query("INSERT INTO monthly_stock_lines (monthly_stock_lines_id,monthly_stock_id,products_qty,pieces_qty,currency_id,cost,exchange_rate) VALUES (NEXTVAL('sq_monthly_stock_lines'),'" + EscapeSql(monthlyId.ToString()) + "','" +
+                        DataHelper.Query("INSERT INTO monthly_stock_lines (monthly_stock_lines_id,monthly_stock_id,products_qty,pieces_qty,currency_id,cost,exchange_rate) VALUES (NEXTVAL('sq_monthly_stock_lines'),'" + EscapeSql(monthlyId) + "','" +
                                 dataRow["product_qty"].ToString() + "','" + dataRow["pieces_qty"].ToString() + "','" + EscapeSql(dataRow["currency_id"].ToString()) + "','" + dataRow["total_cost"].ToString() + "','" + dataRow["exchange_rate"].ToString() + "')");
                     }
                 }

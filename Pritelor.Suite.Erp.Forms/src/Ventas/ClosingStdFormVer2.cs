@@ -1758,7 +1758,7 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 			if (!System.Convert.ToBoolean(this.ThemeConfig.GetValue("ClosingInvoices")))
 				htb.Add("@pos_id@", AppSession.EnvVariables["posID"].ToString(), "False");
 
-			htb.Add("@ordered_datefrom@", dateFrom.ToString(), "True");
+			htb.Add("@ordered_datefrom@", dateFrom, "True");
 			htb.Add("@ordered_dateto@", now.ToString("yyyy/MM/dd HH:mm:ss"), "True");
 			closing.GetFirstLast2(this.bxsqlFirstLast, htb);
 
