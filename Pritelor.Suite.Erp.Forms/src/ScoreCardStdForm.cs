@@ -982,7 +982,7 @@ namespace Pritelor.Suite.Erp.Forms
               // pct arrives as a fraction and is charted as a percentage. For example, 0.1234 is
               // plotted as 12.34, and the label uses the "p" format.
               dataPoints[i].Value = Math.Round(intermVal * 100, 2);
-              dataPoints[i].Label = Convert.ToDouble(intermVal).ToString("p");
+              dataPoints[i].Label = intermVal.ToString("p");
             }
             else
             {
@@ -1103,7 +1103,7 @@ namespace Pritelor.Suite.Erp.Forms
                   }
                   catch { }
                   dataPoints[i].Value = Math.Round(intermVal * 100, 2);
-                  dataPoints[i].Label = Convert.ToDouble(intermVal).ToString("p");
+                  dataPoints[i].Label = intermVal.ToString("p");
                 }
                 else
                 {

@@ -465,7 +465,7 @@ namespace Pritelor.Suite.Erp.Forms.Inventarios
                 finalRow["product_qty_temp"] = totalProducts.ToString("###,###,###,###.##");
                 finalRow["pieces_qty"] = totalPieces;
                 finalRow["pieces_qty_temp"] = totalPieces.ToString("###,###,###,###.##");
-                double costDouble = Math.Round(Convert.ToDouble(totalCost), 2);
+                double costDouble = Math.Round(totalCost, 2);
                 finalRow["total_cost"] = costDouble;
                 finalRow["total_cost_temp"] = costDouble.ToString("$###,###,###,###.##");
 
