@@ -1627,7 +1627,7 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 				{
 				}
 				int seconds = System.Convert.ToInt32((Basic.SecondsFrom(2000) / 3600).ToString());
-				string update2 = System.Convert.ToDateTime((DataHelper.QueryScalar("select now()"))).ToString("yyyy/MM/dd HH:mm:ss");
+				string serverTimestamp = System.Convert.ToDateTime((DataHelper.QueryScalar("select now()"))).ToString("yyyy/MM/dd HH:mm:ss");
 				// The local code joins posID, the divided SecondsFrom value and denomID. Example:
 				// posID 3, value 12345 and id 42 give "3-12345-42".
 				localCode = AppSession.EnvVariables["posID"].ToString() + "-" + seconds + "-" + denomID;
@@ -1642,8 +1642,8 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 				htbDenom.Add("@activated@", "0", "True");
 				htbDenom.Add("@updated_by@", this.AppSession.UserId.ToString(), "False");
 				htbDenom.Add("@created_by@", this.AppSession.UserId.ToString(), "False");
-				htbDenom.Add("@updated@", update2, "True");
-				htbDenom.Add("@created@", update2, "True");
+				htbDenom.Add("@updated@", serverTimestamp, "True");
+				htbDenom.Add("@created@", serverTimestamp, "True");
 				htbDenom.Add("@deleted@", "0", "True");
 				htbDenom.Add("@amount_on_cash@", "0", "False");
 				htbDenom.Add("@amount_on_account@", "0", "False");
