@@ -658,15 +658,15 @@ namespace Pritelor.Suite.Erp.Forms
         /// </summary>
         private void SetDgdEPTableStyle()
         {
-            DataGridBoolColumn tblStCol1 = new DataGridBoolColumn();
-            tblStCol1.MappingName = "is_default";
-            tblStCol1.TrueValue = "1";
-            tblStCol1.FalseValue = "0";
-            tblStCol1.NullValue = System.DBNull.Value;
+            DataGridBoolColumn isDefaultColumn = new DataGridBoolColumn();
+            isDefaultColumn.MappingName = "is_default";
+            isDefaultColumn.TrueValue = "1";
+            isDefaultColumn.FalseValue = "0";
+            isDefaultColumn.NullValue = System.DBNull.Value;
             // This assumes the column style "is_default" already exists. It is removed before the
             // bool column is added, so the grid never holds two styles with the same mapping name.
             dgdEP.TableStyles[0].GridColumnStyles.Remove(dgdEP.TableStyles[0].GridColumnStyles["is_default"]);
-            dgdEP.TableStyles[0].GridColumnStyles.Add(tblStCol1);
+            dgdEP.TableStyles[0].GridColumnStyles.Add(isDefaultColumn);
 
             if (dgdEP.TableStyles[0].GridColumnStyles.Contains("currency_id")) dgdEP.TableStyles[0].GridColumnStyles.Remove(dgdEP.TableStyles[0].GridColumnStyles["currency_id"]);
             if (dgdEP.TableStyles[0].GridColumnStyles.Contains("supplier_id")) dgdEP.TableStyles[0].GridColumnStyles.Remove(dgdEP.TableStyles[0].GridColumnStyles["supplier_id"]);
