@@ -1741,17 +1741,17 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 			// dates are therefore the server time when that query runs, not dteTo.
 			this.hora1  ="(select CAST((CAST(extract(YEAR from now()) as varchar)||'/'||CAST(extract(MONTH from now()) as varchar)||'/'||CAST(extract(DAY from now()) as varchar) ||' '||CAST(extract(HOUR from now()) as varchar)||':'||CAST(extract(MINUTE from now()) as varchar)||':'||CAST(extract(SECOND from now()) as varchar)) as timestamp))";
 		
-			DateTime date = dteFrom.Value;
-			DateTime now = dteTo.Value;
+			DateTime fromDate = dteFrom.Value;
+			DateTime toDate = dteTo.Value;
 			// In a custom format "/" is replaced by the current culture's date separator. Example:
 			// 10 Jan 2005 15:30 becomes "2005/01/10 15:30:00" only where that separator is "/".
-			dateFrom = date.ToString("yyyy/MM/dd HH:mm:ss");
-			dateTo = now.ToString("yyyy/MM/dd HH:mm:ss");
+			dateFrom = fromDate.ToString("yyyy/MM/dd HH:mm:ss");
+			dateTo = toDate.ToString("yyyy/MM/dd HH:mm:ss");
 
 			// The start date is parsed back with the current culture, so it must round-trip
 			// through that culture's date format.
-			lblDateRange.Text = System.Convert.ToDateTime(dateFrom).ToString("yyyy/MM/dd") + " al " + now.ToString("yyyy/MM/dd");
-			lblDateRangeDet.Text = System.Convert.ToDateTime(dateFrom).ToString("yyyy/MM/dd") + " al " + now.ToString("yyyy/MM/dd");
+			lblDateRange.Text = System.Convert.ToDateTime(dateFrom).ToString("yyyy/MM/dd") + " al " + toDate.ToString("yyyy/MM/dd");
+			lblDateRangeDet.Text = System.Convert.ToDateTime(dateFrom).ToString("yyyy/MM/dd") + " al " + toDate.ToString("yyyy/MM/dd");
 			
 			Pritelor.Next.Collections.Hashtable htb = new Pritelor.Next.Collections.Hashtable();
 
@@ -1759,7 +1759,7 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 				htb.Add("@pos_id@", AppSession.EnvVariables["posID"].ToString(), "False");
 
 			htb.Add("@ordered_datefrom@", dateFrom, "True");
-			htb.Add("@ordered_dateto@", now.ToString("yyyy/MM/dd HH:mm:ss"), "True");
+			htb.Add("@ordered_dateto@", toDate.ToString("yyyy/MM/dd HH:mm:ss"), "True");
 			closing.GetFirstLast2(this.bxsqlFirstLast, htb);
 
 
