@@ -232,7 +232,7 @@ namespace Pritelor.Suite.Core.Reports
             LoadSqlTemplate();
             try
             {
-                return DataHelper.ExecuteCommand("reportInOrderQuantity", parameters);
+                return DataHelper.ExecuteCommand("reportInOrderCost", parameters);
             }
             catch (Exception ex)
             {
@@ -246,7 +246,7 @@ namespace Pritelor.Suite.Core.Reports
             LoadSqlTemplate();
             try
             {
-                return DataHelper.ExecuteCommand("reportInOrderCost", parameters);
+                return DataHelper.ExecuteCommand("reportInOrderQuantity", parameters);
             }
             catch (Exception ex)
             {

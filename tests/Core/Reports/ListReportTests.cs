@@ -67,6 +67,25 @@ namespace Pritelor.Suite.Tests.Core.Reports
         }
 
         [Fact]
+        public void InDocumentCostAndQuantityRunTheirOwnCommands()
+        {
+            string sums = ReportProbe.Run(helper =>
+            {
+                Hashtable search = new Hashtable();
+                search.Add("@inout_id@", "990001", "True");
+                InRepList report = new InRepList();
+                report.DataHelper = helper;
+                report.SqlTemplateFilename = "InventoryReports";
+                ReportProbe.Ok(report.ReportInOrderCost(search), helper.exception.Message);
+                string cost = helper.DataTable.Columns[0].ColumnName + "=" + helper.DataTable.Rows[0][0];
+                ReportProbe.Ok(report.ReportInOrderQuantity(search), helper.exception.Message);
+                return cost + " " + helper.DataTable.Columns[0].ColumnName + "=" + helper.DataTable.Rows[0][0];
+            }, Ins);
+
+            Assert.Equal("extended_cost=33.0 quantity=5", sums);
+        }
+
+        [Fact]
         public void ReceivableAccountsListTheBalancesAndTheirTotalsAndSkipDeletedRows()
         {
             string html = ReportProbe.Run(helper =>
