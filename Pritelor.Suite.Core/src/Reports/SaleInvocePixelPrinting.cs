@@ -261,7 +261,7 @@ namespace Pritelor.Suite.Core.Reports
 			string configFile;
 			try
 			{
-				configFile = AppDomain.CurrentDomain.BaseDirectory + "../Common/themes/SaleInvoicePixelPrinting.config";
+				configFile = printingFile;
 				xDoc.Load(configFile);
 			}
 			catch(Exception ex)

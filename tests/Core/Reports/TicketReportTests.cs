@@ -32,5 +32,15 @@ namespace Pritelor.Suite.Tests.Core.Reports
             Assert.True(ReportProbe.Inked(page, 440, 830));
             Assert.False(ReportProbe.Inked(page, 780, 1060));
         }
+
+        [Fact]
+        public void SaleInvoiceReadsTheLayoutFileItIsGiven()
+        {
+            // The customer's address: at x 420 in the sale invoice's layout, at x 60 in the point of sale's.
+            string x = ReportProbe.Run(helper =>
+                new SaleInvocePixelPrinting("").PrintingVariables["customerAddressX"] + "/" +
+                new SaleInvocePixelPrinting("POSInvoicePixelPrinting.config").PrintingVariables["customerAddressX"]);
+            Assert.Equal("420/60", x);
+        }
     }
 }
