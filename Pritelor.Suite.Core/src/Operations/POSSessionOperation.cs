@@ -11,16 +11,14 @@ namespace Pritelor.Suite.Core.Operations
 		{
 		}
 		/// <summary>
-		/// Returns true whenever no exception is thrown, even if the command itself reported
-		/// failure.
+		/// Returns whether the command ran; false also when it throws.
 		/// </summary>
 		public bool SearchPOSSession(Pritelor.Next.Collections.Hashtable posParams)
 		{
 			LoadSqlTemplate();
 			try
 			{
-				DataHelper.ExecuteCommand("selectPOSSession", posParams);
-				return true;
+				return DataHelper.ExecuteCommand("selectPOSSession", posParams);
 			}
 			catch(Exception ex)
 			{
