@@ -785,8 +785,9 @@ namespace Pritelor.Suite.Core.Documents
 					hashtable.Add("userId", updatedBy);
 
 					stockQty = stockLine.RemoveFromStock(hashtable).ToString();
-					// Cuarentined output
-					if(inoutType == 5.ToString())
+					// Cuarentined output: once every line has left the stock, on the last pass, all the
+					// document's lines go back to it once
+					if(inoutType == 5.ToString() && i == dataTable.Rows.Count - 1)
 					{
 						DataHelper.Update("UPDATE inout_lines SET condition_id = '" + 0.ToString() + "', activated = '0', status = '1' WHERE "
 							+ " inout_id = '" + inoutId + "'");

@@ -90,6 +90,26 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
                 }
             }
 
+            /// <summary>A quarantined exit (inout_type 5) of two lines: each leaves the stock and comes back once.</summary>
+            public string[] QuarantinedExit()
+            {
+                using (PurchasingData db = new PurchasingData())
+                {
+                    int first = db.Product(5), second = db.Product(5);
+                    db.Stock(1, first, 10, 5);
+                    db.Stock(1, second, 10, 5);
+                    int outId = Order(db, 1, 5, first, 3, 5);
+                    string columns = "loctn_id, prod_status_id, condition_id, unitary_cost, currency_id, box_code, serial_id, expiration_date, incoming_date, status, activated, created_by, updated_by, created, updated";
+                    db.Exec("INSERT INTO inout_lines (inoutln_id, inout_id, line_index, product_id, qty_ordered, qty_delivered, extended_cost, " + columns + ") SELECT "
+                        + db.Next("sq_inout_lines") + ", inout_id, 2, " + second + ", 4, 4, 20, " + columns + " FROM inout_lines WHERE inout_id = " + outId);
+                    InOutLine inOutLine = new InOutLine();
+                    inOutLine.DataHelper = db.Helper;
+                    db.Require(inOutLine.UpdateStockFromLines(outId, null), "UpdateStockFromLines");
+                    db.Fact("stock_after", db.Quantity(1, first).ToString("0.##") + "|" + db.Quantity(1, second).ToString("0.##"));
+                    return db.Result();
+                }
+            }
+
             public string[] EntryOrder()
             {
                 using (PurchasingData db = new PurchasingData())
@@ -131,6 +151,13 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
             Assert.Equal("7", f["stock_after"]);
             Assert.Equal("7@5MXN", f["stock_screen"]);
             Assert.Equal("1", f["attended_after"]);
+        }
+
+        [Fact]
+        public void QuarantinedExitPutsEachLineBackOnce()
+        {
+            Facts f = new Facts(ProgramDomain.Create<Probe>().QuarantinedExit());
+            Assert.Equal("10|10", f["stock_after"]);
         }
 
         [Fact]
