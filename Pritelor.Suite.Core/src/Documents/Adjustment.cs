@@ -471,25 +471,25 @@ namespace Pritelor.Suite.Core.Documents
                         "purchase_cost='" + UnitaryCost + "' " +
                     "WHERE stockln_id='" + stockLnid + "'";
                     DataHelper.Query(sql);
+                    String sync_stockln_id = Helper.NextValue("sq_sync_stock_lines") + "";
+                    sql = "INSERT INTO sync_stock_lines (sync_stockln_id) VALUES ('" + sync_stockln_id + "')";
+                    DataHelper.Query(sql);
+                    sql = "UPDATE sync_stock_lines SET loctn_id='" + FinalLocationID + "'," +
+                        "wrhs_id='" + FinalWarehouseID + "'," +
+                        "product_id='" + ProductID + "'," +
+                        "quantity='" + FinalQuantity + "'," +
+                        "condition_id='" + FinalConditionID + "'," +
+                        "prod_status_id='" + FinalProductStatusID + "'" +
+                        ",serial_id='" + SerialID + "'," +
+                        "unitary_cost='" + UnitaryCost + "'," +
+                        "currency_id='" + CurrencyID + "'," +
+                        ExpirationDateCond +
+                        ",incoming_date=CURRENT_TIMESTAMP," +
+                        "io_doc_code='" + Escape(this.Code) +
+                        "' WHERE sync_stockln_id = '" + sync_stockln_id + "'";
+                    DataHelper.Query(sql);
                     executed = true;
                 }
-                String sync_stockln_id = Helper.NextValue("sq_sync_stock_lines") + "";
-                sql = "INSERT INTO sync_stock_lines (sync_stockln_id) VALUES ('" + sync_stockln_id + "')";
-                DataHelper.Query(sql);
-                sql = "UPDATE sync_stock_lines SET loctn_id='" + FinalLocationID + "'," +
-                    "wrhs_id='" + FinalWarehouseID + "'," +
-                    "product_id='" + ProductID + "'," +
-                    "quantity='" + FinalQuantity + "'," +
-                    "condition_id='" + FinalConditionID + "'," +
-                    "prod_status_id='" + FinalProductStatusID + "'" +
-                    ",serial_id='" + SerialID + "'," +
-                    "unitary_cost='" + UnitaryCost + "'," +
-                    "currency_id='" + CurrencyID + "'," +
-                    ExpirationDateCond +
-                    ",incoming_date=CURRENT_TIMESTAMP," +
-                    "io_doc_code='" + Escape(this.Code) +
-                    "' WHERE sync_stockln_id = '" + sync_stockln_id + "'";
-                DataHelper.Query(sql);
             }
             else if (Type == 2)//alteração do produto
             {
@@ -544,25 +544,25 @@ namespace Pritelor.Suite.Core.Documents
                     "WHERE stockln_id='" + stockLnid + "'";
                     DataHelper.Query(sql);
 
+                    String sync_stockln_id = Helper.NextValue("sq_sync_stock_lines") + "";
+                    sql = "INSERT INTO sync_stock_lines (sync_stockln_id) VALUES ('" + sync_stockln_id + "')";
+                    DataHelper.Query(sql);
+                    sql = "UPDATE sync_stock_lines SET loctn_id='" + LocationID + "'," +
+                        "wrhs_id='" + WarehouseID + "'," +
+                        "product_id='" + FinalProductID + "'," +
+                        "quantity='" + FinalQuantity + "'," +
+                        "condition_id='" + ConditionID + "'," +
+                        "prod_status_id='" + ProductStatusID + "'" +
+                        ",serial_id='" + SerialID + "'," +
+                        "unitary_cost='" + FinalUnitaryCost + "'," +
+                        "currency_id='" + FinalCurrencyID + "'," +
+                        ExpirationDateCond +
+                        ",incoming_date=CURRENT_TIMESTAMP," +
+                        "io_doc_code='" + Escape(this.Code) +
+                        "' WHERE sync_stockln_id = '" + sync_stockln_id + "'";
+                    DataHelper.Query(sql);
                     executed = true;
                 }
-                String sync_stockln_id = Helper.NextValue("sq_sync_stock_lines") + "";
-                sql = "INSERT INTO sync_stock_lines (sync_stockln_id) VALUES ('" + sync_stockln_id + "')";
-                DataHelper.Query(sql);
-                sql = "UPDATE sync_stock_lines SET loctn_id='" + LocationID + "'," +
-                    "wrhs_id='" + WarehouseID + "'," +
-                    "product_id='" + FinalProductID + "'," +
-                    "quantity='" + FinalQuantity + "'," +
-                    "condition_id='" + ConditionID + "'," +
-                    "prod_status_id='" + ProductStatusID + "'" +
-                    ",serial_id='" + SerialID + "'," +
-                    "unitary_cost='" + FinalUnitaryCost + "'," +
-                    "currency_id='" + FinalCurrencyID + "'," +
-                    ExpirationDateCond +
-                    ",incoming_date=CURRENT_TIMESTAMP," +
-                    "io_doc_code='" + Escape(this.Code) +
-                    "' WHERE sync_stockln_id = '" + sync_stockln_id + "'";
-                DataHelper.Query(sql);
             }
 
             if (executed)

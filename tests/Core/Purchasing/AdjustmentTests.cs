@@ -63,6 +63,28 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
                 }
             }
 
+            /// <summary>An adjustment of the attributes (type 1) and one of the product (type 2) of 5 units, where the stock holds 2.</summary>
+            public string[] ShortAttributeAdjustments()
+            {
+                using (PurchasingData db = new PurchasingData())
+                {
+                    int product = db.Product(5);
+                    db.Stock(1, product, 2, 5);
+                    Adjustment adjustment = new Adjustment();
+                    adjustment.DataHelper = db.Helper;
+                    foreach (int type in new int[] { 1, 2 })
+                    {
+                        int id = db.Next("sq_adjustments");
+                        db.Require(adjustment.AddAdjustment(Parameters(id, product, "5", "5")), "insertAdjustment");
+                        db.Exec("UPDATE adjustments SET type = " + type + ", final_wrhs_id = 1, final_condition_id = 0, final_loctn_id = 1, final_prod_status_id = 0, final_product_id = "
+                            + product + ", final_unitary_cost = 5, final_currency_id = 1 WHERE adjmnt_id = " + id);
+                        db.Fact("executed" + type, adjustment.Execute(id, 1));
+                        db.Fact("sync" + type, db.Scalar("SELECT count(*) FROM sync_stock_lines WHERE io_doc_code = 'AD-A01240501-3" + id + "'"));
+                    }
+                    return db.Result();
+                }
+            }
+
             /// <summary>The minimum-stock alert an adjustment sends (CheckMinStock): 2 left of a minimum of 5, with an order of 10 pending.</summary>
             public string[] MinimumStockAlert()
             {
@@ -98,6 +120,16 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
             Assert.Equal("0", f["pending_after"]);
             Assert.Equal("1:-2", f["report"]);
             Assert.Equal("0", f["other_report"]);
+        }
+
+        [Fact]
+        public void ShortAttributeAdjustmentWritesNoSyncStockLine()
+        {
+            Facts f = new Facts(ProgramDomain.Create<Probe>().ShortAttributeAdjustments());
+            Assert.Equal("False", f["executed1"]);
+            Assert.Equal("0", f["sync1"]);
+            Assert.Equal("False", f["executed2"]);
+            Assert.Equal("0", f["sync2"]);
         }
 
         [Fact]
