@@ -187,6 +187,7 @@ namespace Pritelor.Suite.Core.Documents
             {
                 strIoStatus = 2.ToString();
             }
+            string strInIoStatus = (dWrhsType == 0.ToString()) ? 1.ToString() : 2.ToString();
             //creando los records correspondientes de inouts y removiendo stock
             strQry = "INSERT INTO inouts (inout_id,type,iodoc_code,code,inout_type,wrhs_id,wrhs_to_id,status,prom_recep_date,created_by,created,updated_by,updated,trnprt_id,trnprt_doc_num,is_loaded) VALUES('" + outInOutId + "','1','" + EscapeSql(Code) + "','OO-" + EscapeSql(oWrhsCode) + today + "-" + terminalId + outInOutId + "','" + strIoStatus + "','" + SourceWarehouseID.ToString() + "','" + DestinatedWarehouseID.ToString() + "','5','" + PromRecepDate.ToString("yyyy-MM-dd") + "','" + EscapeSql(CreatedBy) + "',CURRENT_TIMESTAMP,'" + EscapeSql(UpdatedBy) + "',CURRENT_TIMESTAMP,'" + TransportID + "','" + EscapeSql(TransportDocNumber) + "','0')";
             // Each step runs only if the one before it succeeded, but the steps are separate
@@ -207,7 +208,7 @@ namespace Pritelor.Suite.Core.Documents
                     inOutLine.UpdateStockFromLines(Convert.ToInt32(outInOutId), hashParams);
 					
 					//creando los records correspondientes de inouts y agregando nuevamente el stock
-                    strQry = "INSERT INTO inouts (inout_id,type,iodoc_code,code,inout_type,wrhs_id,wrhs_from_id,status,receiving_status,prom_recep_date,created_by,created,updated_by,updated,trnprt_id,in_port_id,is_loaded) VALUES('" + inInOutId + "','0','" + EscapeSql(Code) + "','IO-" + EscapeSql(inWrhsCode) + today + "-" + terminalId + inInOutId + "','" + strIoStatus + "','" + DestinatedWarehouseID.ToString() + "','" + SourceWarehouseID.ToString() + "','2','0','" + PromRecepDate.ToString("yyyy-MM-dd") + "','" + EscapeSql(CreatedBy) + "',CURRENT_TIMESTAMP,'" + EscapeSql(UpdatedBy) + "',CURRENT_TIMESTAMP,'" + TransportID + "','-1','0')";
+                    strQry = "INSERT INTO inouts (inout_id,type,iodoc_code,code,inout_type,wrhs_id,wrhs_from_id,status,receiving_status,prom_recep_date,created_by,created,updated_by,updated,trnprt_id,in_port_id,is_loaded) VALUES('" + inInOutId + "','0','" + EscapeSql(Code) + "','IO-" + EscapeSql(inWrhsCode) + today + "-" + terminalId + inInOutId + "','" + strInIoStatus + "','" + DestinatedWarehouseID.ToString() + "','" + SourceWarehouseID.ToString() + "','2','0','" + PromRecepDate.ToString("yyyy-MM-dd") + "','" + EscapeSql(CreatedBy) + "',CURRENT_TIMESTAMP,'" + EscapeSql(UpdatedBy) + "',CURRENT_TIMESTAMP,'" + TransportID + "','-1','0')";
                     if (DataHelper.Update(strQry))
                     {
                         strQry = "INSERT INTO inout_lines (inoutln_id,inout_id,iodocln,product_id,qty_ordered,qty_delivered,line_index,prod_status_id,condition_id,loctn_id,expiration_date,unitary_cost,extended_cost,box_code,currency_id,status,activated,created,created_by,updated,updated_by) SELECT NEXTVAL('sq_inout_lines'),'" + inInOutId + "',transacln_id,product_id,qty_ordered,qty_ordered,NEXTVAL('sq_inout_lines_index'),prod_status_id,condition_id,loctn_id,expiration_date,unitary_cost,extended_cost,box_code,currency_id,'1','0',CURRENT_TIMESTAMP,'" + EscapeSql(CreatedBy) + "',CURRENT_TIMESTAMP,'" + EscapeSql(UpdatedBy) + "' FROM transaction_lines WHERE transac_id = '" + Id + "' ORDER BY line_index";

@@ -16,14 +16,15 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
     {
         public class Probe : MarshalByRefObject
         {
-            public string[] Transfer()
+            /// <summary>A transfer from the main warehouse 1 to a new warehouse of the given type (0 main, 1 backup).</summary>
+            public string[] Transfer(int destinationType)
             {
                 using (PurchasingData db = new PurchasingData())
                 {
                     int product = db.Product(5);
                     db.Stock(1, product, 10, 5);
                     int destination = db.Next("sq_warehouses");
-                    db.Exec("INSERT INTO warehouses (wrhs_id, code, name, type, activated, deleted) VALUES (" + destination + ", 'B" + destination + "', 'Bodega " + destination + "', 0, 1, 0)");
+                    db.Exec("INSERT INTO warehouses (wrhs_id, code, name, type, activated, deleted) VALUES (" + destination + ", 'B" + destination + "', 'Bodega " + destination + "', " + destinationType + ", 1, 0)");
 
                     // AddTransaction and the grid's lines.
                     Transaction transaction = new Transaction();
@@ -56,6 +57,7 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
                     db.Fact("out_orders", db.Helper.DataTable.Rows.Count + ":" + db.Helper.DataTable.Rows[0]["inout_type_name"]);
                     db.Require(inventory.SearchInOrders(Values("@iodoc_code@", "'" + code + "'", "False")), "searchInOrders");
                     db.Fact("in_orders", db.Helper.DataTable.Rows.Count + ":" + db.Helper.DataTable.Rows[0]["wrhs_name"]);
+                    db.Fact("types", db.Scalar("SELECT string_agg(inout_type::text, '|' ORDER BY type DESC) FROM inouts WHERE iodoc_code = '" + code + "'"));
 
                     // What left the source travels until the destination receives it.
                     TransitOperation transit = new TransitOperation();
@@ -102,7 +104,7 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
         [Fact]
         public void ExecutedTransferMovesTheStockThroughTransit()
         {
-            Facts f = new Facts(ProgramDomain.Create<Probe>().Transfer());
+            Facts f = new Facts(ProgramDomain.Create<Probe>().Transfer(0));
             Assert.Equal("1", f["pending"]);
             Assert.Equal("1:3", f["lines"]);
             Assert.Equal("7", f["source"]);
@@ -111,6 +113,16 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
             Assert.Equal("1:Transferencia", f["out_orders"]);
             Assert.StartsWith("1:Bodega", f["in_orders"]);
             Assert.Equal("1:3", f["transit"]);
+            Assert.Equal("1|1", f["types"]);
+        }
+
+        [Fact]
+        public void TransferToABackupWarehouseEntersAsAFiscalTransfer()
+        {
+            Facts f = new Facts(ProgramDomain.Create<Probe>().Transfer(1));
+            // The exit takes its type from the main source (1), the entry from the backup destination (2).
+            Assert.Equal("1|2", f["types"]);
+            Assert.Equal("3", f["destination"]);
         }
 
         [Fact]
