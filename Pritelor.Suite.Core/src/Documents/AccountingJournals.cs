@@ -314,14 +314,15 @@ namespace Pritelor.Suite.Core.Documents
         }
 
         /// <summary>
-        /// Returns 0 when there are no lines, so the first line added gets row number 1.
+        /// Returns 0 when there are no lines, so the first line added gets row number 1. Deleted
+        /// rows and rows without a row number are skipped, as GetCreditTotal skips them.
         /// </summary>
         private int ObtainMaxRowNumber()
         {
             int maxRowNumber = 0;
             foreach (DataRow row in dtJournalLines.Rows)
             {
-                if (Convert.ToInt32(row["row_number"]) > maxRowNumber) maxRowNumber = Convert.ToInt32(row["row_number"]);
+                if (row.RowState != DataRowState.Deleted && row["row_number"] != System.DBNull.Value && Convert.ToInt32(row["row_number"]) > maxRowNumber) maxRowNumber = Convert.ToInt32(row["row_number"]);
             }
 
             return maxRowNumber;

@@ -198,6 +198,12 @@ namespace Pritelor.Suite.Tests.Core.Treasury
             string[] months = { "Enero", "Febrero", "Marzo", "Abril", "Mayo", "Junio", "Julio", "Agosto", "Septiembre", "Octubre", "Noviembre", "Diciembre" };
             Assert.Equal(months[DateTime.Now.Month - 1], ledger.DTGeneralLedger.Rows[ledger.DTGeneralLedger.Rows.Count - 1]["month"]);
             Assert.True(ledger.TotalDebits >= 500);
+
+            // A loaded line deleted and a line added without a number: the next line takes the highest number left plus one
+            journal.DTJournalLines.Rows[2].Delete();
+            Assert.True(journal.AddJournalAccount(journal.JournalNumber, Tax, "2101", "IVA", "IVA", false, 0, 0, 1));
+            Assert.True(journal.AddJournalAccount(Tax, "2101", "IVA", "IVA", false, 0, 0, 1));
+            Assert.Equal(3, journal.DTJournalLines.Rows[4]["row_number"]);
         }
 
         public void CancelledJournalLeavesTheBalancesOnce()
