@@ -207,18 +207,18 @@ namespace Pritelor.Suite.Core.General
                     else
                         this.jobStart = DateTime.MinValue;
 
-                    // Active is set to 1 when a finish date is present and to 0 when it is absent
-                    // or blank. Together with jobFinish, this is the only place in the shown code
-                    // that sets Active.
+                    // Active is set to 0 when a finish date is present (the employee has left) and
+                    // to 1 when it is absent or blank. Together with jobFinish, this is the only
+                    // place in the shown code that sets Active.
                     if (this.DataHelper.FieldValue("job_finish") != DBNull.Value && this.DataHelper.FieldValue("job_finish").ToString().Trim() != "")
                     {
                         this.jobFinish = Convert.ToDateTime(this.DataHelper.FieldValue("job_finish"));
-                        this.Active = 1;
+                        this.Active = 0;
                     }
                     else
                     {
                         this.jobFinish = DateTime.MinValue;
-                        this.Active = 0;
+                        this.Active = 1;
                     }
 
                     this.storeId = this.DataHelper.FieldValue("store_id").ToString();

@@ -79,6 +79,15 @@ namespace Pritelor.Suite.Tests.Core.Partners
                     Employee packer = new Employee();
                     packer.DataHelper = db.Helper;
                     Assert.False(packer.LoadEmployeeOtherInfo(login, 4, 1));
+
+                    // Active while it has no finish date, inactive once it has left.
+                    Employee loaded = new Employee();
+                    loaded.DataHelper = db.Helper;
+                    Assert.True(loaded.LoadEmployee(employeeId));
+                    Assert.Equal(1, loaded.Active);
+                    db.Run("UPDATE employees SET job_finish = CURRENT_DATE WHERE employee_id = " + employeeId);
+                    Assert.True(loaded.LoadEmployee(employeeId));
+                    Assert.Equal(0, loaded.Active);
                 }
             });
         }
