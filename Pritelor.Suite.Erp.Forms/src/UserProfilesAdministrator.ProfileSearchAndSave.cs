@@ -527,18 +527,19 @@ namespace Pritelor.Suite.Erp.Forms
                 {
                     DataHelper.Begin();
 
+                    // The users' rows of the profile's menu nodes go first, while the profile's
+                    // own rows still name those nodes. This runs inside the same transaction as
+                    // the other statements, so a later failure rolls it back along with them.
+                    strSql = "DELETE FROM user_tree_nodes WHERE ugroup_id=" + currentEditProfileId + 
+                        " AND deleted<>'1' AND acc_tree_node_id IN ( SELECT acc_tree_node_id FROM group_tree_nodes WHERE ugroup_id=" +
+                        currentEditProfileId + ")";
+                    DataHelper.Update(strSql);
+                    if (DataHelper.exception.Message != "No Exception") { throw new Exception(DataHelper.exception.Message, DataHelper.exception); }
+
                     // The profile's menu rows are deleted and then rebuilt from the tree below, so
                     // the saved set always matches what is shown in the tree. Between the delete
                     // and the commit the profile has no menu rows.
                     strSql = "DELETE FROM group_tree_nodes WHERE ugroup_id=" + currentEditProfileId;
-                    DataHelper.Update(strSql);
-                    if (DataHelper.exception.Message != "No Exception") { throw new Exception(DataHelper.exception.Message, DataHelper.exception); }
-
-                    // This runs inside the same transaction as the other statements, so a later
-                    // failure rolls it back along with them.
-                    strSql = "DELETE FROM user_tree_nodes WHERE ugroup_id=" + currentEditProfileId + 
-                        " AND deleted<>'1' AND acc_tree_node_id IN ( SELECT acc_tree_node_id FROM group_tree_nodes WHERE ugroup_id=" +
-                        currentEditProfileId + ")";
                     DataHelper.Update(strSql);
                     if (DataHelper.exception.Message != "No Exception") { throw new Exception(DataHelper.exception.Message, DataHelper.exception); }
 

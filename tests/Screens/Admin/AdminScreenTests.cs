@@ -962,10 +962,17 @@ namespace Pritelor.Suite.Tests.Screens.Admin
                         Assert.Equal(Scalar("SELECT count(*) FROM access_tree_nodes WHERE activated = 1 AND (acc_tree_node_id = 109 OR acc_tree_node_owner = 109)"),
                             Scalar("SELECT count(*) FROM group_tree_nodes WHERE ugroup_id = " + group));
                         Assert.Equal("1", Scalar("SELECT count(*) FROM group_tree_nodes WHERE acc_tree_node_id = 1135 AND ugroup_id = " + group));
+                        // Saved again from its edit panel, the group takes off its users' own rows of its nodes.
+                        Assert.True(db.Update("INSERT INTO user_tree_nodes (acc_tree_node_id, usr_id, permissions, ugroup_id, deleted) VALUES (1135, 1, '1', " + group + ", 0)"));
+                        FieldOf(screen, "currentEditProfileId").SetValue(screen, group);
+                        Call(screen, "FillProfileEdit");
+                        Assert.True((bool)Call(screen, "UpdateProfile"));
+                        Assert.Equal("0", Scalar("SELECT count(*) FROM user_tree_nodes WHERE ugroup_id = " + group));
                         Done(screen);
                     }
                     finally
                     {
+                        db.Update("DELETE FROM user_tree_nodes WHERE ugroup_id IN (SELECT ugroup_id FROM ugroups WHERE name = 'Tesoreros')");
                         db.Update("DELETE FROM group_tree_nodes WHERE ugroup_id IN (SELECT ugroup_id FROM ugroups WHERE name = 'Tesoreros')");
                         db.Update("DELETE FROM ugroups WHERE name = 'Tesoreros'");
                     }
