@@ -1019,8 +1019,7 @@ namespace Pritelor.Suite.Erp.Forms
 		{
             posOp.DataHelper = DataHelper;
             Hashtable ht = new Hashtable();
-            // The filter table is built from the search fields, but the query below does not
-            // receive it, so changing these entries has no effect on the result list.
+            // The filter table is built from the search fields and handed to the query below.
             ht.Add("@pos_id@", mskID.Text, "True");
             ht.Add("@code@", "%" + mskCode.Text.ToUpper() + "%", "True");
             ht.Add("@name@", "%" + mskName.Text.ToUpper() + "%", "True");
@@ -1031,12 +1030,18 @@ namespace Pritelor.Suite.Erp.Forms
             if (cmbType.SelectedValue.ToString() != "-1") ht.Add("@type@", cmbType.SelectedValue.ToString(), "True");
             if (cmbStatus.SelectedValue.ToString() != "-1") ht.Add("@status@", cmbStatus.SelectedValue.ToString(), "True");
 
-            // The grid query takes none of the filter values gathered above; it lists every point
-            // of sale that has at least one order, with the latest order date as "dte". A point of
+            // The grid query takes the filter values gathered above, each as the search of points
+            // of sale does: an empty ID or an unset combo filters nothing. It lists the points of
+            // sale that have at least one order, with the latest order date as "dte". A point of
             // sale with no orders never appears, so one just added stays off the list until it
             // records a sale.
-            DataHelper.Query("select a.pos_id, b.name, max(date_ordered) as dte from orders a, point_of_sales b where a.pos_id=b.pos_id group by a.pos_id,b.name");
-            if (DataHelper.Next())
+            string sql = "select a.pos_id, b.name, max(date_ordered) as dte from orders a, point_of_sales b where a.pos_id=b.pos_id";
+            if (mskID.Text != "") sql += " and b.pos_id = @pos_id@";
+            sql += " and upper(coalesce(b.code, '')) like upper(@code@) and upper(b.name) like upper(@name@)";
+            if (ht.ContainsKey("@store_id@")) sql += " and b.store_id = @store_id@";
+            if (ht.ContainsKey("@type@")) sql += " and b.type = @type@";
+            if (ht.ContainsKey("@status@")) sql += " and b.status = @status@";
+            if (DataHelper.Query(sql + " group by a.pos_id,b.name", ht))
             {
                 this.dataTable = DataHelper.DataTable;
                 dataGridResult.DataSource = this.dataTable;

@@ -78,6 +78,9 @@ namespace Pritelor.Suite.Tests.Screens.Pos
         public void ATransferBetweenTheSameWarehouseOrOfMoreThanTheStockIsRefused() { Check(p => p.TransferRefusals()); }
 
         [Fact]
+        public void ThePointsOfSalesStatusListsOnlyThoseTheSearchNames() { Check(p => p.Status()); }
+
+        [Fact]
         public void TheLinesWaitingAreDispatchedWeighedOrCountedAndTheirTicketPrinted() { Check(p => p.Dispatch()); }
 
         [Fact]
@@ -777,6 +780,21 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                     Assert.True(dialogs.Saw("Favor de seleccionar distintos almacenes"));
                     Assert.True(dialogs.Saw("No se encuentra el artículo con el código ingresado"));
                     Assert.Equal(transfers, Scalar(db, "SELECT count(*) FROM transactions"));
+                });
+            }
+
+            public string Status()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    Assert.True(db.Update("INSERT INTO orders (store_id, pos_id, status, date_ordered) VALUES (1, 1, 1, CURRENT_TIMESTAMP), (1, 3, 1, CURRENT_TIMESTAMP)"));
+                    SuiteForm screen = Open("POSStatusForm");
+                    Set(screen, "mskName", "eventos");
+                    Call(screen, "buttonSearch_Click");
+                    var found = Table(Field(screen, "dataGridResult"));
+                    Assert.Equal(1, found.Rows.Count);
+                    Assert.Equal(3, Convert.ToInt32(found.Rows[0]["pos_id"]));
                 });
             }
 
