@@ -604,7 +604,7 @@ namespace Pritelor.Suite.Erp.Forms {
                     newRow["inv_processln_id"] = Convert.ToInt32(procLineId);
                     newRow["inv_process_id"] = Convert.ToInt32(procId);
                     newRow["product_id"] = Convert.ToInt32(mskTxtAdmnOutProductID.Text);
-                    newRow["product_code"] = mskTxtAdmnInProductCode.Text;
+                    newRow["product_code"] = mskTxtAdmnOutProductCode.Text;
                     newRow["product_name"] = invOp.GetProductName(Convert.ToInt32(mskTxtAdmnOutProductID.Text));
                     newRow["quantity"] = Convert.ToDouble(mskTxtAdmnOutQuantity.Text);
                     newRow["unitary_cost"] = Convert.ToDouble(mskTxtAdmnOutUnitaryCost.Text);

@@ -407,6 +407,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     Text(screen, "mskTxtAdmnOutUnitaryCost", "5");
                     Select(screen, "cmbAdmnOutCurrencyID", 1);
                     Call(screen, "btnAdmnOutAddLine_Click");
+                    Assert.Equal("CMP-004", ((DataTable)ProgramRun.Field(screen, "DataTableAdmnOutLines")).Rows[0]["product_code"]);
                     Call(screen, "btnAdmnSave_Click");
                     string all = string.Join(" | ", messages.ToArray());
                     Assert.True("Varilla a alambre" == Scalar(db, "SELECT name FROM inv_processes WHERE inv_process_id = " + id), all);
