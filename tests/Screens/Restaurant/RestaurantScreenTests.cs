@@ -1215,7 +1215,14 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                     Db.Update("INSERT INTO petty_cash_expense (petty_cash_expense_id, local_code, in_out, amount, change, income_concept_id, pos_id, created_by, created) " +
                         "VALUES (9901, 'E1', 1, 150, 0, 1, 1, 1, CURRENT_TIMESTAMP), (9902, 'S1', 2, 100, 40, NULL, 1, 1, CURRENT_TIMESTAMP)");
                     Db.Update("UPDATE petty_cash_expense SET outcome_concept_id = 1 WHERE petty_cash_expense_id = 9902");
-                    SuiteForm cash = Open("Reportes.Restaurant.RestaurantInOutsReportForm");
+                    // Its range ends the configured days after today (daysToAddFinalDate), whatever changing its first day adds
+                    string theme = AppDomain.CurrentDomain.BaseDirectory + "../Common/themes/Pritelor.Suite.Erp.Forms.Reportes.Restaurant.RestaurantInOutsReportForm.config";
+                    string original = System.IO.File.ReadAllText(theme);
+                    System.IO.File.WriteAllText(theme, original.Replace("key=\"daysToAddFinalDate\" value=\"0\"", "key=\"daysToAddFinalDate\" value=\"1\""));
+                    SuiteForm cash;
+                    try { cash = Open("Reportes.Restaurant.RestaurantInOutsReportForm"); }
+                    finally { System.IO.File.WriteAllText(theme, original); }
+                    Assert.Equal(DateTime.Today.AddDays(1), ((DateTimePicker)Field(cash, "dtpMaxDate")).Value.Date);
                     Call(cash, "buttonSearch_Click");
                     DataTable moves = Table(Field(cash, "dataGridResult"));
                     Assert.Contains(moves.Rows.Cast<DataRow>(), r => r["type"].ToString() == "Depósito" && r["concept"].ToString() == "Fondo de caja" && Convert.ToDecimal(r["amount"]) == 150);

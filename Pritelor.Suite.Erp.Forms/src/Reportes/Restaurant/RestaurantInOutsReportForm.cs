@@ -137,9 +137,10 @@ namespace Pritelor.Suite.Erp.Forms.Reportes.Restaurant
             // The picker values are built by formatting today's date with the configured hour
             // string and parsing the result back. For example, on 5 Mar with daysToAddFinalDate =
             // 1 and finHour "23:59:59", the maximum is 6 Mar 23:59:59 and the minimum is 5 Mar at
-            // initHour.
-            dtpMaxDate.Value = Convert.ToDateTime(DateTime.Now.AddDays(daysToAddFinalDate).ToString("yyyy/MM/dd " + finHour));
+            // initHour. The minimum is set first: its change handler moves the maximum by
+            // addDayOnChange, and the maximum set after it keeps daysToAddFinalDate.
             dtpMinDate.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy/MM/dd " + initHour));
+            dtpMaxDate.Value = Convert.ToDateTime(DateTime.Now.AddDays(daysToAddFinalDate).ToString("yyyy/MM/dd " + finHour));
            
 
         }
