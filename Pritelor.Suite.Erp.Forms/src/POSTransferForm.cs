@@ -534,13 +534,13 @@ namespace Pritelor.Suite.Erp.Forms
             printer.Buffer.Clear();
             bool isLP = true;
             int _storeId = Convert.ToInt32(this.AppSession.EnvVariables["storeID"]);
-            // The flag name refers to LPT1, yet a true value routes output to COM1. A value that
-            // does not convert to a boolean throws here.
+            // A true value routes output to LPT1, as the flag name says, and false to COM1. A value
+            // that does not convert to a boolean throws here.
             isLP = Convert.ToBoolean(this.DataHelper.QueryScalar("select value from store_variables where name like 'CustomerTicketOnLPT1' AND store_id = " + _storeId));
 
             if (isLP)
-                printer.Printer = Printer.COM1;
-            else printer.Printer = Printer.LPT1;
+                printer.Printer = Printer.LPT1;
+            else printer.Printer = Printer.COM1;
             headers = GetNewTicketHeaders(_storeId);
             // Header rows 1 to 8, indexes 0 to 7, print at the top. An empty entry is skipped, and
             // "-" prints as a blank spacer line.
