@@ -957,7 +957,7 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
 
                     // The delivery report's payments: its grand total's tip is the tips of its rows
                     Db.Update("UPDATE payment_lines SET tip_amount = 15 WHERE order_id = (SELECT order_id FROM restaurant_customer_account WHERE account_id = " + account + ")");
-                    SuiteForm report = Open("Reportes.Restaurant.RestaurantDeliveryAddress");
+                    SuiteForm report = OpenEndingTomorrow("RestaurantDeliveryAddress");
                     ((TabControl)Field(report, "tabControlFilter")).SelectedIndex = 1;
                     Call(report, "buttonSearch_Click");
                     decimal tips = Table(Field(report, "dataGridResult")).Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r["propina"]));
@@ -1140,10 +1140,26 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                 return Controls(parent);
             }
 
+            /// <summary>The report screen opened with its range set to end a day after today (daysToAddFinalDate 1),
+            /// whatever setting its first day adds: each last date it shows is tomorrow.</summary>
+            private SuiteForm OpenEndingTomorrow(string name)
+            {
+                string theme = AppDomain.CurrentDomain.BaseDirectory + "../Common/themes/Pritelor.Suite.Erp.Forms.Reportes.Restaurant." + name + ".config";
+                string original = System.IO.File.ReadAllText(theme);
+                System.IO.File.WriteAllText(theme, original.Replace("key=\"daysToAddFinalDate\" value=\"0\"", "key=\"daysToAddFinalDate\" value=\"1\""));
+                SuiteForm report;
+                try { report = Open("Reportes.Restaurant." + name); }
+                finally { System.IO.File.WriteAllText(theme, original); }
+                foreach (Control control in AllControls(report))
+                    if (control is DateTimePicker && control.Name.Contains("Max"))
+                        Assert.Equal(name + " " + DateTime.Today.AddDays(1).ToShortDateString(), name + " " + ((DateTimePicker)control).Value.ToShortDateString());
+                return report;
+            }
+
             /// <summary>The report screen searched for today; the first row of its result and of its totals.</summary>
             private string[] Report(string name)
             {
-                SuiteForm report = Open("Reportes.Restaurant." + name);
+                SuiteForm report = OpenEndingTomorrow(name);
                 foreach (Control control in AllControls(report))
                 {
                     DateTimePicker date = control as DateTimePicker;
@@ -1185,7 +1201,7 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                     decimal paidToday = Convert.ToDecimal(Scalar("SELECT sum(o.grand_total) FROM restaurant_customer_account a JOIN orders o ON o.order_id = a.order_id " +
                         "WHERE a.status IN ('T', 'D') AND a.pos_type = 1 AND a.final_date >= CURRENT_DATE"));
 
-                    SuiteForm sales = Open("Reportes.Restaurant.RestaurantSalesReportForm");
+                    SuiteForm sales = OpenEndingTomorrow("RestaurantSalesReportForm");
                     foreach (string picker in new string[] { "dtpMinDate", "dtpMaxDate" })
                     {
                         DateTimePicker date = (DateTimePicker)Field(sales, picker);
@@ -1202,6 +1218,8 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                     Assert.Equal("Juan Pérez", Report("RestaurantWaiterReportForm")[0]);
                     Report("RestaurantCmdsReportForm");
                     Report("RestaurantAdministrator");
+                    OpenEndingTomorrow("RestaurantCancDevReportForm").Close();
+                    OpenEndingTomorrow("RestaurantProductsDeliveryFilter").Close();
                     Assert.True(System.IO.File.Exists(AppDomain.CurrentDomain.BaseDirectory + "../Common/reports/source/html/RestaurantSalesRep.html"));
 
                     // A sale at the point of sale (no account) is not the restaurant's: the products' report leaves it out
@@ -1215,14 +1233,7 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                     Db.Update("INSERT INTO petty_cash_expense (petty_cash_expense_id, local_code, in_out, amount, change, income_concept_id, pos_id, created_by, created) " +
                         "VALUES (9901, 'E1', 1, 150, 0, 1, 1, 1, CURRENT_TIMESTAMP), (9902, 'S1', 2, 100, 40, NULL, 1, 1, CURRENT_TIMESTAMP)");
                     Db.Update("UPDATE petty_cash_expense SET outcome_concept_id = 1 WHERE petty_cash_expense_id = 9902");
-                    // Its range ends the configured days after today (daysToAddFinalDate), whatever changing its first day adds
-                    string theme = AppDomain.CurrentDomain.BaseDirectory + "../Common/themes/Pritelor.Suite.Erp.Forms.Reportes.Restaurant.RestaurantInOutsReportForm.config";
-                    string original = System.IO.File.ReadAllText(theme);
-                    System.IO.File.WriteAllText(theme, original.Replace("key=\"daysToAddFinalDate\" value=\"0\"", "key=\"daysToAddFinalDate\" value=\"1\""));
-                    SuiteForm cash;
-                    try { cash = Open("Reportes.Restaurant.RestaurantInOutsReportForm"); }
-                    finally { System.IO.File.WriteAllText(theme, original); }
-                    Assert.Equal(DateTime.Today.AddDays(1), ((DateTimePicker)Field(cash, "dtpMaxDate")).Value.Date);
+                    SuiteForm cash = OpenEndingTomorrow("RestaurantInOutsReportForm");
                     Call(cash, "buttonSearch_Click");
                     DataTable moves = Table(Field(cash, "dataGridResult"));
                     Assert.Contains(moves.Rows.Cast<DataRow>(), r => r["type"].ToString() == "Depósito" && r["concept"].ToString() == "Fondo de caja" && Convert.ToDecimal(r["amount"]) == 150);

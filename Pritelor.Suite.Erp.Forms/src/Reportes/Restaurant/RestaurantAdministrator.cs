@@ -1199,12 +1199,12 @@ namespace Pritelor.Suite.Erp.Forms.Reportes.Restaurant
 			}
 
 			// Initial range is today at initHour through today plus daysToAddFinalDate at finHour.
-			// Setting dtpMinDate fires its ValueChanged, which overwrites the end date using
-			// addDayOnChange, so the max set above can be replaced.
-			this.dtpMaxDate.Value = Convert.ToDateTime(DateTime.Now.AddDays(this.daysToAddFinalDate).ToString("yyyy/MM/dd "+finHour));
+			// Each minimum is set first: its ValueChanged moves the end date by addDayOnChange, and
+			// the end date set after it keeps daysToAddFinalDate.
 			this.dtpMinDate.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy/MM/dd "+initHour));
-			this.dtpMaxDateDet.Value = Convert.ToDateTime(DateTime.Now.AddDays(this.daysToAddFinalDate).ToString("yyyy/MM/dd "+finHour));
+			this.dtpMaxDate.Value = Convert.ToDateTime(DateTime.Now.AddDays(this.daysToAddFinalDate).ToString("yyyy/MM/dd "+finHour));
 			this.dtpMinDateDet.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy/MM/dd "+initHour));
+			this.dtpMaxDateDet.Value = Convert.ToDateTime(DateTime.Now.AddDays(this.daysToAddFinalDate).ToString("yyyy/MM/dd "+finHour));
 			
 			
 			this.ShowButtonAdd = false;

@@ -795,12 +795,11 @@ namespace Pritelor.Suite.Erp.Forms.Reportes.Restaurant
                 this.dtpMaxDate.CustomFormat = "dd/MM/yyyy";
                 this.dtpMinDate.CustomFormat = "dd/MM/yyyy";
             }
-            this.dtpMaxDate.Value = Convert.ToDateTime(DateTime.Now.AddDays(this.daysToAddFinalDate).ToString("yyyy/MM/dd " + this.finHour));
-            // The maximum is set before the minimum on purpose. Setting the minimum raises
-            // dtpMinDate_ValueChanged, which can overwrite this maximum with the minimum plus
-            // addDayOnChange days. When that happens, daysToAddFinalDate only shows if the minimum
-            // did not change.
+            // The minimum is set first: setting it raises dtpMinDate_ValueChanged, which moves the
+            // maximum to the minimum plus addDayOnChange days, and the maximum set after it keeps
+            // daysToAddFinalDate.
             this.dtpMinDate.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy/MM/dd " + this.initHour));
+            this.dtpMaxDate.Value = Convert.ToDateTime(DateTime.Now.AddDays(this.daysToAddFinalDate).ToString("yyyy/MM/dd " + this.finHour));
 
             this.ShowButtonAdd = false;
             this.ShowButtonApply = false;

@@ -543,8 +543,8 @@ namespace Pritelor.Suite.Erp.Forms.Reportes.Restaurant
 				this.dtpMinDate.CustomFormat = "dd/MM/yyyy HH:mm:ss";
 			}
 
-			dtpMaxDate.Value = Convert.ToDateTime( DateTime.Now.AddDays(daysToAddFinalDate).ToString("yyyy/MM/dd "+ finHour) );
 			dtpMinDate.Value = Convert.ToDateTime( DateTime.Now.ToString("yyyy/MM/dd "+ initHour) );
+			dtpMaxDate.Value = Convert.ToDateTime( DateTime.Now.AddDays(daysToAddFinalDate).ToString("yyyy/MM/dd "+ finHour) );
 		}
 	}
 }

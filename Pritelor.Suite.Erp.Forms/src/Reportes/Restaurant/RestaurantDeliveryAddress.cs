@@ -967,11 +967,11 @@ namespace Pritelor.Suite.Erp.Forms.Reportes.Restaurant
             }
             // The maximum date starts daysToAddFinalDate days from today at finHour, and the
             // minimum date starts today at initHour.
-            dtpDetMaxDate.Value = Convert.ToDateTime(DateTime.Now.AddDays(daysToAddFinalDate).ToString("yyyy/MM/dd " + finHour));
             dtpDetMinDate.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy/MM/dd " + initHour));
+            dtpDetMaxDate.Value = Convert.ToDateTime(DateTime.Now.AddDays(daysToAddFinalDate).ToString("yyyy/MM/dd " + finHour));
 
-            dtpGenMaxDate.Value = Convert.ToDateTime(DateTime.Now.AddDays(daysToAddFinalDate).ToString("yyyy/MM/dd " + finHour));
             dtpGenMinDate.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy/MM/dd " + initHour));
+            dtpGenMaxDate.Value = Convert.ToDateTime(DateTime.Now.AddDays(daysToAddFinalDate).ToString("yyyy/MM/dd " + finHour));
             #endregion
         }
 

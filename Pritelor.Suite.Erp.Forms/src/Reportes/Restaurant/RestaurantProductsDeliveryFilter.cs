@@ -904,12 +904,11 @@ namespace Pritelor.Suite.Erp.Forms.Reportes.Restaurant
                 dtpMinDate.CustomFormat = "dd/MM/yyyy";
             }
 
-            // The maximum date is set first, and the minimum date is set next. When the minimum's
-            // value changes, its ValueChanged handler rewrites the maximum from the minimum plus
-            // addDayOnChange. So the maximum set here can be overwritten, and daysToAddFinalDate
-            // then has no effect on what is shown.
-            dtpMaxDate.Value = Convert.ToDateTime(DateTime.Now.AddDays(daysToAddFinalDate).ToString("yyyy/MM/dd "+finHour));
+            // The minimum date is set first, and the maximum date next. When the minimum's value
+            // changes, its ValueChanged handler rewrites the maximum from the minimum plus
+            // addDayOnChange; the maximum set after it keeps daysToAddFinalDate.
             dtpMinDate.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy/MM/dd " + initHour));
+            dtpMaxDate.Value = Convert.ToDateTime(DateTime.Now.AddDays(daysToAddFinalDate).ToString("yyyy/MM/dd "+finHour));
 		}
 
 		#endregion

@@ -830,11 +830,11 @@ namespace Pritelor.Suite.Erp.Forms.Reportes.Restaurant
 
       // finHour is appended as text and parsed back, so with daysToAddFinalDate 0 and finHour
       // "23:59:59" the default range ends at the last second of today.
-      this.dtpMaxDate.Value = Convert.ToDateTime(DateTime.Now.AddDays(daysToAddFinalDate).ToString("yyyy/MM/dd " + finHour));
-      // Setting the min date after the max date matters: dtpMinDate_ValueChanged fires here and
-      // overwrites dtpMaxDate with the min date plus addDayOnChange at finHour, so that handler's
-      // offset wins over daysToAddFinalDate whenever the min value actually changes.
+      // Setting the min date before the max date matters: dtpMinDate_ValueChanged fires here and
+      // overwrites dtpMaxDate with the min date plus addDayOnChange at finHour, and the max date
+      // set after it keeps daysToAddFinalDate.
       this.dtpMinDate.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy/MM/dd " + initHour));
+      this.dtpMaxDate.Value = Convert.ToDateTime(DateTime.Now.AddDays(daysToAddFinalDate).ToString("yyyy/MM/dd " + finHour));
     }
 
   }

@@ -1222,13 +1222,13 @@ namespace Pritelor.Suite.Erp.Forms.Reportes.Restaurant
                 this.dtpMaxDateDet.CustomFormat = "dd/MM/yyyy";
                 this.dtpMinDateDet.CustomFormat = "dd/MM/yyyy";
             }
-            // The maximum is set first, because setting the minimum afterward fires ValueChanged,
-            // which overwrites the maximum with minimum plus addDayOnChange. The
-            // daysToAddFinalDate value applied here is then replaced by that rule.
-            this.dtpMaxDate.Value = Convert.ToDateTime(DateTime.Now.AddDays(daysToAddFinalDate).ToString("yyyy/MM/dd " + this.finHour));
+            // Each minimum is set first, because setting it fires ValueChanged, which overwrites
+            // the maximum with minimum plus addDayOnChange. The maximum set after it keeps the
+            // daysToAddFinalDate value.
             this.dtpMinDate.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy/MM/dd " + this.initHour));
-            this.dtpMaxDateDet.Value = Convert.ToDateTime(DateTime.Now.AddDays(daysToAddFinalDate).ToString("yyyy/MM/dd " + this.finHour));
+            this.dtpMaxDate.Value = Convert.ToDateTime(DateTime.Now.AddDays(daysToAddFinalDate).ToString("yyyy/MM/dd " + this.finHour));
             this.dtpMinDateDet.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy/MM/dd " + this.initHour));
+            this.dtpMaxDateDet.Value = Convert.ToDateTime(DateTime.Now.AddDays(daysToAddFinalDate).ToString("yyyy/MM/dd " + this.finHour));
 
             this.ShowButtonAdd = false;
             this.ShowButtonApply = false;

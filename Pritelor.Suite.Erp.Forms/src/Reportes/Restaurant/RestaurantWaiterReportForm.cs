@@ -514,12 +514,11 @@ namespace Pritelor.Suite.Erp.Forms.Reportes.Restaurant
                 dtpMaxDate.CustomFormat = "dd/MM/yyyy";
                 dtpMinDate.CustomFormat = "dd/MM/yyyy";
             }
-            // The maximum is set before the minimum on purpose. Setting the minimum raises
+            // The minimum is set before the maximum. Setting the minimum raises
             // dtpMinDate_ValueChanged, which overwrites the maximum with the minimum's date plus
-            // addDayOnChange at finHour. If the minimum's value does not change, the handler does
-            // not run and the maximum keeps the daysToAddFinalDate value.
-            dtpMaxDate.Value = Convert.ToDateTime(DateTime.Now.AddDays(this.daysToAddFinalDate).ToString("yyyy/MM/dd " + this.finHour));
+            // addDayOnChange at finHour; the maximum set after it keeps the daysToAddFinalDate value.
             dtpMinDate.Value = Convert.ToDateTime(DateTime.Now.ToString("yyyy/MM/dd " + this.initHour));
+            dtpMaxDate.Value = Convert.ToDateTime(DateTime.Now.AddDays(this.daysToAddFinalDate).ToString("yyyy/MM/dd " + this.finHour));
 
         }
 
