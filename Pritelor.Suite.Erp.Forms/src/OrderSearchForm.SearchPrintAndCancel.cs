@@ -329,9 +329,9 @@ namespace Pritelor.Suite.Erp.Forms {
 
       bool printCustomer = false;
       try {
-        // The setting is inverted: when CustomerTicketOnLPT1 is false, printing goes to LPT1. If
-        // the read fails, printCustomer stays false and printing goes to COM1.
-        printCustomer = !Convert.ToBoolean(DataHelper.QueryScalar("select value from store_variables where name like 'CustomerTicketOnLPT1' AND store_id = " + storeID));
+        // When CustomerTicketOnLPT1 is true, printing goes to LPT1, and else to COM1. If the read
+        // fails, printCustomer stays false and printing goes to COM1.
+        printCustomer = Convert.ToBoolean(DataHelper.QueryScalar("select value from store_variables where name like 'CustomerTicketOnLPT1' AND store_id = " + storeID));
       } catch {}
       
       if (printCustomer) {
