@@ -169,15 +169,16 @@ namespace Pritelor.Suite.Erp.Forms
 		}
 
 		/// <summary>
-		/// Writes the split to stock_lines and returns false if any statement failed.
+		/// Writes the split to stock_lines and returns false, with nothing written, if any statement failed.
 		/// </summary>
 		private bool ExecuteComplexRelocation()
 		{
 			bool ok = true;
 			bool updateORIGINAL = false;
 
-			// Rows are written one by one with no transaction; a failure sets ok to false but the
-			// loop continues, so earlier writes stay applied.
+			// Rows are written one by one in one transaction; a failure sets ok to false, the loop
+			// continues and the whole split is rolled back at the end.
+			DataHelper.Begin();
 			for(int i=0;i<DataTable.Rows.Count;i++)
 			{
 				if(DataTable.Rows[i].RowState == DataRowState.Deleted)
@@ -241,6 +242,14 @@ namespace Pritelor.Suite.Erp.Forms
 					
 			}
 			#endregion
+			if(ok)
+			{
+				ok = DataHelper.Commit();
+			}
+			else
+			{
+				DataHelper.Rollback();
+			}
 			return ok;
 		}
 

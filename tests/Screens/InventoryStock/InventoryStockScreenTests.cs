@@ -437,7 +437,8 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
             /// A stock line of 6 rods (CMP-003) at 12.5 found on the stock screen of warehouse 1, moved to
             /// ENTRADAS in its place cell (Guardar Loc.), and split by its relocation: refused while its
             /// parts (5 in ENTRADAS, 2 in GENERAL) are not the line's 6, then 4 stay in ENTRADAS and 2 go
-            /// to GENERAL, picked in the list of the new part's place.
+            /// to GENERAL, picked in the list of the new part's place; a split whose new part fails to
+            /// be written leaves the line whole.
             /// </summary>
             public string Relocation()
             {
@@ -473,6 +474,12 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                         PickPlace((System.Windows.Forms.DataGrid)ProgramRun.Field(dialog, "dgdDetail"), 1, "GENERAL");
                         Call(dialog, "btnAdmnOK_Click");
                         parts.Rows[0]["quantity"] = 4;
+                        // The new part's id taken by a line already there: the split fails whole.
+                        db.QueryScalar("SELECT setval('sq_stock_lines', " + line + " - 1)");
+                        Call(dialog, "btnAdmnOK_Click");
+                        string whole = Scalar(db, "SELECT quantity::int FROM stock_lines WHERE stockln_id = " + line);
+                        db.QueryScalar("SELECT setval('sq_stock_lines', (SELECT max(stockln_id) FROM stock_lines))");
+                        Assert.Equal("6", whole);
                         Call(dialog, "btnAdmnOK_Click");
                     });
                     Call(screen, "complexRelocMenu_Click");
