@@ -395,12 +395,13 @@ namespace Pritelor.Suite.Erp.Forms
 
 		/// <summary>
 		/// The user argument is not used; the new table and the account take the parent's usr_id
-		/// instead. Steps run in order: free the old table, detach tables joined to it, occupy the
-		/// new table, then move the account.
+		/// instead. Steps run in order, in one transaction: free the old table, detach tables joined
+		/// to it, occupy the new table, then move the account.
 		/// </summary>
 		private void UpdateTransferedAcc(int user,int table) {
 			objCashier=new POSCashier();
 			objCashier.DataHelper = DataHelper;
+			DataHelper.Begin();
 
 			// update current table -> assigned=0, selected=0
 			posParams=new Hashtable();
@@ -416,7 +417,7 @@ namespace Pritelor.Suite.Erp.Forms
 				posParams=new Hashtable();
 				posParams.Add("@joined_table_id@",tableId.ToString(),"False");
 				// A failure here only shows a message; the transfer still goes on to the new
-				// table.
+				// table, which then fails in the aborted transaction and rolls it back.
 				if(!objCashier.UpdateJoinedTables(posParams)) {
 					MessageBox.Show("No se pudo liberar la(s) mesa(s) adjunta(s).","Aviso",MessageBoxButtons.OK,MessageBoxIcon.Error);
 				}
@@ -429,16 +430,18 @@ namespace Pritelor.Suite.Erp.Forms
 				posParams.Add("@usr_id@",ParentForm.Variables["usr_id"],"False");
 				posParams.Add("@assigned@",1,"False");
 
-				// If the old table is already freed but the new one cannot be taken, the dialog
-				// sets closeForm and closes before the account is moved, so the account keeps its
-				// old table_id.
+				// If the new table cannot be taken, the old one's release is rolled back and the
+				// dialog sets closeForm and closes before the account is moved, so the account
+				// keeps its old table_id.
 				if(!objCashier.UpdateTransferedTable(posParams)) {
+					DataHelper.Rollback();
 					MessageBox.Show("No se pudo actualizar la mesa a la que pertenecerá la cuenta.","Aviso",MessageBoxButtons.OK,MessageBoxIcon.Information);
 					ParentForm.Variables["closeForm"]="1";
 					Dispose();
 					return;
 				}
 			} else {
+				DataHelper.Rollback();
 				MessageBox.Show("No se pudo actualizar la mesa a la que pertenecía la cuenta.","Aviso",MessageBoxButtons.OK,MessageBoxIcon.Error);
 				ParentForm.Variables["closeForm"]="1";
 				Dispose();
@@ -452,10 +455,11 @@ namespace Pritelor.Suite.Erp.Forms
 			posParams.Add("@account_id@",accountId.ToString(),"False");
 
 			// The account is moved last, only after both table updates succeed; a failure here
-			// leaves the new table occupied and the old one free.
-			if(objCashier.UpdateTransferedAcc(posParams)) {
+			// rolls both table updates back.
+			if(objCashier.UpdateTransferedAcc(posParams) && DataHelper.Commit()) {
 				MessageBox.Show("La transferencia de la cuenta "+accountId.ToString()+" se realizo con exito.","Aviso",MessageBoxButtons.OK,MessageBoxIcon.Information);
 			} else {
+				DataHelper.Rollback();
 				MessageBox.Show("No se pudo realizar la transferencia de cuenta.","Aviso",MessageBoxButtons.OK,MessageBoxIcon.Error);
 			}
 		}

@@ -752,6 +752,17 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                     Assert.Equal(32.48m, Held(account));
                     Assert.Equal("M", Text("SELECT status FROM restaurant_commands WHERE command_id = 115"));
 
+                    // Table 5 refuses to be taken: the account keeps table 4, still taken
+                    Call(screen, "lblTransferAcc_Click");
+                    SuiteForm refused = Open("POSDialogTransferAcc", screen);
+                    Row(Field(refused, "dgdWaiters"), "table_number", "5");
+                    Call(refused, "lblbtnTransferAccept_Click");
+                    Authorise(refused);
+                    Db.Update("ALTER TABLE restaurant_tables ADD CONSTRAINT table_5_free CHECK (store_id <> 1 OR table_number <> 5 OR selected = 0) NOT VALID");
+                    Call(refused, "lblbtnTransferAccept_OpenToReturn");
+                    Db.Update("ALTER TABLE restaurant_tables DROP CONSTRAINT table_5_free");
+                    Assert.Equal("4/1", Text("SELECT t.table_number || '/' || t.selected FROM restaurant_customer_account a JOIN restaurant_tables t ON t.table_id = a.table_id WHERE a.account_id = " + account));
+
                     Call(screen, "lblTransferAcc_Click");
                     SuiteForm transfer = Open("POSDialogTransferAcc", screen);
                     Row(Field(transfer, "dgdWaiters"), "table_number", "5");
