@@ -375,10 +375,6 @@ namespace Pritelor.Suite.Erp.Forms
         {
             Variables = new Hashtable();
             Variables.Add("Result", DialogResult.Cancel);
-            // With accounting enabled the linked policy is cancelled when the dialog opens, before
-            // the user confirms and before the invoice itself is cancelled.
-            if (accountingEnable)
-                plCurrent.Cancel(plCurrent.LocalCode, Convert.ToInt32(AppSession.UserId));
         }
 
         private void lblBtnInvoiceCancel_OpenToReturn(object sender, EventArgs e)
@@ -389,6 +385,9 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 if (CancelInvoice())
                 {
+                    // With accounting enabled the linked policy is cancelled once the invoice is.
+                    if (accountingEnable)
+                        plCurrent.Cancel(plCurrent.LocalCode, Convert.ToInt32(AppSession.UserId));
                     if (!isGlobalInvoice)
                     {
                         if (MessageBox.Show("La Factura se ha cancelado con éxito. \n ¿Desea generar una nueva factura con los datos de la factura cancelada?",

@@ -69,6 +69,9 @@ namespace Pritelor.Suite.Tests.Screens.Pos
         public void AnInvoiceWithoutFolioOrCustomerATakenFolioAndATicketInvoicedAgainAreRefused() { Check(p => p.InvoiceRefusals()); }
 
         [Fact]
+        public void AnInvoicesPolicyIsCancelledOnlyWhenTheInvoiceIs() { Check(p => p.InvoicePolicy()); }
+
+        [Fact]
         public void AHeldSaleIsListedInPendientesUnderItsNameOnArtItCanBeReadOn() { Check(p => p.HeldSale()); }
 
         [Fact]
@@ -116,7 +119,7 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                 "orders", "payment_lines", "petty_cash_expense", "point_of_sales", "pos_props", "sale_invoice_lines", "sale_invoices", "stock_lines",
                 "stock_order_lines", "supervisor_log", "sync_stock_lines", "ticket", "transaction_lines", "transactions", "transit_products",
                 "applied_promotions", "restaurant_product_groups_promotions", "restaurant_product_promotions", "restaurant_promotion_configurations",
-                "restaurant_promotion_stores", "restaurant_promotions" };
+                "restaurant_promotion_stores", "restaurant_promotions", "journals", "journal_lines", "accounts" };
 
             private string Run(Action body)
             {
@@ -694,6 +697,52 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                     Assert.True(dialogs.Saw("ya ha sido facturado en su totalidad"));
                     invoice.Dispose();
                     Assert.Equal(invoices + 1, Scalar(db, "SELECT count(*) FROM sale_invoices"));
+                });
+            }
+
+            /// <summary>
+            /// With accounting on, a ticket invoiced with its accounts gets its income policy; the
+            /// invoice's cancellation closed at the supervisor's login keeps both, confirmed it
+            /// cancels both.
+            /// </summary>
+            public string InvoicePolicy()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    int order = Sale(db, "50", "PV-006");
+                    SuiteForm invoice = Open("POSInvoiceStdForm");
+                    invoice.ThemeConfig.GetValue("accountingEnable");
+                    invoice.ThemeConfig.ConfigXmlDoc.SelectSingleNode("//theme[@key='accountingEnable']").Attributes["value"].Value = "True";
+                    Call(invoice, "LoadAccountingInfo");
+                    Call(invoice, "btnNew_Click");
+                    Set(invoice, "mskTxtSaleCode", order.ToString());
+                    Call(invoice, "btnLoadSaleOrder_Click");
+                    Set(invoice, "mskTxtCustomerRFC", "CNO010101AB1");
+                    Call(invoice, "lblBtnLoadCustomerInfo_Click");
+                    foreach (string account in new[] { "cmbSaleAcc", "cmbTaxAcc", "cmbClientAcc" })
+                        ((ComboBox)Field(invoice, account)).SelectedIndex = 1;
+                    dialogs.On("DialogForm", delegate (Form form) { form.DialogResult = DialogResult.OK; });
+                    Set(invoice, "mskTxtInvoiceCode", "P-" + order);
+                    Call(invoice, "btnPrintInvoice_Click");
+                    string policy = "SELECT status FROM journals WHERE screen_name = 'POSInvoiceStdForm' AND document_description LIKE 'Factura %' ORDER BY journal_id DESC LIMIT 1";
+                    string status = "SELECT status FROM sale_invoices WHERE code = 'P-" + order + "'";
+                    Assert.True(1m == Scalar(db, policy), string.Join(" | ", dialogs.Texts()));
+
+                    Set(invoice, "mskTxtSchCode", "P-" + order);
+                    Call(invoice, "btnSearch_Click");
+                    Call(invoice, "btnDetail_Click");
+                    Call(invoice, "lblBtnInvoiceCancel_Click");
+                    Call(invoice, "lblBtnInvoiceCancel_OpenToReturn");
+                    Assert.Equal(1m, Scalar(db, policy));
+                    Assert.NotEqual(5m, Scalar(db, status));
+
+                    Call(invoice, "lblBtnInvoiceCancel_Click");
+                    invoice.Variables["Result"] = DialogResult.OK;
+                    Call(invoice, "lblBtnInvoiceCancel_OpenToReturn");
+                    Assert.Equal(5m, Scalar(db, status));
+                    Assert.Equal(4m, Scalar(db, policy));
+                    invoice.Dispose();
                 });
             }
 
