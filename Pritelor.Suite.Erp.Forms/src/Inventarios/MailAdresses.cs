@@ -36,11 +36,14 @@ namespace Pritelor.Suite.Erp.Forms.Inventarios
 		protected override void Dispose( bool disposing )
 		{
 
-			// The document is written back on every Dispose, Cancel included, so LoadMails must
-			// have set path and xmlDoc; an unsaved edit rewrites the file unchanged.
-			XmlTextWriter writer = new XmlTextWriter(path,System.Text.Encoding.UTF8);
-			xmlDoc.Save(writer);
-			writer.Close();
+			// Once LoadMails has read the list, the document is written back on every Dispose,
+			// Cancel included (not by the finalizer); an unsaved edit rewrites the file unchanged.
+			if(disposing && variables != null)
+			{
+				XmlTextWriter writer = new XmlTextWriter(path,System.Text.Encoding.UTF8);
+				xmlDoc.Save(writer);
+				writer.Close();
+			}
 
 			if(disposing)
 			{

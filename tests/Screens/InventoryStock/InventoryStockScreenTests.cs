@@ -82,8 +82,26 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void MailAddressesDialogIsDisposedWithItsListUnread()
+        {
+            string failure = ProgramDomain.Create<Probe>().MailAddresses();
+            Assert.True(failure == "", failure);
+        }
+
         public class Probe : MarshalByRefObject
         {
+            /// <summary>The count's dialog of mail addresses, disposed before its list was read.</summary>
+            public string MailAddresses()
+            {
+                return Run(delegate
+                {
+                    Form dialog = (Form)Activator.CreateInstance(Type.GetType("Pritelor.Suite.Erp.Forms.Inventarios.MailAdresses, Pritelor.Suite.Erp.Forms", true));
+                    dialog.Dispose();
+                    Assert.True(dialog.IsDisposed);
+                });
+            }
+
             private static decimal Stock(DataHelper db, string product, string cost)
             {
                 return Convert.ToDecimal(db.QueryScalar("SELECT COALESCE(sum(s.quantity), 0) FROM stock_lines s JOIN products p ON p.product_id = s.product_id " +
