@@ -119,8 +119,8 @@ namespace Pritelor.Next.Windows.Forms
 			displayMember = "";
 			dataContainers = new MultiSelectorDataContainerCollection();
 			view = MultiSelectorView.ListBoxStyle;
-			// Orientation is stored only here; ChangeOrientation is not called from the setter, so
-			// the vertical layout is not applied by setting this property.
+			// The setter applies the layout through ChangeOrientation; the designer's layout is
+			// already the horizontal one.
 			Orientation = MultiSelectorOrientation.Horizontal;
 			ChangeView();
 		}
@@ -699,6 +699,7 @@ namespace Pritelor.Next.Windows.Forms
 				if (orientation != value)
 				{
 					orientation = value;
+					ChangeOrientation();
 				}
 			}
 		}
