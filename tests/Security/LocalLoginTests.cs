@@ -3,6 +3,7 @@ using System.Collections;
 using System.Windows.Forms;
 using Pritelor.Next.Windows.Forms;
 using Pritelor.Suite.Security;
+using Pritelor.Suite.Security.Authentication;
 using Pritelor.Suite.Tests.Pritelor;
 using Xunit;
 
@@ -47,6 +48,37 @@ namespace Pritelor.Suite.Tests.Security
                 form.Menu.MenuItems[0].MenuItems[0].PerformClick();
                 result.AddRange(form.Calls);
                 return (string[])result.ToArray(typeof(string));
+            }
+        }
+
+        public class PermissionsProbe : SessionProbe
+        {
+            /// <summary>The rights on each node of the group Administradores and of the user admin, as "group/user".</summary>
+            public string[] NodePermissions(string[] statements, string[] nodes)
+            {
+                Session session = new Session();
+                session.DataHelper = Connect();
+                Setup(session, statements);
+                try
+                {
+                    string user = session.DataHelper.QueryScalar("SELECT usr_id FROM users WHERE login_name = 'admin'").ToString();
+                    int group = Convert.ToInt32(session.DataHelper.QueryScalar("SELECT ugroup_id FROM ugroups WHERE name = 'Administradores'"));
+                    ArrayList facts = new ArrayList();
+                    foreach (string node in nodes)
+                        facts.Add(Rights(new Permissions(node, group, session.DataHelper)) + "/" + Rights(new Permissions(node, user, session.DataHelper)));
+                    return (string[])facts.ToArray(typeof(string));
+                }
+                finally
+                {
+                    session.DataHelper.Rollback();
+                    session.DataHelper.Disconnect();
+                }
+            }
+
+            private static string Rights(Permissions permissions)
+            {
+                return (permissions.Read ? "R" : "-") + (permissions.Edit ? "E" : "-") + (permissions.Create ? "C" : "-")
+                    + (permissions.Delete ? "D" : "-") + (permissions.Print ? "P" : "-") + (permissions.Export ? "X" : "-");
             }
         }
 
@@ -167,6 +199,17 @@ namespace Pritelor.Suite.Tests.Security
                 "UPDATE group_tree_nodes SET ugroup_id = 900 WHERE acc_tree_node_id IN (3, 4, 5, 6, 7)" }));
             Assert.Equal("Alertas,Tareas,Memos,Reportes,Paneles y Monitores,Catálogos,Administración,Socios de negocio,Productos,Compras,Inventarios,Ventas,Punto de venta,Restaurante,Tesorería,Informes", session["Panes"]);
             Assert.Equal("Archivo", session["Menu"]);
+        }
+
+        [Fact]
+        public void ANodesPermissionsAreTheUsersOwnOrElseItsGroups()
+        {
+            // Node 11: the group's read and print (17), the user's too; node 10: the group's all, the
+            // user's own read and edit (33) in their place.
+            string[] rights = ProgramDomain.Create<PermissionsProbe>().NodePermissions(new[] {
+                "UPDATE group_tree_nodes SET permissions = '17' WHERE acc_tree_node_id = 11",
+                "INSERT INTO user_tree_nodes (acc_tree_node_id, usr_id, permissions) VALUES (10, {user}, '33')" }, new[] { "11", "10" });
+            Assert.Equal(new[] { "R---P-/R---P-", "RECDPX/RE----" }, rights);
         }
     }
 }

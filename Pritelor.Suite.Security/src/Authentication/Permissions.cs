@@ -45,11 +45,13 @@ namespace Pritelor.Suite.Security.Authentication
         /// </summary>
         /// <param name="accessTreeNodeId">Permissions Access Tree Node Id.</param>
         /// <param name="ugroupId">User group Id to apply permissions.</param>        
-        public Permissions(string accessTreeNodeId, int ugroupId)
+        /// <param name="dataHelper">Data Helper the permissions are read through.</param>
+        public Permissions(string accessTreeNodeId, int ugroupId, Pritelor.Api.Database.DataHelper dataHelper)
         {
             Initialize();
             this.accessTreeNode=accessTreeNodeId;
             this.ugroupId=ugroupId.ToString();
+            this.datahelper=dataHelper;
             
             if((accessTreeNode!="-1" && accessTreeNode!="0")){
                SetPermissions(GetGroupAccessTreeNodePermissions());
@@ -64,11 +66,13 @@ namespace Pritelor.Suite.Security.Authentication
         /// </summary>
         /// <param name="accessTreeNodeId">Permissions AccessTreeNodeId.</param>
         /// <param name="userId">ID of the user.</param>
-        public Permissions(string accessTreeNodeId, string userId)
+        /// <param name="dataHelper">Data Helper the permissions are read through.</param>
+        public Permissions(string accessTreeNodeId, string userId, Pritelor.Api.Database.DataHelper dataHelper)
         {
             Initialize();
             this.accessTreeNode=accessTreeNodeId;
             this.userId=userId;
+            this.datahelper=dataHelper;
             
             if((accessTreeNode!="-1" && accessTreeNode!="0")){
                 SetPermissions(GetUserAccessTreeNodePermissions());
