@@ -205,11 +205,11 @@ namespace Pritelor.Suite.Tests.Security
         public void ANodesPermissionsAreTheUsersOwnOrElseItsGroups()
         {
             // Node 11: the group's read and print (17), the user's too; node 10: the group's all, the
-            // user's own read and edit (33) in their place.
+            // user's own read and edit (33) in their place; node 900, which neither grants: none.
             string[] rights = ProgramDomain.Create<PermissionsProbe>().NodePermissions(new[] {
                 "UPDATE group_tree_nodes SET permissions = '17' WHERE acc_tree_node_id = 11",
-                "INSERT INTO user_tree_nodes (acc_tree_node_id, usr_id, permissions) VALUES (10, {user}, '33')" }, new[] { "11", "10" });
-            Assert.Equal(new[] { "R---P-/R---P-", "RECDPX/RE----" }, rights);
+                "INSERT INTO user_tree_nodes (acc_tree_node_id, usr_id, permissions) VALUES (10, {user}, '33')" }, new[] { "11", "10", "900" });
+            Assert.Equal(new[] { "R---P-/R---P-", "RECDPX/RE----", "------/------" }, rights);
         }
     }
 }

@@ -497,9 +497,9 @@ namespace Pritelor.Suite.Security.Authentication
             query+=" (SELECT user_tree_nodes.acc_tree_node_id, user_tree_nodes.permissions FROM user_tree_nodes WHERE user_tree_nodes.acc_tree_node_id="+accessTreeNode+" AND user_tree_nodes.usr_id="+userId+" )";
             
             // Obtenemos el byte de permisos.
-            if(!DataHelper.Query(query))
+            if(!DataHelper.Query(query) || DataHelper.DataTable.Rows.Count==0)
                 ACC_AUTH=PermissionTypes.GrantNone;
-            else if(DataHelper.DataTable.Rows.Count>0)
+            else
             {
                 foreach(DataRow drv in DataHelper.DataTable.Rows)
                     ACC_AUTH &= System.Convert.ToByte(drv["permissions"].ToString());
