@@ -53,7 +53,7 @@ namespace Pritelor.Suite.Tests.Security
 
         public class PermissionsProbe : SessionProbe
         {
-            /// <summary>The rights on each node of the group Administradores and of the user admin, as "group/user".</summary>
+            /// <summary>The rights on each node of the group Administradores and of the user admin, with their byte, as "group/user".</summary>
             public string[] NodePermissions(string[] statements, string[] nodes)
             {
                 Session session = new Session();
@@ -78,7 +78,7 @@ namespace Pritelor.Suite.Tests.Security
             private static string Rights(Permissions permissions)
             {
                 return (permissions.Read ? "R" : "-") + (permissions.Edit ? "E" : "-") + (permissions.Create ? "C" : "-")
-                    + (permissions.Delete ? "D" : "-") + (permissions.Print ? "P" : "-") + (permissions.Export ? "X" : "-");
+                    + (permissions.Delete ? "D" : "-") + (permissions.Print ? "P" : "-") + (permissions.Export ? "X" : "-") + ":" + permissions.BytePermissions;
             }
         }
 
@@ -209,7 +209,7 @@ namespace Pritelor.Suite.Tests.Security
             string[] rights = ProgramDomain.Create<PermissionsProbe>().NodePermissions(new[] {
                 "UPDATE group_tree_nodes SET permissions = '17' WHERE acc_tree_node_id = 11",
                 "INSERT INTO user_tree_nodes (acc_tree_node_id, usr_id, permissions) VALUES (10, {user}, '33')" }, new[] { "11", "10", "900" });
-            Assert.Equal(new[] { "R---P-/R---P-", "RECDPX/RE----", "------/------" }, rights);
+            Assert.Equal(new[] { "R---P-:17/R---P-:17", "RECDPX:255/RE----:33", "------:0/------:0" }, rights);
         }
     }
 }

@@ -54,7 +54,8 @@ namespace Pritelor.Suite.Security.Authentication
             this.datahelper=dataHelper;
             
             if((accessTreeNode!="-1" && accessTreeNode!="0")){
-               SetPermissions(GetGroupAccessTreeNodePermissions());
+               bytePermissions=GetGroupAccessTreeNodePermissions();
+               SetPermissions(bytePermissions);
             }else{
                 accessTreeNode="-1";
             }//end if
@@ -75,7 +76,8 @@ namespace Pritelor.Suite.Security.Authentication
             this.datahelper=dataHelper;
             
             if((accessTreeNode!="-1" && accessTreeNode!="0")){
-                SetPermissions(GetUserAccessTreeNodePermissions());
+                bytePermissions=GetUserAccessTreeNodePermissions();
+                SetPermissions(bytePermissions);
             }else{
                 accessTreeNode="-1";
             }//end if
