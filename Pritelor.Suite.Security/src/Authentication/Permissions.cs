@@ -433,9 +433,6 @@ namespace Pritelor.Suite.Security.Authentication
         }//end property
 
         /// <summary>
-        /// Get or Set a Reference to a Data Helper.
-        /// </summary>
-        /// <summary>
         /// The permissions in one byte (PermissionTypes flags); setting it sets the flags.
         /// </summary>
         public byte BytePermissions
@@ -448,6 +445,9 @@ namespace Pritelor.Suite.Security.Authentication
             }
         }
 
+        /// <summary>
+        /// Get or Set a Reference to a Data Helper.
+        /// </summary>
         public Pritelor.Api.Database.DataHelper DataHelper {
             get {return datahelper;}
             set {datahelper=value;}
