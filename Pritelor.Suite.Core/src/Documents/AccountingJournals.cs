@@ -144,7 +144,7 @@ namespace Pritelor.Suite.Core.Documents
         /// <summary>
         /// The changes are captured as separate copies before AcceptChanges. Updates run first,
         /// then inserts, then deletes. Because &amp;&amp; short-circuits, a false result skips the
-        /// remaining steps, and AcceptChanges still runs.
+        /// remaining steps, and AcceptChanges runs only when every step succeeded.
         /// </summary>
         private bool BulkUpdateJournalLines()
         {
@@ -159,9 +159,9 @@ namespace Pritelor.Suite.Core.Documents
             if (insertRows != null) result = result && InsertRows(insertRows);
             if (deleteRows != null) result = result && DeleteRows(deleteRows);
 
-            // The in-memory lines become Unchanged here, even when a step failed. The caller's
-            // rollback only undoes the database side.
-            dtJournalLines.AcceptChanges();
+            // The in-memory lines become Unchanged only when every step succeeded. After a failure
+            // the caller rolls the database back and the changes stay pending for a retry.
+            if (result) dtJournalLines.AcceptChanges();
 
             return result;
         }

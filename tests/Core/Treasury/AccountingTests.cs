@@ -33,6 +33,12 @@ namespace Pritelor.Suite.Tests.Core.Treasury
         }
 
         [Fact]
+        public void JournalEditThatFailsIsSavedWhenTriedAgain()
+        {
+            DomainScenarios.Pass<AccountingScenarios>(nameof(AccountingScenarios.JournalEditThatFailsIsSavedWhenTriedAgain));
+        }
+
+        [Fact]
         public void CancelledJournalLeavesTheBalancesOnce()
         {
             DomainScenarios.Pass<AccountingScenarios>(nameof(AccountingScenarios.CancelledJournalLeavesTheBalancesOnce));
@@ -204,6 +210,32 @@ namespace Pritelor.Suite.Tests.Core.Treasury
             Assert.True(journal.AddJournalAccount(journal.JournalNumber, Tax, "2101", "IVA", "IVA", false, 0, 0, 1));
             Assert.True(journal.AddJournalAccount(Tax, "2101", "IVA", "IVA", false, 0, 0, 1));
             Assert.Equal(3, journal.DTJournalLines.Rows[4]["row_number"]);
+        }
+
+        /// <summary>An edit whose line update fails (another user holds the line) is saved whole by the next try.</summary>
+        public void JournalEditThatFailsIsSavedWhenTriedAgain()
+        {
+            AccountingJournals journal = Journal();
+            journal.AddJournalAccount(Customers, "1101", "Clientes nacionales", "Cargo", false, 60, 0, 1);
+            journal.AddJournalAccount(Sales, "4101", "Ventas de mostrador", "Venta", false, 0, 60, 1);
+            Assert.True(journal.InsertJournal(1, 1, mark, DateTime.Now, 0, mark, DateTime.Now));
+            int id = journal.JournalNumber;
+
+            AccountingJournals edit = Journal();
+            Assert.True(edit.GetJournalDocumentById(id));
+            edit.DTJournalLines.Rows[0]["debit"] = 70;
+            edit.DTJournalLines.Rows[1]["credit"] = 70;
+            DataHelper other = SessionProbe.Connect();
+            Assert.True(other.Begin());
+            Assert.True(other.Query("SELECT journal_line_id FROM journal_lines WHERE journal_id = " + id + " FOR UPDATE"), other.exception.Message);
+            dh.Update("SET lock_timeout = '300ms'");
+            Assert.False(edit.UpdateJournal(id, 1, mark, mark, DateTime.Now));
+            other.Rollback();
+            other.Disconnect();
+            dh.Update("RESET lock_timeout");
+
+            Assert.True(edit.UpdateJournal(id, 1, mark, mark, DateTime.Now));
+            Assert.Equal(70m, dh.QueryScalar("SELECT SUM(debit) FROM journal_lines WHERE journal_id = " + id));
         }
 
         public void CancelledJournalLeavesTheBalancesOnce()
