@@ -814,12 +814,13 @@ namespace Pritelor.Suite.Core.Documents
         }
 
         /// <summary>
-        /// Compares the double totals exactly, so the sums must match to the last bit. Two tables
-        /// with no lines both total 0 and pass.
+        /// Compares the double totals within 0.0001, so the rounding of the double sums of
+        /// fractional amounts (0.1 + 0.2 against 0.3) does not count. Two tables with no lines
+        /// both total 0 and pass.
         /// </summary>
         public bool ValidateJournalLines()
         {
-            if (GetCreditTotal() == GetDebitTotal())
+            if (Math.Abs(GetCreditTotal() - GetDebitTotal()) < 0.0001)
             {
                 return true;
             }

@@ -210,6 +210,13 @@ namespace Pritelor.Suite.Tests.Core.Treasury
             Assert.True(journal.AddJournalAccount(journal.JournalNumber, Tax, "2101", "IVA", "IVA", false, 0, 0, 1));
             Assert.True(journal.AddJournalAccount(Tax, "2101", "IVA", "IVA", false, 0, 0, 1));
             Assert.Equal(3, journal.DTJournalLines.Rows[4]["row_number"]);
+
+            // Fractional amounts that balance, though their double sums differ in the last bit
+            AccountingJournals cents = Journal();
+            Assert.True(cents.AddJournalAccount(Customers, "1101", "Clientes nacionales", "Cargo", false, 0.1, 0, 1));
+            Assert.True(cents.AddJournalAccount(Customers, "1101", "Clientes nacionales", "Cargo", false, 0.2, 0, 1));
+            Assert.True(cents.AddJournalAccount(Sales, "4101", "Ventas de mostrador", "Venta", false, 0, 0.3, 1));
+            Assert.True(cents.ValidateJournalLines());
         }
 
         /// <summary>An edit whose line update fails (another user holds the line) is saved whole by the next try.</summary>
