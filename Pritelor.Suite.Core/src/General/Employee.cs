@@ -175,8 +175,8 @@ namespace Pritelor.Suite.Core.General
             {
                 DataHelper.Query("SELECT * FROM employees WHERE employee_id = '" + (empId ?? "").Replace("'", "''") + "'");
 
-                // When no row matches, every field keeps its previous value and the method still
-                // returns true. A true result therefore does not prove that an employee was found.
+                // When no row matches, every field keeps its previous value and the method returns
+                // false.
                 if (this.DataHelper.Next())
                 {
                     // Here the raw field value is converted directly, unlike the other loaders. A
@@ -267,6 +267,8 @@ namespace Pritelor.Suite.Core.General
                     else
                         this.employeeCityId = -1;
                 }
+                else
+                    return false;
 
                 return true;
             }

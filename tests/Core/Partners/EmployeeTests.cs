@@ -88,6 +88,8 @@ namespace Pritelor.Suite.Tests.Core.Partners
                     db.Run("UPDATE employees SET job_finish = CURRENT_DATE WHERE employee_id = " + employeeId);
                     Assert.True(loaded.LoadEmployee(employeeId));
                     Assert.Equal(0, loaded.Active);
+                    // An id that names no employee is not found.
+                    Assert.False(loaded.LoadEmployee("-1"));
                 }
             });
         }
