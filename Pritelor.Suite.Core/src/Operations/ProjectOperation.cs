@@ -623,6 +623,9 @@ namespace Pritelor.Suite.Core.Operations
                 list = (ArrayList)((System.Collections.Hashtable)values)["@updated_by@"];
                 string updatedById = EscapeSql(list[0].ToString());
 
+                // The new line, the source's decrement, the imports' copy and the reservation are
+                // written in one transaction, rolled back whole when one of them fails.
+                DataHelper.Begin();
                 string query = "INSERT INTO stock_lines (stockln_id,serial_id,wrhs_id,quantity,product_id,loctn_id,unitary_cost,status,condition_id,expiration_date,created_by,created,";
                 query += "updated_by,updated,prod_status_id,incoming_date,io_doc_code,currency_id,box_code,invoice_code,import_doc_code,in_port_id,so_id_separating,past_stockln_id,";
                 query += "real_cost,import_duty_code,purchase_cost,initial_quantity,sms_program_id,sms_separated,project_id,exchange_rate,inln_id) SELECT '" + newStockLnId + "',";
@@ -630,11 +633,13 @@ namespace Pritelor.Suite.Core.Operations
                 query += "'" + updatedById + "',CURRENT_TIMESTAMP,prod_status_id,incoming_date,io_doc_code,currency_id,box_code,invoice_code,import_doc_code,in_port_id,so_id_separating,";
                 query += "past_stockln_id,real_cost,import_duty_code,purchase_cost,initial_quantity,'" + smsProgramId + "','" + saleOrderLnId + "','" + projectId + "',exchange_rate,";
                 query += "inln_id FROM stock_lines WHERE stockln_id = '" + stockLineId + "'";
-                DataHelper.Query(query);
+                if (!DataHelper.Query(query))
+                    throw new Exception(DataHelper.exception.Message);
 
                 query = "UPDATE stock_lines SET quantity = quantity - '" + quantity + "',updated_by ='" + updatedById + "',updated = CURRENT_TIMESTAMP ";
                 query += "WHERE stockln_id = '" + stockLineId + "'";
-                DataHelper.Query(query);
+                if (!DataHelper.Query(query))
+                    throw new Exception(DataHelper.exception.Message);
 
                 query = "INSERT INTO stock_lines_imports (stockln_id,import_cost_line_id,exchange_rate,value_commercial_dlls,value_commercial_mx,igi,freight_dlls,freight_apportion_dlls,";
                 query += "freight_apportion_mx,other_dlls,other_apportion_dlls,other_apportion_mx,adjustment,customs_value_mx,dta_mx,igi_mx,iva_mx,prev_mx,import_doc_code_total,";
@@ -644,15 +649,18 @@ namespace Pritelor.Suite.Core.Operations
                 query += "dta_mx,igi_mx,iva_mx,prev_mx,import_doc_code_total,honorary_base_mx,honorary_mx,honorary_complementary_services_mx,honorary_validation_mx,honorary_iva_mx,";
                 query += "transport_subtotal_mx,transport_iva_mx,transport_ret_mx,transport_insurance_mx,total_mx,total_real_mx,in_id,inln_id,CURRENT_TIMESTAMP,'" + createdById + "',exchange_rate_invoice ";
                 query += "FROM stock_lines_imports WHERE stockln_id = '" + stockLineId + "';";
-                DataHelper.Query(query);
+                if (!DataHelper.Query(query))
+                    throw new Exception(DataHelper.exception.Message);
 
 
                 LoadSqlTemplate();
-                DataHelper.ExecuteCommand("updateSaleOrderLineReservedQuantity", values);
-                return true;
+                if (!DataHelper.ExecuteCommand("updateSaleOrderLineReservedQuantity", values))
+                    throw new Exception(DataHelper.exception.Message);
+                return DataHelper.Commit();
             }
             catch (Exception ex)
             {
+                DataHelper.Rollback();
                 Console.WriteLine(ex.ToString());
                 return false;
             }

@@ -30,6 +30,12 @@ namespace Pritelor.Suite.Tests.Core.Treasury
         }
 
         [Fact]
+        public void PartOfAStockLineIsReservedWholeOrNotAtAll()
+        {
+            DomainScenarios.Pass<ProjectScenarios>(nameof(ProjectScenarios.PartOfAStockLineIsReservedWholeOrNotAtAll));
+        }
+
+        [Fact]
         public void WorkflowStagesAreKeptInOrderWithTheirUsers()
         {
             DomainScenarios.Pass<ProjectScenarios>(nameof(ProjectScenarios.WorkflowStagesAreKeptInOrderWithTheirUsers));
@@ -208,6 +214,53 @@ namespace Pritelor.Suite.Tests.Core.Treasury
             Assert.True(workOrders.DeleteQtyInWorkOrder(assigned));
             Assert.True(workOrders.SearchWorkOrderAvailableLines());
             Assert.Equal(10m, dh.DataTable.Rows[0]["qty_available"]);
+        }
+
+        /// <summary>
+        /// 4 of a stock line of 10 reserved for a project: a new line of 4 and 6 left. A reservation
+        /// whose decrement fails (another user holds the line) leaves no new line. The operation
+        /// writes its own transaction, so it runs on a helper of its own and its rows are removed.
+        /// </summary>
+        public void PartOfAStockLineIsReservedWholeOrNotAtAll()
+        {
+            DataHelper own = SessionProbe.Connect();
+            DataHelper other = SessionProbe.Connect();
+            Func<int> next = () => Convert.ToInt32(own.QueryScalar("SELECT nextval('sq_stock_lines')"));
+            int line = next(), first = next(), second = next();
+            try
+            {
+                Assert.True(own.Update("INSERT INTO stock_lines (stockln_id, product_id, wrhs_id, quantity) VALUES (" + line + ", 1, 1, 10)"), own.exception.Message);
+                ProjectOperation op = new ProjectOperation();
+                op.DataHelper = own;
+                Func<int, bool> reserve = newLine =>
+                {
+                    // Of no sale order line (-1), for program and project 1, by user 1.
+                    Hashtable values = new Hashtable();
+                    values.Add("@stockln_id@", line.ToString(), "False");
+                    values.Add("@new_stockln_id@", newLine.ToString(), "False");
+                    values.Add("@quantity@", "4", "False");
+                    values.Add("@sale_orderln_id@", "-1", "False");
+                    foreach (string key in new string[] { "@sms_program_id@", "@project_id@", "@created_by@", "@updated_by@" })
+                        values.Add(key, "1", "False");
+                    return op.ReservePartStockLine(values);
+                };
+                Assert.True(reserve(first), own.exception.Message);
+                Assert.Equal(6m, own.QueryScalar("SELECT quantity FROM stock_lines WHERE stockln_id = " + line));
+                Assert.Equal(4m, own.QueryScalar("SELECT quantity FROM stock_lines WHERE stockln_id = " + first));
+
+                Assert.True(other.Begin());
+                Assert.True(other.Query("SELECT quantity FROM stock_lines WHERE stockln_id = " + line + " FOR UPDATE"), other.exception.Message);
+                own.Update("SET lock_timeout = '300ms'");
+                Assert.False(reserve(second));
+                Assert.Equal(0L, Convert.ToInt64(own.QueryScalar("SELECT COUNT(*) FROM stock_lines WHERE stockln_id = " + second)));
+            }
+            finally
+            {
+                other.Rollback();
+                other.Disconnect();
+                own.Update("DELETE FROM stock_lines WHERE stockln_id IN (" + line + ", " + first + ", " + second + ")");
+                own.Disconnect();
+            }
         }
 
         public void WorkflowStagesAreKeptInOrderWithTheirUsers()
