@@ -963,7 +963,7 @@ namespace Pritelor.Suite.Core.Reports
 			// row 3 is drawn at linesY + 45.
 			foreach( DataRow row in this.invoceLines.Rows)
 			{
-				if(row["qty_invoiced"] != System.DBNull.Value || linesQtyX == int.MinValue)
+				if(row["qty_invoiced"] != System.DBNull.Value && linesQtyX != int.MinValue)
 				{
 					x = leftMargin + linesQtyX;
 					y = topMargin + linesQtyY + margin * 15;
@@ -998,14 +998,14 @@ namespace Pritelor.Suite.Core.Reports
 					}
 					ev.Graphics.DrawString(data, printFont, solidBrush, x, y, new StringFormat());
 				}
-				if(row["unitary_price"] != System.DBNull.Value || linesUnitaryCostX == int.MinValue)
+				if(row["unitary_price"] != System.DBNull.Value && linesUnitaryCostX != int.MinValue)
 				{
 					x = leftMargin + linesUnitaryCostX;
 					y = topMargin + linesUnitaryCostY + margin * 15;
 					data = Convert.ToDecimal(row["unitary_price"]).ToString("C");
 					ev.Graphics.DrawString(data, printFont, solidBrush, x, y, new StringFormat());
 				}
-				if(row["subtotal"] != System.DBNull.Value || linesExtendedCostX == int.MinValue)
+				if(row["subtotal"] != System.DBNull.Value && linesExtendedCostX != int.MinValue)
 				{
 					x = leftMargin + linesExtendedCostX;
 					y = topMargin + linesExtendedCostY + margin * 15;
@@ -1036,7 +1036,7 @@ namespace Pritelor.Suite.Core.Reports
 						margin ++;
 					}
 				}
-				if(row["serials"] != System.DBNull.Value || linesUnitaryCostX == int.MinValue)
+				if(row["serials"] != System.DBNull.Value && linesSerialsX != int.MinValue)
 				{
 					// serial_lines must be numeric. The serial text is assumed to span that many
 					// rows, so margin skips them.

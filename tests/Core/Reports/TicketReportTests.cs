@@ -34,6 +34,37 @@ namespace Pritelor.Suite.Tests.Core.Reports
         }
 
         [Fact]
+        public void SaleInvoiceLineWithoutPriceIsPrintedWhenTheLayoutLeavesOutThePrice()
+        {
+            string page = ReportProbe.Run(helper =>
+            {
+                // The sale invoice's layout with no position for the unit price.
+                string themes = System.AppDomain.CurrentDomain.BaseDirectory + "../Common/themes/";
+                File.WriteAllText(themes + "SaleInvoiceNoPricePixelPrinting.config", File.ReadAllText(themes + "SaleInvoicePixelPrinting.config")
+                    .Replace("<add key=\"linesUnitaryCostX\" value=\"480\" />", "<add key=\"linesUnitaryCostX\" value=\"\" />"));
+                string image = PagePrinter.Folder + "Impresion de Prueba-1.png";
+                File.Delete(image);
+                try
+                {
+                    SaleInvocePixelPrinting invoice = new SaleInvocePixelPrinting("SaleInvoiceNoPricePixelPrinting.config");
+                    invoice.DataHelper = helper;
+                    ReportProbe.PressOk();
+                    invoice.Print(new System.Collections.ArrayList { 990001 }, "Administrador", false, "1");
+                }
+                finally
+                {
+                    File.Delete(themes + "SaleInvoiceNoPricePixelPrinting.config");
+                }
+                return Path.GetFullPath(image);
+            },
+            "INSERT INTO sale_invoices (sale_invoice_id, code, customer_id, date_invoiced, subtotal, tax_amt, grand_total) VALUES (990001, 'F-1', 1, CURRENT_TIMESTAMP, 50, 8, 58)",
+            "INSERT INTO sale_invoice_lines (sale_invoice_id, product_id, qty_invoiced, unitary_price, subtotal) SELECT 990001, MIN(product_id), 2, NULL, 50 FROM products");
+
+            // The line's quantity at (40, 400) after the margins of 20.
+            Assert.True(ReportProbe.Inked(page, 60, 420));
+        }
+
+        [Fact]
         public void SaleInvoiceReadsTheLayoutFileItIsGiven()
         {
             // The customer's address: at x 420 in the sale invoice's layout, at x 60 in the point of sale's.
