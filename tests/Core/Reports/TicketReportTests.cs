@@ -58,7 +58,8 @@ namespace Pritelor.Suite.Tests.Core.Reports
                 return Path.GetFullPath(image);
             },
             "INSERT INTO sale_invoices (sale_invoice_id, code, customer_id, date_invoiced, subtotal, tax_amt, grand_total) VALUES (990001, 'F-1', 1, CURRENT_TIMESTAMP, 50, 8, 58)",
-            "INSERT INTO sale_invoice_lines (sale_invoice_id, product_id, qty_invoiced, unitary_price, subtotal) SELECT 990001, MIN(product_id), 2, NULL, 50 FROM products");
+            // The line has serials too, which take one row of the page.
+            "INSERT INTO sale_invoice_lines (sale_invoice_id, product_id, qty_invoiced, unitary_price, subtotal, serial_ids) SELECT 990001, MIN(product_id), 2, NULL, 50, '5' FROM products");
 
             // The line's quantity at (40, 400) after the margins of 20.
             Assert.True(ReportProbe.Inked(page, 60, 420));
