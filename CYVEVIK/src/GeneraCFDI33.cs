@@ -92,17 +92,15 @@ namespace CYVEVIK
                 nominaDoc.InnerXml = this.GenerarXML();
                 if (_agregadoComplemento)
                 {
-                    xmlComprobante.ReplaceChild(
-                        xmlComprobante.SelectSingleNode("cfdi:Complemento",
-                            new XmlNamespaceManager(xmlComprobante.NameTable)).AppendChild(nominaDoc),
-                            xmlComprobante.SelectSingleNode("cfdi:Complemento",
-                            new XmlNamespaceManager(xmlComprobante.NameTable)));
+                    XmlNamespaceManager nsComprobante = new XmlNamespaceManager(xmlComprobante.NameTable);
+                    nsComprobante.AddNamespace("cfdi", nsCfdi);
+                    xmlComprobante.DocumentElement.SelectSingleNode("cfdi:Complemento", nsComprobante).AppendChild(nominaDoc);
                 }
                 else
                 {
                     XmlNode cfdiComplemento = xmlComprobante.CreateNode(XmlNodeType.Element, "cfdi:Complemento", xmlComprobante.DocumentElement.NamespaceURI);
                     cfdiComplemento.AppendChild(nominaDoc);
-                    xmlComprobante.DocumentElement.AppendChild(cfdiComplemento);
+                    xmlComprobante.DocumentElement.InsertBefore(cfdiComplemento, xmlComprobante.DocumentElement["cfdi:Addenda"]);
                 }
 
                 if (Esquema.Errores.Mensajes.Count > 0)

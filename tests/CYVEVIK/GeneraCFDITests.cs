@@ -78,6 +78,47 @@ namespace Pritelor.Suite.Tests.CYVEVIK
             Assert.True(datos.VerificaSello("SHA256WithRSA", cfdi.CadenaOriginal, xml.DocumentElement.GetAttribute("Sello")));
         }
 
+        private static string Nomina(string complemento)
+        {
+            return "[Comprobante_33]|N|1|" + Fecha + "|99||1000.00|0|MXN||1000.00|N|PUE|64000|\r\n" +
+                "[Emisor]|" + DatosDePrueba.Rfc + "|EMPRESA DE PRUEBAS|601\r\n" +
+                "[Receptor]|XAXX010101000|EMPLEADO DE PRUEBAS|||P01\r\n" +
+                "[Concepto]|84111505||1|ACT||Pago de nomina|1000|1000|0\r\n" + complemento +
+                "[Nomina12]|O|2024-01-15|2024-01-01|2024-01-15|15|1000.00||\r\n" +
+                "[Nomina12_Percepciones]|1000.00|||1000.00|0.00\r\n" +
+                "[Nomina12_Percepcion]|001|001|Sueldo|1000.00|0.00\r\n" +
+                "[Nomina12_Descripcion]|Quincena 1\r\n";
+        }
+
+        private static XmlElement Complemento(GeneraCFDI cfdi)
+        {
+            Assert.Equal("", cfdi.MensajeError);
+            XmlDocument xml = new XmlDocument();
+            xml.LoadXml(cfdi.XML);
+            XmlNamespaceManager ns = new XmlNamespaceManager(xml.NameTable);
+            ns.AddNamespace("cfdi", "http://www.sat.gob.mx/cfd/3");
+            Assert.Equal(1, xml.SelectNodes("/cfdi:Comprobante/cfdi:Complemento", ns).Count);
+            XmlNode addenda = xml.DocumentElement.LastChild;
+            Assert.Equal(new[] { "Complemento", "Addenda" }, new[] { addenda.PreviousSibling.LocalName, addenda.LocalName });
+            return (XmlElement)addenda.PreviousSibling;
+        }
+
+        [Fact]
+        public void PayrollGoesIntoTheComplementBeforeTheAddenda()
+        {
+            DatosDePrueba datos = DatosDePrueba.Vigente();
+            GeneraCFDI cfdi = Sellar(datos, Nomina(""), DatosDePrueba.Clave);
+            Assert.Equal("Nomina", Complemento(cfdi).FirstChild.LocalName);
+            Assert.EndsWith("|1.2|O|2024-01-15|2024-01-01|2024-01-15|15|1000.00|1000.00|1000.00|0.00|001|001|Sueldo|1000.00|0.00||", cfdi.CadenaOriginal);
+
+            // After another complement the payroll joins the same cfdi:Complemento.
+            cfdi = Sellar(datos, Nomina("[INE11]|Ordinario|Ejecutivo Nacional|0\r\n"), DatosDePrueba.Clave);
+            XmlElement complemento = Complemento(cfdi);
+            Assert.Equal(new[] { "INE", "Nomina" }, new[] { complemento.ChildNodes[0].LocalName, complemento.ChildNodes[1].LocalName });
+            Assert.Contains("|1.1|Ordinario|Ejecutivo Nacional|1.2|O|", cfdi.CadenaOriginal);
+            Assert.True(datos.VerificaSello("SHA256WithRSA", cfdi.CadenaOriginal, complemento.OwnerDocument.DocumentElement.GetAttribute("Sello")));
+        }
+
         [Fact]
         public void StampingQrAndCancellationGoThroughTheService()
         {
