@@ -266,7 +266,7 @@ namespace CYVEVIK
         private void generaCadenaTimbre33(string xmlTmbrado) 
         {
             this._cadenaTimbre = "||" + LeerValorXML(xmlTmbrado, "Version", "TimbreFiscalDigital");
-            this._cadenaTimbre += "|" + LeerValorXML(xmlTmbrado, "UUID", "");
+            this._cadenaTimbre += "|" + LeerValorXML(xmlTmbrado, "UUID", "tfd:TimbreFiscalDigital");
             this._cadenaTimbre += "|" + LeerValorXML(xmlTmbrado, "FechaTimbrado", "");
             this._cadenaTimbre += "|" + LeerValorXML(xmlTmbrado, "SelloCFD", "");
             this._cadenaTimbre += "|" + LeerValorXML(xmlTmbrado, "NoCertificadoSAT", "") + "||";

@@ -11,9 +11,9 @@ namespace Pritelor.Suite.Tests.CYVEVIK
     {
         private static readonly string Fecha = DateTime.Now.AddMinutes(-5).ToString("yyyy-MM-ddTHH:mm:ss");
 
-        private static string Factura()
+        private static string Factura(string relacionados = "")
         {
-            return "[Comprobante_33]|A|1|" + Fecha + "|01||100.00|0|MXN|1|116.00|I|PUE|64000|\r\n" +
+            return "[Comprobante_33]|A|1|" + Fecha + "|01||100.00|0|MXN|1|116.00|I|PUE|64000|\r\n" + relacionados +
                 "[Emisor]|" + DatosDePrueba.Rfc + "|EMPRESA DE PRUEBAS|601\r\n" +
                 "[Receptor]|XAXX010101000|PUBLICO EN GENERAL|||G03\r\n" +
                 "[Concepto]|01010101|P1|2|H87|Pieza|Producto de prueba|50|100|0\r\n" +
@@ -122,8 +122,9 @@ namespace Pritelor.Suite.Tests.CYVEVIK
         [Fact]
         public void StampingQrAndCancellationGoThroughTheService()
         {
+            // The invoice replaces another one: the stamp's chain takes the stamp's UUID, not the related one.
             DatosDePrueba datos = DatosDePrueba.Vigente();
-            GeneraCFDI cfdi = Sellar(datos, Factura(), DatosDePrueba.Clave);
+            GeneraCFDI cfdi = Sellar(datos, Factura("[CfdiRelacionados]|04\r\n[CfdiRelacionado]|0F7C5D1E-3A2B-4C6D-8E9F-0A1B2C3D4E5F\r\n"), DatosDePrueba.Clave);
             string archivo = Path.Combine(datos.Carpeta, "A-1.xml");
             File.WriteAllText(archivo, cfdi.XML);
 
