@@ -268,6 +268,7 @@ namespace CYVEVIK
             this._cadenaTimbre = "||" + LeerValorXML(xmlTmbrado, "Version", "TimbreFiscalDigital");
             this._cadenaTimbre += "|" + LeerValorXML(xmlTmbrado, "UUID", "tfd:TimbreFiscalDigital");
             this._cadenaTimbre += "|" + LeerValorXML(xmlTmbrado, "FechaTimbrado", "");
+            this._cadenaTimbre += "|" + LeerValorXML(xmlTmbrado, "RfcProvCertif", "");
             this._cadenaTimbre += "|" + LeerValorXML(xmlTmbrado, "SelloCFD", "");
             this._cadenaTimbre += "|" + LeerValorXML(xmlTmbrado, "NoCertificadoSAT", "") + "||";
         }

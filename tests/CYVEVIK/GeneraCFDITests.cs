@@ -140,7 +140,7 @@ namespace Pritelor.Suite.Tests.CYVEVIK
                 string sello = timbrado.DocumentElement.GetAttribute("Sello");
                 Assert.Equal(sello, tfd.GetAttribute("SelloCFD"));
                 Assert.Equal(tfd.GetAttribute("UUID"), timbre.UUID);
-                Assert.Equal("||1.1|" + timbre.UUID + "|" + timbre.FechaTimbrado + "|" + sello + "|" + timbre.NoCertificadoPac + "||", timbre.CadenaTimbre);
+                Assert.Equal("||1.1|" + timbre.UUID + "|" + timbre.FechaTimbrado + "|" + tfd.GetAttribute("RfcProvCertif") + "|" + sello + "|" + timbre.NoCertificadoPac + "||", timbre.CadenaTimbre);
 
                 Assert.Equal("https://verificacfdi.facturaelectronica.sat.gob.mx/default.aspx?id=" + timbre.UUID + "&re=" + DatosDePrueba.Rfc +
                     "&rr=XAXX010101000&tt=116.00&fe=" + sello.Substring(sello.Length - 8), DatosDePrueba.LeerQr(timbre.GenerarQrCode()));
