@@ -68,7 +68,7 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 serialSearchFlag = true;
                 Hashtable serialHash = new Hashtable();
-                serialHash.Add("serial_number", mskTxtAdmnSerialNumber.Text);
+                serialHash.Add("serial_number", mskTxtAdmnSerialNumber.Text, "True");
                 // Returns the serial number when another serial row, other than serialId, already
                 // has this text; null means the text is free to use.
                 serialNumberResult = SqlHelper.TableOf("serial_numbers", "serial_number", "serial_id", serialId, serialHash);
@@ -183,18 +183,18 @@ namespace Pritelor.Suite.Erp.Forms
                     hash.Add("@serial_id@", "-1");
                     Hashtable hashLineData = new Hashtable();
 
-                    hashLineData.Add("wrhs_id", cmbAdmnWarehouseID.SelectedValue.ToString());
+                    hashLineData.Add("wrhs_id", cmbAdmnWarehouseID.SelectedValue.ToString(), "True");
                     hashLineData.Add("product_id", mskTxtAdmnProductID.Text, "False");
-                    hashLineData.Add("loctn_id", cmbAdmnLocationID.SelectedValue.ToString());
-                    hashLineData.Add("serial_id", "-1");
+                    hashLineData.Add("loctn_id", cmbAdmnLocationID.SelectedValue.ToString(), "True");
+                    hashLineData.Add("serial_id", "-1", "True");
                     hashLineData.Add("unitary_cost",  mskTxtAdmnUnitaryCost.Text, "False");
                     hashLineData.Add("prod_status_id", cmbAdmnProductStatusID.SelectedValue, "False");
                     hashLineData.Add("condition_id", cmbAdmnProductConditionID.SelectedValue, "False");
-                    hashLineData.Add("deleted", "0");
-                    hashLineData.Add("incoming_date", dtpAdmnIncomingDate.Value.ToString("yyyy-MM-dd"));
+                    hashLineData.Add("deleted", "0", "True");
+                    hashLineData.Add("incoming_date", dtpAdmnIncomingDate.Value.ToString("yyyy-MM-dd"), "True");
                     if (dtpAdmnExpirationDate.Checked)
                     {
-                        hashLineData.Add("expiration_date", dtpAdmnExpirationDate.Value.ToString("yyyy-MM-dd"));
+                        hashLineData.Add("expiration_date", dtpAdmnExpirationDate.Value.ToString("yyyy-MM-dd"), "True");
                     }
                     else
                     {
