@@ -207,28 +207,31 @@ namespace Pritelor.Suite.Erp.Forms
                         //Dado que sera exactamente igual a la que ya existe, entonces es la misma linea de almacen, por tanto debemos borrarla
                         Hashtable hashToDelete = new Hashtable();
                         hashToDelete.Add("@stockln_id@", stocklnId);
-                        // The edited line is erased before its quantity is added to the matching
-                        // line; if the erase fails nothing is merged, so the quantity is never
-                        // counted twice.
+                        // The edited line is erased and its quantity added to the matching line in
+                        // one transaction; if either fails both are rolled back, so the quantity is
+                        // never lost nor counted twice.
+                        DataHelper.Begin();
                         if (!stockLine.Erase(hashToDelete))
                         {
+                            DataHelper.Rollback();
                             message = "Hubo un error agregando el registro a la base de datos";
                             MessageBox.Show(message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
                         else
                         {
-                            // From here on stocklnId names the surviving line, so later refreshes
-                            // and edits act on the merged line rather than the erased one.
-                            stocklnId = stockLineId.ToString();
-                            hash.Add("@stockln_id@", stocklnId);
-                            if (stockLine.AddQuantityToStock(hash))
+                            hash.Add("@stockln_id@", stockLineId.ToString());
+                            if (stockLine.AddQuantityToStock(hash) && DataHelper.Commit())
                             {
+                                // From here on stocklnId names the surviving line, so later refreshes
+                                // and edits act on the merged line rather than the erased one.
+                                stocklnId = stockLineId.ToString();
                                 message = "Puesto que ya habia otra linea de inventario con las mismas caracteristicas se agrego la cantidad especificada a dicha linea.";
                                 MessageBox.Show(message, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 SearchStock();
                             }
                             else
                             {
+                                DataHelper.Rollback();
                                 message = "Hubo un error agregando el registro a la base de datos";
                                 MessageBox.Show(message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             }
@@ -250,23 +253,26 @@ namespace Pritelor.Suite.Erp.Forms
                             {
                                 Hashtable hashToDelete = new Hashtable();
                                 hashToDelete.Add("@stockln_id@", stocklnId);
+                                DataHelper.Begin();
                                 if (!stockLine.Erase(hashToDelete))
                                 {
+                                    DataHelper.Rollback();
                                     message = "Hubo un error agregando el registro a la base de datos";
                                     MessageBox.Show(message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                 }
                                 else
                                 {
-                                    stocklnId = stockLineId.ToString();
-                                    hash.Add("@stockln_id@", stocklnId);
-                                    if (stockLine.AddQuantityToStock(hash))
+                                    hash.Add("@stockln_id@", stockLineId.ToString());
+                                    if (stockLine.AddQuantityToStock(hash) && DataHelper.Commit())
                                     {
+                                        stocklnId = stockLineId.ToString();
                                         message = "Los productos han sido añadidos a la linea ya existente con la fecha de entrada a inventario '" + incomingDate.ToString() + "'.";
                                         MessageBox.Show(message, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                         SearchStock();
                                     }
                                     else
                                     {
+                                        DataHelper.Rollback();
                                         message = "Hubo un error agregando el registro a la base de datos";
                                         MessageBox.Show(message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                     }

@@ -83,6 +83,13 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
         }
 
         [Fact]
+        public void StockLineEditedLikeAnotherIsMergedIntoItOrLeftWhole()
+        {
+            string failure = ProgramDomain.Create<Probe>().Merge();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void MailAddressesDialogIsDisposedWithItsListUnread()
         {
             string failure = ProgramDomain.Create<Probe>().MailAddresses();
@@ -505,6 +512,48 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     Assert.Contains("La suma de las cantidades a reubicar debe ser igual a '6'", all);
                     Assert.True("4" == Scalar(db, "SELECT quantity::int FROM stock_lines WHERE stockln_id = " + line + " AND loctn_id = -2"), all);
                     Assert.Equal("2", Scalar(db, "SELECT sum(quantity)::int FROM stock_lines WHERE loctn_id = 1 AND unitary_cost = 12.5 AND product_id = (SELECT product_id FROM products WHERE code = 'CMP-003')"));
+                    screen.Close();
+                });
+            }
+
+            /// <summary>
+            /// Of two lines of rods (CMP-003) in place 1 of warehouse 1, 3 at 16.5 and 2 at 17.5, the second
+            /// edited to cost 16.5 on the stock screen joins the first: while the first may hold no more
+            /// than 4 both stay as they were; then the first holds 5 and the second is gone.
+            /// </summary>
+            public string Merge()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    ArrayList messages = AnswerMessages();
+                    PutStock(db, "CMP-003", 3, 16.5m);
+                    string first = Scalar(db, "SELECT max(stockln_id) FROM stock_lines");
+                    PutStock(db, "CMP-003", 2, 17.5m);
+                    string second = Scalar(db, "SELECT max(stockln_id) FROM stock_lines");
+                    db.Update("UPDATE stock_lines SET incoming_date = CURRENT_DATE WHERE stockln_id IN (" + first + ", " + second + ")");
+                    string lines = "SELECT string_agg(stockln_id || ':' || quantity::int, ' ' ORDER BY stockln_id) FROM stock_lines WHERE stockln_id IN (" + first + ", " + second + ")";
+                    Form screen = Open(Parent(), "StockStdForm");
+                    Text(screen, "mskTxtProductCode", "CMP-003");
+                    Call(screen, "mskTxtProductCode_Leave");
+                    Select(screen, "cmbWarehouseID", 1);
+                    ((CheckBox)ProgramRun.Field(screen, "chkBoxAll")).Checked = true;
+                    Call(screen, "buttonSearch_Click");
+                    global::Pritelor.Next.Windows.Forms.DataGrid grid = (global::Pritelor.Next.Windows.Forms.DataGrid)ProgramRun.Field(screen, "dataGridResult");
+                    DataTable found = ProgramRun.Table(grid);
+                    for (int i = 0; i < found.Rows.Count; i++)
+                        if (found.Rows[i]["stockln_id"].ToString() == second)
+                            grid.CurrentRowIndex = i;
+                    Call(screen, "buttonEdit_Click");
+                    Text(screen, "mskTxtAdmnUnitaryCost", "16.5");
+                    db.Update("ALTER TABLE stock_lines ADD CONSTRAINT first_line_4 CHECK (stockln_id <> " + first + " OR quantity <= 4) NOT VALID");
+                    Call(screen, "btnAdmnOK_Click");
+                    db.Update("ALTER TABLE stock_lines DROP CONSTRAINT first_line_4");
+                    string all = string.Join(" | ", messages.ToArray());
+                    Assert.True(first + ":3 " + second + ":2" == Scalar(db, lines), all);
+                    Call(screen, "btnAdmnOK_Click");
+                    all = string.Join(" | ", messages.ToArray());
+                    Assert.True(first + ":5" == Scalar(db, lines), all);
                     screen.Close();
                 });
             }
