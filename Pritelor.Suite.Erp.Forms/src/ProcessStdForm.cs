@@ -742,7 +742,14 @@ namespace Pritelor.Suite.Erp.Forms {
 				session.Add("@wrhs_to_id@", "null", "False");
 				session.Add("@bpartner_id@","null", "False");
 				//Cabecera
-				if ( this.inOut.AddInOut( session) ) {}
+				// Both headers are written in one transaction; when one fails neither is kept and
+				// nothing else is written.
+				DataHelper.Begin();
+				if ( !this.inOut.AddInOut( session) ) {
+					DataHelper.Rollback();
+					MessageBox.Show( "Verficar, ya que hubo problemas al guardar los registros");
+					return;
+				}
 
 				inId				= SqlHelper.NextValue("sq_inouts").ToString();
 				wrhsCode			= invOp.GetWarehouseCode(Convert.ToInt32(cmbWarehouseDest.SelectedValue.ToString()));
@@ -763,7 +770,11 @@ namespace Pritelor.Suite.Erp.Forms {
 				session.Add("@in_port_id@",  "-1", "True");
 				session.Add("@inout_type@","6", "True");
 
-				if ( this.inOut.AddInOut( session) ) {}
+				if ( !this.inOut.AddInOut( session) || !DataHelper.Commit() ) {
+					DataHelper.Rollback();
+					MessageBox.Show( "Verficar, ya que hubo problemas al guardar los registros");
+					return;
+				}
 
 				float totCost		= 0;
 				float sumQtyDel		= 0;

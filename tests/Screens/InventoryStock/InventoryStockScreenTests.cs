@@ -55,7 +55,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
         }
 
         [Fact]
-        public void ProcessTurnsItsSuppliesIntoItsProduct()
+        public void ProcessTurnsItsSuppliesIntoItsProductOrWritesNothingWhenItsExitIsRefused()
         {
             string failure = ProgramDomain.Create<Probe>().Process();
             Assert.True(failure == "", failure);
@@ -364,6 +364,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
             /// <summary>
             /// A process that takes 4 of the 10 rods (CMP-003) of warehouse 1 and makes 2 kilos of wire
             /// (CMP-004) in warehouse 2: the rods leave warehouse 1 and the wire enters warehouse 2.
+            /// The same process again, whose exit cannot be written, moves nothing.
             /// </summary>
             public string Process()
             {
@@ -396,6 +397,20 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     string all = string.Join(" | ", messages.ToArray());
                     Assert.True(9 == StockOf(db, "CMP-003", 1), all);
                     Assert.True(wire + 2 == StockOf(db, "CMP-004", 2), all);
+
+                    // The exit's header refused (its id is the entry's just made): nothing is written.
+                    Call(screen, "btnSearch_Click");
+                    ((DataTable)ProgramRun.Field(screen, "dtOrig")).Rows[0]["selected"] = true;
+                    Text(screen, "mskQty", "4");
+                    Call(screen, "btnAdd_Click");
+                    Text(screen, "mskQtyProd", "2");
+                    db.QueryScalar("SELECT setval('sq_inouts', (SELECT max(inout_id) FROM inouts) - 1)");
+                    Call(screen, "btnSave_Click");
+                    db.QueryScalar("SELECT setval('sq_inouts', (SELECT max(inout_id) FROM inouts))");
+                    all = string.Join(" | ", messages.ToArray());
+                    Assert.True(9 == StockOf(db, "CMP-003", 1), all);
+                    Assert.True(wire + 2 == StockOf(db, "CMP-004", 2), all);
+                    Assert.Contains("Verficar, ya que hubo problemas al guardar los registros", all);
                     screen.Close();
                 });
             }
