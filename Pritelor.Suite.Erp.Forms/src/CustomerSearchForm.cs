@@ -1759,6 +1759,9 @@ namespace Pritelor.Suite.Erp.Forms
             flag = true;
             if (lstCards.Items.Count != 0)
             {
+                // Mono's list drops its selection when its ValueMember is set after its
+                // DataSource, so the first card is selected again.
+                lstCards.SelectedIndex = 0;
                 FillCardInfo();
                 this.lstCards.Update();
             }
@@ -1784,6 +1787,9 @@ namespace Pritelor.Suite.Erp.Forms
             flag = true;
             if (lstCards.Items.Count != 0)
             {
+                // Mono's list drops its selection when its ValueMember is set after its
+                // DataSource, so the first card is selected again.
+                lstCards.SelectedIndex = 0;
                 FillCardInfo();
             }
             else
