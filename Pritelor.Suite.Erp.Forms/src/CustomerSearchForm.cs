@@ -137,6 +137,9 @@ namespace Pritelor.Suite.Erp.Forms
         UserOperation userOp = new UserOperation();
         bool canSeeAllCustomers = false;
         bool flag = false;
+        // Set by Agregar and cleared by Editar: the card fields' Acceptar inserts a new card
+        // instead of updating the one selected.
+        bool addingCard = false;
         public string customerName = "";
 
 		#endregion Local objects
@@ -1802,6 +1805,7 @@ namespace Pritelor.Suite.Erp.Forms
         {
             if (this.btnEditCards.Text == "Editar")
             {
+                this.addingCard = false;
                 this.txtCardDesc.Enabled = true;
                 this.txtCardName.Enabled = true;
                 this.txtLimitAmount.Enabled = true;
@@ -1818,6 +1822,21 @@ namespace Pritelor.Suite.Erp.Forms
                 this.cmbPaymentType.Enabled = false;
                 this.btnCancelEditCards.Text = "Agregar";
                 this.btnEditCards.Text = "Editar";
+                if (this.addingCard)
+                {
+                    // The new card is of the account whose tab is shown, as its cards are listed,
+                    // and of the customer found.
+                    Pritelor.Next.Collections.Hashtable card = new Pritelor.Next.Collections.Hashtable();
+                    card.Add("@customer_account_id@", (this.CuentasTabControl.SelectedTab == this.tabPage2 ? this.dataGridPpAccounts : this.datagridPAccounts).GetCurrentCellValue(0), "False");
+                    card.Add("@customer_id@", this.dataGridResult.GetCurrentCellValue(0), "False");
+                    card.Add("@name@", this.txtCardName.Text, "True");
+                    card.Add("@limit_amount@", this.txtLimitAmount.Text, "True");
+                    card.Add("@payment_type_id@", this.cmbPaymentType.SelectedValue, "False");
+                    card.Add("@description@", this.txtCardDesc.Text, "True");
+                    DataHelper.Update("INSERT INTO cards (customer_account_id, customer_id, name, limit_amount, payment_type_id, description) " +
+                        "VALUES (@customer_account_id@, @customer_id@, @name@, @limit_amount@, @payment_type_id@, @description@)", card);
+                    return;
+                }
                 string cmdSQL = "Update Cards Set name = " + QuoteSql(this.txtCardName.Text) + " , limit_amount = " + QuoteSql(this.txtLimitAmount.Text) + ", payment_type_id = " +
                     this.cmbPaymentType.SelectedValue.ToString() + ", description = " + QuoteSql(this.txtCardDesc.Text) + " where card_id = " + this.lstCards.SelectedValue.ToString();
                 DataHelper.ResultSetMode = ResultSetMode.Buffered;
@@ -1838,6 +1857,7 @@ namespace Pritelor.Suite.Erp.Forms
         {
             if (this.btnCancelEditCards.Text == "Agregar")
             {
+                this.addingCard = true;
                 this.txtCardDesc.Enabled = true;
                 this.txtCardName.Enabled = true;
                 this.txtLimitAmount.Enabled = true;

@@ -45,6 +45,13 @@ namespace Pritelor.Suite.Tests.Screens.Partners
         }
 
         [Fact]
+        public void TheCustomersSearchAddsACardToTheAccountBesideTheCardItLists()
+        {
+            string failure = ProgramDomain.Create<Probe>().Cards();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void TheFollowUpTotalsTheCustomersSalesAndKeepsItsNotes()
         {
             string failure = ProgramDomain.Create<Probe>().Notes();
@@ -289,6 +296,41 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                     finally
                     {
                         Screens.Remove(db, "code = '" + code + "' OR name = 'Cliente nuevo " + code + "'");
+                    }
+                });
+            }
+
+            /// <summary>Búsqueda de clientes' detail: the cards of the customer's own account listed, Agregar, the fields filled and Acceptar.</summary>
+            public string Cards()
+            {
+                return Screens.Run(delegate
+                {
+                    DataHelper db = Screens.Connect();
+                    string code = Screens.Account(db, 0m);
+                    string customer = Convert.ToString(db.QueryScalar("SELECT customer_id FROM customers WHERE code = '" + code + "'"));
+                    Assert.True(db.Update("INSERT INTO cards (customer_account_id, customer_id, code, name, payment_type_id) SELECT customer_account_id, customer_id, code, 'Tarjeta 1', 1 FROM customer_accounts WHERE code = '" + code + "'"), db.exception.Message);
+                    try
+                    {
+                        ArrayList texts = Screens.Answer("OK");
+                        Form search = Screens.Open("Pritelor.Suite.Erp.Forms.CustomerSearchForm");
+                        Set(search, "mskTxtSearchCustomerName", "Cliente " + code);
+                        ((ComboBox)ProgramRun.Field(search, "cmbSearchSellerID")).SelectedIndex = 0;
+                        Screens.Call(search, "buttonSearch_Click");
+                        Screens.Call(search, "buttonDetail_Click");
+                        Screens.Call(search, "btnSeeProprietorCards_Click");
+                        Assert.Equal(1, ((ListBox)ProgramRun.Field(search, "lstCards")).Items.Count);
+                        Screens.Call(search, "btnCancelEditCards_Click");
+                        Set(search, "txtCardName", "Tarjeta 2");
+                        Set(search, "txtLimitAmount", "500");
+                        Set(search, "txtCardDesc", "Adicional");
+                        Screens.Call(search, "btnEditCards_Click");
+                        Assert.Equal("Tarjeta 1|Tarjeta 2 500 Adicional", Convert.ToString(db.QueryScalar("SELECT string_agg(name || COALESCE(' ' || limit_amount::int || ' ' || description, ''), '|' ORDER BY card_id) "
+                            + "FROM cards WHERE customer_id = " + customer + " AND customer_account_id = (SELECT customer_account_id FROM customer_accounts WHERE code = '" + code + "')")));
+                    }
+                    finally
+                    {
+                        db.Update("DELETE FROM cards WHERE customer_id = " + customer);
+                        Screens.Remove(db, "code = '" + code + "'");
                     }
                 });
             }
