@@ -264,6 +264,13 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 sql = "";
                 dh.Begin();
+                // The credit is read again, locked until the commit, so that a change another
+                // terminal made since the lookup is kept under this recharge.
+                Pritelor.Next.Collections.Hashtable account = new Pritelor.Next.Collections.Hashtable();
+                account.Add("@customer_account_id@", this.account_id, "False");
+                if (!dh.Query("SELECT available_credit FROM customer_accounts WHERE customer_account_id = @customer_account_id@ FOR UPDATE", account) || !dh.Next()) throw new Exception(dh.exception.Message, dh.exception);
+                this.available_credit = dh.FieldValue("available_credit").ToString();
+                newCredit = System.Convert.ToDouble(this.available_credit) + amount;
                 credit_hist_seq = System.Convert.ToInt32(dh.QueryScalar("SELECT NEXTVAL('sq_credit_history')"));
                 sql = "insert into credit_history (credit_history_id,code,name, type, created_by, created," +
                       "credit_before, credit_after, amount,customer_id,customer_account_id)";

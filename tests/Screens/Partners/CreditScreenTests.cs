@@ -155,6 +155,14 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         Assert.Equal(new object[] { 100m, 350m, 250m, 4 }, new object[] { Convert.ToDecimal(db.FieldValue("credit_before")),
                             Convert.ToDecimal(db.FieldValue("credit_after")), Convert.ToDecimal(db.FieldValue("amount")), Convert.ToInt32(db.FieldValue("type")) });
                         Assert.Equal(250m, Convert.ToDecimal(db.QueryScalar("SELECT amount FROM recharge_cards_pv WHERE code = '" + code + "' AND payment_type_id = 1 AND pos_id = 1")));
+
+                        // Another terminal adds 50 between the lookup and the accept: both recharges stay
+                        Screens.Call(screen, "txtMatValue_Leave");
+                        ((Control)ProgramRun.Field(screen, "mskQtyValue")).Text = "250";
+                        Assert.True(db.Update("UPDATE customer_accounts SET available_credit = available_credit + 50 WHERE code = '" + code + "'"), db.exception.Message);
+                        Screens.Call(screen, "butAccept_Click");
+                        Assert.Equal(650m, Convert.ToDecimal(db.QueryScalar("SELECT available_credit FROM customer_accounts WHERE code = '" + code + "'")));
+                        Assert.Equal("400 650", db.QueryScalar("SELECT credit_before::int || ' ' || credit_after::int FROM credit_history WHERE code = '" + code + "' ORDER BY credit_history_id DESC LIMIT 1"));
                         screen.Dispose();
                     }
                     finally
