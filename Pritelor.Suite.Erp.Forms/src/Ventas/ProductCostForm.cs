@@ -1071,15 +1071,16 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 		}
 
 		/// <summary>
-		/// Fills the product code from the typed id. An unknown id clears the code and sends focus
-		/// back to the id box. A non-numeric id throws in Convert.ToInt32.
+		/// Fills the product code from the typed id. An unknown or non-numeric id clears the code
+		/// and sends focus back to the id box.
 		/// </summary>
 		private void mskTxtProductID_Leave(object sender, System.EventArgs e)
 		{
 			if (mskTxtProductID.Text != "")
 			{
 				invOp.DataHelper = DataHelper;
-				object productCode = invOp.GetProductCode(Convert.ToInt32(mskTxtProductID.Text));
+				int productId;
+				object productCode = int.TryParse(mskTxtProductID.Text, out productId) ? invOp.GetProductCode(productId) : null;
 				if (productCode != null)
 				{
 					mskTxtProductCode.Text = productCode.ToString();

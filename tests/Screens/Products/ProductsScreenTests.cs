@@ -509,6 +509,10 @@ namespace Pritelor.Suite.Tests.Screens.Products
                     // The costs' screen marks it, puts 20% on its cost and makes that its price in the new list.
                     Form costs = Open(parent, "Pritelor.Suite.Erp.Forms.Ventas.ProductCostForm");
                     Select(costs, "cmbPriceListID", list);
+                    // An id that is no number is an id of no product.
+                    Text(costs, "mskTxtProductID", "abc");
+                    Call(costs, "mskTxtProductID_Leave", null, EventArgs.Empty);
+                    Assert.Contains("El Id de Producto que escribió no esta registrado como el Id de un producto en el Sistema Favor de Verificarlo.", messages.ToArray());
                     Text(costs, "mskTxtProductID", product);
                     Call(costs, "buttonSearch_Click");
                     Call(costs, "btnCheckAll_Click");
