@@ -20,15 +20,16 @@ namespace Pritelor.Suite.Erp.Forms
     {
         void SetDataGridTableStyle(Next.Windows.Forms.DataGrid dataGrid)
         {
-            // The first columns are always present in the search result and are removed
-            // unconditionally. The guarded ones below may be absent, so they are checked first.
-            dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["wrhs_id"]);
+            // The first columns are always present in the stock searched and in the lines read
+            // back, and are removed unconditionally. The guarded ones below may be absent (the
+            // lines read back have no warehouse, line order nor shown cost), so they are checked first.
+            if (dataGrid.TableStyles[0].GridColumnStyles.Contains("wrhs_id")) { dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["wrhs_id"]); }
             dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["condition_id"]);
             dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["loctn_id"]);
             dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["currency_id"]);
             dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["unit_id"]);
-            dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["line_order"]);
-            dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["unitary_cost_show"]);
+            if (dataGrid.TableStyles[0].GridColumnStyles.Contains("line_order")) { dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["line_order"]); }
+            if (dataGrid.TableStyles[0].GridColumnStyles.Contains("unitary_cost_show")) { dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["unitary_cost_show"]); }
             if (dataGrid.TableStyles[0].GridColumnStyles.Contains("qty")) { dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["qty"]); }
             if (dataGrid.TableStyles[0].GridColumnStyles.Contains("prod_status_id")) { dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["prod_status_id"]); }            
             if (dataGrid.TableStyles[0].GridColumnStyles.Contains("serial_id")) { dataGrid.TableStyles[0].GridColumnStyles.Remove(dataGrid.TableStyles[0].GridColumnStyles["serial_id"]); }
