@@ -272,10 +272,12 @@ namespace Pritelor.Suite.Erp.Forms {
 		}
 		
 		/// <summary>
-		/// Writes every line of the report again. Returns true whatever UpdateData does.
+		/// Writes every line of the report again, in one transaction with the removal of the stored
+		/// lines. Returns whether UpdateData wrote them all; when it did not, the stored lines stay.
 		/// </summary>
 		private bool AddInventoryDifferenceLines()
 		{
+			DataHelper.Begin();
 			if(!adding)
 			{
 				// When editing, the stored lines are removed first, because every row is inserted
@@ -299,8 +301,13 @@ namespace Pritelor.Suite.Erp.Forms {
 			// gives one fresh line per row, each with a new sequence id.
 			dgdAdmn.UpdateCommand = "INSERT INTO inventory_differences_lines (inv_diffln_id,inv_diff_id,product_id,loctn_id,condition_id,unitary_cost,currency_id,quantity,real_quantity,unit_id,serial_id) VALUES (NEXTVAL('sq_inventory_differences_lines'),'"+invDiffId+"',@product_id@,@loctn_id@,@condition_id@,@unitary_cost@,@currency_id@,@system_quantity@,@real_quantity@,@unit_id@,@serial_id@)";
 			dgdAdmn.DataHelper = this.DataHelper;
-			dgdAdmn.UpdateData();
-			return true;
+			if(dgdAdmn.UpdateData() && DataHelper.Commit())
+			{
+				return true;
+			}
+			DataHelper.Rollback();
+			MessageBox.Show("Hubo un error al guardar las líneas del Listado.","Error",MessageBoxButtons.OK,MessageBoxIcon.Error);
+			return false;
 		}
 
 		private void PrepareToEdit()

@@ -41,6 +41,13 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
         }
 
         [Fact]
+        public void CountSheetEditedKeepsItsLinesWhileTheyCannotBeWrittenAgain()
+        {
+            string failure = ProgramDomain.Create<Probe>().CountSheet();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void StockOfAProductIsFoundTotalledPerMonthAndValued()
         {
             string failure = ProgramDomain.Create<Probe>().Stock();
@@ -163,6 +170,42 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     DataTable final = ProgramRun.Table(ProgramRun.Field(screen, "dgdAdmnFinalInventory"));
                     Assert.True(final != null && final.Rows.Count == 1, all);
                     Assert.Equal("3", Convert.ToDecimal(final.Rows[0]["quantity"]).ToString("0.##"));
+                    screen.Close();
+                });
+            }
+
+            /// <summary>
+            /// A count sheet of the general inventory (warehouse 1, 4 of 5 rods CMP-003 counted) edited
+            /// and saved: while its lines cannot be written it keeps its stored line and shows no
+            /// success; saved again, its line is written anew.
+            /// </summary>
+            public string CountSheet()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    ArrayList messages = AnswerMessages();
+                    string id = Scalar(db, "SELECT nextval('sq_inventory_differences')");
+                    Assert.True(db.Update("INSERT INTO inventory_differences (inv_diff_id, wrhs_id, code, status, condition_id, loctn_id, comments, parts_counted, pieces_counted, inventory_value, created, created_by) " +
+                        "VALUES (" + id + ", 1, 'DIF-" + id + "', 1, 0, 1, '', 1, 4, '8', CURRENT_TIMESTAMP, 1)"), db.exception.Message);
+                    Assert.True(db.Update("INSERT INTO inventory_differences_lines (inv_diffln_id, inv_diff_id, product_id, loctn_id, condition_id, unitary_cost, currency_id, quantity, real_quantity, unit_id, serial_id) " +
+                        "SELECT nextval('sq_inventory_differences_lines'), " + id + ", product_id, 1, 0, 2, 1, 5, 4, unit_id, -1 FROM products WHERE code = 'CMP-003'"), db.exception.Message);
+                    string lines = "SELECT string_agg(quantity::int || '/' || real_quantity::int, ' ') FROM inventory_differences_lines WHERE inv_diff_id = " + id;
+                    Form screen = Open(Parent(), "InventoryCountForm");
+                    Text(screen, "mskTxtSchReportId", id);
+                    Call(screen, "buttonSearch_Click");
+                    Call(screen, "buttonEdit_Click");
+                    Text(screen, "mskTxtAdmnComments", "Revisado");
+                    db.Update("ALTER TABLE inventory_differences_lines ADD CONSTRAINT sheet_lines CHECK (inv_diff_id <> " + id + ") NOT VALID");
+                    Call(screen, "btnSave_Click");
+                    db.Update("ALTER TABLE inventory_differences_lines DROP CONSTRAINT sheet_lines");
+                    string all = string.Join(" | ", messages.ToArray());
+                    Assert.True("5/4" == Scalar(db, lines), all);
+                    Assert.DoesNotContain("El Listado ha sido actualizado existosamente.", all);
+                    Call(screen, "btnSave_Click");
+                    all = string.Join(" | ", messages.ToArray());
+                    Assert.Contains("El Listado ha sido actualizado existosamente.", all);
+                    Assert.True("5/4" == Scalar(db, lines), all);
                     screen.Close();
                 });
             }
