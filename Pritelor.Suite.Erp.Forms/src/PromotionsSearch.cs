@@ -70,6 +70,7 @@ namespace Pritelor.Suite.Erp.Forms
 			// Index 0 is skipped, so the first combo entry never acts as a type filter.
 			if (cmbBNPromotionType.SelectedIndex > 0) this.proms.Add("@promotion_type_id@", this.cmbBNPromotionType.SelectedValue.ToString(), "False");
 			if (mskTxtName.Text != "") this.proms.Add("@name@", mskTxtName.Text, "True");
+			if (this.mskTxtProductId.Text != "") this.proms.Add("@product_id@", this.mskTxtProductId.Text, "True");
 			if (this.mskTxtProductName.Text != "") this.proms.Add("@product_name@", ( this.mskTxtProductName.Text.Length > 0 ) ? this.mskTxtProductName.Text : "", "True");
 			// Dates are sent only when the picker's box is ticked. Both pickers start unticked.
 			if (this.dpStartDate.Checked) this.proms.Add("@starting_date@", this.dpStartDate.Value.ToString("yyyy-MM-dd"), "True");

@@ -806,6 +806,17 @@ namespace Pritelor.Suite.Tests.Screens.Products
                     Call(screen, "buttonEditDetails_Click");
                     Call(screen, "buttonCancelDetails_Click");
                     Assert.True(((TextBox)Control(screen, "mskTxtPromoNameDet")).ReadOnly);
+
+                    // The promotions' search by a product finds only the promotions that hold it.
+                    Assert.True(db.Update("INSERT INTO restaurant_promotion_configurations VALUES ('" + code + "-01', '" + code + "', 1, 0, 0);"
+                        + " INSERT INTO restaurant_product_promotions VALUES (5891, '" + code + "-01', 1); INSERT INTO restaurant_product_groups_promotions VALUES (5891, 5801);"
+                        + " INSERT INTO restaurant_promotions (promotion_id, promotion_type_id, name) VALUES ('" + code + "B', 2, 'Sin productos')"), db.exception.Message);
+                    object search = Field(screen, "promotionsSearch");
+                    Text(search, "mskTxtProductId", "5801");
+                    Call(search, "Search");
+                    DataTable found = (DataTable)Field(search, "dtPromotions");
+                    Assert.Single(found.Select("promotion_id = '" + code + "'"));
+                    Assert.Empty(found.Select("promotion_id = '" + code + "B'"));
                 });
             }
 
