@@ -573,7 +573,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.mskTxtProductId.ExpErrorMessage = "";
 			this.mskTxtProductId.Expression = "";
 			this.mskTxtProductId.ForceValidation = false;
-			this.mskTxtProductId.Location = new System.Drawing.Point(94, 66);
+			this.mskTxtProductId.Location = new System.Drawing.Point(278, 70);
 			this.mskTxtProductId.Masked = Pritelor.Next.Windows.Forms.Mask.IntegerLargeNa;
 			this.mskTxtProductId.Max = 1.7976931348623157E+308;
 			this.mskTxtProductId.MaxLength = 16;
@@ -626,7 +626,7 @@ namespace Pritelor.Suite.Erp.Forms
 			this.mskTxtIdPromotion.ExpErrorMessage = "";
 			this.mskTxtIdPromotion.Expression = "";
 			this.mskTxtIdPromotion.ForceValidation = false;
-			this.mskTxtIdPromotion.Location = new System.Drawing.Point(278, 70);
+			this.mskTxtIdPromotion.Location = new System.Drawing.Point(94, 66);
 			this.mskTxtIdPromotion.Masked = Pritelor.Next.Windows.Forms.Mask.Nothing;
 			this.mskTxtIdPromotion.Max = 1.7976931348623157E+308;
 			this.mskTxtIdPromotion.Min = 0;

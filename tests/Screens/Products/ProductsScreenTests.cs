@@ -812,6 +812,7 @@ namespace Pritelor.Suite.Tests.Screens.Products
                         + " INSERT INTO restaurant_product_promotions VALUES (5891, '" + code + "-01', 1); INSERT INTO restaurant_product_groups_promotions VALUES (5891, 5801);"
                         + " INSERT INTO restaurant_promotions (promotion_id, promotion_type_id, name) VALUES ('" + code + "B', 2, 'Sin productos')"), db.exception.Message);
                     object search = Field(screen, "promotionsSearch");
+                    Assert.True(Control(search, "mskTxtProductId").Left > Control(search, "lblBNProdId").Left);
                     Text(search, "mskTxtProductId", "5801");
                     Call(search, "Search");
                     DataTable found = (DataTable)Field(search, "dtPromotions");
