@@ -3938,7 +3938,7 @@ namespace GeneraCFD
                 //Adjuntos
                 if (!(string.IsNullOrEmpty(Adjuntos[0])))
                 {
-                    for (int i = 0; i <= Adjuntos.Length - 2; i++)
+                    for (int i = 0; i <= Adjuntos.Length - 1; i++)
                     {
                         string Archivo = Adjuntos[i];
                         Attachment archivo = new Attachment(Archivo);
@@ -3993,7 +3993,7 @@ namespace GeneraCFD
                 //Adjuntos
                 if (!(string.IsNullOrEmpty(Adjuntos[0])))
                 {
-                    for (int i = 0; i <= Adjuntos.Length - 2; i++)
+                    for (int i = 0; i <= Adjuntos.Length - 1; i++)
                     {
                         string Archivo = Adjuntos[i];
                         Attachment archivo = new Attachment(Archivo);

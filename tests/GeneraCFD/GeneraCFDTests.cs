@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
 using System.Xml;
 using Pritelor.Suite.Tests.CYVEVIK;
 using Xunit;
@@ -83,6 +86,46 @@ namespace Pritelor.Suite.Tests.GeneraCFD
             Assert.NotEqual("", sinCertificado._MensajeError);
             sinCertificado.generar_xml_3_2(Path.Combine(datos.Carpeta, "sin-sello"));
             Assert.False(File.Exists(Path.Combine(datos.Carpeta, "sin-sello.xml")));
+        }
+
+        [Fact]
+        public void InvoiceMailCarriesEveryAttachment()
+        {
+            DatosDePrueba datos = DatosDePrueba.Vigente();
+            string xml = Path.Combine(datos.Carpeta, "A-1.xml"), pdf = Path.Combine(datos.Carpeta, "A-1.pdf");
+            File.WriteAllText(xml, "<xml/>");
+            File.WriteAllText(pdf, "pdf");
+            TcpListener smtp = new TcpListener(IPAddress.Loopback, 0);
+            smtp.Start();
+            Task<string> recibido = Task.Run(() =>
+            {
+                using (TcpClient cliente = smtp.AcceptTcpClient())
+                using (StreamReader lector = new StreamReader(cliente.GetStream()))
+                using (StreamWriter escritor = new StreamWriter(cliente.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+                {
+                    string datosCorreo = "", linea;
+                    escritor.WriteLine("220 localhost");
+                    while ((linea = lector.ReadLine()) != null && !linea.StartsWith("QUIT"))
+                    {
+                        if (linea.StartsWith("DATA"))
+                        {
+                            escritor.WriteLine("354 go");
+                            while ((linea = lector.ReadLine()) != null && linea != ".") datosCorreo += linea + "\n";
+                        }
+                        escritor.WriteLine("250 ok");
+                    }
+                    escritor.WriteLine("221 bye");
+                    return datosCorreo;
+                }
+            });
+            global::GeneraCFD.GeneraCFD cfd = new global::GeneraCFD.GeneraCFD();
+            cfd._puerto = ((IPEndPoint)smtp.LocalEndpoint).Port.ToString();
+            string respuesta = cfd.EnviarFactura("Factura A-1", "cliente@example.com", new[] { xml, pdf }, "Factura", "facturas@example.com", "facturas", "clave", "127.0.0.1");
+            Assert.Equal("exito", respuesta);
+            Assert.True(recibido.Wait(10000));
+            smtp.Stop();
+            Assert.Contains("A-1.xml", recibido.Result);
+            Assert.Contains("A-1.pdf", recibido.Result);
         }
     }
 }
