@@ -23,7 +23,9 @@ namespace Pritelor.Suite.Tests.Pritelor
             Assert.Equal(30, reader.GetValue("Days", typeof(int)));
             // Only the exact text "True" is true.
             Assert.Equal(false, reader.GetValue("On", typeof(bool)));
-            Assert.Equal(string.Empty, reader.GetValue("Missing", typeof(int)));
+            // A missing or malformed setting gives the requested type's default, not a string.
+            Assert.Equal(0, reader.GetValue("Missing", typeof(int)));
+            Assert.Equal(DateTime.MinValue, reader.GetValue("DataSource", typeof(DateTime)));
         }
     }
 }

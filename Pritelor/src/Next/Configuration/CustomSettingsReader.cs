@@ -104,8 +104,8 @@ namespace Pritelor.Next.Configuration
       // obtenemos el nombre de la propiedad y el path separados
       propertyName = key.Substring(0, key.LastIndexOf("//"));
       // Bool accepts only the exact text "True" or "False"; anything else, "true" included, gives
-      // false. A failed int, double or date conversion returns string.Empty, a string rather than
-      // sType. This includes a missing key. Double and date parse with the current culture.
+      // false. A failed int, double or date conversion, a missing key included, returns the
+      // default of sType (0, 0.0, DateTime.MinValue). Double and date parse with the current culture.
       try
       {
         // localizamos el nodo de settings
@@ -154,8 +154,8 @@ namespace Pritelor.Next.Configuration
       catch
       {
         // si se presento una excepcion al buscar el valor del key
-        // entonces regresamos vacio
-        return string.Empty;
+        // entonces regresamos vacio, o el valor por default del tipo pedido
+        return sType.IsValueType ? Activator.CreateInstance(sType) : string.Empty;
       }
     }
 
