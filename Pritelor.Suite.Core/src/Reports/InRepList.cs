@@ -38,8 +38,8 @@ namespace Pritelor.Suite.Core.Reports
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 // The currency is added only when missing and removed after each query, so each
-                // pass gets its own currency. A currency supplied by the caller is used for the
-                // first pass and then removed.
+                // pass gets its own currency. A currency supplied by the caller limits the
+                // currencies to it, so its one pass is for it, and it is then removed.
                 if (!inParam.Contains("@currency_id@"))
                 {
                     inParam.Add("@currency_id@", dt.Rows[i]["currency_id"].ToString(), "True");

@@ -67,6 +67,29 @@ namespace Pritelor.Suite.Tests.Core.Reports
         }
 
         [Fact]
+        public void InListOfTheCallersCurrencyIsLabelledWithThatCurrency()
+        {
+            string html = ReportProbe.Run(helper =>
+            {
+                // E-990001 in pesos (currency 1) and E-990002 in dollars (currency 2), listed for dollars.
+                Hashtable search = new Hashtable();
+                search.Add("@type@", "0", "True");
+                search.Add("@wrhs_id@", "1", "True");
+                search.Add("@currency_id@", "2", "True");
+                InRepList report = new InRepList();
+                report.DataHelper = helper;
+                report.PrintInList("Administrador", search, false);
+                return ReportProbe.Html("InRepList.html");
+            }, Ins[0], Ins[1], "INSERT INTO inout_lines (inoutln_id, inout_id, product_id, currency_id, qty_delivered, unitary_cost, line_index) VALUES " +
+            "(990001, 990001, 990001, 1, 2, 10.5, 1), (990003, 990002, 990001, 2, 10, 1.25, 1)");
+
+            string totals = ReportProbe.Between(html, "Cantidad total:", "</table>");
+            Assert.Contains("$12.50", totals);
+            Assert.Contains("USD", totals);
+            Assert.DoesNotContain("MXN", html);
+        }
+
+        [Fact]
         public void InDocumentCostAndQuantityRunTheirOwnCommands()
         {
             string sums = ReportProbe.Run(helper =>
