@@ -29,7 +29,10 @@ namespace Pritelor.Suite.Core.Reports
             LoadTemplate("InRepListHeader.html", htTables);
 
             // Obteniendo los tipos de moneda de la orden de entrada
-            ReportInOrdersCurrencyCodes(inParam);
+            if (!ReportInOrdersCurrencyCodes(inParam))
+            {
+                throw new InvalidOperationException("The currency query for the input list failed.");
+            }
             // DataHelper.DataTable holds the result of the latest command, so it must be read
             // before the next ExecuteCommand replaces it.
             DataTable dt = DataHelper.DataTable;
@@ -45,8 +48,12 @@ namespace Pritelor.Suite.Core.Reports
                     inParam.Add("@currency_id@", dt.Rows[i]["currency_id"].ToString(), "True");
                 }
                 // Obteniendo los datos con la moneda iterada en este ciclo
-                ReportInOrdersToPrint(inParam, showProducts);
+                bool linesLoaded = ReportInOrdersToPrint(inParam, showProducts);
                 inParam.Remove("@currency_id@");
+                if (!linesLoaded)
+                {
+                    throw new InvalidOperationException("The order query for the input list failed.");
+                }
                 DataSet ds = new DataSet();
 
                 // These are the order lines for the current currency, returned by

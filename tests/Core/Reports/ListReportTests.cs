@@ -90,6 +90,32 @@ namespace Pritelor.Suite.Tests.Core.Reports
         }
 
         [Fact]
+        public void InListStopsWhenItsCurrenciesCannotBeRead()
+        {
+            string result = ReportProbe.Run(helper =>
+            {
+                // A product id beyond the range of the ids, as typed in the screen's product box.
+                Hashtable search = new Hashtable();
+                search.Add("@type@", "0", "True");
+                search.Add("@wrhs_id@", "1", "True");
+                search.Add("@product_id@", "99999999999", "True");
+                InRepList report = new InRepList();
+                report.DataHelper = helper;
+                try
+                {
+                    report.PrintInList("Administrador", search, false);
+                    return "printed";
+                }
+                catch (InvalidOperationException ex)
+                {
+                    return ex.Message;
+                }
+            }, Ins);
+
+            Assert.Equal("The currency query for the input list failed.", result);
+        }
+
+        [Fact]
         public void InDocumentCostAndQuantityRunTheirOwnCommands()
         {
             string sums = ReportProbe.Run(helper =>
