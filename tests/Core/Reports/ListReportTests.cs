@@ -90,6 +90,29 @@ namespace Pritelor.Suite.Tests.Core.Reports
         }
 
         [Fact]
+        public void OutListOfTheCallersCurrencyIsLabelledWithThatCurrency()
+        {
+            string html = ReportProbe.Run(helper =>
+            {
+                // The same documents as exits (type 1), listed for dollars.
+                Hashtable search = new Hashtable();
+                search.Add("@type@", "1", "True");
+                search.Add("@wrhs_id@", "1", "True");
+                search.Add("@currency_id@", "2", "True");
+                OutRepList report = new OutRepList();
+                report.DataHelper = helper;
+                report.PrintOutList("Administrador", search, false);
+                return ReportProbe.Html("OutRepList.html");
+            }, Ins[0], Ins[1].Replace("0, 0, 1", "0, 1, 1"), "INSERT INTO inout_lines (inoutln_id, inout_id, product_id, currency_id, qty_delivered, unitary_cost, line_index) VALUES " +
+            "(990001, 990001, 990001, 1, 2, 10.5, 1), (990003, 990002, 990001, 2, 10, 1.25, 1)");
+
+            string totals = ReportProbe.Between(html, "Cantidad total:", "</table>");
+            Assert.Contains("$12.5", totals);
+            Assert.Contains("USD", totals);
+            Assert.DoesNotContain("MXN", html);
+        }
+
+        [Fact]
         public void InListStopsWhenItsCurrenciesCannotBeRead()
         {
             string result = ReportProbe.Run(helper =>
