@@ -224,7 +224,9 @@ namespace Pritelor.Suite.Core.Reports
 
 			this.printDocument.DocumentName = "TestPrintDocument";
 			// Every page request is handled by PrintPage, which prints the next invoice in
-			// invoiceIds.
+			// invoiceIds. Each printing of the document (the preview's, and the print pressed in
+			// the preview) starts again from the first invoice.
+			this.printDocument.BeginPrint += delegate { this.invIndex = 0; };
 			this.printDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.PrintPage);
 		}
 
