@@ -154,6 +154,9 @@ namespace Pritelor.Suite.Core.Reports
             this.printPreviewDialog.Visible = false;
 
             printDocument.DocumentName = "TestPrintDocument";
+            // Each printing of the document (the preview's, and the print pressed in the preview)
+            // starts again from the first invoice.
+            printDocument.BeginPrint += delegate { invIndex = 0; };
             printDocument.PrintPage += new PrintPageEventHandler(this.PrintPage);
         }
 

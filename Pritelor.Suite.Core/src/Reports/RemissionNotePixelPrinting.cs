@@ -177,7 +177,9 @@ namespace Pritelor.Suite.Core.Reports
 			// printDocument
 			// 
 			this.printDocument.DocumentName = "TestPrintDocument";
-			// PrintDocument raises PrintPage once per page until HasMorePages is false.
+			// PrintDocument raises PrintPage once per page until HasMorePages is false. Each printing
+			// of the document (the preview's, and the print pressed in the preview) starts at page one.
+			this.printDocument.BeginPrint += delegate { this.notesIndex = 0; this.elementCount = 0; };
 			this.printDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.PrintPage);
 		}//end InitializePrintControls
 
