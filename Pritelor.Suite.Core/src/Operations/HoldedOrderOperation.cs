@@ -393,6 +393,7 @@ namespace Pritelor.Suite.Core.Operations
                     {
                         // Each AppliedPromotionsID entry is an object[] of {promotion_id,
                         // promotion_code}. GetHoldedOrder rebuilds entries in the same shape.
+                        hashtableAppliedPromotions.Clear();
                         hashtableAppliedPromotions.Add("@promotion_id@", ((object[])basket.AppliedPromotionsID[i])[0].ToString(), "True");
                         hashtableAppliedPromotions.Add("@store_id@", storeID, "False");
                         hashtableAppliedPromotions.Add("@pos_id@", posID, "False");

@@ -95,6 +95,8 @@ namespace Pritelor.Suite.Tests.Core.Sales
                         basket.Created = DateTime.Now;
                         basket.Add(Line(productId, code, 50, 2));
                         basket.Add(Line(productId, code, 50, 1));
+                        basket.AppliedPromotionsID.Add(new object[] { "1", "PROMO1" });
+                        basket.AppliedPromotionsID.Add(new object[] { "2", "PROMO2" });
 
                         HoldedOrderOperation op = new HoldedOrderOperation();
                         op.DataHelper = db;
@@ -119,6 +121,7 @@ namespace Pritelor.Suite.Tests.Core.Sales
                         Assert.Equal(3, ((BasketLine)taken[0]).Quantity + ((BasketLine)taken[1]).Quantity);
                         Assert.Equal(174, ((BasketLine)taken[0]).TotalCost + ((BasketLine)taken[1]).TotalCost, 2);
                         Assert.Equal(50, ((BasketLine)taken[0]).UnitaryCost, 2);
+                        Assert.Equal(2, taken.AppliedPromotionsID.Count);
 
                         // Sold or dropped, it is cleared and leaves the list.
                         Assert.True(op.CleanOrder(heldId.ToString(), null, null));
