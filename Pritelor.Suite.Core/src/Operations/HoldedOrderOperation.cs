@@ -650,9 +650,13 @@ namespace Pritelor.Suite.Core.Operations
                 }
 
 
-                // hashtableOrden is passed as it stands after the detail loop. If a combo line was
-                // loaded, it holds that line's parameters and not the ones built from the method
-                // arguments.
+                // The parameters are rebuilt from the arguments because the combo queries above
+                // may have replaced them with a line's.
+                hashtableOrden.Clear();
+                if (holdedOrderID != null)
+                    hashtableOrden.Add("@holded_order_id@", holdedOrderID.ToString(), "False");
+                if (accountID != null)
+                    hashtableOrden.Add("@account_id@", accountID.ToString(), "False");
                 DataHelper.ExecuteCommand("selectPaymentDetail", hashtableOrden);
                 while (DataHelper.Next())
                 {
@@ -681,8 +685,7 @@ namespace Pritelor.Suite.Core.Operations
                 //Promotions applied
                 try
                 {
-                    // The parameters are rebuilt from the arguments because the combo queries
-                    // above may have replaced them.
+                    // The parameters are rebuilt from the arguments, as for the payments above.
                     hashtableOrden.Clear();
                     if (holdedOrderID != null)
                         hashtableOrden.Add("@holded_order_id@", holdedOrderID.ToString(), "False");

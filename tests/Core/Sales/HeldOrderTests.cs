@@ -25,6 +25,13 @@ namespace Pritelor.Suite.Tests.Core.Sales
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void ComboOrderTakenUpGetsOnlyItsPayments()
+        {
+            string failure = ProgramDomain.Create<Probe>().ComboOrderTakenUpGetsOnlyItsPayments();
+            Assert.True(failure == "", failure);
+        }
+
         public class Probe : SalesProbe
         {
             private static BasketLine Line(int productId, string code, double price, double quantity)
@@ -71,6 +78,45 @@ namespace Pritelor.Suite.Tests.Core.Sales
                         Assert.Equal("1", ((BasketLine)taken[0]).Status);
                         Assert.Equal(9, ((BasketLine)taken[1]).Mode);
                         Assert.Equal("0", ((BasketLine)taken[1]).Status);
+                    }
+                    finally
+                    {
+                        db.Rollback();
+                        db.Disconnect();
+                    }
+                });
+            }
+
+            public string ComboOrderTakenUpGetsOnlyItsPayments()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SalesData.Connect();
+                    Assert.True(db.Begin());
+                    try
+                    {
+                        string code = SalesData.Code("HP");
+                        int productId = SalesData.Product(db, code, 30);
+                        HoldedOrderOperation op = new HoldedOrderOperation();
+                        op.DataHelper = db;
+                        Basket other = new Basket();
+                        other.Name = code;
+                        other.Add(Line(productId, code, 30, 1));
+                        Assert.True(op.SaveOrder(other, new Payment(), 1, 1, 1, 0), db.exception.Message);
+                        // A composite line (type 2) loads its combo before the payments.
+                        Basket basket = new Basket();
+                        basket.Name = code;
+                        BasketLine composite = Line(productId, code, 30, 1);
+                        composite.Type = 2;
+                        basket.Add(composite);
+                        Assert.True(op.SaveOrder(basket, new Payment(), 1, 1, 1, 0), db.exception.Message);
+                        foreach (int id in new int[] { other.HoldedOrderID, basket.HoldedOrderID })
+                            SalesData.Exec(db, "INSERT INTO holded_payment_lines (holded_order_id, payment_type_id, grand_total, deleted) VALUES (" + id + ", 1, " + id + ", 0)");
+
+                        Payment payment = new Payment();
+                        Assert.True(op.GetHoldedOrder(new Basket(), payment, basket.HoldedOrderID.ToString(), null, null), db.exception.Message);
+                        Assert.Equal(1, payment.Count);
+                        Assert.Equal(basket.HoldedOrderID, ((PaymentLine)payment[0]).Amount);
                     }
                     finally
                     {
