@@ -47,13 +47,17 @@ namespace Pritelor.Suite.Core.Operations
         /// </summary>
         public string SyncOrders()
         {
-            // The ERP table is emptied before the source is read. If the read or any insert stops
-            // partway, the ERP table keeps only the rows copied so far.
-            dataHelper.Update("DELETE FROM ORDERS");
+            // The ERP table is emptied and refilled in one transaction: when the read or an insert
+            // fails, it is rolled back and the ERP table keeps the rows it had.
+            Exception failure = null;
+            dataHelper.Begin();
+            if (!dataHelper.Update("DELETE FROM ORDERS"))
+                failure = dataHelper.exception;
             // This query runs on the inherited source connection, not on dataHelper, so the delete
             // above and this select touch different databases.
-            DataHelper.Query("SELECT * from orders");
-            while(DataHelper.Next())
+            else if (!DataHelper.Query("SELECT * from orders"))
+                failure = DataHelper.exception;
+            while(failure == null && DataHelper.Next())
             {
                 // Every column is read through ToString, so numbers and dates reach the insert in
                 // the text form the current culture produces. The ERP side must accept that form
@@ -112,7 +116,7 @@ namespace Pritelor.Suite.Core.Operations
 
                 // One INSERT is issued per source row. Every value is sent as a quoted string,
                 // including ids, amounts and flags, and each value passes through Escape first.
-                dataHelper.Update("INSERT INTO orders(order_id,purchase_id,updated,created,updated_by,created_by,activated,name,description,key_words,type,remark,status,date_invoiced,date_delivered,date_ordered,date_promised,tax_id,tax_amt,shipper_id,wrhs_id,currency_id,price_list_id,total_lines,project_id,season_id,intern_rep_id,bpartner_id,send_mail,is_approved,approved_by_id,is_printed,date_printed,is_copy,order_copied_id,is_invoiced,is_delivered,is_credit_approved,freight_amt,subtotal,grand_total,priority_rule,payment_id,is_discount_printed,cash_line_id,order_code) VALUES ('"+
+                if (!dataHelper.Update("INSERT INTO orders(order_id,purchase_id,updated,created,updated_by,created_by,activated,name,description,key_words,type,remark,status,date_invoiced,date_delivered,date_ordered,date_promised,tax_id,tax_amt,shipper_id,wrhs_id,currency_id,price_list_id,total_lines,project_id,season_id,intern_rep_id,bpartner_id,send_mail,is_approved,approved_by_id,is_printed,date_printed,is_copy,order_copied_id,is_invoiced,is_delivered,is_credit_approved,freight_amt,subtotal,grand_total,priority_rule,payment_id,is_discount_printed,cash_line_id,order_code) VALUES ('"+
                                        Escape(order_id_tmp)+"','"+
                                        Escape(purchase_id_tmp)+"','"+
                                        Escape(updated_tmp)+"','"+
@@ -158,15 +162,19 @@ namespace Pritelor.Suite.Core.Operations
                                        Escape(payment_id_tmp)+"','"+
                                        Escape(is_discount_printed_tmp)+"','"+
                                        Escape(cash_line_id_tmp)+"','"+
-                                       Escape(order_code_tmp)+"')");
+                                       Escape(order_code_tmp)+"')"))
+                    failure = dataHelper.exception;
 
 
 
             }
 
-            // The result reports only what dataHelper recorded. Failures on the source connection
-            // are not reflected in this string.
-            return dataHelper.exception.ToString();
+            if (failure == null)
+                dataHelper.Commit();
+            else
+                dataHelper.Rollback();
+            // The result is the failure that stopped the copy, or what the commit recorded.
+            return (failure ?? dataHelper.exception).ToString();
 
         }
 

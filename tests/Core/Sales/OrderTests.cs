@@ -36,6 +36,13 @@ namespace Pritelor.Suite.Tests.Core.Sales
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void SyncKeepsTheErpOrdersWhenAnInsertFails()
+        {
+            string failure = ProgramDomain.Create<Probe>().SyncKeepsTheErpOrdersWhenAnInsertFails();
+            Assert.True(failure == "", failure);
+        }
+
         public class Probe : SalesProbe
         {
             /// <summary>A quick order: one product paid on the customer's account (payment type 2), as QuickOrderForm saves it.</summary>
@@ -218,6 +225,36 @@ namespace Pritelor.Suite.Tests.Core.Sales
                         SalesData.DeleteCustomer(db, customerId);
                         SalesData.DeleteProduct(db, productId);
                         db.Disconnect();
+                    }
+                });
+            }
+
+            public string SyncKeepsTheErpOrdersWhenAnInsertFails()
+            {
+                return Run(delegate
+                {
+                    DataHelper source = SalesData.Connect();
+                    DataHelper erp = SalesData.Connect();
+                    Assert.True(source.Begin());
+                    try
+                    {
+                        // The ERP's orders (a table of this session alone): text columns, the name of 10 at most.
+                        string columns = "order_id,purchase_id,updated,created,updated_by,created_by,activated,name,description,key_words,type,remark,status,date_invoiced,date_delivered,date_ordered,date_promised,tax_id,tax_amt,shipper_id,wrhs_id,currency_id,price_list_id,total_lines,project_id,season_id,intern_rep_id,bpartner_id,send_mail,is_approved,approved_by_id,is_printed,date_printed,is_copy,order_copied_id,is_invoiced,is_delivered,is_credit_approved,freight_amt,subtotal,grand_total,priority_rule,payment_id,is_discount_printed,cash_line_id,order_code";
+                        SalesData.Exec(erp, "CREATE TEMP TABLE orders (" + columns.Replace(",", " varchar, ").Replace("name varchar", "name varchar(10)") + " varchar)");
+                        SalesData.Exec(erp, "INSERT INTO orders (order_id, name) VALUES ('kept', 'ERP')");
+                        SalesData.Exec(source, "INSERT INTO orders (name) VALUES ('Pedido de nombre largo')");
+
+                        OrderSync sync = new OrderSync();
+                        typeof(OrderSync).GetField("dataHelper", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(sync, erp);
+                        sync.DataHelper = source;
+                        Assert.DoesNotContain("No Exception", sync.SyncOrders());
+                        Assert.Equal(1, SalesData.Int(erp, "SELECT COUNT(*) FROM orders WHERE order_id = 'kept'"));
+                    }
+                    finally
+                    {
+                        source.Rollback();
+                        source.Disconnect();
+                        erp.Disconnect();
                     }
                 });
             }
