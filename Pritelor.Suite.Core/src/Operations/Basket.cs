@@ -3051,7 +3051,7 @@ namespace Pritelor.Suite.Core.Operations
                     insertPaymentParams.Add("@card_number@", paymentLine.CardNumber, true);
                     insertPaymentParams.Add("@card_name@", paymentLine.CardName, true);
                     insertPaymentParams.Add("@card_mm@", paymentLine.CardMM, false);
-                    insertPaymentParams.Add("@card_yy@", paymentLine.CardCompany.ToString(), false);
+                    insertPaymentParams.Add("@card_yy@", paymentLine.CardYY, false);
                     insertPaymentParams.Add("@card_type_id@", paymentLine.CardType.ToString(), false);
                     insertPaymentParams.Add("@card_company_id@", paymentLine.CardCompany.ToString(), false);
                     insertPaymentParams.Add("@grand_total@", paymentLine.Amount.ToString(), false);
@@ -3400,7 +3400,7 @@ namespace Pritelor.Suite.Core.Operations
                         insertPaymentParams.Add("@card_number@", paymentLine.CardNumber, true);
                         insertPaymentParams.Add("@card_name@", paymentLine.CardName, true);
                         insertPaymentParams.Add("@card_mm@", paymentLine.CardMM, false);
-                        insertPaymentParams.Add("@card_yy@", paymentLine.CardCompany.ToString(), false);
+                        insertPaymentParams.Add("@card_yy@", paymentLine.CardYY, false);
                         insertPaymentParams.Add("@card_type_id@", paymentLine.CardType.ToString(), false);
                         insertPaymentParams.Add("@card_company_id@", paymentLine.CardCompany.ToString(), false);
                         insertPaymentParams.Add("@grand_total@", paymentLine.Amount.ToString(), false);

@@ -105,6 +105,43 @@ namespace Pritelor.Suite.Tests.Core.Pos
                 }
                 return (string[])facts.ToArray(typeof(string));
             }
+
+            /// <summary>A sale paid by card (type 3) expiring 12/29 of card company 4: the card_yy/card_company_id stored.</summary>
+            public string SellByCard()
+            {
+                DataHelper helper = SessionProbe.Connect();
+                string code = PosData.Code("VT");
+                int productId = PosData.Product(helper, code, 100m);
+                int orderId = -1;
+                try
+                {
+                    POS pos = NewPos(helper);
+                    pos.AddProduct(code, 1, 1, new global::Pritelor.Next.Collections.Hashtable());
+                    PaymentLine card = Cash(helper, 116);
+                    card.PaymentType.LoadPaymentType(3);
+                    card.PaymentTypeID = 3;
+                    card.CardMM = "12";
+                    card.CardYY = "29";
+                    card.CardCompany = 4;
+                    Payment payment = new Payment();
+                    payment.Add(card);
+                    bool saved = pos.Basket.SaveOrder(payment, 1, 0, null, false, "0", "0", "0", true);
+                    orderId = pos.Basket.OrderID;
+                    helper.Query("select card_yy, card_company_id from payment_lines where order_id = " + orderId);
+                    return saved + "/" + (helper.Next() ? helper.FieldValue("card_yy") + "/" + helper.FieldValue("card_company_id") : "none");
+                }
+                finally
+                {
+                    if (orderId > 0)
+                    {
+                        helper.Update("delete from payment_lines where order_id = " + orderId);
+                        helper.Update("delete from order_lines where order_id = " + orderId);
+                        helper.Update("delete from orders where order_id = " + orderId);
+                    }
+                    PosData.RemoveProduct(helper, productId);
+                    helper.Disconnect();
+                }
+            }
         }
 
         [Fact]
@@ -122,6 +159,12 @@ namespace Pritelor.Suite.Tests.Core.Pos
             Assert.Equal("True", facts["GetOrders"]);
             Assert.Equal("True/1/232.00", facts["read"]);
             Assert.Equal("1/250", facts["readPayment"]);
+        }
+
+        [Fact]
+        public void CardSaleKeepsTheCardsExpiryYear()
+        {
+            Assert.Equal("True/29/4", ProgramDomain.Create<SaleProbe>().SellByCard());
         }
     }
 }
