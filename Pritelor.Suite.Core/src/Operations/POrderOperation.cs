@@ -1362,6 +1362,7 @@ namespace Pritelor.Suite.Core.Operations
                 Hashtable ht = new Hashtable();
                 ht.Add("@bpartner_id@", bpartner_id, "False");
                 ht.Add("@product_id@", product_id, "False");
+                ht.Add("@price@", price, "False");
 
                 int tax_id = this.getProductTax(product_id);
                 int supplier_type = this.getSupplierType(bpartner_id);

@@ -131,6 +131,11 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
                     db.Fact("candidate_selected", candidates.Rows[0]["selected"]);
                     db.Fact("candidate_tax", Convert.ToDouble(candidates.Rows[0]["tax_percentage"]));
                     db.Fact("candidate_line_id", candidates.Rows[0]["pch_order_line_id"] is DBNull ? "null" : "set");
+
+                    // Added with the supplier's own price, that price is kept.
+                    int priced = db.Product(12.5m);
+                    db.Require(operation.addProductToSupplier(supplier, priced, 15.75), "addProductToSupplier with price");
+                    db.Fact("given_price", Convert.ToDecimal(db.Scalar("SELECT price FROM supplier_product_price WHERE product_id = " + priced)));
                     return db.Result();
                 }
             }
@@ -292,6 +297,7 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
             Assert.Equal("0", f["candidate_selected"]);
             Assert.Equal("16", f["candidate_tax"]);
             Assert.Equal("null", f["candidate_line_id"]);
+            Assert.Equal("15.75", f["given_price"]);
         }
 
         [Fact]
