@@ -682,7 +682,7 @@ namespace Pritelor.Suite.Erp.Forms {
         /// when the list is empty.
         /// </summary>
         private bool ValidateFields() {
-	        if (ValidateCommandNum()) this.ParentForm.Variables.Add("commandId", this.mskTxtCommandNum.Text);
+	        if (ValidateCommandNum()) this.ParentForm.Variables["commandId"] = this.mskTxtCommandNum.Text;
             else return false;
 
             if (this.cmbProductReason.Items.Count > 0) {
@@ -808,8 +808,8 @@ namespace Pritelor.Suite.Erp.Forms {
                 if (ValidateFields()) {
                     // Result starts as Cancel and auth_usr_id as -1. Unless the login dialog
                     // replaces them, OpenToReturn does nothing and the lines record no authorizer.
-                    this.Variables.Add("Result", DialogResult.Cancel);
-                    this.Variables.Add("auth_usr_id", -1);
+                    this.Variables["Result"] = DialogResult.Cancel;
+                    this.Variables["auth_usr_id"] = -1;
                     // LabelButton.Cancel decides whether the login dialog opens. It is blocked
                     // while validation fails.
                     this.lblAceptar.Cancel = false;
