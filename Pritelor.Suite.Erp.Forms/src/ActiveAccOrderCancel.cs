@@ -377,10 +377,10 @@ namespace Pritelor.Suite.Erp.Forms {
                         this.mskTxtProductReason.Enabled = true;
                         this.mskTxtProductReason.Text = "";
                     }
-                    // Adds a synthetic "Otra" row with id -100 to the reason table. Picking it is
-                    // what enables the free-text reason box in
-                    // cmbProductReason_SelectedIndexChanged.
-                    DataTable tblReasons = (DataTable)this.cmbProductReason.DataSource;
+                    // Adds a synthetic "Otra" row with id -100 to the reasons read, the list's
+                    // source when there are any. Picking it is what enables the free-text reason
+                    // box in cmbProductReason_SelectedIndexChanged.
+                    DataTable tblReasons = this.objCashier.DataHelper.DataTable;
                     DataRow drReason = tblReasons.NewRow();
                     // -100 is the sentinel that cmbProductReason_SelectedIndexChanged compares
                     // against. Keep the two values in step.

@@ -48,6 +48,9 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
         public void AProductIsCancelledAnotherChangedTheAccountMovedToAnotherTableAndCancelled() { Check(p => p.AccountCancelled()); }
 
         [Fact]
+        public void WithNoReasonKeptAProductIsCancelledOnceItsReasonIsWritten() { Check(p => p.CancelledWithWrittenReason()); }
+
+        [Fact]
         public void AnAccountSplitInTwoKeepsItsLinesAndTotal() { Check(p => p.AccountSplit()); }
 
         [Fact]
@@ -91,7 +94,7 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
             /// <summary>The tables the jobs write: their rows are kept before each job and put back after it.</summary>
             private static readonly string[] Written = ("orders order_lines payment_lines holded_orders holded_order_lines restaurant_commands restaurant_commands_range " +
                 "restaurant_customer_account restaurant_deliverymen restaurant_registers restaurant_tables restaurant_table_location restaurant_table_sections " +
-                "restaurant_table_type delivery_sector zones zone_states petty_cash_expense").Split(' ');
+                "restaurant_table_type delivery_sector zones zone_states petty_cash_expense cancelation_devolution_concepts").Split(' ');
 
             private string Run(Action body)
             {
@@ -788,6 +791,36 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                     Assert.Equal("0", Text("SELECT selected FROM restaurant_tables WHERE store_id = 1 AND table_number = 5"));
                     Free(4);
                     Free(5);
+                });
+            }
+
+            /// <summary>With no reason kept, the dialog opens with its reason box to write in; refused while it is empty, the product is cancelled once it is written.</summary>
+            public string CancelledWithWrittenReason()
+            {
+                return Run(delegate
+                {
+                    Free(4, 117, 118);
+                    int account = Order(4, 117, "RE-001", "RE-003");
+                    Assert.True(Db.Update("UPDATE cancelation_devolution_concepts SET deleted = 1"), Db.exception.Message);
+                    SuiteForm screen = AccountScreen(account);
+                    Row(Field(screen, "dgdOrders"), "code", "RE-003");
+                    Call(screen, "lblBtnOrderCancel_Click");
+                    SuiteForm cancel = Open("ActiveAccOrderCancel", screen);
+                    Assert.False(Said("No se pudo cargar"), string.Join(" | ", messages.ToArray()));
+                    ((RadioButton)Field(cancel, "rdbProductCancel")).Checked = true;
+                    // Accepted first with no reason written: refused; accepted again with one, the authorisation opens
+                    Key(cancel, "mskTxtCommandNum", "118");
+                    Call(cancel, "lblAceptar_Click");
+                    Assert.True(Said("Favor de escribir una razón"), string.Join(" | ", messages.ToArray()));
+                    Key(cancel, "mskTxtProductReason", "Llegó frío");
+                    Call(cancel, "lblAceptar_Click");
+                    Assert.False(((global::Pritelor.Next.Windows.Forms.LabelButton)Field(cancel, "lblAceptar")).Cancel);
+                    Authorise(cancel);
+                    Call(cancel, "lblAceptar_OpenToReturn");
+                    Call(screen, "lblBtnOrderCancel_OpenToReturn");
+                    Assert.Equal("RE-001x1:1,RE-003x1:9", Lines(account));
+                    Assert.Equal("C", Text("SELECT status FROM restaurant_commands WHERE command_id = 118"));
+                    Free(4);
                 });
             }
 
