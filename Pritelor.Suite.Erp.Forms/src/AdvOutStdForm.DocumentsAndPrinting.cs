@@ -507,6 +507,8 @@ namespace Pritelor.Suite.Erp.Forms
         {
             foreach (DataRow dr in dt.Rows)
             {
+                if (dr.RowState == DataRowState.Deleted)
+                    continue;
                 if (selectAll)
                 {
                     // Checking and unchecking store the characters '1' and '0'.

@@ -55,6 +55,13 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
         }
 
         [Fact]
+        public void SelectingAllLinesOfAnExitPassesOverALineDeleted()
+        {
+            string failure = ProgramDomain.Create<Probe>().SelectAllWithALineDeleted();
+            Assert.True(failure == "", failure);
+        }
+
+        [Fact]
         public void ExitOfMoreThanTheStockIsRefused()
         {
             string failure = ProgramDomain.Create<Probe>().Exit(100000, false);
@@ -153,6 +160,30 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                     Assert.True((taken ? before - qty : before) == Stock(db, 1, "CMP-001"), joined);
                     if (!taken)
                         Assert.Contains("no corresponde con la que hay disponible", joined);
+                    screen.Close();
+                });
+            }
+
+            /// <summary>
+            /// The lines of an exit (one saved, deleted since) unselected and selected again, as a click on
+            /// their Seleccionar header does.
+            /// </summary>
+            public string SelectAllWithALineDeleted()
+            {
+                return Run(delegate
+                {
+                    Form screen = Open(Parent(), "AdvOutStdForm");
+                    DataTable lines = new DataTable();
+                    lines.Columns.Add("selected");
+                    lines.Rows.Add("1");
+                    lines.Rows.Add("1");
+                    lines.AcceptChanges();
+                    lines.Rows[0].Delete();
+                    Call(screen, "SelectAll", false, lines, ProgramRun.Field(screen, "dgdAdmnProductDetail"), "selected");
+                    Assert.Equal("0", lines.Rows[1]["selected"].ToString());
+                    Call(screen, "SelectAll", true, lines, ProgramRun.Field(screen, "dgdAdmnProductDetail"), "selected");
+                    Assert.Equal("1", lines.Rows[1]["selected"].ToString());
+                    Assert.Equal(DataRowState.Deleted, lines.Rows[0].RowState);
                     screen.Close();
                 });
             }
