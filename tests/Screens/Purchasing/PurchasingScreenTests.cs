@@ -743,6 +743,18 @@ namespace Pritelor.Suite.Tests.Screens.Purchasing
                     foreach (global::Pritelor.Next.Windows.Forms.MatrixColumn column in ((global::Pritelor.Next.Windows.Forms.Matrix)Field(matrix, "mtxQuotes")).Columns)
                         if (column.ColumnHeaderTitle == "Tornillería Central")
                             ((global::Pritelor.Next.Windows.Forms.MatrixCellCheckBox)column.MatrixCells[0]).Checked = true;
+                    // An order whose line is refused is not left without it
+                    string last = Convert.ToString(db.QueryScalar("SELECT COALESCE(max(pch_order_id), 0) FROM pch_orders"));
+                    Assert.True(db.Update("ALTER TABLE pch_order_lines ADD CONSTRAINT line_refused CHECK (price_actual <> 88) NOT VALID"), db.exception.Message);
+                    try
+                    {
+                        Call(matrix, "buttonGenPO_Click");
+                    }
+                    finally
+                    {
+                        db.Update("ALTER TABLE pch_order_lines DROP CONSTRAINT line_refused");
+                    }
+                    Assert.Equal("0", Convert.ToString(db.QueryScalar("SELECT count(*) FROM pch_orders WHERE pch_order_id > " + last)));
                     Call(matrix, "buttonGenPO_Click");
                     Assert.Equal("Tornillería Central|12|88.00", Convert.ToString(db.QueryScalar("SELECT bp.name || '|' || l.qty_ordered::int || '|' || l.price_actual::numeric(10,2) " +
                         "FROM pch_orders o JOIN pch_order_lines l ON l.pch_order_id = o.pch_order_id JOIN business_partners bp ON bp.bpartner_id = o.bpartner_id " +

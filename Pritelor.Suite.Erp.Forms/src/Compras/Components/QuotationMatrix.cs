@@ -484,9 +484,8 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
 										porders.Add("@total@", pch_order_line_TOTAL, "False");
 										porders.Add("@tax_amt@", pch_order_line_TAX, "False");
 
-										// A failed line throws, but the header and any earlier
-										// lines are already inserted; nothing here rolls them
-										// back.
+										// A failed line throws; buttonGenPO_Click rolls back the
+										// header and the earlier lines.
 										if (!porderOperation.InsertPOrderLine(porders))
 											throw new Exception("Error de insercion de detalle de PO");
 										
@@ -623,16 +622,21 @@ namespace Pritelor.Suite.Erp.Forms.Compras.Components
 			
 			try
 			{
-				// Exceptions thrown during generation are caught here without a message, so the
-				// orders created before the failure stay in place.
-				if (this.GeneratePurchaseOrders())
+				// The orders are written in one transaction: exceptions thrown during generation
+				// are caught here without a message, and no order of this generation stays.
+				dataHelper.Begin();
+				if (this.GeneratePurchaseOrders() && dataHelper.Commit())
 					MessageBox.Show("Se generaron con exito las Ordenes de Compra.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				else
+				{
+					dataHelper.Rollback();
 					MessageBox.Show("Se genero un error al intentar crear las Ordenes de Compra.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				}
 			}
 			catch (Exception er)
 			{
 				er.ToString();
+				dataHelper.Rollback();
 			}
 				
 		
