@@ -277,16 +277,16 @@ namespace Pritelor.Suite.Erp.Forms
                 sql += " values (" + credit_hist_seq + ",'" + this.code.Replace("'", "''") + "','" + lblCustomer.Text.Replace("'", "''") + "'";
 
                 sql += ",4," + this.AppSession.BpartnerId.ToString();
-                sql += ",current_timestamp," + this.available_credit + "," + newCredit + "," + amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + this.customer_id + "," + this.account_id + ")";
+                sql += ",current_timestamp," + System.Convert.ToDouble(this.available_credit).ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + newCredit.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + this.customer_id + "," + this.account_id + ")";
                 dh.Update(sql);
                 if (dh.exception.Message != "No Exception") throw new Exception(dh.exception.Message, dh.exception);
 
-                sql = "update customer_accounts set available_credit=" + newCredit;
+                sql = "update customer_accounts set available_credit=" + newCredit.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 sql += ", updated=current_timestamp where customer_account_id='" + this.account_id + "'";
                 dh.Update(sql);
                 if (dh.exception.Message != "No Exception") throw new Exception(dh.exception.Message, dh.exception);
                 
-                sql = "update customer_accounts set available_credit=" + newCredit;
+                sql = "update customer_accounts set available_credit=" + newCredit.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 sql += " where customer_account_id='" + this.account_id + "'";
                 this.DataHelper.Update(sql);
                 if(this.DataHelper.exception.Message != "No Exception") throw new Exception(this.DataHelper.exception.Message,this.DataHelper.exception);

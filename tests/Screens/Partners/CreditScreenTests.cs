@@ -163,6 +163,22 @@ namespace Pritelor.Suite.Tests.Screens.Partners
                         Screens.Call(screen, "butAccept_Click");
                         Assert.Equal(650m, Convert.ToDecimal(db.QueryScalar("SELECT available_credit FROM customer_accounts WHERE code = '" + code + "'")));
                         Assert.Equal("400 650", db.QueryScalar("SELECT credit_before::int || ' ' || credit_after::int FROM credit_history WHERE code = '" + code + "' ORDER BY credit_history_id DESC LIMIT 1"));
+
+                        // On a workstation whose culture writes a decimal comma, 0,5 more is kept as 0.5
+                        System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-ES");
+                        try
+                        {
+                            Screens.Call(screen, "txtMatValue_Leave");
+                            ((Control)ProgramRun.Field(screen, "mskQtyValue")).Text = "0,5";
+                            Screens.Call(screen, "butAccept_Click");
+                        }
+                        finally
+                        {
+                            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                        }
+                        Assert.Equal(650.5m, Convert.ToDecimal(db.QueryScalar("SELECT available_credit FROM customer_accounts WHERE code = '" + code + "'")));
+                        Assert.Equal("650/650.5", db.QueryScalar("SELECT credit_before || '/' || credit_after FROM credit_history WHERE code = '" + code + "' ORDER BY credit_history_id DESC LIMIT 1"));
                         screen.Dispose();
                     }
                     finally
