@@ -42,6 +42,9 @@ namespace Pritelor.Suite.Tests.Screens.Pos
         public void ASerialProductSoldRecordsTheSerialTickedOnItsLineAndTakesThatSerialsStockLine() { Check(p => p.SerialSale()); }
 
         [Fact]
+        public void ASerialTickedForOneOfSeveralUnitsOnTheSalesOnlyLineKeepsTheOtherUnits() { Check(p => p.SerialOfSeveralUnits()); }
+
+        [Fact]
         public void ADiscountCodeTakesItsPercentOffTheSaleOnce() { Check(p => p.DiscountCode()); }
 
         [Fact]
@@ -437,6 +440,38 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                     Assert.Equal(0m, Scalar(db, "SELECT quantity FROM stock_lines WHERE serial_id = " + serial));
                     Assert.Equal(others, Scalar(db, "SELECT sum(quantity) FROM stock_lines WHERE product_id = 5803 AND serial_id <> " + serial));
                 });
+            }
+
+            /// <summary>Three phones read on one line and a serial ticked: one line of two, one of the serial.</summary>
+            public string SerialOfSeveralUnits()
+            {
+                return Run(delegate
+                {
+                    Connect();
+                    dialogs.On("POSSerialNumberForm", delegate(Form form)
+                    {
+                        System.Data.DataTable serials = (System.Data.DataTable)Field(form, "dataTable");
+                        serials.Rows[0]["selected"] = "1";
+                        System.Windows.Forms.DataGrid grid = (System.Windows.Forms.DataGrid)Field(form, "dataGridResult");
+                        IntPtr handle = grid.Handle;
+                        grid.CurrentRowIndex = 0;
+                        Call(form, "buttonApply_Click");
+                    });
+                    Form screen = Open("POSMainForm");
+                    Read(screen, "3*PV-003");
+                    ArrayList basket = (ArrayList)Field(Field(screen, "pos"), "posBasket");
+                    Assert.Equal(2, basket.Count);
+                    Assert.Equal(2.0, (double)Property(basket[0], "Quantity"));
+                    Assert.Equal(1.0, (double)Property(basket[1], "Quantity"));
+                    Assert.NotEqual(-1, (int)Property(basket[1], "SerialId"));
+                    Assert.Equal(8073.60, (double)Property(basket, "Total"), 2);
+                    screen.Dispose();
+                });
+            }
+
+            private static object Property(object target, string name)
+            {
+                return target.GetType().GetProperty(name).GetValue(target, null);
             }
 
             public string DiscountCode()
