@@ -493,6 +493,8 @@ namespace Pritelor.Suite.Erp.Forms
 							// TaxPercent 0.16, a total of 348 for three units becomes 232.
 							// TaxPercent is taken as a fraction here, not a whole percentage.
 							basketLine.TotalCost = System.Math.Round((basketLine.TotalCost - (basketLine.UnitaryCost * (1 + basketLine.TaxPercent))), 2);
+							basketLine.SubCost = basketLine.SubCost - basketLine.UnitaryCost;
+							basketLine.Tax = System.Math.Round(basketLine.SubCost * basketLine.TaxPercent, 2);
 							basketLine.SerialId = -1;
 							basketLine.SerialNumber = null;
 							// The hashtable is filled with the serial before AddProduct so the new

@@ -465,6 +465,7 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                     Assert.Equal(1.0, (double)Property(basket[1], "Quantity"));
                     Assert.NotEqual(-1, (int)Property(basket[1], "SerialId"));
                     Assert.Equal(8073.60, (double)Property(basket, "Total"), 2);
+                    Assert.Equal(6960.0, (double)Property(basket, "SubTotal"), 2);
                     screen.Dispose();
                 });
             }
