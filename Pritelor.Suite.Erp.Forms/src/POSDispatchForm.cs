@@ -2823,6 +2823,10 @@ namespace Pritelor.Suite.Erp.Forms {
 				// swallowed inside ProcessCommand, and the loop goes on with the next one.
 				ProcessCommand(processTable.Rows[i]["qty"] + "*" + processTable.Rows[i]["code"]);
 			}
+			// The lines now in the basket are marked 2, so neither the pending nor the processed list
+			// reads them again.
+			DataHelper.Update("update dispatch_order_lines set processed=2 where processed=1 and pos_id="+posID);
+			processTable.Clear();
 			
 			txtBarCodeReader.Text = "";
 		}
@@ -2887,7 +2891,7 @@ namespace Pritelor.Suite.Erp.Forms {
 			// Marks every pending line of this POS whose code matches as processed, using the
 			// quantity the dialog left in weight. If the same code is pending twice, both lines
 			// get the same quantity. The processed grid reloads only when the update succeeds.
-			if(DataHelper.Update("update dispatch_order_lines set processed=1,qty="+weightDialog.weight+" where code like '"+txtBarCodeReader.Text.Replace("'", "''")+ "' AND pos_id="+posID))
+			if(DataHelper.Update("update dispatch_order_lines set processed=1,qty="+weightDialog.weight+" where code like '"+txtBarCodeReader.Text.Replace("'", "''")+ "' AND processed=0 AND pos_id="+posID))
 				{
 				DataHelper.Query("select code,qty,name,isweightable from dispatch_order_lines where processed=1 and pos_id="+posID);
 				dgdProcessed.DataSource= DataHelper.DataTable;

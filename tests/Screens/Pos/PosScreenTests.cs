@@ -912,6 +912,19 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                     Call(screen, "butTicketPay_Click");
                     Assert.Equal("$0.00", ((Control)Field(screen, "lblTotalMny")).Text);
                     Call(screen, "lblPrintCopy_Click");
+
+                    // A line that comes next goes to the next sale alone; the one of that code dispatched stays as it was
+                    db.Update("INSERT INTO dispatch_order_lines (pos_id, code, name, qty, isweightable, processed) VALUES (1, 'PV-005', 'Pan dulce', 2, 0, 0)");
+                    Call(screen, "tmrWeight_Tick");
+                    dialogs.On("POSWeightDialogForm", delegate (Form form) { Call(form, "butAccept_Click"); });
+                    Set(screen, "txtBarCodeReader", "PV-005");
+                    Call(screen, "butAcceptUp_Click");
+                    Call(screen, "butProcessOrder_Click");
+                    Call(screen, "butProcessOrder_Click");
+                    ArrayList basket = (ArrayList)Field(Field(screen, "pos"), "posBasket");
+                    Assert.Equal(1, basket.Count);
+                    Assert.Equal(2.0, (double)Property(basket[0], "Quantity"));
+                    Assert.Equal(6m, Scalar(db, "SELECT qty FROM dispatch_order_lines WHERE dispatch_order_line_id = 5802"));
                     screen.Dispose();
                     string printed = Ticket();
                     Assert.Contains("Queso", printed);
