@@ -747,7 +747,7 @@ namespace Pritelor.Suite.Erp.Forms
                     UpdateListViewProducts();
                     UpdateLabels();
                 }
-                BasketLine lastLine = (BasketLine)pos.Basket[pos.Basket.Count-1];
+                BasketLine lastLine = pos.Basket.Count > 0 ? (BasketLine)pos.Basket[pos.Basket.Count-1] : new BasketLine();
                 if (lastLine.BarEnabled && isProductFromButton)
                 {
                     POSRemotePrintForm frm = new POSRemotePrintForm();
@@ -766,7 +766,14 @@ namespace Pritelor.Suite.Erp.Forms
                     pos.Basket[pos.Basket.Count - 1] = lastLine;
                 }
             }
-            catch(Exception er) { er.ToString(); }
+            catch(Exception er)
+            {
+                // The sale may be changed in part: it is shown as it stands, and the failure told.
+                UpdateListViewProducts();
+                UpdateLabels();
+                if (commandReader != "")
+                    posMessageBox.Show("No se pudo procesar " + commandReader + ": " + er.Message);
+            }
         }
 	}
 }

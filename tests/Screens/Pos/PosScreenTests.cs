@@ -591,6 +591,10 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                     // Nothing read: the sale is not processed
                     Assert.False((bool)Call(screen, "ProcessSale"));
 
+                    // A quantity that is no number is told, not dropped in silence
+                    Read(screen, "2x*PV-001");
+                    Assert.True(dialogs.Saw("No se pudo procesar 2x*PV-001"), string.Join(" | ", dialogs.Texts()));
+
                     // 20.00 of 29.00: below the total
                     Read(screen, "PV-001");
                     Pay(screen, 1, "20", "");
