@@ -476,6 +476,7 @@ namespace Pritelor.Suite.Erp.Forms
 			// The basket holds the code without dashes (AddProduct).
 			productCode = productCode.Replace("-", "");
 			int i = -1;
+			BasketLine bl;
 			foreach (BasketLine basketLine in pos.Basket)
 			{
 				i = i + 1;
@@ -485,18 +486,29 @@ namespace Pritelor.Suite.Erp.Forms
 					{
 						if (basketLine.Quantity > 1)
 						{
-							// The line, the only one in the basket or not, is reduced by one; the
-							// serialised unit is added as a new line below.
-							basketLine.Quantity = basketLine.Quantity - 1;
-							// Removes one unit from the line's total: unit cost times (1 +
-							// TaxPercent), rounded to 2 places. With UnitaryCost 100 and
-							// TaxPercent 0.16, a total of 348 for three units becomes 232.
-							// TaxPercent is taken as a fraction here, not a whole percentage.
-							basketLine.TotalCost = System.Math.Round((basketLine.TotalCost - (basketLine.UnitaryCost * (1 + basketLine.TaxPercent))), 2);
-							basketLine.SubCost = basketLine.SubCost - basketLine.UnitaryCost;
-							basketLine.Tax = System.Math.Round(basketLine.SubCost * basketLine.TaxPercent, 2);
-							basketLine.SerialId = -1;
-							basketLine.SerialNumber = null;
+							// A multi-unit line that is the only line in the basket is removed
+							// whole and its other units added again as one line. The serialised
+							// unit is then added as a new line below.
+							if (pos.Basket.Count == 1)
+							{
+								bl = (BasketLine)pos.Basket[pos.Basket.Count - 1];
+								if (RemoveProduct(bl))
+									pos.AddProduct(productCode, basketLine.Quantity - 1, currentPriceListID, new Hashtable());
+							}
+
+							else
+							{
+								basketLine.Quantity = basketLine.Quantity - 1;
+								// Removes one unit from the line's total: unit cost times (1 +
+								// TaxPercent), rounded to 2 places. With UnitaryCost 100 and
+								// TaxPercent 0.16, a total of 348 for three units becomes 232.
+								// TaxPercent is taken as a fraction here, not a whole percentage.
+								basketLine.TotalCost = System.Math.Round((basketLine.TotalCost - (basketLine.UnitaryCost * (1 + basketLine.TaxPercent))), 2);
+								basketLine.SubCost = basketLine.SubCost - basketLine.UnitaryCost;
+								basketLine.Tax = System.Math.Round(basketLine.SubCost * basketLine.TaxPercent, 2);
+								basketLine.SerialId = -1;
+								basketLine.SerialNumber = null;
+							}
 							// The hashtable is filled with the serial before AddProduct so the new
 							// one-unit line carries it. Hashtable.Add throws on a duplicate key,
 							// so a table that already holds these keys fails here.

@@ -41,8 +41,10 @@ namespace Pritelor.Suite.Tests.Screens.Pos
         [Fact]
         public void ASerialProductSoldRecordsTheSerialTickedOnItsLineAndTakesThatSerialsStockLine() { Check(p => p.SerialSale()); }
 
-        [Fact]
-        public void ASerialTickedForOneOfSeveralUnitsOnTheSalesOnlyLineKeepsTheOtherUnits() { Check(p => p.SerialOfSeveralUnits()); }
+        [Theory]
+        [InlineData("", 6960.0, 8073.60)]
+        [InlineData("1*PV-001", 6985.0, 8102.60)]
+        public void ASerialTickedForOneOfSeveralUnitsKeepsTheOtherUnitsOnTheSalesOnlyLineOrBesideAnother(string before, double subTotal, double total) { Check(p => p.SerialOfSeveralUnits(before, subTotal, total)); }
 
         [Fact]
         public void ADiscountCodeTakesItsPercentOffTheSaleOnce() { Check(p => p.DiscountCode()); }
@@ -442,8 +444,8 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                 });
             }
 
-            /// <summary>Three phones read on one line and a serial ticked: one line of two, one of the serial.</summary>
-            public string SerialOfSeveralUnits()
+            /// <summary>Three phones read on one line, after another line or none, and a serial ticked: one line of two, one of the serial.</summary>
+            public string SerialOfSeveralUnits(string before, double subTotal, double total)
             {
                 return Run(delegate
                 {
@@ -458,14 +460,16 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                         Call(form, "buttonApply_Click");
                     });
                     Form screen = Open("POSMainForm");
+                    if (before != "")
+                        Read(screen, before);
                     Read(screen, "3*PV-003");
                     ArrayList basket = (ArrayList)Field(Field(screen, "pos"), "posBasket");
-                    Assert.Equal(2, basket.Count);
-                    Assert.Equal(2.0, (double)Property(basket[0], "Quantity"));
-                    Assert.Equal(1.0, (double)Property(basket[1], "Quantity"));
-                    Assert.NotEqual(-1, (int)Property(basket[1], "SerialId"));
-                    Assert.Equal(8073.60, (double)Property(basket, "Total"), 2);
-                    Assert.Equal(6960.0, (double)Property(basket, "SubTotal"), 2);
+                    Assert.Equal(before == "" ? 2 : 3, basket.Count);
+                    Assert.Equal(2.0, (double)Property(basket[basket.Count - 2], "Quantity"));
+                    Assert.Equal(1.0, (double)Property(basket[basket.Count - 1], "Quantity"));
+                    Assert.NotEqual(-1, (int)Property(basket[basket.Count - 1], "SerialId"));
+                    Assert.Equal(total, (double)Property(basket, "Total"), 2);
+                    Assert.Equal(subTotal, (double)Property(basket, "SubTotal"), 2);
                     screen.Dispose();
                 });
             }
