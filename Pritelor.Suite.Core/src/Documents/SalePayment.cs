@@ -22,8 +22,8 @@ namespace Pritelor.Suite.Core.Documents
 		string accountReference;
 		string account;
 		int currencyId;
-		float appliedAmt;
-		float grandTotal;
+		decimal appliedAmt;
+		decimal grandTotal;
 		int updatedByID;
 		int createdByID;
 		bool activated;
@@ -43,7 +43,7 @@ namespace Pritelor.Suite.Core.Documents
 		string localCode;
 		DateTime syncDate;
 		int approvedBy;
-		float totalBaseCurrency;
+		decimal totalBaseCurrency;
 		float exchangeRate;
 		
 		
@@ -125,13 +125,13 @@ namespace Pritelor.Suite.Core.Documents
 			set{ this.currencyId = value; }
 		}
 		
-		public float AppliedAmt
+		public decimal AppliedAmt
 		{
 			get{ return this.appliedAmt; }
 			set{ this.appliedAmt = value; }
 		}
 		
-		public float GrandTotal
+		public decimal GrandTotal
 		{
 			get{ return this.grandTotal; }
 			set{ this.grandTotal = value; }
@@ -251,7 +251,7 @@ namespace Pritelor.Suite.Core.Documents
 			set{ this.approvedBy = value; }
 		}
 		
-		public float TotalBaseCurrency
+		public decimal TotalBaseCurrency
 		{
 			get{ return this.totalBaseCurrency; }
 			set{ this.totalBaseCurrency = value; }
@@ -347,9 +347,9 @@ namespace Pritelor.Suite.Core.Documents
 					if(!(DataHelper.FieldValue("currency_id") is System.DBNull))
 						this.currencyId  = Convert.ToInt32(DataHelper.FieldValue("currency_id").ToString());	
 					if(!(DataHelper.FieldValue("applied_amt") is System.DBNull))
-						this.appliedAmt = Convert.ToSingle(DataHelper.FieldValue("applied_amt").ToString());
+						this.appliedAmt = Convert.ToDecimal(DataHelper.FieldValue("applied_amt").ToString());
 					if(!(DataHelper.FieldValue("grand_total") is System.DBNull))
-						this.grandTotal = Convert.ToSingle(DataHelper.FieldValue("grand_total").ToString());
+						this.grandTotal = Convert.ToDecimal(DataHelper.FieldValue("grand_total").ToString());
 					if(!(DataHelper.FieldValue("bank_id") is System.DBNull))
 						this.bankId = Convert.ToInt32(DataHelper.FieldValue("bank_id").ToString());
 					if(!(DataHelper.FieldValue("bank_account_id") is System.DBNull))
@@ -391,7 +391,7 @@ namespace Pritelor.Suite.Core.Documents
 						this.deleted = Convert.ToInt32(DataHelper.FieldValue("deleted").ToString()) == 1 ? true : false;
 					
 					if(!(DataHelper.FieldValue("total_base_currency") is System.DBNull))
-						this.totalBaseCurrency = Convert.ToSingle(DataHelper.FieldValue("total_base_currency").ToString());
+						this.totalBaseCurrency = Convert.ToDecimal(DataHelper.FieldValue("total_base_currency").ToString());
 					
 					if(!(DataHelper.FieldValue("exchange_rate") is System.DBNull))
 						this.exchangeRate = Convert.ToSingle(DataHelper.FieldValue("exchange_rate").ToString());

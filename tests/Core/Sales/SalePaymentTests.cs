@@ -160,6 +160,11 @@ namespace Pritelor.Suite.Tests.Core.Sales
                         Assert.Equal(0, Convert.ToInt32(invoice["is_paid"]));
                         Assert.Equal(0, Convert.ToInt32(invoice["status"]));
                         Assert.Equal(100m, Convert.ToDecimal(OpenDocuments(db, salePayOp, customerId).Rows[0]["balance"]));
+
+                        // The detail tab loads a payment's amounts to the cent.
+                        SalesData.Exec(db, "UPDATE sale_payments SET grand_total = 123456.78, applied_amt = 123456.78, total_base_currency = 123456.78 WHERE sale_payment_id = " + first);
+                        Assert.True(salePay.LoadSalePayment(first), db.exception.Message);
+                        Assert.Equal("123456.78|123456.78|123456.78", salePay.GrandTotal + "|" + salePay.AppliedAmt + "|" + salePay.TotalBaseCurrency);
                     }
                     finally
                     {
