@@ -604,7 +604,7 @@ namespace Pritelor.Suite.Core.Documents
 						string syncStocklnId = sqlHelper.NextValue("sq_sync_stock_lines").ToString();
 						DataHelper.Update("INSERT INTO sync_stock_lines (sync_stockln_id) VALUES ('" + syncStocklnId + "')");
 						sql = "UPDATE sync_stock_lines SET loctn_id = '" + locationId + "',wrhs_id='" + warehouseId + "',";
-						sql += "product_id='" + productId + "',quantity='" + qtyDelivered + "',condition_id='" + conditionId + "',";
+						sql += "product_id='" + productId + "',quantity='" + qtyForStock + "',condition_id='" + conditionId + "',";
 						sql += "prod_status_id='" + prodStatusId + "',serial_id='" + serialId + "',unitary_cost='" + unitaryCost + "',";
 						sql += "currency_id='" + currencyId + "'" + addExpirationDate + ",incoming_date=CURRENT_TIMESTAMP,";
 						sql += "io_doc_code = '" + iodocCode + "' WHERE sync_stockln_id = '" + syncStocklnId + "'";
@@ -1065,7 +1065,7 @@ namespace Pritelor.Suite.Core.Documents
 					DataHelper.Update("UPDATE sync_stock_lines SET loctn_id = '" + loctn_id + "',"
 						+ "wrhs_id='" + wrhs_id + "',"
 						+ "product_id='" + product_id + "',"
-						+ "quantity='" + qty_delivered + "',"
+						+ "quantity='" + qty_saled + "',"
 						+ "condition_id='" + condition_id + "',"
 						+ "prod_status_id='" + prod_status_id + "',"
 						+ "serial_id='" + serial_id + "',"

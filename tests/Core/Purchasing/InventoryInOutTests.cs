@@ -136,6 +136,26 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
                     return db.Result();
                 }
             }
+
+            /// <summary>An entry of 10 that two sale backorders of 3 and 5 wait for: each gets a stock line of its own, the rest is free stock.</summary>
+            public string[] EntryServesSaleBackorders()
+            {
+                using (PurchasingData db = new PurchasingData())
+                {
+                    int product = db.Product(5);
+                    int first = db.Next("sq_sale_orders"), second = db.Next("sq_sale_orders");
+                    db.Exec("INSERT INTO sale_backorders (id, product_id, sale_order_id, wrhs_id, created, qty_saled) VALUES (" + db.Next("sq_sale_backorders") + ", " + product + ", " + first
+                        + ", 1, CURRENT_TIMESTAMP - interval '1 day', 3), (" + db.Next("sq_sale_backorders") + ", " + product + ", " + second + ", 1, CURRENT_TIMESTAMP, 5)");
+                    int inId = Order(db, 0, 0, product, 10, 6);
+                    InOutLine inOutLine = new InOutLine();
+                    inOutLine.DataHelper = db.Helper;
+                    db.Require(inOutLine.BackupToStock(inId, true, null), "BackupToStock");
+                    db.Fact("stock", db.Scalar("SELECT string_agg(quantity::float8 || '@' || CASE so_id_separating WHEN " + first + " THEN 'A' WHEN " + second
+                        + " THEN 'B' ELSE so_id_separating::text END, ';' ORDER BY stockln_id) FROM stock_lines WHERE io_doc_code = 'IO-A01-" + inId + "'"));
+                    db.Fact("sync", db.Scalar("SELECT string_agg(quantity::float8::text, ';' ORDER BY sync_stockln_id) FROM sync_stock_lines WHERE io_doc_code = 'IO-A01-" + inId + "'"));
+                    return db.Result();
+                }
+            }
         }
 
         [Fact]
@@ -169,6 +189,14 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
             Assert.Equal("0", f["pending_after"]);
             Assert.Equal("10@5MXN;4@6.5MXN", f["stock_screen"]);
             Assert.Equal("1", f["attended"]);
+        }
+
+        [Fact]
+        public void EntryServesTheSaleBackordersAndSyncsWhatEachLineStocked()
+        {
+            Facts f = new Facts(ProgramDomain.Create<Probe>().EntryServesSaleBackorders());
+            Assert.Equal("3@A;5@B;2@-1", f["stock"]);
+            Assert.Equal("3;5;2", f["sync"]);
         }
     }
 }
