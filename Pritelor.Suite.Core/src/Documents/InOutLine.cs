@@ -415,7 +415,7 @@ namespace Pritelor.Suite.Core.Documents
 					// For transit process coming from an introduction input
 					else if(inoutType == 2.ToString() && dataTable.Rows[i]["import_doc_code"].ToString() != "")
 					{
-						exSeparatingId = dataTable.Rows[i]["import_doc_code"].ToString();
+						exSeparatingId = "'" + dataTable.Rows[i]["import_doc_code"].ToString() + "'";
 					}
 					if(dataTable.Rows[i]["import_duty_code"] is DBNull || dataTable.Rows[i]["import_duty_code"].ToString() == "")
 					{
@@ -560,7 +560,7 @@ namespace Pritelor.Suite.Core.Documents
 								}
 								if(exSeparatingId != "NULL")
 								{
-									values.Add("@import_doc_code@", exSeparatingId, "True");
+									values.Add("@import_doc_code@", exSeparatingId, "False");
 								}
 								if(importDutyCode != "NULL")
 								{

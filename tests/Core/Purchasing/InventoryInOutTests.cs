@@ -156,6 +156,22 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
                     return db.Result();
                 }
             }
+
+            /// <summary>A fiscal transfer's entry (inout_type 2) whose line carries the import document it came with.</summary>
+            public string[] FiscalTransferEntry()
+            {
+                using (PurchasingData db = new PurchasingData())
+                {
+                    int product = db.Product(5);
+                    int inId = Order(db, 0, 2, product, 4, 6);
+                    db.Exec("UPDATE inout_lines SET iodocln = -1, import_doc_code = 'IMP-7' WHERE inout_id = " + inId);
+                    InOutLine inOutLine = new InOutLine();
+                    inOutLine.DataHelper = db.Helper;
+                    db.Require(inOutLine.BackupToStock(inId, true, null), "BackupToStock");
+                    db.Fact("stock", db.Scalar("SELECT string_agg(quantity::float8 || '@' || import_doc_code, ';') FROM stock_lines WHERE product_id = " + product));
+                    return db.Result();
+                }
+            }
         }
 
         [Fact]
@@ -197,6 +213,13 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
             Facts f = new Facts(ProgramDomain.Create<Probe>().EntryServesSaleBackorders());
             Assert.Equal("3@A;5@B;2@-1", f["stock"]);
             Assert.Equal("3;5;2", f["sync"]);
+        }
+
+        [Fact]
+        public void FiscalTransferEntryKeepsItsImportDocument()
+        {
+            Facts f = new Facts(ProgramDomain.Create<Probe>().FiscalTransferEntry());
+            Assert.Equal("4@IMP-7", f["stock"]);
         }
     }
 }
