@@ -650,8 +650,8 @@ namespace Pritelor.Suite.Core.Operations
                 }
 
 
-                // The parameters are rebuilt from the arguments because the combo queries above
-                // may have replaced them with a line's.
+                // The parameters are rebuilt from the arguments, for the payments and the applied
+                // promotions, because the combo queries above may have replaced them with a line's.
                 hashtableOrden.Clear();
                 if (holdedOrderID != null)
                     hashtableOrden.Add("@holded_order_id@", holdedOrderID.ToString(), "False");
@@ -685,12 +685,6 @@ namespace Pritelor.Suite.Core.Operations
                 //Promotions applied
                 try
                 {
-                    // The parameters are rebuilt from the arguments, as for the payments above.
-                    hashtableOrden.Clear();
-                    if (holdedOrderID != null)
-                        hashtableOrden.Add("@holded_order_id@", holdedOrderID.ToString(), "False");
-                    if (accountID != null)
-                        hashtableOrden.Add("@account_id@", accountID.ToString(), "False");
                     DataHelper.ExecuteCommand("selectOrderAppliedPromotions", hashtableOrden);
                     while (DataHelper.Next())
                     {
