@@ -1,10 +1,8 @@
 using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading.Tasks;
 using System.Xml;
 using Pritelor.Suite.Tests.CYVEVIK;
+using SmtpServer;
 using Xunit;
 
 namespace Pritelor.Suite.Tests.GeneraCFD
@@ -95,37 +93,18 @@ namespace Pritelor.Suite.Tests.GeneraCFD
             string xml = Path.Combine(datos.Carpeta, "A-1.xml"), pdf = Path.Combine(datos.Carpeta, "A-1.pdf");
             File.WriteAllText(xml, "<xml/>");
             File.WriteAllText(pdf, "pdf");
-            TcpListener smtp = new TcpListener(IPAddress.Loopback, 0);
-            smtp.Start();
-            Task<string> recibido = Task.Run(() =>
+            string buzon = Path.Combine(datos.Carpeta, "correo");
+            using (MailServer smtp = new MailServer(0, buzon))
             {
-                using (TcpClient cliente = smtp.AcceptTcpClient())
-                using (StreamReader lector = new StreamReader(cliente.GetStream()))
-                using (StreamWriter escritor = new StreamWriter(cliente.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
-                {
-                    string datosCorreo = "", linea;
-                    escritor.WriteLine("220 localhost");
-                    while ((linea = lector.ReadLine()) != null && !linea.StartsWith("QUIT"))
-                    {
-                        if (linea.StartsWith("DATA"))
-                        {
-                            escritor.WriteLine("354 go");
-                            while ((linea = lector.ReadLine()) != null && linea != ".") datosCorreo += linea + "\n";
-                        }
-                        escritor.WriteLine("250 ok");
-                    }
-                    escritor.WriteLine("221 bye");
-                    return datosCorreo;
-                }
-            });
-            global::GeneraCFD.GeneraCFD cfd = new global::GeneraCFD.GeneraCFD();
-            cfd._puerto = ((IPEndPoint)smtp.LocalEndpoint).Port.ToString();
-            string respuesta = cfd.EnviarFactura("Factura A-1", "cliente@example.com", new[] { xml, pdf }, "Factura", "facturas@example.com", "facturas", "clave", "127.0.0.1");
-            Assert.Equal("exito", respuesta);
-            Assert.True(recibido.Wait(10000));
-            smtp.Stop();
-            Assert.Contains("A-1.xml", recibido.Result);
-            Assert.Contains("A-1.pdf", recibido.Result);
+                smtp.Start();
+                global::GeneraCFD.GeneraCFD cfd = new global::GeneraCFD.GeneraCFD();
+                cfd._puerto = smtp.Port.ToString();
+                string respuesta = cfd.EnviarFactura("Factura A-1", "cliente@example.com", new[] { xml, pdf }, "Factura", "facturas@example.com", "facturas", "clave", "127.0.0.1");
+                Assert.Equal("exito", respuesta);
+            }
+            string correo = File.ReadAllText(Assert.Single(Directory.GetFiles(buzon, "*.eml")));
+            Assert.Contains("A-1.xml", correo);
+            Assert.Contains("A-1.pdf", correo);
         }
     }
 }
