@@ -1725,7 +1725,8 @@ namespace GeneraCFD
             }
             catch(Exception e) {
 
-                return "Falta cargar información"+e;
+                this.strMensajeDeError = "Falta cargar información" + e;
+                return "";
             
             }
 

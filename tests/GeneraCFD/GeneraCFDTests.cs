@@ -87,6 +87,28 @@ namespace Pritelor.Suite.Tests.GeneraCFD
         }
 
         [Fact]
+        public void ComprobanteWithoutSubtotalGetsNoSeal()
+        {
+            DatosDePrueba datos = DatosDePrueba.Vigente();
+            global::GeneraCFD.GeneraCFD cfd = Factura();
+            cfd.generar_sello(DatosDePrueba.Clave, datos.RutaKey, datos.RutaCer);
+            cfd.generar_xml_3_2(Path.Combine(datos.Carpeta, "A-1"));
+            XmlDocument xml = new XmlDocument();
+            xml.Load(Path.Combine(datos.Carpeta, "A-1.xml"));
+            xml.DocumentElement.RemoveAttribute("subTotal");
+            xml.DocumentElement.RemoveAttribute("sello");
+            xml.Save(Path.Combine(datos.Carpeta, "sin-subtotal.xml"));
+
+            global::GeneraCFD.GeneraCFD leida = new global::GeneraCFD.GeneraCFD();
+            leida._Numero_Digitos = 2;
+            leida.Leer_XML(Path.Combine(datos.Carpeta, "sin-subtotal.xml"));
+            leida.generar_sello(DatosDePrueba.Clave, datos.RutaKey, datos.RutaCer);
+            Assert.NotEqual("", leida._MensajeError);
+            leida.generar_xml_3_2(Path.Combine(datos.Carpeta, "resellada"));
+            Assert.False(File.Exists(Path.Combine(datos.Carpeta, "resellada.xml")));
+        }
+
+        [Fact]
         public void InvoiceMailCarriesEveryAttachment()
         {
             DatosDePrueba datos = DatosDePrueba.Vigente();
