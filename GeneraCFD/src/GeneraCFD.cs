@@ -1169,7 +1169,7 @@ namespace GeneraCFD
                 
             }
 
-            if (tasa > 0 && importe > 0 && tipo_de_impuesto == GeneraCFD.tipo_impuesto.trasladado)
+            if (tasa >= 0 && importe >= 0 && tipo_de_impuesto == GeneraCFD.tipo_impuesto.trasladado)
             {
 
                 DataRow R = dtsCFD.Tables["Impuestos"].NewRow();

@@ -45,6 +45,18 @@ namespace Pritelor.Suite.Tests.GeneraCFD
         }
 
         [Fact]
+        public void ZeroRateTransferredTaxIsDeclared()
+        {
+            DatosDePrueba datos = DatosDePrueba.Vigente();
+            global::GeneraCFD.GeneraCFD cfd = Factura();
+            cfd.agregar_impuesto(global::GeneraCFD.GeneraCFD.tipo_impuesto.trasladado, "IVA", 0, 0);
+            cfd.generar_sello(DatosDePrueba.Clave, datos.RutaKey, datos.RutaCer);
+
+            Assert.Equal("", cfd._MensajeError);
+            Assert.EndsWith("|0.00|IVA|16.00|16.00|IVA|0.00|0.00|16.00||", cfd._CadenaOriginal);
+        }
+
+        [Fact]
         public void StampedInvoiceAndItsQr()
         {
             DatosDePrueba datos = DatosDePrueba.Vigente();
