@@ -564,7 +564,7 @@ namespace Pritelor.Suite.Core.Documents
 								}
 								if(importDutyCode != "NULL")
 								{
-									values.Add("@import_duty_code@", importDutyCode,"True");
+									values.Add("@import_duty_code@", importDutyCode,"False");
 								}
 								if(expirationDate != "NULL")
 								{

@@ -157,6 +157,30 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
                 }
             }
 
+            /// <summary>A transfer's entry of 10 with an import duty code, 3 of them taken by a sale backorder: the adjustment left for the rest keeps the code.</summary>
+            public string[] TransferEntryAdjustment()
+            {
+                using (PurchasingData db = new PurchasingData())
+                {
+                    int product = db.Product(5);
+                    db.Exec("INSERT INTO sale_backorders (id, product_id, sale_order_id, wrhs_id, created, qty_saled) VALUES (" + db.Next("sq_sale_backorders") + ", " + product + ", "
+                        + db.Next("sq_sale_orders") + ", 1, CURRENT_TIMESTAMP, 3)");
+                    int inId = Order(db, 0, 0, product, 10, 6);
+                    db.Exec("UPDATE inout_lines SET import_duty_code = 'PED-3' WHERE inout_id = " + inId);
+                    int adjmntId = db.Next("sq_adjustments");
+                    global::Pritelor.Next.Collections.Hashtable adjustmentHash = new global::Pritelor.Next.Collections.Hashtable();
+                    adjustmentHash.Add("terminalId", "1");
+                    adjustmentHash.Add("userId", "1");
+                    adjustmentHash.Add("inCode", "IO-A01-" + inId);
+                    adjustmentHash.Add("adjmntId", adjmntId.ToString());
+                    InOutLine inOutLine = new InOutLine();
+                    inOutLine.DataHelper = db.Helper;
+                    db.Require(inOutLine.BackupToStock(inId, false, adjustmentHash), "BackupToStock");
+                    db.Fact("adjustment", db.Scalar("SELECT initial_quantity::float8 || '>' || final_quantity::float8 || '@' || import_duty_code FROM adjustments WHERE adjmnt_id = " + adjmntId));
+                    return db.Result();
+                }
+            }
+
             /// <summary>A fiscal transfer's entry (inout_type 2) whose line carries the import document it came with.</summary>
             public string[] FiscalTransferEntry()
             {
@@ -213,6 +237,13 @@ namespace Pritelor.Suite.Tests.Core.Purchasing
             Facts f = new Facts(ProgramDomain.Create<Probe>().EntryServesSaleBackorders());
             Assert.Equal("3@A;5@B;2@-1", f["stock"]);
             Assert.Equal("3;5;2", f["sync"]);
+        }
+
+        [Fact]
+        public void TransferEntryAdjustmentKeepsTheImportDutyCode()
+        {
+            Facts f = new Facts(ProgramDomain.Create<Probe>().TransferEntryAdjustment());
+            Assert.Equal("10>7@PED-3", f["adjustment"]);
         }
 
         [Fact]
