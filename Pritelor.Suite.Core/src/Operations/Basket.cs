@@ -3366,7 +3366,7 @@ namespace Pritelor.Suite.Core.Operations
                             if (ht.Count == 0) ht = prod.DeniedRemove;
                             try
                             {
-                                this.ProcessRecipes(recipeParams, ht, prod.ProductID, prod.Quantity, prod.OrderLineID, createDate, userID, stockLine, sqlHelper);
+                                this.ProcessRecipes(recipeParams, ht, prod.ProductID, prod.Quantity, orderLineId, createDate, userID, stockLine, sqlHelper);
                             }
                             catch { }
                         }

@@ -142,6 +142,46 @@ namespace Pritelor.Suite.Tests.Core.Pos
                     helper.Disconnect();
                 }
             }
+
+            /// <summary>An order saved with one product, then a composite product (a recipe of 2 of the first) added and the order updated: its recipe line, with the new order line.</summary>
+            public string UpdateWithComposite()
+            {
+                DataHelper helper = SessionProbe.Connect();
+                string code = PosData.Code("VR");
+                int productId = PosData.Product(helper, code, 100m);
+                int compositeId = PosData.Product(helper, code + "C", 50m);
+                int orderId = -1;
+                try
+                {
+                    PosData.Run(helper, "update products set type = 2 where product_id = " + compositeId);
+                    PosData.Run(helper, "insert into complex_products (included_product_id, product_id, unit_id, base, qty, deleted) values (" + productId + ", " + compositeId + ", 1, 0, 2, 0)");
+                    POS pos = NewPos(helper);
+                    pos.AddProduct(code, 1, 1, new global::Pritelor.Next.Collections.Hashtable());
+                    Payment payment = new Payment();
+                    payment.Add(Cash(helper, 116));
+                    bool saved = pos.Basket.SaveOrder(payment, 1, 0, null, false, "0", "0", "0", true);
+                    orderId = pos.Basket.OrderID;
+                    pos.AddProduct(code + "C", 1, 1, new global::Pritelor.Next.Collections.Hashtable());
+                    bool updated = pos.Basket.UpdateOrder(new Payment(), 1, 0, null, false, "0", "0");
+                    helper.Query("select c.product_id, c.qty from order_complex_lines c join order_lines l on l.order_line_id = c.order_line_id"
+                        + " where l.order_id = " + orderId + " and l.product_id = " + compositeId);
+                    return saved + "/" + updated + "/" + (helper.Next() ? (Convert.ToInt32(helper.FieldValue("product_id")) == productId) + "/" + Convert.ToDecimal(helper.FieldValue("qty")).ToString("0.##") : "none");
+                }
+                finally
+                {
+                    helper.Update("delete from order_complex_lines where product_id = " + productId);
+                    if (orderId > 0)
+                    {
+                        helper.Update("delete from payment_lines where order_id = " + orderId);
+                        helper.Update("delete from order_lines where order_id = " + orderId);
+                        helper.Update("delete from orders where order_id = " + orderId);
+                    }
+                    helper.Update("delete from complex_products where product_id = " + compositeId);
+                    PosData.RemoveProduct(helper, compositeId);
+                    PosData.RemoveProduct(helper, productId);
+                    helper.Disconnect();
+                }
+            }
         }
 
         [Fact]
@@ -165,6 +205,12 @@ namespace Pritelor.Suite.Tests.Core.Pos
         public void CardSaleKeepsTheCardsExpiryYear()
         {
             Assert.Equal("True/29/4", ProgramDomain.Create<SaleProbe>().SellByCard());
+        }
+
+        [Fact]
+        public void CompositeProductAddedToASavedOrderKeepsItsRecipeOnTheNewLine()
+        {
+            Assert.Equal("True/True/True/2", ProgramDomain.Create<SaleProbe>().UpdateWithComposite());
         }
     }
 }
