@@ -1148,8 +1148,7 @@ namespace Pritelor.Suite.Core.Operations
                     string serieProducto = "0";
                     string almacenProducto = "1";
                     string cantidadProducto = linea.Quantity.ToString();
-                    // TotalCost is used as the base, list and final price alike.
-                    string costoUnitario = linea.TotalCost.ToString();
+                    string costoUnitario = linea.UnitaryCost.ToString();
                     string totalCosto = linea.TotalCost.ToString();
                     taxAmt = linea.Tax.ToString();
                     string descuentoLineaID = "0";
@@ -1188,7 +1187,7 @@ namespace Pritelor.Suite.Core.Operations
                     hashtableOrdenLinea.Add("@qty_invoiced@", cantidadProducto, "True");
                     hashtableOrdenLinea.Add("@base_price@", costoUnitario, "True");
                     hashtableOrdenLinea.Add("@list_price@", costoUnitario, "True");
-                    hashtableOrdenLinea.Add("@final_price@", costoUnitario, "True");
+                    hashtableOrdenLinea.Add("@final_price@", linea.SubCost.ToString(), "True");
                     hashtableOrdenLinea.Add("@total_line@", totalCosto, "True");
                     hashtableOrdenLinea.Add("@is_direct_ship@", "1", "True");
                     hashtableOrdenLinea.Add("@shipper_id@", "0", "True");
@@ -1196,8 +1195,8 @@ namespace Pritelor.Suite.Core.Operations
                     hashtableOrdenLinea.Add("@tax_id@", tax, "True");
                     hashtableOrdenLinea.Add("@tax_amt@", taxAmt, "True");
                     hashtableOrdenLinea.Add("@discount_list_id@", descuentoLineaID, "True");
-                    // Every line gets the order-level discount total and a 0 percent.
-                    hashtableOrdenLinea.Add("@discount_amount@", descuentoTotalOrden, "True");
+                    // Every line gets its own discount amount and a 0 percent.
+                    hashtableOrdenLinea.Add("@discount_amount@", linea.Discount.ToString(), "True");
                     hashtableOrdenLinea.Add("@discount_percent@", porcentajeDescuento, "True");
                     hashtableOrdenLinea.Add("@sync_date@", tiempoActual, "True");
                     hashtableOrdenLinea.Add("@holded_order_id@", ordenMaxima, "True");

@@ -32,6 +32,13 @@ namespace Pritelor.Suite.Tests.Core.Sales
             Assert.True(failure == "", failure);
         }
 
+        [Fact]
+        public void InsertedOrderKeepsEachLinesPricesAndDiscount()
+        {
+            string failure = ProgramDomain.Create<Probe>().InsertedOrderKeepsEachLinesPricesAndDiscount();
+            Assert.True(failure == "", failure);
+        }
+
         public class Probe : SalesProbe
         {
             private static BasketLine Line(int productId, string code, double price, double quantity)
@@ -78,6 +85,39 @@ namespace Pritelor.Suite.Tests.Core.Sales
                         Assert.Equal("1", ((BasketLine)taken[0]).Status);
                         Assert.Equal(9, ((BasketLine)taken[1]).Mode);
                         Assert.Equal("0", ((BasketLine)taken[1]).Status);
+                    }
+                    finally
+                    {
+                        db.Rollback();
+                        db.Disconnect();
+                    }
+                });
+            }
+
+            public string InsertedOrderKeepsEachLinesPricesAndDiscount()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = SalesData.Connect();
+                    Assert.True(db.Begin());
+                    try
+                    {
+                        string code = SalesData.Code("HI");
+                        int productId = SalesData.Product(db, code, 50);
+                        Basket basket = new Basket();
+                        // Two units at 50 with 10% off the price with tax, and two units at 50.
+                        BasketLine discounted = Line(productId, code, 50, 2);
+                        discounted.Discount = 11.6;
+                        discounted.SubCost = 90;
+                        discounted.Tax = 14.4;
+                        discounted.TotalCost = 104.4;
+                        basket.Add(discounted);
+                        basket.Add(Line(productId, code, 50, 2));
+                        HoldedOrderOperation op = new HoldedOrderOperation();
+                        op.DataHelper = db;
+                        Assert.True(op.InsertOrder(basket, new Payment(), 1, 1, 1, 0), db.exception.Message);
+                        Assert.Equal("50/50/90/11.6;50/50/100/0", Convert.ToString(db.QueryScalar("SELECT string_agg(base_price::float8 || '/' || list_price::float8 || '/' || final_price::float8"
+                            + " || '/' || discount_amount::float8, ';' ORDER BY line_index) FROM holded_order_lines WHERE holded_order_id = currval('sq_holded_orders')")));
                     }
                     finally
                     {
