@@ -609,6 +609,8 @@ namespace Pritelor.Suite.Erp.Forms {
             }
             catch (Exception ex) {
                 ex.ToString();
+                // A failed save reaches AcceptActions, which then reports the change as not complete.
+                throw;
             }
         }
 
@@ -673,6 +675,8 @@ namespace Pritelor.Suite.Erp.Forms {
             }
             catch (Exception ex) {
                 ex.ToString();
+                // A failed save reaches AcceptActions, which then reports the change as not complete.
+                throw;
             }
         }
 

@@ -51,6 +51,9 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
         public void WithNoReasonKeptAProductIsCancelledOnceItsReasonIsWritten() { Check(p => p.CancelledWithWrittenReason()); }
 
         [Fact]
+        public void AProductChangedWhoseNewLineIsNotSavedIsNotReportedComplete() { Check(p => p.ChangeNotSaved()); }
+
+        [Fact]
         public void AnAccountSplitInTwoKeepsItsLinesAndTotal() { Check(p => p.AccountSplit()); }
 
         [Fact]
@@ -820,6 +823,37 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                     Call(screen, "lblBtnOrderCancel_OpenToReturn");
                     Assert.Equal("RE-001x1:1,RE-003x1:9", Lines(account));
                     Assert.Equal("C", Text("SELECT status FROM restaurant_commands WHERE command_id = 118"));
+                    Free(4);
+                });
+            }
+
+            /// <summary>A product changed whose new line's id can't be drawn: its save fails, and the change is not reported complete.</summary>
+            public string ChangeNotSaved()
+            {
+                return Run(delegate
+                {
+                    Free(4, 119, 120);
+                    int account = Order(4, 119, "RE-001");
+                    SuiteForm screen = AccountScreen(account);
+                    Row(Field(screen, "dgdOrders"), "code", "RE-001");
+                    Call(screen, "lblBtnOrderCancel_Click");
+                    SuiteForm change = Open("ActiveAccOrderCancel", screen);
+                    ((RadioButton)Field(change, "rdbProductChange")).Checked = true;
+                    ((ComboBox)Field(change, "cmbProductReason")).SelectedIndex = 1;
+                    Key(change, "mskTxtCommandNum", "120");
+                    Call(change, "lblAceptar_Click");
+                    Authorise(change);
+                    Assert.True(Db.Update("ALTER SEQUENCE sq_holded_order_lines RENAME TO sq_holded_order_lines_off"), Db.exception.Message);
+                    try
+                    {
+                        Call(change, "lblAceptar_OpenToReturn");
+                    }
+                    finally
+                    {
+                        Db.Update("ALTER SEQUENCE sq_holded_order_lines_off RENAME TO sq_holded_order_lines");
+                    }
+                    Assert.True(Said("Se generó un error al guardar el nuevo producto"), string.Join(" | ", messages.ToArray()));
+                    Assert.False(Convert.ToBoolean(screen.Variables["isChangedComplete"]));
                     Free(4);
                 });
             }
