@@ -945,6 +945,8 @@ namespace Pritelor.Suite.Erp.Forms
 				{
 					bool first = false;
 					objHOrder.DataHelper = DataHelper;
+					// The accounts are written in one transaction, rolled back below when one fails.
+					DataHelper.Begin();
 					foreach (Basket basket in accList)
 					{
 						if (basket.Count > 0)
@@ -1001,7 +1003,7 @@ namespace Pritelor.Suite.Erp.Forms
 							posParams.Add("@re_open_account@", "0", "False");
 							// A failed status update throws, and the catch below marks the parent
 							// as canceled. Accounts already saved in earlier passes of the loop
-							// stay saved.
+							// are rolled back with it.
 							if(!objCashier.UpdateAccounts(posParams))
 							{
 								throw(new Exception());
@@ -1013,6 +1015,8 @@ namespace Pritelor.Suite.Erp.Forms
 							aux.PrintTicketReceipt(new Payment(), false, false, storeID, posName, posID, objEmp.EmployeeName, 0, ParentForm.Variables["tableNum"].ToString(), 0);
 						}
 					}
+					if (!DataHelper.Commit())
+						throw(new Exception());
 					ParentForm.Variables["isCanceled"] = false;
 					Dispose();
 				}
@@ -1022,7 +1026,10 @@ namespace Pritelor.Suite.Erp.Forms
 			catch (Exception ex)
 			{
 				ex.ToString();
+				DataHelper.Rollback();
 				MessageBox.Show("No se pudieron crear las cuentas.", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				// As on Cancelar, the parent gets back the lines as they were when the form opened.
+				ParentForm.Variables["basket"] = backupBasket;
 				ParentForm.Variables["isCanceled"] = true;
 				Dispose();
 			}

@@ -57,6 +57,9 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
         public void AnAccountSplitInTwoKeepsItsLinesAndTotal() { Check(p => p.AccountSplit()); }
 
         [Fact]
+        public void AnAccountSplitRefusedForItsSecondAccountAddsNoAccountAndKeepsItsLines() { Check(p => p.AccountSplitRefused()); }
+
+        [Fact]
         public void AnAccountWithAGlobalDiscountSplitInTwoKeepsEachPartsShareOfTheDiscount() { Check(p => p.AccountSplitDiscounted()); }
 
         [Fact]
@@ -871,8 +874,52 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                 });
             }
 
+            /// <summary>Separar refused when the second account can't be left pending: no account is added, and the account keeps its lines, total and status.</summary>
+            public string AccountSplitRefused()
+            {
+                return Run(delegate
+                {
+                    Free(3, 121);
+                    int account = Order(3, 121, "RE-001", "RE-002", "RE-004");
+                    string lines = Lines(account);
+                    decimal before = Held(account);
+                    Assert.True(Db.Update("ALTER TABLE restaurant_customer_account ADD CONSTRAINT split_refused CHECK (status <> 'P' OR account_id <= " + account + ") NOT VALID"), Db.exception.Message);
+                    try
+                    {
+                        Separate(AccountScreen(account));
+                    }
+                    finally
+                    {
+                        Db.Update("ALTER TABLE restaurant_customer_account DROP CONSTRAINT split_refused");
+                    }
+                    Assert.True(Said("No se pudieron crear las cuentas"), string.Join(" | ", messages.ToArray()));
+                    Assert.Equal(account.ToString() + ":A", Text("SELECT string_agg(account_id || ':' || status, ',') FROM restaurant_customer_account WHERE status IN ('A', 'P') " +
+                        "AND table_id = (SELECT table_id FROM restaurant_customer_account WHERE account_id = " + account + ")"));
+                    Assert.Equal(lines, Lines(account));
+                    Assert.Equal(before, Held(account));
+                    Free(3);
+                });
+            }
+
             /// <summary>Separar in two accounts: the first line to the first, the rest to the second; the held totals of the table's accounts.</summary>
             private decimal[] SplitInTwo(SuiteForm screen, int account)
+            {
+                Separate(screen);
+                DataHelper db = Db;
+                db.Query("SELECT a.account_id, a.status FROM restaurant_customer_account a WHERE a.table_id = (SELECT table_id FROM restaurant_customer_account " +
+                    "WHERE account_id = " + account + ") AND a.status IN ('A', 'P') ORDER BY a.account_id");
+                DataTable accounts = db.DataTable;
+                Assert.Equal(2, accounts.Rows.Count);
+                foreach (DataRow row in accounts.Rows)
+                {
+                    Assert.Equal("P", row["status"].ToString());
+                    Assert.True(Held(Convert.ToInt32(row["account_id"])) > 0);
+                }
+                return accounts.Rows.Cast<DataRow>().Select(r => Held(Convert.ToInt32(r["account_id"]))).ToArray();
+            }
+
+            /// <summary>Separar in two accounts on the account's screen: the first line to the first, the rest to the second.</summary>
+            private void Separate(SuiteForm screen)
             {
                 Call(screen, "lblBtnSplitAcc_Click");
                 SuiteForm quantity = Open("SplitQuantity", screen);
@@ -890,18 +937,6 @@ namespace Pritelor.Suite.Tests.Screens.Restaurant
                 Call(split, "btnAccept_Click");
                 Call(quantity, "lblBtnAccept_OpenToReturn");
                 Call(screen, "lblBtnSplitAcc_OpenToReturn");
-
-                DataHelper db = Db;
-                db.Query("SELECT a.account_id, a.status FROM restaurant_customer_account a WHERE a.table_id = (SELECT table_id FROM restaurant_customer_account " +
-                    "WHERE account_id = " + account + ") AND a.status IN ('A', 'P') ORDER BY a.account_id");
-                DataTable accounts = db.DataTable;
-                Assert.Equal(2, accounts.Rows.Count);
-                foreach (DataRow row in accounts.Rows)
-                {
-                    Assert.Equal("P", row["status"].ToString());
-                    Assert.True(Held(Convert.ToInt32(row["account_id"])) > 0);
-                }
-                return accounts.Rows.Cast<DataRow>().Select(r => Held(Convert.ToInt32(r["account_id"]))).ToArray();
             }
 
             /// <summary>An account of 142.68 given a global discount of 12 (the amount box takes three characters), then Separar: each part keeps its share of the discount.</summary>
