@@ -299,7 +299,7 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
             }
         }
 
-        void SavePriceList()
+        bool SavePriceList()
         {
             if (this.ValidateFields())
             {
@@ -375,6 +375,7 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
                             this.ClearAdmnFields();
                             this.SearchPriceLists();
                         }
+                        return true;
                     }
                     else
                     {
@@ -382,6 +383,7 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
                     }
                 }
             }
+            return false;
         }
 
         /// <summary>
@@ -447,7 +449,7 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
         /// Edit keeps the id from the read-only id box. Type, currency and category are sent only
         /// when not -1.
         /// </summary>
-        void EditPriceList()
+        bool EditPriceList()
         {
             if (this.ValidateFields())
             {
@@ -504,12 +506,14 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
                     this.ClearSchFields();
                     this.ClearAdmnFields();
                     this.SearchPriceLists();
+                    return true;
                 }
                 else
                 {
                     MessageBox.Show("Hubo un error al actualizar el registro.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
+            return false;
         }
 
         void ShowSelectedPriceListDetail()
@@ -1072,13 +1076,17 @@ namespace Pritelor.Suite.Erp.Forms.Ventas
 
         void btnSave_Click(object sender, EventArgs e)
         {
+            bool saved;
             if (this.isEdition)
-                this.EditPriceList();
+                saved = this.EditPriceList();
             else
-                this.SavePriceList();
+                saved = this.SavePriceList();
 
-            // Runs whether the save succeeded, failed or was stopped by validation. The panel
-            // always closes and the form returns to create mode.
+            // A save stopped by validation or refused by the database keeps the panel open, in the
+            // same mode, so the entry can be corrected. Once the list is written the panel closes
+            // and the form returns to create mode.
+            if (!saved)
+                return;
             this.isEdition = false;
             this.DetailPanelStatus(false);
         }

@@ -453,6 +453,9 @@ namespace Pritelor.Suite.Tests.Screens.Products
                     Call(lists, "buttonSearch_Click");
                     CurrentRow(Field(lists, "dataGridResult"), "price_list_id", list);
                     Call(lists, "buttonEdit_Click");
+                    // Saved with its name emptied it is refused, and stays open to be written again.
+                    Text(lists, "mskTxtAdmnPriceListName", "");
+                    Call(lists, "btnSave_Click");
                     Text(lists, "mskTxtAdmnPriceListName", name + " B");
                     Call(lists, "btnSave_Click");
                     Assert.Equal(name + " B", Scalar(db, "SELECT name FROM prices WHERE price_list_id = " + list));
