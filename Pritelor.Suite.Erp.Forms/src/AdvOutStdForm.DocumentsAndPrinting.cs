@@ -22,8 +22,7 @@ namespace Pritelor.Suite.Erp.Forms
             {
                 if (MessageBox.Show("Si carga un documento, perderá los cambios\n¿Desea continuar?", "Aviso", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                 {
-                    // If the user declines, the header fields are reset and nothing is loaded.
-                    ResetAdmnFields();
+                    // If the user declines, nothing is loaded and the entry stays as it is.
                     return;
                 }
             }

@@ -138,7 +138,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                 return Run(delegate
                 {
                     DataHelper db = Connect();
-                    ArrayList messages = AnswerMessages();
+                    ArrayList messages = AnswerMessages("perderá los cambios", "No");
                     PutStock(db, "CMP-001", 10, 2);
                     decimal before = Stock(db, 1, "CMP-001");
                     Form screen = Open(Parent(), "AdvOutStdForm");
@@ -155,6 +155,15 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                     Call(screen, "btnAdmnSaveLine_Click");
                     DataTable lines = (DataTable)ProgramRun.Field(screen, "DataTableLines");
                     Assert.Equal(taken ? 1 : 0, lines.Rows.Count);
+                    if (taken)
+                    {
+                        // Loading a document, declined as its lines would be lost, leaves the exit as entered.
+                        Text(screen, "mskTxtAdmnRemark", "Para la obra");
+                        Call(screen, "btnAdmnLoadFromDocument_Click");
+                        Assert.Equal("Para la obra", ((Control)ProgramRun.Field(screen, "mskTxtAdmnRemark")).Text);
+                        Assert.Equal("8", ((ComboBox)ProgramRun.Field(screen, "cmbAdmnType")).SelectedValue.ToString());
+                        Assert.Equal(1, lines.Rows.Count);
+                    }
                     Call(screen, "btnAdmnSave_Click");
                     string joined = string.Join(" | ", messages.ToArray());
                     Assert.True((taken ? before - qty : before) == Stock(db, 1, "CMP-001"), joined);

@@ -163,10 +163,11 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
         }
 
         /// <summary>
-        /// Answers each message box that opens with its first button (Yes, OK) from a timer of their
-        /// loop, and keeps the texts they showed.
+        /// Answers each message box that opens from a timer of their loop, with the button given after
+        /// a text it shows (answers: text, button, ...), else its first button (Yes, OK), and keeps the
+        /// texts they showed.
         /// </summary>
-        public static System.Collections.ArrayList AnswerMessages()
+        public static System.Collections.ArrayList AnswerMessages(params string[] answers)
         {
             System.Collections.ArrayList texts = new System.Collections.ArrayList();
             Timer timer = new Timer();
@@ -177,9 +178,14 @@ namespace Pritelor.Suite.Tests.Screens.InventoryMoves
                     if (form.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
                     {
                         FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        texts.Add(text != null ? text.GetValue(form) : form.Text);
+                        string said = Convert.ToString(text != null ? text.GetValue(form) : form.Text);
+                        texts.Add(said);
+                        string answer = null;
+                        for (int i = 0; i + 1 < answers.Length && answer == null; i += 2)
+                            if (said.Contains(answers[i]))
+                                answer = answers[i + 1];
                         foreach (Control control in form.Controls)
-                            if (control is Button)
+                            if (control is Button && (answer == null || control.Text == answer))
                             {
                                 ((Button)control).PerformClick();
                                 break;
