@@ -553,8 +553,8 @@ namespace VelbeZo
 						if (File.Exists(entryPath))
 							File.Delete(entryPath);
 						
-						if (!Directory.Exists(directory))
-							Directory.CreateDirectory(directory);
+						if (!Directory.Exists(Path.GetDirectoryName(entryPath)))
+							Directory.CreateDirectory(Path.GetDirectoryName(entryPath));
 						
 						FileStream streamWriter = File.Create(entryPath);
 						

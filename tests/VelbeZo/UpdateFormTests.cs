@@ -107,11 +107,13 @@ namespace Pritelor.Suite.Tests.VelbeZo
             Assert.Null(Sql("SELECT obj_description('database_version'::regclass)"));
         }
 
-        [Fact]
-        public void UpdateDownloadsAndUnzipsTheNewVersion()
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void UpdateDownloadsAndUnzipsTheNewVersion(bool folders)
         {
             Script(version, "SELECT int_version FROM database_version;\n");
-            Zip(Path.Combine(source, "PritelorSuite.zip"), "PritelorSuite/Common/Xml/Release.txt", "1.0.1.0");
+            Zip(Path.Combine(source, "PritelorSuite.zip"), "PritelorSuite/Common/Xml/Release.txt", "1.0.1.0", folders);
 
             Updater form = Open();
             using (form)
@@ -199,12 +201,12 @@ namespace Pritelor.Suite.Tests.VelbeZo
             File.WriteAllText(Path.Combine(source, "PritelorSuite.sql"), "/*{" + scriptVersion + "}*/\n" + statements);
         }
 
-        private static void Zip(string file, string entry, string text)
+        private static void Zip(string file, string entry, string text, bool folders = true)
         {
             using (ZipOutputStream zip = new ZipOutputStream(File.Create(file)))
             {
-                // Its folders first, as zip tools write them.
-                for (int slash = entry.IndexOf('/'); slash > 0 && !entry.StartsWith(".."); slash = entry.IndexOf('/', slash + 1))
+                // Its folders first, as most zip tools write them (some write the file alone).
+                for (int slash = entry.IndexOf('/'); folders && slash > 0 && !entry.StartsWith(".."); slash = entry.IndexOf('/', slash + 1))
                     zip.PutNextEntry(new ZipEntry(entry.Substring(0, slash + 1)));
                 byte[] data = Encoding.UTF8.GetBytes(text);
                 zip.PutNextEntry(new ZipEntry(entry));
