@@ -453,12 +453,15 @@ namespace Pritelor.Suite.Core.Reports
 
 		/// <summary>
 		/// Fills the header fields from the header query, the lines table from the body query, and
-		/// the totals from the footer query. A null column leaves the field unchanged. Those fields
-		/// are not cleared between invoices, so on a multi-page run a null field keeps the value
-		/// from an earlier invoice.
+		/// the totals from the footer query. The fields are cleared first, so on a multi-page run a
+		/// null column leaves its field empty instead of keeping the value of an earlier invoice.
 		/// </summary>
 		private void LoadInvoice(string invoiceID)
 		{
+			CustomerID = CustomerName = CustomerLegalCode = CustomerAddress = CustomerCity = CustomerState = CustomerZipCode = CustomerPhones = "";
+			InvoiceDate = InvoiceTime = PaymentRuleName = PaymentRuleID = SellerName = SellerID = SalesRepID = CreditDays = "";
+			InvoiceCode = InvoiceDocCode = InvoiceExpirationDate = InvoiceTransport = NextCode = Remark = CustomerOrders = "";
+			InvoiceMessage = invoiceDollarsMessage = Subtotal = Iva = Total = TotalLeter = "";
 			Hashtable parameters = new Hashtable();
 			// The same parameter table is reused for the body and footer queries, which also need
 			// the sale invoice id. The description or name choice is added below before the body

@@ -66,6 +66,28 @@ namespace Pritelor.Suite.Tests.Core.Reports
         }
 
         [Fact]
+        public void SaleInvoiceWithoutRemarkPrintedAfterOneWithARemarkLeavesItsRemarkBlank()
+        {
+            string page = ReportProbe.Run(helper =>
+            {
+                string image = PagePrinter.Folder + "Impresion de Prueba-2.png";
+                File.Delete(image);
+                SaleInvocePixelPrinting invoice = new SaleInvocePixelPrinting("SaleInvoicePixelPrinting.config");
+                invoice.DataHelper = helper;
+                ReportProbe.PressOk();
+                invoice.Print(new System.Collections.ArrayList { 990001, 990002 }, "Administrador", false, "1");
+                return Path.GetFullPath(image);
+            },
+            "INSERT INTO sale_invoices (sale_invoice_id, code, customer_id, date_invoiced, subtotal, tax_amt, grand_total, remark) VALUES " +
+            "(990001, 'F-1', 1, CURRENT_TIMESTAMP, 50, 8, 58, 'Entrega en bodega'), (990002, 'F-2', 1, CURRENT_TIMESTAMP, 50, 8, 58, NULL)");
+
+            // The second invoice's page: its code at (420, 238) after the margins of 20, and no
+            // remark at (420, 480).
+            Assert.True(ReportProbe.Inked(page, 440, 258));
+            Assert.False(ReportProbe.Inked(page, 440, 500));
+        }
+
+        [Fact]
         public void SaleInvoiceReadsTheLayoutFileItIsGiven()
         {
             // The customer's address: at x 420 in the sale invoice's layout, at x 60 in the point of sale's.
