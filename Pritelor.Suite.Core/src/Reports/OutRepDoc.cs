@@ -65,7 +65,10 @@ namespace Pritelor.Suite.Core.Reports
             // Both searches take this inout_id parameter; SearchOutRepHeader leaves its result on
             // DataHelper, and Next moves to the first row so FieldValue can read it.
             ht.Add("@inout_id@", OutId, true.ToString());
-            SearchOutRepHeader(ht);
+            if (!SearchOutRepHeader(ht))
+            {
+                throw new InvalidOperationException("The header query of the output document failed.");
+            }
             // The values below are read from that current row, so no other DataHelper query may
             // run until LoadTemplate is called.
             DataHelper.Next();
@@ -135,7 +138,10 @@ namespace Pritelor.Suite.Core.Reports
             }
             LoadTemplate("OutRepDocHeader.html", values);
 
-            SearchOutRepLines(ht);
+            if (!SearchOutRepLines(ht))
+            {
+                throw new InvalidOperationException("The lines query of the output document failed.");
+            }
             DataSet ds = new DataSet();
             DataTable dt = DataHelper.DataTable;
             DataTable dtTemp;
@@ -298,7 +304,10 @@ namespace Pritelor.Suite.Core.Reports
                 }
 
                 ht.Add("@inout_id@", OutId, true.ToString());
-                SearchOutRepHeader(ht);
+                if (!SearchOutRepHeader(ht))
+                {
+                    throw new InvalidOperationException("The header query of the output document failed.");
+                }
                 DataHelper.Next();
 
                 //load header template and replace tags
@@ -362,7 +371,10 @@ namespace Pritelor.Suite.Core.Reports
                 }
                 LoadTemplate("OutRepDocNoPricesHeader.html", values);
 
-                SearchOutRepLines(ht);
+                if (!SearchOutRepLines(ht))
+                {
+                    throw new InvalidOperationException("The lines query of the output document failed.");
+                }
                 ds = new DataSet();
                 dt = DataHelper.DataTable;
                 totalQty = 0;
@@ -483,7 +495,10 @@ namespace Pritelor.Suite.Core.Reports
 			}
 
             ht.Add("@inout_id@", OutId, true.ToString());
-            SearchOutRepHeader(ht);
+            if (!SearchOutRepHeader(ht))
+            {
+                throw new InvalidOperationException("The header query of the output document failed.");
+            }
             DataHelper.Next();
 
             //load header template and replace tags
@@ -530,7 +545,10 @@ namespace Pritelor.Suite.Core.Reports
             }
             LoadTemplate("OutMailDocHeader.html", values);
 
-            SearchOutRepLines(ht);
+            if (!SearchOutRepLines(ht))
+            {
+                throw new InvalidOperationException("The lines query of the output document failed.");
+            }
             DataSet ds = new DataSet();
             DataTable dt = DataHelper.DataTable;
             DataTable dtTemp;
@@ -637,8 +655,8 @@ namespace Pritelor.Suite.Core.Reports
 		}
 
 		/// <summary>
-		/// Any error from the command is swallowed and only false is returned, so the callers read
-		/// whatever DataHelper is left holding.
+		/// Any error from the command is swallowed and only false is returned, on which the callers
+		/// stop the document.
 		/// </summary>
 		public bool SearchOutRepHeader(Pritelor.Next.Collections.Hashtable parameters)
 		{

@@ -37,5 +37,34 @@ namespace Pritelor.Suite.Tests.Core.Reports
             Assert.Contains("$7.00", usd);
             Assert.Contains("USD", usd);
         }
+
+        [Fact]
+        public void OutDocumentStopsWhenItsHeaderOrLinesCannotBeRead()
+        {
+            // The database fails the header's query (its projects) or the lines' query.
+            Assert.Equal("The header query of the output document failed.", OutDocument("ALTER TABLE projects RENAME TO projects_away"));
+            Assert.Equal("The lines query of the output document failed.", OutDocument("ALTER TABLE inout_lines RENAME TO inout_lines_away"));
+        }
+
+        private static string OutDocument(string failure)
+        {
+            return ReportProbe.Run(helper =>
+            {
+                OutRepDoc report = new OutRepDoc();
+                report.DataHelper = helper;
+                try
+                {
+                    report.PrintOutDoc("990001", "Administrador", "", "", false);
+                    return "printed";
+                }
+                catch (System.InvalidOperationException ex)
+                {
+                    return ex.Message;
+                }
+            },
+            "INSERT INTO inouts (inout_id, code, wrhs_id, wrhs_to_id, inout_type, type, status, created, created_by) " +
+            "VALUES (990001, 'S-990001', 1, 2, 1, 1, 1, CURRENT_TIMESTAMP, {user})",
+            failure);
+        }
     }
 }
