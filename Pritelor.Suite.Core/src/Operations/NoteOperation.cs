@@ -210,7 +210,10 @@ namespace Pritelor.Suite.Core.Operations
 
             try
             {
-                DataHelper.ExecuteCommand("getNoteAppliedAmt", htParams);
+                if (!DataHelper.ExecuteCommand("getNoteAppliedAmt", htParams))
+                {
+                    throw DataHelper.exception;
+                }
                 if (DataHelper.Next())
                 {
                     return System.Convert.ToDecimal(DataHelper.FieldValue("invoice_applied_amt").ToString());
@@ -223,7 +226,7 @@ namespace Pritelor.Suite.Core.Operations
             catch (System.Exception e)
             {
                 DataHelper.exception = e;
-                return new decimal(0);
+                throw;
             }
         }
 

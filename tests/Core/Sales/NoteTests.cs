@@ -169,6 +169,9 @@ namespace Pritelor.Suite.Tests.Core.Sales
                         Assert.Equal(0, SalesData.Int(db, "SELECT status FROM notes WHERE note_id = " + other));
                         Assert.Equal(0, SalesData.Int(db, "SELECT COUNT(*) FROM sale_order_lines WHERE status <> 0 AND note_id = " + other));
                         Assert.False(op.CanCancel(other));
+
+                        // A note id past the range of the ids cannot be read: no applied amount of zero is told.
+                        Assert.ThrowsAny<Exception>(() => op.GetNoteAppliedAmt("99999999999"));
                     }
                     finally
                     {
