@@ -959,7 +959,7 @@ namespace Pritelor.Suite.Core.Operations
                             account.TableName = "account_class";
                             account.IdColumn = "act_class_id";
                             account.NameColumn = "name";
-                            if (!account.Load(Convert.ToInt32(registro.ItemArray[7])))
+                            if (!account.Load(Convert.ToInt32(registro.ItemArray[8])))
                                 errorMessage = account.ErrorMessage;
                             Type = account;
 
@@ -1032,7 +1032,7 @@ namespace Pritelor.Suite.Core.Operations
                             account.TableName = "account_class";
                             account.IdColumn = "act_class_id";
                             account.NameColumn = "name";
-                            if (!account.Load(Convert.ToInt32(registro.ItemArray[7])))
+                            if (!account.Load(Convert.ToInt32(registro.ItemArray[8])))
                                 errorMessage = account.ErrorMessage;
                             Type = account;
 
@@ -1105,7 +1105,7 @@ namespace Pritelor.Suite.Core.Operations
                             account.TableName = "account_class";
                             account.IdColumn = "act_class_id";
                             account.NameColumn = "name";
-                            if (!account.Load(Convert.ToInt32(registro.ItemArray[7])))
+                            if (!account.Load(Convert.ToInt32(registro.ItemArray[8])))
                                 errorMessage = account.ErrorMessage;
                             Type = account;
 
@@ -1178,7 +1178,7 @@ namespace Pritelor.Suite.Core.Operations
                             account.TableName = "account_class";
                             account.IdColumn = "act_class_id";
                             account.NameColumn = "name";
-                            if (!account.Load(Convert.ToInt32(registro.ItemArray[7])))
+                            if (!account.Load(Convert.ToInt32(registro.ItemArray[8])))
                                 errorMessage = account.ErrorMessage;
                             Type = account;
 

@@ -142,6 +142,15 @@ namespace Pritelor.Suite.Tests.Core.Treasury
             clientConf.Load("DebitPosSale");
             Assert.Equal(CustomersMajor, clientConf.MayorAccount.Id);
 
+            // A customer on the major account takes its class (1, major) apart from its nature (debit)
+            Account major = new Account(dh, 1);
+            Assert.True(major.Load(CustomersMajor));
+            Assert.True(major.AssignToClient(customer), major.ErrorMessage);
+            Account onMajor = new Account(dh, 1);
+            Assert.True(onMajor.LoadByClient(customer));
+            Assert.Equal(1, onMajor.Type.Id);
+            Assert.Equal(Debit, onMajor.Nature.Id);
+
             // The customer's own account (assigned from its business partner screen) comes first
             Account assigned = new Account(dh, 1);
             Assert.True(assigned.Load(Customers));
