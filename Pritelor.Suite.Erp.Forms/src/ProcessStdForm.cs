@@ -787,7 +787,7 @@ namespace Pritelor.Suite.Erp.Forms {
 					sumQtyDel		+= Convert.ToSingle(dtProd.Rows[i]["quantity_delivered"].ToString());
 					sumLines		+= 1;
 					totCost			+= Convert.ToSingle(dtProd.Rows[i]["extended_cost"].ToString());
-					sumUnitCost		+= Convert.ToSingle(dtProd.Rows[i]["unitary_cost"].ToString());
+					sumUnitCost		+= Convert.ToSingle(dtProd.Rows[i]["extended_cost"].ToString()) / Convert.ToSingle(sumQty);
 				}
 
 				DataHelper.Update("UPDATE inouts SET total_cost = '" + totCost + "', total_qty = '" + sumQtyDel + "', total_lines = '" + sumLines + "' WHERE inout_id = '"+ outId +"'");

@@ -404,10 +404,14 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     "WHERE s.wrhs_id = " + warehouse + " AND p.code = '" + product + "' AND COALESCE(s.deleted, 0) = 0"));
             }
 
+            /// <summary>The unit cost of the product the last process made.</summary>
+            private const string Made = "SELECT unitary_cost::float FROM inout_lines WHERE inout_id = (SELECT max(inout_id) FROM inouts WHERE inout_type = 6)";
+
             /// <summary>
             /// A process that takes 4 of the 10 rods (CMP-003) of warehouse 1 and makes 2 kilos of wire
-            /// (CMP-004) in warehouse 2: the rods leave warehouse 1 and the wire enters warehouse 2.
-            /// The same process again, whose exit cannot be written, moves nothing.
+            /// (CMP-004) in warehouse 2: the rods leave warehouse 1 and the wire enters warehouse 2, at
+            /// the cost of the rods it took. The same process again, whose exit cannot be written, moves
+            /// nothing.
             /// </summary>
             public string Process()
             {
@@ -440,6 +444,8 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     string all = string.Join(" | ", messages.ToArray());
                     Assert.True(9 == StockOf(db, "CMP-003", 1), all);
                     Assert.True(wire + 2 == StockOf(db, "CMP-004", 2), all);
+                    // The wire costs what went into it: 4 rods of 2.00 make 2 kilos of 4.00.
+                    Assert.Equal("4", Scalar(db, Made));
 
                     // The exit's header refused (its id is the entry's just made): nothing is written.
                     Call(screen, "btnSearch_Click");
