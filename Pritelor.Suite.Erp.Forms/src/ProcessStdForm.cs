@@ -781,7 +781,8 @@ namespace Pritelor.Suite.Erp.Forms {
 				float sumLines		= 0;
 				float sumUnitCost	= 0;
 				double sumQty		= Convert.ToDouble(this.mskQtyProd.Text);
-				string qtyProd		= sumQty.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				System.Globalization.CultureInfo invariant	= System.Globalization.CultureInfo.InvariantCulture;
+				string qtyProd		= sumQty.ToString(invariant);
 
 				for( int i	= 0; i < dtProd.Rows.Count; i++ ) {
 					sumQtyDel		+= Convert.ToSingle(dtProd.Rows[i]["quantity_delivered"].ToString());
@@ -790,10 +791,10 @@ namespace Pritelor.Suite.Erp.Forms {
 					sumUnitCost		+= Convert.ToSingle(dtProd.Rows[i]["extended_cost"].ToString()) / Convert.ToSingle(sumQty);
 				}
 
-				DataHelper.Update("UPDATE inouts SET total_cost = '" + totCost + "', total_qty = '" + sumQtyDel + "', total_lines = '" + sumLines + "' WHERE inout_id = '"+ outId +"'");
-				DataHelper.Update("UPDATE inouts SET total_cost = '" + totCost + "', total_qty = '" + qtyProd + "', total_lines = '1' WHERE inout_id = '"+ inId +"'");
-				DataHelper.Update("INSERT INTO inout_totals (inout_id,inout_total_id,currency_id,total_cost,total_qty,total_boxes,total_lines) VALUES('"+outId+"',NEXTVAL('sq_inout_totals'),1,"+ totCost +","+sumQtyDel+",0,"+sumLines+")");
-				DataHelper.Update("INSERT INTO inout_totals (inout_id,inout_total_id,currency_id,total_cost,total_qty,total_boxes,total_lines) VALUES('"+inId+"',NEXTVAL('sq_inout_totals'),1,"+ totCost +","+sumQty+",0,1)" );
+				DataHelper.Update("UPDATE inouts SET total_cost = '" + totCost.ToString(invariant) + "', total_qty = '" + sumQtyDel.ToString(invariant) + "', total_lines = '" + sumLines + "' WHERE inout_id = '"+ outId +"'");
+				DataHelper.Update("UPDATE inouts SET total_cost = '" + totCost.ToString(invariant) + "', total_qty = '" + qtyProd + "', total_lines = '1' WHERE inout_id = '"+ inId +"'");
+				DataHelper.Update("INSERT INTO inout_totals (inout_id,inout_total_id,currency_id,total_cost,total_qty,total_boxes,total_lines) VALUES('"+outId+"',NEXTVAL('sq_inout_totals'),1,"+ totCost.ToString(invariant) +","+sumQtyDel.ToString(invariant)+",0,"+sumLines+")");
+				DataHelper.Update("INSERT INTO inout_totals (inout_id,inout_total_id,currency_id,total_cost,total_qty,total_boxes,total_lines) VALUES('"+inId+"',NEXTVAL('sq_inout_totals'),1,"+ totCost.ToString(invariant) +","+qtyProd+",0,1)" );
 								
 				// The supplies leave the default place of the origin warehouse and the product enters
 				// the default place of the destination.
@@ -813,7 +814,7 @@ namespace Pritelor.Suite.Erp.Forms {
 				//INSERTAMOS LA PRODUCCIÓN
 				DataHelper.Update("INSERT INTO inout_lines (inoutln_id,inout_id,product_id,qty_ordered,qty_delivered,line_index,prod_status_id,condition_id,unitary_cost,currency_id,loctn_id,serial_id,expiration_date,box_code,extended_cost,status,activated,created,created_by,updated,updated_by) VALUES(NEXTVAL('sq_inout_lines'),'" 
 					+ inId + "'," 
-					+ this.cmbProduct.SelectedValue +  "," + qtyProd + "," + qtyProd + ",1,0,0," + sumUnitCost + ",1," + destVal.ToString() +  ",-1,null,null," + totCost + ",1,'0',CURRENT_TIMESTAMP," 
+					+ this.cmbProduct.SelectedValue +  "," + qtyProd + "," + qtyProd + ",1,0,0," + sumUnitCost.ToString(invariant) + ",1," + destVal.ToString() +  ",-1,null,null," + totCost.ToString(invariant) + ",1,'0',CURRENT_TIMESTAMP," 
 					+ userId + ",CURRENT_TIMESTAMP," + userId + ")" );
 				Pritelor.Next.Collections.Hashtable logSession	=	new Pritelor.Next.Collections.Hashtable();
 				inOutLine.UpdateStockFromLines(Convert.ToInt32( this.outId),logSession);

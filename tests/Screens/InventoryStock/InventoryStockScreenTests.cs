@@ -411,7 +411,7 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
             /// A process that takes 4 of the 10 rods (CMP-003) of warehouse 1 and makes 2 kilos of wire
             /// (CMP-004) in warehouse 2: the rods leave warehouse 1 and the wire enters warehouse 2, at
             /// the cost of the rods it took. The same process again, whose exit cannot be written, moves
-            /// nothing.
+            /// nothing. One of 1,5 rods on a workstation that writes a decimal comma writes its documents.
             /// </summary>
             public string Process()
             {
@@ -460,6 +460,27 @@ namespace Pritelor.Suite.Tests.Screens.InventoryStock
                     Assert.True(9 == StockOf(db, "CMP-003", 1), all);
                     Assert.True(wire + 2 == StockOf(db, "CMP-004", 2), all);
                     Assert.Contains("Verficar, ya que hubo problemas al guardar los registros", all);
+
+                    // On a workstation whose culture writes a decimal comma, the process of 1,5 rods (3.00) into
+                    // 2 kilos writes its exit of 1.5 rods and its wire at 1.50.
+                    System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-ES");
+                    try
+                    {
+                        ((DataTable)ProgramRun.Field(screen, "dtProd")).Rows.Clear(); // the refused process's supplies
+                        Call(screen, "btnSearch_Click");
+                        ((DataTable)ProgramRun.Field(screen, "dtOrig")).Rows[0]["selected"] = true;
+                        Text(screen, "mskQty", "1,5");
+                        Call(screen, "btnAdd_Click");
+                        Text(screen, "mskQtyProd", "2");
+                        Call(screen, "btnSave_Click");
+                    }
+                    finally
+                    {
+                        System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                    }
+                    Assert.Equal("1.5", Scalar(db, Made));
+                    Assert.Equal("1.5", Scalar(db, "SELECT total_qty::float FROM inouts WHERE inout_type = 8 ORDER BY inout_id DESC LIMIT 1"));
                     screen.Close();
                 });
             }
