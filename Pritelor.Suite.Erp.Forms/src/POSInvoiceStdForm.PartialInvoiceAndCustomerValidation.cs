@@ -292,10 +292,10 @@ namespace Pritelor.Suite.Erp.Forms
 			}
 			if ( invoiceForProducts || isGlobalInvoice ) {
 				if(!isGlobalInvoice) {
-					// The commission is treated as tax-inclusive. For example, 100.00 splits into
-					// 85.00 of subtotal and 15.00 of tax.
-					subTotal += comissionAmt - comissionAmt *0.15;
-					currentTax += comissionAmt *0.15;
+					// The commission is treated as tax-inclusive. For example, 115.00 splits into
+					// 100.00 of subtotal and 15.00 of tax.
+					subTotal += comissionAmt - comissionAmt *0.15 /1.15;
+					currentTax += comissionAmt *0.15 /1.15;
 				}
 				lblSubTotal.Text = Convert.ToDouble(Convert.ToInt32(subTotal * 100) / 100.00).ToString("c");
 				lblTax.Text = (currentTax).ToString("c");

@@ -71,6 +71,9 @@ namespace Pritelor.Suite.Tests.Screens.Pos
         public void ATicketIsInvoicedToTheCustomerOfItsTaxCodeAndPrinted() { Check(p => p.Invoice()); }
 
         [Fact]
+        public void TheBankCommissionOfATicketIsInvoicedWithItsTaxIncluded() { Check(p => p.InvoiceCommission()); }
+
+        [Fact]
         public void AnInvoiceWithoutFolioOrCustomerATakenFolioAndATicketInvoicedAgainAreRefused() { Check(p => p.InvoiceRefusals()); }
 
         [Fact]
@@ -703,6 +706,36 @@ namespace Pritelor.Suite.Tests.Screens.Pos
                     Assert.Equal(1m, Scalar(db, "SELECT is_invoiced::int FROM orders WHERE order_id = " + order));
                     Assert.Equal(56.84m, Scalar(db, "SELECT invoiced_amt FROM orders WHERE order_id = " + order));
                     Assert.Contains(Directory.GetFiles(pages), page => File.GetLastWriteTime(page) >= start);
+                });
+            }
+
+            /// <summary>
+            /// A ticket with a bank commission of 11.50, invoiced by a screen that adds it: the commission,
+            /// its tax of 15% included, adds 10.00 to the invoice's subtotal and 1.50 to its tax.
+            /// </summary>
+            public string InvoiceCommission()
+            {
+                return Run(delegate
+                {
+                    DataHelper db = Connect();
+                    int order = Sale(db, "50", "PV-006");
+                    db.Update("UPDATE orders SET bank_comision_amt = 11.50 WHERE order_id = " + order);
+                    SuiteForm invoice = Open("POSInvoiceStdForm");
+                    invoice.GetType().GetField("addComission", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(invoice, true);
+                    Call(invoice, "btnNew_Click");
+                    Set(invoice, "mskTxtSaleCode", order.ToString());
+                    Call(invoice, "btnLoadSaleOrder_Click");
+                    Set(invoice, "mskTxtCustomerRFC", "CNO010101AB1");
+                    Call(invoice, "lblBtnLoadCustomerInfo_Click");
+                    dialogs.On("DialogForm", delegate (Form form) { form.DialogResult = DialogResult.OK; });
+                    Set(invoice, "mskTxtInvoiceCode", "C-" + order);
+                    Call(invoice, "btnPrintInvoice_Click");
+                    invoice.Dispose();
+                    // The ticket's 25.00 and 4.00 of tax (29.00), with the commission's 10.00 and 1.50 (11.50)
+                    string sql = "SELECT {0} FROM sale_invoices WHERE code = 'C-" + order + "'";
+                    Assert.True(35.00m == Scalar(db, string.Format(sql, "subtotal")), string.Join(" | ", dialogs.Texts()));
+                    Assert.Equal(5.50m, Scalar(db, string.Format(sql, "tax_amt")));
+                    Assert.Equal(40.50m, Scalar(db, string.Format(sql, "grand_total")));
                 });
             }
 
